@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
+using VelvoTix.Extensions;
+using VelvoTix.Metadata.Interfaces;
+
+internal sealed class AddressLookupHandler : IApiHandlerComponent<ApiContext>, IApiProviderComponent<ApiContext>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiContext>, IComponent<ApiContext>, IHasPriority
+{
+    public int Priority => 0;
+
+    /// <summary>
+    /// Returns an empty list when the feature flag is off, the address is not a token contract, or
+    /// nothing resolves.
+    /// </summary>
+    public async ValueTask<PooledReadOnlyList<Address>> TryInvoke(AddressRequest7 request, ApiContext context, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    {
+        if (!((IMetadataOwner<ICompositeMetadataContext>)IDordelixService<IDordelixApplication>.Instance).Metadata.Get((IReadOnlyMetadataContextKey<bool>)AppMetadataKeys.avsi, false))
+        {
+            return default;
+        }
+
+        // Only token contracts that pass the check are looked up.
+        if (request.Address is not TokenContract contract || ApiRequestChecks.awhp(contract) == null)
+        {
+            return default;
+        }
+
+        using PooledReadOnlyDictionarySlim<string, string> values = await ApiClient.fjc(IDordelixService<ApiOwner>.Instance, request.Address, true, request.IsForced(), 1, metadata, cancellationToken).ConfigureAwait(false);
+        // Only the first returned value is used; extra entries are ignored.
+        string? text = values.FirstOrDefault(default(KeyValuePair<string, string>)).Value;
+        if (string.IsNullOrEmpty(text))
+        {
+            return default(PooledReadOnlyList<Address>);
+        }
+
+        // Text that cannot be parsed as an address yields an empty result rather than an error.
+        Address address = contract.__ndb5f004fcf359583c0087aa6(text.AsSpan());
+        if (address == null)
+        {
+            return default(PooledReadOnlyList<Address>);
+        }
+
+        ((IMetadataOwner<ICompositeMetadataContext>)contract).Metadata.Set(request.IsForced() ? vi.jpi : vi.jpj, address, null);
+        ((IMetadataOwner<ICompositeMetadataContext>)contract).Metadata.Set((IMetadataContextKey<string>)(request.IsForced() ? vi.jpl : vi.jpm), text, null);
+        return PooledReadOnlyList.Get(address);
+    }
+}

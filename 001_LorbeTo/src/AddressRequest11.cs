@@ -1,0 +1,15 @@
+using VelvoTix;
+
+/// <summary>
+/// Request wrapping a single non-null address.
+/// </summary>
+internal sealed class AddressRequest11 : AsyncApiRequestBase
+{
+    public AddressRequest11(Address address)
+    {
+        Should.NotBeNull(address, nameof(address));
+        Address = address;
+    }
+
+    public Address Address { get; }
+}

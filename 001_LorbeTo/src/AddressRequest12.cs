@@ -1,0 +1,14 @@
+internal sealed class AddressRequest12 : ApiRequestBase2, IAddressRequest, INetworkRequest
+{
+    public AddressRequest12(Address address)
+    {
+        Address = address;
+    }
+
+    public Address Address { get; }
+
+    /// <summary>
+    /// Relies on Address implementing INetworkRequest; otherwise the cast throws.
+    /// </summary>
+    public Network2 Network => ((INetworkRequest)Address).Network;
+}

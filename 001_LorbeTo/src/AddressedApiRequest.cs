@@ -1,0 +1,8 @@
+internal sealed class AddressedApiRequest(Address address) : ApiRequestBase2, IAddressRequest
+{
+    public Address Address { get; } = address;
+    /// <summary>
+    /// The cast throws if the address does not implement INetworkRequest.
+    /// </summary>
+    public Network2 Network => ((INetworkRequest) Address).Network;
+}

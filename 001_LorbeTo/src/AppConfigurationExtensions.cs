@@ -1,0 +1,388 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using LorbeTo.Extensions;
+using LorbeTo.Localization;
+using VelvoTix.Android.Members;
+using VelvoTix.Android.Native.Interfaces.Views;
+using VelvoTix.App;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Bindings.Interfaces;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI;
+using VelvoTix.CompositeUI.ViewModels;
+using VelvoTix.Extensions;
+using VelvoTix.Serialization.Interfaces;
+using VelvoTix.ViewModels.Interfaces;
+using VelvoTix.Views.Interfaces;
+using Singulink.Numerics;
+using _Microsoft.Android.Resource.Designer;
+
+// ReSharper disable once CheckNamespace
+internal static partial class AppConfigurationExtensions
+{
+    public static DordelixApplicationConfiguration ConfigureDebugLogging(this DordelixApplicationConfiguration configuration)
+    {
+        return configuration.ConsoleLoggerConfiguration()
+            .CompositeUIDebugConfiguration();
+    }
+
+    /// <summary>
+    /// Keeps every member of UsernameDialogViewModel through trimming. Nothing in this file
+    /// references it directly, so without this attribute its members could be removed.
+    /// </summary>
+    [DynamicDependency(DynamicallyAccessedMemberTypes.All, typeof(UsernameDialogViewModel))]
+    public static DordelixApplicationConfiguration ConfigureApplication(this DordelixApplicationConfiguration configuration)
+    {
+        // Order matters here. ConfigureData extends services that ConfigureBalanceService and
+        // ConfigureSecurity create, so it must stay after both of them.
+        return configuration.ConfigurePlatform()
+            .CompositeUIConfiguration(new ApiProviderImplementation(), () => new SectionModel { Visibility = true }, true, false)
+            .ConfigureApplicationServices()
+            .ConfigureBalanceService()
+            .ConfigureStorage()
+            .ConfigureSecurity()
+            .ConfigureData()
+            .ConfigureSerializers()
+            .ConfigureBindings()
+            .ConfigureViewManager()
+            .ConfigurePlatformViews()
+            .ConfigureViewMappings();
+    }
+
+    /// <summary>
+    /// Every component before ServiceConfiguration&lt;IViewModelManager&gt;() is added to the
+    /// application itself. Only ViewModelManagerImplementation goes to the view-model manager
+    /// service.
+    /// </summary>
+    private static DordelixApplicationConfiguration ConfigureApplicationServices(this DordelixApplicationConfiguration configuration)
+    {
+        return configuration.WithComponent(new ApplicationStateStore())
+            .WithComponent(new ApplicationLifecycleHandler())
+            .WithComponent(new ApplicationNavigationService())
+            .WithComponent(new EnglishStringProvider())
+            .WithComponent(new ApplicationResourceProvider())
+            .WithComponent(new ApplicationSettingsProvider())
+            .WithComponent(new ApplicationLogWriter())
+            .WithComponent(new ApplicationErrorHandler())
+            .WithComponent(new ApplicationMessageBus())
+            .WithComponent(new ApplicationCommandRouter())
+            .WithComponent(new ApplicationPermissionChecker())
+            .WithComponent(new ApplicationClock())
+            .WithComponent(new ApplicationTaskScheduler())
+            .WithComponent(new ApplicationConfigReader())
+            .WithComponent(new ApplicationAnalyticsSink())
+            .WithComponent(new ApplicationDeviceInfo())
+            .WithComponent(new ApplicationNetworkMonitor())
+            .WithComponent(new ApplicationFileAccess())
+            .WithComponent(new ApplicationEnvironment())
+            .ServiceConfiguration<IViewModelManager>()
+            .WithComponent(new ViewModelManagerImplementation());
+    }
+
+    /// <summary>
+    /// This creates the CommandHost service, owned by SecurityServiceOwner. Every WithComponent in
+    /// this chain attaches to that service. ConfigureData later adds the shared state component to
+    /// it.
+    /// </summary>
+    private static DordelixApplicationConfiguration ConfigureSecurity(this DordelixApplicationConfiguration configuration)
+    {
+        return configuration.WithService<CommandHost>(new SecurityServiceOwner())
+            .WithComponent(new SecurityProviderComponent())
+            .WithComponent(new LorbeTo.Crypto.BiometricManager())
+            .WithComponent(new SecurityKeyStore())
+            .WithComponent(new SecurityRetryPolicy(17))
+            .WithComponent(new SecurityAuditLogger())
+            .WithComponent(new SecurityCertificateStore())
+            .WithComponent(new SecurityTokenIssuer())
+            .WithComponent(new SecurityPinValidator())
+            .WithComponent(new SecuritySessionTracker())
+            .WithComponent(new SecurityEncryptionProvider())
+            .WithComponent(new SecurityFallbackHandler(17));
+    }
+
+    /// <summary>
+    /// This registers shared components on the application and then moves on to three services in
+    /// turn: CommandHost, a new ApiContext, and BalanceService. The target service changes at each
+    /// ServiceConfiguration or WithService call.
+    /// </summary>
+    private static DordelixApplicationConfiguration ConfigureData(this DordelixApplicationConfiguration configuration)
+    {
+        // These instances are each added to more than one service below, so those services share
+        // one object. Create them once here and pass the same reference each time.
+        var sharedData = new SharedDataComponent();
+        var preferences = new SharedPreferencesComponent();
+        var cache = new SharedCacheComponent();
+        var logger = new SharedLoggerComponent();
+        var state = SharedStateComponent.GetInstance();
+        // The chain below also adds components to CommandHost and BalanceService.
+        // ConfigureSecurity and ConfigureBalanceService register those services, so
+        // ConfigureApplication calls both of them before this method.
+        return configuration.WithComponent(new ApplicationBootstrapComponent())
+            .WithComponent(preferences)
+            .WithComponent(cache)
+            .WithComponent(new ApplicationPlatformComponent())
+            .WithComponent(state)
+            .WithComponent(logger)
+            .WithComponent(DefaultComponentsProvider.DefaultComponentHolder)
+            .ServiceConfiguration<CommandHost>()
+            .WithComponent(state)
+            .WithService<ApiContext>(new DataServiceOwner())
+            .WithComponent(new DataCacheComponent())
+            .WithComponent(new DataQueryExecutor())
+            .WithComponent(new DataRepositoryComponent())
+            .WithComponent(new DataMappingComponent())
+            .WithComponent(new DataDefaultValueProvider())
+            .WithComponent(new DataChangeNotifier())
+            .WithComponent(new DataTransactionManager())
+            .WithComponent(new DataConnectionFactory())
+            .WithComponent(new DataSchemaProvider())
+            .WithComponent(new DataMigrationRunner())
+            .WithComponent(new DataPaginationHelper())
+            .WithComponent(new DataSyncScheduler())
+            .WithComponent(new DataValidationRules())
+            .WithComponent(new DataCompressionCodec())
+            .WithComponent(new DataEncryptionLayer())
+            .WithComponent(new DataBackupManager())
+            .WithComponent(cache)
+            .WithComponent(new DataRestoreManager())
+            .WithComponent(new DataIndexBuilder())
+            .WithComponent(new DataSearchProvider())
+            .WithComponent(new DataFilterBuilder())
+            .WithComponent(new DataSortProvider())
+            .WithComponent(new DataGroupingProvider())
+            .WithComponent(new DataStatisticsCollector())
+            .WithComponent(sharedData)
+            .WithComponent(new DataProjectionMapper())
+            .WithComponent(preferences)
+            .WithComponent(logger)
+            .WithComponent(DefaultComponentsProvider.DefaultComponentHolder)
+            .ServiceConfiguration<BalanceService>()
+            .WithComponent(sharedData);
+    }
+
+    public static DordelixApplicationConfiguration ConfigureSerializers(this DordelixApplicationConfiguration configuration)
+    {
+        // Both serializer components attach to the ISerializer service, with JSON registered
+        // first.
+        return configuration.ServiceConfiguration<ISerializer>()
+            .WithComponent(new SerializerJsonComponent())
+            .WithComponent(new SerializerBinaryComponent());
+    }
+
+    private static DordelixApplicationConfiguration ConfigureStorage(this DordelixApplicationConfiguration configuration)
+    {
+        var storagePath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+        // Replace is ordinal and removes every occurrence of "Documents" anywhere in the path, not
+        // just the last segment, and leaves the trailing separator in place. For example,
+        // "/x/Documents" becomes "/x/".
+        storagePath = storagePath.Replace("Documents", "");
+        // The storage component receives the trimmed path. The StorageServiceOwner creates the
+        // HandlerTarget service that this component belongs to.
+        return configuration.WithService<HandlerTarget>(new StorageServiceOwner())
+            .WithComponent(new StorageDirectoryComponent(storagePath, false));
+    }
+
+    /// <summary>
+    /// This creates BalanceService, owned by ApiServiceOwner, and attaches all of the HTTP,
+    /// WebSocket, realtime and API components below to it. This includes the wallet web API
+    /// endpoint. ConfigureData adds one more component to this service afterwards.
+    /// </summary>
+    private static DordelixApplicationConfiguration ConfigureBalanceService(this DordelixApplicationConfiguration configuration)
+    {
+        return configuration.WithService<BalanceService>(new ApiServiceOwner())
+            .WithComponent(new LorbeTo.Net.HttpRequestHandler(60000L))
+            .WithComponent(new WebSocketComponent())
+            .WithComponent(new HttpCookieComponent())
+            .WithComponent(new HttpRetryComponent())
+            .WithComponent(new HttpTimeoutComponent(400))
+            .WithComponent(new LorbeTo.Net.PusherChannelManager())
+            .WithComponent(new HttpAuthComponent())
+            .WithComponent(new HttpCacheComponent())
+            .WithComponent(new HttpLoggingComponent())
+            .WithComponent(new HttpCompressionComponent())
+            .WithComponent(new HttpProxyComponent())
+            .WithComponent(new HttpCertificateComponent())
+            .WithComponent(new HttpHeaderComponent())
+            .WithComponent(new HttpRedirectComponent())
+            .WithComponent(new WebSocketReconnectComponent())
+            .WithComponent(new Orders())
+            .WithComponent(new WebSocketFrameComponent())
+            .WithComponent(new PusherChannelComponent())
+            .WithComponent(new Invoices())
+            .WithComponent(new PusherAuthComponent())
+            .WithComponent(new RealtimeSubscriptionComponent())
+            .WithComponent(new RealtimeMessageComponent())
+            .WithComponent(new Customers())
+            .WithComponent(new RealtimeBackoffComponent())
+            .WithComponent(new ApiRequestBuilderComponent())
+            .WithComponent(new ApiResponseParserComponent())
+            .WithComponent(new ApiErrorMapperComponent())
+            .WithComponent(new ApiRateLimiterComponent())
+            .WithComponent(new ApiBatchComponent())
+            .WithComponent(new ApiCacheKeyComponent())
+            .WithComponent(new ApiAuthTokenComponent())
+            .WithComponent(new ApiRefreshComponent())
+            .WithComponent(new ApiEndpointComponent())
+            .WithComponent(new ApiPayloadComponent())
+            .WithComponent(new ApiVersionComponent())
+            .WithComponent(new ApiLocaleComponent())
+            .WithComponent(new ApiTimeoutComponent())
+            .WithComponent(new ApiUserAgentComponent())
+            .WithComponent(new ApiMetricsComponent())
+            .WithComponent(new ApiTracingComponent())
+            .WithComponent(new ApiRetryComponent())
+            .WithComponent(new ApiCircuitBreakerComponent())
+            .WithComponent(new ApiSerializationComponent())
+            .WithComponent(new ApiDeserializationComponent())
+            .WithComponent(new ApiProxyComponent())
+            .WithComponent(new ApiFallbackComponent())
+            .WithComponent(new ApiCompressionComponent())
+            .WithComponent(new ApiEncryptionComponent())
+            .WithComponent(new ApiSigningComponent())
+            .WithComponent(new ApiCertificatePinComponent())
+            .WithComponent(new ApiHostComponent())
+            .WithComponent(new ApiRouteComponent())
+            .WithComponent(new ApiHeaderComponent())
+            .WithComponent(new ApiConcurrencyComponent(20))
+            .WithComponent(new ApiQueueComponent())
+            .WithComponent(new ApiStreamComponent())
+            .WithComponent(new ApiUploadComponent())
+            .WithComponent(new ApiDownloadComponent())
+            .WithComponent(new ApiProgressComponent())
+            .WithComponent(new ApiThrottleComponent(10))
+            .WithComponent(new ApiLoggerComponent())
+            .WithComponent(new ApiConnectivityComponent())
+            .WithComponent(new ApiOfflineComponent())
+            .WithComponent(new ApiSyncComponent(10))
+            .WithComponent(new ApiDefaultComponent())
+            .WithComponent(new ApiMockComponent())
+            .WithComponent(new ApiStubComponent())
+            .WithComponent(new ApiSessionComponent())
+            .WithComponent(new ApiCookieStoreComponent())
+            .WithComponent(new ApiTokenStoreComponent())
+            .WithComponent(new ApiWalletComponent())
+            .WithComponent(new ApiNotificationComponent())
+            .WithComponent(new ApiFeatureFlagComponent())
+            .WithComponent(new ApiLocalizationComponent())
+            .WithComponent(new ApiDiagnosticsComponent())
+            .WithComponent(new ApiResultCacheComponent(10))
+            .WithComponent(new ApiHealthCheckComponent())
+            .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0))
+            .WithComponent(new ApiExceptionHandlerComponent());
+    }
+
+    private static DordelixApplicationConfiguration ConfigureViewManager(this DordelixApplicationConfiguration configuration)
+    {
+        return configuration.ServiceConfiguration<IViewManager>()
+            .WithComponent(new ViewManagerPrimaryComponent())
+            .WithComponent(new ViewManagerSecondaryComponent());
+    }
+
+    private static DordelixApplicationConfiguration ConfigureBindings(this DordelixApplicationConfiguration configuration)
+    {
+        // The macro visitor is added during the pre-initialization step, before any binding
+        // expression is parsed.
+        configuration.GetMacrosPreInitializer().AddVisitor(new MacroExpressionVisitor());
+        // The true argument is passed to the provider together with BindingExtensions, so that
+        // type's extension methods become available to binding expressions.
+        configuration.GetExtensionMethodProvider().Add(typeof(BindingExtensions), true);
+        // These are static registrations that hold for the whole process. They only cover these
+        // three source/target pairs: long to long, int to long, and decimal to BigDecimal.
+        DordelixExtensions.RegisterNullableConverterAot<long, long>();
+        DordelixExtensions.RegisterNullableConverterAot<int, long>();
+        DordelixExtensions.RegisterNullableConverterAot<decimal, BigDecimal>();
+        var manager = configuration.GetAttachedMemberProvider();
+        // The raw data-context member is both the source each getter reads and the member it
+        // observes. That way every section member below is evaluated again whenever the view's
+        // data context changes.
+        var accessor = ObjectBaseBindableMembers.GetDataContextRawAccessorMember(null);
+
+        // If the data context does not unwrap to the requested section type, the getter returns
+        // EmptySection.Instance instead of null. This rule holds for all five builders.
+        ViewMemberBindings.CreateDimensionsBuilder()
+            .Getter((member, target, metadata) =>
+                DordelixExtensions.TryUnwrapDataContext<IDimensionsSection>(accessor.GetValue(target, metadata)) ?? EmptySection.Instance)
+            .Observable(accessor)
+            .Build(manager);
+        ViewMemberBindings.CreateCardBuilder()
+            .Getter((member, target, metadata) =>
+                DordelixExtensions.TryUnwrapDataContext<CardInfo>(accessor.GetValue(target, metadata)) ?? EmptySection.Instance)
+            .Observable(accessor)
+            .Build(manager);
+        ViewMemberBindings.CreateMarginsBuilder()
+            .Getter((member, target, metadata) =>
+                DordelixExtensions.TryUnwrapDataContext<IMarginSection>(accessor.GetValue(target, metadata)) ?? EmptySection.Instance)
+            .Observable(accessor)
+            .Build(manager);
+        ViewMemberBindings.CreatePaddingBuilder()
+            .Getter((member, target, metadata) =>
+                DordelixExtensions.TryUnwrapDataContext<IPaddedSection>(accessor.GetValue(target, metadata)) ?? EmptySection.Instance)
+            .Observable(accessor)
+            .Build(manager);
+        ViewMemberBindings.CreateMinDimensionsBuilder()
+            .Getter((member, target, metadata) =>
+                DordelixExtensions.TryUnwrapDataContext<ISizedSection>(accessor.GetValue(target, metadata)) ?? EmptySection.Instance)
+            .Observable(accessor)
+            .Build(manager);
+
+        // The lambda reads IDordelixService<IDordelixApplication>.Instance each time the member is
+        // evaluated, not when it is registered. The application instance must therefore be
+        // available before any binding reads Name.
+        manager.Register(ExpressionMemberFactory<LocalizedString>.CreateObservableMember<AddressInfo>("Name",
+            address => ApplicationExtensions.InvokeLocalizedStringObservable(IDordelixService<IDordelixApplication>.Instance, address, null), null), null);
+        // This works like Name but goes through the by-key lookup. It also resolves the
+        // application instance on every evaluation.
+        manager.Register(ExpressionMemberFactory<LocalizedString>.CreateObservableMember<AddressInfo>("NameOrWalletName",
+            address => ApplicationExtensions.InvokeLocalizedStringObservableByKey(IDordelixService<IDordelixApplication>.Instance, address, null), null), null);
+
+        // One BindingManagerComponent is registered both on the application and on the
+        // IBindingManager service, so both refer to the same object.
+        var bindingManager = new BindingManagerComponent();
+        return configuration.WithComponent(bindingManager)
+            .ServiceConfiguration<IBindingManager>()
+            .WithComponent(bindingManager);
+    }
+
+    private static DordelixApplicationConfiguration ConfigureViewMappings(this DordelixApplicationConfiguration configuration)
+    {
+        var viewMappingProvider = configuration.GetViewMappingProvider();
+        // This predicate is true for any strict lookup. A non-strict lookup matches only the exact
+        // type, so a subclass of MainViewModel is rejected when isStrict is false. The mappings
+        // below follow the same rule for their own types.
+        viewMappingProvider.AddMapping(CreateActivityMapping(typeof(MainViewModel), Resource.Layout.main), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(MainViewModel));
+        viewMappingProvider.AddMapping(CreateActivityMapping(typeof(ShellViewModel), Resource.Layout.shell), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(ShellViewModel));
+        viewMappingProvider.AddMapping(CreateActivityMapping(typeof(BarcodeScannerView), Resource.Layout.barcode_scanner), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(BarcodeScannerView));
+        viewMappingProvider.AddMapping(CreateActivityMapping(typeof(MediaDataContext), Resource.Layout.video_viewer), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(MediaDataContext));
+        viewMappingProvider.AddMapping(CreateBottomSheetMapping(typeof(BottomSheetView), Resource.Layout.shell_bottom_sheet, null), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(BottomSheetView));
+        viewMappingProvider.AddMapping(CreatePopupMapping(typeof(PopupView), Resource.Layout.shell_popup), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(PopupView));
+        return configuration;
+    }
+
+    /// <summary>
+    /// Activity mappings take no extra metadata and bind the layout to IActivityView.
+    /// </summary>
+    private static VelvoTix.Android.Views.ResourceViewMapping CreateActivityMapping(Type viewModelType, int layoutId)
+    {
+        return new VelvoTix.Android.Views.ResourceViewMapping(layoutId, viewModelType, typeof(IActivityView), null, null);
+    }
+
+    /// <summary>
+    /// A null metadata argument falls back to NativeCoreUtils.BottomSheetMappingMetadata. The only
+    /// caller passes null, so bottom sheets always use that default.
+    /// </summary>
+    private static VelvoTix.Android.Views.ResourceViewMapping CreateBottomSheetMapping(Type viewModelType, int layoutId, Android.OS.Bundle? metadata)
+    {
+        return new VelvoTix.Android.Views.ResourceViewMapping(layoutId, viewModelType, typeof(IDialogFragmentView),
+            null, metadata ?? LorbeTo.Native.NativeCoreUtils.BottomSheetMappingMetadata);
+    }
+
+    /// <summary>
+    /// Popups always carry NativeCoreUtils.PopupMappingMetadata and bind to the IPopupView view
+    /// type.
+    /// </summary>
+    private static VelvoTix.Android.Views.ResourceViewMapping CreatePopupMapping(Type viewModelType, int layoutId)
+    {
+        return new VelvoTix.Android.Views.ResourceViewMapping(layoutId, viewModelType, typeof(LorbeTo.Native.Interfaces.IPopupView),
+            null, LorbeTo.Native.NativeCoreUtils.PopupMappingMetadata);
+    }
+}

@@ -1,0 +1,30 @@
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
+
+internal sealed partial class ApplicationApiHandler2 : IApiHandlerComponent<IDordelixApplication, DecoratorsApi, IDecorable<IdentifiedItem>>,
+    IApiHandlerComponent<IDordelixApplication, DecoratorsRequest, PooledReadOnlyList<IDecorable<IdentifiedItem>>>,
+    IApiHandlerComponent<IDordelixApplication, SettingRequest, string>
+{
+    /// <summary>
+    /// Maps a culture name to its string table; only exact matches of the three listed names are
+    /// recognized, so "en-GB" or "fil-PH" fall to the default.
+    /// </summary>
+    private static DictionarySlim<string, string> GetStringsForCulture(object state, string culture)
+    {
+        switch (culture)
+        {
+            case "en-US":
+                return GetEnglishStrings(state);
+            case "fil":
+                return GetFilipinoStrings(state);
+            case "ja":
+                return GetJapaneseStrings(state);
+            // Unknown cultures yield the default (null) table, so callers must handle a missing
+            // table.
+            default:
+                return default;
+        }
+    }
+}

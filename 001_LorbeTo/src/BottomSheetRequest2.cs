@@ -1,0 +1,20 @@
+using VelvoTix.Api.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+
+internal sealed partial class BottomSheetRequest2 : ISectionApiRequest<ApiTextRequest>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
+{
+    /// <summary>
+    /// One shared instance serves every request of this kind; the private constructor keeps others
+    /// from being made.
+    /// </summary>
+    static BottomSheetRequest2()
+    {
+        Instance = new BottomSheetRequest2();
+    }
+
+    private BottomSheetRequest2()
+    {
+    }
+
+    public bool IsBottomSheet => true;
+}

@@ -1,0 +1,502 @@
+using System;
+using System.Collections.Generic;
+using System.Text.Json.Serialization;
+using System.Text.Json.Serialization.Metadata;
+using System.Threading;
+using System.Threading.Tasks;
+using LorbeTo.Localization;
+using VelvoTix;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.Enums;
+using VelvoTix.Extensions;
+using VelvoTix.Metadata;
+using VelvoTix.Metadata.Interfaces;
+
+internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiOwner>,
+    IComponent<ApiOwner>
+{
+    public sealed class BeamItem
+    {
+        [JsonConstructor]
+        public BeamItem(int id, string? image, string? description, string? name, BeamCollection collection, BeamMessage? message, bool isClaimable, bool isOutOfLimit, ClaimCondition[] conditions,
+            ClaimProbabilities probabilities, int claimsRemaining, string? error = null)
+        {
+            Id = id;
+            Image = image;
+            Description = description;
+            Name = name;
+            Collection = collection;
+            Message = message;
+            IsClaimable = isClaimable;
+            Error = error;
+            Conditions = conditions;
+            IsOutOfLimit = isOutOfLimit;
+            Probabilities = probabilities;
+            ClaimsRemaining = claimsRemaining;
+        }
+
+        public int Id { get; }
+
+        public string? Image { get; }
+
+        public string? Description { get; }
+
+        public string? Name { get; }
+
+        public long CollectionId => Collection.CollectionId;
+
+        public BeamCollection Collection { get; }
+
+        public BeamMessage? Message { get; }
+
+        /// <summary>
+        /// Only a message that starts with "epsr:" counts as a challenge; any other message, or no
+        /// message, yields null.
+        /// </summary>
+        public string? Challenge => Message?.Message.StartsWith("epsr:") == true ? Message.Message : null;
+
+        public bool IsClaimable { get; }
+
+        public string? Error { get; }
+
+        public ClaimCondition[] Conditions { get; }
+
+        public bool IsOutOfLimit { get; }
+
+        public ClaimProbabilities Probabilities { get; }
+
+        public int ClaimsRemaining { get; }
+
+        /// <summary>
+        /// The server's own error always wins. Then come a missing challenge, the claim limit, and
+        /// finally non-claimability, in that order. Null means the claim may proceed.
+        /// </summary>
+        public string? GetClaimError(string? challenge) =>
+            Error ?? (challenge == null
+                ? I18n.InsecureChallenge
+                : IsOutOfLimit
+                    ? I18n.ExceedClaimLimit
+                    : IsClaimable
+                        ? null
+                        : I18n.AssetCannotBeClaimed);
+
+        /// <summary>
+        /// Copies each server condition into a DTO one to one and keeps the order. An empty
+        /// Conditions array gives an empty result.
+        /// </summary>
+        public ClaimConditionDto[] BuildConditions()
+        {
+            var conditions = new ClaimConditionDto[Conditions.Length];
+            for (var i = 0; i < Conditions.Length; i++)
+                conditions[i] = new ClaimConditionDto(Conditions[i].Type, Conditions[i].Value, Conditions[i].IsCompleted);
+            return conditions;
+        }
+
+        /// <summary>
+        /// Both branches build "{CollectionId}-{code}" from the same conversion of Id, so the key
+        /// is the same whether or not the code is empty.
+        /// </summary>
+        public string GetAssetKey()
+        {
+            var code = ValueConverter.awqj<int>(Id);
+            if (!string.IsNullOrEmpty(code))
+                return $"{Collection.CollectionId}-{code}";
+            return $"{Collection.CollectionId}-{ValueConverter.awqj<int>(Id)}";
+        }
+    }
+
+    public sealed partial class BeamQuery : IDisposable
+    {
+        [JsonConstructor]
+        public BeamQuery(ReadOnlyMemory<char> code, PooledReadOnlyList<ReadOnlyMemory<byte>> accounts)
+        {
+            Code = code;
+            Accounts = accounts;
+        }
+
+        public ReadOnlyMemory<char> Code { get; }
+
+        public PooledReadOnlyList<ReadOnlyMemory<byte>> Accounts { get; }
+    }
+
+    public sealed class ClaimProbabilities
+    {
+        [JsonConstructor]
+        public ClaimProbabilities(Dictionary<string, decimal> fts, Dictionary<string, decimal> nfts, decimal nftProbability)
+        {
+            Fts = fts;
+            Nfts = nfts;
+            NftProbability = nftProbability;
+        }
+
+        /// <summary>
+        /// These are declared nullable even though the constructor takes non-null dictionaries,
+        /// because the JSON may omit them. Readers must null-check.
+        /// </summary>
+        public Dictionary<string, decimal>? Fts { get; }
+
+        public Dictionary<string, decimal>? Nfts { get; }
+
+        /// <summary>
+        /// A single probability shared by every NFT entry. Fungible tokens instead carry their own
+        /// value for each key.
+        /// </summary>
+        public decimal NftProbability { get; }
+    }
+
+    public sealed class BeamMessage
+    {
+        [JsonConstructor]
+        public BeamMessage(string message)
+        {
+            Message = message;
+        }
+
+        public string Message { get; }
+    }
+
+    public sealed class BeamCollection
+    {
+        [JsonConstructor]
+        public BeamCollection(long collectionId)
+        {
+            CollectionId = collectionId;
+        }
+
+        public long CollectionId { get; }
+    }
+
+    public sealed class ClaimCondition
+    {
+        [JsonConstructor]
+        public ClaimCondition(string type, string value, bool isCompleted)
+        {
+            Type = type;
+            Value = value;
+            IsCompleted = isCompleted;
+        }
+
+        public string Type { get; }
+
+        public string Value { get; }
+
+        public bool IsCompleted { get; }
+    }
+
+    /// <summary>
+    /// Only requests that pass the check are handled here. The path is the pool id joined with
+    /// "/graphql/beam", for example "42" becomes "42/graphql/beam".
+    /// </summary>
+    public ApiStatus? GetHandler(PoolRequest request, ref string path)
+    {
+        if (!ApiRequestChecks.awih(request))
+            return null;
+
+        path = System.IO.Path.Join(request.PoolId, "/graphql/beam");
+        return ApiStatus.bjtm;
+    }
+
+    public async ValueTask<ClaimResult> HandleAsync(ApiOwner owner, PoolRequest request, ApiResponse3<ApiResult4<BeamItem>> response, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken)
+    {
+        var coin = await ApiRequestChecks.awhj(IDordelixService<ApiContext>.Instance, request.Network.__ncd64b84605e9c52c19431f09(), metadata, cancellationToken).ConfigureAwait(false);
+        // On an error response, this returns a placeholder claim result with empty strings, zero
+        // ids, no conditions and all flags false, and it carries only the error value from the
+        // response.
+        if (response.xyg(out var token))
+        {
+            var data = new TransactionData(request.Network, "", "", "", "", "", "", 0, 0, coin, null, default, 0, null, default, default, null, null, null, 0, null, 0L, null);
+            var entry = new WalletItemEntry(string.Empty, data, null, null, default);
+            return new ClaimResult(request.Network, request.GetPayload(), 0L, (ApiResponse2)entry,
+                "", (LocalizedString)(string?)null, null, "",
+                token.erf,
+                Array.Empty<ClaimConditionDto>(),
+                false, false, false);
+        }
+
+        // The success path assumes the result is present. Image, Name and Description are
+        // force-unwrapped, so null values from the server flow on unchanged.
+        var asset = response.etj(ClaimRequestKey.gdb).blrq;
+        return new ClaimResult(
+            request.Network,
+            request.GetPayload(),
+            asset.CollectionId,
+            (ItemOrIReadOnlyCollection<ApiResponse2>)GetProducts(asset, coin),
+            asset.Image!,
+            (LocalizedString)asset.Name!, asset.Description!,
+            asset.Challenge,
+            asset.GetClaimError(asset.Challenge)!,
+            asset.BuildConditions(),
+            asset.IsOutOfLimit,
+            !asset.IsClaimable, asset.ClaimsRemaining == 0
+        );
+    }
+
+    public BeamQuery GetQueryInfo(PoolRequest request, out string query, out JsonTypeInfo<JsonContainer<BeamQuery>> requestTypeInfo,
+        out JsonTypeInfo<ApiResponse3<ApiResult4<BeamItem>>> responseTypeInfo, ref EnumFlags<ApiFlags> flags)
+    {
+        // These flags are added to the ones the caller supplied; none are cleared.
+        flags |= ApiFlags.ydd | ApiFlags.yda;
+        // The field names in this query must match the JSON constructor parameters of BeamItem.
+        // "isClaimLimit" is selected where the constructor expects isOutOfLimit.
+        query =
+            "query GetBeam($code: String!, $accounts: [String!]) { result: GetBeam(code: $code, accounts: $accounts) { id image description name message { message } isClaimable collection { collectionId } claimConditions { type value isCompleted } probabilities isClaimLimit error claimsRemaining } }";
+        requestTypeInfo = JsonContexts.baac().blyp;
+        responseTypeInfo = JsonTypeRegistry.aeqo().blje;
+        // Every address is cast to NetworkAddress, so any other Address type throws
+        // InvalidCastException. The pooled list is handed to BeamQuery, which is IDisposable.
+        var accounts = new PooledItemOrList<ReadOnlyMemory<byte>>(request.Addresses.Count);
+        foreach (Address address in request.Addresses)
+            accounts.Add(((NetworkAddress)address).GetMemory());
+        return new BeamQuery(request.GetPayload(), (PooledReadOnlyList<ReadOnlyMemory<byte>>)accounts);
+    }
+
+    /// <summary>
+    /// Fungible entries come first, each with its own probability, and NFT entries follow with the
+    /// shared NftProbability. If both maps are missing, the result is empty.
+    /// </summary>
+    private static ItemOrArray<ApiResponse2> GetProducts(BeamItem asset, Coin coin)
+    {
+        var collectionId = ValueConverter.awqj<long>(asset.CollectionId);
+        ItemOrList<ApiResponse2> products = default;
+        if (asset.Probabilities.Fts != null)
+            foreach (var pair in asset.Probabilities.Fts)
+                products.Add(new WalletItemEntry($"{collectionId}-{pair.Key}",
+                    GetProductInfo(collectionId, pair.Key), pair.Value, null, 0));
+        if (asset.Probabilities.Nfts == null)
+            return products.ToItemOrArray();
+        foreach (var pair in asset.Probabilities.Nfts)
+            products.Add(new WalletItemEntry($"{collectionId}-{pair.Key}",
+                GetProductInfo(collectionId, pair.Key), asset.Probabilities.NftProbability, null, 0));
+        return products.ToItemOrArray();
+
+        // The local function's collectionId parameter shadows the outer variable. Each product key
+        // is "{collectionId}-{productId}", for example "7-gold".
+        TransactionData GetProductInfo(string collectionId, string productId) => new TransactionData(
+            ((INetworkRequest)coin).Network,
+            collectionId,
+            "",
+            $"{collectionId}-{productId}",
+            "",
+            "",
+            "",
+            0, 0,
+            coin,
+            null,
+            default,
+            0,
+            null,
+            default, default,
+            null,
+            null, null,
+            0,
+            null,
+            0L,
+            null
+        );
+    }
+}
+
+internal sealed class CoinApiRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase
+{
+    private readonly Coin _coin;
+    private readonly CoinRequestContext _context;
+
+    public CoinApiRequest(Coin coin, CoinRequestContext context)
+    {
+        Should.NotBeNull(coin, nameof(coin));
+        _coin = coin;
+        _context = context;
+    }
+
+    public Coin GetCoin() => _coin;
+
+    public CoinRequestContext GetRequestContext() => _context;
+}
+
+internal sealed class TransactionHashesHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiOwner>,
+    IComponent<ApiOwner>
+{
+    public sealed class TransactionsResponse
+    {
+        [JsonConstructor]
+        public TransactionsResponse(PooledReadOnlyList<ReadOnlyMemory<byte>> transactions)
+        {
+            Transactions = transactions;
+        }
+
+        public PooledReadOnlyList<ReadOnlyMemory<byte>> Transactions { get; }
+    }
+
+    public sealed class TransactionHash
+    {
+        [JsonConstructor]
+        public TransactionHash(string hash)
+        {
+            Hash = hash;
+        }
+
+        public string Hash { get; }
+    }
+
+    public ApiStatus? GetHandler(PayloadRequest request, ref string path)
+    {
+        // A request is handled if it passes either check. The path is left untouched, and the
+        // status comes from the network.
+        if (!ApiRequestChecks.awhv(request) && !ApiRequestChecks.awhu(request))
+            return null;
+
+        return request.Network.__n56cbc70c20d7b3de03fea912().bkrd;
+    }
+
+    public ValueTask<HashesResult> HandleAsync(ApiOwner owner, PayloadRequest request, ApiResponse3<ApiResult4<TransactionHash[]>> response, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken)
+    {
+        // Only the hash strings are projected, in response order.
+        return new ValueTask<HashesResult>(new HashesResult(response.etj(null).blrq.ToArray(s => s.Hash)));
+    }
+
+    public TransactionsResponse GetQueryInfo(PayloadRequest request, out string query, out JsonTypeInfo<JsonContainer<TransactionsResponse>> requestTypeInfo,
+        out JsonTypeInfo<ApiResponse3<ApiResult4<TransactionHash[]>>> responseTypeInfo, ref EnumFlags<ApiFlags> flags)
+    {
+        // The query is an identifier string, not inline GraphQL text.
+        query = "2b1a2007-2284-45c9-9fd5-bb731ba86bbf";
+        requestTypeInfo = JsonContexts.baac().blxb;
+        responseTypeInfo = JsonTypeRegistry.aeqo().blie;
+        // The request payloads are passed through as the transactions list.
+        return new TransactionsResponse(request.GetPayloads());
+    }
+}
+
+internal readonly struct WalletApiRequest2 : IApiRequestBase, IApiAddress
+{
+    private readonly Wallet _wallet;
+
+    public WalletApiRequest2(Wallet wallet)
+    {
+        Should.NotBeNull(wallet, nameof(wallet));
+        _wallet = wallet;
+    }
+}
+
+internal sealed class PoolSectionRequest2 : ISectionApiRequest<bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IHasOpenHandlerSectionApiRequest<bool>
+{
+    private readonly Coin _coin;
+    private readonly string _poolId;
+
+    public PoolSectionRequest2(Coin coin, string poolId)
+    {
+        Should.NotBeNull(coin, nameof(coin));
+        Should.NotBeNull(poolId, nameof(poolId));
+        _coin = coin;
+        _poolId = poolId;
+    }
+
+    public Coin GetCoin() => _coin;
+
+    public string GetPoolId() => _poolId;
+
+    /// <summary>
+    /// The pool id must parse as a long, otherwise long.Parse throws FormatException or
+    /// OverflowException.
+    /// </summary>
+    public ISectionApiRequest<bool>? TryGetWorkflowSectionRequest(IReadOnlyMetadataContext? context) => new WorkflowSectionRequest(GetCoin(), long.Parse(GetPoolId()));
+}
+
+internal abstract partial class AddressBase : Address, INetworkRequest, IWrapper<Network2>, IKeyOwner, IDisplayable, IHasId<ItemKey>, ILazyMetadataOwner<ICompositeMetadataContext>,
+    IMetadataOwner<ICompositeMetadataContext>, IEquatable<Address>, ICompositeMetadataOwner
+{
+    private readonly string _address;
+    private readonly Network2 _network;
+    private readonly AddressInfo _parentContext;
+    private EnumFlags<adu> _options;
+    private ICompositeMetadataContext? _metadata;
+
+    protected AddressBase(string address, Network2 network, AddressInfo parentContext, IReadOnlyMetadataContext? metadata)
+    {
+        Should.NotBeNull(address, nameof(address));
+        Should.NotBeNull(network, nameof(network));
+        _address = address;
+        _network = network;
+        _parentContext = parentContext;
+        // Empty or null metadata is stored as null so the composite context is created only when
+        // there is something to hold.
+        _metadata = metadata.IsNullOrEmpty() ? null : CompositeMetadataContext.Create(metadata);
+    }
+
+    public string Address2 => _address;
+
+    public EnumFlags<adu> Options
+    {
+        get => _options;
+        set => _options = value;
+    }
+
+    public Network2 Network => _network;
+
+    public virtual Icon2 Icon => ((IDisplayable)Network).Icon;
+
+    public AddressInfo ParentContext => _parentContext;
+
+    ref ICompositeMetadataContext? ICompositeMetadataOwner.MetadataRaw => ref _metadata;
+
+    /// <summary>
+    /// Objects of different runtime types are never equal, even if they share an Id. Within the
+    /// same type, equality falls back to Id.
+    /// </summary>
+    public override bool Equals(object? obj)
+    {
+        if (obj == null)
+            return false;
+        if (ReferenceEquals(this, obj))
+            return true;
+        if (obj.GetType() != GetType())
+            return false;
+        return Equals((Address)obj);
+    }
+
+    /// <summary>
+    /// The hash uses Id alone, which stays consistent with Equals(Address) comparing Ids.
+    /// </summary>
+    public override int GetHashCode() => ((IHasId<ItemKey>)this).Id.GetHashCode();
+
+    /// <summary>
+    /// Unlike Equals(object), this overload does not check the runtime type, so two different
+    /// Address subclasses with the same Id compare equal here.
+    /// </summary>
+    public bool Equals(Address? other)
+    {
+        if (other == null)
+            return false;
+        if (ReferenceEquals(this, other))
+            return true;
+        return ((IHasId<ItemKey>)this).Id == ((IHasId<ItemKey>)other).Id;
+    }
+}
+
+internal sealed class NetworkIdRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>
+{
+    private readonly string _poolId;
+    private readonly Network2 _network;
+
+    /// <summary>
+    /// Takes the network and the key's pool part from the asset.
+    /// </summary>
+    public NetworkIdRequest(ApiAsset asset) : this(((INetworkRequest)asset).Network, ((IHasId<ItemKey>)asset).Id.hjs)
+    {
+    }
+
+    public NetworkIdRequest(Network2 network, string poolId)
+    {
+        _network = network;
+        _poolId = poolId;
+    }
+
+    public string GetPoolId() => _poolId;
+
+    public Network2 Network => _network;
+}

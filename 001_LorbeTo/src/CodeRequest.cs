@@ -1,0 +1,14 @@
+using VelvoTix;
+using VelvoTix.Api.Interfaces;
+
+internal sealed partial class CodeRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase
+{
+    /// <summary>
+    /// A null code is rejected at construction.
+    /// </summary>
+    public CodeRequest(string code)
+    {
+        VelvoTix.Should.NotBeNull(code, "code");
+        this.code = code;
+    }
+}

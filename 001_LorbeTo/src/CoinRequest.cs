@@ -1,0 +1,20 @@
+using VelvoTix;
+using VelvoTix.Common.Interfaces;
+
+/// <summary>
+/// Request about a single coin; the network comes from the coin itself.
+/// </summary>
+internal sealed class CoinRequest : ApiRequestBase2, INetworkRequest, IWrapper<Network2>
+{
+    private readonly Coin _coin;
+
+    public CoinRequest(Coin coin)
+    {
+        Should.NotBeNull(coin, nameof(coin));
+        _coin = coin;
+    }
+
+    public Network2 Network => ((INetworkRequest)GetCoin()).Network;
+
+    public Coin GetCoin() => _coin;
+}

@@ -1,0 +1,19 @@
+using VelvoTix.Api.Interfaces;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+
+internal sealed partial class DecorableSectionRequest : ISectionApiRequest<Address>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
+{
+    /// <summary>
+    /// Opens as a bottom sheet and carries the decorable asset it shows; the decorable is stored
+    /// without a null check.
+    /// </summary>
+    public DecorableSectionRequest(IDecorable<ApiAsset> decorable)
+    {
+        this.decorable = decorable;
+    }
+
+    public IDecorable<ApiAsset> Decorable => decorable;
+
+    public bool IsBottomSheet => true;
+}

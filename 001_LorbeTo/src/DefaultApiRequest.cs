@@ -1,0 +1,11 @@
+internal sealed class DefaultApiRequest : ApiRequestBase2
+{
+    /// <summary>
+    /// Carries no state, so a single shared instance is used.
+    /// </summary>
+    public static readonly DefaultApiRequest Instance = new();
+
+    private DefaultApiRequest()
+    {
+    }
+}

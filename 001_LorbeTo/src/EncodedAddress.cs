@@ -1,0 +1,122 @@
+using System;
+using VelvoTix;
+using VelvoTix.Metadata.Interfaces;
+
+/// <summary>
+/// Address whose bytes are the witness program. When the network has a witness version, the version
+/// is stored with it.
+/// </summary>
+internal sealed class EncodedAddress : AddressBase
+{
+    private readonly byte[] _bytes;
+    private readonly byte? _witnessProgramVersion;
+
+    private EncodedAddress(string value, Network2 network, byte[] publicKey, byte? witnessProgramVersion, AddressInfo derivationPath, IReadOnlyMetadataContext? metadata)
+        : base(value, network, derivationPath, metadata)
+    {
+        _bytes = publicKey;
+        _witnessProgramVersion = witnessProgramVersion;
+    }
+
+    public override ReadOnlyMemory<byte> Bytes => _bytes;
+
+    /// <summary>
+    /// With no version the kind is wwf. Version 0 gives wwg, and any other version gives wwh.
+    /// </summary>
+    public override AddressType GetKind()
+    {
+        if (GetVersion().HasValue)
+        {
+            if (GetVersion().Value != 0)
+            {
+                return AddressType.wwh;
+            }
+            return AddressType.wwg;
+        }
+        return AddressType.wwf;
+    }
+
+    public byte? GetVersion()
+    {
+        return _witnessProgramVersion;
+    }
+
+    /// <summary>
+    /// Returns null unless the text starts with the network prefix, followed at once by '1', and
+    /// then decodes and validates.
+    /// </summary>
+    public static EncodedAddress? Parse(ReadOnlySpan<char> address, clm network, string keyId, AddressInfo derivationPath, IReadOnlyMetadataContext? metadata)
+    {
+        Should.NotBeNull(network, "network");
+        // A network without a prefix cannot hold this kind of address.
+        if (network.blpu == null)
+        {
+            return null;
+        }
+        if (!address.StartsWith(network.blpu) || address.Length < network.blpu.Length + 1 || address[network.blpu.Length] != '1')
+        {
+            return null;
+        }
+        Span<byte> data = stackalloc byte[84];
+        if (!uv.jje(address, network.__nb0259d48d526ba2d6fd69576().HasValue, data, out var written, out var witnessProgramVersion, out var witnessProgramLength))
+        {
+            return null;
+        }
+        // Only the decoded bytes are kept. The rest of the fixed buffer is dropped.
+        data = data.Slice(0, written);
+        if (!network.__n66d62e7b1a15871a86b446c1(data, witnessProgramVersion))
+        {
+            return null;
+        }
+        string value = ValueConverter.awqg(address, keyId);
+        Network2 network2 = network;
+        byte[] array = data.ToArray();
+        byte? flag = network.__nb0259d48d526ba2d6fd69576();
+        // The decoded version is stored only when the network defines one. Otherwise the address
+        // counts as wwf.
+        byte? witnessProgramVersion2 = ((!flag.HasValue) ? null : new byte?(witnessProgramVersion));
+        return new EncodedAddress(value, network2, array, witnessProgramVersion2, derivationPath, metadata);
+    }
+
+    public static EncodedAddress? FromPublicKey(ApiResult3 publicKey, clm network, IReadOnlyMetadataContext? metadata)
+    {
+        Should.NotBeNull(publicKey, "publicKey");
+        return FromPublicKeyBytes(publicKey.__n379c1157e0792b93cae3c81f().Span, network, ((IKeyOwner)publicKey).__n3e394a7c07d0485b49a16eab(), metadata);
+    }
+
+    /// <summary>
+    /// Hashes the public key into a program whose length the network's blpv sets, then encodes it
+    /// with the prefix. Returns null if encoding fails.
+    /// </summary>
+    public static EncodedAddress? FromPublicKeyBytes(ReadOnlySpan<byte> publicKey, clm network, AddressInfo derivationPath, IReadOnlyMetadataContext? metadata)
+    {
+        Should.NotBeNull(network, "network");
+        if (network.blpu == null)
+        {
+            return null;
+        }
+        int length = network.blpv.aayn();
+        Span<byte> program = stackalloc byte[length];
+        Checksum.bjcy(network.blpv, publicKey, program);
+        Span<char> chars = stackalloc char[90];
+        if (!uv.jjd(network.blpu, network.__nb0259d48d526ba2d6fd69576(), program, chars, out var written))
+        {
+            return null;
+        }
+        EncodedAddress obj = new EncodedAddress(chars.Slice(0, written).ToString(), network, program.ToArray(), network.__nb0259d48d526ba2d6fd69576(), derivationPath, metadata);
+        // Marks the address as built from a key and not parsed from text.
+        obj.Options = obj.Options | adu.mdh;
+        return obj;
+    }
+
+    /// <summary>
+    /// True when hashing the given key the same way gives exactly the stored program bytes.
+    /// </summary>
+    public override bool __nebc2cddea9c32c49560c41ef(ReadOnlySpan<byte> publicKey)
+    {
+        clm obj = (clm)Network;
+        Span<byte> span = stackalloc byte[obj.blpv.aayn()];
+        Checksum.bjcy(obj.blpv, publicKey, span);
+        return span.SequenceEqual(_bytes);
+    }
+}

@@ -1,0 +1,144 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using VelvoTix.Collections;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+
+#nullable disable
+/// <summary>
+/// SQLite table of search entries; its statements are prepared in CreateIndex and used under the
+/// connection lock.
+/// </summary>
+internal sealed class FullTextIndex : Table, CacheKey, IStoreComponent, IHasId<string>, IDisposable
+{
+    private SqlStatements _selectStatement;
+    private SqlStatements _deleteStatement;
+    private SqlStatements _upsertStatement;
+
+    public FullTextIndex(DatabaseOptions options, string tableName, bool addColumns = false)
+      : base(options, tableName, addColumns)
+    {
+    }
+
+    public async ValueTask<PooledReadOnlyList<IndexEntry>> GetAllAsync(CancellationToken cancellationToken = default (CancellationToken))
+    {
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
+        // Rows pile up in a pooled list that is disposed only on failure; on success it passes to
+        // the caller.
+        var entries = default(PooledItemOrList<IndexEntry>);
+        try
+        {
+            ActionToken actionToken = Connection.Lock();
+            try
+            {
+                // A prepared statement has to be reset before it runs again.
+                _selectStatement.Reset();
+                SqlStatements.DbRow row = _selectStatement.Query();
+                try
+                {
+                    while (row.Read())
+                    {
+                        // Column order here has to match the field order of the select built in
+                        // CreateIndex.
+                        entries.Add(new IndexEntry(row.GetString(0), row.GetString(1), row.GetString(2), row.GetString(3), row.GetString(4), row.GetString(5), ValueConverter.ReadExtra(row.GetBytes(6))));
+                    }
+                    return entries;
+                }
+                finally
+                {
+                    row.Dispose();
+                }
+            }
+            finally
+            {
+                actionToken.Dispose();
+            }
+        }
+        catch
+        {
+            entries.Dispose();
+            throw;
+        }
+    }
+
+    public async Task UpdateAsync(IndexEntry model, CancellationToken cancellationToken = default (CancellationToken))
+    {
+        // A default entry is refused before any database work.
+        VelvoTix.Should.BeValid(!model.IsDefault(), "entry");
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
+        ActionToken actionToken = Connection.Lock();
+        try
+        {
+            _upsertStatement.Reset();
+            _upsertStatement.Bind(model.Id, "@i");
+            _upsertStatement.Bind(model.Source, "@s");
+            _upsertStatement.Bind(model.Name, "@n");
+            _upsertStatement.Bind(model.Description, "@d");
+            _upsertStatement.Bind(model.Url, "@u");
+            _upsertStatement.Bind(model.IconUrl, "@ic");
+            // The extra data is stored as a blob in the non-null e column.
+            _upsertStatement.Bind(ValueConverter.WriteExtra(model.Extra), "@e");
+            _upsertStatement.Execute();
+        }
+        finally
+        {
+            actionToken.Dispose();
+        }
+    }
+
+    public async ValueTask<bool> ExistsAsync(string id, CancellationToken cancellationToken = default)
+    {
+        VelvoTix.Should.NotBeNull(id, "id");
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
+        
+        ActionToken actionToken = Connection.Lock();
+        bool result;
+        try
+        {
+            _deleteStatement.Reset();
+            _deleteStatement.Bind(id, "@i");
+            // This runs the delete statement, so a true result means a row with this id existed
+            // and has now been removed.
+            result = _deleteStatement.Execute() != 0;
+        }
+        finally
+        {
+            actionToken.Dispose();
+        }
+        return result;
+    }
+
+    protected override void ReleaseResources()
+    {
+        _selectStatement.Dispose();
+        _upsertStatement.Dispose();
+        _deleteStatement.Dispose();
+        base.ReleaseResources();
+    }
+
+    protected override int CreateIndex(SchemaBuilder db, int? version)
+    {
+        db.CreateTable(Id, true).Column("i").NotNull().PrimaryKey().Separator().Column("s").NotNull().Separator().Column("n").Separator().Column("d").Separator().Column("u").Separator().Column("ic").Separator().BlobColumn("e").NotNull().EndTable().Execute(Connection);
+        // Tables older than version 1 lack the n, d, u and ic columns, so they are added here.
+        if (version.GetValueOrDefault() < 1)
+        {
+            try
+            {
+                db.AlterTable(Id, true).Append(" ADD ").Column("n").Execute(Connection);
+                db.AlterTable(Id, true).Append(" ADD ").Column("d").Execute(Connection);
+                db.AlterTable(Id, true).Append(" ADD ").Column("u").Execute(Connection);
+                db.AlterTable(Id, true).Append(" ADD ").Column("ic").Execute(Connection);
+                db.Reset(true);
+            }
+            catch{}
+        }
+        // The select field order sets the column indexes that GetAllAsync reads.
+        _selectStatement = db.Reset(true).Select().Field("i").Field("s").Field("n").Field("d").Field("u").Field("ic").Append("e").From(Id).Prepare(Connection);
+        // Insert-or-replace on the primary key i turns UpdateAsync into an upsert.
+        _upsertStatement = db.InsertOrReplace(Id, true).Field("i").Field("s").Field("n").Field("d").Field("u").Field("ic").Append("e").Values().Field("@i").Field("@s").Field("@n").Field("@d").Field("@u").Field("@ic").Append("@e").EndValues().Prepare(Connection);
+        _deleteStatement = db.DeleteFrom(Id, true).Where().Equal("i", "@i").Prepare(Connection);
+        // The returned value is the schema version this code sets up.
+        return 1;
+    }
+}

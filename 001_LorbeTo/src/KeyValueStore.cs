@@ -1,0 +1,261 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using VelvoTix;
+using VelvoTix.Collections;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+
+internal sealed partial class KeyValueStore : Table, CacheGroup, ApiRegistry, IStoreComponent, IHasId<string>, IDisposable, CacheGuid
+{
+    /// <summary>
+    /// Stores text pairs in one table named after id; k is the non-null primary key, so each key
+    /// appears at most once, while v may repeat or be null.
+    /// </summary>
+    public KeyValueStore(DatabaseOptions options, string id, bool isTemporary = false) : base(options, id, isTemporary)
+    {
+    }
+
+    public async ValueTask<PooledDictionarySlim<string, string>> GetAllAsync(CancellationToken cancellationToken = default)
+    {
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
+        return GetAll();
+    }
+
+    public async ValueTask<bool> ContainsKeyAsync(string key, CancellationToken cancellationToken = default)
+    {
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
+        return ContainsKey(key);
+    }
+
+    public async ValueTask<bool> ContainsValueAsync(string value, CancellationToken cancellationToken = default)
+    {
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
+        return ContainsValue(value);
+    }
+
+    /// <summary>
+    /// The caller owns the returned dictionary and must dispose it; on a read failure the partly
+    /// filled one is disposed here before rethrowing.
+    /// </summary>
+    public PooledDictionarySlim<string, string> GetAll()
+    {
+        var items = new PooledDictionarySlim<string, string>();
+        try
+        {
+            // Each prepared statement is shared, so the token is held around Reset, Bind and
+            // execution to keep calls from interleaving on it.
+            using var _ = StatementCache.AcquireToken();
+            using var reader = _all.ExecuteReader();
+            while (reader.Read())
+                items.GetOrAddValueRef(reader.String(0)) = reader.String(1);
+            return items;
+        }
+        catch
+        {
+            items.Dispose();
+            throw;
+        }
+    }
+    public bool ContainsKey(string key)
+    {
+        Should.NotBeNull(key, nameof(key));
+        using var _ = StatementCache.AcquireToken();
+        // Reset clears the previous run before new parameters are bound; skipping it would reuse a
+        // finished statement.
+        _containsKey.Reset();
+        _containsKey.Bind(key, "@k");
+        // The query selects the constant one, so the scalar is nonzero only when a matching row
+        // exists.
+        return _containsKey.ExecuteScalar() != 0;
+    }
+    public bool ContainsValue(string value)
+    {
+        using var _ = StatementCache.AcquireToken();
+        _containsValue.Reset();
+        _containsValue.Bind(value, "@v");
+        return _containsValue.ExecuteScalar() != 0;
+    }
+    public bool TryGetValue(string key, out string? value)
+    {
+        Should.NotBeNull(key, nameof(key));
+        using var _ = StatementCache.AcquireToken();
+        _get.Reset();
+        _get.Bind(key, "@k");
+        using var reader = _get.ExecuteReader();
+        if (reader.Read())
+        {
+            value = reader.String(0);
+            return true;
+        }
+
+        value = null;
+        return false;
+    }
+    /// <summary>
+    /// Several keys can share a value, so this may return zero, one or many keys; the caller
+    /// disposes the list.
+    /// </summary>
+    public PooledReadOnlyList<string> GetKeys(string value)
+    {
+        var items = new PooledItemOrList<string>();
+        try
+        {
+            using var _ = StatementCache.AcquireToken();
+            _getKeys.Reset();
+            _getKeys.Bind(value, "@v");
+            using var reader = _getKeys.ExecuteReader();
+            while (reader.Read())
+                items.Add(reader.String(0));
+            return items;
+        }
+        catch
+        {
+            items.Dispose();
+            throw;
+        }
+    }
+    public void Set(string key, string value)
+    {
+        Should.NotBeNull(key, nameof(key));
+        using var _ = StatementCache.AcquireToken();
+        _set.Reset();
+        _set.Bind(key, "@k");
+        _set.Bind(value, "@v");
+        _set.ExecuteNonQuery();
+    }
+    public bool Remove(string key)
+    {
+        Should.NotBeNull(key, nameof(key));
+        using var _ = StatementCache.AcquireToken();
+        _remove.Reset();
+        _remove.Bind(key, "@k");
+        // ExecuteNonQuery gives the number of rows deleted, so false means the key was not stored.
+        return _remove.ExecuteNonQuery() != 0;
+    }
+    public async Task SetAsync(string key, string value, CancellationToken cancellationToken = default)
+    {
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
+        Set(key, value);
+    }
+    public async ValueTask<bool> RemoveAsync(string key, CancellationToken cancellationToken = default)
+    {
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
+        return Remove(key);
+    }
+    /// <summary>
+    /// A stored value is wrapped as present; a missing key gives the default Optional, keeping it
+    /// apart from a found value.
+    /// </summary>
+    public async ValueTask<Optional<string>> TryGetValueAsync(string key, CancellationToken cancellationToken = default)
+    {
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
+        if (TryGetValue(key, out var result))
+            return result;
+        return default;
+    }
+    /// <summary>
+    /// Despite the name, this returns the keys whose value equals the argument.
+    /// </summary>
+    public async ValueTask<PooledReadOnlyList<string>> GetValuesAsync(string value,
+        CancellationToken cancellationToken = default)
+    {
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
+        return GetKeys(value);
+    }
+
+    /// <summary>
+    /// Builds the table if absent and prepares every statement once; the returned 0 is handed back
+    /// to the base class, and version is not consulted.
+    /// </summary>
+    protected override int InitializeQueries(SchemaBuilder connection, int? version)
+    {
+        connection.CreateTable(Id, true)
+            .Column("k")
+            .NotNull()
+            .PrimaryKey()
+            .Next()
+            .Column("v")
+            .EndTable()
+            .Execute(StatementCache);
+
+        _all = connection
+            .Query(true)
+            .Select()
+            .Field("k")
+            .Append("v")
+            .From(Id)
+            .Build(StatementCache);
+
+        _remove = connection
+            .DeleteFrom(Id, true)
+            .Where()
+            .Equal("k", "@k")
+            .Build(StatementCache);
+
+        // INSERT OR REPLACE makes Set an upsert: saving an existing key overwrites its value
+        // instead of failing on the primary key.
+        _set = connection
+            .InsertOrReplace(Id, true)
+            .Field("k")
+            .Append("v")
+            .Values()
+            .Field("@k")
+            .Append("@v")
+            .EndValues()
+            .Build(StatementCache);
+
+        _containsKey = connection
+            .Query(true)
+            .Select()
+            .One()
+            .From(Id)
+            .Where()
+            .Equal("k", "@k")
+            .Build(StatementCache);
+
+        _containsValue = connection
+            .Query(true)
+            .Select()
+            .One()
+            .From(Id)
+            .Where()
+            .Equal("v", "@v")
+            .Build(StatementCache);
+
+        _getKeys = connection
+            .Query(true)
+            .Select()
+            .Append("k")
+            .From(Id)
+            .Where()
+            .Equal("v", "@v")
+            .Build(StatementCache);
+
+        _get = connection
+            .Query(true)
+            .Select()
+            .Append("v")
+            .From(Id)
+            .Where()
+            .Equal("k", "@k")
+            .Build(StatementCache);
+        return 0;
+    }
+
+    /// <summary>
+    /// Disposes every statement built in InitializeQueries before the base class releases its own
+    /// resources.
+    /// </summary>
+    protected override void ReleaseQueries()
+    {
+        _remove.Dispose();
+        _set.Dispose();
+        _containsKey.Dispose();
+        _containsValue.Dispose();
+        _all.Dispose();
+        _getKeys.Dispose();
+        _get.Dispose();
+        base.ReleaseQueries();
+    }
+}

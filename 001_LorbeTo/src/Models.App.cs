@@ -1,0 +1,117 @@
+using System.Text.Json.Serialization;
+using System.Text.Json.Serialization.Metadata;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
+using VelvoTix.CompositeUI.Api;
+using VelvoTix.CompositeUI.Extensions;
+using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.Enums;
+using VelvoTix.Metadata.Interfaces;
+using VelvoTix.ViewModels.Interfaces;
+
+/// <summary>
+/// Handles token-ownership requests whose title holds a collection id and whose optional code holds
+/// a token id, both parsed as long integers.
+/// </summary>
+internal sealed class TokenApiComponent : IApiHandlerComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>
+{
+    public ApiStatus? GetStatus(NamedNetworkRequest request, ref string key)
+    {
+        long id;
+        // Both the title and a non-null code must parse as long, so the parses in BuildTokenQuery
+        // cannot throw for a request that got a status here.
+        if (!long.TryParse(request.GetTitle(), out id) || request.Code != null && !long.TryParse(request.Code, out id))
+            return null;
+
+        // Requests on any network that fails both checks are left to other handlers.
+        if (!ApiRequestChecks.awik(request.Network) && !ApiRequestChecks.awim(request.Network))
+            return null;
+
+        return request.Network.__n56cbc70c20d7b3de03fea912().bkrd;
+    }
+
+    public ValueTask<con> ResolveOptionalFlag(ApiOwner owner, NamedNetworkRequest request, ApiResponse3<ApiResult4<bool?>> response, IReadOnlyMetadataContext metadata,
+        CancellationToken cancellationToken)
+    {
+        // A cache token takes precedence: its value is returned with false instead of the response
+        // result.
+        CacheToken? cacheToken = response.xyh();
+        if (cacheToken.HasValue)
+            return new ValueTask<con>(new con(false, cacheToken.Value.erf));
+        return new ValueTask<con>(new con(response.eti.blrq, null));
+    }
+
+    public TokenQuery BuildTokenQuery(NamedNetworkRequest request, out string method, out JsonTypeInfo<JsonContainer<TokenQuery>> requestTypeInfo,
+        out JsonTypeInfo<ApiResponse3<ApiResult4<bool?>>> responseTypeInfo, ref EnumFlags<ApiFlags> flags)
+    {
+        // The method name is a fixed identifier string and must match what the server expects.
+        method = "5dfc36b1-900a-47e1-823d-9c96c9b05f5d";
+        requestTypeInfo = JsonContexts.baac().blxo;
+        responseTypeInfo = JsonTypeRegistry.aeqo().blho;
+        long collectionId = long.Parse(request.GetTitle());
+        bool allTokens = request.IsEnabled();
+        // A null code means no single token is targeted, so TokenId stays null.
+        long? tokenId = request.Code == null ? null : long.Parse(request.Code);
+        return new TokenQuery(collectionId, allTokens, tokenId);
+    }
+
+    /// <summary>
+    /// Request payload serialized through the supplied JSON type info; the JsonConstructor lets the
+    /// deserializer rebuild it from the three fields.
+    /// </summary>
+    public sealed class TokenQuery
+    {
+        public readonly long CollectionId;
+        public readonly bool AllTokens;
+        public readonly long? TokenId;
+
+        [JsonConstructor]
+        public TokenQuery(long collectionId, bool allTokens, long? tokenId)
+        {
+            CollectionId = collectionId;
+            AllTokens = allTokens;
+            TokenId = tokenId;
+        }
+    }
+}
+
+internal sealed class ShellViewModelApiHandler : IApiHandlerComponent<IViewModelManager, GetShellViewModelRequest, IShell>,
+    ISupportApiHandlerComponent<IViewModelManager, GetShellViewModelRequest>
+{
+    /// <summary>
+    /// Picks the shell for a request: a popup when the marker check passes, otherwise a bottom
+    /// sheet, otherwise null so other handlers can answer.
+    /// </summary>
+    public IShell? TryInvoke(GetShellViewModelRequest request, IViewModelManager viewModelManager, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    {
+        // The popup test runs first, so a request that qualifies for both shells always gets the
+        // popup.
+        if (request.Request is IRequestMarker marker && marker.__n9bf9b6fffa27c47f1794b399())
+        {
+            // Drop-down only applies when the request is also a section marker; otherwise it stays
+            // false.
+            bool isDropDown = request.Request is ISectionMarker section && section.__n3a808b2a55ebd7e61ab518f0();
+            return new IPopupViewModel(IDordelixService<IDordelixApplication>.Instance.GetShellHandlers(request.Request, metadata, cancellationToken).ToItemOrArrayDispose(), null)
+            {
+                IsDropDown = isDropDown,
+                IsFullWidth = marker.__na3fba3accb0e08b424282727()
+            };
+        }
+
+        if (request.Request is IBottomSheetRequest bottomSheetRequest && bottomSheetRequest.IsBottomSheet)
+        {
+            // Modal only when the request also implements the modal section interface and reports
+            // IsModal.
+            bool isModal = bottomSheetRequest is IModalSectionRequest modalRequest && modalRequest.IsModal;
+            return new aqk(IDordelixService<IDordelixApplication>.Instance.GetShellHandlers(request.Request, metadata, cancellationToken).ToItemOrArrayDispose(), null)
+            {
+                IsModal = isModal
+            };
+        }
+
+        return null;
+    }
+}

@@ -1,0 +1,43 @@
+using System.Threading;
+using System.Threading.Tasks;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
+using VelvoTix.Metadata.Interfaces;
+
+/// <summary>
+/// Handles parsing and type listing for AddressNetwork only. Every other request gets an empty
+/// default result.
+/// </summary>
+internal sealed class NetworkApiHandler : IApiHandlerComponent<ApiContext>, IApiProviderComponent<ApiContext>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiContext>, IComponent<ApiContext>, IHasPriority
+{
+    private static readonly AddressType[] SupportedTypes;
+
+    static NetworkApiHandler()
+    {
+        // Shared array returned unpooled, so callers must not dispose or change it.
+        SupportedTypes = new AddressType[] { AddressType.wwk, AddressType.wwj };
+    }
+
+    public int Priority => 0;
+
+    public ValueTask<PooledReadOnlyList<Address>> TryInvoke(ParseRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        // Parses only when the request allows wwj and the network is an AddressNetwork.
+        if (ApiRequestChecks.awhn(request, AddressType.wwj) && request.Network is AddressNetwork network)
+        {
+            return ApiRequestChecks.awhl(NetworkAddress.Parse(request.wwq.Span, network, ValueConverter.awqi(request.wwq), request.wwp, null));
+        }
+        return default(ValueTask<PooledReadOnlyList<Address>>);
+    }
+
+    public ValueTask<PooledReadOnlyList<AddressType>> TryInvoke(NetworkRequest5 request, ApiContext owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        if (request.Network is AddressNetwork)
+        {
+            return new ValueTask<PooledReadOnlyList<AddressType>>(PooledReadOnlyList.Unpooled<AddressType>(SupportedTypes));
+        }
+        return default(ValueTask<PooledReadOnlyList<AddressType>>);
+    }
+}

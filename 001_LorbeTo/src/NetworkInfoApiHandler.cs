@@ -1,0 +1,84 @@
+using System.Text.Json.Serialization;
+using System.Text.Json.Serialization.Metadata;
+using System.Threading;
+using System.Threading.Tasks;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Enums;
+using VelvoTix.Metadata.Interfaces;
+using Singulink.Numerics;
+
+/// <summary>
+/// Loads chain parameters for an address and turns raw balance and deposit strings into decimal
+/// amounts.
+/// </summary>
+internal sealed class NetworkInfoApiHandler : IApiHandlerComponent<ApiOwner>
+{
+    public NetworkInfoApiHandler()
+    {
+    }
+
+    public async ValueTask<NetworkInfo> GetRuntimeVersionAsync(ApiOwner owner, AddressApiRequest8 network, ApiResponse3<ApiResult4<ChainParameters>> resolver, IReadOnlyMetadataContext? metadata, CancellationToken token)
+    {
+        // The coin is looked up before parsing so that its decimal scale can be applied to every
+        // amount.
+        var coin = await ApiRequestChecks.awhj(IDordelixService<ApiContext>.Instance, network.Network.__ncd64b84605e9c52c19431f09(), metadata, token).ConfigureAwait(false);
+        var parameters = resolver.etj(null).blrq;
+        // Balance and deposit are required; the same coin value and flags are used for all three
+        // conversions.
+        var balance = ValueConverter.awqx(parameters.Balance, ((ApiItemKey)coin).__n964708f1f6125c16c86332e3(), true, true, true);
+        var deposit = ValueConverter.awqx(parameters.Deposit, ((ApiItemKey)coin).__n964708f1f6125c16c86332e3(), true, true, true);
+        BigDecimal? listingDeposit;
+        // A missing listing deposit stays null instead of being converted to zero.
+        if (parameters.ListingDeposit == null)
+            listingDeposit = null;
+        else
+            listingDeposit = ValueConverter.awqx(parameters.ListingDeposit, ((ApiItemKey)coin).__n964708f1f6125c16c86332e3(), true, true, true);
+        return new NetworkInfo(parameters.SpecVersion, parameters.TxnVersion, parameters.GenesisHash, parameters.BlockHash, balance, parameters.Nonce, deposit, parameters.BlockNumber, listingDeposit);
+    }
+
+    public AccountResult CreateNetworkRequest(AddressApiRequest8 request, out string path, out JsonTypeInfo<JsonContainer<AccountResult>> requestTypeInfo, out JsonTypeInfo<ApiResponse3<ApiResult4<ChainParameters>>> responseTypeInfo, ref EnumFlags<ApiFlags> flags)
+    {
+        // The request path comes from the network, and the request body holds only the address
+        // string.
+        path = request.Network.__n56cbc70c20d7b3de03fea912().bkrl;
+        requestTypeInfo = JsonContexts.baac().blxp;
+        responseTypeInfo = JsonTypeRegistry.aeqo().blhx;
+        return new AccountResult(request.Address.bksg);
+    }
+
+    public sealed class ChainParameters
+    {
+        [JsonConstructor]
+        public ChainParameters(uint specVersion, uint txnVersion, string genesisHash, string blockHash, string balance, uint nonce, string deposit, ulong blockNumber, string? listingDeposit)
+        {
+            SpecVersion = specVersion;
+            TxnVersion = txnVersion;
+            GenesisHash = genesisHash;
+            BlockHash = blockHash;
+            Balance = balance;
+            Nonce = nonce;
+            Deposit = deposit;
+            BlockNumber = blockNumber;
+            ListingDeposit = listingDeposit;
+        }
+
+        public uint SpecVersion { get; }
+
+        public uint TxnVersion { get; }
+
+        public string GenesisHash { get; }
+
+        public string BlockHash { get; }
+
+        public string Balance { get; }
+
+        public uint Nonce { get; }
+
+        public ulong BlockNumber { get; }
+
+        public string Deposit { get; }
+
+        public string? ListingDeposit { get; }
+    }
+}

@@ -1,0 +1,17 @@
+using VelvoTix;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.Common.Interfaces;
+
+/// <summary>
+/// Request scoped to a single required network.
+/// </summary>
+internal sealed class NetworkRequest5 : NetworkRequestBase, IApiRequestBase, INetworkRequest, IWrapper<Network2>, IAsyncApiRequestBase
+{
+    public NetworkRequest5(Network2 network)
+    {
+        Should.NotBeNull(network, "network");
+        Network = network;
+    }
+
+    public Network2 Network { get; }
+}

@@ -1,0 +1,17 @@
+using VelvoTix;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+
+internal sealed partial class NetworkSectionRequest : ISectionApiRequest<Coin>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
+{
+    /// <summary>
+    /// A null network is rejected; the section lists coins of this network.
+    /// </summary>
+    public NetworkSectionRequest(Network2 network)
+    {
+        VelvoTix.Should.NotBeNull(network, "network");
+        this.network = network;
+    }
+
+    public Network2 Network => network;
+}

@@ -1,0 +1,40 @@
+using VelvoTix.Enums;
+using System;
+
+internal sealed class ParseRequest : ApiRequestBase, BaseAddressRequest
+{
+    internal readonly ReadOnlyMemory<char> Text;
+    internal readonly AddressInfo? Info;
+
+    public ParseRequest(string text, Network2? network = null, EnumFlags<AddressType> kind = default, AddressInfo? info = null,
+        EnumFlags<RequestFlags> options = default)
+        : this(text.AsMemory(), network, kind, info, options)
+    {
+    }
+
+    public ParseRequest(ReadOnlyMemory<char> text, Network2? network = null, EnumFlags<AddressType> kind = default,
+        AddressInfo? info = null, EnumFlags<RequestFlags> options = default)
+    {
+        Text = text;
+        Options = options;
+        Network = network;
+        Kind = kind;
+        Info = info;
+    }
+
+    public Network2? Network { get; }
+
+    public EnumFlags<RequestFlags> Options { get; }
+
+    public EnumFlags<AddressType> Kind { get; }
+
+    /// <summary>
+    /// The copy keeps network, kind and info but resets the options to default.
+    /// </summary>
+    public ParseRequest WithText(ReadOnlyMemory<char> text) => new(text, Network, Kind, Info, default);
+
+    /// <summary>
+    /// Options are reset here too, so flags set on the original request are not carried over.
+    /// </summary>
+    public ParseRequest WithNetwork(Network2 network) => new(Text, network, Kind, Info, default);
+}

@@ -1,0 +1,118 @@
+using System.Numerics;
+using System.Text.Json.Serialization;
+using System.Text.Json.Serialization.Metadata;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Components.Interfaces;
+using VelvoTix.Enums;
+using VelvoTix.Metadata.Interfaces;
+
+internal sealed class PoolOffersApiComponent : IApiHandlerComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>
+{
+    public ApiStatus? GetStatus(PoolOfferRequest request, ref string? message)
+    {
+        // No status is reported unless one of the two checks matches; otherwise the fixed status
+        // applies.
+        if (!ApiRequestChecks.awii(request) && !ApiRequestChecks.awij(request))
+            return null;
+
+        return ApiStatus.bjuf;
+    }
+
+    public ValueTask<PooledReadOnlyList<PoolOffer2>> GetOffersAsync(
+        ApiOwner owner,
+        PoolOfferRequest request,
+        ApiResponse3<ApiResult4<RateListResponse>> response,
+        IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken
+    )
+    {
+        // Rates are read from the response body; decimals come from the coin so amounts scale to
+        // its precision.
+        var rates = response.etj(null).blrq;
+        var result = default(PooledItemOrList<PoolOffer2>);
+        var decimals = ((ApiItemKey)request.GetCoin()).__n964708f1f6125c16c86332e3();
+
+        foreach (var entry in rates.Rates)
+        {
+            // Entries without a rate are skipped, so the result may be shorter than the response
+            // or empty.
+            if (entry.Rate.HasValue)
+                result.Add(new PoolOffer2(entry.Id2, entry.Rate.GetValueOrDefault(), ValueConverter.awqx(entry.TotalAmount, decimals, true, true, true)));
+        }
+
+        return new ValueTask<PooledReadOnlyList<PoolOffer2>>((PooledReadOnlyList<PoolOffer2>)result);
+    }
+
+    public PoolOfferPayload CreateRequestData(
+        PoolOfferRequest request,
+        out string requestId,
+        out JsonTypeInfo<JsonContainer<PoolOfferPayload>> requestTypeInfo,
+        out JsonTypeInfo<ApiResponse3<ApiResult4<RateListResponse>>> responseTypeInfo,
+        ref EnumFlags<ApiFlags> flags
+    )
+    {
+        // Fixed identifier used for every pool offer request.
+        requestId = "4e68442a-2e2f-4578-907d-1361c8896cf0";
+        requestTypeInfo = JsonContexts.baac().blzd;
+        responseTypeInfo = JsonTypeRegistry.aeqo().bljs;
+
+        return new PoolOfferPayload(
+            Convert.ToInt32(request.GetPoolId()),
+            ValueConverter.awra(request.GetAmount(), ((ApiItemKey)request.GetCoin()).__n964708f1f6125c16c86332e3()),
+            request.AllowsPartialOffers(),
+            request.Source?.bksg
+        );
+    }
+
+    public sealed class RateListResponse
+    {
+        [JsonConstructor]
+        public RateListResponse(RateEntry[] rates)
+        {
+            Rates = rates;
+        }
+
+        public RateEntry[] Rates { get; }
+    }
+
+    public sealed class RateEntry
+    {
+        [JsonConstructor]
+        public RateEntry(BigInteger id, decimal? rate, string totalAmount)
+        {
+            Id2 = id;
+            Rate = rate;
+            TotalAmount = totalAmount;
+        }
+
+        public BigInteger Id2 { get; }
+
+        public decimal? Rate { get; }
+
+        public string TotalAmount { get; }
+    }
+
+    public sealed class PoolOfferPayload
+    {
+        [JsonConstructor]
+        public PoolOfferPayload(int poolId, BigInteger amount, bool allowPartialOffers, string? address = null)
+        {
+            PoolId = poolId;
+            Amount = amount;
+            AllowPartialOffers = allowPartialOffers;
+            Address = address;
+        }
+
+        public int PoolId { get; }
+
+        /// <summary>
+        /// Amount is in base units, scaled from the decimal amount by the coin's decimals.
+        /// </summary>
+        public BigInteger Amount { get; }
+
+        public bool AllowPartialOffers { get; }
+
+        public string? Address { get; }
+    }
+}

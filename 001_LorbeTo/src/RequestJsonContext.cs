@@ -1,0 +1,7 @@
+using System;
+using System.Text.Json.Serialization;
+
+[JsonSourceGenerationOptions(IncludeFields = true, Converters = new Type[] { typeof(PayloadConverter), typeof(ResponseConverter) })]
+internal sealed partial class RequestJsonContext : global::System.Text.Json.Serialization.JsonSerializerContext
+{
+}

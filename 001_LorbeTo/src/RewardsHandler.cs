@@ -1,0 +1,122 @@
+/// <summary>
+/// Handles the rewards request for a list of addresses and builds the cumulative and daily
+/// summaries from the response.
+/// </summary>
+internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerComponent<ApiOwner>, VelvoTix.Api.Interfaces.IApiProviderComponent<ApiOwner>, VelvoTix.Api.Interfaces.IApiProviderComponent, VelvoTix.Components.Interfaces.IComponent, VelvoTix.Components.Interfaces.ISupportRequestComponent<ApiOwner>, VelvoTix.Components.Interfaces.IComponent<ApiOwner>
+{
+    public RewardsHandler()
+    {
+    }
+
+    public async System.Threading.Tasks.ValueTask<RewardsSummary> GetRewardsAsync(ApiOwner request, AddressListRequest4 context, ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>> response, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
+    {
+        // The coin is resolved from the request's network before the amounts are converted,
+        // because every converted value depends on its key.
+        Coin coin = await ApiRequestChecks.awhj(VelvoTix.Common.Interfaces.IDordelixService<ApiContext>.Instance, context.Network.__ncd64b84605e9c52c19431f09(), metadata, cancellationToken).ConfigureAwait(false);
+        // Both summaries are built from the same response details, so the two series always come
+        // from one reply.
+        RewardsResponse details = response.etj(null).blrq;
+        return new RewardsSummary(CreateCumulativeAmounts(coin, details), CreateDailyAmounts(coin, details));
+    }
+
+    /// <summary>
+    /// Fills in the path and the JSON type info for the request and the reply, then builds the body
+    /// from the addresses and the label.
+    /// </summary>
+    public RewardsHandler.RewardsQuery CreateRewardsQuery(AddressListRequest4 context, out string path, out System.Text.Json.Serialization.Metadata.JsonTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>> requestTypeInfo, out System.Text.Json.Serialization.Metadata.JsonTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>> responseTypeInfo, ref VelvoTix.Enums.EnumFlags<ApiFlags> flags)
+    {
+        path = "fd15e32f-d45a-43b5-9ffc-dea314b40b04";
+        requestTypeInfo = JsonContexts.baac().blyv;
+        responseTypeInfo = JsonTypeRegistry.aeqo().bljk;
+        // Each address is reduced to one string field, so the body holds exactly one entry per
+        // address, in list order.
+        return new(VelvoTix.Extensions.DordelixExtensions.ToArray<Address, string>(context.GetAddresses(), x => x.bksg), context.GetLabel());
+    }
+
+    public ApiStatus? GetRequestStatus(AddressListRequest4 context, ref string? path)
+    {
+        // The status is null unless at least one of the two checks passes; then the fixed status
+        // is returned.
+        if (!ApiRequestChecks.awii(context) && !ApiRequestChecks.awij(context))
+            return null;
+        return ApiStatus.bjuf;
+    }
+
+    /// <summary>
+    /// Builds two parallel arrays of the same length, one raw long and one converted float per
+    /// entry, so index i refers to the same reward in both.
+    /// </summary>
+    private static RewardsAmounts CreateCumulativeAmounts(Coin data, RewardsResponse details)
+    {
+        // A null CumulativeRewards array in the reply throws here, and an empty one gives two
+        // empty arrays.
+        long[] field = new long[details.CumulativeRewards.Length];
+        float[] field2 = new float[details.CumulativeRewards.Length];
+        for (int index = 0; index < details.CumulativeRewards.Length; index++)
+        {
+            field[index] = details.CumulativeRewards[index].nzo;
+            field2[index] = ValueConverter.awqz(details.CumulativeRewards[index].nzp, ((ApiItemKey)data).__n964708f1f6125c16c86332e3(), true, true, true);
+        }
+
+        return new(data, ValueConverter.awqx(details.TotalCumulativeRewards, ((ApiItemKey)data).__n964708f1f6125c16c86332e3(), true, true, true), field, field2);
+    }
+
+    /// <summary>
+    /// Same shape as the cumulative case but over DailyRewards and TotalDailyRewards; keep the two
+    /// methods in step.
+    /// </summary>
+    private static RewardsAmounts CreateDailyAmounts(Coin data, RewardsResponse details)
+    {
+        long[] field = new long[details.DailyRewards.Length];
+        float[] field2 = new float[details.DailyRewards.Length];
+        for (int index = 0; index < details.DailyRewards.Length; index++)
+        {
+            field[index] = details.DailyRewards[index].nzo;
+            field2[index] = ValueConverter.awqz(details.DailyRewards[index].nzp, ((ApiItemKey)data).__n964708f1f6125c16c86332e3(), true, true, true);
+        }
+
+        return new(data, ValueConverter.awqx(details.TotalDailyRewards, ((ApiItemKey)data).__n964708f1f6125c16c86332e3(), true, true, true), field, field2);
+    }
+
+    /// <summary>
+    /// JSON body of the rewards query: the address strings and the time frame taken from the
+    /// request label.
+    /// </summary>
+    public sealed class RewardsQuery
+    {
+        [System.Text.Json.Serialization.JsonConstructor]
+        public RewardsQuery(string[] addresses, string timeFrame)
+        {
+            Addresses = addresses;
+            TimeFrame = timeFrame;
+        }
+
+        public string[] Addresses { get; }
+
+        public string TimeFrame { get; }
+    }
+
+    /// <summary>
+    /// JSON reply: per-entry reward arrays with their totals, which arrive as strings and are
+    /// converted by the handler.
+    /// </summary>
+    public sealed class RewardsResponse
+    {
+        [System.Text.Json.Serialization.JsonConstructor]
+        public RewardsResponse(RewardEntry[] cumulativeRewards, string totalCumulativeRewards, RewardEntry[] dailyRewards, string totalDailyRewards)
+        {
+            CumulativeRewards = cumulativeRewards;
+            TotalCumulativeRewards = totalCumulativeRewards;
+            DailyRewards = dailyRewards;
+            TotalDailyRewards = totalDailyRewards;
+        }
+
+        public RewardEntry[] CumulativeRewards { get; }
+
+        public string TotalCumulativeRewards { get; }
+
+        public RewardEntry[] DailyRewards { get; }
+
+        public string TotalDailyRewards { get; }
+    }
+}

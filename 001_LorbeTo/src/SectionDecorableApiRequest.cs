@@ -1,0 +1,14 @@
+using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+
+internal sealed class SectionDecorableApiRequest : ISectionApiRequest<IDecorable<CurrencyBase>>
+{
+    /// <summary>
+    /// Single shared instance; the private constructor prevents others.
+    /// </summary>
+    static internal SectionDecorableApiRequest Home = new ();
+
+    private SectionDecorableApiRequest()
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using VelvoTix.Common;
+using VelvoTix.CompositeUI.Interfaces;
+
+internal sealed class SectionUnitApiRequest : ISectionApiRequest<Unit>
+{
+    /// <summary>
+    /// Single shared instance; the private constructor prevents others.
+    /// </summary>
+    static internal SectionUnitApiRequest Status = new ();
+
+    private SectionUnitApiRequest()
+    {
+    }
+}

@@ -1,0 +1,4 @@
+using System.Text.Json.Serialization;
+
+internal sealed partial class ResultJsonContext : JsonSerializerContext {
+}

@@ -1,0 +1,12 @@
+internal sealed class StringApiRequest : ApiRequestBase2
+{
+    /// <summary>
+    /// Readonly, set only by the constructor.
+    /// </summary>
+    public readonly string Value;
+
+    public StringApiRequest(string value)
+    {
+        Value = value;
+    }
+}

@@ -1,0 +1,14 @@
+using VelvoTix.Common;
+using VelvoTix.CompositeUI.Interfaces;
+
+internal sealed class UnitApiRequest : ISectionApiRequest<Unit>
+{
+    /// <summary>
+    /// Carries no state, so a single shared instance is used.
+    /// </summary>
+    public static readonly UnitApiRequest Instance = new();
+
+    private UnitApiRequest()
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+/// <summary>
+/// Wraps an absolute URL to be handled as an API request.
+/// </summary>
+internal sealed class UrlRequest : ApiRequestBase2
+{
+    private readonly Uri _url;
+
+    public UrlRequest(Uri url)
+    {
+        _url = url;
+    }
+
+    public Uri Url => _url;
+}

@@ -1,0 +1,10 @@
+using _Microsoft.Android.Resource.Designer;
+
+namespace LorbeTo.Shell {
+	
+	public class Resource : ResourceConstant {
+		
+		public Resource () {
+		}
+	}
+}

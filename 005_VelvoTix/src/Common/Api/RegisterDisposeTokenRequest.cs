@@ -1,0 +1,26 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.InteropServices;
+using JetBrains.Annotations;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Common.Interfaces;
+
+namespace VelvoTix.Common.Api;
+
+[StructLayout(LayoutKind.Auto)]
+public readonly struct RegisterDisposeTokenRequest : IBoolApiRequest<IDordelixApplication, RegisterDisposeTokenRequest>
+{
+    [DynamicallyAccessedMembers(DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.PublicMethods)]
+    public readonly object Target;
+
+    public readonly ActionToken Token;
+
+    public RegisterDisposeTokenRequest([DynamicallyAccessedMembers(DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.PublicMethods)] object target, ActionToken token)
+    {
+        // Target is required because the token is registered under it; the token itself is not
+        // checked.
+        Should.NotBeNull(target, nameof(target));
+        Token = token;
+        Target = target;
+    }
+}
