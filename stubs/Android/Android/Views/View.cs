@@ -1,0 +1,21 @@
+// Stands in for the Android host: android.view.View, with no drawing and no layout.
+using Android.Content;
+using Android.Runtime;
+
+namespace Android.Views
+{
+    [Register ("android/view/View", DoNotGenerateAcw = true)]
+    public class View : Java.Lang.Object
+    {
+        public View (Context? context)
+        {
+            Context = context;
+        }
+
+        protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+        {
+        }
+
+        public Context? Context { get; }
+    }
+}

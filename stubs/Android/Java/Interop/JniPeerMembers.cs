@@ -1,0 +1,110 @@
+// Stands in for the Android host: Java.Interop's per-class cache of Java members. There is no
+// JVM here, so every call and field read made through it returns the default of its type and
+// every write is dropped.
+namespace Java.Interop
+{
+    public class JniPeerMembers
+    {
+        public JniPeerMembers (string jniPeerTypeName, Type managedPeerType)
+        {
+            JniPeerTypeName = jniPeerTypeName;
+            ManagedPeerType = managedPeerType;
+            JniPeerType = new JniType (jniPeerTypeName);
+            InstanceMethods = new JniInstanceMethods ();
+            StaticMethods = new JniStaticMethods ();
+            InstanceFields = new JniInstanceFields ();
+            StaticFields = new JniStaticFields ();
+        }
+
+        public string JniPeerTypeName { get; }
+
+        public Type ManagedPeerType { get; }
+
+        public JniType JniPeerType { get; }
+
+        public JniInstanceMethods InstanceMethods { get; }
+
+        public JniStaticMethods StaticMethods { get; }
+
+        public JniInstanceFields InstanceFields { get; }
+
+        public JniStaticFields StaticFields { get; }
+
+        public sealed unsafe class JniInstanceMethods
+        {
+            internal JniInstanceMethods ()
+            {
+            }
+
+            public JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValue* parameters) => default;
+            public void FinishCreateInstance (string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) { }
+
+            public void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+            public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+            public sbyte InvokeAbstractSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+            public char InvokeAbstractCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+            public short InvokeAbstractInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+            public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+            public long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+            public float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+            public double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+            public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+
+            public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+            public bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+            public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+            public long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+            public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+            public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+
+            public void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+            public bool InvokeNonvirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+            public int InvokeNonvirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+            public JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+        }
+
+        public sealed unsafe class JniStaticMethods
+        {
+            internal JniStaticMethods ()
+            {
+            }
+
+            public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) { }
+            public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) => default;
+            public sbyte InvokeSByteMethod (string encodedMember, JniArgumentValue* parameters) => default;
+            public char InvokeCharMethod (string encodedMember, JniArgumentValue* parameters) => default;
+            public short InvokeInt16Method (string encodedMember, JniArgumentValue* parameters) => default;
+            public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) => default;
+            public long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) => default;
+            public float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) => default;
+            public double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) => default;
+            public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) => default;
+        }
+
+        public sealed class JniInstanceFields
+        {
+            internal JniInstanceFields ()
+            {
+            }
+
+            public int GetInt32Value (string encodedMember, IJavaPeerable self) => default;
+            public JniObjectReference GetObjectValue (string encodedMember, IJavaPeerable self) => default;
+            public void SetValue (string encodedMember, IJavaPeerable self, int value) { }
+            public void SetValue (string encodedMember, IJavaPeerable self, JniObjectReference value) { }
+        }
+
+        public sealed class JniStaticFields
+        {
+            internal JniStaticFields ()
+            {
+            }
+
+            public bool GetBooleanValue (string encodedMember) => default;
+            public int GetInt32Value (string encodedMember) => default;
+            public JniObjectReference GetObjectValue (string encodedMember) => default;
+            public void SetValue (string encodedMember, bool value) { }
+            public void SetValue (string encodedMember, int value) { }
+            public void SetValue (string encodedMember, JniObjectReference value) { }
+        }
+    }
+}

@@ -1,0 +1,257 @@
+// Stands in for the Android build: the resource designer it generates, one int id per resource
+// name the code uses, numbered as an Android build numbers them (0x7fTTEEEE: package 0x7f, one
+// type number per resource type, entries in name order).
+namespace _Microsoft.Android.Resource.Designer
+{
+    public class ResourceConstant
+    {
+        public class Drawable
+        {
+            public const int add_pack_multiple = 0x7f010000;
+            public const int brush = 0x7f010001;
+            public const int calendar = 0x7f010002;
+            public const int cloud = 0x7f010003;
+            public const int cloud_add = 0x7f010004;
+            public const int cloud_delete = 0x7f010005;
+            public const int collectibles = 0x7f010006;
+            public const int empty = 0x7f010007;
+            public const int enjinlogo_default = 0x7f010008;
+            public const int enjinlogo_selnerex = 0x7f010009;
+            public const int enjinlogo_white = 0x7f01000a;
+            public const int enjinlogo_whiteenjin = 0x7f01000b;
+            public const int enjinmark_default = 0x7f01000c;
+            public const int enjinmark_white = 0x7f01000d;
+            public const int exchange = 0x7f01000e;
+            public const int filled = 0x7f01000f;
+            public const int finance = 0x7f010010;
+            public const int get_started = 0x7f010011;
+            public const int i1155_claim = 0x7f010012;
+            public const int icon_3d = 0x7f010013;
+            public const int icon_account_multiple = 0x7f010014;
+            public const int icon_aiimage = 0x7f010015;
+            public const int icon_alert_octagon_outline = 0x7f010016;
+            public const int icon_arrow_corner = 0x7f010017;
+            public const int icon_arrow_down = 0x7f010018;
+            public const int icon_arrow_down_circle = 0x7f010019;
+            public const int icon_arrow_left = 0x7f01001a;
+            public const int icon_arrow_right = 0x7f01001b;
+            public const int icon_arrow_up = 0x7f01001c;
+            public const int icon_arrow_up_circle = 0x7f01001d;
+            public const int icon_auction = 0x7f01001e;
+            public const int icon_auction2 = 0x7f01001f;
+            public const int icon_balloon_outline = 0x7f010020;
+            public const int icon_bitcoin = 0x7f010021;
+            public const int icon_bookmark_off = 0x7f010022;
+            public const int icon_bookmark_on = 0x7f010023;
+            public const int icon_broadcast = 0x7f010024;
+            public const int icon_browser = 0x7f010025;
+            public const int icon_browser_filled = 0x7f010026;
+            public const int icon_bugs = 0x7f010027;
+            public const int icon_camera = 0x7f010028;
+            public const int icon_cancel = 0x7f010029;
+            public const int icon_cards_filled = 0x7f01002a;
+            public const int icon_cards_filled_thin = 0x7f01002b;
+            public const int icon_cards_outline = 0x7f01002c;
+            public const int icon_caret_down_outline = 0x7f01002d;
+            public const int icon_caret_up_outline = 0x7f01002e;
+            public const int icon_cart = 0x7f01002f;
+            public const int icon_cart_add = 0x7f010030;
+            public const int icon_cart_subtract = 0x7f010031;
+            public const int icon_cellphone_information = 0x7f010032;
+            public const int icon_check = 0x7f010033;
+            public const int icon_checkbox_blank_outline = 0x7f010034;
+            public const int icon_checkbox_cross_circle_outline = 0x7f010035;
+            public const int icon_checkbox_dot = 0x7f010036;
+            public const int icon_checkbox_marked_circle_outline = 0x7f010037;
+            public const int icon_checkbox_marked_outline = 0x7f010038;
+            public const int icon_checkbox_stop_circle_outline = 0x7f010039;
+            public const int icon_chev_r_thin = 0x7f01003a;
+            public const int icon_chevron_down = 0x7f01003b;
+            public const int icon_chevron_left = 0x7f01003c;
+            public const int icon_chevron_right = 0x7f01003d;
+            public const int icon_chevron_up = 0x7f01003e;
+            public const int icon_circle_multiple = 0x7f01003f;
+            public const int icon_close_thick = 0x7f010040;
+            public const int icon_coin = 0x7f010041;
+            public const int icon_coin_infusion = 0x7f010042;
+            public const int icon_collection = 0x7f010043;
+            public const int icon_color_filter_outline = 0x7f010044;
+            public const int icon_content_save = 0x7f010045;
+            public const int icon_convert = 0x7f010046;
+            public const int icon_copy = 0x7f010047;
+            public const int icon_credit_card_outline = 0x7f010048;
+            public const int icon_delete = 0x7f010049;
+            public const int icon_dollar = 0x7f01004a;
+            public const int icon_dots = 0x7f01004b;
+            public const int icon_dots_alert = 0x7f01004c;
+            public const int icon_dots_vertical = 0x7f01004d;
+            public const int icon_double_caret = 0x7f01004e;
+            public const int icon_doublecheck = 0x7f01004f;
+            public const int icon_earth = 0x7f010050;
+            public const int icon_email_newsletter = 0x7f010051;
+            public const int icon_email_opened_flattened = 0x7f010052;
+            public const int icon_embed = 0x7f010053;
+            public const int icon_ethereum = 0x7f010054;
+            public const int icon_exit = 0x7f010055;
+            public const int icon_expand_outline = 0x7f010056;
+            public const int icon_expand_small_down = 0x7f010057;
+            public const int icon_expand_small_up = 0x7f010058;
+            public const int icon_explorer = 0x7f010059;
+            public const int icon_eye = 0x7f01005a;
+            public const int icon_eye_off = 0x7f01005b;
+            public const int icon_faucet = 0x7f01005c;
+            public const int icon_filter = 0x7f01005d;
+            public const int icon_finance = 0x7f01005e;
+            public const int icon_finance_filled = 0x7f01005f;
+            public const int icon_finger_print_outline = 0x7f010060;
+            public const int icon_flame_outline = 0x7f010061;
+            public const int icon_folder = 0x7f010062;
+            public const int icon_fueltank2 = 0x7f010063;
+            public const int icon_gamepad = 0x7f010064;
+            public const int icon_gem = 0x7f010065;
+            public const int icon_google_drive = 0x7f010066;
+            public const int icon_google_play = 0x7f010067;
+            public const int icon_graph = 0x7f010068;
+            public const int icon_grid = 0x7f010069;
+            public const int icon_hand_right = 0x7f01006a;
+            public const int icon_heart = 0x7f01006b;
+            public const int icon_heart_filled = 0x7f01006c;
+            public const int icon_help_circle_outline = 0x7f01006d;
+            public const int icon_history = 0x7f01006e;
+            public const int icon_history2 = 0x7f01006f;
+            public const int icon_home_minus_outline = 0x7f010070;
+            public const int icon_identity = 0x7f010071;
+            public const int icon_image_3layer = 0x7f010072;
+            public const int icon_image_multiple = 0x7f010073;
+            public const int icon_image_plus = 0x7f010074;
+            public const int icon_information = 0x7f010075;
+            public const int icon_information_outline = 0x7f010076;
+            public const int icon_layers = 0x7f010077;
+            public const int icon_lifebuoy = 0x7f010078;
+            public const int icon_lightening = 0x7f010079;
+            public const int icon_link_variant = 0x7f01007a;
+            public const int icon_linked = 0x7f01007b;
+            public const int icon_list = 0x7f01007c;
+            public const int icon_lock = 0x7f01007d;
+            public const int icon_lock_open_outline = 0x7f01007e;
+            public const int icon_logo_discord = 0x7f01007f;
+            public const int icon_logo_facebook = 0x7f010080;
+            public const int icon_logo_gmail = 0x7f010081;
+            public const int icon_logo_instagram = 0x7f010082;
+            public const int icon_logo_linkedin = 0x7f010083;
+            public const int icon_logo_medium = 0x7f010084;
+            public const int icon_logo_reddit = 0x7f010085;
+            public const int icon_logo_soundcloud = 0x7f010086;
+            public const int icon_logo_tiktok = 0x7f010087;
+            public const int icon_logo_twitter = 0x7f010088;
+            public const int icon_logo_youtube = 0x7f010089;
+            public const int icon_logout = 0x7f01008a;
+            public const int icon_magnetic = 0x7f01008b;
+            public const int icon_mail_outline = 0x7f01008c;
+            public const int icon_maintenance = 0x7f01008d;
+            public const int icon_megaphone = 0x7f01008e;
+            public const int icon_melting = 0x7f01008f;
+            public const int icon_menu = 0x7f010090;
+            public const int icon_minus = 0x7f010091;
+            public const int icon_money = 0x7f010092;
+            public const int icon_moon = 0x7f010093;
+            public const int icon_networkcolor = 0x7f010094;
+            public const int icon_nft_logo = 0x7f010095;
+            public const int icon_notifications = 0x7f010096;
+            public const int icon_notifications_alert = 0x7f010097;
+            public const int icon_open_in_new = 0x7f010098;
+            public const int icon_option = 0x7f010099;
+            public const int icon_pencil = 0x7f01009a;
+            public const int icon_play = 0x7f01009b;
+            public const int icon_plus_circle = 0x7f01009c;
+            public const int icon_plus_thick = 0x7f01009d;
+            public const int icon_pricetag = 0x7f01009e;
+            public const int icon_qrcode = 0x7f01009f;
+            public const int icon_qrcode_scan = 0x7f0100a0;
+            public const int icon_question = 0x7f0100a1;
+            public const int icon_question_filled = 0x7f0100a2;
+            public const int icon_radio_blank = 0x7f0100a3;
+            public const int icon_radio_checked = 0x7f0100a4;
+            public const int icon_rank = 0x7f0100a5;
+            public const int icon_receive = 0x7f0100a6;
+            public const int icon_reload = 0x7f0100a7;
+            public const int icon_reload_v2 = 0x7f0100a8;
+            public const int icon_sad = 0x7f0100a9;
+            public const int icon_search = 0x7f0100aa;
+            public const int icon_send = 0x7f0100ab;
+            public const int icon_settings = 0x7f0100ac;
+            public const int icon_settings_filled = 0x7f0100ad;
+            public const int icon_shape = 0x7f0100ae;
+            public const int icon_share = 0x7f0100af;
+            public const int icon_share_variant = 0x7f0100b0;
+            public const int icon_shield_lock = 0x7f0100b1;
+            public const int icon_shield_star_outline = 0x7f0100b2;
+            public const int icon_slipagge = 0x7f0100b3;
+            public const int icon_snow = 0x7f0100b4;
+            public const int icon_sort = 0x7f0100b5;
+            public const int icon_sparkle = 0x7f0100b6;
+            public const int icon_square_edit_outline = 0x7f0100b7;
+            public const int icon_stake_filled = 0x7f0100b8;
+            public const int icon_stake_nav = 0x7f0100b9;
+            public const int icon_star_filled = 0x7f0100ba;
+            public const int icon_star_outline = 0x7f0100bb;
+            public const int icon_stop = 0x7f0100bc;
+            public const int icon_subscan = 0x7f0100bd;
+            public const int icon_sun = 0x7f0100be;
+            public const int icon_swap = 0x7f0100bf;
+            public const int icon_swap_filled = 0x7f0100c0;
+            public const int icon_swap_nav = 0x7f0100c1;
+            public const int icon_swap_updown = 0x7f0100c2;
+            public const int icon_telegram = 0x7f0100c3;
+            public const int icon_text_box = 0x7f0100c4;
+            public const int icon_thumbsup = 0x7f0100c5;
+            public const int icon_time_outline = 0x7f0100c6;
+            public const int icon_tp_processing = 0x7f0100c7;
+            public const int icon_trophy = 0x7f0100c8;
+            public const int icon_tune = 0x7f0100c9;
+            public const int icon_verified = 0x7f0100ca;
+            public const int icon_wallet_outline = 0x7f0100cb;
+            public const int icon_water = 0x7f0100cc;
+            public const int icon_web = 0x7f0100cd;
+            public const int icon_web_nav = 0x7f0100ce;
+            public const int icon_window_browser = 0x7f0100cf;
+            public const int image_single = 0x7f0100d0;
+            public const int missing = 0x7f0100d1;
+            public const int multichain = 0x7f0100d2;
+            public const int no_permission = 0x7f0100d3;
+            public const int pack = 0x7f0100d4;
+            public const int person = 0x7f0100d5;
+            public const int person_outline = 0x7f0100d6;
+            public const int randomcard = 0x7f0100d7;
+            public const int reorder_three_outline_1 = 0x7f0100d8;
+            public const int rocket = 0x7f0100d9;
+            public const int shuffle = 0x7f0100da;
+            public const int variant8 = 0x7f0100db;
+            public const int variant9 = 0x7f0100dc;
+            public const int welcome = 0x7f0100dd;
+        }
+
+        public class Layout
+        {
+            public const int barcode_scanner = 0x7f020000;
+            public const int main = 0x7f020001;
+            public const int shell = 0x7f020002;
+            public const int shell_bottom_sheet = 0x7f020003;
+            public const int shell_popup = 0x7f020004;
+            public const int video_viewer = 0x7f020005;
+        }
+
+        public class Raw
+        {
+            public const int privacy_policy = 0x7f030000;
+            public const int privacy_policy_ja = 0x7f030001;
+            public const int terms_of_service = 0x7f030002;
+            public const int terms_of_service_ja = 0x7f030003;
+        }
+
+        public class Style
+        {
+            public const int ThemeMaterial = 0x7f040000;
+        }
+    }
+}
