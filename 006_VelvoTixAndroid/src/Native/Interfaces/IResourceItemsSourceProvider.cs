@@ -7,6 +7,27 @@ using Java.Interop;
 
 namespace VelvoTix.Android.Native.Interfaces
 {
+	[Register("com/dordelix/mvvm/interfaces/IResourceItemsSourceProvider", "", "VelvoTix.Android.Native.Interfaces.IResourceItemsSourceProviderInvoker")]
+	public interface IResourceItemsSourceProvider : IItemsSourceProviderBase
+	{
+		int ViewTypeCount
+		{
+			[Register("getViewTypeCount", "()I", "GetGetViewTypeCountHandler:VelvoTix.Android.Native.Interfaces.IResourceItemsSourceProviderInvoker, VelvoTix.Android")] get;
+		}
+
+		[Register("getItemViewTypeById", "(I)I", "GetGetItemViewTypeById_IHandler:VelvoTix.Android.Native.Interfaces.IResourceItemsSourceProviderInvoker, VelvoTix.Android")]
+		int GetItemViewTypeById(int p0);
+
+		[Register("getItemViewTypeId", "(I)I", "GetGetItemViewTypeId_IHandler:VelvoTix.Android.Native.Interfaces.IResourceItemsSourceProviderInvoker, VelvoTix.Android")]
+		int GetItemViewTypeId(int p0);
+
+		[Register("onBindView", "(Landroid/view/View;I)V", "GetOnBindView_Landroid_view_View_IHandler:VelvoTix.Android.Native.Interfaces.IResourceItemsSourceProviderInvoker, VelvoTix.Android")]
+		void OnBindView(View? p0, int p1);
+
+		[Register("onViewCreated", "(Landroid/view/View;I)V", "GetOnViewCreated_Landroid_view_View_IHandler:VelvoTix.Android.Native.Interfaces.IResourceItemsSourceProviderInvoker, VelvoTix.Android")]
+		void OnViewCreated(View? p0, int p1);
+	}
+
 	/// <summary>
 	/// DoNotGenerateAcw prevents a Java callable wrapper from being generated. The Java interface
 	/// with this name must already exist on the Java side.
