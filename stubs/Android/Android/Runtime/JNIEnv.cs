@@ -1,6 +1,6 @@
-// Stands in for the Android host: Mono.Android's JNI helpers. There is no JVM: no Java string or
-// array is made (the handle is zero), a zero handle reads back as null, and a managed peer's
-// handle is its Handle.
+// Stands in for the Android host: Mono.Android's JNI helpers. There is no JVM: no Java string,
+// array or buffer is made (the handle is zero), a zero handle reads back as null, an array copy
+// back from Java leaves the managed array as it is, and a managed peer's handle is its Handle.
 namespace Android.Runtime
 {
     public static class JNIEnv
@@ -14,5 +14,15 @@ namespace Android.Runtime
         }
 
         public static IntPtr ToLocalJniHandle (IJavaObject? value) => value == null ? IntPtr.Zero : value.Handle;
+
+        public static IntPtr NewArray<T> (T[]? array) => IntPtr.Zero;
+
+        public static Array? GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type? element_type = null) => null;
+
+        public static void CopyArray<T> (IntPtr src, T[] dest)
+        {
+        }
+
+        public static IntPtr NewDirectByteBuffer (IntPtr address, long capacity) => IntPtr.Zero;
     }
 }

@@ -17,5 +17,7 @@ namespace Android.Views
         }
 
         public Context? Context { get; }
+
+        public event EventHandler? Click;
     }
 }

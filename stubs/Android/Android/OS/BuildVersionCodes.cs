@@ -1,0 +1,7 @@
+// Stands in for the Android host: the Android API levels.
+namespace Android.OS
+{
+    public enum BuildVersionCodes
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for the Android host: android.view.Menu.
+namespace Android.Views
+{
+    public interface IMenu : Java.Lang.IObject
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for the Android host: java.lang.CharSequence.
+namespace Java.Lang
+{
+    public interface ICharSequence : IObject
+    {
+    }
+}
