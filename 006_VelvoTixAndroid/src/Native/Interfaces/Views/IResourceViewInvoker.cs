@@ -27,7 +27,7 @@ namespace VelvoTix.Android.Native.Interfaces.Views
 
 		public IResourceViewInvoker (nint javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-		public int ViewId {
+		public unsafe int ViewId {
 			get {
 				// This call is dispatched on the Java object by name and signature. "()I" means no
 				// arguments and an int result, and it must match the Java method exactly or the

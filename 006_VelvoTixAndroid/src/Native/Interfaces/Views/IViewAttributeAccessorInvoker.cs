@@ -31,7 +31,7 @@ namespace VelvoTix.Android.Native.Interfaces.Views
 		/// </summary>
 		public IViewAttributeAccessorInvoker (nint javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-		public string? Bind {
+		public unsafe string? Bind {
 			get {
 				// TransferLocalRef frees the local reference once the Java string has been copied
 				// into a .NET string. A Java null comes back as null, and the trailing ! only
@@ -56,7 +56,7 @@ namespace VelvoTix.Android.Native.Interfaces.Views
 			return JNIEnv.NewString (__this.Bind);
 		}
 
-		public string? BindStyle {
+		public unsafe string? BindStyle {
 			get {
 				return JNIEnv.GetString (_members_com_velvotix_interfaces_views_IViewAttributeAccessor.InstanceMethods.InvokeAbstractObjectMethod ("getBindStyle.()Ljava/lang/String;", this, null).Handle, JniHandleOwnership.TransferLocalRef)!;
 			}
@@ -76,7 +76,7 @@ namespace VelvoTix.Android.Native.Interfaces.Views
 			return JNIEnv.NewString (__this.BindStyle);
 		}
 
-		public int ItemTemplate {
+		public unsafe int ItemTemplate {
 			get {
 				return _members_com_velvotix_interfaces_views_IViewAttributeAccessor.InstanceMethods.InvokeAbstractInt32Method ("getItemTemplate.()I", this, null);
 			}
