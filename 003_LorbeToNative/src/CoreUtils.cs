@@ -4,13 +4,10 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.Content.Res;
-using Android.Net;
 using Android.OS;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
-using AndroidX.Browser.CustomTabs;
-using LorbeTo.Native.Extensions;
 using LorbeTo.Native.Interfaces;
 using Java.Interop;
 using Java.Lang;
@@ -270,7 +267,7 @@ namespace LorbeTo.Native
             const string __id = "onUnhandledException.(Ljava/lang/Throwable;)V";
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-                __args [0] = new JniArgumentValue((e == null) ? IntPtr.Zero : ((Java.Lang.Object) e).Handle);
+                __args [0] = new JniArgumentValue((e == null) ? IntPtr.Zero : ((Java.Lang.Throwable) e).Handle);
                 _members.StaticMethods.InvokeVoidMethod(__id, __args);
             } finally {
                 GC.KeepAlive(e);

@@ -5,7 +5,7 @@ using Java.Interop;
 namespace LorbeTo.Native {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.selnerex.wallet.external']/class[@name='MemoryUtils']"
 	[global::Android.Runtime.RegisterAttribute ("com/selnerex/wallet/external/MemoryUtils", DoNotGenerateAcw=true)]
-	public sealed class MemoryUtils : global::Java.Lang.Object {
+	public sealed partial class MemoryUtils : global::Java.Lang.Object {
 		/// <summary>
 		/// Every secure-memory call below resolves through this one cache of the Java MemoryUtils
 		/// class and its method IDs.

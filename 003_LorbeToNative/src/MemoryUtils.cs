@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 using Android.Runtime;
-using AndroidX.Annotations;
 using LorbeTo.Native.Interfaces;
 using Java.Interop;
 using Java.Lang;
@@ -12,7 +11,6 @@ using Object = Java.Lang.Object;
 
 namespace LorbeTo.Native
 {
-    [Register("com/selnerex/wallet/external/MemoryUtils", DoNotGenerateAcw = true)]
     public sealed partial class MemoryUtils : Object
     {
         /// <summary>

@@ -51,7 +51,7 @@ namespace LorbeTo.Native
         internal SamsungSdk (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
         [global::Android.Runtime.Register (".ctor", "()V", "")]
-        public SamsungSdk () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
+        public unsafe SamsungSdk () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
             // The base constructor is given no handle, so a nonzero Handle means a Java peer
             // already exists. In that case no second Java instance is created.
             if (Handle != IntPtr.Zero)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Android.Runtime;
-using Android.Systems;
 using Java.Interop;
 
 namespace LorbeTo.Native {

@@ -137,17 +137,17 @@ namespace LorbeTo.Native.Interfaces {
 			global::LorbeTo.Native.Interfaces.IWalletConnectSession __this = global::Java.Lang.Object.GetObject<global::LorbeTo.Native.Interfaces.IWalletConnectSession> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// ToLocalJniHandle builds a Java Map from the managed dictionary and returns a local
 			// reference that becomes the JNI return value. A null dictionary yields a null handle.
-			return JavaDictionary<string, global::LorbeTo.Native.Interfaces.WalletConnectSessionInfo>.ToLocalJniHandle (__this.Namespaces);
+			return JavaDictionary<string, global::LorbeTo.Native.WalletConnectSessionInfo>.ToLocalJniHandle (__this.Namespaces);
 		}
 #pragma warning restore 0169
 
-		public unsafe global::System.Collections.Generic.IDictionary<string, global::LorbeTo.Native.Interfaces.WalletConnectSessionInfo>? Namespaces {
+		public unsafe global::System.Collections.Generic.IDictionary<string, global::LorbeTo.Native.WalletConnectSessionInfo>? Namespaces {
 			get {
 				const string __id = "getNamespaces.()Ljava/util/Map;";
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
 				// The Java Map is wrapped rather than copied into a new managed dictionary, and
 				// ownership of the local reference passes to the wrapper.
-				return JavaDictionary<string, global::LorbeTo.Native.Interfaces.WalletConnectSessionInfo>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return JavaDictionary<string, global::LorbeTo.Native.WalletConnectSessionInfo>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -416,17 +416,17 @@ namespace LorbeTo.Native.Interfaces {
 			global::LorbeTo.Native.Interfaces.IWalletConnectSession __this = global::Java.Lang.Object.GetObject<global::LorbeTo.Native.Interfaces.IWalletConnectSession> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// The incoming Map is wrapped without taking ownership. JNI releases the argument
 			// reference when the callback returns.
-			global::System.Collections.Generic.IDictionary<string, global::LorbeTo.Native.Interfaces.WalletConnectSessionInfo>? p0 = JavaDictionary<string, global::LorbeTo.Native.Interfaces.WalletConnectSessionInfo>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer)!;
+			global::System.Collections.Generic.IDictionary<string, global::LorbeTo.Native.WalletConnectSessionInfo>? p0 = JavaDictionary<string, global::LorbeTo.Native.WalletConnectSessionInfo>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer)!;
 			__this.Update (p0);
 		}
 #pragma warning restore 0169
 
-		public unsafe void Update (global::System.Collections.Generic.IDictionary<string, global::LorbeTo.Native.Interfaces.WalletConnectSessionInfo>? p0)
+		public unsafe void Update (global::System.Collections.Generic.IDictionary<string, global::LorbeTo.Native.WalletConnectSessionInfo>? p0)
 		{
 			const string __id = "update.(Ljava/util/Map;)V";
 			// ToLocalJniHandle creates a Java Map for the call. Its local reference is freed in
 			// finally, and p0 is kept alive until Java has finished using it.
-			IntPtr native_p0 = JavaDictionary<string, global::LorbeTo.Native.Interfaces.WalletConnectSessionInfo>.ToLocalJniHandle (p0);
+			IntPtr native_p0 = JavaDictionary<string, global::LorbeTo.Native.WalletConnectSessionInfo>.ToLocalJniHandle (p0);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_p0);
