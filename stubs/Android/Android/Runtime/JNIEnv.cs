@@ -1,6 +1,7 @@
-// Stands in for the Android host: Mono.Android's JNI helpers. There is no JVM: no Java string,
-// array or buffer is made (the handle is zero), a zero handle reads back as null, an array copy
-// back from Java leaves the managed array as it is, and a managed peer's handle is its Handle.
+// Stands in for the Android host: Mono.Android's JNI helpers. There is no JVM: no Java string or
+// array is made (the handle is zero), a zero handle reads back as null, an array copy back from
+// Java leaves the managed array as it is, and a managed peer's handle is its Handle. A direct
+// buffer over native memory is made as a managed peer (see Java.Nio.Buffer).
 namespace Android.Runtime
 {
     public static class JNIEnv
@@ -23,6 +24,6 @@ namespace Android.Runtime
         {
         }
 
-        public static IntPtr NewDirectByteBuffer (IntPtr address, long capacity) => IntPtr.Zero;
+        public static IntPtr NewDirectByteBuffer (IntPtr address, long capacity) => new Java.Nio.DirectByteBuffer (address, checked ((int) capacity)).Handle;
     }
 }

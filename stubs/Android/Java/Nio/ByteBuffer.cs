@@ -8,5 +8,17 @@ namespace Java.Nio
         protected ByteBuffer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
         {
         }
+
+        private protected ByteBuffer (IntPtr address, int capacity) : base (address, capacity)
+        {
+        }
+    }
+
+    // The direct buffer over native memory that JNIEnv.NewDirectByteBuffer returns.
+    sealed class DirectByteBuffer : ByteBuffer
+    {
+        internal DirectByteBuffer (IntPtr address, int capacity) : base (address, capacity)
+        {
+        }
     }
 }
