@@ -1,4 +1,5 @@
-// Stands in for the Android host: android.view.View, with no drawing and no layout.
+// Stands in for the Android host: android.view.View, with no drawing and no layout; the state it
+// holds is kept on the managed side.
 using Android.Content;
 using Android.Runtime;
 
@@ -19,5 +20,7 @@ namespace Android.Views
         public Context? Context { get; }
 
         public event EventHandler? Click;
+
+        public ViewStates Visibility { get; set; }
     }
 }
