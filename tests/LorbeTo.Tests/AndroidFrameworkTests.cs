@@ -12,6 +12,7 @@ public class AndroidFrameworkTests
     {
         public int Count;
         public int ThreadId;
+        public Exception? Error;
 
         protected override int Flags => 0;
 
@@ -19,6 +20,8 @@ public class AndroidFrameworkTests
         {
             ThreadId = Environment.CurrentManagedThreadId;
             Interlocked.Increment(ref Count);
+            if (Error != null)
+                throw Error;
         }
     }
 
@@ -36,5 +39,16 @@ public class AndroidFrameworkTests
         Assert.True(bootstrapper.InitializationTask.IsCompletedSuccessfully);
         Assert.Equal(1, bootstrapper.Count);
         Assert.NotEqual(Environment.CurrentManagedThreadId, bootstrapper.ThreadId);
+    }
+
+    [Fact]
+    public async Task BootstrapperHandsInitializeErrorToTheWaitingHost()
+    {
+        var bootstrapper = new CountingBootstrapper { Error = new InvalidOperationException("init") };
+
+        bootstrapper.Start();
+
+        var error = await Assert.ThrowsAsync<InvalidOperationException>(() => bootstrapper.InitializationTask.WaitAsync(TimeSpan.FromSeconds(10)));
+        Assert.Same(bootstrapper.Error, error);
     }
 }
