@@ -248,10 +248,5 @@ namespace _Microsoft.Android.Resource.Designer
             public const int terms_of_service = 0x7f030002;
             public const int terms_of_service_ja = 0x7f030003;
         }
-
-        public class Style
-        {
-            public const int ThemeMaterial = 0x7f040000;
-        }
     }
 }
