@@ -3,7 +3,7 @@ using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
 
-internal sealed partial class ApplicationApiHandler2 : IApiHandlerComponent<IDordelixApplication, DecoratorsApi, IDecorable<IdentifiedItem>>,
+internal sealed partial class EnglishStringProvider : IApiHandlerComponent<IDordelixApplication, DecoratorsApi, IDecorable<IdentifiedItem>>,
     IApiHandlerComponent<IDordelixApplication, DecoratorsRequest, PooledReadOnlyList<IDecorable<IdentifiedItem>>>,
     IApiHandlerComponent<IDordelixApplication, SettingRequest, string>
 {
@@ -16,11 +16,11 @@ internal sealed partial class ApplicationApiHandler2 : IApiHandlerComponent<IDor
         switch (culture)
         {
             case "en-US":
-                return GetEnglishStrings(state);
+                return GetStrings(state);
             case "fil":
-                return GetFilipinoStrings(state);
+                return GetLangfil(state);
             case "ja":
-                return GetJapaneseStrings(state);
+                return GetLocalizedStrings(state);
             // Unknown cultures yield the default (null) table, so callers must handle a missing
             // table.
             default:

@@ -5,7 +5,7 @@ using VelvoTix.Common.Interfaces;
 using VelvoTix.Metadata.Interfaces;
 using System.Threading;
 
-internal sealed partial class ApplicationApiHandler2 : IApiProviderComponent<IDordelixApplication>,
+internal sealed partial class EnglishStringProvider : IApiProviderComponent<IDordelixApplication>,
     IApiHandlerComponent<IDordelixApplication, DecoratorsApi, IDecorable<IdentifiedItem>>, ISupportApiHandlerComponent<IDordelixApplication, DecoratorsApi>,
     IApiHandlerComponent<IDordelixApplication, DecoratorsRequest, PooledReadOnlyList<IDecorable<IdentifiedItem>>>, ISupportApiHandlerComponent<IDordelixApplication, DecoratorsRequest>,
     IApiHandlerComponent<IDordelixApplication, SettingRequest, string>, ISupportApiHandlerComponent<IDordelixApplication, SettingRequest>

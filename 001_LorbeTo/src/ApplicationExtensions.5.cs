@@ -45,15 +45,15 @@ internal static partial class ApplicationExtensions
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static IDecorable<ApplicationDecoratedItem> GetDecoratedBna(this IDordelixApplication source, string id, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     { 
-        ApiRequestKind del = new(id);
-        return source.Invoke<IDordelixApplication, ApiRequestKind, IDecorable<ApplicationDecoratedItem>>(del, metadata, cancellationToken);
+        DecoratorsApi del = new(id);
+        return source.Invoke<IDordelixApplication, DecoratorsApi, IDecorable<ApplicationDecoratedItem>>(del, metadata, cancellationToken);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static IDecorable<ApplicationDecoratedItem> TryGetDecoratedBna(this IDordelixApplication source, string id, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     { 
-        ApiRequestKind del = new(id);
-        return source.TryInvoke<IDordelixApplication, ApiRequestKind, IDecorable<ApplicationDecoratedItem>>(del, metadata, cancellationToken);
+        DecoratorsApi del = new(id);
+        return source.TryInvoke<IDordelixApplication, DecoratorsApi, IDecorable<ApplicationDecoratedItem>>(del, metadata, cancellationToken);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]

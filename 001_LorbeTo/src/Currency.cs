@@ -87,6 +87,8 @@ internal sealed class Currency : CurrencyBase, IDecorable<CurrencyBase>, IWrappe
     /// Created lazily on first request and then reused. The check and the assignment are not
     /// atomic, so concurrent first calls may each create a wrapper.
     /// </summary>
+    public static Currency Default => usDollar;
+
     public IDecorable<CurrencyBase> GetDecorable() => decorator ??= new DecorableWrapper<CurrencyBase>(this);
 
     public CurrencyKind GetKind() => CurrencyKind.Fiat;

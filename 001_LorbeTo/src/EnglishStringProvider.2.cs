@@ -4,9 +4,9 @@ using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Components.Interfaces;
 
-internal sealed partial class EnglishStringProvider : IApiHandlerComponent<IDordelixApplication, ApiRequestKind, IDecorable<ApplicationDecoratedItem>>,
+internal sealed partial class EnglishStringProvider : IApiHandlerComponent<IDordelixApplication, DecoratorsApi, IDecorable<ApplicationDecoratedItem>>,
     IApiHandlerComponent<IDordelixApplication>, IApiProviderComponent<IDordelixApplication>, IApiProviderComponent, IComponent,
-    ISupportRequestComponent<IDordelixApplication>, IComponent<IDordelixApplication>, ISupportApiHandlerComponent<IDordelixApplication, ApiRequestKind>,
+    ISupportRequestComponent<IDordelixApplication>, IComponent<IDordelixApplication>, ISupportApiHandlerComponent<IDordelixApplication, DecoratorsApi>,
     IApiHandlerComponent<IDordelixApplication, ApplicationListRequest, PooledReadOnlyList<IDecorable<ApplicationDecoratedItem>>>,
     ISupportApiHandlerComponent<IDordelixApplication, ApplicationListRequest>,
     IApiHandlerComponent<IDordelixApplication, ApplicationStringRequest, string>,

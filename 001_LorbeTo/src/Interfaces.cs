@@ -26,7 +26,7 @@ internal interface IRecordProvider
     RecordCursor GetRecord();
 }
 
-internal interface IResourceItem : IOptionItem, ComponentTarget, IHasId<string>, IHasName, Currency, IIconModel, IHasPriority, IWrapper<ComponentTarget>, IEquatable<ComponentTarget>, ISizeLimits
+internal interface IResourceItem : IOptionItem, ComponentTarget, IHasId<string>, IHasName, IHasDisplayInfo, IIconModel, IHasPriority, IWrapper<ComponentTarget>, IEquatable<ComponentTarget>, ISizeLimits
 {
     /// <summary>
     /// size is a uint, so a negative size cannot be passed.
@@ -39,7 +39,7 @@ internal interface IPayloadFactory
     MediaItem CreatePayload();
 }
 
-internal interface IPaymentOption : ComponentTarget, IHasId<string>, IHasName, Currency, IIconModel, IHasPriority, IWrapper<ComponentTarget>, IEquatable<ComponentTarget>
+internal interface IPaymentOption : ComponentTarget, IHasId<string>, IHasName, IHasDisplayInfo, IIconModel, IHasPriority, IWrapper<ComponentTarget>, IEquatable<ComponentTarget>
 {
     int GetOrder();
 
@@ -58,7 +58,7 @@ internal interface IPaymentOption : ComponentTarget, IHasId<string>, IHasName, C
     ItemOrIReadOnlyList<OptionItem> GetOptions(AddressInfo address);
 }
 
-internal interface ICoinDefinition : CoinInfo, CurrencyCode, IHasName, Currency, IIconModel, IHasId<string>, IHasPriority, IQuoteable, IWrapper<ComponentTarget>, IHasId<ItemKey4>, IEquatable<CoinInfo>, IWrapper<CoinInfo>
+internal interface ICoinDefinition : CoinInfo, CurrencyCode, IHasName, IHasDisplayInfo, IIconModel, IHasId<string>, IHasPriority, IQuoteable, IWrapper<ComponentTarget>, IHasId<ItemKey4>, IEquatable<CoinInfo>, IWrapper<CoinInfo>
 {
     AssetRecord FindToken(string id);
 }
@@ -68,7 +68,7 @@ internal interface IKeyedLabel : IBodyHolder, IHasId<int>
     string Label { get; }
 }
 
-internal interface IOptionItem : ComponentTarget, IHasId<string>, IHasName, Currency, IIconModel, IHasPriority, IWrapper<ComponentTarget>, IEquatable<ComponentTarget>
+internal interface IOptionItem : ComponentTarget, IHasId<string>, IHasName, IHasDisplayInfo, IIconModel, IHasPriority, IWrapper<ComponentTarget>, IEquatable<ComponentTarget>
 {
     CipherAlgorithm Descriptor { get; }
 
@@ -162,7 +162,7 @@ internal interface IKeyedIdentity : DecoratedValue, IQuoteable, IWrapper<Compone
     string Key { get; }
 }
 
-internal interface ILocatedModel : ComponentTarget, IHasId<string>, IHasName, Currency, IIconModel, IHasPriority, IWrapper<ComponentTarget>, IEquatable<ComponentTarget>
+internal interface ILocatedModel : ComponentTarget, IHasId<string>, IHasName, IHasDisplayInfo, IIconModel, IHasPriority, IWrapper<ComponentTarget>, IEquatable<ComponentTarget>
 {
     ItemOrIReadOnlyList<ConvertOptions> Locations { get; }
 
@@ -199,12 +199,7 @@ internal interface IReadOnlyHolder<out T> where T : class
     IHasReadOnlyValue<T> Holder { get; }
 }
 
-internal interface IIconModel
-{
-    IconSource Icon { get; }
-}
-
-internal interface ISizeLimits : ComponentTarget, IHasId<string>, IHasName, Currency, IIconModel, IHasPriority, IWrapper<ComponentTarget>, IEquatable<ComponentTarget>
+internal interface ISizeLimits : ComponentTarget, IHasId<string>, IHasName, IHasDisplayInfo, IIconModel, IHasPriority, IWrapper<ComponentTarget>, IEquatable<ComponentTarget>
 {
     int? GetWidth();
 
@@ -241,7 +236,7 @@ internal interface IRawContext : IRequestContext, IContextBinding, IHasDisposedS
     ReadOnlyMemory<byte> GetBytes();
 }
 
-internal interface ICaptionedOption : ComponentTarget, IHasId<string>, IHasName, Currency, IIconModel, IHasPriority, IWrapper<ComponentTarget>, IEquatable<ComponentTarget>
+internal interface ICaptionedOption : ComponentTarget, IHasId<string>, IHasName, IHasDisplayInfo, IIconModel, IHasPriority, IWrapper<ComponentTarget>, IEquatable<ComponentTarget>
 {
     string Caption { get; }
 

@@ -7,7 +7,7 @@ using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 
 internal sealed partial class NetworkAddressProvider : BlockchainNetwork, ICaptionedOption, ComponentTarget, IHasId<string>, IHasName
-    , Currency, IIconModel, IHasPriority, IWrapper<ComponentTarget>, IEquatable<ComponentTarget>
+    , IHasDisplayInfo, IIconModel, IHasPriority, IWrapper<ComponentTarget>, IEquatable<ComponentTarget>
     , IPaymentOption, IBlockchainNetwork, ILocatedModel
 {
     /// <summary>

@@ -82,7 +82,7 @@ internal interface IQuoteSummary : IRateQuote, IQuoteKey, IEquatable<IQuoteKey>
     string GetDescription();
 }
 
-internal interface INamedRateModel : CurrencyCode, IHasName, Currency, IIconModel, IHasId<string>
+internal interface INamedRateModel : CurrencyCode, IHasName, IHasDisplayInfo, IIconModel, IHasId<string>
 {
     CurrencyCode Quote { get; }
 

@@ -1,0 +1,28 @@
+using VelvoTix.Common.Interfaces;
+
+/// <summary>
+/// What every currency the app shows has in common: fiat currencies, coins and tokens. The number
+/// of decimals of the smallest unit is read under several names (GetDecimals, GetRank,
+/// GetDecimalDigits, Decimals); an implementation writes one of the three methods and the others
+/// answer through it.
+/// </summary>
+internal interface ApiItemKey : IHasName, IHasDisplayInfo, IDisplayable, IHasId<string>
+{
+    string Symbol { get; }
+
+    string CurrencySymbol { get; }
+
+    CurrencyKind GetKind();
+
+    int GetDecimals() => GetRank();
+
+    int GetRank() => GetDecimalDigits();
+
+    int GetDecimalDigits() => GetDecimals();
+
+    int Decimals => GetDecimals();
+
+    int GetRate() => GetDecimals();
+
+    int __n964708f1f6125c16c86332e3() => GetDecimals();
+}

@@ -1,0 +1,14 @@
+/// <summary>
+/// Asks the application for the text of a string resource in the current language.
+/// </summary>
+internal sealed class ApplicationStringRequest
+{
+    public ApplicationStringRequest(string name)
+    {
+        VelvoTix.Should.NotBeNull(name, nameof(name));
+        Name = name;
+    }
+
+    /// <summary>The resource key.</summary>
+    public string Name { get; }
+}

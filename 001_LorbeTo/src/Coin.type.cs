@@ -1,0 +1,11 @@
+using VelvoTix.Common.Interfaces;
+
+/// <summary>
+/// A coin or token of a network: a currency (symbol, decimals, icon) keyed by its id within its
+/// network.
+/// </summary>
+internal interface Coin : ApiItemKey, INetworkRequest, IWrapper<Network2>, IHasId<ItemKey>, IEquatable<Coin>, IWrapper<Coin>, IHasPriority
+{
+    /// <summary>The key of the coin: its id within the id of its network.</summary>
+    new ItemKey Id { get; }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A fiat currency that amounts can be shown in.
+/// </summary>
+internal interface CurrencyBase : ApiItemKey
+{
+}

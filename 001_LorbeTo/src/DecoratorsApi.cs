@@ -1,0 +1,13 @@
+/// <summary>
+/// Asks the application for one of its locales by the locale's id ("en-US", "fil", "ja").
+/// </summary>
+internal sealed class DecoratorsApi
+{
+    public DecoratorsApi(string id)
+    {
+        VelvoTix.Should.NotBeNull(id, nameof(id));
+        Id = id;
+    }
+
+    public string Id { get; }
+}

@@ -1,0 +1,39 @@
+/// <summary>
+/// Identifies an item (a coin, a token, a pool…) inside a scope, usually the id of its network.
+/// </summary>
+internal readonly struct ItemKey : IEquatable<ItemKey>
+{
+    public ItemKey(string value, string scope)
+    {
+        Value = value;
+        Scope = scope;
+    }
+
+    public ItemKey(string value, Network2 network) : this(value, ((VelvoTix.Common.Interfaces.IHasId<string>)network).Id)
+    {
+    }
+
+    public string Value { get; }
+
+    public string Scope { get; }
+
+    /// <summary>The item's own id (Value).</summary>
+    public string hjs => Value;
+
+    /// <summary>The scope (Scope).</summary>
+    public string hjt => Scope;
+
+    public bool IsEmpty => Value == null;
+
+    public bool Equals(ItemKey other) => string.Equals(Value, other.Value, StringComparison.Ordinal) && string.Equals(Scope, other.Scope, StringComparison.Ordinal);
+
+    public override bool Equals(object? obj) => obj is ItemKey other && Equals(other);
+
+    public override int GetHashCode() => HashCode.Combine(Value, Scope);
+
+    public static bool operator ==(ItemKey left, ItemKey right) => left.Equals(right);
+
+    public static bool operator !=(ItemKey left, ItemKey right) => !left.Equals(right);
+
+    public override string ToString() => Scope + ":" + Value;
+}

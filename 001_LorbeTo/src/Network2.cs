@@ -1,0 +1,10 @@
+using VelvoTix.Common.Interfaces;
+
+/// <summary>
+/// A blockchain network the wallet works with, known by its id ("bitcoin", "ethereum"…) and
+/// shown with its name and icon. Each family of networks (bitcoin-like, EVM, substrate…)
+/// implements it with the address formats and keys of that family.
+/// </summary>
+internal interface Network2 : IHasId<string>, IHasDisplayInfo, IIconModel, IHasPriority, IWrapper<Network2>, IEquatable<Network2>
+{
+}
