@@ -43,48 +43,6 @@ internal static partial class ApplicationExtensions
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static IDecorable<ApplicationDecoratedItem> GetDecoratedBna(this IDordelixApplication source, string id, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
-    { 
-        DecoratorsApi del = new(id);
-        return source.Invoke<IDordelixApplication, DecoratorsApi, IDecorable<ApplicationDecoratedItem>>(del, metadata, cancellationToken);
-    }
-    [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static IDecorable<ApplicationDecoratedItem> TryGetDecoratedBna(this IDordelixApplication source, string id, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
-    { 
-        DecoratorsApi del = new(id);
-        return source.TryInvoke<IDordelixApplication, DecoratorsApi, IDecorable<ApplicationDecoratedItem>>(del, metadata, cancellationToken);
-    }
-    [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static PooledReadOnlyList<IDecorable<ApplicationDecoratedItem>> GetDecoratedListBna(this IDordelixApplication source, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
-    { 
-        ApplicationListRequest del = ApplicationListRequest.Instance;
-        return source.Invoke<IDordelixApplication, ApplicationListRequest, PooledReadOnlyList<IDecorable<ApplicationDecoratedItem>>>(del, metadata, cancellationToken);
-    }
-    [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static PooledReadOnlyList<IDecorable<ApplicationDecoratedItem>> TryGetDecoratedListBna(this IDordelixApplication source, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
-    { 
-        ApplicationListRequest del = ApplicationListRequest.Instance;
-        return source.TryInvoke<IDordelixApplication, ApplicationListRequest, PooledReadOnlyList<IDecorable<ApplicationDecoratedItem>>>(del, metadata, cancellationToken);
-    }
-    [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static string GetStringValue(this IDordelixApplication source, string id, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
-    { 
-        ApplicationStringRequest del = new(id);
-        return source.Invoke<IDordelixApplication, ApplicationStringRequest, string>(del, metadata, cancellationToken);
-    }
-    [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static string TryGetStringValue(this IDordelixApplication source, string id, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
-    { 
-        ApplicationStringRequest del = new(id);
-        return source.TryInvoke<IDordelixApplication, ApplicationStringRequest, string>(del, metadata, cancellationToken);
-    }
-    [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static IReadOnlyMetadataContext GetMetadataFromBytes(this ISerializer source, ReadOnlyMemory<byte> input, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     { 
         SerializedBytesRequest del = new(input);
