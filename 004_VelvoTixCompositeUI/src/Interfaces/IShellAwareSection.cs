@@ -10,4 +10,6 @@ public interface IShellAwareSection : ISection, IWrapper<object>, IShellAware
     IShell? Shell { get; set; }
 
     IShell? IShellAware.Shell => Shell;
+
+    bool IsAttached => Shell is not null;
 }

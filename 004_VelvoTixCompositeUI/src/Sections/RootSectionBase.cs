@@ -4,7 +4,7 @@ using VelvoTix.CompositeUI.Interfaces;
 
 namespace VelvoTix.CompositeUI.Sections;
 
-public abstract class RootSectionBase : IRootSection
+public abstract class RootSectionBase : IRootSection, IExternalValueHolder<AttachedValueContainer>, IExternalValueHolder<IWeakReference?>
 {
     private AttachedValueContainer _externalValue;
     private IWeakReference? _weakReference;

@@ -3,7 +3,7 @@ using VelvoTix.CompositeUI.Interfaces;
 
 namespace VelvoTix.CompositeUI.Sections;
 
-public abstract class SectionWrapperBase : ISection
+public abstract class SectionWrapperBase : ISectionWrapper
 {
     protected SectionWrapperBase(object section)
     {
