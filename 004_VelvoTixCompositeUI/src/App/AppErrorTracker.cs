@@ -116,10 +116,10 @@ public sealed class AppErrorTracker : IApiHandlerDecorator<IDordelixApplication,
         foreach (var error in errorItems)
         {
             // The target itself is told of each removal before the registered listeners are.
-            error.OnCanceled();
-            (target as IAppErrorListener)?.OnRemoved(error);
+            error.OnCanceled(null);
+            (target as IAppErrorListener)?.OnRemoved(error, null);
             foreach (var listener in listeners)
-                listener.OnRemoved(error);
+                listener.OnRemoved(error, null);
         }
     }
 

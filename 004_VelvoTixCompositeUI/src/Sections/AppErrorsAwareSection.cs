@@ -15,7 +15,7 @@ namespace VelvoTix.CompositeUI.Sections
     /// Collects app errors from the shell's sections while attached, skipping sections marked to
     /// suppress error listening.
     /// </summary>
-    public sealed class AppErrorsAwareSection : RootSectionBase, IAppErrorsAwareSection
+    public sealed class AppErrorsAwareSection : RootSectionBase, IAppErrorsAwareSection, IAppErrorListener
     {
         private readonly ObservableSet<IAppErrorInfo> _errors = new(ReferenceEqualityComparer.Instance);
 

@@ -106,7 +106,7 @@ public sealed class CommandBusySectionHandler : IRootSection, IInvisibleSection,
         // A section can implement several interfaces at once, so each check is independent and one
         // section may register several commands.
         if (section.TryUnwrap<IBusyManagerAwareSection>(out var sect))
-            sect.Attach(state.Service);
+            sect.Attach(state.Service, null);
         if (section.TryUnwrap<IRefreshableSection>(out var refreshableSection))
             state.Service.AddCommandBusySectionHandler(refreshableSection.RefreshCommand, CommandBusyHandlerType.Refresh,
                 section, state.GetKey(CommandBusyHandlerType.Refresh));
@@ -140,7 +140,7 @@ public sealed class CommandBusySectionHandler : IRootSection, IInvisibleSection,
         // Unregister must mirror Register kind for kind and use the same keys, or handlers added
         // to the manager stay behind after the section leaves the shell.
         if (section.TryUnwrap<IBusyManagerAwareSection>(out var sect))
-            sect.Detach(state.Service);
+            sect.Detach(state.Service, null);
         if (section.TryUnwrap<IRefreshableSection>(out var refreshableSection))
             state.Service.RemoveCommandBusySectionHandler(refreshableSection.RefreshCommand, CommandBusyHandlerType.Refresh,
                 state.GetKey(CommandBusyHandlerType.Refresh));

@@ -13,7 +13,7 @@ namespace VelvoTix.CompositeUI.Sections;
 /// Section holding a reload command; when refreshBusy is true, the command's busy state is tracked
 /// as a refresh busy handler while attached.
 /// </summary>
-public sealed class ReloadableSectionRaw(bool refreshBusy) : IReloadableSection
+public sealed class ReloadableSectionRaw(bool refreshBusy) : IReloadableSection, IBusyManagerAwareSection
 {
     private readonly bool _refreshBusy = refreshBusy;
     private readonly Disposable<ICompositeCommand> _command;

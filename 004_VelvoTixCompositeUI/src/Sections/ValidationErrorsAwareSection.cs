@@ -16,7 +16,8 @@ namespace VelvoTix.CompositeUI.Sections;
 /// Collects errors from every validator exposed by the shell's sections into one observable set,
 /// caching per validator which errors it contributed.
 /// </summary>
-public sealed class ValidationErrorsAwareSection : NotifyPropertyChangedBase, IValidationErrorsAwareSection
+public sealed class ValidationErrorsAwareSection : NotifyPropertyChangedBase, IValidationErrorsAwareSection,
+    VelvoTix.Api.Interfaces.IApiHandlerComponent<IValidator, OnErrorsChangedValidatorRequest, Unit>, VelvoTix.Api.Interfaces.IApiHandlerComponent<IValidator, OnValidationStateChangedValidatorRequest, Unit>
 {
     private readonly ObservableSet<ValidationErrorInfo, ValidationErrorInfoRef> _errors;
     private readonly Lock _locker;

@@ -15,7 +15,8 @@ namespace VelvoTix.CompositeUI.Sections;
 /// <summary>
 /// Tracks the views whose view model is the attached shell, following view lifecycle events.
 /// </summary>
-public sealed class ViewsAwareSection : RootSectionBase, IViewsAwareSection
+public sealed class ViewsAwareSection : RootSectionBase, IViewsAwareSection,
+    VelvoTix.Api.Interfaces.IApiHandlerComponent<IViewManager, OnLifecycleChangedRequest<IViewManager, ViewLifecycleState, RawViewInfo>, Unit>
 {
     private readonly ObservableSet<IView> _views = new(ReferenceEqualityComparer.Instance);
     private IShell? _shell;
