@@ -36,7 +36,7 @@ internal static partial class AppConfigurationExtensions
         // Order matters here. ConfigureData extends services that ConfigureBalanceService and
         // ConfigureSecurity create, so it must stay after both of them.
         return configuration.ConfigurePlatform()
-            .CompositeUIConfiguration(new ApiProviderImplementation(), () => new SectionModel { Visibility = true }, true, false)
+            .CompositeUIConfiguration(new SectionsApiProvider(), () => new SectionModel { Visibility = true }, true, false)
             .ConfigureApplicationServices()
             .ConfigureBalanceService()
             .ConfigureStorage()
@@ -51,19 +51,19 @@ internal static partial class AppConfigurationExtensions
 
     /// <summary>
     /// Every component before ServiceConfiguration&lt;IViewModelManager&gt;() is added to the
-    /// application itself. Only ViewModelManagerImplementation goes to the view-model manager
+    /// application itself. Only ShellViewModelApiHandler goes to the view-model manager
     /// service.
     /// </summary>
     private static DordelixApplicationConfiguration ConfigureApplicationServices(this DordelixApplicationConfiguration configuration)
     {
         return configuration.WithComponent(new ApplicationStateStore())
-            .WithComponent(new ApplicationLifecycleHandler())
+            .WithComponent(new LifecycleChangedHandler())
             .WithComponent(new ApplicationNavigationService())
             .WithComponent(new EnglishStringProvider())
             .WithComponent(new ApplicationResourceProvider())
             .WithComponent(new ApplicationSettingsProvider())
             .WithComponent(new ApplicationLogWriter())
-            .WithComponent(new ApplicationErrorHandler())
+            .WithComponent(new AppErrorHandler())
             .WithComponent(new ApplicationMessageBus())
             .WithComponent(new ApplicationCommandRouter())
             .WithComponent(new ApplicationPermissionChecker())
@@ -76,7 +76,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApplicationFileAccess())
             .WithComponent(new ApplicationEnvironment())
             .ServiceConfiguration<IViewModelManager>()
-            .WithComponent(new ViewModelManagerImplementation());
+            .WithComponent(new ShellViewModelApiHandler());
     }
 
     /// <summary>
@@ -166,7 +166,7 @@ internal static partial class AppConfigurationExtensions
         // first.
         return configuration.ServiceConfiguration<ISerializer>()
             .WithComponent(new SerializerJsonComponent())
-            .WithComponent(new SerializerBinaryComponent());
+            .WithComponent(new ProtobufSerializerComponent());
     }
 
     private static DordelixApplicationConfiguration ConfigureStorage(this DordelixApplicationConfiguration configuration)
@@ -244,7 +244,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApiRouteComponent())
             .WithComponent(new ApiHeaderComponent())
             .WithComponent(new ApiConcurrencyComponent(20))
-            .WithComponent(new ApiQueueComponent())
+            .WithComponent(new ApiRequestQueueComponent())
             .WithComponent(new ApiStreamComponent())
             .WithComponent(new ApiUploadComponent())
             .WithComponent(new ApiDownloadComponent())
@@ -274,7 +274,7 @@ internal static partial class AppConfigurationExtensions
     private static DordelixApplicationConfiguration ConfigureViewManager(this DordelixApplicationConfiguration configuration)
     {
         return configuration.ServiceConfiguration<IViewManager>()
-            .WithComponent(new ViewManagerPrimaryComponent())
+            .WithComponent(new ViewApiHandler())
             .WithComponent(new ViewManagerSecondaryComponent());
     }
 

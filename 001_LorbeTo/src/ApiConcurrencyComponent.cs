@@ -1,0 +1,12 @@
+using VelvoTix.Components.Interfaces;
+
+/// <summary>
+/// Component of the BalanceService service; AppConfigurationExtensions.ConfigureBalanceService adds
+/// it there.
+/// </summary>
+internal sealed class ApiConcurrencyComponent : IComponent<BalanceService>
+{
+    public ApiConcurrencyComponent(int maxConcurrentRequests)
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using VelvoTix.Components;
+
+/// <summary>
+/// The app's security service: password checks and the other secured commands are requests invoked
+/// on it and handled by its components.
+/// </summary>
+public abstract class CommandHost : ComponentOwnerBase<CommandHost>
+{
+}

@@ -1,0 +1,8 @@
+using VelvoTix.Components.Interfaces;
+
+/// <summary>
+/// Component of the ApiContext service; AppConfigurationExtensions.ConfigureData adds it there.
+/// </summary>
+internal sealed class DataChangeNotifier : IComponent<ApiContext>
+{
+}

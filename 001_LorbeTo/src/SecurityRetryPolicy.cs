@@ -1,0 +1,12 @@
+using VelvoTix.Components.Interfaces;
+
+/// <summary>
+/// Component of the CommandHost service; AppConfigurationExtensions.ConfigureSecurity adds it
+/// there.
+/// </summary>
+internal sealed class SecurityRetryPolicy : IComponent<CommandHost>
+{
+    public SecurityRetryPolicy(int maxAttempts)
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using VelvoTix.Components.Interfaces;
+
+/// <summary>
+/// Component of the CommandHost service; AppConfigurationExtensions.ConfigureSecurity adds it
+/// there.
+/// </summary>
+internal sealed class SecurityTokenIssuer : IComponent<CommandHost>
+{
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Creates the HandlerTarget service; AppConfigurationExtensions.ConfigureStorage registers it and
+/// attaches StorageDirectoryComponent to it.
+/// </summary>
+internal sealed class StorageServiceOwner : HandlerTarget
+{
+}
