@@ -179,7 +179,7 @@ internal static partial class AppConfigurationExtensions
         // The storage component receives the trimmed path. The StorageServiceOwner creates the
         // HandlerTarget service that this component belongs to.
         return configuration.WithService<HandlerTarget>(new StorageServiceOwner())
-            .WithComponent(new StorageDirectoryComponent(storagePath, false));
+            .WithComponent(new SqliteApiHandler(storagePath, false));
     }
 
     /// <summary>
@@ -353,8 +353,8 @@ internal static partial class AppConfigurationExtensions
         viewMappingProvider.AddMapping(CreateActivityMapping(typeof(ShellViewModel), Resource.Layout.shell), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(ShellViewModel));
         viewMappingProvider.AddMapping(CreateActivityMapping(typeof(BarcodeScannerView), Resource.Layout.barcode_scanner), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(BarcodeScannerView));
         viewMappingProvider.AddMapping(CreateActivityMapping(typeof(MediaDataContext), Resource.Layout.video_viewer), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(MediaDataContext));
-        viewMappingProvider.AddMapping(CreateBottomSheetMapping(typeof(BottomSheetView), Resource.Layout.shell_bottom_sheet, null), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(BottomSheetView));
-        viewMappingProvider.AddMapping(CreatePopupMapping(typeof(PopupView), Resource.Layout.shell_popup), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(PopupView));
+        viewMappingProvider.AddMapping(CreateBottomSheetMapping(typeof(aqk), Resource.Layout.shell_bottom_sheet, null), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(aqk));
+        viewMappingProvider.AddMapping(CreatePopupMapping(typeof(IPopupViewModel), Resource.Layout.shell_popup), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(IPopupViewModel));
         return configuration;
     }
 

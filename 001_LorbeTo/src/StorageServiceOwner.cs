@@ -1,6 +1,6 @@
 /// <summary>
 /// Creates the HandlerTarget service; AppConfigurationExtensions.ConfigureStorage registers it and
-/// attaches StorageDirectoryComponent to it.
+/// attaches SqliteApiHandler to it.
 /// </summary>
 internal sealed class StorageServiceOwner : HandlerTarget
 {
