@@ -71,7 +71,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApplicationTaskScheduler())
             .WithComponent(new ApplicationConfigReader())
             .WithComponent(new ApplicationAnalyticsSink())
-            .WithComponent(new ApplicationDeviceInfo())
+            .WithComponent(new DeviceIdHandler())
             .WithComponent(new ApplicationNetworkMonitor())
             .WithComponent(new ApplicationFileAccess())
             .WithComponent(new ApplicationEnvironment())
@@ -117,10 +117,10 @@ internal static partial class AppConfigurationExtensions
         // The chain below also adds components to CommandHost and BalanceService.
         // ConfigureSecurity and ConfigureBalanceService register those services, so
         // ConfigureApplication calls both of them before this method.
-        return configuration.WithComponent(new ApplicationBootstrapComponent())
+        return configuration.WithComponent(new AppInitializationHandler())
             .WithComponent(preferences)
             .WithComponent(cache)
-            .WithComponent(new ApplicationPlatformComponent())
+            .WithComponent(new NativeApiHandlerComponent())
             .WithComponent(state)
             .WithComponent(logger)
             .WithComponent(DefaultComponentsProvider.DefaultComponentHolder)

@@ -1,9 +1,0 @@
-using VelvoTix.Components.Interfaces;
-using VelvoTix.App.Interfaces;
-
-/// <summary>
-/// Application component; AppConfigurationExtensions.ConfigureData adds it to the application.
-/// </summary>
-internal sealed class ApplicationPlatformComponent : IComponent<IDordelixApplication>
-{
-}
