@@ -12,7 +12,7 @@ internal sealed class AddressDatabase : Table, ApiProviderResult, IStoreComponen
     private SqlStatements _deleteStatement = null!;
     private SqlStatements _deleteByOwnerStatement = null!;
 
-    public AddressDatabase(DatabaseOptions options, string id, bool fromPool = false) : base(options, id, fromPool)
+    public AddressDatabase(SqliteDatabase options, string id, bool fromPool = false) : base(options, id, fromPool)
     {
     }
 
@@ -181,7 +181,7 @@ internal sealed class AddressDatabase : Table, ApiProviderResult, IStoreComponen
         }
 
         if (oldVersion < 2)
-            AddIndex(builder, "n");
+            CreateIndex(builder, "n");
         // The schema version this method brings the table to; raise it together with a new upgrade
         // step.
         return 2;

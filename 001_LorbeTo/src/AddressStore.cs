@@ -13,7 +13,7 @@ internal sealed class AddressStore : Table, CacheText, IStoreComponent
     private SqlStatements _existsStatement = null!;
     private SqlStatements _insertStatement = null!;
 
-    public AddressStore(DatabaseOptions options, string id, bool readOnly = false) : base(options, id, readOnly) { }
+    public AddressStore(SqliteDatabase options, string id, bool readOnly = false) : base(options, id, readOnly) { }
 
     /// <summary>
     /// A null network selects every row; otherwise only rows for that network. The pooled list is
@@ -21,17 +21,17 @@ internal sealed class AddressStore : Table, CacheText, IStoreComponent
     /// </summary>
     public async ValueTask<PooledReadOnlyList<CachedEntry>> GetAddressesAsync(string? network = null, CancellationToken cancellationToken = default)
     {
-        await OpenAsync(cancellationToken, true).ConfigureAwait(false);
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
         PooledItemOrList<CachedEntry> list = default;
         try
         {
             // The prepared statements are shared fields, so binding and reading must stay under
             // the write lock to keep another caller from rebinding them mid-read.
-            using var _ = ThreadWideWriteLock.EnterScope();
-            _selectStatement.Init();
-            _selectStatement.Parameters(network, "@n");
-            using var reader = _selectStatement.Reader();
-            while (reader.MoveNext())
+            using var _ = Connection.Lock();
+            _selectStatement.Reset();
+            _selectStatement.Bind(network, "@n");
+            using var reader = _selectStatement.Query();
+            while (reader.Read())
                 list.Add(new CachedEntry(reader.GetString(2), reader.GetString(0), reader.GetString(1), reader.GetInt64(3), (long)reader.GetInt64(4)));
             return (PooledReadOnlyList<CachedEntry>)list;
         }
@@ -49,14 +49,14 @@ internal sealed class AddressStore : Table, CacheText, IStoreComponent
     public async Task SaveAddressAsync(CachedEntry entry, CancellationToken cancellationToken = default)
     {
         Should.NotBeNull(entry, nameof(entry));
-        await OpenAsync(cancellationToken, true).ConfigureAwait(false);
-        using var _ = ThreadWideWriteLock.EnterScope();
-        _insertStatement.Init();
-        _insertStatement.Parameters(entry.Address, "@a");
-        _insertStatement.Parameters(entry.Name, "@nn");
-        _insertStatement.Parameters(entry.Network, "@n");
-        _insertStatement.Parameters(entry.Flags, "@f");
-        _insertStatement.Parameters(entry.UpdateDate, "@d");
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
+        using var _ = Connection.Lock();
+        _insertStatement.Reset();
+        _insertStatement.Bind(entry.Address, "@a");
+        _insertStatement.Bind(entry.Name, "@nn");
+        _insertStatement.Bind(entry.Network, "@n");
+        _insertStatement.Bind(entry.Flags, "@f");
+        _insertStatement.Bind(entry.UpdateDate, "@d");
         _insertStatement.Execute();
     }
 
@@ -67,27 +67,27 @@ internal sealed class AddressStore : Table, CacheText, IStoreComponent
     public async ValueTask<bool> ExistsAsync(CachedEntry entry, CancellationToken cancellationToken = default)
     {
         Should.NotBeNull(entry, nameof(entry));
-        await OpenAsync(cancellationToken, true).ConfigureAwait(false);
-        using var _ = ThreadWideWriteLock.EnterScope();
-        _existsStatement.Init();
-        _existsStatement.Parameters(entry.Address, "@a");
-        _existsStatement.Parameters(entry.Network, "@n");
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
+        using var _ = Connection.Lock();
+        _existsStatement.Reset();
+        _existsStatement.Bind(entry.Address, "@a");
+        _existsStatement.Bind(entry.Network, "@n");
         return _existsStatement.Execute() != 0;
     }
 
-    protected override void ReleaseStatements()
+    protected override void DisposeStatements()
     {
         _selectStatement.Dispose();
         _insertStatement.Dispose();
         _existsStatement.Dispose();
-        base.ReleaseStatements();
+        base.DisposeStatements();
     }
 
     /// <summary>
     /// Creates the table and prepares all three statements; the returned version is what the caller
     /// records for this schema.
     /// </summary>
-    protected override int CreateSchema(SchemaBuilder builder, int? version)
+    protected override int CreateTables(SchemaBuilder builder, int? version)
     {
         builder.CreateTable(Id, true)
             .TextColumn("a").NotNull().Comma()
@@ -97,44 +97,43 @@ internal sealed class AddressStore : Table, CacheText, IStoreComponent
             .IntegerColumn("d").NotNull().Comma()
             .PrimaryKey("a", "n")
             .EndTable()
-            .Execute(ThreadWideWriteLock);
+            .Execute(Connection);
 
-        _selectStatement = builder.Select(true)
-            .Columns()
-            .Column("a")
-            .Column("n")
-            .Column("nn")
-            .Column("f")
-            .LastColumn("d")
+        _selectStatement = builder.Reset(true)
+            .Select()
+            .AppendItem("a")
+            .AppendItem("n")
+            .AppendItem("nn")
+            .AppendItem("f")
+            .Append("d")
             .From(Id)
             .Where()
             .IsNull("@n")
             .Or()
-            .IsEqual("@n", "n")
-            .Prepare(ThreadWideWriteLock);
+            .Equal("@n", "n")
+            .Prepare(Connection);
 
         _insertStatement = builder.InsertOrReplace(Id, true)
-            .Column("a")
-            .Column("n")
-            .Column("nn")
-            .Column("f")
-            .LastColumn("d")
+            .AppendItem("a")
+            .AppendItem("n")
+            .AppendItem("nn")
+            .AppendItem("f")
+            .Append("d")
             .Values()
-            .Column("@a")
-            .Column("@n")
-            .Column("@nn")
-            .Column("@f")
-            .LastColumn("@d")
+            .AppendItem("@a")
+            .AppendItem("@n")
+            .AppendItem("@nn")
+            .AppendItem("@f")
+            .Append("@d")
             .EndValues()
-            .Prepare(ThreadWideWriteLock);
+            .Prepare(Connection);
 
         _existsStatement = builder.SelectExists(Id, true)
             .Where()
-            .IsEqual("a", "@a")
+            .Equal("a", "@a")
             .And()
-            .Clause()
-            .IsEqual("n", "@n")
-            .Prepare(ThreadWideWriteLock);
+            .Equal("n", "@n")
+            .Prepare(Connection);
 
         // The network index is added only when the stored version is zero or less; a null version
         // compares false, so no index is made then.

@@ -16,7 +16,7 @@ internal sealed class BindingRequestHandler : Table, CacheFlagValue, IStoreCompo
 
     #region Constructors
 
-    public BindingRequestHandler(DatabaseOptions options, string id, bool value) : base(options, id, value)
+    public BindingRequestHandler(SqliteDatabase options, string id, bool value) : base(options, id, value)
     {
     }
 
@@ -35,20 +35,20 @@ internal sealed class BindingRequestHandler : Table, CacheFlagValue, IStoreCompo
         // for it before touching them.
         await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
         using (Connection.Lock())
-        using (var scope = ScopeProvider.Begin(Connection))
+        using (var scope = ScopeProvider.BeginTransaction(Connection))
         using (var buffer = PooledBufferWriterSlim.Get<char>(false))
         {
             _delete.Reset();
-            _delete.Bind(key.Id, "@a");
-            _delete.Bind(key.Scope, "@n");
-            _delete.ExecuteNonQuery();
+            _delete.Bind(key.Address, "@a");
+            _delete.Bind(key.Network, "@n");
+            _delete.Execute();
             _insert.Reset();
-            _insert.Bind(key.Id, "@a");
-            _insert.Bind(key.Scope, "@n");
-            _insert.Bind(binding.Target.Id, "@c");
+            _insert.Bind(key.Address, "@a");
+            _insert.Bind(key.Network, "@n");
+            _insert.Bind(binding.Target.Address, "@c");
             _insert.Bind(binding.Kind, "@b");
             _insert.Bind(binding.Value, "@p");
-            _insert.ExecuteNonQuery();
+            _insert.Execute();
             scope.Commit();
         }
     }
@@ -63,9 +63,9 @@ internal sealed class BindingRequestHandler : Table, CacheFlagValue, IStoreCompo
         using (Connection.Lock())
         {
             _delete.Reset();
-            _delete.Bind(key.Id, "@a");
-            _delete.Bind(key.Scope, "@n");
-            return _delete.ExecuteNonQuery() != 0;
+            _delete.Bind(key.Address, "@a");
+            _delete.Bind(key.Network, "@n");
+            return _delete.Execute() != 0;
         }
     }
 
@@ -75,9 +75,9 @@ internal sealed class BindingRequestHandler : Table, CacheFlagValue, IStoreCompo
         using (Connection.Lock())
         {
             _select.Reset();
-            _select.Bind(key.Id, "@a");
-            _select.Bind(key.Scope, "@n");
-            using (var row = _select.ExecuteReader())
+            _select.Bind(key.Address, "@a");
+            _select.Bind(key.Network, "@n");
+            using (var row = _select.Query())
             {
                 if (row.Read())
                 {
@@ -85,7 +85,7 @@ internal sealed class BindingRequestHandler : Table, CacheFlagValue, IStoreCompo
                     var kind = row.GetInt32(1);
                     // An empty or null target id gives a default key that keeps the caller's scope
                     // unchanged.
-                    var target = !string.IsNullOrEmpty(targetId) ? new ItemKey(targetId, key.Scope) : default;
+                    var target = !string.IsNullOrEmpty(targetId) ? new ItemKey(targetId, key.Network) : default;
                     // Column order follows the select: c at 0, b at 1, p at 2.
                     return new ItemBinding(kind, target, row.GetInt64(2));
                 }
@@ -99,13 +99,13 @@ internal sealed class BindingRequestHandler : Table, CacheFlagValue, IStoreCompo
     /// Table columns: a = item id, n = scope, c = target id, b = kind, p = value; the (a, n) pair
     /// is unique.
     /// </summary>
-    protected override int ConfigureBindings(SchemaBuilder builder, int? version)
+    protected override int CreateTables(SchemaBuilder builder, int? version)
     {
-        builder.CreateTable(Id, true).TextColumn("a").NotNull().Next().TextColumn("n").NotNull().Next().TextColumn("c").Next().IntColumn("b").NotNull().Next().LongColumn("p").Next()
+        builder.CreateTable(Id, true).TextColumn("a").NotNull().Comma().TextColumn("n").NotNull().Comma().TextColumn("c").Comma().IntegerColumn("b").NotNull().Comma().IntegerColumn("p").Comma()
                .PrimaryKey("a", "n").EndTable().Execute(Connection);
-        _insert = builder.InsertInto(Id, true).Column("a").Column("n").Column("c").Column("b").LastColumn("p").Values().Column("@a").Column("@n").Column("@c").Column("@b")
-                         .LastColumn("@p").EndValues().Prepare(Connection);
-        _select = builder.Select(true).Fields().Column("c").Column("b").LastColumn("p").From(Id).Where().Equal("a", "@a").And().Equal("n", "@n").Prepare(Connection);
+        _insert = builder.InsertInto(Id, true).AppendItem("a").AppendItem("n").AppendItem("c").AppendItem("b").Append("p").Values().AppendItem("@a").AppendItem("@n").AppendItem("@c").AppendItem("@b")
+                         .Append("@p").EndValues().Prepare(Connection);
+        _select = builder.Reset(true).Select().AppendItem("c").AppendItem("b").Append("p").From(Id).Where().Equal("a", "@a").And().Equal("n", "@n").Prepare(Connection);
         _delete = builder.DeleteFrom(Id, true).Where().Equal("a", "@a").And().Equal("n", "@n").Prepare(Connection);
         // Returns 0 as the schema version.
         return 0;
@@ -115,12 +115,12 @@ internal sealed class BindingRequestHandler : Table, CacheFlagValue, IStoreCompo
     /// Statements are released before the base class cleans up the connection they were prepared
     /// on.
     /// </summary>
-    protected override void DisposeBindings()
+    protected override void DisposeStatements()
     {
         _insert.Dispose();
         _select.Dispose();
         _delete.Dispose();
-        base.DisposeBindings();
+        base.DisposeStatements();
     }
 
     #endregion

@@ -7,7 +7,7 @@ using VelvoTix.Common.Interfaces;
 
 #nullable disable
 /// <summary>
-/// SQLite table of search entries; its statements are prepared in CreateIndex and used under the
+/// SQLite table of search entries; its statements are prepared in CreateTables and used under the
 /// connection lock.
 /// </summary>
 internal sealed class FullTextIndex : Table, CacheKey, IStoreComponent, IHasId<string>, IDisposable
@@ -16,7 +16,7 @@ internal sealed class FullTextIndex : Table, CacheKey, IStoreComponent, IHasId<s
     private SqlStatements _deleteStatement;
     private SqlStatements _upsertStatement;
 
-    public FullTextIndex(DatabaseOptions options, string tableName, bool addColumns = false)
+    public FullTextIndex(SqliteDatabase options, string tableName, bool addColumns = false)
       : base(options, tableName, addColumns)
     {
     }
@@ -40,7 +40,7 @@ internal sealed class FullTextIndex : Table, CacheKey, IStoreComponent, IHasId<s
                     while (row.Read())
                     {
                         // Column order here has to match the field order of the select built in
-                        // CreateIndex.
+                        // CreateTables.
                         entries.Add(new IndexEntry(row.GetString(0), row.GetString(1), row.GetString(2), row.GetString(3), row.GetString(4), row.GetString(5), ValueConverter.ReadExtra(row.GetBytes(6))));
                     }
                     return entries;
@@ -109,17 +109,17 @@ internal sealed class FullTextIndex : Table, CacheKey, IStoreComponent, IHasId<s
         return result;
     }
 
-    protected override void ReleaseResources()
+    protected override void DisposeStatements()
     {
         _selectStatement.Dispose();
         _upsertStatement.Dispose();
         _deleteStatement.Dispose();
-        base.ReleaseResources();
+        base.DisposeStatements();
     }
 
-    protected override int CreateIndex(SchemaBuilder db, int? version)
+    protected override int CreateTables(SchemaBuilder db, int? version)
     {
-        db.CreateTable(Id, true).Column("i").NotNull().PrimaryKey().Separator().Column("s").NotNull().Separator().Column("n").Separator().Column("d").Separator().Column("u").Separator().Column("ic").Separator().BlobColumn("e").NotNull().EndTable().Execute(Connection);
+        db.CreateTable(Id, true).Column("i").NotNull().PrimaryKey().Comma().Column("s").NotNull().Comma().Column("n").Comma().Column("d").Comma().Column("u").Comma().Column("ic").Comma().BlobColumn("e").NotNull().EndTable().Execute(Connection);
         // Tables older than version 1 lack the n, d, u and ic columns, so they are added here.
         if (version.GetValueOrDefault() < 1)
         {
@@ -134,9 +134,9 @@ internal sealed class FullTextIndex : Table, CacheKey, IStoreComponent, IHasId<s
             catch{}
         }
         // The select field order sets the column indexes that GetAllAsync reads.
-        _selectStatement = db.Reset(true).Select().Field("i").Field("s").Field("n").Field("d").Field("u").Field("ic").Append("e").From(Id).Prepare(Connection);
+        _selectStatement = db.Reset(true).Select().AppendItem("i").AppendItem("s").AppendItem("n").AppendItem("d").AppendItem("u").AppendItem("ic").Append("e").From(Id).Prepare(Connection);
         // Insert-or-replace on the primary key i turns UpdateAsync into an upsert.
-        _upsertStatement = db.InsertOrReplace(Id, true).Field("i").Field("s").Field("n").Field("d").Field("u").Field("ic").Append("e").Values().Field("@i").Field("@s").Field("@n").Field("@d").Field("@u").Field("@ic").Append("@e").EndValues().Prepare(Connection);
+        _upsertStatement = db.InsertOrReplace(Id, true).AppendItem("i").AppendItem("s").AppendItem("n").AppendItem("d").AppendItem("u").AppendItem("ic").Append("e").Values().AppendItem("@i").AppendItem("@s").AppendItem("@n").AppendItem("@d").AppendItem("@u").AppendItem("@ic").Append("@e").EndValues().Prepare(Connection);
         _deleteStatement = db.DeleteFrom(Id, true).Where().Equal("i", "@i").Prepare(Connection);
         // The returned value is the schema version this code sets up.
         return 1;

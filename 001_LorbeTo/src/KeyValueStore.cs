@@ -8,11 +8,20 @@ using VelvoTix.Common.Interfaces;
 
 internal sealed partial class KeyValueStore : Table, CacheGroup, ApiRegistry, IStoreComponent, IHasId<string>, IDisposable, CacheGuid
 {
+    private SqlStatements _all = null!;
+    private SqlStatements _remove = null!;
+    private SqlStatements _set = null!;
+    private SqlStatements _containsKey = null!;
+    private SqlStatements _containsValue = null!;
+    private SqlStatements _getKeys = null!;
+    private SqlStatements _get = null!;
+    private SqlStatements _clear = null!;
+
     /// <summary>
     /// Stores text pairs in one table named after id; k is the non-null primary key, so each key
     /// appears at most once, while v may repeat or be null.
     /// </summary>
-    public KeyValueStore(DatabaseOptions options, string id, bool isTemporary = false) : base(options, id, isTemporary)
+    public KeyValueStore(SqliteDatabase options, string id, bool isTemporary = false) : base(options, id, isTemporary)
     {
     }
 
@@ -45,10 +54,10 @@ internal sealed partial class KeyValueStore : Table, CacheGroup, ApiRegistry, IS
         {
             // Each prepared statement is shared, so the token is held around Reset, Bind and
             // execution to keep calls from interleaving on it.
-            using var _ = StatementCache.AcquireToken();
-            using var reader = _all.ExecuteReader();
+            using var _ = Connection.Lock();
+            using var reader = _all.Query();
             while (reader.Read())
-                items.GetOrAddValueRef(reader.String(0)) = reader.String(1);
+                items.GetOrAddValueRef(reader.GetString(0)) = reader.GetString(1);
             return items;
         }
         catch
@@ -60,32 +69,32 @@ internal sealed partial class KeyValueStore : Table, CacheGroup, ApiRegistry, IS
     public bool ContainsKey(string key)
     {
         Should.NotBeNull(key, nameof(key));
-        using var _ = StatementCache.AcquireToken();
+        using var _ = Connection.Lock();
         // Reset clears the previous run before new parameters are bound; skipping it would reuse a
         // finished statement.
         _containsKey.Reset();
         _containsKey.Bind(key, "@k");
         // The query selects the constant one, so the scalar is nonzero only when a matching row
         // exists.
-        return _containsKey.ExecuteScalar() != 0;
+        return _containsKey.Execute() != 0;
     }
     public bool ContainsValue(string value)
     {
-        using var _ = StatementCache.AcquireToken();
+        using var _ = Connection.Lock();
         _containsValue.Reset();
         _containsValue.Bind(value, "@v");
-        return _containsValue.ExecuteScalar() != 0;
+        return _containsValue.Execute() != 0;
     }
     public bool TryGetValue(string key, out string? value)
     {
         Should.NotBeNull(key, nameof(key));
-        using var _ = StatementCache.AcquireToken();
+        using var _ = Connection.Lock();
         _get.Reset();
         _get.Bind(key, "@k");
-        using var reader = _get.ExecuteReader();
+        using var reader = _get.Query();
         if (reader.Read())
         {
-            value = reader.String(0);
+            value = reader.GetString(0);
             return true;
         }
 
@@ -101,12 +110,12 @@ internal sealed partial class KeyValueStore : Table, CacheGroup, ApiRegistry, IS
         var items = new PooledItemOrList<string>();
         try
         {
-            using var _ = StatementCache.AcquireToken();
+            using var _ = Connection.Lock();
             _getKeys.Reset();
             _getKeys.Bind(value, "@v");
-            using var reader = _getKeys.ExecuteReader();
+            using var reader = _getKeys.Query();
             while (reader.Read())
-                items.Add(reader.String(0));
+                items.Add(reader.GetString(0));
             return items;
         }
         catch
@@ -118,20 +127,28 @@ internal sealed partial class KeyValueStore : Table, CacheGroup, ApiRegistry, IS
     public void Set(string key, string value)
     {
         Should.NotBeNull(key, nameof(key));
-        using var _ = StatementCache.AcquireToken();
+        using var _ = Connection.Lock();
         _set.Reset();
         _set.Bind(key, "@k");
         _set.Bind(value, "@v");
-        _set.ExecuteNonQuery();
+        _set.Execute();
     }
     public bool Remove(string key)
     {
         Should.NotBeNull(key, nameof(key));
-        using var _ = StatementCache.AcquireToken();
+        using var _ = Connection.Lock();
         _remove.Reset();
         _remove.Bind(key, "@k");
         // ExecuteNonQuery gives the number of rows deleted, so false means the key was not stored.
-        return _remove.ExecuteNonQuery() != 0;
+        return _remove.Execute() != 0;
+    }
+    /// <summary>
+    /// Removes every pair.
+    /// </summary>
+    public void Clear()
+    {
+        using var _ = Connection.Lock();
+        _clear.Execute();
     }
     public async Task SetAsync(string key, string value, CancellationToken cancellationToken = default)
     {
@@ -168,86 +185,90 @@ internal sealed partial class KeyValueStore : Table, CacheGroup, ApiRegistry, IS
     /// Builds the table if absent and prepares every statement once; the returned 0 is handed back
     /// to the base class, and version is not consulted.
     /// </summary>
-    protected override int InitializeQueries(SchemaBuilder connection, int? version)
+    protected override int CreateTables(SchemaBuilder connection, int? version)
     {
         connection.CreateTable(Id, true)
             .Column("k")
             .NotNull()
             .PrimaryKey()
-            .Next()
+            .Comma()
             .Column("v")
             .EndTable()
-            .Execute(StatementCache);
+            .Execute(Connection);
 
         _all = connection
-            .Query(true)
+            .Reset(true)
             .Select()
-            .Field("k")
+            .AppendItem("k")
             .Append("v")
             .From(Id)
-            .Build(StatementCache);
+            .Prepare(Connection);
 
         _remove = connection
             .DeleteFrom(Id, true)
             .Where()
             .Equal("k", "@k")
-            .Build(StatementCache);
+            .Prepare(Connection);
 
         // INSERT OR REPLACE makes Set an upsert: saving an existing key overwrites its value
         // instead of failing on the primary key.
         _set = connection
             .InsertOrReplace(Id, true)
-            .Field("k")
+            .AppendItem("k")
             .Append("v")
             .Values()
-            .Field("@k")
+            .AppendItem("@k")
             .Append("@v")
             .EndValues()
-            .Build(StatementCache);
+            .Prepare(Connection);
 
         _containsKey = connection
-            .Query(true)
+            .Reset(true)
             .Select()
             .One()
             .From(Id)
             .Where()
             .Equal("k", "@k")
-            .Build(StatementCache);
+            .Prepare(Connection);
 
         _containsValue = connection
-            .Query(true)
+            .Reset(true)
             .Select()
             .One()
             .From(Id)
             .Where()
             .Equal("v", "@v")
-            .Build(StatementCache);
+            .Prepare(Connection);
 
         _getKeys = connection
-            .Query(true)
+            .Reset(true)
             .Select()
             .Append("k")
             .From(Id)
             .Where()
             .Equal("v", "@v")
-            .Build(StatementCache);
+            .Prepare(Connection);
 
         _get = connection
-            .Query(true)
+            .Reset(true)
             .Select()
             .Append("v")
             .From(Id)
             .Where()
             .Equal("k", "@k")
-            .Build(StatementCache);
+            .Prepare(Connection);
+
+        _clear = connection
+            .DeleteFrom(Id, true)
+            .Prepare(Connection);
         return 0;
     }
 
     /// <summary>
-    /// Disposes every statement built in InitializeQueries before the base class releases its own
+    /// Disposes every statement built in CreateTables before the base class releases its own
     /// resources.
     /// </summary>
-    protected override void ReleaseQueries()
+    protected override void DisposeStatements()
     {
         _remove.Dispose();
         _set.Dispose();
@@ -256,6 +277,7 @@ internal sealed partial class KeyValueStore : Table, CacheGroup, ApiRegistry, IS
         _all.Dispose();
         _getKeys.Dispose();
         _get.Dispose();
-        base.ReleaseQueries();
+        _clear.Dispose();
+        base.DisposeStatements();
     }
 }

@@ -41,7 +41,7 @@ internal sealed class MetadataStoreComponent : IApiProviderComponent<ICompositeM
         Should.NotBeNull(storage, nameof(storage));
         // Stored values come back as strings keyed by id and are turned into typed values only
         // through the matching key.
-        using var loadedData = await ((ApiRegistry)storage).GetValuesAsync(default).ConfigureAwait(false);
+        using var loadedData = await ((ApiRegistry)storage).GetAllAsync(default).ConfigureAwait(false);
         var sortedList = new SortedListSlim<IMetadataContextKey, object>(loadedData.Count);
         foreach (var post in loadedData)
         {
@@ -107,7 +107,7 @@ internal sealed class MetadataStoreComponent : IApiProviderComponent<ICompositeM
         {
             // The removal is recorded in storage even when the key is missing from the in-memory
             // list.
-            GetStorage().TryRecord(request.Key.Id);
+            GetStorage().Remove(request.Key.Id);
             if (items.Remove(request.Key, out var oldValue))
                 return oldValue;
         }
@@ -126,7 +126,7 @@ internal sealed class MetadataStoreComponent : IApiProviderComponent<ICompositeM
                 var serialized = localKey.TrySerializeToString(request.Value);
                 // When serialization fails the value is still set in memory but is not stored.
                 if (serialized.HasValue)
-                    GetStorage().Record(request.Key.Id, serialized.Value);
+                    GetStorage().Set(request.Key.Id, serialized.Value);
             }
 
             items.AddOrUpdate(request.Key, request.Value);

@@ -12,7 +12,7 @@ internal sealed class PageStore2 : Table, CacheRecord, IStoreComponent, IHasId<s
     private SqlStatements _deleteStatement;
     private SqlStatements _insertStatement;
 
-    public PageStore2(DatabaseOptions options, string id, bool flag = false) : base(options, id, flag)
+    public PageStore2(SqliteDatabase options, string id, bool flag = false) : base(options, id, flag)
     {
     }
 
@@ -30,7 +30,7 @@ internal sealed class PageStore2 : Table, CacheRecord, IStoreComponent, IHasId<s
             using (Connection.Lock())
             {
                 _selectStatement.Reset();
-                _selectStatement.Bind(key.Account, "@a");
+                _selectStatement.Bind(key.Address, "@a");
                 _selectStatement.Bind(key.Network, "@n");
                 _selectStatement.Bind(flags, "@f");
                 using var row = _selectStatement.Query();
@@ -108,46 +108,46 @@ internal sealed class PageStore2 : Table, CacheRecord, IStoreComponent, IHasId<s
     /// Statements are disposed before the base so they are released while the connection is still
     /// open.
     /// </summary>
-    protected override void OnDispose()
+    protected override void DisposeStatements()
     {
         _selectAllStatement.Dispose();
         _insertStatement.Dispose();
         _deleteStatement.Dispose();
         _selectStatement.Dispose();
-        base.OnDispose();
+        base.DisposeStatements();
     }
 
-    protected override int OnInitialize(SchemaBuilder builder, int? version)
+    protected override int CreateTables(SchemaBuilder builder, int? version)
     {
         // The primary key on account, coin and network allows one row per triple; flags are not
         // part of the key.
         builder.CreateTable(Id, true)
-            .TextColumn("a").NotNull().NextColumn()
-            .TextColumn("c").NotNull().NextColumn()
-            .TextColumn("n").NotNull().NextColumn()
-            .IntegerColumn("f").NotNull().NextColumn()
+            .TextColumn("a").NotNull().Comma()
+            .TextColumn("c").NotNull().Comma()
+            .TextColumn("n").NotNull().Comma()
+            .IntegerColumn("f").NotNull().Comma()
             .PrimaryKey("a", "c", "n")
             .EndTable()
             .Execute(Connection);
         // A flags argument of 0 disables the filter and returns every row; any other value keeps
         // rows whose f is at least that value, e.g. @f=2 keeps f=2 and f=5 but not f=1.
-        _selectStatement = builder.Clear(true).Select()
-            .Column("a").Column("c").Column("n").Append("f")
+        _selectStatement = builder.Reset(true).Select()
+            .AppendItem("a").AppendItem("c").AppendItem("n").Append("f")
             .From(Id)
             .Where().Equal("a", "@a")
             .And().Equal("n", "@n")
             .And().Append('(').Equal("@f", 0).Or().GreaterOrEqual("f", "@f").Append(')')
             .Prepare(Connection);
         // Same flags rule as the keyed select, but across all accounts, coins and networks.
-        _selectAllStatement = builder.Clear(true).Select()
-            .Column("a").Column("c").Column("n").Append("f")
+        _selectAllStatement = builder.Reset(true).Select()
+            .AppendItem("a").AppendItem("c").AppendItem("n").Append("f")
             .From(Id)
             .Where().Equal("@f", 0).Or().GreaterOrEqual("f", "@f")
             .Prepare(Connection);
         _insertStatement = builder.InsertInto(Id, true)
-            .Column("a").Column("c").Column("n").Append("f")
+            .AppendItem("a").AppendItem("c").AppendItem("n").Append("f")
             .Values()
-            .Column("@a").Column("@c").Column("@n").Append("@f")
+            .AppendItem("@a").AppendItem("@c").AppendItem("@n").Append("@f")
             .EndValues()
             .Prepare(Connection);
         _deleteStatement = builder.DeleteFrom(Id, true)

@@ -4,7 +4,7 @@ using VelvoTix.Common.Interfaces;
 
 /// <summary>
 /// Stores one row per address and network pair, holding flags plus optional payload and metadata
-/// blobs. Statements are prepared in PrepareQueries and released in ReleaseQueries, so they exist
+/// blobs. Statements are prepared in CreateTables and released in DisposeStatements, so they exist
 /// only between those two calls.
 /// </summary>
 internal sealed class PoolRepository : Table, CacheEntry, IStoreComponent, IHasId<string>, IDisposable
@@ -21,7 +21,7 @@ internal sealed class PoolRepository : Table, CacheEntry, IStoreComponent, IHasI
 
     #region Constructors
 
-    public PoolRepository(DatabaseOptions options, string id, bool isTemporary = false) : base(options, id, isTemporary)
+    public PoolRepository(SqliteDatabase options, string id, bool isTemporary = false) : base(options, id, isTemporary)
     {
     }
 
@@ -31,7 +31,7 @@ internal sealed class PoolRepository : Table, CacheEntry, IStoreComponent, IHasI
 
     public async ValueTask<PooledResult<PoolEntry>> GetItemsAsync(string? networkId = null, CancellationToken cancellationToken = default)
     {
-        await WaitInitializerAsync(cancellationToken, true).ConfigureAwait(false);
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
         var items = default(PooledItemOrList<PoolEntry>);
         // Blob bytes are read into this shared buffer, and the entries point into it. That is why
         // the buffer is handed to the result and must live as long as the entries.
@@ -40,12 +40,12 @@ internal sealed class PoolRepository : Table, CacheEntry, IStoreComponent, IHasI
         {
             // Every statement shares one connection, so each query or insert holds this lock while
             // it binds and runs.
-            using var connectionLock = ConnectionFactory.LockConnection();
+            using var connectionLock = Connection.Lock();
             using var reader = Query(networkId);
             while (reader.Read())
             {
                 // Column order here follows AddColumns: a, n, f, p, m.
-                items.Add(new PoolEntry(new ItemKey(reader.GetText(0), reader.GetText(1)), reader.GetInteger(2), reader.GetBlob(3, ref buffer),
+                items.Add(new PoolEntry(new ItemKey(reader.GetString(0), reader.GetString(1)), reader.GetInt32(2), reader.GetBlob(3, ref buffer),
                     reader.GetBlob(4, ref buffer)));
             }
 
@@ -64,83 +64,83 @@ internal sealed class PoolRepository : Table, CacheEntry, IStoreComponent, IHasI
     public async ValueTask<bool> ContainsAsync(ItemKey id, CancellationToken cancellationToken = default)
     {
         Should.BeValid(!id.IsEmpty, nameof(id));
-        await WaitInitializerAsync(cancellationToken, true).ConfigureAwait(false);
-        using var connectionLock = ConnectionFactory.LockConnection();
-        _hasStatement.BeginQuery();
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
+        using var connectionLock = Connection.Lock();
+        _hasStatement.Reset();
         _hasStatement.Bind(id.Address, "@a");
-        _hasStatement.Bind(id.NetworkId, "@n");
+        _hasStatement.Bind(id.Network, "@n");
         // The key is the primary key, so the count can only be 0 or 1.
-        return _hasStatement.ExecuteInt64() != 0;
+        return _hasStatement.Execute() != 0;
     }
 
     public async ValueTask<bool> ContainsIdAsync(string networkId, CancellationToken cancellationToken = default)
     {
         Should.NotBeNull(networkId);
-        await WaitInitializerAsync(cancellationToken, true).ConfigureAwait(false);
-        using var connectionLock = ConnectionFactory.LockConnection();
-        _hasStatementWithNetworkId.BeginQuery();
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
+        using var connectionLock = Connection.Lock();
+        _hasStatementWithNetworkId.Reset();
         _hasStatementWithNetworkId.Bind(networkId, "@n");
-        return _hasStatementWithNetworkId.ExecuteInt64() != 0;
+        return _hasStatementWithNetworkId.Execute() != 0;
     }
 
     public async Task SaveEntryAsync(PoolEntry entry, CancellationToken cancellationToken = default)
     {
         // Internal entries are refused, so only non-internal entries can be written here.
         Should.BeValid(!entry.IsInternal(), nameof(entry));
-        await WaitInitializerAsync(cancellationToken, true).ConfigureAwait(false);
-        using var connectionLock = ConnectionFactory.LockConnection();
-        _insertStatement.BeginQuery();
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
+        using var connectionLock = Connection.Lock();
+        _insertStatement.Reset();
         _insertStatement.Bind(entry.Key.Address, "@a");
-        _insertStatement.Bind(entry.Key.NetworkId, "@n");
+        _insertStatement.Bind(entry.Key.Network, "@n");
         _insertStatement.Bind(entry.Flags, "@f");
         _insertStatement.Bind(entry.Payload.Span, "@p");
         _insertStatement.Bind(entry.Metadata.Span, "@m");
-        _insertStatement.ExecuteNonQuery();
+        _insertStatement.Execute();
     }
 
-    protected override int PrepareQueries(SchemaBuilder builder, int? version)
+    protected override int CreateTables(SchemaBuilder builder, int? version)
     {
         // The table is keyed on (a, n), so an address can have one row per network. The blobs p
         // and m may be null.
         builder.CreateTable(Id, true)
-            .Column("a").NotNull().Next()
-            .Column("n").NotNull().Next()
-            .IntegerColumn("f").NotNull().Next()
-            .Column("p").Next()
-            .Column("m").Next()
+            .Column("a").NotNull().Comma()
+            .Column("n").NotNull().Comma()
+            .IntegerColumn("f").NotNull().Comma()
+            .Column("p").Comma()
+            .Column("m").Comma()
             .PrimaryKey("a", "n")
             .EndTable()
-            .Execute(ConnectionFactory);
-        _getStatement = AddColumns(builder.Reset(true).Select()).From(Id).Prepare(ConnectionFactory);
+            .Execute(Connection);
+        _getStatement = AddColumns(builder.Reset(true).Select()).From(Id).Prepare(Connection);
         // This builds on the previous select rather than resetting, so it adds a WHERE on n to the
         // same full-column query.
-        _getStatementWithNetworkId = builder.Where().EqualTo("n", "@n").Prepare(ConnectionFactory);
+        _getStatementWithNetworkId = builder.Where().Equal("n", "@n").Prepare(Connection);
         _hasStatement = builder.Reset(true)
             .Select()
             .CountAll()
             .From(Id)
             .Where()
-            .EqualTo("a", "@a")
+            .Equal("a", "@a")
             .And()
-            .EqualTo("n", "@n")
-            .Prepare(ConnectionFactory);
+            .Equal("n", "@n")
+            .Prepare(Connection);
         _hasStatementWithNetworkId = builder.Reset(true)
             .Select()
             .CountAll()
             .From(Id)
             .Where()
-            .EqualTo("n", "@n")
-            .Prepare(ConnectionFactory);
+            .Equal("n", "@n")
+            .Prepare(Connection);
         // The insert lists every column in the same order as the bound parameters @a..@m.
         _insertStatement = AddColumns(builder.InsertInto(Id, true))
             .Values()
-            .Item("@a")
-            .Item("@n")
-            .Item("@f")
-            .Item("@p")
-            .LastItem("@m")
+            .AppendItem("@a")
+            .AppendItem("@n")
+            .AppendItem("@f")
+            .AppendItem("@p")
+            .Append("@m")
             .EndValues()
-            .Prepare(ConnectionFactory);
+            .Prepare(Connection);
         // The index on n is created only when the stored version is 0 or below. A null version
         // compares false, so it skips the index too. Returning 1 records the current schema
         // version.
@@ -149,18 +149,18 @@ internal sealed class PoolRepository : Table, CacheEntry, IStoreComponent, IHasI
         return 1;
     }
 
-    protected override void ReleaseQueries()
+    protected override void DisposeStatements()
     {
         _insertStatement.Dispose();
         _hasStatement.Dispose();
         _hasStatementWithNetworkId.Dispose();
         _getStatementWithNetworkId.Dispose();
         _getStatement.Dispose();
-        base.ReleaseQueries();
+        base.DisposeStatements();
     }
 
     private static SchemaBuilder AddColumns(SchemaBuilder builder) =>
-        builder.Item("a").Item("n").Item("f").Item("p").LastItem("m");
+        builder.AppendItem("a").AppendItem("n").AppendItem("f").AppendItem("p").Append("m");
 
     /// <summary>
     /// A null networkId returns every row, and a non-null one filters by network.
@@ -170,7 +170,7 @@ internal sealed class PoolRepository : Table, CacheEntry, IStoreComponent, IHasI
         if (networkId == null)
             return _getStatement.Query();
 
-        _getStatementWithNetworkId.BeginQuery();
+        _getStatementWithNetworkId.Reset();
         _getStatementWithNetworkId.Bind(networkId, "@n");
         return _getStatementWithNetworkId.Query();
     }

@@ -13,15 +13,15 @@ using VelvoTix.Enums;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 
-internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerComponent<ApiContext2, SessionRequest, IApiSessionComponent>,
-    IApiHandlerComponent<ApiContext2, LoadTableRequest, ValueTask<IStoreComponent>>, IApiHandlerComponent<ApiContext2, TableExistsRequest, ValueTask<bool?>>,
-    IApiHandlerComponent<ApiContext2, EntryRequest, ValueTask<bool?>>, IApiHandlerComponent<ApiContext2, InvalidateRequest, ValueTask<bool?>>,
-    IApiHandlerComponent<ApiContext2, FlagsQueryRequest, ValueTask<bool?>>, IApiSessionComponent {
+internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerComponent<HandlerTarget, SessionRequest, IApiSessionComponent>,
+    IApiHandlerComponent<HandlerTarget, TypeRequest, ValueTask<IStoreComponent>>, IApiHandlerComponent<HandlerTarget, GenericRequest, ValueTask<bool?>>,
+    IApiHandlerComponent<HandlerTarget, PageRequest, ValueTask<bool?>>, IApiHandlerComponent<HandlerTarget, HandlerRequest, ValueTask<bool?>>,
+    IApiHandlerComponent<HandlerTarget, FlagsHandlerRequest, ValueTask<bool?>>, IApiSessionComponent {
     /// <summary>
     /// Each cached type maps to a table-name prefix and a factory. ApiRegistry and CacheGroup share
     /// "1_", so their tables share one name space within a feature database.
     /// </summary>
-    private static readonly Dictionary<Type, (string, Func<DatabaseOptions, string, Table>)> DatabaseObjectMapMap = new(7) {
+    private static readonly Dictionary<Type, (string, Func<SqliteDatabase, string, Table>)> DatabaseObjectMapMap = new(7) {
         {typeof(ApiRegistry), ("1_", (options, name) => new KeyValueStore(options, name, false))},
         {typeof(CacheGroup), ("1_", (options, name) => new KeyValueStore(options, name, false))},
         {typeof(CacheRecord), ("2_", (options, name) => new PageStore2(options, name, false))},
@@ -39,9 +39,11 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
     private readonly AsyncLocal<ActiveFlagsState> _state;
     private readonly string _directoryPath;
     private readonly Lock _locker;
-    private readonly DictionarySlim<int, Task<KeyValueStore>> _databases;
-    private readonly DictionarySlim<string, Task<Table>> _databaseTables;
-    private readonly DictionarySlim<int, TaskCompletionSource<bool>> _databaseLockers;
+    // DictionarySlim is a mutable struct: readonly fields would hand every call a copy and lose
+    // the entries added.
+    private DictionarySlim<int, Task<KeyValueStore>> _databases;
+    private DictionarySlim<string, Task<Table>> _databaseTables;
+    private DictionarySlim<int, TaskCompletionSource<bool>> _databaseLockers;
     private readonly Func<object, object, bool, ValueTask> _clearFlagsHandler;
     private readonly Func<object, object, bool, ValueTask> _executeHandler;
     private readonly bool _isTest;
@@ -71,7 +73,7 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
     /// </summary>
     private object GetPendingLocker() => _executeHandler;
 
-    public IApiSessionComponent TryInvoke(SessionRequest request, ApiContext2 owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) {
+    public IApiSessionComponent TryInvoke(SessionRequest request, HandlerTarget owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) {
         var state = _state;
         // A session starts the flow with empty flags unless one already exists, so nested sessions
         // keep the outer session's flags.
@@ -80,8 +82,8 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
         return this;
     }
 
-    public async ValueTask<IStoreComponent> TryInvoke(LoadTableRequest request, ApiContext2 owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) {
-        if (!DatabaseObjectMapMap.TryGetValue(request.avuh, out var dbInfo))
+    public async ValueTask<IStoreComponent> TryInvoke(TypeRequest request, HandlerTarget owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) {
+        if (!DatabaseObjectMapMap.TryGetValue(request.Type, out var dbInfo))
             return null;
         await IDordelixService<IDordelixApplication>.Instance.SwitchToBackgroundAsync();
         Task<Table> task;
@@ -89,46 +91,46 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
             // The cached table is replaced when it is missing, canceled, faulted or disposed, or
             // when its backing table has been dropped from sqlite_master. A completed but stale
             // table is disposed first.
-            if (!antg(dbInfo.Item1, request.avuj, out task) || task.IsCanceled || task.IsFaulted || task.IsCompletedSuccessfully && task.Result.IsDisposed ||
-                task.IsCompletedSuccessfully && !IsTableExists(task.Result.bjdp, dbInfo.Item1, request.avuj, true)) {
+            if (!TryGetTable(dbInfo.Item1, request.Id, out task) || task.IsCanceled || task.IsFaulted || task.IsCompletedSuccessfully && task.Result.IsDisposed ||
+                task.IsCompletedSuccessfully && !IsTableExists(task.Result.Connection, dbInfo.Item1, request.Id, true)) {
                 if (task != null && task.IsCompletedSuccessfully)
                     task.Result.Dispose();
-                task = LoadTableAsync(request.avuh, request.avui, request.avuj, metadata, cancellationToken);
-                anth(dbInfo.Item1, request.avuj, task);
+                task = LoadTableAsync(request.Type, request.Feature, request.Id, metadata, cancellationToken);
+                SetTable(dbInfo.Item1, request.Id, task);
             }
         }
 
         return await task.ConfigureAwait(false);
     }
 
-    public async ValueTask<bool?> TryInvoke(TableExistsRequest request, ApiContext2 owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) {
-        if (!DatabaseObjectMapMap.TryGetValue(request.bjew, out var dbInfo))
+    public async ValueTask<bool?> TryInvoke(GenericRequest request, HandlerTarget owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) {
+        if (!DatabaseObjectMapMap.TryGetValue(request.Type, out var dbInfo))
             return null;
         await IDordelixService<IDordelixApplication>.Instance.SwitchToBackgroundAsync();
-        var store = await GetDatabaseAsync(request.bjex, cancellationToken).ConfigureAwait(false);
-        return IsTableExists(store.bjdp, dbInfo.Item1, request.bjey, true);
+        var store = await GetDatabaseAsync(request.Feature, cancellationToken).ConfigureAwait(false);
+        return IsTableExists(store.Connection, dbInfo.Item1, request.Id, true);
     }
 
-    public ValueTask<bool?> TryInvoke(EntryRequest request, ApiContext2 owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) {
-        if (!DatabaseObjectMapMap.TryGetValue(request.yqw, out var dbInfo))
+    public ValueTask<bool?> TryInvoke(PageRequest request, HandlerTarget owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) {
+        if (!DatabaseObjectMapMap.TryGetValue(request.Type, out var dbInfo))
             return default;
-        return DropTableAsync(request.yqx, dbInfo.Item1, request.yqy, cancellationToken);
+        return DropTableAsync(request.Feature, dbInfo.Item1, request.Id, cancellationToken);
     }
 
-    public async ValueTask<bool?> TryInvoke(InvalidateRequest request, ApiContext2 owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) {
+    public async ValueTask<bool?> TryInvoke(HandlerRequest request, HandlerTarget owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) {
         var result = false;
         // Every prefix is dropped for the id. Because "1_" appears twice, the second attempt finds
         // nothing and returns false, which does not affect the result.
         foreach (var pair in DatabaseObjectMapMap) {
-            if ((await DropTableAsync(request.omc, pair.Value.Item1, request.omd, cancellationToken).ConfigureAwait(false)).GetValueOrDefault())
+            if ((await DropTableAsync(request.Feature, pair.Value.Item1, request.Id, cancellationToken).ConfigureAwait(false)).GetValueOrDefault())
                 result = true;
         }
 
         return result;
     }
 
-    public async ValueTask<bool?> TryInvoke(FlagsQueryRequest request, ApiContext2 owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) {
-        using var flags = request.ayaq.GetFlags();
+    public async ValueTask<bool?> TryInvoke(FlagsHandlerRequest request, HandlerTarget owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) {
+        using var flags = request.Flags.GetFlags();
         var tasks = new PooledItemOrList<Task<bool>>();
         try {
             lock (GetPendingLocker()) {
@@ -156,7 +158,7 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
         }
     }
 
-    public ValueTask<ApiSession> InvokeFlagsAsync(EnumFlags<ApiFeature> flags, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) {
+    public ValueTask<ApiSession> BeginSessionAsync(EnumFlags<ApiFeature> flags, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) {
         var state = _state;
         // The state is assigned here, before the async method starts, so it flows into
         // ApplyFlagsAsync and later calls in the same context. A value set inside the async method
@@ -174,18 +176,18 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
         return buffer;
     }
 
-    private static bool IsTableExists(DatabaseOptions connection, string prefix, string name, bool lockConnection) {
+    private static bool IsTableExists(SqliteDatabase connection, string prefix, string name, bool lockConnection) {
         // Callers that already hold the connection lock pass false to avoid locking twice.
-        using var lockToken = lockConnection ? connection.mxv() : default;
-        using var builder = SchemaBuilder.axgm();
+        using var lockToken = lockConnection ? connection.Lock() : default;
+        using var builder = SchemaBuilder.Get();
         // This counts sqlite_master rows of type "table" whose name is prefix + name. A result of
         // 1 means the table exists.
-        return builder.axhf().axgn(1).axgs("sqlite_master").axhh().axhp("type", "table").axhi().axhp("name", prefix, name).axhl().axhx(connection) == 1;
+        return builder.Select().Append(1).From("sqlite_master").Where().EqualValue("type", "table").And().EqualValue("name", prefix, name).Execute(connection) == 1;
     }
 
     private static async ValueTask ExecuteAsync(object state, object connection, bool commit) {
         await IDordelixService<IDordelixApplication>.Instance.SwitchToBackgroundAsync();
-        ((DatabaseOptions) connection).mxx((int) state, commit);
+        ((SqliteDatabase) connection).ReleaseTransaction((int) state, commit);
     }
 
     private async ValueTask<ApiSession> ApplyFlagsAsync(EnumFlags<ApiFeature> flags, ActiveFlagsState state, CancellationToken cancellationToken) {
@@ -216,7 +218,7 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
                     }
 
                     if (isActive) {
-                        // PendingItem.nhh stores each item in three slots, which is why the
+                        // PendingItem.AddTo stores each item in three slots, which is why the
                         // rollback below steps by 3.
                         var items = new PooledListSlim<object>(features.Count * 3);
                         try {
@@ -224,18 +226,18 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
                                 // Every feature's store was awaited above, so this is normally an
                                 // already-completed task rather than a blocking wait.
                                 var store = GetDatabaseAsync(feature, cancellationToken).Result;
-                                var version = store.bjdp.mxw();
+                                var version = store.Connection.StartTransaction();
                                 PendingItem item;
                                 // When the feature is already pending in this flow, the item
-                                // carries the connection's current mxw value. That boxed number is
-                                // handed to mxx on completion instead of 1.
+                                // carries the connection's new transaction depth. That boxed number is
+                                // handed to ReleaseTransaction on completion instead of 1.
                                 if (_databaseLockers.ContainsKey(feature.Value)) {
-                                    item = new PendingItem(_executeHandler, BoxingExtensions.Box(version), store.bjdp);
-                                    item.nhh(ref items);
+                                    item = new PendingItem(_executeHandler, BoxingExtensions.Box(version), store.Connection);
+                                    item.AddTo(ref items);
                                 }
                                 else {
-                                    item = new PendingItem(_clearFlagsHandler, feature, store.bjdp);
-                                    item.nhh(ref items);
+                                    item = new PendingItem(_clearFlagsHandler, feature, store.Connection);
+                                    item.AddTo(ref items);
                                     // This registers the feature as pending. Other flows wait on
                                     // this source until ClearFlagsAsync removes it.
                                     _databaseLockers.GetOrAddValueRef(feature.Value) = new TaskCompletionSource<bool>();
@@ -244,11 +246,11 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
                                 state.Flags |= feature;
                             }
 
-                            return new ApiSession(flags, PendingItem.nhe(ref items));
+                            return new ApiSession(flags, PendingItem.ToArray(ref items));
                         }
                         catch {
                             for (var i = 0; i < items.Count; i += 3) {
-                                var item = PendingItem.nhf(ref items, i);
+                                var item = PendingItem.Get(ref items, i);
                                 item.DisposeAsync();
                             }
 
@@ -271,14 +273,14 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
     private async ValueTask ClearFlagsAsync(object state, object connection, bool commit) {
         await IDordelixService<IDordelixApplication>.Instance.SwitchToBackgroundAsync();
         var feature = (ApiFeature) state;
-        var options = (DatabaseOptions) connection;
+        var options = (SqliteDatabase) connection;
         var result = false;
         try {
-            options.mxx(1, commit);
+            options.ReleaseTransaction(1, commit);
             result = commit;
         }
         finally {
-            // This runs even if mxx throws, so waiters are always released. They see true only
+            // This runs even if ReleaseTransaction throws, so waiters are always released. They see true only
             // when the commit path completed.
             lock (GetPendingLocker()) {
                 _state.Value?.RemoveFlag(feature);
@@ -292,21 +294,21 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
         await IDordelixService<IDordelixApplication>.Instance.SwitchToBackgroundAsync();
         var store = await GetDatabaseAsync(feature, cancellationToken).ConfigureAwait(false);
         if (!DatabaseObjectMapMap.TryGetValue(type, out var dbInfo))
-            ErrorReporter.onc<object>(this, type, metadata);
+            ErrorReporter.ThrowNotSupported(this, type, metadata);
 
-        using (store.bjdp.mxv()) {
-            var scope = ScopeProvider.abid(store.bjdp);
+        using (store.Connection.Lock()) {
+            var scope = ScopeProvider.BeginTransaction(store.Connection);
             try {
                 var dbKey = string.Concat(dbInfo.Item1, id);
                 store.TryGetValue(dbKey, out var versionText);
-                var table = dbInfo.Item2(store.bjdp, dbKey);
+                var table = dbInfo.Item2(store.Connection, dbKey);
                 // A missing or empty stored version is passed as null, so the table treats itself
                 // as new. The version it returns is saved under the same key.
-                var version = table.bjdu(string.IsNullOrEmpty(versionText) ? null : int.Parse(versionText, CultureInfo.InvariantCulture));
-                store.__n03d08168bc18ea8d7dedf520(dbKey, ValueConverter.awqj<int>(version));
-                // mns is called only after the version is saved. If anything throws earlier, the
+                var version = table.Initialize(string.IsNullOrEmpty(versionText) ? null : int.Parse(versionText, CultureInfo.InvariantCulture));
+                store.Set(dbKey, ValueConverter.awqj<int>(version));
+                // Commit is called only after the version is saved. If anything throws earlier, the
                 // scope is disposed without it.
-                scope.mns();
+                scope.Commit();
                 return table;
             }
             finally {
@@ -319,15 +321,15 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
         Should.NotBeNull(id, nameof(id));
         var store = await GetDatabaseAsync(feature, cancellationToken).ConfigureAwait(false);
         using (_locker.EnterScope())
-        using (store.bjdp.mxv()) {
+        using (store.Connection.Lock()) {
             var dbKey = string.Concat(prefix, id);
             // The cache entry is always removed. The table is dropped when it was cached or is
             // present in sqlite_master, so a table created outside this cache is still dropped.
-            if (_databaseTables.Remove(dbKey, out var table) || IsTableExists(store.bjdp, prefix, id, false)) {
+            if (_databaseTables.Remove(dbKey, out var table) || IsTableExists(store.Connection, prefix, id, false)) {
                 if (table != null && table.IsCompletedSuccessfully)
                     table.Result.Dispose();
-                using (var builder = SchemaBuilder.axgm())
-                    builder.axhk(prefix, id).axhw(store.bjdp);
+                using (var builder = SchemaBuilder.Get())
+                    builder.DropTable(prefix, id).Execute(store.Connection);
                 store.Remove(dbKey);
                 return true;
             }
@@ -350,12 +352,12 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
 
     private async Task<KeyValueStore> CreateConnectionAsync(ApiFeature feature) {
         await IDordelixService<IDordelixApplication>.Instance.SwitchToBackgroundAsync();
-        var options = new DatabaseOptions(GetDatabasePath(feature, _isTest), true, true, "yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff");
-        options.mxz();
+        var options = new SqliteDatabase(GetDatabasePath(feature, _isTest), true, true, "yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff");
+        options.EnableWriteAheadLog();
         var store = new KeyValueStore(options, "k", false);
         // Passing null treats the key-value store as freshly versioned on every open of the
         // feature database.
-        store.bjdu(null);
+        store.Initialize(null);
         return store;
     }
 
@@ -372,4 +374,41 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
 
         public void RemoveFlag(ApiFeature feature) => Flags = Flags.RemoveFlags(feature);
     }
+
+    /// <summary>
+    /// Disposes every cached table, then every feature database with its connection.
+    /// </summary>
+    public async ValueTask DisposeAsync() {
+        Task<Table>[] tables;
+        Task<KeyValueStore>[] databases;
+        using (_locker.EnterScope()) {
+            tables = [.. _databaseTables.Values];
+            _databaseTables.Clear();
+        }
+
+        lock (GetDatabasesLocker()) {
+            databases = [.. _databases.Values];
+            _databases.Clear();
+        }
+
+        foreach (var table in tables) {
+            if (table.IsCompletedSuccessfully)
+                table.Result.Dispose();
+        }
+
+        foreach (var database in databases) {
+            try {
+                var store = await database.ConfigureAwait(false);
+                store.Dispose();
+                store.Connection.Dispose();
+            }
+            catch {
+                // A database that failed to open has nothing to release.
+            }
+        }
+    }
+
+    private bool TryGetTable(string prefix, string id, out Task<Table> task) => _databaseTables.TryGetValue(string.Concat(prefix, id), out task!);
+
+    private void SetTable(string prefix, string id, Task<Table> task) => _databaseTables.GetOrAddValueRef(string.Concat(prefix, id)) = task;
 }

@@ -119,7 +119,7 @@ internal sealed class SqliteDatabase : DisposableBase
                     ExecuteCommand(commit ? "commit" : "rollback", false);
                 else
                 {
-                    using (var builder = SqlBuilder.Create())
+                    using (var builder = SchemaBuilder.Get())
                         builder.Append(commit ? "release " : "rollback to ").Append("SP").Append(level).Execute(this);
                 }
             }
@@ -149,7 +149,7 @@ internal sealed class SqliteDatabase : DisposableBase
     {
         ThrowIfDisposed();
         using (var command = CreateCommand("PRAGMA journal_mode=WAL"))
-            command.ExecuteQuery();
+            command.Execute();
     }
 
     public string GetLastError()
@@ -158,20 +158,20 @@ internal sealed class SqliteDatabase : DisposableBase
         return raw.sqlite3_errmsg(Connection()).utf8_to_string();
     }
 
-    public SqliteStatement CreateCommand()
+    public SqlStatements CreateCommand()
     {
         ThrowIfDisposed();
-        return new SqliteStatement(this);
+        return new SqlStatements(this);
     }
 
-    public SqliteStatement CreateCommand(ReadOnlySpan<char> commandText)
+    public SqlStatements CreateCommand(ReadOnlySpan<char> commandText)
     {
         var command = CreateCommand();
         command.SetCommandText(commandText);
         return command;
     }
 
-    public SqliteStatement CreateCommand(ReadOnlySpan<byte> commandText)
+    public SqlStatements CreateCommand(ReadOnlySpan<byte> commandText)
     {
         var command = CreateCommand();
         command.SetCommandText(commandText);
@@ -187,7 +187,7 @@ internal sealed class SqliteDatabase : DisposableBase
         try
         {
             using (var command = CreateCommand(commandText))
-                return command.ExecuteNonQuery();
+                return command.Execute();
         }
         catch
         {
@@ -201,7 +201,7 @@ internal sealed class SqliteDatabase : DisposableBase
     public int ExecuteQueryCount(ReadOnlySpan<char> commandText)
     {
         using (var command = CreateCommand(commandText))
-            return command.ExecuteCount();
+            return command.Execute();
     }
 
     protected override void DisposeInternal() => _connection.Dispose();
@@ -219,7 +219,7 @@ internal sealed class SqliteDatabase : DisposableBase
                 ExecuteCommand("begin transaction", false);
             else
             {
-                using (var builder = SqlBuilder.Create())
+                using (var builder = SchemaBuilder.Get())
                     builder.Append("savepoint ").Append("SP").Append(TransactionDepth()).Execute(this);
             }
         }

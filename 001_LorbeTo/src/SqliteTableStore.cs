@@ -10,7 +10,7 @@ internal sealed class SqliteTableStore : Table, CacheNumber, IStoreComponent, IH
     private SqlStatements selectStatement = null!;
     private SqlStatements existsStatement = null!;
 
-    public SqliteTableStore(DatabaseOptions options, string id, bool flag) : base(options, id, flag)
+    public SqliteTableStore(SqliteDatabase options, string id, bool flag) : base(options, id, flag)
     {
     }
 
@@ -20,56 +20,56 @@ internal sealed class SqliteTableStore : Table, CacheNumber, IStoreComponent, IH
         if (items.IsEmpty)
             return;
 
-        await bjdw(cancellationToken, true).ConfigureAwait(false);
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
         // The lock is held for the whole batch so no other call can interleave statements.
-        using var lockToken = bjdp.mxv();
-        using var scope = ScopeProvider.abid(bjdp);
+        using var lockToken = Connection.Lock();
+        using var scope = ScopeProvider.BeginTransaction(Connection);
         // The key's existing rows are handled first, inside the same scope, so the inserts that
         // follow replace them as one unit.
-        existsStatement.awvu();
-        existsStatement.awvt(key.hjs, "@a");
-        existsStatement.awvt(key.hjt, "@n");
-        existsStatement.awvv();
+        existsStatement.Reset();
+        existsStatement.Bind(key.Address, "@a");
+        existsStatement.Bind(key.Network, "@n");
+        existsStatement.Execute();
         foreach (var item in items)
         {
-            insertStatement.awvu();
-            insertStatement.awvt(key.hjs, "@a");
-            insertStatement.awvt(key.hjt, "@n");
-            insertStatement.awvt(item.wxs.hjs, "@c");
-            insertStatement.awvt(item.wxt, "@b");
-            insertStatement.awvt(item.wxu, "@d");
-            insertStatement.awvt(item.wxv, "@p");
-            insertStatement.awvv();
+            insertStatement.Reset();
+            insertStatement.Bind(key.Address, "@a");
+            insertStatement.Bind(key.Network, "@n");
+            insertStatement.Bind(item.wxs.Address, "@c");
+            insertStatement.Bind(item.wxt, "@b");
+            insertStatement.Bind(item.wxu, "@d");
+            insertStatement.Bind(item.wxv, "@p");
+            insertStatement.Execute();
         }
 
         // Completes the scope; if an insert throws first, this is skipped and the batch is not
         // committed.
-        scope.mns();
+        scope.Commit();
     }
 
     public async Task<bool> ExistsAsync(ItemKey key, CancellationToken cancellationToken = default)
     {
-        await bjdw(cancellationToken, true).ConfigureAwait(false);
-        using var lockToken = bjdp.mxv();
-        existsStatement.awvu();
-        existsStatement.awvt(key.hjs, "@a");
-        existsStatement.awvt(key.hjt, "@n");
-        return existsStatement.awvv() != 0;
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
+        using var lockToken = Connection.Lock();
+        existsStatement.Reset();
+        existsStatement.Bind(key.Address, "@a");
+        existsStatement.Bind(key.Network, "@n");
+        return existsStatement.Execute() != 0;
     }
 
     public async ValueTask<PooledReadOnlyList<StoredItem>> LoadItemsAsync(ItemKey key, CancellationToken cancellationToken = default)
     {
-        await bjdw(cancellationToken, true).ConfigureAwait(false);
+        await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
         var items = new PooledItemOrList<StoredItem>();
         try
         {
-            using var lockToken = bjdp.mxv();
-            selectStatement.awvu();
-            selectStatement.awvt(key.hjs, "@a");
-            selectStatement.awvt(key.hjt, "@n");
-            using var row = selectStatement.awvy();
-            while (row.awwt())
-                items.Add(new StoredItem(new ItemKey(row.awwk(0), key.hjt), row.awwl(1), row.awwp(3), row.awwm(2).GetValueOrDefault()));
+            using var lockToken = Connection.Lock();
+            selectStatement.Reset();
+            selectStatement.Bind(key.Address, "@a");
+            selectStatement.Bind(key.Network, "@n");
+            using var row = selectStatement.Query();
+            while (row.Read())
+                items.Add(new StoredItem(new ItemKey(row.GetString(0), key.Network), row.GetInt32(1), row.GetBytes(3), row.GetNullableInt64(2).GetValueOrDefault()));
             return items;
         }
         catch
@@ -79,37 +79,37 @@ internal sealed class SqliteTableStore : Table, CacheNumber, IStoreComponent, IH
         }
     }
 
-    protected override int UpgradeSchema(SchemaBuilder builder, int? version)
+    protected override int CreateTables(SchemaBuilder builder, int? version)
     {
         // A null version compares false here, so a new table skips the column migration.
         if (version < 2)
         {
             try
             {
-                builder.axgn("ALTER TABLE ").axhr(Id).axgn(" ADD ").axhc("d").axhw(bjdp);
-                builder.axhu(true);
+                builder.Append("ALTER TABLE ").TableName(Id).Append(" ADD ").IntegerColumn("d").Execute(Connection);
+                builder.Reset(true);
             }
             catch
             {
             }
         }
 
-        builder.axgo(Id, true).axgz("a").axhe().axgy().axgz("n").axhe().axgy().axgz("c").axhe().axgy().axhc("b").axhe().axgy().axhc("d").axhe().axgy().axhb("p").axgy().axhd("a", "n", "c").axgp().axhw(bjdp);
-        insertStatement = builder.axgt(Id, true).axhs("a").axhs("n").axhs("c").axhs("b").axhs("d").axgn("p").axgw().axhs("@a").axhs("@n").axhs("@c").axhs("@b").axhs("@d").axgn("@p").axgx().axhv(bjdp);
-        selectStatement = builder.axhu(true).axhf().axhs("c").axhs("b").axhs("d").axgn("p").axgs(Id).axhh().axhm("a", "@a").axhi().axhm("n", "@n").axhv(bjdp);
-        existsStatement = builder.axgr(Id, true).axhh().axhm("a", "@a").axhi().axhm("n", "@n").axhv(bjdp);
+        builder.CreateTable(Id, true).TextColumn("a").NotNull().Comma().TextColumn("n").NotNull().Comma().TextColumn("c").NotNull().Comma().IntegerColumn("b").NotNull().Comma().IntegerColumn("d").NotNull().Comma().BlobColumn("p").Comma().PrimaryKey("a", "n", "c").EndTable().Execute(Connection);
+        insertStatement = builder.InsertInto(Id, true).AppendItem("a").AppendItem("n").AppendItem("c").AppendItem("b").AppendItem("d").Append("p").Values().AppendItem("@a").AppendItem("@n").AppendItem("@c").AppendItem("@b").AppendItem("@d").Append("@p").EndValues().Prepare(Connection);
+        selectStatement = builder.Reset(true).Select().AppendItem("c").AppendItem("b").AppendItem("d").Append("p").From(Id).Where().Equal("a", "@a").And().Equal("n", "@n").Prepare(Connection);
+        existsStatement = builder.DeleteFrom(Id, true).Where().Equal("a", "@a").And().Equal("n", "@n").Prepare(Connection);
         // Runs after the statements are prepared, only for tables older than version 2.
         if (version < 2)
-            bjdx(builder, "n");
+            CreateIndex(builder, "n");
         return 2;
     }
 
-    protected override void ReleaseStatements()
+    protected override void DisposeStatements()
     {
         // Statements are disposed before the base releases the connection they belong to.
         insertStatement.Dispose();
         selectStatement.Dispose();
         existsStatement.Dispose();
-        base.ReleaseStatements();
+        base.DisposeStatements();
     }
 }

@@ -1,0 +1,15 @@
+using VelvoTix.Collections;
+
+/// <summary>
+/// A group of text pairs kept in the app's storage (a key-value table).
+/// </summary>
+internal interface CacheGroup : IStoreComponent
+{
+    PooledDictionarySlim<string, string> GetAll();
+
+    void Set(string key, string value);
+
+    bool Remove(string key);
+
+    void Clear();
+}

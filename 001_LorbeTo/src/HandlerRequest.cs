@@ -1,0 +1,15 @@
+/// <summary>
+/// Drops every table of the given id, of all cache types, from the feature's database.
+/// </summary>
+internal sealed class HandlerRequest
+{
+    public HandlerRequest(ApiFeature feature, string id)
+    {
+        Feature = feature;
+        Id = id;
+    }
+
+    public ApiFeature Feature { get; }
+
+    public string Id { get; }
+}

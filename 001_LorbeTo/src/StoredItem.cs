@@ -1,0 +1,18 @@
+/// <summary>
+/// A row of a SqliteTableStore: the item's key (its id and the network), two numbers and a payload.
+/// </summary>
+internal readonly struct StoredItem
+{
+    public readonly ItemKey wxs;
+    public readonly int wxt;
+    public readonly long wxu;
+    public readonly byte[] wxv;
+
+    public StoredItem(ItemKey key, int value, byte[] payload, long date)
+    {
+        wxs = key;
+        wxt = value;
+        wxv = payload;
+        wxu = date;
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+
+/// <summary>
+/// Loads (creating or upgrading) the table of the given cache type and id in the feature's database; the storage service answers with the table.
+/// </summary>
+internal sealed class TypeRequest
+{
+    public TypeRequest(Type type, ApiFeature feature, string id)
+    {
+        Type = type;
+        Feature = feature;
+        Id = id;
+    }
+
+    public Type Type { get; }
+
+    public ApiFeature Feature { get; }
+
+    public string Id { get; }
+}
