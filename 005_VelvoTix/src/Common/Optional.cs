@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using VelvoTix.Common.Components;
 using VelvoTix.Common.Interfaces;
-using VelvoTix.Common.UnsafeResult;
 
 namespace VelvoTix.Common;
 

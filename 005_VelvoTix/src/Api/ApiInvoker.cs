@@ -1,0 +1,58 @@
+using VelvoTix.Api.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Metadata.Interfaces;
+
+namespace VelvoTix.Api;
+
+/// <summary>
+/// The loops behind the default ways of answering a request through an owner's components.
+/// </summary>
+internal static class ApiInvoker
+{
+    public static async ValueTask<bool?> BoolAsync<T, TRequest>(ItemOrArray<IApiProviderComponent<T>> components, TRequest request, T owner, bool? validResponse,
+        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        where T : class, IApiProvider<T>
+        where TRequest : IApiRequestBase<T, TRequest, ValueTask<bool?>>
+    {
+        bool? result = null;
+        foreach (var component in components)
+        {
+            var value = await component.TryInvoke<TRequest, ValueTask<bool?>>(request, owner, metadata, cancellationToken).ConfigureAwait(false);
+            if (value == null)
+                continue;
+            if (value == validResponse)
+                return value;
+            result = value;
+        }
+
+        return result;
+    }
+
+    public static async Task VoidAsync<T, TRequest>(ItemOrArray<IApiProviderComponent<T>> components, TRequest request, T owner, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken)
+        where T : class, IApiProvider<T>
+        where TRequest : IApiRequestBase<T, TRequest, Task>
+    {
+        foreach (var component in components)
+        {
+            var task = component.TryInvoke<TRequest, Task>(request, owner, metadata, cancellationToken);
+            if (task != null)
+                await task.ConfigureAwait(false);
+        }
+    }
+
+    public static async ValueTask<TResponse> FirstAsync<T, TRequest, TResponse>(ItemOrArray<IApiProviderComponent<T>> components, TRequest request, T owner,
+        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        where T : class, IApiProvider<T>
+        where TRequest : IApiRequestBase<T, TRequest, ValueTask<TResponse>>
+    {
+        foreach (var component in components)
+        {
+            var result = await component.TryInvoke<TRequest, ValueTask<TResponse>>(request, owner, metadata, cancellationToken).ConfigureAwait(false);
+            if (!EqualityComparer<TResponse>.Default.Equals(result, default!))
+                return result;
+        }
+
+        return default!;
+    }
+}

@@ -1,0 +1,5 @@
+namespace VelvoTix.Api.Interfaces;
+
+public interface IAsyncCleanableResponseApiRequest<TRequest, TResponse> : ICleanableResponseApiRequestBase<TRequest, TResponse>
+{
+}

@@ -1,0 +1,78 @@
+using VelvoTix.App.Interfaces;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
+
+namespace VelvoTix.App;
+
+/// <summary>
+/// Builds the application: WithComponent adds to the service being configured, which is the
+/// application until ServiceConfiguration or WithService names another one.
+/// </summary>
+public sealed class DordelixApplicationConfiguration
+{
+    private readonly HashSet<string> _configurationIds = new(StringComparer.Ordinal);
+    private readonly Dictionary<Type, object> _services = new();
+
+    private DordelixApplicationConfiguration(IDordelixApplication application)
+    {
+        Application = application;
+        _services[typeof(IDordelixApplication)] = application;
+        IDordelixService<IDordelixApplication>.Initialize(application);
+        CurrentService = application;
+    }
+
+    public IDordelixApplication Application { get; }
+
+    /// <summary>
+    /// The service that WithComponent adds to.
+    /// </summary>
+    public object CurrentService { get; private set; }
+
+    public IReadOnlyCollection<string> ConfigurationIds => _configurationIds;
+
+    public static DordelixApplicationConfiguration Configure(IDordelixApplication? application = null) => new(application ?? new DordelixApplication());
+
+    public DordelixApplicationConfiguration AddConfigurationId(string id)
+    {
+        _configurationIds.Add(id);
+        return this;
+    }
+
+    /// <summary>
+    /// Adds the component to the current service; null is skipped.
+    /// </summary>
+    public DordelixApplicationConfiguration WithComponent(object? component)
+    {
+        if (component != null)
+            ((IComponentOwner)CurrentService).Components.TryAdd(component);
+        return this;
+    }
+
+    /// <summary>
+    /// Registers the service and makes it the current one.
+    /// </summary>
+    public DordelixApplicationConfiguration WithService<T>(T service) where T : class
+    {
+        Should.NotBeNull(service, nameof(service));
+        _services[typeof(T)] = service;
+        IDordelixService<T>.Initialize(service);
+        CurrentService = service;
+        return this;
+    }
+
+    /// <summary>
+    /// Makes the registered service T the current one.
+    /// </summary>
+    public DordelixApplicationConfiguration ServiceConfiguration<T>() where T : class
+    {
+        CurrentService = GetService<T>();
+        return this;
+    }
+
+    public T GetService<T>() where T : class
+    {
+        if (_services.TryGetValue(typeof(T), out var service))
+            return (T)service;
+        return IDordelixService<T>.Instance;
+    }
+}

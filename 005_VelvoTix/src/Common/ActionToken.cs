@@ -1,0 +1,111 @@
+using System.Runtime.InteropServices;
+using JetBrains.Annotations;
+using VelvoTix.Collections;
+
+namespace VelvoTix.Common;
+
+/// <summary>
+/// Runs an action once, on the first Dispose. A default token does nothing.
+/// </summary>
+[StructLayout(LayoutKind.Auto)]
+public readonly struct ActionToken : IDisposable
+{
+    private readonly Holder? _holder;
+
+    private ActionToken(Holder holder)
+    {
+        _holder = holder;
+    }
+
+    public bool IsInitialized => _holder != null;
+
+    public bool IsEmpty => _holder == null;
+
+    [MustDisposeResource]
+    public static ActionToken FromDelegate(Action<object?, object?> action, object? state1 = null, object? state2 = null) =>
+        new(new Holder(static (d, s1, s2) => ((Action<object?, object?>)d!)(s1, s2), action, state1, state2));
+
+    [MustDisposeResource]
+    public static ActionToken FromDelegate<TState>(TState state, Action<TState> action) where TState : class? =>
+        new(new Holder(static (d, s, _) => ((Action<TState>)d!)((TState)s!), action, state, null));
+
+    [MustDisposeResource]
+    public static ActionToken FromDisposable(IDisposable? disposable) =>
+        disposable == null ? default : new(new Holder(static (d, _, _) => ((IDisposable)d!).Dispose(), disposable, null, null));
+
+    [MustDisposeResource]
+    public static ActionToken FromTokens(PooledReadOnlyList<ActionToken> tokens)
+    {
+        if (tokens.Count == 0)
+        {
+            tokens.Dispose();
+            return default;
+        }
+
+        if (tokens.Count == 1)
+        {
+            var token = tokens[0];
+            tokens.Dispose();
+            return token;
+        }
+
+        return new(new Holder(static (s, _, _) =>
+        {
+            var list = (ActionToken[])s!;
+            List<Exception>? errors = null;
+            foreach (var token in list)
+            {
+                try
+                {
+                    token.Dispose();
+                }
+                catch (Exception e)
+                {
+                    (errors ??= new List<Exception>()).Add(e);
+                }
+            }
+
+            if (errors != null)
+                throw new AggregateException(errors);
+        }, ToArrayAndDispose(tokens), null, null));
+    }
+
+    /// <summary>
+    /// Takes the monitor of target; the token releases it.
+    /// </summary>
+    [MustDisposeResource]
+    public static ActionToken Lock(object target)
+    {
+        Monitor.Enter(target);
+        return new(new Holder(static (t, _, _) => Monitor.Exit(t!), target, null, null));
+    }
+
+    public void Dispose() => _holder?.Invoke();
+
+    private static ActionToken[] ToArrayAndDispose(PooledReadOnlyList<ActionToken> tokens)
+    {
+        var result = new ActionToken[tokens.Count];
+        for (var i = 0; i < result.Length; i++)
+            result[i] = tokens[i];
+        tokens.Dispose();
+        return result;
+    }
+
+    private sealed class Holder
+    {
+        private Action<object?, object?, object?>? _action;
+        private readonly object? _state0;
+        private readonly object? _state1;
+        private readonly object? _state2;
+
+        public Holder(Action<object?, object?, object?> action, object? state0, object? state1, object? state2)
+        {
+            _action = action;
+            _state0 = state0;
+            _state1 = state1;
+            _state2 = state2;
+        }
+
+        public void Invoke() => Interlocked.Exchange(ref _action, null)?.Invoke(_state0, _state1, _state2);
+    }
+}

@@ -1,0 +1,6 @@
+namespace VelvoTix.Common.Interfaces;
+
+public interface IHasDisposedState
+{
+    bool IsDisposed { get; }
+}

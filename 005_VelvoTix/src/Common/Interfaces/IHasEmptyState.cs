@@ -1,0 +1,6 @@
+namespace VelvoTix.Common.Interfaces;
+
+public interface IHasEmptyState
+{
+    bool IsEmpty { get; }
+}

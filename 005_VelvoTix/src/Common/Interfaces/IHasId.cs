@@ -1,0 +1,6 @@
+namespace VelvoTix.Common.Interfaces;
+
+public interface IHasId<out T>
+{
+    T Id { get; }
+}

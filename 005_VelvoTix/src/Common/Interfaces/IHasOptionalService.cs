@@ -1,0 +1,6 @@
+namespace VelvoTix.Common.Interfaces;
+
+public interface IHasOptionalService<out T> where T : class
+{
+    T? ServiceOptional { get; }
+}

@@ -1,0 +1,6 @@
+namespace VelvoTix.Common.Interfaces;
+
+public interface IHasReadOnlySpan<T>
+{
+    ReadOnlySpan<T> ReadOnlySpan { get; }
+}

@@ -1,0 +1,6 @@
+namespace VelvoTix.Common.Interfaces;
+
+public interface IHasReadOnlyValue<out T>
+{
+    T Value { get; }
+}

@@ -1,0 +1,29 @@
+using VelvoTix.Api.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Metadata.Interfaces;
+
+namespace VelvoTix.Components.Interfaces;
+
+/// <summary>
+/// The ordered components of one owner: higher priority first, equal priorities in the order they
+/// were added.
+/// </summary>
+public interface IComponentCollection
+{
+    object Owner { get; }
+
+    int Count { get; }
+
+    bool TryAdd(object component, IReadOnlyMetadataContext? metadata = null);
+
+    bool Remove(object component, IReadOnlyMetadataContext? metadata = null);
+
+    void Clear(IReadOnlyMetadataContext? metadata = null);
+
+    ItemOrArray<TComponent> Get<TComponent>(IReadOnlyMetadataContext? metadata = null) where TComponent : class;
+
+    /// <summary>
+    /// The components of the owner that take part in a request of type TRequest, in their order.
+    /// </summary>
+    ItemOrArray<IApiProviderComponent<TOwner>> GetApiComponents<TOwner, TRequest>(TOwner owner) where TOwner : class, IApiProvider<TOwner>;
+}

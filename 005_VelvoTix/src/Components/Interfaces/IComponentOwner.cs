@@ -1,0 +1,6 @@
+namespace VelvoTix.Components.Interfaces;
+
+public interface IComponentOwner
+{
+    IComponentCollection Components { get; }
+}

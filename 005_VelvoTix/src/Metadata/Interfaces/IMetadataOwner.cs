@@ -1,0 +1,6 @@
+namespace VelvoTix.Metadata.Interfaces;
+
+public interface IMetadataOwner<out T> where T : class, IReadOnlyMetadataContext
+{
+    T Metadata { get; }
+}
