@@ -1,6 +1,9 @@
 using VelvoTix.Api.Interfaces;
+using VelvoTix.Common;
 using VelvoTix.Components;
 using VelvoTix.Components.Interfaces;
+using VelvoTix.Extensions;
+using VelvoTix.Metadata.Interfaces;
 
 namespace VelvoTix.Api;
 
@@ -23,4 +26,18 @@ public abstract class ApiProviderBase<T> : IApiProvider<T>, IComponentAwareOwner
     }
 
     public bool HasComponents => _components != null && _components.Count != 0;
+
+    /// <summary>
+    /// Runs a request of this owner through its components.
+    /// </summary>
+    public TResponse TryInvoke<TRequest, TResponse>(TRequest request, IReadOnlyMetadataContext? metadata = null, CancellationToken cancellationToken = default)
+        where TRequest : IApiRequestBase<T, TRequest, TResponse> =>
+        ((T)(object)this).TryInvoke<T, TRequest, TResponse>(request, metadata, cancellationToken);
+
+    /// <summary>
+    /// Runs a notification of this owner through its components.
+    /// </summary>
+    public Unit TryInvoke<TRequest>(TRequest request, IReadOnlyMetadataContext? metadata = null, CancellationToken cancellationToken = default)
+        where TRequest : IApiRequestBase<T, TRequest, Unit> =>
+        ((T)(object)this).TryInvoke<T, TRequest, Unit>(request, metadata, cancellationToken);
 }

@@ -139,6 +139,14 @@ public sealed class ComponentCollection : IComponentCollection
             if (items[i] is not IApiProviderComponent<TOwner> component || !component.IsRequestSupported(owner, descriptor))
                 continue;
 
+            if (component is ApiProviderDecoratorBase<TOwner> decorator && decorator.IsDecorable<TOwner, IApiProviderComponent<TOwner>>(owner, descriptor, null))
+            {
+                decorator.SetDecoratedComponents(typeof(TRequest), ItemOrArray.FromList(result));
+                result.Clear();
+                result.Add(component);
+                continue;
+            }
+
             var decoratorResponse = GetDecoratorResponseType(component.GetType(), typeof(TOwner), typeof(TRequest));
             if (decoratorResponse != null)
             {

@@ -28,6 +28,15 @@ public static partial class DordelixExtensions
     }
 
     /// <summary>
+    /// Runs a notification through the components of provider.
+    /// </summary>
+    public static VelvoTix.Common.Unit TryInvoke<T, TRequest>(this T? provider, TRequest request, IReadOnlyMetadataContext? metadata = null,
+        CancellationToken cancellationToken = default)
+        where T : class, IApiProvider<T>
+        where TRequest : IApiRequestBase<T, TRequest, VelvoTix.Common.Unit> =>
+        provider.TryInvoke<T, TRequest, VelvoTix.Common.Unit>(request, metadata, cancellationToken);
+
+    /// <summary>
     /// As TryInvoke, but a provider with no component that takes part in the request throws.
     /// </summary>
     public static TResponse Invoke<T, TRequest, TResponse>(this T provider, TRequest request, IReadOnlyMetadataContext? metadata = null,

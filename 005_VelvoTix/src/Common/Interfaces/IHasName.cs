@@ -1,0 +1,6 @@
+namespace VelvoTix.Common.Interfaces;
+
+public interface IHasName
+{
+    string Name { get; }
+}
