@@ -1,0 +1,9 @@
+namespace VelvoTix.Bindings.Interfaces;
+
+/// <summary>
+/// A binding as the manager's components see it: with the key it is stored under.
+/// </summary>
+public interface IBindingInternal : IBinding
+{
+    string StorageKey { get; }
+}

@@ -1,0 +1,49 @@
+using VelvoTix.Api.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Metadata.Interfaces;
+using VelvoTix.Reflection.Api;
+using VelvoTix.Reflection.Enums;
+using VelvoTix.Reflection.Interfaces;
+
+namespace VelvoTix.Bindings.Members;
+
+/// <summary>
+/// Holds the members attached to types and hands the reflection manager those of a type and name:
+/// accessors for accessor requests, the others for event requests.
+/// </summary>
+public sealed class AttachedMemberProvider : IApiHandlerComponent<IReflectionManager, GetMembersRequest, PooledReadOnlyList<IMemberInfo>>, IHasPriority
+{
+    private readonly List<(string Name, IMemberInfo Member)> _members = new();
+
+    public int Priority { get; init; } = 1;
+
+    public void Register(IMemberInfo member, string? name = null)
+    {
+        Should.NotBeNull(member, nameof(member));
+        lock (_members)
+        {
+            _members.Add((name ?? member.Name, member));
+        }
+    }
+
+    public PooledReadOnlyList<IMemberInfo> TryInvoke(GetMembersRequest request, IReflectionManager owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var members = new List<IMemberInfo>();
+        lock (_members)
+        {
+            foreach (var (name, member) in _members)
+            {
+                if (name != request.Name || !member.DeclaringType.IsAssignableFrom(request.Type))
+                    continue;
+                var isAccessor = member is IAccessorMemberInfo;
+                if (isAccessor ? request.MemberTypes.HasFlag(MemberType.Accessor) : request.MemberTypes.HasFlag(MemberType.Event))
+                    members.Add(member);
+            }
+        }
+
+        // The most specific declaring type comes first.
+        members.Sort((x, y) => x.DeclaringType == y.DeclaringType ? 0 : x.DeclaringType.IsAssignableFrom(y.DeclaringType) ? 1 : -1);
+        return members.Count == 0 ? default : PooledReadOnlyList.Unpooled(members.ToArray());
+    }
+}

@@ -1,0 +1,23 @@
+namespace VelvoTix.Bindings.Members;
+
+/// <summary>
+/// Describes an event attached to TTarget: its name, declaring type and handler type.
+/// </summary>
+public readonly struct EventBuilder<TTarget> where TTarget : class
+{
+    public EventBuilder(string name, Type declaringType, Type eventType)
+    {
+        Should.NotBeNull(name, nameof(name));
+        Should.NotBeNull(declaringType, nameof(declaringType));
+        Should.NotBeNull(eventType, nameof(eventType));
+        Name = name;
+        DeclaringType = declaringType;
+        EventType = eventType;
+    }
+
+    public string Name { get; }
+
+    public Type DeclaringType { get; }
+
+    public Type EventType { get; }
+}

@@ -1,0 +1,6 @@
+namespace VelvoTix.Busy.Interfaces;
+
+public interface IBusyTokenCallback
+{
+    void OnCompleted(IBusyToken token);
+}

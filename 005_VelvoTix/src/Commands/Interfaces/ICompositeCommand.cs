@@ -1,0 +1,16 @@
+using System.Windows.Input;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.Components.Interfaces;
+using VelvoTix.Metadata.Interfaces;
+
+namespace VelvoTix.Commands.Interfaces;
+
+/// <summary>
+/// A command whose execution and can-execute answers come from its components.
+/// </summary>
+public interface ICompositeCommand : ICommand, IApiProvider<ICompositeCommand>, IComponentOwner<ICompositeCommand>, ICompositeMetadataOwner, IDisposable
+{
+    bool CanExecute(object? parameter, bool isSerialized, IReadOnlyMetadataContext? metadata = null, CancellationToken cancellationToken = default);
+
+    void Execute(object? parameter, bool isSerialized, IReadOnlyMetadataContext? metadata = null);
+}

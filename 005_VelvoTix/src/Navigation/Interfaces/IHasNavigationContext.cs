@@ -1,0 +1,6 @@
+namespace VelvoTix.Navigation.Interfaces;
+
+public interface IHasNavigationContext
+{
+    INavigationContext NavigationContext { get; }
+}

@@ -1,0 +1,8 @@
+namespace VelvoTix.ViewModels.Interfaces;
+
+/// <summary>
+/// Marks a view model.
+/// </summary>
+public interface IViewModelBase
+{
+}
