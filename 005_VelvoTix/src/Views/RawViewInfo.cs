@@ -1,3 +1,4 @@
+using System.Diagnostics.CodeAnalysis;
 using VelvoTix.Views.Interfaces;
 
 namespace VelvoTix.Views;

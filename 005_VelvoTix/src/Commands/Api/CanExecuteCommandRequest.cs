@@ -1,3 +1,4 @@
+using System.Diagnostics.CodeAnalysis;
 using VelvoTix.Api.Interfaces;
 using VelvoTix.Commands.Interfaces;
 
