@@ -15,7 +15,7 @@ public sealed class ViewModelProvider : IApiHandlerComponent<IViewModelManager, 
 {
     #region Implementation of interfaces
 
-    public object? TryInvoke(in GetViewModelByTypeRequest request, IViewModelManager manager, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public object? TryInvoke(GetViewModelByTypeRequest request, IViewModelManager manager, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         // Returns whatever the service provider gives for the type, including null, which leaves
         // the request unanswered.

@@ -16,7 +16,7 @@ public sealed class ViewModelServiceProvider
 {
     #region Implementation of interfaces
 
-    public object? TryInvoke(in GetViewModelServiceRequest request, IViewModelManager manager, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public object? TryInvoke(GetViewModelServiceRequest request, IViewModelManager manager, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         // Each view model gets its own new busy manager rather than a shared one.
         if (request.ServiceType == typeof(IBusyManager))
