@@ -5,4 +5,5 @@ using VelvoTix.Common.Interfaces;
 /// </summary>
 internal interface Address : INetworkRequest, IWrapper<Network2>, IIconModel, IHasId<ItemKey>, IEquatable<Address>
 {
+    Network2 IWrapper<Network2>.Target => Network;
 }

@@ -1,7 +1,12 @@
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
+
 /// <summary>
 /// Asks the application for the locales it can be shown in.
 /// </summary>
-internal sealed class ApplicationListRequest
+internal sealed class ApplicationListRequest : IApiRequestBase<IDordelixApplication, ApplicationListRequest, PooledReadOnlyList<IDecorable<IdentifiedItem>>>
 {
     public static readonly ApplicationListRequest Instance = new();
 

@@ -1,7 +1,10 @@
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+
 /// <summary>
 /// Asks the application for the text of a string resource in the current language.
 /// </summary>
-internal sealed class ApplicationStringRequest
+internal sealed class ApplicationStringRequest : IApiRequestBase<IDordelixApplication, ApplicationStringRequest, string>
 {
     public ApplicationStringRequest(string name)
     {

@@ -17,6 +17,8 @@ internal sealed class DecorableWrapper<T> : IDecorable<T>, IWrapper<object>, IDe
 
     public IDecorable<T> Model => _model;
 
+    object IWrapper<object>.Target => _model;
+
     /// <summary>
     /// The wrapper is always enabled, whatever the wrapped model reports.
     /// </summary>

@@ -1,7 +1,11 @@
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Common.Interfaces;
+
 /// <summary>
 /// Asks the application for one of its locales by the locale's id ("en-US", "fil", "ja").
 /// </summary>
-internal sealed class DecoratorsApi
+internal sealed class DecoratorsApi : IApiRequestBase<IDordelixApplication, DecoratorsApi, IDecorable<IdentifiedItem>>
 {
     public DecoratorsApi(string id)
     {

@@ -1,8 +1,10 @@
 using VelvoTix.Common.Interfaces;
 
 /// <summary>
-/// An item picked from a list by its id and shown by its name, such as a locale.
+/// An item picked from a list by its id and shown by its name, such as a locale. The item is the
+/// end of its decorator chain: its Model is itself.
 /// </summary>
 internal interface IdentifiedItem : IDecorable<IdentifiedItem>, IHasId<string>, IHasName
 {
+    IDecorable<IdentifiedItem> IDecorable<IdentifiedItem>.Model => this;
 }

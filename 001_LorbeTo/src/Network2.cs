@@ -7,4 +7,5 @@ using VelvoTix.Common.Interfaces;
 /// </summary>
 internal interface Network2 : IHasId<string>, IHasDisplayInfo, IIconModel, IHasPriority, IWrapper<Network2>, IEquatable<Network2>
 {
+    Network2 IWrapper<Network2>.Target => this;
 }
