@@ -35,7 +35,7 @@ internal sealed class ChainInfo2 : CryptoCurrency
     /// </summary>
     public static ChainInfo2 FromConfig(Network2 source, ItemDescriptor snapshot)
     {
-        return new ChainInfo2(source, snapshot.gko.hjs, snapshot.gkv, snapshot.gkp, snapshot.gkr, snapshot.gkq, snapshot.gks, snapshot.gkt, new EnumFlags<ItemFlags>((long)snapshot.gku));
+        return new ChainInfo2(source, snapshot.Key.Value, snapshot.Metadata, snapshot.Symbol, snapshot.NativeName, snapshot.Decimals, snapshot.Icon, snapshot.Priority, new EnumFlags<ItemFlags>(snapshot.Flags));
     }
 
     /// <summary>
