@@ -2,6 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using JetBrains.Annotations;
+using NotNull = System.Diagnostics.CodeAnalysis.NotNullAttribute;
 using VelvoTix.Collections.Interfaces;
 using VelvoTix.Common;
 using VelvoTix.Extensions;

@@ -30,6 +30,12 @@ public readonly struct ItemOrArray<T>
         _list = hasItem ? ItemArray : null;
     }
 
+    internal ItemOrArray(T? item, T[]? list)
+    {
+        _item = item;
+        _list = list;
+    }
+
     public ItemOrArray(T[]? array)
     {
         if (array == null || array.Length == 0)

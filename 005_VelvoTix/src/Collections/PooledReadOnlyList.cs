@@ -163,6 +163,8 @@ public readonly partial struct PooledReadOnlyList<T> : IReadOnlyList<T>, IDispos
             _index = -1;
         }
 
+        internal readonly PooledReadOnlyList<T> List => _list;
+
         public readonly T Current => _list[_index];
 
         public bool MoveNext() => ++_index < _list.Count;

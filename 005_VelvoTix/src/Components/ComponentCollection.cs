@@ -75,6 +75,8 @@ public sealed class ComponentCollection : IComponentCollection
 
     public bool Remove(object component, IReadOnlyMetadataContext? metadata = null)
     {
+        if (component is IAttachableComponentBase attachable && !attachable.CanDetach(Owner, metadata))
+            return false;
         using (_locker.EnterScope())
         {
             var items = _items;

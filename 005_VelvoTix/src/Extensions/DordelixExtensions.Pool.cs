@@ -38,4 +38,20 @@ public static partial class DordelixExtensions
             return;
         ArrayPool<T>.Shared.Return(array, clearArray && RuntimeHelpers.IsReferenceOrContainsReferences<T>());
     }
+
+    /// <summary>
+    /// The next capacity of a list of length items that needs room for capacity more: doubled, or
+    /// grown by half while a batch of changes is running.
+    /// </summary>
+    public static int GetCapacity(this int length, int capacity, bool isBatch)
+    {
+        var needed = length + capacity;
+        var grown = isBatch ? length + (length >> 1) : length * 2;
+        return Math.Max(Math.Max(needed, grown), 4);
+    }
+
+    /// <summary>
+    /// The first count items of the array, without checks; an empty span for null.
+    /// </summary>
+    public static Span<T> AsSpanUnsafe<T>(this T[]? items, int count) => items == null ? default : new Span<T>(items, 0, count);
 }

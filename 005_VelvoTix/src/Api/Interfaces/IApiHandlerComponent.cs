@@ -1,6 +1,6 @@
-using System.Collections.Concurrent;
 using VelvoTix.Components;
 using VelvoTix.Components.Interfaces;
+using VelvoTix.Internal;
 using VelvoTix.Metadata.Interfaces;
 
 namespace VelvoTix.Api.Interfaces;
@@ -16,27 +16,4 @@ public interface IApiHandlerComponent<T> : IApiProviderComponent<T> where T : cl
         this is IApiHandlerComponent<T, TRequest, TResponse> handler ? handler.TryInvoke(request, apiProvider, metadata, cancellationToken) : default!;
 
     bool ISupportRequestComponent<T>.IsRequestSupported(T owner, ComponentDescriptor descriptor) => ApiHandlerTypes.IsSupported(GetType(), typeof(T), descriptor.RequestType);
-}
-
-internal static class ApiHandlerTypes
-{
-    private static readonly ConcurrentDictionary<(Type, Type, Type), bool> Cache = new();
-
-    public static bool IsSupported(Type componentType, Type ownerType, Type requestType) =>
-        Cache.GetOrAdd((componentType, ownerType, requestType), static key =>
-        {
-            foreach (var type in key.Item1.GetInterfaces())
-            {
-                if (!type.IsGenericType)
-                    continue;
-                var definition = type.GetGenericTypeDefinition();
-                if (definition != typeof(IApiHandlerComponent<,,>) && definition != typeof(ISupportApiHandlerComponent<,>))
-                    continue;
-                var args = type.GetGenericArguments();
-                if (args[0] == key.Item2 && args[1] == key.Item3)
-                    return true;
-            }
-
-            return false;
-        });
 }

@@ -5,9 +5,10 @@ namespace VelvoTix.Api.Interfaces;
 
 /// <summary>
 /// A yes/no request: components answer in order until one gives the valid response (true unless
-/// the request names another); when none does, the last non-null answer stands.
+/// the request names another); when none does, the last non-null answer stands. A request with
+/// InvokeAll asks every component and still answers the same way.
 /// </summary>
-public interface IBoolApiRequest<T, TRequest> : IApiRequestBase<T, TRequest, bool?>, IValidResponseAwareApiRequest<TRequest, bool?>
+public interface IBoolApiRequest<T, TRequest> : IApiRequest<T, TRequest, bool?>, IValidResponseAwareApiRequest<TRequest, bool?>
     where T : class, IApiProvider<T>
     where TRequest : IBoolApiRequest<T, TRequest>
 {
@@ -17,15 +18,21 @@ public interface IBoolApiRequest<T, TRequest> : IApiRequestBase<T, TRequest, boo
         CancellationToken cancellationToken)
     {
         var validResponse = TRequest.ValidResponse;
+        var invokeAll = TRequest.InvokeAll;
         bool? result = null;
-        foreach (var component in components.ReadOnlySpan)
+        var hasValidResponse = false;
+        foreach (var component in components)
         {
             var value = component.TryInvoke<TRequest, bool?>(request, owner, metadata, cancellationToken);
-            if (value == null)
+            if (value == null || hasValidResponse)
                 continue;
-            if (value == validResponse)
-                return value;
             result = value;
+            if (value == validResponse)
+            {
+                if (!invokeAll)
+                    return value;
+                hasValidResponse = true;
+            }
         }
 
         return result;

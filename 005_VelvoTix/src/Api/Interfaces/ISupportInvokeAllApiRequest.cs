@@ -1,8 +1,10 @@
 namespace VelvoTix.Api.Interfaces;
 
 /// <summary>
-/// Marks a request whose answers may be gathered from all components.
+/// Marks a request whose answers may be gathered from all components; InvokeAll says that every
+/// component is asked, even after one has answered.
 /// </summary>
 public interface ISupportInvokeAllApiRequest<TRequest>
 {
+    static virtual bool InvokeAll => false;
 }

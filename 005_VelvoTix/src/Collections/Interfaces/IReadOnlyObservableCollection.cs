@@ -1,4 +1,5 @@
 using VelvoTix.Api.Interfaces;
+using VelvoTix.Common.Interfaces;
 using VelvoTix.Components.Interfaces;
 
 namespace VelvoTix.Collections.Interfaces;
@@ -6,11 +7,17 @@ namespace VelvoTix.Collections.Interfaces;
 /// <summary>
 /// A collection whose changes reach the components that listen to it.
 /// </summary>
-public interface IReadOnlyObservableCollection : IApiProvider<IReadOnlyObservableCollection>, IComponentOwner<IReadOnlyObservableCollection>, System.Collections.IEnumerable, IDisposable
+public interface IReadOnlyObservableCollection : IApiProvider<IReadOnlyObservableCollection>, IComponentOwner<IReadOnlyObservableCollection>, ISynchronizable,
+    System.Collections.IEnumerable, IDisposable
 {
     Type ItemType { get; }
 
     bool IsReadOnly { get; }
 
     int Count { get; }
+
+    /// <summary>
+    /// The collection this one shows; itself unless it is a view of another.
+    /// </summary>
+    IReadOnlyObservableCollection Source => this;
 }
