@@ -43,4 +43,19 @@ public static class ExceptionManager
 
     [DoesNotReturn]
     public static void ThrowOptionalNoValue() => throw new InvalidOperationException("The optional has no value.");
+
+    [DoesNotReturn]
+    public static void ThrowCapacityLessThanCollection(string paramName) =>
+        throw new ArgumentOutOfRangeException(paramName, "The capacity is less than the number of items.");
+
+    [DoesNotReturn]
+    public static void ThrowConcurrentOperationsNotSupported() =>
+        throw new InvalidOperationException("The collection was changed from several threads at once, which it does not support.");
+
+    [DoesNotReturn]
+    public static void ThrowKeyNotFound() => throw new KeyNotFoundException();
+
+    [DoesNotReturn]
+    public static void ThrowOutOfMemoryExceptionBufferMaximumSizeExceeded(long length) =>
+        throw new OutOfMemoryException($"Cannot allocate a buffer of size {length}.");
 }

@@ -28,19 +28,6 @@ internal static class ApiInvoker
         return result;
     }
 
-    public static async Task VoidAsync<T, TRequest>(ItemOrArray<IApiProviderComponent<T>> components, TRequest request, T owner, IReadOnlyMetadataContext? metadata,
-        CancellationToken cancellationToken)
-        where T : class, IApiProvider<T>
-        where TRequest : IApiRequestBase<T, TRequest, Task>
-    {
-        foreach (var component in components)
-        {
-            var task = component.TryInvoke<TRequest, Task>(request, owner, metadata, cancellationToken);
-            if (task != null)
-                await task.ConfigureAwait(false);
-        }
-    }
-
     public static async ValueTask<TResponse> FirstAsync<T, TRequest, TResponse>(ItemOrArray<IApiProviderComponent<T>> components, TRequest request, T owner,
         IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
         where T : class, IApiProvider<T>

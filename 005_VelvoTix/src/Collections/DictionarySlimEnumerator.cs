@@ -8,13 +8,16 @@ namespace VelvoTix.Collections;
 [StructLayout(LayoutKind.Auto)]
 public struct DictionarySlimEnumerator<TKey, TValue> : IEnumerator<KeyValuePair<TKey, TValue>>
 {
-    private readonly DictionarySlimEntry<TKey, TValue>[]? _entries;
+    private readonly object? _entries;
     private readonly int _count;
     private readonly int _version;
     private int _index;
     private KeyValuePair<TKey, TValue> _current;
 
-    public DictionarySlimEnumerator(DictionarySlimEntry<TKey, TValue>[]? entries, int count, int version)
+    /// <summary>
+    /// entries is the entry array, or for version above 0 the pooled storage holding it.
+    /// </summary>
+    public DictionarySlimEnumerator(object? entries, int count, int version)
     {
         _entries = entries;
         _count = count;
@@ -31,9 +34,12 @@ public struct DictionarySlimEnumerator<TKey, TValue> : IEnumerator<KeyValuePair<
     {
         if (_entries == null)
             return false;
+        var entries = _version > 0
+            ? ((PooledArrayStorage)_entries).Get<DictionarySlimEntry<TKey, TValue>>(_version)
+            : (DictionarySlimEntry<TKey, TValue>[])_entries;
         while (_index < _count)
         {
-            ref var entry = ref _entries[_index++];
+            ref var entry = ref entries[_index++];
             if (entry.Next < -1)
                 continue;
             _current = new KeyValuePair<TKey, TValue>(entry.Key, entry.Value);
@@ -43,6 +49,10 @@ public struct DictionarySlimEnumerator<TKey, TValue> : IEnumerator<KeyValuePair<
         _current = default;
         return false;
     }
+
+    public readonly IEnumerable<TKey> KeysToEnumerable(int count) => CollectionSlimExtensions.KeysToEnumerable(this, count);
+
+    public readonly IEnumerable<TValue> ValuesToEnumerable(int count) => CollectionSlimExtensions.ValuesToEnumerable(this, count);
 
     public void Reset()
     {

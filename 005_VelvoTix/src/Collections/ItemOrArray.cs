@@ -74,6 +74,17 @@ public readonly struct ItemOrArray<T>
     public ReadOnlySpan<T> ReadOnlySpan => _list == null ? default : HasItem ? new ReadOnlySpan<T>(in Unsafe.AsRef(in _item)!) : _list;
 
 
+    [System.Runtime.CompilerServices.IndexerName("ItemAt")]
+    public T this[int index]
+    {
+        get
+        {
+            if ((uint)index >= (uint)Count)
+                ExceptionManager.ThrowIndexOutOfRangeCollection(nameof(index));
+            return HasItem ? _item! : _list![index];
+        }
+    }
+
     public static implicit operator ItemOrArray<T>(T? item) => new(item);
 
     public static implicit operator ItemOrArray<T>(T[]? items) => new(items);

@@ -64,6 +64,18 @@ public readonly struct ItemOrIReadOnlyCollection<T>
 
     public static implicit operator ItemOrIReadOnlyCollection<T>(List<T>? items) => new(items);
 
+    public void CopyTo(T[] array, int arrayIndex = 0)
+    {
+        if (List is ICollection<T> collection)
+        {
+            collection.CopyTo(array, arrayIndex);
+            return;
+        }
+
+        foreach (var item in this)
+            array[arrayIndex++] = item;
+    }
+
     public IEnumerator<T> GetEnumerator()
     {
         if (_list == null)

@@ -57,6 +57,17 @@ public readonly struct ItemOrIReadOnlyList<T>
     public IReadOnlyList<T>? List => _list == null || HasItem ? null : _list;
 
 
+    [System.Runtime.CompilerServices.IndexerName("ItemAt")]
+    public T this[int index]
+    {
+        get
+        {
+            if ((uint)index >= (uint)Count)
+                ExceptionManager.ThrowIndexOutOfRangeCollection(nameof(index));
+            return HasItem ? _item! : _list![index];
+        }
+    }
+
     public static implicit operator ItemOrIReadOnlyList<T>(T? item) => item == null ? default : new ItemOrIReadOnlyList<T>(item, true);
 
     public static implicit operator ItemOrIReadOnlyList<T>(T[]? items) => new(items);
@@ -68,7 +79,7 @@ public readonly struct ItemOrIReadOnlyList<T>
     public Enumerator GetEnumerator() => new(this);
 
     [StructLayout(LayoutKind.Auto)]
-    public struct Enumerator
+    public struct Enumerator : IDisposable
     {
         private readonly ItemOrIReadOnlyList<T> _list;
         private int _index;
@@ -82,5 +93,9 @@ public readonly struct ItemOrIReadOnlyList<T>
         public readonly T Current => _list.HasItem ? _list._item! : _list._list![_index];
 
         public bool MoveNext() => ++_index < _list.Count;
+
+        public readonly void Dispose()
+        {
+        }
     }
 }

@@ -37,6 +37,17 @@ public struct ItemOrList<T>
 
     public readonly ReadOnlySpan<T> Span => _list != null ? CollectionsMarshal.AsSpan(_list) : _hasItem ? new[] { _item! } : default;
 
+    [System.Runtime.CompilerServices.IndexerName("ItemAt")]
+    public readonly T this[int index]
+    {
+        get
+        {
+            if ((uint)index >= (uint)Count)
+                ExceptionManager.ThrowIndexOutOfRangeCollection(nameof(index));
+            return _list != null ? _list[index] : _item!;
+        }
+    }
+
     /// <summary>
     /// Reads back a value stored as an item or as a list of items.
     /// </summary>

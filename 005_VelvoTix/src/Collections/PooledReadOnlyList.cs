@@ -71,6 +71,32 @@ public readonly partial struct PooledReadOnlyList<T> : IReadOnlyList<T>, IDispos
         _flags = 0;
     }
 
+    [MustDisposeResource]
+    public PooledReadOnlyList(PooledArray<T> array, int count)
+    {
+        _item = default;
+        _size = count;
+        if (count == 0)
+        {
+            _list = null;
+            _version = 0;
+            _flags = 0;
+            array.Dispose();
+        }
+        else if (array.IsPooled)
+        {
+            _list = array._arrayRef;
+            _version = array._version;
+            _flags = ArrayPooledFlag;
+        }
+        else
+        {
+            _list = array._arrayRef;
+            _version = 0;
+            _flags = ToArrayFlag;
+        }
+    }
+
     internal PooledReadOnlyList(object? list, int size, int version, byte flags)
     {
         _item = default;
@@ -152,7 +178,7 @@ public readonly partial struct PooledReadOnlyList<T> : IReadOnlyList<T>, IDispos
     private T[] GetArray() => (_flags & ArrayPooledFlag) != 0 ? Unsafe.As<PooledArrayStorage>(_list!).Get<T>(_version) : Unsafe.As<T[]>(_list!);
 
     [StructLayout(LayoutKind.Auto)]
-    public struct Enumerator
+    public struct Enumerator : IDisposable
     {
         private readonly PooledReadOnlyList<T> _list;
         private int _index;
@@ -168,5 +194,9 @@ public readonly partial struct PooledReadOnlyList<T> : IReadOnlyList<T>, IDispos
         public readonly T Current => _list[_index];
 
         public bool MoveNext() => ++_index < _list.Count;
+
+        public readonly void Dispose()
+        {
+        }
     }
 }

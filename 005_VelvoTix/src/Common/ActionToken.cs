@@ -33,8 +33,12 @@ public readonly struct ActionToken : IDisposable
     public static ActionToken FromDisposable(IDisposable? disposable) =>
         disposable == null ? default : new(new Holder(static (d, _, _) => ((IDisposable)d!).Dispose(), disposable, null, null));
 
+    /// <summary>
+    /// One token for several: tokens holds what WriteTo wrote, and disposing the result disposes
+    /// each of them, even when one throws. The list is given back.
+    /// </summary>
     [MustDisposeResource]
-    public static ActionToken FromTokens(PooledReadOnlyList<ActionToken> tokens)
+    public static ActionToken FromTokens(PooledReadOnlyList<object> tokens)
     {
         if (tokens.Count == 0)
         {
@@ -42,32 +46,23 @@ public readonly struct ActionToken : IDisposable
             return default;
         }
 
-        if (tokens.Count == 1)
-        {
-            var token = tokens[0];
-            tokens.Dispose();
-            return token;
-        }
+        var holders = new Holder[tokens.Count];
+        for (var i = 0; i < holders.Length; i++)
+            holders[i] = (Holder)tokens[i];
+        tokens.Dispose();
+        if (holders.Length == 1)
+            return new ActionToken(holders[0]);
+        return new(new Holder(static (s, _, _) => DisposeAll((Holder[])s!), holders, null, null));
+    }
 
-        return new(new Holder(static (s, _, _) =>
-        {
-            var list = (ActionToken[])s!;
-            List<Exception>? errors = null;
-            foreach (var token in list)
-            {
-                try
-                {
-                    token.Dispose();
-                }
-                catch (Exception e)
-                {
-                    (errors ??= new List<Exception>()).Add(e);
-                }
-            }
-
-            if (errors != null)
-                throw new AggregateException(errors);
-        }, ToArrayAndDispose(tokens), null, null));
+    /// <summary>
+    /// Adds this token to a list that FromTokens or DisposeActionTokens takes; an empty token adds
+    /// nothing.
+    /// </summary>
+    public void WriteTo(ref PooledListSlim<object> tokens)
+    {
+        if (_holder != null)
+            tokens.Add(_holder);
     }
 
     /// <summary>
@@ -82,13 +77,23 @@ public readonly struct ActionToken : IDisposable
 
     public void Dispose() => _holder?.Invoke();
 
-    private static ActionToken[] ToArrayAndDispose(PooledReadOnlyList<ActionToken> tokens)
+    internal static void DisposeAll(IEnumerable<object> holders)
     {
-        var result = new ActionToken[tokens.Count];
-        for (var i = 0; i < result.Length; i++)
-            result[i] = tokens[i];
-        tokens.Dispose();
-        return result;
+        List<Exception>? errors = null;
+        foreach (var holder in holders)
+        {
+            try
+            {
+                ((Holder)holder).Invoke();
+            }
+            catch (Exception e)
+            {
+                (errors ??= new List<Exception>()).Add(e);
+            }
+        }
+
+        if (errors != null)
+            throw new AggregateException(errors);
     }
 
     private sealed class Holder

@@ -32,7 +32,5 @@ public abstract class FlagsEnumBase<TEnum, TValue> : EnumBase<TEnum, TValue>, IF
 
     public static EnumFlags<TEnum> operator |(FlagsEnumBase<TEnum, TValue> left, FlagsEnumBase<TEnum, TValue> right) => new(left.Flag | right.Flag);
 
-    public static EnumFlags<TEnum> operator |(EnumFlags<TEnum> left, FlagsEnumBase<TEnum, TValue> right) => new(left.Flags | right.Flag);
-
-    public static EnumFlags<TEnum> operator |(FlagsEnumBase<TEnum, TValue> left, EnumFlags<TEnum> right) => new(left.Flag | right.Flags);
+    public static implicit operator EnumFlags<TEnum>(FlagsEnumBase<TEnum, TValue>? value) => value == null ? default : new EnumFlags<TEnum>(value.Flag);
 }

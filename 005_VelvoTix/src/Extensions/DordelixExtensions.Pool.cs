@@ -27,7 +27,7 @@ public static partial class DordelixExtensions
         return storage;
     }
 
-    public static T[] RentRaw<T>(int count) => count == 0 ? Array.Empty<T>() : ArrayPool<T>.Shared.Rent(count);
+    public static T[] RentRaw<T>(this int count) => count == 0 ? Array.Empty<T>() : ArrayPool<T>.Shared.Rent(count);
 
     /// <summary>
     /// Gives a rented array back to the pool, cleared first when asked and it holds references.

@@ -1,4 +1,5 @@
 using VelvoTix.Collections;
+using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 
 namespace VelvoTix.Api.Interfaces;
@@ -11,5 +12,5 @@ public interface IVoidAsyncApiRequest<T, TRequest> : IApiRequestBase<T, TRequest
     where TRequest : IVoidAsyncApiRequest<T, TRequest>
 {
     static Task IApiRequestBase<T, TRequest, Task>.TryInvoke(ItemOrArray<IApiProviderComponent<T>> components, TRequest request, T owner, IReadOnlyMetadataContext? metadata,
-        CancellationToken cancellationToken) => ApiInvoker.VoidAsync(components, request, owner, metadata, cancellationToken);
+        CancellationToken cancellationToken) => ApiRequestExtensions.VoidAsyncRequestImpl<T, TRequest>(components, request, owner, metadata, cancellationToken);
 }

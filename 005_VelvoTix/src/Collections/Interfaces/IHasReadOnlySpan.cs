@@ -1,4 +1,4 @@
-namespace VelvoTix.Common.Interfaces;
+namespace VelvoTix.Collections.Interfaces;
 
 public interface IHasReadOnlySpan<T>
 {
