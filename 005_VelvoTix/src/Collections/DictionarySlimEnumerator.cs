@@ -1,0 +1,66 @@
+using System.Runtime.InteropServices;
+
+namespace VelvoTix.Collections;
+
+/// <summary>
+/// Walks the used slots of a slim dictionary; freed slots (Next below -1) are skipped.
+/// </summary>
+[StructLayout(LayoutKind.Auto)]
+public struct DictionarySlimEnumerator<TKey, TValue> : IEnumerator<KeyValuePair<TKey, TValue>>
+{
+    private readonly object? _entries;
+    private readonly int _count;
+    private readonly int _version;
+    private int _index;
+    private KeyValuePair<TKey, TValue> _current;
+
+    /// <summary>
+    /// entries is the entry array, or for version above 0 the pooled storage holding it.
+    /// </summary>
+    public DictionarySlimEnumerator(object? entries, int count, int version)
+    {
+        _entries = entries;
+        _count = count;
+        _version = version;
+        _index = 0;
+        _current = default;
+    }
+
+    public readonly KeyValuePair<TKey, TValue> Current => _current;
+
+    readonly object System.Collections.IEnumerator.Current => _current;
+
+    public bool MoveNext()
+    {
+        if (_entries == null)
+            return false;
+        var entries = _version > 0
+            ? ((PooledArrayStorage)_entries).Get<DictionarySlimEntry<TKey, TValue>>(_version)
+            : (DictionarySlimEntry<TKey, TValue>[])_entries;
+        while (_index < _count)
+        {
+            ref var entry = ref entries[_index++];
+            if (entry.Next < -1)
+                continue;
+            _current = new KeyValuePair<TKey, TValue>(entry.Key, entry.Value);
+            return true;
+        }
+
+        _current = default;
+        return false;
+    }
+
+    public readonly IEnumerable<TKey> KeysToEnumerable(int count) => CollectionSlimExtensions.KeysToEnumerable(this, count);
+
+    public readonly IEnumerable<TValue> ValuesToEnumerable(int count) => CollectionSlimExtensions.ValuesToEnumerable(this, count);
+
+    public void Reset()
+    {
+        _index = 0;
+        _current = default;
+    }
+
+    public readonly void Dispose()
+    {
+    }
+}
