@@ -82,6 +82,17 @@ namespace VelvoTix.Commands
             return config;
         }
 
+        public static CompositeCommandConfiguration<T> CreateChildAdapter<T>(object? id = null,
+            Func<ICompositeCommand, ImmutableHashSet<ICompositeCommand>, ExecuteCommandRequest, IReadOnlyMetadataContext?, CancellationToken, ValueTask<bool?>>? executable =
+                null,
+            Func<ICompositeCommand, ImmutableHashSet<ICompositeCommand>, CanExecuteCommandRequest, IReadOnlyMetadataContext?, CancellationToken, bool?>?
+                canExecutable = null, bool canExecuteEmptyResult = false, int priority = -10000,
+            bool ignoreCanExecute = false, IReadOnlyMetadataContext? metadata = null)
+        {
+            var config = CreateChildAdapter(id, executable, canExecutable, canExecuteEmptyResult, priority, ignoreCanExecute, metadata);
+            return new CompositeCommandConfiguration<T>(config.Command, config.LastComponent, true);
+        }
+
         public static CompositeCommandConfiguration<object> Create(object? id, Action<IReadOnlyMetadataContext> execute,
             Func<IReadOnlyMetadataContext, bool>? canExecute = null, bool synchronized = false, IReadOnlyMetadataContext? metadata = null) =>
             CreateInternal<object?>(id, execute, canExecute, synchronized, true, metadata);

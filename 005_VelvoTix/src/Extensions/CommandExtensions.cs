@@ -46,9 +46,7 @@ public static class CommandExtensions
     private static ChildCommandAdapter GetChildAdapter(ICompositeCommand command)
     {
         Should.NotBeNull(command, nameof(command));
-        var adapter = command.TryGetComponent<ChildCommandAdapter>();
-        if (adapter == null)
-            ExceptionManager.ThrowObjectNotInitialized(command, typeof(ChildCommandAdapter).Name);
-        return adapter;
+        return command.GetComponentOptional<ChildCommandAdapter>() ??
+               throw new InvalidOperationException("The command was not created by CompositeCommand.CreateChildAdapter.");
     }
 }
