@@ -6,7 +6,7 @@ namespace VelvoTix.Bindings.Attributes;
 [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface, AllowMultiple = true)]
 public sealed class BindingMacrosAttribute : Attribute
 {
-    public BindingMacrosAttribute(string name, bool isStatic)
+    public BindingMacrosAttribute(string name, bool isStatic = false)
     {
         Should.NotBeNull(name, nameof(name));
         Name = name;

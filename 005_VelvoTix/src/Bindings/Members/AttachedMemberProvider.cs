@@ -44,6 +44,6 @@ public sealed class AttachedMemberProvider : IApiHandlerComponent<IReflectionMan
 
         // The most specific declaring type comes first.
         members.Sort((x, y) => x.DeclaringType == y.DeclaringType ? 0 : x.DeclaringType.IsAssignableFrom(y.DeclaringType) ? 1 : -1);
-        return members.Count == 0 ? default : PooledReadOnlyList.Unpooled(members.ToArray());
+        return members.Count == 0 ? default : new PooledReadOnlyList<IMemberInfo>(members.ToArray());
     }
 }

@@ -64,6 +64,15 @@ public readonly struct PropertyBuilder<TTarget, TValue> where TTarget : class
         return new(this, _getter, _setter, tryObserve, _priority);
     }
 
+    /// <summary>
+    /// Listeners of the built member follow the given member of the same target.
+    /// </summary>
+    public PropertyBuilder<TTarget, TValue> Observable(IObservableMemberInfo member)
+    {
+        Should.NotBeNull(member, nameof(member));
+        return new(this, _getter, _setter, (_, target, listener, metadata) => member.TryObserve(target, listener, metadata), _priority);
+    }
+
     public PropertyBuilder<TTarget, TValue> Priority(int priority) => new(this, _getter, _setter, _tryObserve, priority);
 
     /// <summary>
