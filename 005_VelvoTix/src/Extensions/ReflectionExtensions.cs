@@ -1,6 +1,7 @@
 using System.Reflection;
 using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
+using VelvoTix.Reflection.Api;
 using VelvoTix.Reflection.Enums;
 using VelvoTix.Reflection.Interfaces;
 
@@ -17,5 +18,5 @@ public static class ReflectionExtensions
 
     public static TDelegate CreateDelegate<TDelegate>(this IReflectionManager manager, object? target, MethodInfo method, IReadOnlyMetadataContext? metadata = null)
         where TDelegate : Delegate =>
-        (TDelegate)manager.CreateDelegate(target!, method, typeof(TDelegate), metadata);
+        (TDelegate)manager.Invoke<IReflectionManager, CreateDelegateRequest, Delegate?>(new CreateDelegateRequest(target, method, typeof(TDelegate)), metadata)!;
 }

@@ -3,7 +3,6 @@ using VelvoTix.Common;
 using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Observation;
 using VelvoTix.Observation.Interfaces;
-using VelvoTix.Reflection.Enums;
 using VelvoTix.Reflection.Interfaces;
 
 namespace VelvoTix.Bindings.Members;
@@ -22,7 +21,7 @@ internal sealed class DelegateAccessorMemberInfo<TTarget, TValue> : AccessorAtta
         Func<IAccessorMemberInfo<TTarget, TValue>, TTarget, IReadOnlyMetadataContext?, TValue?>? getter,
         Action<IAccessorMemberInfo<TTarget, TValue>, TTarget, TValue?, IReadOnlyMetadataContext?>? setter,
         Func<IObservableMemberInfo, TTarget, IEventListener, IReadOnlyMetadataContext?, ActionToken>? tryObserve)
-        : base(name, MemberFlags.InstanceAll, declaringType, null, priority)
+        : base(name, Reflection.Enums.MemberFlags.InstanceAll, declaringType, null, priority)
     {
         _getter = getter;
         _setter = setter;

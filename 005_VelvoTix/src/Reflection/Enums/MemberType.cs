@@ -11,8 +11,6 @@ public sealed class MemberType : FlagsEnumBase<MemberType, ushort>
     public static readonly MemberType Method = new(2, nameof(Method));
     public static readonly MemberType Event = new(4, nameof(Event));
 
-    public static readonly EnumFlags<MemberType> All = Accessor | Method | Event;
-
     private MemberType(ushort value, string name) : base(value, value, name)
     {
     }
