@@ -1,9 +1,16 @@
+using VelvoTix.Enums;
 using VelvoTix.Common.Interfaces;
+using VelvoTix.Metadata.Interfaces;
 
 /// <summary>
 /// An address on a network, keyed by its text within the network's id and shown with an icon.
 /// </summary>
-internal interface Address : INetworkRequest, IWrapper<Network2>, IIconModel, IHasId<ItemKey>, IEquatable<Address>
+internal interface Address : INetworkRequest, IWrapper<Network2>, IKeyOwner, IIconModel, IHasId<ItemKey>, ILazyMetadataOwner<ICompositeMetadataContext>, IEquatable<Address>
 {
+    /// <summary>The address as text.</summary>
+    string bksg { get; }
+
+    EnumFlags<AddressFlags> Flags { get; set; }
+
     Network2 IWrapper<Network2>.Target => Network;
 }

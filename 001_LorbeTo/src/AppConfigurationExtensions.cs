@@ -328,11 +328,11 @@ internal static partial class AppConfigurationExtensions
         // The lambda reads IDordelixService<IDordelixApplication>.Instance each time the member is
         // evaluated, not when it is registered. The application instance must therefore be
         // available before any binding reads Name.
-        manager.Register(ExpressionMemberFactory<LocalizedString>.CreateObservableMember<AddressInfo>("Name",
+        manager.Register(ExpressionMemberFactory<LocalizedString>.CreateObservableMember<Address>("Name",
             address => ApplicationExtensions.InvokeLocalizedStringObservable(IDordelixService<IDordelixApplication>.Instance, address, null), null), null);
         // This works like Name but goes through the by-key lookup. It also resolves the
         // application instance on every evaluation.
-        manager.Register(ExpressionMemberFactory<LocalizedString>.CreateObservableMember<AddressInfo>("NameOrWalletName",
+        manager.Register(ExpressionMemberFactory<LocalizedString>.CreateObservableMember<Address>("NameOrWalletName",
             address => ApplicationExtensions.InvokeLocalizedStringObservableByKey(IDordelixService<IDordelixApplication>.Instance, address, null), null), null);
 
         // One BindingManagerComponent is registered both on the application and on the

@@ -19,7 +19,7 @@ internal static partial class ApplicationExtensions
     #region Commands
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<ValueResult3<ContextKey>> TryGetDecoratedItems(this BalanceService service, PooledReadOnlyList<AddressInfo> addresses, IDecorable<ContextKey> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<ValueResult3<ContextKey>> TryGetDecoratedItems(this BalanceService service, PooledReadOnlyList<Address> addresses, IDecorable<ContextKey> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new BatchItemsRequest(addresses, decorable);
         return DordelixExtensions.TryInvoke<BalanceService, BatchItemsRequest, ValueTask<ValueResult3<ContextKey>>>(service, command, metadata, cancellationToken);
@@ -27,7 +27,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<ValueResult3<ContextKey>> InvokeGetNamedItems(this BalanceService service, PooledReadOnlyList<AddressInfo> addresses, ComponentTarget target, string first, string second, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<ValueResult3<ContextKey>> InvokeGetNamedItems(this BalanceService service, PooledReadOnlyList<Address> addresses, ComponentTarget target, string first, string second, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new BatchItemsRequest(addresses, target, first, second);
         return DordelixExtensions.InvokeAsync<BalanceService, BatchItemsRequest, ValueResult3<ContextKey>>(service, command, metadata, cancellationToken);
@@ -35,7 +35,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<ValueResult3<ContextKey>> TryGetNamedItems(this BalanceService service, PooledReadOnlyList<AddressInfo> addresses, ComponentTarget target, string first, string second, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<ValueResult3<ContextKey>> TryGetNamedItems(this BalanceService service, PooledReadOnlyList<Address> addresses, ComponentTarget target, string first, string second, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new BatchItemsRequest(addresses, target, first, second);
         return DordelixExtensions.TryInvoke<BalanceService, BatchItemsRequest, ValueTask<ValueResult3<ContextKey>>>(service, command, metadata, cancellationToken);
@@ -43,7 +43,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PairResult<DecoratedValue, PairValue>> TryGetKeyed(this BalanceService service, AddressInfo address, ItemKey2 key, bool flag, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<PairResult<DecoratedValue, PairValue>> TryGetKeyed(this BalanceService service, Address address, ItemKey2 key, bool flag, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new KeyedRequest(address, key, flag);
         return DordelixExtensions.TryInvoke<BalanceService, KeyedRequest, ValueTask<PairResult<DecoratedValue, PairValue>>>(service, command, metadata, cancellationToken);
@@ -51,7 +51,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<CollectibleBalanceInfo> TryGetSingle(this BalanceService service, AddressInfo address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<CollectibleBalanceInfo> TryGetSingle(this BalanceService service, Address address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new SingleItemRequest(address);
         return DordelixExtensions.TryInvoke<BalanceService, SingleItemRequest, ValueTask<CollectibleBalanceInfo>>(service, command, metadata, cancellationToken);
@@ -59,7 +59,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PooledReadOnlyList<FeeItem>> TryGetItemSet(this BalanceService service, AddressInfo from, AddressInfo to, ItemOrIReadOnlyCollection<Entry> entries, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<PooledReadOnlyList<FeeItem>> TryGetItemSet(this BalanceService service, Address from, Address to, ItemOrIReadOnlyCollection<Entry> entries, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new PairRequest(from, to, entries);
         return DordelixExtensions.TryInvoke<BalanceService, PairRequest, ValueTask<PooledReadOnlyList<FeeItem>>>(service, command, metadata, cancellationToken);
@@ -67,7 +67,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<KeyedResult<DecoratedValue>> InvokeGetKeyedResult(this BalanceService service, PooledReadOnlyList<AddressInfo> addresses, string key, int count, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<KeyedResult<DecoratedValue>> InvokeGetKeyedResult(this BalanceService service, PooledReadOnlyList<Address> addresses, string key, int count, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new StringKeyRequest(addresses, key, count);
         return DordelixExtensions.InvokeAsync<BalanceService, StringKeyRequest, KeyedResult<DecoratedValue>>(service, command, metadata, cancellationToken);
@@ -75,7 +75,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<KeyedResult<DecoratedValue>> TryGetKeyedResult(this BalanceService service, PooledReadOnlyList<AddressInfo> addresses, string key, int count, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<KeyedResult<DecoratedValue>> TryGetKeyedResult(this BalanceService service, PooledReadOnlyList<Address> addresses, string key, int count, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new StringKeyRequest(addresses, key, count);
         return DordelixExtensions.TryInvoke<BalanceService, StringKeyRequest, ValueTask<KeyedResult<DecoratedValue>>>(service, command, metadata, cancellationToken);
@@ -91,7 +91,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PairResult<DecoratedValue, PairValue>> InvokeGetFilteredItems(this BalanceService service, PooledReadOnlyList<AddressInfo>? addresses, IDecorable<ItemKey3> decorable, ItemKey2 key, string filter, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<PairResult<DecoratedValue, PairValue>> InvokeGetFilteredItems(this BalanceService service, PooledReadOnlyList<Address>? addresses, IDecorable<ItemKey3> decorable, ItemKey2 key, string filter, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new FilteredRequest(addresses, decorable, key, filter);
         return DordelixExtensions.InvokeAsync<BalanceService, FilteredRequest, PairResult<DecoratedValue, PairValue>>(service, command, metadata, cancellationToken);
@@ -99,7 +99,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PairResult<DecoratedValue, PairValue>> TryGetFilteredItems(this BalanceService service, PooledReadOnlyList<AddressInfo>? addresses, IDecorable<ItemKey3> decorable, ItemKey2 key, string filter, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<PairResult<DecoratedValue, PairValue>> TryGetFilteredItems(this BalanceService service, PooledReadOnlyList<Address>? addresses, IDecorable<ItemKey3> decorable, ItemKey2 key, string filter, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new FilteredRequest(addresses, decorable, key, filter);
         return DordelixExtensions.TryInvoke<BalanceService, FilteredRequest, ValueTask<PairResult<DecoratedValue, PairValue>>>(service, command, metadata, cancellationToken);
@@ -107,7 +107,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<ValueResult3<ItemKey3>> TryGetSender(this BalanceService service, PooledReadOnlyList<AddressInfo> addresses, IDecorable<ItemKey3> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<ValueResult3<ItemKey3>> TryGetSender(this BalanceService service, PooledReadOnlyList<Address> addresses, IDecorable<ItemKey3> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new BindingRequest2(addresses, decorable);
         return DordelixExtensions.TryInvoke<BalanceService, BindingRequest2, ValueTask<ValueResult3<ItemKey3>>>(service, command, metadata, cancellationToken);
@@ -115,7 +115,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PairResult<ItemKey3, Marker>> InvokeGetBinding(this BalanceService service, PooledReadOnlyList<AddressInfo> addresses, ItemKey2 key, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<PairResult<ItemKey3, Marker>> InvokeGetBinding(this BalanceService service, PooledReadOnlyList<Address> addresses, ItemKey2 key, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new ScopedRequest2(addresses, key);
         return DordelixExtensions.InvokeAsync<BalanceService, ScopedRequest2, PairResult<ItemKey3, Marker>>(service, command, metadata, cancellationToken);
@@ -123,7 +123,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PairResult<ItemKey3, Marker>> TryGetBinding(this BalanceService service, PooledReadOnlyList<AddressInfo> addresses, ItemKey2 key, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<PairResult<ItemKey3, Marker>> TryGetBinding(this BalanceService service, PooledReadOnlyList<Address> addresses, ItemKey2 key, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new ScopedRequest2(addresses, key);
         return DordelixExtensions.TryInvoke<BalanceService, ScopedRequest2, ValueTask<PairResult<ItemKey3, Marker>>>(service, command, metadata, cancellationToken);
@@ -131,7 +131,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<KeyedResult<DecoratedValue>> InvokeGetMode(this BalanceService service, AddressInfo address, string key, Mode2 mode, bool flag, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<KeyedResult<DecoratedValue>> InvokeGetMode(this BalanceService service, Address address, string key, Mode2 mode, bool flag, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new ModeRequest2(address, key, mode, flag);
         return DordelixExtensions.InvokeAsync<BalanceService, ModeRequest2, KeyedResult<DecoratedValue>>(service, command, metadata, cancellationToken);
@@ -139,7 +139,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<KeyedResult<DecoratedValue>> TryGetMode(this BalanceService service, AddressInfo address, string key, Mode2 mode, bool flag, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<KeyedResult<DecoratedValue>> TryGetMode(this BalanceService service, Address address, string key, Mode2 mode, bool flag, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new ModeRequest2(address, key, mode, flag);
         return DordelixExtensions.TryInvoke<BalanceService, ModeRequest2, ValueTask<KeyedResult<DecoratedValue>>>(service, command, metadata, cancellationToken);
@@ -155,7 +155,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<ResourceSet> TryGetResourceSet(this BalanceService service, PooledReadOnlyList<AddressInfo> addresses, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<ResourceSet> TryGetResourceSet(this BalanceService service, PooledReadOnlyList<Address> addresses, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new ListOnlyRequest(addresses);
         return DordelixExtensions.TryInvoke<BalanceService, ListOnlyRequest, ValueTask<ResourceSet>>(service, command, metadata, cancellationToken);
@@ -171,7 +171,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PooledReadOnlyList<Child>> TryGetPages(this BalanceService service, AddressInfo address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<PooledReadOnlyList<Child>> TryGetPages(this BalanceService service, Address address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = RequestFactory.CreateChildrenRequest(address);
         return DordelixExtensions.TryInvoke<BalanceService, ContextRequest<BalanceService, ChildrenRequest, PooledReadOnlyList<Child>>, ValueTask<PooledReadOnlyList<Child>>>(service, command, metadata, cancellationToken);
@@ -179,7 +179,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<CollectibleBalanceInfo> TryGetSinglePage(this BalanceService service, AddressInfo address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<CollectibleBalanceInfo> TryGetSinglePage(this BalanceService service, Address address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = RequestFactory.CreateSingleItemRequest(address);
         return DordelixExtensions.TryInvoke<BalanceService, ContextRequest<BalanceService, SingleItemRequest, CollectibleBalanceInfo>, ValueTask<CollectibleBalanceInfo>>(service, command, metadata, cancellationToken);

@@ -16,7 +16,7 @@ internal static partial class ApplicationExtensions
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<PairResult<IQuoteKey, PairValue>> TryInvokeItems(
         this BalanceService service,
-        PooledReadOnlyList<AddressInfo> addresses,
+        PooledReadOnlyList<Address> addresses,
         ItemKey2 key,
         ContextKey contextKey,
         IReadOnlyMetadataContext metadata,
@@ -30,7 +30,7 @@ internal static partial class ApplicationExtensions
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<PairResult<IQuoteKey, PairValue>> InvokeDecoratedItems(
         this BalanceService service,
-        PooledReadOnlyList<AddressInfo> addresses,
+        PooledReadOnlyList<Address> addresses,
         ItemKey2 key,
         IDecorable<ItemKey3> decorator,
         IReadOnlyMetadataContext metadata,
@@ -44,7 +44,7 @@ internal static partial class ApplicationExtensions
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<PairResult<IQuoteKey, PairValue>> TryInvokeDecoratedItems(
         this BalanceService service,
-        PooledReadOnlyList<AddressInfo> addresses,
+        PooledReadOnlyList<Address> addresses,
         ItemKey2 key,
         IDecorable<ItemKey3> decorator,
         IReadOnlyMetadataContext metadata,
@@ -58,7 +58,7 @@ internal static partial class ApplicationExtensions
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<PairResult<IQuoteKey, PairValue>> InvokeDecoratedItems(
         this BalanceService service,
-        PooledReadOnlyList<AddressInfo> addresses,
+        PooledReadOnlyList<Address> addresses,
         ItemKey2 key,
         ItemKey3 itemKey,
         IReadOnlyMetadataContext metadata,
@@ -72,7 +72,7 @@ internal static partial class ApplicationExtensions
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<PairResult<IQuoteKey, PairValue>> TryInvokeDecoratedItems(
         this BalanceService service,
-        PooledReadOnlyList<AddressInfo> addresses,
+        PooledReadOnlyList<Address> addresses,
         ItemKey2 key,
         ItemKey3 itemKey,
         IReadOnlyMetadataContext metadata,
@@ -86,7 +86,7 @@ internal static partial class ApplicationExtensions
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<PairResult<IQuoteKey, PairValue>> InvokeReadOnlyListItems(
         this BalanceService service,
-        IReadOnlyList<AddressInfo> addresses,
+        IReadOnlyList<Address> addresses,
         ItemKey2 key,
         IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
@@ -99,7 +99,7 @@ internal static partial class ApplicationExtensions
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<PairResult<IQuoteKey, PairValue>> TryInvokeReadOnlyListItems(
         this BalanceService service,
-        IReadOnlyList<AddressInfo> addresses,
+        IReadOnlyList<Address> addresses,
         ItemKey2 key,
         IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
@@ -112,7 +112,7 @@ internal static partial class ApplicationExtensions
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<bool?> TryInvokeNullableBoolItems(
         this BalanceService service,
-        ItemOrArray<AddressInfo> addresses,
+        ItemOrArray<Address> addresses,
         IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
     {
@@ -124,7 +124,7 @@ internal static partial class ApplicationExtensions
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<bool?> TryInvokeBoolItems(
         this BalanceService service,
-        ItemOrArray<AddressInfo> addresses,
+        ItemOrArray<Address> addresses,
         IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
     {
@@ -134,7 +134,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PooledReadOnlyList<AddressInfo>> TryInvokeFlaggedItems(
+    public static ValueTask<PooledReadOnlyList<Address>> TryInvokeFlaggedItems(
         this ApiContext context,
         IRequestContext requestContext,
         ComponentTarget target,
@@ -145,12 +145,12 @@ internal static partial class ApplicationExtensions
         CancellationToken cancellationToken)
     {
         var request = new FlagsRequest2(requestContext, target, flags, mode, scopes);
-        return DordelixExtensions.TryInvoke<ApiContext, FlagsRequest2, ValueTask<PooledReadOnlyList<AddressInfo>>>(context, request, metadata, cancellationToken);
+        return DordelixExtensions.TryInvoke<ApiContext, FlagsRequest2, ValueTask<PooledReadOnlyList<Address>>>(context, request, metadata, cancellationToken);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PooledReadOnlyList<AddressInfo>> TryInvokeFlaggedText(
+    public static ValueTask<PooledReadOnlyList<Address>> TryInvokeFlaggedText(
         this ApiContext context,
         string text,
         ComponentTarget target,
@@ -161,12 +161,12 @@ internal static partial class ApplicationExtensions
         CancellationToken cancellationToken)
     {
         var request = new TextFlagsRequest(text, target, flags, mode, scopes);
-        return DordelixExtensions.TryInvoke<ApiContext, TextFlagsRequest, ValueTask<PooledReadOnlyList<AddressInfo>>>(context, request, metadata, cancellationToken);
+        return DordelixExtensions.TryInvoke<ApiContext, TextFlagsRequest, ValueTask<PooledReadOnlyList<Address>>>(context, request, metadata, cancellationToken);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PooledReadOnlyList<AddressInfo>> TryInvokeFlaggedText(
+    public static ValueTask<PooledReadOnlyList<Address>> TryInvokeFlaggedText(
         this ApiContext context,
         ReadOnlyMemory<char> text,
         ComponentTarget target,
@@ -177,7 +177,7 @@ internal static partial class ApplicationExtensions
         CancellationToken cancellationToken)
     {
         var request = new TextFlagsRequest(text, target, flags, mode, scopes);
-        return DordelixExtensions.TryInvoke<ApiContext, TextFlagsRequest, ValueTask<PooledReadOnlyList<AddressInfo>>>(context, request, metadata, cancellationToken);
+        return DordelixExtensions.TryInvoke<ApiContext, TextFlagsRequest, ValueTask<PooledReadOnlyList<Address>>>(context, request, metadata, cancellationToken);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -194,15 +194,15 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PooledReadOnlyList<AddressInfo>> TryInvokeItemFlag(
+    public static ValueTask<PooledReadOnlyList<Address>> TryInvokeItemFlag(
         this ApiContext context,
-        AddressInfo address,
+        Address address,
         bool flag,
         IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
     {
         var request = new FlagRequest2(address, flag);
-        return DordelixExtensions.TryInvoke<ApiContext, FlagRequest2, ValueTask<PooledReadOnlyList<AddressInfo>>>(context, request, metadata, cancellationToken);
+        return DordelixExtensions.TryInvoke<ApiContext, FlagRequest2, ValueTask<PooledReadOnlyList<Address>>>(context, request, metadata, cancellationToken);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -247,7 +247,7 @@ internal static partial class ApplicationExtensions
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<int> InvokeIntAsync(
         this ApiContext context,
-        AddressInfo address,
+        Address address,
         int count,
         IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
@@ -268,7 +268,7 @@ internal static partial class ApplicationExtensions
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<int?> TryInvokeNullableIntItem(
         this ApiContext context,
-        AddressInfo address,
+        Address address,
         int count,
         IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
@@ -305,7 +305,7 @@ internal static partial class ApplicationExtensions
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<bool> TryInvokeBoolAsync(
         this ApiContext context,
-        AddressInfo address,
+        Address address,
         int count,
         IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
@@ -326,7 +326,7 @@ internal static partial class ApplicationExtensions
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<bool?> TryInvokeNullableBoolRequest(
         this ApiContext context,
-        AddressInfo address,
+        Address address,
         int count,
         IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
@@ -377,7 +377,7 @@ internal static partial class ApplicationExtensions
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<PooledReadOnlyList<ItemResult2>> TryInvokeItemResults(
         this BalanceService service,
-        AddressInfo address,
+        Address address,
         IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
     {
@@ -389,7 +389,7 @@ internal static partial class ApplicationExtensions
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<PooledReadOnlyDictionarySlim<string, string>> TryInvokeDictionaryFlags(
         this BalanceService service,
-        AddressInfo address,
+        Address address,
         bool firstFlag,
         bool secondFlag,
         int count,

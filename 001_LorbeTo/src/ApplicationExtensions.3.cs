@@ -32,17 +32,17 @@ internal static partial class ApplicationExtensions {
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<BigDecimal> TryComputeDecimalAsync(this BalanceService service, AddressInfo first, AddressInfo second, AddressInfo third, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<BigDecimal> TryComputeDecimalAsync(this BalanceService service, Address first, Address second, Address third, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.TryInvoke<BalanceService, DecimalRequest2, ValueTask<BigDecimal>>(service, new DecimalRequest2(first, second, third), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Created> TryCreateValueAsync(this BalanceService service, AddressInfo from, AddressInfo to, BigInteger amount, ReadOnlyMemory<byte> data, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<Created> TryCreateValueAsync(this BalanceService service, Address from, Address to, BigInteger amount, ReadOnlyMemory<byte> data, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.TryInvoke<BalanceService, ValueRequest, ValueTask<Created>>(service, new ValueRequest(from, to, amount, data), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<uint> TryGetUIntAsync(this BalanceService service, AddressInfo address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<uint> TryGetUIntAsync(this BalanceService service, Address address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.TryInvoke<BalanceService, UIntRequest, ValueTask<uint>>(service, new UIntRequest(address), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -62,7 +62,7 @@ internal static partial class ApplicationExtensions {
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<bool> TryMapAsync(this ApiContext context, IReadOnlyDictionary<AddressInfo, AddressInfo> addresses, IReadOnlyDictionary<AddressInfo, Value3> values, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<bool> TryMapAsync(this ApiContext context, IReadOnlyDictionary<Address, Address> addresses, IReadOnlyDictionary<Address, Value3> values, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.TryInvoke<ApiContext, DictionaryRequest3, ValueTask<bool>>(context, new DictionaryRequest3(addresses, values), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -82,12 +82,12 @@ internal static partial class ApplicationExtensions {
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<bool> TryApplyAsync(this ApiContext context, CoinInfo coin, AddressInfo from, AddressInfo to, int index, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<bool> TryApplyAsync(this ApiContext context, CoinInfo coin, Address from, Address to, int index, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.TryInvoke<ApiContext, OperationRequest, ValueTask<bool>>(context, new OperationRequest(coin, from, to, index), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Info> TryGetInfoAsync(this BalanceService service, AddressInfo address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<Info> TryGetInfoAsync(this BalanceService service, Address address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.TryInvoke<BalanceService, CountRequest, ValueTask<Info>>(service, new CountRequest(address), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -97,22 +97,22 @@ internal static partial class ApplicationExtensions {
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<Unit>> TryStartAsync(this IDordelixApplication application, AddressInfo address, CoinInfo coin, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<Optional<Unit>> TryStartAsync(this IDordelixApplication application, Address address, CoinInfo coin, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.TryInvoke<IDordelixApplication, StartRequest, ValueTask<Optional<Unit>>>(application, new StartRequest(address, coin), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<State> TryGetStateAsync(this BalanceService service, AddressInfo address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<State> TryGetStateAsync(this BalanceService service, Address address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.TryInvoke<BalanceService, StateRequest, ValueTask<State>>(service, new StateRequest(address), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Resolved> TryResolveAsync(this BalanceService service, AddressInfo address, CoinInfo coin, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<Resolved> TryResolveAsync(this BalanceService service, Address address, CoinInfo coin, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.TryInvoke<BalanceService, ResolveRequest, ValueTask<Resolved>>(service, new ResolveRequest(address, coin), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PooledReadOnlyList<Child>> TryGetChildrenAsync(this BalanceService service, AddressInfo address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<PooledReadOnlyList<Child>> TryGetChildrenAsync(this BalanceService service, Address address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.TryInvoke<BalanceService, ChildrenRequest, ValueTask<PooledReadOnlyList<Child>>>(service, new ChildrenRequest(address), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -137,22 +137,22 @@ internal static partial class ApplicationExtensions {
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<AddressInfo>> TryGetDecoratedAsync(this IDordelixApplication application, IDecorable<ContextKey> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
-        DordelixExtensions.TryInvoke<IDordelixApplication, DecorateRequest, ValueTask<Optional<AddressInfo>>>(application, new DecorateRequest(decorable), metadata, cancellationToken);
+    public static ValueTask<Optional<Address>> TryGetDecoratedAsync(this IDordelixApplication application, IDecorable<ContextKey> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+        DordelixExtensions.TryInvoke<IDordelixApplication, DecorateRequest, ValueTask<Optional<Address>>>(application, new DecorateRequest(decorable), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<bool>> TryCheckAllAsync(this IDordelixApplication application, ImmutableList<AddressInfo> addresses, IDecorable<ContextKey> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<Optional<bool>> TryCheckAllAsync(this IDordelixApplication application, ImmutableList<Address> addresses, IDecorable<ContextKey> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.TryInvoke<IDordelixApplication, CheckAllRequest, ValueTask<Optional<bool>>>(application, new CheckAllRequest(addresses, decorable), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<PooledReadOnlyList<Entry>>> TryGetListAsync(this IDordelixApplication application, BatchRequest batch, AddressInfo address, ItemOrIReadOnlyCollection<Entry> entries, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<Optional<PooledReadOnlyList<Entry>>> TryGetListAsync(this IDordelixApplication application, BatchRequest batch, Address address, ItemOrIReadOnlyCollection<Entry> entries, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.TryInvoke<IDordelixApplication, ListRequest4, ValueTask<Optional<PooledReadOnlyList<Entry>>>>(application, new ListRequest4(batch, address, entries), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<Unit>> TryAddAsync(this IDordelixApplication application, ImmutableList<AddressInfo> addresses, IDecorable<DecoratedValue> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<Optional<Unit>> TryAddAsync(this IDordelixApplication application, ImmutableList<Address> addresses, IDecorable<DecoratedValue> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.TryInvoke<IDordelixApplication, AddRequest, ValueTask<Optional<Unit>>>(application, new AddRequest(addresses, decorable), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -177,7 +177,7 @@ internal static partial class ApplicationExtensions {
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<bool>> TryRemoveAsync(this IDordelixApplication application, ImmutableList<AddressInfo> addresses, IDecorable<ContextKey> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<Optional<bool>> TryRemoveAsync(this IDordelixApplication application, ImmutableList<Address> addresses, IDecorable<ContextKey> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.TryInvoke<IDordelixApplication, RemoveRequest2, ValueTask<Optional<bool>>>(application, new RemoveRequest2(addresses, decorable), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -192,16 +192,16 @@ internal static partial class ApplicationExtensions {
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<bool>> TryUpdateAsync(this IDordelixApplication application, ImmutableList<AddressInfo> addresses, IDecorable<ContextKey> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<Optional<bool>> TryUpdateAsync(this IDordelixApplication application, ImmutableList<Address> addresses, IDecorable<ContextKey> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.TryInvoke<IDordelixApplication, UpdateRequest, ValueTask<Optional<bool>>>(application, new UpdateRequest(addresses, decorable), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<bool>> TryRefreshAsync(this IDordelixApplication application, ImmutableList<AddressInfo> addresses, IDecorable<ContextKey> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<Optional<bool>> TryRefreshAsync(this IDordelixApplication application, ImmutableList<Address> addresses, IDecorable<ContextKey> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.TryInvoke<IDordelixApplication, RefreshRequest, ValueTask<Optional<bool>>>(application, new RefreshRequest(addresses, decorable), metadata, cancellationToken);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<ValueResult3<ContextKey>> InvokeBatchAsync(this BalanceService service, PooledReadOnlyList<AddressInfo> addresses, IDecorable<ContextKey> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<ValueResult3<ContextKey>> InvokeBatchAsync(this BalanceService service, PooledReadOnlyList<Address> addresses, IDecorable<ContextKey> decorable, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         DordelixExtensions.InvokeAsync<BalanceService, BatchItemsRequest, ValueResult3<ContextKey>>(service, new BatchItemsRequest(addresses, decorable), metadata, cancellationToken);
 }

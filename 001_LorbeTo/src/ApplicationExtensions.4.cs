@@ -27,10 +27,10 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<AddressInfo>> TryInvokeOutputValue(this IDordelixApplication application, LocalizedString title, IReadOnlyCollection<AddressInfo> items, IHasReadOnlyValue<AddressInfo> holder, object state, IReadOnlyMetadataContext? request, CancellationToken cancellationToken)
+    public static ValueTask<Optional<Address>> TryInvokeOutputValue(this IDordelixApplication application, LocalizedString title, IReadOnlyCollection<Address> items, IHasReadOnlyValue<Address> holder, object state, IReadOnlyMetadataContext? request, CancellationToken cancellationToken)
     {
         var message = RequestBuilder.CreateCollectionRequest(title, items, holder, state);
-        return DordelixExtensions.TryInvoke<IDordelixApplication, CollectionRequest<AddressInfo>, ValueTask<Optional<AddressInfo>>>(application, message, request, cancellationToken);
+        return DordelixExtensions.TryInvoke<IDordelixApplication, CollectionRequest<Address>, ValueTask<Optional<Address>>>(application, message, request, cancellationToken);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]

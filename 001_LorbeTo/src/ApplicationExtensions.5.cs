@@ -100,7 +100,7 @@ internal static partial class ApplicationExtensions
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<bool>> TryExecuteBoolRequest(this IDordelixApplication source, AddressInfo fromAccount, CoinInfo assetA, CoinInfo assetB, AddressInfo toAccount, BigDecimal? amount, ax.NumberFormatSpec format, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<Optional<bool>> TryExecuteBoolRequest(this IDordelixApplication source, Address fromAccount, CoinInfo assetA, CoinInfo assetB, Address toAccount, BigDecimal? amount, ax.NumberFormatSpec format, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     { 
         BoolRequestWithBinding del = new(fromAccount, assetA, assetB, toAccount, amount, format);
         return source.TryInvoke<IDordelixApplication, BoolRequestWithBinding, ValueTask<Optional<bool>>>(del, metadata, cancellationToken);
@@ -114,14 +114,14 @@ internal static partial class ApplicationExtensions
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<ValueResult2> GetCollectionItems(this BalanceService source, IReadOnlyList<AddressInfo> target, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<ValueResult2> GetCollectionItems(this BalanceService source, IReadOnlyList<Address> target, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     { 
         ReadOnlyListRequest del = new(target);
         return source.TryInvoke<BalanceService, ReadOnlyListRequest, ValueTask<ValueResult2>>(del, metadata, cancellationToken);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<ResultItem> GetItem(this BalanceService source, AddressInfo target, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<ResultItem> GetItem(this BalanceService source, Address target, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     { 
         ItemRequest del = new(target);
         return source.TryInvoke<BalanceService, ItemRequest, ValueTask<ResultItem>>(del, metadata, cancellationToken);
@@ -171,14 +171,14 @@ internal static partial class ApplicationExtensions
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<ItemResult> GetNamedResult(this ApiContext source, AddressInfo address, ItemSource itemSource, string name, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<ItemResult> GetNamedResult(this ApiContext source, Address address, ItemSource itemSource, string name, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     { 
         NamedActionRequest del = new(address, itemSource, name);
         return source.InvokeAsync<ApiContext, NamedActionRequest, ItemResult>(del, metadata, cancellationToken);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<ItemResult> TryGetNamedResult(this ApiContext source, AddressInfo address, ItemSource itemSource, string name, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<ItemResult> TryGetNamedResult(this ApiContext source, Address address, ItemSource itemSource, string name, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     { 
         NamedActionRequest del = new(address, itemSource, name);
         return source.TryInvoke<ApiContext, NamedActionRequest, ValueTask<ItemResult>>(del, metadata, cancellationToken);
@@ -193,21 +193,21 @@ internal static partial class ApplicationExtensions
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<ItemResult>> TryExecuteOptionalResult(this IDordelixApplication source, ItemSource itemSource, ListResult list, AddressInfo address, string type, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<Optional<ItemResult>> TryExecuteOptionalResult(this IDordelixApplication source, ItemSource itemSource, ListResult list, Address address, string type, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     { 
         DefaultRequest del = new(itemSource, list, address, type);
         return source.TryInvoke<IDordelixApplication, DefaultRequest, ValueTask<Optional<ItemResult>>>(del, metadata, cancellationToken);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<bool>> TryGetOptionalBoolMemory(this IDordelixApplication source, ComponentTarget kind, ReadOnlyMemory<char> loadingText, ReadOnlyMemory<char>? errorText, AddressInfo item, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<Optional<bool>> TryGetOptionalBoolMemory(this IDordelixApplication source, ComponentTarget kind, ReadOnlyMemory<char> loadingText, ReadOnlyMemory<char>? errorText, Address item, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     { 
         MemoryCharRequest del = new(kind, loadingText, errorText, item);
         return source.TryInvoke<IDordelixApplication, MemoryCharRequest, ValueTask<Optional<bool>>>(del, metadata, cancellationToken);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<ItemResult> GetComplexResult(this BalanceService source, AddressInfo address, ItemSource itemSource, string id, OptionsSet options, string name, string value, ParameterItem[] parameters, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<ItemResult> GetComplexResult(this BalanceService source, Address address, ItemSource itemSource, string id, OptionsSet options, string name, string value, ParameterItem[] parameters, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     { 
         ComplexRequest del = new(address, itemSource, id, options, name, value, parameters);
         return source.TryInvoke<BalanceService, ComplexRequest, ValueTask<ItemResult>>(del, metadata, cancellationToken);
@@ -221,7 +221,7 @@ internal static partial class ApplicationExtensions
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<bool> GetBoolByString(this BalanceService source, AddressInfo target, string names, string id, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<bool> GetBoolByString(this BalanceService source, Address target, string names, string id, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     { 
         BoolStringRequest del = new(target, names, id);
         return source.TryInvoke<BalanceService, BoolStringRequest, ValueTask<bool>>(del, metadata, cancellationToken);
@@ -235,7 +235,7 @@ internal static partial class ApplicationExtensions
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<ItemSource> GetValueItem(this BalanceService source, ReadOnlyMemory<char> id, ComponentTarget kind, string blockchainUnit, PooledReadOnlyList<AddressInfo> assets, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<ItemSource> GetValueItem(this BalanceService source, ReadOnlyMemory<char> id, ComponentTarget kind, string blockchainUnit, PooledReadOnlyList<Address> assets, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     { 
         CharMemoryRequest del = new(id, kind, blockchainUnit, assets);
         return source.TryInvoke<BalanceService, CharMemoryRequest, ValueTask<ItemSource>>(del, metadata, cancellationToken);

@@ -18,11 +18,11 @@ internal static partial class ApplicationExtensions
 {
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<NamedResult> InvokeNamedAsync(this BalanceService balanceService, string name, ReadOnlyMemory<char> text, AddressInfo address, long value, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<NamedResult> InvokeNamedAsync(this BalanceService balanceService, string name, ReadOnlyMemory<char> text, Address address, long value, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         balanceService.TryInvoke<BalanceService, NamedRequest, ValueTask<NamedResult>>(new NamedRequest(name, text, address, value), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<bool> InvokeBoolRequestAsync(this BalanceService balanceService, AddressInfo address, ReadOnlyMemory<char> text, ReadOnlyMemory<byte> data, OptionsSet options, string name, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<bool> InvokeBoolRequestAsync(this BalanceService balanceService, Address address, ReadOnlyMemory<char> text, ReadOnlyMemory<byte> data, OptionsSet options, string name, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         balanceService.TryInvoke<BalanceService, BoolValueRequest, ValueTask<bool>>(new BoolValueRequest(address, text, data, options, name), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
@@ -38,7 +38,7 @@ internal static partial class ApplicationExtensions
         balanceService.TryInvoke<BalanceService, CompletedTaskRequest, Task>(CompletedTaskRequest.Instance, metadata, cancellationToken) ?? Task.CompletedTask;
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PooledListResult> InvokePooledListAsync(this BalanceService balanceService, PooledReadOnlyList<AddressInfo> addresses, bool flag, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<PooledListResult> InvokePooledListAsync(this BalanceService balanceService, PooledReadOnlyList<Address> addresses, bool flag, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         balanceService.TryInvoke<BalanceService, PooledListRequest, ValueTask<PooledListResult>>(new PooledListRequest(addresses, flag), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
@@ -54,7 +54,7 @@ internal static partial class ApplicationExtensions
         application.TryInvoke<IDordelixApplication, OptionalBoolRequest, ValueTask<Optional<bool>>>(new OptionalBoolRequest(coin, name), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<bool>> InvokeDecimalBoolAsync(this IDordelixApplication application, string name, AddressInfo address, CoinInfo coin, BigDecimal amount, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<Optional<bool>> InvokeDecimalBoolAsync(this IDordelixApplication application, string name, Address address, CoinInfo coin, BigDecimal amount, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         application.TryInvoke<IDordelixApplication, DecimalBoolRequest, ValueTask<Optional<bool>>>(new DecimalBoolRequest(name, address, coin, amount), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
@@ -74,23 +74,23 @@ internal static partial class ApplicationExtensions
         application.TryInvoke<IDordelixApplication, SingleUnitRequest, ValueTask<Optional<Unit>>>(new SingleUnitRequest(source), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PooledReadOnlyList<ResultItem>> InvokeResultListAsync(this BalanceService balanceService, CoinInfo coin, string name, BigDecimal amount, bool flag, AddressInfo address, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<PooledReadOnlyList<ResultItem>> InvokeResultListAsync(this BalanceService balanceService, CoinInfo coin, string name, BigDecimal amount, bool flag, Address address, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         balanceService.TryInvoke<BalanceService, ResultListRequest, ValueTask<PooledReadOnlyList<ResultItem>>>(new ResultListRequest(coin, name, amount, flag, address), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<IReadOnlyDictionary<AddressInfo, IReadOnlyList<DictionaryItem>>> InvokeDictionaryAsync(this BalanceService balanceService, IReadOnlyList<AddressInfo> addresses, CoinInfo coin, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        balanceService.InvokeAsync<BalanceService, DictionaryRequest, IReadOnlyDictionary<AddressInfo, IReadOnlyList<DictionaryItem>>>(new DictionaryRequest(addresses, coin), metadata, cancellationToken);
+    public static ValueTask<IReadOnlyDictionary<Address, IReadOnlyList<DictionaryItem>>> InvokeDictionaryAsync(this BalanceService balanceService, IReadOnlyList<Address> addresses, CoinInfo coin, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        balanceService.InvokeAsync<BalanceService, DictionaryRequest, IReadOnlyDictionary<Address, IReadOnlyList<DictionaryItem>>>(new DictionaryRequest(addresses, coin), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<IReadOnlyDictionary<AddressInfo, IReadOnlyList<DictionaryItem>>> TryInvokeDictionaryAsync(this BalanceService balanceService, IReadOnlyList<AddressInfo> addresses, CoinInfo coin, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        balanceService.TryInvoke<BalanceService, DictionaryRequest, ValueTask<IReadOnlyDictionary<AddressInfo, IReadOnlyList<DictionaryItem>>>>(new DictionaryRequest(addresses, coin), metadata, cancellationToken);
+    public static ValueTask<IReadOnlyDictionary<Address, IReadOnlyList<DictionaryItem>>> TryInvokeDictionaryAsync(this BalanceService balanceService, IReadOnlyList<Address> addresses, CoinInfo coin, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        balanceService.TryInvoke<BalanceService, DictionaryRequest, ValueTask<IReadOnlyDictionary<Address, IReadOnlyList<DictionaryItem>>>>(new DictionaryRequest(addresses, coin), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<ListResult> InvokeListResultAsync(this BalanceService balanceService, IReadOnlyList<AddressInfo> addresses, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<ListResult> InvokeListResultAsync(this BalanceService balanceService, IReadOnlyList<Address> addresses, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         balanceService.TryInvoke<BalanceService, ListResultRequest, ValueTask<ListResult>>(new ListResultRequest(addresses), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<StringListResult> InvokeStringListAsync(this BalanceService balanceService, IReadOnlyList<AddressInfo> addresses, string name, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<StringListResult> InvokeStringListAsync(this BalanceService balanceService, IReadOnlyList<Address> addresses, string name, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         balanceService.TryInvoke<BalanceService, StringListRequest, ValueTask<StringListResult>>(new StringListRequest(addresses, name), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
@@ -102,11 +102,11 @@ internal static partial class ApplicationExtensions
         balanceService.TryInvoke<BalanceService, TypedBoolValueRequest, ValueTask<bool>>(new TypedBoolValueRequest(coin, offer), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<CollectionResult> InvokeCollectionAsync(this BalanceService balanceService, IReadOnlyList<AddressInfo> addresses, ComponentTarget target, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<CollectionResult> InvokeCollectionAsync(this BalanceService balanceService, IReadOnlyList<Address> addresses, ComponentTarget target, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         balanceService.InvokeAsync<BalanceService, CollectionRequest, CollectionResult>(new CollectionRequest(addresses, target), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<CollectionResult> TryInvokeCollectionAsync(this BalanceService balanceService, IReadOnlyList<AddressInfo> addresses, ComponentTarget target, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<CollectionResult> TryInvokeCollectionAsync(this BalanceService balanceService, IReadOnlyList<Address> addresses, ComponentTarget target, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         balanceService.TryInvoke<BalanceService, CollectionRequest, ValueTask<CollectionResult>>(new CollectionRequest(addresses, target), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
@@ -118,7 +118,7 @@ internal static partial class ApplicationExtensions
         balanceService.TryInvoke<BalanceService, KeyRequest, ValueTask<KeyResult>>(new KeyRequest(target, name), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PoolInfo> InvokeListStringAsync(this BalanceService balanceService, IReadOnlyList<AddressInfo> addresses, string name, ComponentTarget target, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<PoolInfo> InvokeListStringAsync(this BalanceService balanceService, IReadOnlyList<Address> addresses, string name, ComponentTarget target, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         balanceService.TryInvoke<BalanceService, ListStringRequest, ValueTask<PoolInfo>>(new ListStringRequest(addresses, name, target), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
@@ -130,11 +130,11 @@ internal static partial class ApplicationExtensions
         balanceService.TryInvoke<BalanceService, LongRequest, ValueTask<LongResult>>(new LongRequest(coin, value), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PoolHandle> InvokeKeyedAsync(this BalanceService balanceService, CoinInfo coin, AddressInfo address, string key, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<PoolHandle> InvokeKeyedAsync(this BalanceService balanceService, CoinInfo coin, Address address, string key, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         balanceService.InvokeAsync<BalanceService, KeyedRequest, PoolHandle>(new KeyedRequest(coin, address, key), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PoolHandle> TryInvokeKeyedAsync(this BalanceService balanceService, CoinInfo coin, AddressInfo address, string key, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<PoolHandle> TryInvokeKeyedAsync(this BalanceService balanceService, CoinInfo coin, Address address, string key, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         balanceService.TryInvoke<BalanceService, KeyedRequest, ValueTask<PoolHandle>>(new KeyedRequest(coin, address, key), metadata, cancellationToken);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]

@@ -75,7 +75,7 @@ internal static partial class ApplicationExtensions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static System.IObservable<global::System.Boolean> TryObserveKeyFlag(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::AddressInfo address, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
+    public static System.IObservable<global::System.Boolean> TryObserveKeyFlag(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::Address address, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
     {
         var request = new global::BoolQuery2(address);
         var result = global::VelvoTix.Extensions.DordelixExtensions.TryInvoke<global::VelvoTix.App.Interfaces.IDordelixApplication, global::BoolQuery2, System.IObservable<global::System.Boolean>>(application, request, metadata, cancellationToken);
@@ -93,7 +93,7 @@ internal static partial class ApplicationExtensions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static System.IObservable<global::System.Boolean> TryObserveParameterizedFlag(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::AddressInfo address, global::CoinInfo coin, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
+    public static System.IObservable<global::System.Boolean> TryObserveParameterizedFlag(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::Address address, global::CoinInfo coin, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
     {
         var request = new global::ParameterizedQuery(address, coin);
         var result = global::VelvoTix.Extensions.DordelixExtensions.TryInvoke<global::VelvoTix.App.Interfaces.IDordelixApplication, global::ParameterizedQuery, System.IObservable<global::System.Boolean>>(application, request, metadata, cancellationToken);
@@ -111,7 +111,7 @@ internal static partial class ApplicationExtensions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static System.Threading.Tasks.ValueTask<TResult> GetResultAsync<TResult>(this global::BindingTarget target, global::AddressInfo address, global::ResultSource<TResult> source, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
+    public static System.Threading.Tasks.ValueTask<TResult> GetResultAsync<TResult>(this global::BindingTarget target, global::Address address, global::ResultSource<TResult> source, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
         where TResult : global::VelvoTix.Common.Interfaces.IHasInitializedState
     {
         var request = new global::ResultQuery<TResult>(address, source);
@@ -120,7 +120,7 @@ internal static partial class ApplicationExtensions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static System.Threading.Tasks.ValueTask<TResult> TryGetResultAsync<TResult>(this global::BindingTarget target, global::AddressInfo address, global::ResultSource<TResult> source, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
+    public static System.Threading.Tasks.ValueTask<TResult> TryGetResultAsync<TResult>(this global::BindingTarget target, global::Address address, global::ResultSource<TResult> source, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
         where TResult : global::VelvoTix.Common.Interfaces.IHasInitializedState
     {
         var request = new global::ResultQuery<TResult>(address, source);
@@ -129,7 +129,7 @@ internal static partial class ApplicationExtensions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static System.IObservable<global::System.Boolean> TryObserveKeyQuery(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::AddressInfo address, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
+    public static System.IObservable<global::System.Boolean> TryObserveKeyQuery(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::Address address, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
     {
         var request = new global::ObservableQuery2(address);
         var result = global::VelvoTix.Extensions.DordelixExtensions.TryInvoke<global::VelvoTix.App.Interfaces.IDordelixApplication, global::ObservableQuery2, System.IObservable<global::System.Boolean>>(application, request, metadata, cancellationToken);
@@ -147,7 +147,7 @@ internal static partial class ApplicationExtensions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static System.IObservable<global::System.Boolean> TryObserveParameterizedState(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::AddressInfo address, global::CoinInfo coin, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
+    public static System.IObservable<global::System.Boolean> TryObserveParameterizedState(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::Address address, global::CoinInfo coin, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
     {
         var request = new global::ParameterizedObservableQuery(address, coin);
         var result = global::VelvoTix.Extensions.DordelixExtensions.TryInvoke<global::VelvoTix.App.Interfaces.IDordelixApplication, global::ParameterizedObservableQuery, System.IObservable<global::System.Boolean>>(application, request, metadata, cancellationToken);
@@ -165,7 +165,7 @@ internal static partial class ApplicationExtensions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static System.IObservable<global::System.Boolean> TryObserveRouteParameters(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::AddressInfo address, global::CoinInfo coin, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
+    public static System.IObservable<global::System.Boolean> TryObserveRouteParameters(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::Address address, global::CoinInfo coin, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
     {
         var request = new global::ParameterizedCommandQuery(address, coin);
         var result = global::VelvoTix.Extensions.DordelixExtensions.TryInvoke<global::VelvoTix.App.Interfaces.IDordelixApplication, global::ParameterizedCommandQuery, System.IObservable<global::System.Boolean>>(application, request, metadata, cancellationToken);
@@ -174,7 +174,7 @@ internal static partial class ApplicationExtensions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static System.IObservable<global::System.Boolean> TryObserveCommandFlag(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::AddressInfo address, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
+    public static System.IObservable<global::System.Boolean> TryObserveCommandFlag(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::Address address, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
     {
         var request = new global::CommandQuery(address);
         var result = global::VelvoTix.Extensions.DordelixExtensions.TryInvoke<global::VelvoTix.App.Interfaces.IDordelixApplication, global::CommandQuery, System.IObservable<global::System.Boolean>>(application, request, metadata, cancellationToken);
@@ -183,7 +183,7 @@ internal static partial class ApplicationExtensions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static System.Threading.Tasks.ValueTask<global::System.Boolean> TryHandleKeyListAsync(this global::BindingTarget target, global::VelvoTix.Collections.PooledReadOnlyList<global::AddressInfo> addresses, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
+    public static System.Threading.Tasks.ValueTask<global::System.Boolean> TryHandleKeyListAsync(this global::BindingTarget target, global::VelvoTix.Collections.PooledReadOnlyList<global::Address> addresses, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
     {
         var request = new global::KeyListQuery(addresses);
         return global::VelvoTix.Extensions.DordelixExtensions.TryInvokeAsync<global::BindingTarget, global::KeyListQuery, global::System.Boolean>(target, request, false, metadata, cancellationToken);
@@ -199,7 +199,7 @@ internal static partial class ApplicationExtensions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static System.IObservable<global::System.Boolean> TryObserveValueFlag(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::AddressInfo address, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
+    public static System.IObservable<global::System.Boolean> TryObserveValueFlag(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::Address address, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
     {
         var request = new global::ValueStateQuery(address);
         var result = global::VelvoTix.Extensions.DordelixExtensions.TryInvoke<global::VelvoTix.App.Interfaces.IDordelixApplication, global::ValueStateQuery, System.IObservable<global::System.Boolean>>(application, request, metadata, cancellationToken);
@@ -225,7 +225,7 @@ internal static partial class ApplicationExtensions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static System.IObservable<global::System.Boolean> TryObserveEventFlag(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::AddressInfo address, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
+    public static System.IObservable<global::System.Boolean> TryObserveEventFlag(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::Address address, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
     {
         var request = new global::EventObservableQuery(address);
         var result = global::VelvoTix.Extensions.DordelixExtensions.TryInvoke<global::VelvoTix.App.Interfaces.IDordelixApplication, global::EventObservableQuery, System.IObservable<global::System.Boolean>>(application, request, metadata, cancellationToken);
@@ -234,10 +234,10 @@ internal static partial class ApplicationExtensions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static System.Threading.Tasks.ValueTask<global::VelvoTix.Collections.PooledReadOnlyList<global::AddressInfo>> TryGetFilteredItemsAsync(this global::ApiContext context, global::AddressesBuffer addresses, global::ComponentTarget component, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
+    public static System.Threading.Tasks.ValueTask<global::VelvoTix.Collections.PooledReadOnlyList<global::Address>> TryGetFilteredItemsAsync(this global::ApiContext context, global::AddressesBuffer addresses, global::ComponentTarget component, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
     {
         var request = new global::FilteredItemsQuery(addresses, component);
-        return global::VelvoTix.Extensions.DordelixExtensions.TryInvoke<global::ApiContext, global::FilteredItemsQuery, global::System.Threading.Tasks.ValueTask<global::VelvoTix.Collections.PooledReadOnlyList<global::AddressInfo>>>(context, request, metadata, cancellationToken);
+        return global::VelvoTix.Extensions.DordelixExtensions.TryInvoke<global::ApiContext, global::FilteredItemsQuery, global::System.Threading.Tasks.ValueTask<global::VelvoTix.Collections.PooledReadOnlyList<global::Address>>>(context, request, metadata, cancellationToken);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
@@ -258,23 +258,23 @@ internal static partial class ApplicationExtensions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static System.Threading.Tasks.ValueTask<global::VelvoTix.Common.Optional<global::VelvoTix.Collections.ItemOrIReadOnlyList<global::AddressInfo>>> TryGetOptionalItemsAsync(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::BindingTarget target, global::ComponentTarget component, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
+    public static System.Threading.Tasks.ValueTask<global::VelvoTix.Common.Optional<global::VelvoTix.Collections.ItemOrIReadOnlyList<global::Address>>> TryGetOptionalItemsAsync(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::BindingTarget target, global::ComponentTarget component, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
     {
         var request = new global::OptionalItemsQuery(target, component);
-        return global::VelvoTix.Extensions.DordelixExtensions.TryInvoke<global::VelvoTix.App.Interfaces.IDordelixApplication, global::OptionalItemsQuery, global::System.Threading.Tasks.ValueTask<global::VelvoTix.Common.Optional<global::VelvoTix.Collections.ItemOrIReadOnlyList<global::AddressInfo>>>>(application, request, metadata, cancellationToken);
+        return global::VelvoTix.Extensions.DordelixExtensions.TryInvoke<global::VelvoTix.App.Interfaces.IDordelixApplication, global::OptionalItemsQuery, global::System.Threading.Tasks.ValueTask<global::VelvoTix.Common.Optional<global::VelvoTix.Collections.ItemOrIReadOnlyList<global::Address>>>>(application, request, metadata, cancellationToken);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static System.Threading.Tasks.ValueTask<global::VelvoTix.Common.Optional<global::VelvoTix.Collections.PooledReadOnlyList<global::AddressInfo>>> TryGetOptionalListAsync(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::System.Object source, global::ComponentTarget component, global::VelvoTix.Collections.PooledReadOnlyList<global::AddressInfo> addresses, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
+    public static System.Threading.Tasks.ValueTask<global::VelvoTix.Common.Optional<global::VelvoTix.Collections.PooledReadOnlyList<global::Address>>> TryGetOptionalListAsync(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::System.Object source, global::ComponentTarget component, global::VelvoTix.Collections.PooledReadOnlyList<global::Address> addresses, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
     {
         var request = new global::OptionalListQuery(source, component, addresses);
-        return global::VelvoTix.Extensions.DordelixExtensions.TryInvoke<global::VelvoTix.App.Interfaces.IDordelixApplication, global::OptionalListQuery, global::System.Threading.Tasks.ValueTask<global::VelvoTix.Common.Optional<global::VelvoTix.Collections.PooledReadOnlyList<global::AddressInfo>>>>(application, request, metadata, cancellationToken);
+        return global::VelvoTix.Extensions.DordelixExtensions.TryInvoke<global::VelvoTix.App.Interfaces.IDordelixApplication, global::OptionalListQuery, global::System.Threading.Tasks.ValueTask<global::VelvoTix.Common.Optional<global::VelvoTix.Collections.PooledReadOnlyList<global::Address>>>>(application, request, metadata, cancellationToken);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static System.Threading.Tasks.ValueTask<global::VelvoTix.Common.Optional<global::VelvoTix.Common.Unit>> TryExecuteUnitAsync(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::AddressInfo address, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
+    public static System.Threading.Tasks.ValueTask<global::VelvoTix.Common.Optional<global::VelvoTix.Common.Unit>> TryExecuteUnitAsync(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::Address address, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
     {
         var request = new global::UnitQuery(address);
         return global::VelvoTix.Extensions.DordelixExtensions.TryInvoke<global::VelvoTix.App.Interfaces.IDordelixApplication, global::UnitQuery, global::System.Threading.Tasks.ValueTask<global::VelvoTix.Common.Optional<global::VelvoTix.Common.Unit>>>(application, request, metadata, cancellationToken);
@@ -306,7 +306,7 @@ internal static partial class ApplicationExtensions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static System.Threading.Tasks.ValueTask<global::VelvoTix.Common.Optional<global::VelvoTix.Common.Unit>> TryExecuteKeyUnitAsync(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::AddressInfo address, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
+    public static System.Threading.Tasks.ValueTask<global::VelvoTix.Common.Optional<global::VelvoTix.Common.Unit>> TryExecuteKeyUnitAsync(this global::VelvoTix.App.Interfaces.IDordelixApplication application, global::Address address, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext metadata, global::System.Threading.CancellationToken cancellationToken)
     {
         var request = new global::KeyUnitQuery(address);
         return global::VelvoTix.Extensions.DordelixExtensions.TryInvoke<global::VelvoTix.App.Interfaces.IDordelixApplication, global::KeyUnitQuery, global::System.Threading.Tasks.ValueTask<global::VelvoTix.Common.Optional<global::VelvoTix.Common.Unit>>>(application, request, metadata, cancellationToken);

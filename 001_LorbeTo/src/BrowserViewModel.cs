@@ -7,7 +7,7 @@ internal interface IBrowserViewModel : IBrowserBase, INotifyPropertyChanged, IIc
 {
     Func<string, bool> CustomUrlHandler { get; set; }
 
-    AddressInfo Address { get; set; }
+    Address Address { get; set; }
 
     bool IsLoading { get; }
 

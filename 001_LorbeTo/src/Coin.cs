@@ -42,7 +42,7 @@ internal interface INamedModel : IViewModelCore, INotifyPropertyChanged, IHasDis
 
 internal interface IAddressedModel : IViewModelCore, INotifyPropertyChanged, IHasDisposeCallback, IHasDisposedState, IDisposable, ISupportDisposeCallback, IMetadataOwner<IMetadataContext>
 {
-    ItemOrIReadOnlyList<AddressInfo> Addresses { get; set; }
+    ItemOrIReadOnlyList<Address> Addresses { get; set; }
 }
 
 internal interface IFeeModel : IViewModelCore, INotifyPropertyChanged, IHasDisposeCallback, IHasDisposedState, IDisposable, ISupportDisposeCallback, IMetadataOwner<IMetadataContext>

@@ -107,18 +107,18 @@ internal static partial class CollectionExtensions
     /// Addresses are loaded per target asynchronously. Those for which NameResolver.azgr returns
     /// true are dropped.
     /// </summary>
-    public static ObservableCollectionConfiguration<AddressInfo, TState> SelectManyAsyncWhere<TState>(this ObservableCollectionConfiguration<BindingTarget, TState> configuration, object? state)
+    public static ObservableCollectionConfiguration<Address, TState> SelectManyAsyncWhere<TState>(this ObservableCollectionConfiguration<BindingTarget, TState> configuration, object? state)
     {
-        ObservableCollectionConfiguration<AddressInfo, TState> addresses = CompositeUIExtensions.SelectManyAsync<BindingTarget, TState, AddressInfo>(configuration,
+        ObservableCollectionConfiguration<Address, TState> addresses = CompositeUIExtensions.SelectManyAsync<BindingTarget, TState, Address>(configuration,
             async (target, _, cancellationToken) => await ApplicationExtensions.InvokeObservableCollectionValueTask(target, null, cancellationToken).ConfigureAwait(false),
             state);
-        return VelvoTix.Extensions.DordelixExtensions.Where<AddressInfo, TState>(addresses, (address, _) => !NameResolver.azgr(address));
+        return VelvoTix.Extensions.DordelixExtensions.Where<Address, TState>(addresses, (address, _) => !NameResolver.azgr(address));
     }
 
     /// <summary>
     /// One CoinSource per address, created once and disposed through the second delegate.
     /// </summary>
-    public static ObservableCollectionConfiguration<CoinSource, TState> SelectDataState<TState>(this ObservableCollectionConfiguration<AddressInfo, TState> configuration)
+    public static ObservableCollectionConfiguration<CoinSource, TState> SelectDataState<TState>(this ObservableCollectionConfiguration<Address, TState> configuration)
     {
         return configuration.Select<CoinSource>(
             (address, oldValue, _) => oldValue ?? CoinSource.tts(address),

@@ -18,7 +18,7 @@ using System.Threading.Tasks;
 /// <summary>Defines the composite section for the selected addresses.</summary>
 internal sealed class CompositeNetworkSection : DisposableBindableModelBase, IRefreshableSection, ISection, IWrapper<object>, IDisposable, ICompositeSection, IDescribed, IHasService<IValidator>, IHasOptionalService<IValidator>, IRemovableSection, IWorkflowSection
 {
-    private readonly ObservableSet<AddressInfo, ItemViewModel4> _selectedSections;
+    private readonly ObservableSet<Address, ItemViewModel4> _selectedSections;
     private readonly AddressesBuffer _workflow;
     private bool _isAutoAddHandled;
     private int _count;
@@ -67,17 +67,17 @@ internal sealed class CompositeNetworkSection : DisposableBindableModelBase, IRe
     public ICompositeCommand GoNextCommand { get; }
 
     /// <summary>Return all the selected wallet addresses.</summary>
-    private PooledReadOnlyList<AddressInfo> GetSelectedAddresses()
+    private PooledReadOnlyList<Address> GetSelectedAddresses()
     {
       // Capacity is taken from Count, and only ItemViewModel4 entries in Sections contribute an
       // address.
-      PooledItemOrList<AddressInfo> pooledList = new(Count);
+      PooledItemOrList<Address> pooledList = new(Count);
       foreach (object section in Sections)
       {
         if (section is ItemViewModel4 addressSection)
           pooledList.Add(addressSection.Address);
       }
-      return (PooledReadOnlyList<AddressInfo>) pooledList;
+      return (PooledReadOnlyList<Address>) pooledList;
     }
 
     private async Task RefreshBalancesAsync(IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
@@ -86,9 +86,9 @@ internal sealed class CompositeNetworkSection : DisposableBindableModelBase, IRe
       // addresses before balances load.
       if (_selectedSections.Count == 0)
       {
-        using (PooledReadOnlyList<AddressInfo> addresses = await ApplicationExtensions.TryGetFilteredItemsAsync(IDordelixService<ApiContext>.Instance, _workflow, null, metadata, cancellationToken).ConfigureAwait(false))
+        using (PooledReadOnlyList<Address> addresses = await ApplicationExtensions.TryGetFilteredItemsAsync(IDordelixService<ApiContext>.Instance, _workflow, null, metadata, cancellationToken).ConfigureAwait(false))
         {
-          foreach (AddressInfo address in addresses)
+          foreach (Address address in addresses)
             _selectedSections.Add(new ItemViewModel4(address, true, null), true);
         }
       }
@@ -176,6 +176,6 @@ internal sealed class CompositeNetworkSection : DisposableBindableModelBase, IRe
     /// </summary>
     private void UpdateCurrentAddresses(IReadOnlyMetadataContext metadata)
     {
-      ((IAddressedModel) _workflow).Addresses = GetSelectedAddresses().ToItemOrArrayDispose<AddressInfo>();
+      ((IAddressedModel) _workflow).Addresses = GetSelectedAddresses().ToItemOrArrayDispose<Address>();
     }
 }

@@ -20,7 +20,7 @@ internal static partial class ApplicationExtensions
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<bool>> TryRunBoolCommand(this IDordelixApplication dordelixApplication, AddressInfo address, CoinInfo coin, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<Optional<bool>> TryRunBoolCommand(this IDordelixApplication dordelixApplication, Address address, CoinInfo coin, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var allocatedRequest = new BoolCommandContext(address, coin);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<IDordelixApplication, BoolCommandContext, ValueTask<Optional<bool>>>(dordelixApplication, allocatedRequest, metadata, cancellationToken);
@@ -31,7 +31,7 @@ internal static partial class ApplicationExtensions
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<bool>> TryRunBoolRequest(this IDordelixApplication dordelixApplication, AddressInfo address, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<Optional<bool>> TryRunBoolRequest(this IDordelixApplication dordelixApplication, Address address, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var allocatedRequest = new BoolRequestArgs(address);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<IDordelixApplication, BoolRequestArgs, ValueTask<Optional<bool>>>(dordelixApplication, allocatedRequest, metadata, cancellationToken);
@@ -53,7 +53,7 @@ internal static partial class ApplicationExtensions
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<bool>> TryRunBoolTask(this IDordelixApplication dordelixApplication, AddressInfo address, CoinInfo coin, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<Optional<bool>> TryRunBoolTask(this IDordelixApplication dordelixApplication, Address address, CoinInfo coin, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var allocatedRequest = new BoolTaskArgs(address, coin);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<IDordelixApplication, BoolTaskArgs, ValueTask<Optional<bool>>>(dordelixApplication, allocatedRequest, metadata, cancellationToken);
@@ -75,7 +75,7 @@ internal static partial class ApplicationExtensions
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<bool>> TryRunBoolAction(this IDordelixApplication dordelixApplication, AddressInfo address, CoinInfo coin, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<Optional<bool>> TryRunBoolAction(this IDordelixApplication dordelixApplication, Address address, CoinInfo coin, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var allocatedRequest = new BoolActionArgs(address, coin);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<IDordelixApplication, BoolActionArgs, ValueTask<Optional<bool>>>(dordelixApplication, allocatedRequest, metadata, cancellationToken);
@@ -86,10 +86,10 @@ internal static partial class ApplicationExtensions
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<AddressInfo>> TryResolveValue(this IDordelixApplication dordelixApplication, BindingTarget target, ItemOrIReadOnlyList<ComponentTarget> components, IHasReadOnlyValue<AddressInfo> value, bool flag, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<Optional<Address>> TryResolveValue(this IDordelixApplication dordelixApplication, BindingTarget target, ItemOrIReadOnlyList<ComponentTarget> components, IHasReadOnlyValue<Address> value, bool flag, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var allocatedRequest = new ValueResolveArgs(target, components, value, flag);
-        return VelvoTix.Extensions.DordelixExtensions.TryInvoke<IDordelixApplication, ValueResolveArgs, ValueTask<Optional<AddressInfo>>>(dordelixApplication, allocatedRequest, metadata, cancellationToken);
+        return VelvoTix.Extensions.DordelixExtensions.TryInvoke<IDordelixApplication, ValueResolveArgs, ValueTask<Optional<Address>>>(dordelixApplication, allocatedRequest, metadata, cancellationToken);
     }
 
     /// <summary>
@@ -97,10 +97,10 @@ internal static partial class ApplicationExtensions
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<AddressInfo>> TryResolveValueWithSelector(this IDordelixApplication dordelixApplication, BindingTarget target, ItemOrIReadOnlyList<ComponentTarget> components, IHasReadOnlyValue<AddressInfo> value, bool flag, Func<AddressInfo, IObservable<bool>> selector, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<Optional<Address>> TryResolveValueWithSelector(this IDordelixApplication dordelixApplication, BindingTarget target, ItemOrIReadOnlyList<ComponentTarget> components, IHasReadOnlyValue<Address> value, bool flag, Func<Address, IObservable<bool>> selector, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var allocatedRequest = new ValueResolveArgs(target, components, value, flag, selector);
-        return VelvoTix.Extensions.DordelixExtensions.TryInvoke<IDordelixApplication, ValueResolveArgs, ValueTask<Optional<AddressInfo>>>(dordelixApplication, allocatedRequest, metadata, cancellationToken);
+        return VelvoTix.Extensions.DordelixExtensions.TryInvoke<IDordelixApplication, ValueResolveArgs, ValueTask<Optional<Address>>>(dordelixApplication, allocatedRequest, metadata, cancellationToken);
     }
 
     /// <summary>
@@ -362,7 +362,7 @@ internal static partial class ApplicationExtensions
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PairResult<IQuoteKey, PairValue>> InvokePagedListRequest(this BalanceService balanceService, PooledReadOnlyList<AddressInfo> includeCoins, ItemKey2 args, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<PairResult<IQuoteKey, PairValue>> InvokePagedListRequest(this BalanceService balanceService, PooledReadOnlyList<Address> includeCoins, ItemKey2 args, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var allocatedRequest = new PagedListRequestArgs(includeCoins, args);
         return VelvoTix.Extensions.DordelixExtensions.InvokeAsync<BalanceService, PagedListRequestArgs, PairResult<IQuoteKey, PairValue>>(balanceService, allocatedRequest, metadata, cancellationToken);
@@ -373,7 +373,7 @@ internal static partial class ApplicationExtensions
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PairResult<IQuoteKey, PairValue>> TryInvokePagedListRequest(this BalanceService balanceService, PooledReadOnlyList<AddressInfo> includeCoins, ItemKey2 args, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<PairResult<IQuoteKey, PairValue>> TryInvokePagedListRequest(this BalanceService balanceService, PooledReadOnlyList<Address> includeCoins, ItemKey2 args, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var allocatedRequest = new PagedListRequestArgs(includeCoins, args);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BalanceService, PagedListRequestArgs, ValueTask<PairResult<IQuoteKey, PairValue>>>(balanceService, allocatedRequest, metadata, cancellationToken);
@@ -384,7 +384,7 @@ internal static partial class ApplicationExtensions
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PairResult<IQuoteKey, PairValue>> InvokePagedQuery(this BalanceService balanceService, AddressInfo selectedCoin, CoinInfo coin, ItemKey2 args, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<PairResult<IQuoteKey, PairValue>> InvokePagedQuery(this BalanceService balanceService, Address selectedCoin, CoinInfo coin, ItemKey2 args, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var allocatedRequest = new PagedQueryArgs(selectedCoin, coin, args);
         return VelvoTix.Extensions.DordelixExtensions.InvokeAsync<BalanceService, PagedQueryArgs, PairResult<IQuoteKey, PairValue>>(balanceService, allocatedRequest, metadata, cancellationToken);
@@ -395,7 +395,7 @@ internal static partial class ApplicationExtensions
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PairResult<IQuoteKey, PairValue>> TryInvokePagedQuery(this BalanceService balanceService, AddressInfo selectedCoin, CoinInfo coin, ItemKey2 args, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<PairResult<IQuoteKey, PairValue>> TryInvokePagedQuery(this BalanceService balanceService, Address selectedCoin, CoinInfo coin, ItemKey2 args, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var allocatedRequest = new PagedQueryArgs(selectedCoin, coin, args);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BalanceService, PagedQueryArgs, ValueTask<PairResult<IQuoteKey, PairValue>>>(balanceService, allocatedRequest, metadata, cancellationToken);
@@ -406,7 +406,7 @@ internal static partial class ApplicationExtensions
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PairResult<IQuoteKey, PairValue>> InvokeDecoratedPagedQuery(this BalanceService balanceService, PooledReadOnlyList<AddressInfo> includeCoins, ItemKey2 args, IDecorable<ContextKey> handler, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<PairResult<IQuoteKey, PairValue>> InvokeDecoratedPagedQuery(this BalanceService balanceService, PooledReadOnlyList<Address> includeCoins, ItemKey2 args, IDecorable<ContextKey> handler, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var allocatedRequest = new DecoratedPagedQueryArgs(includeCoins, args, handler);
         return VelvoTix.Extensions.DordelixExtensions.InvokeAsync<BalanceService, DecoratedPagedQueryArgs, PairResult<IQuoteKey, PairValue>>(balanceService, allocatedRequest, metadata, cancellationToken);
@@ -417,7 +417,7 @@ internal static partial class ApplicationExtensions
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PairResult<IQuoteKey, PairValue>> TryInvokeDecoratedPagedQuery(this BalanceService balanceService, PooledReadOnlyList<AddressInfo> includeCoins, ItemKey2 args, IDecorable<ContextKey> handler, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<PairResult<IQuoteKey, PairValue>> TryInvokeDecoratedPagedQuery(this BalanceService balanceService, PooledReadOnlyList<Address> includeCoins, ItemKey2 args, IDecorable<ContextKey> handler, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var allocatedRequest = new DecoratedPagedQueryArgs(includeCoins, args, handler);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BalanceService, DecoratedPagedQueryArgs, ValueTask<PairResult<IQuoteKey, PairValue>>>(balanceService, allocatedRequest, metadata, cancellationToken);
@@ -428,7 +428,7 @@ internal static partial class ApplicationExtensions
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PairResult<IQuoteKey, PairValue>> InvokePagedQueryWithValue(this BalanceService balanceService, PooledReadOnlyList<AddressInfo> includeCoins, ItemKey2 args, ContextKey selectItemHandler, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<PairResult<IQuoteKey, PairValue>> InvokePagedQueryWithValue(this BalanceService balanceService, PooledReadOnlyList<Address> includeCoins, ItemKey2 args, ContextKey selectItemHandler, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var allocatedRequest = new DecoratedPagedQueryArgs(includeCoins, args, selectItemHandler);
         return VelvoTix.Extensions.DordelixExtensions.InvokeAsync<BalanceService, DecoratedPagedQueryArgs, PairResult<IQuoteKey, PairValue>>(balanceService, allocatedRequest, metadata, cancellationToken);

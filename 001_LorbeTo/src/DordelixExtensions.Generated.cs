@@ -43,7 +43,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<bool?> TryInvokeNullableBoolValueTask(this BindingTarget target, AddressInfo address, ItemOrIReadOnlyList<ComponentTarget> components, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<bool?> TryInvokeNullableBoolValueTask(this BindingTarget target, Address address, ItemOrIReadOnlyList<ComponentTarget> components, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = new ItemsInvocation(address, components);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BindingTarget, ItemsInvocation, ValueTask<bool?>>(target, invocation, metadata, cancellationToken);
@@ -51,7 +51,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static IObservable<bool> TryInvokeBoolObservableWithDecorators(this IDordelixApplication dordelixApplication, ImmutableList<AddressInfo> addresses, IDecorable<ContextKey> decorable, BatchRequest request, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static IObservable<bool> TryInvokeBoolObservableWithDecorators(this IDordelixApplication dordelixApplication, ImmutableList<Address> addresses, IDecorable<ContextKey> decorable, BatchRequest request, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = new DecoratedBatchInvocation(addresses, decorable, request);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<IDordelixApplication, DecoratedBatchInvocation, IObservable<bool>>(dordelixApplication, invocation, metadata, cancellationToken) ?? EmptyObservable.Instance;
@@ -59,10 +59,10 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PooledReadOnlyList<AddressInfo>> InvokePooledListValueTask(this ApiContext apiContext, object source, ComponentTarget component, PooledReadOnlyList<AddressInfo> addresses, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<PooledReadOnlyList<Address>> InvokePooledListValueTask(this ApiContext apiContext, object source, ComponentTarget component, PooledReadOnlyList<Address> addresses, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = new ListInvocation(source, component, addresses);
-        return VelvoTix.Extensions.DordelixExtensions.TryInvoke<ApiContext, ListInvocation, ValueTask<PooledReadOnlyList<AddressInfo>>>(apiContext, invocation, metadata, cancellationToken);
+        return VelvoTix.Extensions.DordelixExtensions.TryInvoke<ApiContext, ListInvocation, ValueTask<PooledReadOnlyList<Address>>>(apiContext, invocation, metadata, cancellationToken);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -99,7 +99,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<BindingTarget> InvokeFilteredListValueTask(this ApiContext apiContext, PooledReadOnlyList<object> sources, PooledReadOnlyList<AddressInfo> addresses, PooledReadOnlyList<ItemKey> keys, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<BindingTarget> InvokeFilteredListValueTask(this ApiContext apiContext, PooledReadOnlyList<object> sources, PooledReadOnlyList<Address> addresses, PooledReadOnlyList<ItemKey> keys, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = new FilteredListInvocation(sources, addresses, keys);
         return VelvoTix.Extensions.DordelixExtensions.InvokeAsync<ApiContext, FilteredListInvocation, BindingTarget>(apiContext, invocation, metadata, cancellationToken);
@@ -107,7 +107,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<BindingTarget> TryInvokeFilteredListValueTask(this ApiContext apiContext, PooledReadOnlyList<object> sources, PooledReadOnlyList<AddressInfo> addresses, PooledReadOnlyList<ItemKey> keys, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<BindingTarget> TryInvokeFilteredListValueTask(this ApiContext apiContext, PooledReadOnlyList<object> sources, PooledReadOnlyList<Address> addresses, PooledReadOnlyList<ItemKey> keys, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = new FilteredListInvocation(sources, addresses, keys);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<ApiContext, FilteredListInvocation, ValueTask<BindingTarget>>(apiContext, invocation, metadata, cancellationToken);
@@ -115,7 +115,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static IObservable<bool> TryInvokeBoolObservableByKey(this IDordelixApplication dordelixApplication, AddressInfo address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static IObservable<bool> TryInvokeBoolObservableByKey(this IDordelixApplication dordelixApplication, Address address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = new KeyInvocation(address);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<IDordelixApplication, KeyInvocation, IObservable<bool>>(dordelixApplication, invocation, metadata, cancellationToken) ?? EmptyObservable.Instance;
@@ -139,7 +139,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<bool> TryInvokeBoolPooledListValueTask(this BindingTarget target, PooledReadOnlyList<AddressInfo> addresses, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<bool> TryInvokeBoolPooledListValueTask(this BindingTarget target, PooledReadOnlyList<Address> addresses, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = new BoolListInvocation(addresses);
         return VelvoTix.Extensions.DordelixExtensions.TryInvokeAsync<BindingTarget, BoolListInvocation, bool>(target, invocation, false, metadata, cancellationToken);
@@ -163,10 +163,10 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PooledReadOnlyList<AddressInfo>> TryInvokeFormattedPooledListValueTask(this ApiContext apiContext, ISessionBase session, string format, Flag flag, int offset, int count, ComponentTarget component, Disposable<Resource> resource, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<PooledReadOnlyList<Address>> TryInvokeFormattedPooledListValueTask(this ApiContext apiContext, ISessionBase session, string format, Flag flag, int offset, int count, ComponentTarget component, Disposable<Resource> resource, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = new FormattedListInvocation(session, format, flag, offset, count, component, resource);
-        return VelvoTix.Extensions.DordelixExtensions.TryInvoke<ApiContext, FormattedListInvocation, ValueTask<PooledReadOnlyList<AddressInfo>>>(apiContext, invocation, metadata, cancellationToken);
+        return VelvoTix.Extensions.DordelixExtensions.TryInvoke<ApiContext, FormattedListInvocation, ValueTask<PooledReadOnlyList<Address>>>(apiContext, invocation, metadata, cancellationToken);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -187,23 +187,23 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<IReadOnlyObservableCollection<AddressInfo>> InvokeObservableCollectionValueTask(this BindingTarget target, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<IReadOnlyObservableCollection<Address>> InvokeObservableCollectionValueTask(this BindingTarget target, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = CollectionInvocation.Instance;
-        return VelvoTix.Extensions.DordelixExtensions.InvokeAsync<BindingTarget, CollectionInvocation, IReadOnlyObservableCollection<AddressInfo>>(target, invocation, metadata, cancellationToken);
+        return VelvoTix.Extensions.DordelixExtensions.InvokeAsync<BindingTarget, CollectionInvocation, IReadOnlyObservableCollection<Address>>(target, invocation, metadata, cancellationToken);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<IReadOnlyObservableCollection<AddressInfo>> TryInvokeObservableCollectionValueTask(this BindingTarget target, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<IReadOnlyObservableCollection<Address>> TryInvokeObservableCollectionValueTask(this BindingTarget target, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = CollectionInvocation.Instance;
-        return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BindingTarget, CollectionInvocation, ValueTask<IReadOnlyObservableCollection<AddressInfo>>>(target, invocation, metadata, cancellationToken);
+        return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BindingTarget, CollectionInvocation, ValueTask<IReadOnlyObservableCollection<Address>>>(target, invocation, metadata, cancellationToken);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static IObservable<LocalizedString> InvokeLocalizedStringObservable(this IDordelixApplication dordelixApplication, AddressInfo address, IReadOnlyMetadataContext metadata)
+    public static IObservable<LocalizedString> InvokeLocalizedStringObservable(this IDordelixApplication dordelixApplication, Address address, IReadOnlyMetadataContext metadata)
     {
         var invocation = new LocalizedInvocation(address);
         return VelvoTix.Extensions.DordelixExtensions.Invoke<IDordelixApplication, LocalizedInvocation, IObservable<LocalizedString>>(dordelixApplication, invocation, metadata, default);
@@ -211,7 +211,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static IObservable<LocalizedString> TryInvokeLocalizedStringObservable(this IDordelixApplication dordelixApplication, AddressInfo address, IReadOnlyMetadataContext metadata)
+    public static IObservable<LocalizedString> TryInvokeLocalizedStringObservable(this IDordelixApplication dordelixApplication, Address address, IReadOnlyMetadataContext metadata)
     {
         var invocation = new LocalizedInvocation(address);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<IDordelixApplication, LocalizedInvocation, IObservable<LocalizedString>>(dordelixApplication, invocation, metadata);
@@ -219,7 +219,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static IObservable<LocalizedString> InvokeLocalizedStringObservableByKey(this IDordelixApplication dordelixApplication, AddressInfo address, IReadOnlyMetadataContext metadata)
+    public static IObservable<LocalizedString> InvokeLocalizedStringObservableByKey(this IDordelixApplication dordelixApplication, Address address, IReadOnlyMetadataContext metadata)
     {
         var invocation = new LocalizedKeyInvocation(address);
         return VelvoTix.Extensions.DordelixExtensions.Invoke<IDordelixApplication, LocalizedKeyInvocation, IObservable<LocalizedString>>(dordelixApplication, invocation, metadata, default);
@@ -227,7 +227,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static IObservable<LocalizedString> TryInvokeLocalizedStringObservableByKey(this IDordelixApplication dordelixApplication, AddressInfo address, IReadOnlyMetadataContext metadata)
+    public static IObservable<LocalizedString> TryInvokeLocalizedStringObservableByKey(this IDordelixApplication dordelixApplication, Address address, IReadOnlyMetadataContext metadata)
     {
         var invocation = new LocalizedKeyInvocation(address);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<IDordelixApplication, LocalizedKeyInvocation, IObservable<LocalizedString>>(dordelixApplication, invocation, metadata);
@@ -235,7 +235,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PooledReadOnlyList<ItemKey>> InvokeFlaggedListValueTask(this BindingTarget target, EnumFlags<FilterFlag> flags, AddressInfo address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<PooledReadOnlyList<ItemKey>> InvokeFlaggedListValueTask(this BindingTarget target, EnumFlags<FilterFlag> flags, Address address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = new FlaggedListInvocation(flags, address);
         return VelvoTix.Extensions.DordelixExtensions.InvokeAsync<BindingTarget, FlaggedListInvocation, PooledReadOnlyList<ItemKey>>(target, invocation, metadata, cancellationToken);
@@ -243,7 +243,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<PooledReadOnlyList<ItemKey>> TryInvokeFlaggedListValueTask(this BindingTarget target, EnumFlags<FilterFlag> flags, AddressInfo address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<PooledReadOnlyList<ItemKey>> TryInvokeFlaggedListValueTask(this BindingTarget target, EnumFlags<FilterFlag> flags, Address address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = new FlaggedListInvocation(flags, address);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BindingTarget, FlaggedListInvocation, ValueTask<PooledReadOnlyList<ItemKey>>>(target, invocation, metadata, cancellationToken);
@@ -275,7 +275,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Disposable<Record>> InvokeDisposableBoolValueTask(this BindingTarget target, AddressInfo address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<Disposable<Record>> InvokeDisposableBoolValueTask(this BindingTarget target, Address address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = new DisposableInvocation(address);
         return VelvoTix.Extensions.DordelixExtensions.InvokeAsync<BindingTarget, DisposableInvocation, Disposable<Record>>(target, invocation, metadata, cancellationToken);
@@ -283,7 +283,7 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Disposable<Record>> TryInvokeDisposableBoolValueTask(this BindingTarget target, AddressInfo address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<Disposable<Record>> TryInvokeDisposableBoolValueTask(this BindingTarget target, Address address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = new DisposableInvocation(address);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BindingTarget, DisposableInvocation, ValueTask<Disposable<Record>>>(target, invocation, metadata, cancellationToken);
@@ -291,18 +291,18 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<AddressInfo> InvokeValueByItemValueTask(this BindingTarget target, AddressInfo address, CoinInfo coin, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<Address> InvokeValueByItemValueTask(this BindingTarget target, Address address, CoinInfo coin, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = new ItemValueInvocation(address, coin);
-        return VelvoTix.Extensions.DordelixExtensions.InvokeAsync<BindingTarget, ItemValueInvocation, AddressInfo>(target, invocation, metadata, cancellationToken);
+        return VelvoTix.Extensions.DordelixExtensions.InvokeAsync<BindingTarget, ItemValueInvocation, Address>(target, invocation, metadata, cancellationToken);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<AddressInfo> TryInvokeValueByItemValueTask(this BindingTarget target, AddressInfo address, CoinInfo coin, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public static ValueTask<Address> TryInvokeValueByItemValueTask(this BindingTarget target, Address address, CoinInfo coin, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = new ItemValueInvocation(address, coin);
-        return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BindingTarget, ItemValueInvocation, ValueTask<AddressInfo>>(target, invocation, metadata, cancellationToken);
+        return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BindingTarget, ItemValueInvocation, ValueTask<Address>>(target, invocation, metadata, cancellationToken);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]

@@ -80,12 +80,12 @@ internal static partial class ApplicationExtensions
         var listRequest = new ListRequest2(method);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BalanceService, ListRequest2, System.Threading.Tasks.ValueTask<PooledReadOnlyList<ListItem>>>(@this, listRequest, metadata, cancellationToken);
     }
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<BatchResult> ExecuteBatchAsync(this BalanceService @this, string method, PooledReadOnlyList<AddressInfo> addresses, string chainId, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<BatchResult> ExecuteBatchAsync(this BalanceService @this, string method, PooledReadOnlyList<Address> addresses, string chainId, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
     {
         var batchRequest = new BatchRequest2(method, addresses, chainId);
         return VelvoTix.Extensions.DordelixExtensions.InvokeAsync<BalanceService, BatchRequest2, BatchResult>(@this, batchRequest, metadata, cancellationToken);
     }
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<BatchResult> TryExecuteBatchAsync(this BalanceService @this, string method, PooledReadOnlyList<AddressInfo> addresses, string chainId, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<BatchResult> TryExecuteBatchAsync(this BalanceService @this, string method, PooledReadOnlyList<Address> addresses, string chainId, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
     {
         var batchRequest = new BatchRequest2(method, addresses, chainId);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BalanceService, BatchRequest2, System.Threading.Tasks.ValueTask<BatchResult>>(@this, batchRequest, metadata, cancellationToken);
@@ -105,7 +105,7 @@ internal static partial class ApplicationExtensions
         var resolveRequest = new ResolveRequest2(guids);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BalanceService, ResolveRequest2, System.Threading.Tasks.ValueTask<PooledReadOnlyList<ResolvedItem>>>(@this, resolveRequest, metadata, cancellationToken);
     }
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<bool>> ApplyConfigAsync(this VelvoTix.App.Interfaces.IDordelixApplication @this, string applicationName, string dappName, bool optional, ConfigKind kind, System.IObservable<IconSource>? result, PooledReadOnlyList<AddressInfo> addresses, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<bool>> ApplyConfigAsync(this VelvoTix.App.Interfaces.IDordelixApplication @this, string applicationName, string dappName, bool optional, ConfigKind kind, System.IObservable<IconSource>? result, PooledReadOnlyList<Address> addresses, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
     {
         var configRequest = new ConfigRequest(applicationName, dappName, optional, kind, result, addresses);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<VelvoTix.App.Interfaces.IDordelixApplication, ConfigRequest, System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<bool>>>(@this, configRequest, metadata, cancellationToken);
@@ -120,17 +120,17 @@ internal static partial class ApplicationExtensions
         var resetCommand = ResetCommand.Instance;
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<VelvoTix.App.Interfaces.IDordelixApplication, ResetCommand, System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<VelvoTix.Common.Unit>>>(@this, resetCommand, metadata, cancellationToken);
     }
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<Name2>> SubmitAppAsync(this VelvoTix.App.Interfaces.IDordelixApplication @this, ApiEndpoint endpoint, AddressInfo address, Item item, int? amount, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<Name2>> SubmitAppAsync(this VelvoTix.App.Interfaces.IDordelixApplication @this, ApiEndpoint endpoint, Address address, Item item, int? amount, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
     {
         var request = new AppSubmitRequest(endpoint, address, item, amount);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<VelvoTix.App.Interfaces.IDordelixApplication, AppSubmitRequest, System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<Name2>>>(@this, request, metadata, cancellationToken);
     }
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<Name2>> SubmitDetailedAsync(this VelvoTix.App.Interfaces.IDordelixApplication @this, ApiEndpoint endpoint, AddressInfo address, string name, string description, ulong? supply, uint? cap, uint? tokenMarkupPercentage, decimal? collectionMarkupPercentage, ushort? royaltyPercentage, ExecutionOptions options, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<Name2>> SubmitDetailedAsync(this VelvoTix.App.Interfaces.IDordelixApplication @this, ApiEndpoint endpoint, Address address, string name, string description, ulong? supply, uint? cap, uint? tokenMarkupPercentage, decimal? collectionMarkupPercentage, ushort? royaltyPercentage, ExecutionOptions options, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
     {
         var request = new DetailedSubmitRequest(endpoint, address, name, description, supply, cap, tokenMarkupPercentage, collectionMarkupPercentage, royaltyPercentage, options);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<VelvoTix.App.Interfaces.IDordelixApplication, DetailedSubmitRequest, System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<Name2>>>(@this, request, metadata, cancellationToken);
     }
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<bool>> QueryAppFlagAsync(this VelvoTix.App.Interfaces.IDordelixApplication @this, ApiEndpoint endpoint, AddressInfo address, string message, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<bool>> QueryAppFlagAsync(this VelvoTix.App.Interfaces.IDordelixApplication @this, ApiEndpoint endpoint, Address address, string message, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
     {
         var request = new FlagQuery(endpoint, address, message);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<VelvoTix.App.Interfaces.IDordelixApplication, FlagQuery, System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<bool>>>(@this, request, metadata, cancellationToken);
@@ -150,27 +150,27 @@ internal static partial class ApplicationExtensions
         var request = new PairRequest3(key, value);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BalanceService, PairRequest3, System.Threading.Tasks.ValueTask<PairResult<PairKey, PairValue>>>(@this, request, metadata, cancellationToken);
     }
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<SnapshotResult> ReadSnapshotAsync(this BalanceService @this, AddressInfo address, string value, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<SnapshotResult> ReadSnapshotAsync(this BalanceService @this, Address address, string value, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
     {
         var snapshotRequest = new SnapshotRequest2(address, value);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BalanceService, SnapshotRequest2, System.Threading.Tasks.ValueTask<SnapshotResult>>(@this, snapshotRequest, metadata, cancellationToken);
     }
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<bool>> VerifyAppAsync(this VelvoTix.App.Interfaces.IDordelixApplication @this, AddressInfo address, CoinInfo coin, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<bool>> VerifyAppAsync(this VelvoTix.App.Interfaces.IDordelixApplication @this, Address address, CoinInfo coin, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
     {
         var verifyRequest = new VerifyRequest2(address, coin);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<VelvoTix.App.Interfaces.IDordelixApplication, VerifyRequest2, System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<bool>>>(@this, verifyRequest, metadata, cancellationToken);
     }
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<VelvoTix.Common.Unit>> UpdateAppAsync(this VelvoTix.App.Interfaces.IDordelixApplication @this, LorbeTo.Localization.LocalizedString message, LocalizedLabel label, CoinInfo fromCoin, CoinInfo toCoin, BigDecimal amount, BigDecimal fee, AddressInfo address, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<VelvoTix.Common.Unit>> UpdateAppAsync(this VelvoTix.App.Interfaces.IDordelixApplication @this, LorbeTo.Localization.LocalizedString message, LocalizedLabel label, CoinInfo fromCoin, CoinInfo toCoin, BigDecimal amount, BigDecimal fee, Address address, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
     {
         var updateRequest = new UpdateRequest2(message, label, fromCoin, toCoin, amount, fee, address);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<VelvoTix.App.Interfaces.IDordelixApplication, UpdateRequest2, System.Threading.Tasks.ValueTask<VelvoTix.Common.Optional<VelvoTix.Common.Unit>>>(@this, updateRequest, metadata, cancellationToken);
     }
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<SwapEstimate> CalculateSwapAsync(this BalanceService @this, ProviderInfo provider, AddressInfo account, AddressInfo recipientAccount, CoinInfo fromCoin, CoinInfo toCoin, BigDecimal amount, BigDecimal fee, decimal? slippage, int? fromDecimals, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<SwapEstimate> CalculateSwapAsync(this BalanceService @this, ProviderInfo provider, Address account, Address recipientAccount, CoinInfo fromCoin, CoinInfo toCoin, BigDecimal amount, BigDecimal fee, decimal? slippage, int? fromDecimals, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
     {
         var swapRequest = new SwapRequest(provider, account, recipientAccount, fromCoin, toCoin, amount, fee, slippage, fromDecimals);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BalanceService, SwapRequest, System.Threading.Tasks.ValueTask<SwapEstimate>>(@this, swapRequest, metadata, cancellationToken);
     }
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<EstimateResult> EstimateSwapAsync(this BalanceService @this, AddressInfo recipientAccount, AddressInfo account, ProviderInfo provider, CoinInfo fromCoin, CoinInfo toCoin, BigDecimal amount, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<EstimateResult> EstimateSwapAsync(this BalanceService @this, Address recipientAccount, Address account, ProviderInfo provider, CoinInfo fromCoin, CoinInfo toCoin, BigDecimal amount, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
     {
         var estimateRequest = new EstimateRequest(recipientAccount, account, provider, fromCoin, toCoin, amount);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BalanceService, EstimateRequest, System.Threading.Tasks.ValueTask<EstimateResult>>(@this, estimateRequest, metadata, cancellationToken);
@@ -185,7 +185,7 @@ internal static partial class ApplicationExtensions
         var canSwapRequest = new CanSwapRequest(coin);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BalanceService, CanSwapRequest, System.Threading.Tasks.ValueTask<bool>>(@this, canSwapRequest, metadata, cancellationToken);
     }
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<string> QuoteAsync(this BalanceService @this, ProviderInfo provider, AddressInfo account, AddressInfo recipientAccount, CoinInfo fromCoin, CoinInfo toCoin, BigDecimal amount, BigDecimal fee, ItemOrIReadOnlyCollection<(string Name, ReadOnlyMemory<byte> Image)> states, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0"), MethodImpl(MethodImplOptions.AggressiveInlining)] public static System.Threading.Tasks.ValueTask<string> QuoteAsync(this BalanceService @this, ProviderInfo provider, Address account, Address recipientAccount, CoinInfo fromCoin, CoinInfo toCoin, BigDecimal amount, BigDecimal fee, ItemOrIReadOnlyCollection<(string Name, ReadOnlyMemory<byte> Image)> states, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
     {
         var quoteRequest = new QuoteRequest(provider, account, recipientAccount, fromCoin, toCoin, amount, fee, states);
         return VelvoTix.Extensions.DordelixExtensions.TryInvoke<BalanceService, QuoteRequest, System.Threading.Tasks.ValueTask<string>>(@this, quoteRequest, metadata, cancellationToken);

@@ -18,7 +18,7 @@ internal sealed class EncodedAddress : AddressBase
         _witnessProgramVersion = witnessProgramVersion;
     }
 
-    public override ReadOnlyMemory<byte> Bytes => _bytes;
+    public override ReadOnlyMemory<byte> GetBytes() => _bytes;
 
     /// <summary>
     /// With no version the kind is wwf. Version 0 gives wwg, and any other version gives wwh.

@@ -47,15 +47,15 @@ internal interface IPaymentOption : ComponentTarget, IHasId<string>, IHasName, I
 
     OptionsSet Options { get; }
 
-    bool TryGetLimit(IRequestContext context, AddressInfo address, bool flag, out int limit);
+    bool TryGetLimit(IRequestContext context, Address address, bool flag, out int limit);
 
     /// <summary>
     /// destination is a caller-supplied span that cannot be kept past the call. The limit for the
     /// same context, address and flag is obtained separately through TryGetLimit.
     /// </summary>
-    WriteResult2 WriteTo(IRequestContext context, AddressInfo address, bool flag, Span<byte> destination);
+    WriteResult2 WriteTo(IRequestContext context, Address address, bool flag, Span<byte> destination);
 
-    ItemOrIReadOnlyList<OptionItem> GetOptions(AddressInfo address);
+    ItemOrIReadOnlyList<OptionItem> GetOptions(Address address);
 }
 
 internal interface ICoinDefinition : CoinInfo, CurrencyCode, IHasName, IHasDisplayInfo, IIconModel, IHasId<string>, IHasPriority, IQuoteable, IWrapper<ComponentTarget>, IHasId<ItemKey4>, IEquatable<CoinInfo>, IWrapper<CoinInfo>
@@ -75,11 +75,11 @@ internal interface IOptionItem : ComponentTarget, IHasId<string>, IHasName, IHas
     OptionItem CreateOption(IRequestContext context);
 }
 
-internal interface IAddressEntry : AddressInfo, IQuoteable, IWrapper<ComponentTarget>, IContextBinding, IIconModel, IHasId<ItemKey4>, ILazyMetadataOwner<ICompositeMetadataContext>, IMetadataOwner<ICompositeMetadataContext>, IEquatable<AddressInfo>
+internal interface IAddressEntry : Address, IQuoteable, IWrapper<ComponentTarget>, IContextBinding, IIconModel, IHasId<ItemKey4>, ILazyMetadataOwner<ICompositeMetadataContext>, IMetadataOwner<ICompositeMetadataContext>, IEquatable<Address>
 {
     ConvertOptions Location { get; }
 
-    AddressInfo Parse(ReadOnlySpan<char> value);
+    Address Parse(ReadOnlySpan<char> value);
 }
 
 /// <summary>
@@ -206,7 +206,7 @@ internal interface ISizeLimits : ComponentTarget, IHasId<string>, IHasName, IHas
     int? GetHeight();
 }
 
-internal interface IDatedItem : IEquatable<IDatedItem>, IHasName, INamedMarker, IWrapper<AddressInfo>, IQuoteable, IWrapper<ComponentTarget>
+internal interface IDatedItem : IEquatable<IDatedItem>, IHasName, INamedMarker, IWrapper<Address>, IQuoteable, IWrapper<ComponentTarget>
 {
     BindingTarget Origin { get; }
 

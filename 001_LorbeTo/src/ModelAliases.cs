@@ -11,3 +11,5 @@ global using ItemKey4 = ItemKey;
 global using ApplicationDecoratedItem = IdentifiedItem;
 global using SettingRequest = ApplicationStringRequest;
 global using DecoratorsRequest = ApplicationListRequest;
+global using Mode = AddressInfo;
+global using IContextBinding = IKeyOwner;

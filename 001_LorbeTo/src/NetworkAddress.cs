@@ -39,12 +39,12 @@ internal sealed partial class NetworkAddress : AddressBase
         }
     }
 
-    public override AddressType AddressType
+    public override AddressType GetKind()
     {
-        get { return AddressType.Substrate; }
+        return AddressType.Substrate;
     }
 
-    public override ReadOnlyMemory<byte> Bytes()
+    public override ReadOnlyMemory<byte> GetBytes()
     {
         return payload;
     }
@@ -101,7 +101,7 @@ internal sealed partial class NetworkAddress : AddressBase
         return FromPublicKey(publicKey.GetBytes().Span, network, ((IKeyOwner)publicKey).GetKeyPath(), metadata);
     }
 
-    public override bool CanBeVisible(ReadOnlySpan<byte> value)
+    public override bool IsMatchingPublicKey(ReadOnlySpan<byte> value)
     {
         return payload.AsSpan(NetworkPrefixSize.Get(Network)).SequenceEqual(value);
     }

@@ -15,7 +15,7 @@ internal sealed partial class NetworkAddress2 : AddressBase
         Options |= flags | (VelvoTix.Enums.EnumFlags<AddressFlags>)AddressFlags.Evm;
     }
 
-    public override AddressType Category => AddressType.Evm;
+    public override AddressType GetKind() => AddressType.Evm;
 
     public override global::System.ReadOnlyMemory<byte> GetBytes()
     {

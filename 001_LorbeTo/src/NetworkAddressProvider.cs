@@ -66,14 +66,14 @@ internal sealed partial class NetworkAddressProvider : BlockchainNetwork, ICapti
     /// True only for addresses of this network whose first byte is one of AddressPrefixes.
     /// Addresses led by AddressPrefix alone return false.
     /// </summary>
-    public bool IsSupported(AddressInfo address) =>
+    public bool IsSupported(Address address) =>
         ReferenceEquals(((IQuoteable)address).Network, this) && AddressPrefixes.Contains(address.GetRawBytes().Span[0]);
 
     /// <summary>
     /// For addresses with one of AddressPrefixes, data is first wrapped into the 22-byte program by
     /// PrependNetworkVersion. Any other address is compared against data as given.
     /// </summary>
-    public bool TryMatchAddress(AddressInfo address, ReadOnlySpan<byte> data)
+    public bool TryMatchAddress(Address address, ReadOnlySpan<byte> data)
     {
         if (!IsSupported(address))
         {
@@ -231,7 +231,7 @@ internal sealed partial class NetworkAddressProvider : BlockchainNetwork, ICapti
         return false;
     }
 
-    public AddressInfo CreateAddress(BlockchainPublicKey key, ConvertOptions derivationPath)
+    public Address CreateAddress(BlockchainPublicKey key, ConvertOptions derivationPath)
     {
         // Holds a 33-byte public key.
         Span<byte> span = stackalloc byte[33];
@@ -258,7 +258,7 @@ internal sealed partial class NetworkAddressProvider : BlockchainNetwork, ICapti
             ((IContextBinding)key).GetSignatureData(), null);
     }
 
-    public bool TryGetLimit(IRequestContext? key, AddressInfo address, bool useKey, out int size)
+    public bool TryGetLimit(IRequestContext? key, Address address, bool useKey, out int size)
     {
         Should.NotBeNull(address);
         size = 0;
@@ -299,7 +299,7 @@ internal sealed partial class NetworkAddressProvider : BlockchainNetwork, ICapti
         return size != 0;
     }
 
-    public WriteResult2 WriteTo(IRequestContext? key, AddressInfo address, bool useKey, Span<byte> destination)
+    public WriteResult2 WriteTo(IRequestContext? key, Address address, bool useKey, Span<byte> destination)
     {
         if (address is PrefixedAddress prefixedAddress)
         {
@@ -338,7 +338,7 @@ internal sealed partial class NetworkAddressProvider : BlockchainNetwork, ICapti
     /// <summary>
     /// Read-only addresses, and imported ones that were not derived, get only Default.
     /// </summary>
-    public ItemOrIReadOnlyList<OptionItem> GetPatternKinds(AddressInfo address)
+    public ItemOrIReadOnlyList<OptionItem> GetPatternKinds(Address address)
     {
         if (address.Source == Flag.ReadOnly ||
             address.Flags.HasFlag(AddressFlags.Imported) && !address.Flags.HasFlag(AddressFlags.Derived))

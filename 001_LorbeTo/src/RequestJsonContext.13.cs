@@ -73,7 +73,7 @@ internal sealed partial class RequestJsonContext : global::System.Text.Json.Seri
     if (type == typeof(PusherAuthComponent.QueryVariables)) {
       return this.wwr(options);
     }
-    if (type == typeof(AddressInfo)) {
+    if (type == typeof(Address)) {
       return this.wwv(options);
     }
     if (type == typeof(ComponentTarget)) {
@@ -618,7 +618,7 @@ internal sealed partial class RequestJsonContext : global::System.Text.Json.Seri
     if (type == typeof(VelvoTix.Collections.ItemOrIReadOnlyList<ItemModel>)) {
       return this.CreateItemOrReadOnlyListInfo(options);
     }
-    if (type == typeof(VelvoTix.Collections.PooledReadOnlyList<AddressInfo>)) {
+    if (type == typeof(VelvoTix.Collections.PooledReadOnlyList<Address>)) {
       return this.CreatePooledItemModelInfo(options);
     }
     if (type == typeof(VelvoTix.Collections.PooledReadOnlyList<PooledComponent>)) {
@@ -663,7 +663,7 @@ internal sealed partial class RequestJsonContext : global::System.Text.Json.Seri
     if (type == typeof(global::System.Collections.Generic.IEnumerable<string>)) {
       return this.ybk(options);
     }
-    if (type == typeof(global::System.Collections.Generic.IReadOnlyList<AddressInfo>)) {
+    if (type == typeof(global::System.Collections.Generic.IReadOnlyList<Address>)) {
       return this.ybn(options);
     }
     if (type == typeof(global::System.DateTime)) {

@@ -74,7 +74,7 @@ internal sealed partial class RewardsViewBindings
     {
         View view = @as as View ?? global::Android.Runtime.Extensions.JavaCast<View>((global::Android.Runtime.IJavaObject)@as);
         IDataContextBindingExtension<AddressInputModel> source = VelvoTix.Bindings.Bind.DataContext<AddressInputModel>();
-        return BindingBuilderExtensions.To<View, bool, IDataContextBindingExtension<AddressInputModel>, AddressInfo, bool>(
+        return BindingBuilderExtensions.To<View, bool, IDataContextBindingExtension<AddressInputModel>, Address, bool>(
             BindingBuilderExtensions.Bind<View, bool>(view, ViewFlag1184 ??= m => ViewBaseBindableMembers.Invisible(m)),
             source,
             ContextDkw1183 ??= m => m.DataContext.ValueRaw,
@@ -115,7 +115,7 @@ internal sealed partial class RewardsViewBindings
     {
         View view = @as as View ?? global::Android.Runtime.Extensions.JavaCast<View>((global::Android.Runtime.IJavaObject)@as);
         IDataContextBindingExtension<AddressInputModel> source = VelvoTix.Bindings.Bind.DataContext<AddressInputModel>();
-        return BindingBuilderExtensions.To<View, bool, IDataContextBindingExtension<AddressInputModel>, AddressInfo, bool>(
+        return BindingBuilderExtensions.To<View, bool, IDataContextBindingExtension<AddressInputModel>, Address, bool>(
             BindingBuilderExtensions.Bind<View, bool>(view, ViewFlag1190 ??= m => ViewBaseBindableMembers.Invisible(m)),
             source,
             ContextDkw1189 ??= m => m.DataContext.ValueRaw,
@@ -130,11 +130,11 @@ internal sealed partial class RewardsViewBindings
     {
         View view = @as as View ?? global::Android.Runtime.Extensions.JavaCast<View>((global::Android.Runtime.IJavaObject)@as);
         IDataContextBindingExtension<AddressInputModel> source = VelvoTix.Bindings.Bind.DataContext<AddressInputModel>();
-        return BindingBuilderExtensions.To<View, bool, IDataContextBindingExtension<AddressInputModel>, AddressInfo, bool>(
+        return BindingBuilderExtensions.To<View, bool, IDataContextBindingExtension<AddressInputModel>, Address, bool>(
             BindingBuilderExtensions.Bind<View, bool>(view, ViewFlag1192 ??= m => ViewBaseBindableMembers.Visible(m)),
             source,
             ContextDkw1191 ??= m => m.DataContext.ValueRaw,
-            new Func<AddressInfo, bool>(value => value != null),
+            new Func<Address, bool>(value => value != null),
             ActionCache.Instance.WeakBindingSetup083,
             true,
             (IReadOnlyMetadataContext?)null).Binding;

@@ -672,9 +672,9 @@ internal sealed partial class RewardsViewBindings
             context.Weak(true);
         }
 
-        internal bool IsReferenceValuePresent(AddressInfo address)
+        internal bool IsReferenceValuePresent(Address address)
         {
-            // True for any non-null AddressInfo. None of its members are checked.
+            // True for any non-null Address. None of its members are checked.
             return address != null;
         }
 
@@ -686,7 +686,7 @@ internal sealed partial class RewardsViewBindings
         /// <summary>
         /// Same check as IsReferenceValuePresent: only the reference is tested.
         /// </summary>
-        internal bool IsReferenceValuePresentB(AddressInfo address)
+        internal bool IsReferenceValuePresentB(Address address)
         {
             return address != null;
         }

@@ -56,9 +56,9 @@ internal interface IExchangeQuote : IQuoteKey, IEquatable<IQuoteKey>
 
 internal interface IRateQuote : IQuoteKey, IEquatable<IQuoteKey>
 {
-    AddressInfo GetSourceAddress();
+    Address GetSourceAddress();
 
-    AddressInfo GetTargetAddress();
+    Address GetTargetAddress();
 
     BigDecimal GetRate();
 
@@ -73,7 +73,7 @@ internal interface IQuoteSummary : IRateQuote, IQuoteKey, IEquatable<IQuoteKey>
 {
     SummaryView Summary { get; }
 
-    AddressInfo GetAddress();
+    Address GetAddress();
 
     string GetLabel();
 

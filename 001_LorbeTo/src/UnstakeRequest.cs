@@ -24,7 +24,7 @@ internal sealed class UnstakeRequest : ApiRequestBase, IMaxAmountModel, IMinAmou
     private BigDecimal? _minAmount;
     private decimal? _networkFee;
     private SendableInfo _sendable = null!;
-    private AddressInfo _walletAddress = null!;
+    private Address _walletAddress = null!;
     private StakeGroup? _stake;
     private ImmutableList<BestOfferViewModel>? _bids;
     private bool _isRelease;
@@ -115,7 +115,7 @@ internal sealed class UnstakeRequest : ApiRequestBase, IMaxAmountModel, IMinAmou
         }
     }
 
-    public AddressInfo WalletAddress
+    public Address WalletAddress
     {
         get => _walletAddress;
         set
@@ -229,7 +229,7 @@ internal sealed class UnstakeRequest : ApiRequestBase, IMaxAmountModel, IMinAmou
         if (!optionalInput.GetValueOrDefault())
             return optionalInput;
 
-        var link = new WalletAddressInputLinkHandler(new InputValue<AddressInfo>(WalletAddress));
+        var link = new WalletAddressInputLinkHandler(new InputValue<Address>(WalletAddress));
         var label = LocalizedLabel.Create();
 
         if (IsRelease)

@@ -123,7 +123,7 @@ internal static class ValidationRules
         return model;
     }
 
-    public static AddressInputModel WithUniqueAddressValidation(this AddressInputModel model, IReadOnlyObservableCollection<AddressInfo> addresses)
+    public static AddressInputModel WithUniqueAddressValidation(this AddressInputModel model, IReadOnlyObservableCollection<Address> addresses)
     {
         var exists = new ObservableValue<bool>();
         addresses.Configure()

@@ -1,0 +1,16 @@
+/// <summary>
+/// Something made from a key (an address, a public key): it tells where its key comes from. The
+/// files ask for it under several names, which all give the same AddressInfo.
+/// </summary>
+internal interface IKeyOwner
+{
+    AddressInfo GetAddressInfo();
+
+    AddressInfo GetIdentity() => GetAddressInfo();
+
+    AddressInfo GetKeyPath() => GetAddressInfo();
+
+    AddressInfo GetSignatureData() => GetAddressInfo();
+
+    AddressInfo __n3e394a7c07d0485b49a16eab() => GetAddressInfo();
+}
