@@ -5,7 +5,7 @@ using System.Text;
 /// <summary>
 /// Conversions between the app's values and the text or bytes they are stored as.
 /// </summary>
-internal static class ValueConverter
+internal static partial class ValueConverter
 {
     /// <summary>
     /// The value as invariant text, as numbers are stored.
