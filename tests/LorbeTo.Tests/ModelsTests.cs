@@ -23,11 +23,13 @@ public class ModelsTests
     [Fact]
     public void AmountIsParsedAddedAndFormattedInItsCurrency()
     {
-        var sum = BigDecimal.Parse("1234.5", CultureInfo.InvariantCulture) + BigDecimal.Parse("0.255", CultureInfo.InvariantCulture);
+        // Raw units as the APIs send them: 1234.5 in 18 decimals, and 0.255 in hex with 6 decimals.
+        var sum = ValueConverter.ToBigDecimal("1234500000000000000000", 18, true, true, true) + ValueConverter.ParseAmount("0x3e418", 6, true, true, true);
         var rate = new MoneyAmount(Currency.Default, Currency.Default, 2m);
 
         Assert.Equal("$2,469.51", InCulture("en-US", () => rate.Format(sum, null)));
         Assert.Equal("2469.5100 USD", InCulture("en-US", () => rate.Format(sum, "", " USD", "F4")));
+        Assert.Throws<FormatException>(() => ValueConverter.ToBigDecimal("12abc", 18, true, true, true));
     }
 
     [Fact]
