@@ -58,4 +58,11 @@ public static class ExceptionManager
     [DoesNotReturn]
     public static void ThrowOutOfMemoryExceptionBufferMaximumSizeExceeded(long length) =>
         throw new OutOfMemoryException($"Cannot allocate a buffer of size {length}.");
+
+    [DoesNotReturn]
+    public static void ThrowMemberMustBeWritable(object member) => throw new InvalidOperationException($"The member {member} is read-only.");
+
+    [DoesNotReturn]
+    public static void ThrowObjectNotInitialized(object target) =>
+        throw new InvalidOperationException($"{(target as Type ?? target.GetType()).Name} is not initialized.");
 }

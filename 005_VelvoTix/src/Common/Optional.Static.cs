@@ -17,6 +17,8 @@ public static class Optional
     /// </summary>
     public static Optional<T> Get<T>(T? value) => value is null ? default : new Optional<T>(value);
 
+    public static Optional<T> Get<T>(T? value, bool hasValue) => new(value, hasValue);
+
     public readonly struct N
     {
     }
