@@ -2,6 +2,7 @@ using VelvoTix.Api.Interfaces;
 using VelvoTix.Commands.Api;
 using VelvoTix.Commands.Interfaces;
 using VelvoTix.Common.Interfaces;
+using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 
 namespace VelvoTix.Commands;
@@ -33,7 +34,7 @@ public sealed class DelegateCommandExecutor<T> : IApiHandlerComponent<IComposite
         if (!TryGetParameter(request.Parameter, out var parameter))
             return false;
 
-        var context = metadata.DefaultIfNull();
+        var context = metadata.AsMetadataContext();
         switch (_execute)
         {
             case Action<IReadOnlyMetadataContext> execute:
@@ -63,8 +64,8 @@ public sealed class DelegateCommandExecutor<T> : IApiHandlerComponent<IComposite
             return false;
         return _canExecute switch
         {
-            Func<IReadOnlyMetadataContext, bool> canExecute => canExecute(metadata.DefaultIfNull()),
-            Func<T, IReadOnlyMetadataContext, bool> canExecute => canExecute(parameter!, metadata.DefaultIfNull()),
+            Func<IReadOnlyMetadataContext, bool> canExecute => canExecute(metadata.AsMetadataContext()),
+            Func<T, IReadOnlyMetadataContext, bool> canExecute => canExecute(parameter!, metadata.AsMetadataContext()),
             _ => null
         };
     }

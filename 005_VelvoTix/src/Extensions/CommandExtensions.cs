@@ -43,6 +43,30 @@ public static class CommandExtensions
 
     public static bool RemoveChildCommand(this ICompositeCommand command, ICompositeCommand child) => GetChildAdapter(command).Remove(child);
 
+    /// <summary>
+    /// The command cannot execute while the other one executes; with bothWays the other one also
+    /// waits for this one. A null command is skipped.
+    /// </summary>
+    public static void SynchronizeWith(this ICompositeCommand command, ICompositeCommand? other, bool bothWays = false)
+    {
+        Should.NotBeNull(command, nameof(command));
+        if (other == null || ReferenceEquals(command, other))
+            return;
+        command.GetOrAddComponent<CommandSynchronizer>().Add(other);
+        if (bothWays)
+            other.GetOrAddComponent<CommandSynchronizer>().Add(command);
+    }
+
+    public static void RemoveSynchronizationWith(this ICompositeCommand command, ICompositeCommand? other, bool bothWays = false)
+    {
+        Should.NotBeNull(command, nameof(command));
+        if (other == null)
+            return;
+        command.GetComponentOptional<CommandSynchronizer>()?.Remove(other);
+        if (bothWays)
+            other.GetComponentOptional<CommandSynchronizer>()?.Remove(command);
+    }
+
     private static ChildCommandAdapter GetChildAdapter(ICompositeCommand command)
     {
         Should.NotBeNull(command, nameof(command));

@@ -13,4 +13,9 @@ public interface ICompositeCommand : ICommand, IApiProvider<ICompositeCommand>, 
     bool CanExecute(object? parameter, bool isSerialized, IReadOnlyMetadataContext? metadata = null, CancellationToken cancellationToken = default);
 
     void Execute(object? parameter, bool isSerialized, IReadOnlyMetadataContext? metadata = null);
+
+    /// <summary>
+    /// The command's metadata when it has been created, null otherwise.
+    /// </summary>
+    ICompositeMetadataContext? MetadataOptional => MetadataRaw;
 }
