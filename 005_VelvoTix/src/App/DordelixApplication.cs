@@ -12,6 +12,11 @@ public sealed class DordelixApplication : ApiProviderBase<IDordelixApplication>,
 {
     private ICompositeMetadataContext? _metadata;
 
+    public DordelixApplication()
+    {
+        Components.TryAdd(new ApplicationLifecycleTracker());
+    }
+
     public ICompositeMetadataContext Metadata
     {
         get
