@@ -1,0 +1,94 @@
+using System;
+using System.Collections;
+using Android.Views;
+using Android.Widget;
+using VelvoTix.Android.Members;
+using VelvoTix.App;
+using VelvoTix.Bindings;
+using VelvoTix.Bindings.Interfaces;
+using VelvoTix.Bindings.Members;
+using VelvoTix.Busy;
+using VelvoTix.Busy.Interfaces;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Navigation;
+using VelvoTix.Navigation.Interfaces;
+using VelvoTix.Observation;
+using VelvoTix.Observation.Interfaces;
+using VelvoTix.ViewModels;
+using VelvoTix.ViewModels.Interfaces;
+using VelvoTix.Views;
+using VelvoTix.Views.Interfaces;
+
+namespace VelvoTix.Extensions;
+
+/// <summary>
+/// The Android platform's part of the application's configuration.
+/// </summary>
+public static class AndroidConfigurationExtensions
+{
+    /// <summary>
+    /// Sets up the framework's services, each with its default class unless one is set already,
+    /// and the data context members of Java objects: DataContextRaw is the value set on the object,
+    /// DataContext reads and writes it and is raised with it. The current service stays as it was.
+    /// </summary>
+    public static DordelixApplicationConfiguration ConfigurePlatform(this DordelixApplicationConfiguration configuration)
+    {
+        if (configuration.ConfigurationIds.Contains("android"))
+            return configuration;
+
+        var memberProvider = configuration.GetAttachedMemberProvider();
+        AddService<IObservationManager>(static () => new ObservationManager());
+        AddService<IBindingManager>(static () => new BindingManager());
+        AddService<IBusyManager>(static () => BusyManager.CreateDefault());
+        AddService<INavigationDispatcher>(static () => new NavigationDispatcher());
+        AddService<IViewManager>(static () => new ViewManager());
+        AddService<IViewModelManager>(static () => new ViewModelManager());
+
+        var dataContextRaw = new PropertyBuilder<Java.Lang.Object, object?>("DataContextRaw", ObjectBaseBindableMembers.TargetType).Build(memberProvider);
+        new PropertyBuilder<Java.Lang.Object, object?>("DataContext", ObjectBaseBindableMembers.TargetType)
+            .Getter((_, target, metadata) => dataContextRaw.GetValue(target, metadata))
+            .Setter((_, target, value, metadata) => dataContextRaw.SetValue(target, value, metadata))
+            .Observable(dataContextRaw)
+            .Build(memberProvider);
+        return configuration.AddConfigurationId("android");
+    }
+
+    /// <summary>
+    /// Registers the members the app binds on Android views: Visible and Invisible follow the view's
+    /// visibility (a view that is not visible is gone), Text is a text view's text, and ItemsSource,
+    /// ItemTemplateSelector and SelectedIndex are kept for each view.
+    /// </summary>
+    public static DordelixApplicationConfiguration ConfigurePlatformViews(this DordelixApplicationConfiguration configuration)
+    {
+        if (configuration.ConfigurationIds.Contains("androidviews"))
+            return configuration;
+
+        var memberProvider = configuration.GetAttachedMemberProvider();
+        ViewBaseBindableMembers.VisiblePropertyBuilder()
+            .Getter((_, view, _) => view.Visibility == ViewStates.Visible)
+            .Setter((_, view, value, _) => view.Visibility = value ? ViewStates.Visible : ViewStates.Gone)
+            .Build(memberProvider);
+        ViewBaseBindableMembers.InvisiblePropertyBuilder()
+            .Getter((_, view, _) => view.Visibility == ViewStates.Invisible)
+            .Setter((_, view, value, _) => view.Visibility = value ? ViewStates.Invisible : ViewStates.Visible)
+            .Build(memberProvider);
+        ViewBaseBindableMembers.TextPropertyBuilder()
+            .Getter((_, view, _) => (view as TextView)?.Text)
+            .Setter((_, view, value, _) =>
+            {
+                if (view is TextView textView)
+                    textView.Text = value;
+            })
+            .Build(memberProvider);
+        new PropertyBuilder<View, IEnumerable?>("ItemsSource", typeof(View)).Build(memberProvider);
+        ViewBaseBindableMembers.ItemTemplateSelectorPropertyBuilder().Build(memberProvider);
+        ViewBaseBindableMembers.SelectedIndexPropertyBuilder().Build(memberProvider);
+        return configuration.AddConfigurationId("androidviews");
+    }
+
+    private static void AddService<T>(Func<T> create) where T : class
+    {
+        if (IDordelixService<T>.Optional == null)
+            IDordelixService<T>.Initialize(create());
+    }
+}
