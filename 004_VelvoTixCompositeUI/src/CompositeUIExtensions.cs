@@ -27,6 +27,7 @@ using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Navigation;
 using VelvoTix.ViewModels.Interfaces;
 using VelvoTixApi = VelvoTix.CompositeUI.Extensions.VelvoTixCompositeUIApiExtensions;
+using NotNullAttribute = System.Diagnostics.CodeAnalysis.NotNullAttribute;
 // ReSharper disable ExplicitCallerInfoArgument
 
 namespace VelvoTix.CompositeUI
