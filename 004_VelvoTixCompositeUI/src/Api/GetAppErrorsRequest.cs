@@ -1,6 +1,5 @@
 using VelvoTix.Api.Interfaces;
 using VelvoTix.App.Interfaces;
-using VelvoTix.Collections.FastEnumerators;
 using VelvoTix.CompositeUI.Interfaces;
 
 namespace VelvoTix.CompositeUI.Api;

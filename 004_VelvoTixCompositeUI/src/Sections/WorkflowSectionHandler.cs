@@ -19,7 +19,6 @@ using VelvoTix.CompositeUI.Extensions;
 using VelvoTix.CompositeUI.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata;
-using VelvoTix.Metadata.Enums;
 using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Validation;
 
