@@ -1,9 +1,9 @@
-using VelvoTix.Components;
+using VelvoTix.Api;
 
 /// <summary>
 /// The app's security service: password checks and the other secured commands are requests invoked
 /// on it and handled by its components.
 /// </summary>
-public abstract class CommandHost : ComponentOwnerBase<CommandHost>
+public abstract class CommandHost : ApiProviderBase<CommandHost>
 {
 }

@@ -1,9 +1,9 @@
-using VelvoTix.Components;
+using VelvoTix.Api;
 
 /// <summary>
 /// The app's storage service: page, type and default-resolver requests are invoked on it and
 /// handled by its components.
 /// </summary>
-public abstract class HandlerTarget : ComponentOwnerBase<HandlerTarget>
+public abstract class HandlerTarget : ApiProviderBase<HandlerTarget>
 {
 }
