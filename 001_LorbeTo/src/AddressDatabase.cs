@@ -49,8 +49,8 @@ internal sealed class AddressDatabase : Table, ApiProviderResult, IStoreComponen
         {
             _deleteStatement.Reset();
             _deleteStatement.Bind(ownerId, "@pi");
-            _deleteStatement.Bind(key.Address, "@a");
-            _deleteStatement.Bind(key.Network, "@n");
+            _deleteStatement.Bind(key.Value, "@a");
+            _deleteStatement.Bind(key.Scope, "@n");
             if (_deleteStatement.Execute() != 0)
                 changed = true;
         }
@@ -211,8 +211,8 @@ internal sealed class AddressDatabase : Table, ApiProviderResult, IStoreComponen
     private void InsertItem(ItemDescriptor item)
     {
         _insertStatement.Reset();
-        _insertStatement.Bind(item.Key.Address, "@a");
-        _insertStatement.Bind(item.Key.Network, "@n");
+        _insertStatement.Bind(item.Key.Value, "@a");
+        _insertStatement.Bind(item.Key.Scope, "@n");
         _insertStatement.Bind(item.Symbol, "@s");
         _insertStatement.Bind(item.Decimals, "@d");
         _insertStatement.Bind(item.NativeName, "@nn");
@@ -241,7 +241,7 @@ internal sealed class AddressDatabase : Table, ApiProviderResult, IStoreComponen
     {
         var builder = AppendColumns(SchemaBuilder.Get().Select()).From(Id).Where();
         foreach (var key in keys)
-            builder.Append('(').EqualValue("a", key.Address).And().EqualValue("n", key.Network).Append(')').Or();
+            builder.Append('(').EqualValue("a", key.Value).And().EqualValue("n", key.Scope).Append(')').Or();
 
         var items = new PooledItemOrList<ItemDescriptor>(keys.Count);
         try

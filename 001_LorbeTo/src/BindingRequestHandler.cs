@@ -39,13 +39,13 @@ internal sealed class BindingRequestHandler : Table, CacheFlagValue, IStoreCompo
         using (var buffer = PooledBufferWriterSlim.Get<char>(false))
         {
             _delete.Reset();
-            _delete.Bind(key.Address, "@a");
-            _delete.Bind(key.Network, "@n");
+            _delete.Bind(key.Value, "@a");
+            _delete.Bind(key.Scope, "@n");
             _delete.Execute();
             _insert.Reset();
-            _insert.Bind(key.Address, "@a");
-            _insert.Bind(key.Network, "@n");
-            _insert.Bind(binding.Target.Address, "@c");
+            _insert.Bind(key.Value, "@a");
+            _insert.Bind(key.Scope, "@n");
+            _insert.Bind(binding.Target.Value, "@c");
             _insert.Bind(binding.Kind, "@b");
             _insert.Bind(binding.Value, "@p");
             _insert.Execute();
@@ -63,8 +63,8 @@ internal sealed class BindingRequestHandler : Table, CacheFlagValue, IStoreCompo
         using (Connection.Lock())
         {
             _delete.Reset();
-            _delete.Bind(key.Address, "@a");
-            _delete.Bind(key.Network, "@n");
+            _delete.Bind(key.Value, "@a");
+            _delete.Bind(key.Scope, "@n");
             return _delete.Execute() != 0;
         }
     }
@@ -75,8 +75,8 @@ internal sealed class BindingRequestHandler : Table, CacheFlagValue, IStoreCompo
         using (Connection.Lock())
         {
             _select.Reset();
-            _select.Bind(key.Address, "@a");
-            _select.Bind(key.Network, "@n");
+            _select.Bind(key.Value, "@a");
+            _select.Bind(key.Scope, "@n");
             using (var row = _select.Query())
             {
                 if (row.Read())
@@ -85,7 +85,7 @@ internal sealed class BindingRequestHandler : Table, CacheFlagValue, IStoreCompo
                     var kind = row.GetInt32(1);
                     // An empty or null target id gives a default key that keeps the caller's scope
                     // unchanged.
-                    var target = !string.IsNullOrEmpty(targetId) ? new ItemKey(targetId, key.Network) : default;
+                    var target = !string.IsNullOrEmpty(targetId) ? new ItemKey(targetId, key.Scope) : default;
                     // Column order follows the select: c at 0, b at 1, p at 2.
                     return new ItemBinding(kind, target, row.GetInt64(2));
                 }

@@ -30,8 +30,8 @@ internal sealed class PageStore2 : Table, CacheRecord, IStoreComponent, IHasId<s
             using (Connection.Lock())
             {
                 _selectStatement.Reset();
-                _selectStatement.Bind(key.Address, "@a");
-                _selectStatement.Bind(key.Network, "@n");
+                _selectStatement.Bind(key.Value, "@a");
+                _selectStatement.Bind(key.Scope, "@n");
                 _selectStatement.Bind(flags, "@f");
                 using var row = _selectStatement.Query();
                 while (row.Read())

@@ -67,8 +67,8 @@ internal sealed class PoolRepository : Table, CacheEntry, IStoreComponent, IHasI
         await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
         using var connectionLock = Connection.Lock();
         _hasStatement.Reset();
-        _hasStatement.Bind(id.Address, "@a");
-        _hasStatement.Bind(id.Network, "@n");
+        _hasStatement.Bind(id.Value, "@a");
+        _hasStatement.Bind(id.Scope, "@n");
         // The key is the primary key, so the count can only be 0 or 1.
         return _hasStatement.Execute() != 0;
     }
@@ -90,8 +90,8 @@ internal sealed class PoolRepository : Table, CacheEntry, IStoreComponent, IHasI
         await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
         using var connectionLock = Connection.Lock();
         _insertStatement.Reset();
-        _insertStatement.Bind(entry.Key.Address, "@a");
-        _insertStatement.Bind(entry.Key.Network, "@n");
+        _insertStatement.Bind(entry.Key.Value, "@a");
+        _insertStatement.Bind(entry.Key.Scope, "@n");
         _insertStatement.Bind(entry.Flags, "@f");
         _insertStatement.Bind(entry.Payload.Span, "@p");
         _insertStatement.Bind(entry.Metadata.Span, "@m");
