@@ -67,6 +67,12 @@ public static partial class DordelixExtensions
         where TResponse : struct =>
         await provider.TryInvoke<T, TRequest, ValueTask<TResponse?>>(request, metadata, cancellationToken).ConfigureAwait(false) ?? defaultValue;
 
+    /// <summary>
+    /// Whether the component takes part in requests of type TRequest of owner.
+    /// </summary>
+    public static bool IsRequestSupported<T, TRequest>(this IApiProviderComponent<T> component, T? owner) where T : class, IApiProvider<T> =>
+        owner != null && component.IsRequestSupported(owner, new VelvoTix.Components.ComponentDescriptor(typeof(TRequest)));
+
     public static void ThrowApiRequestNotSupported<T, TRequest>(this T provider, TRequest request, IReadOnlyMetadataContext? metadata = null)
         where T : class, IApiProvider<T> =>
         ExceptionManager.ThrowRequestNotSupported(provider, typeof(TRequest));

@@ -7,7 +7,7 @@ namespace VelvoTix.Metadata;
 /// A plain metadata context over a dictionary; every call takes the lock, so it can be shared
 /// between threads.
 /// </summary>
-public sealed class MetadataContext : IMetadataContext
+public class MetadataContext : IMetadataContext
 {
     private readonly Dictionary<IMetadataContextKey, object?> _values = new();
 

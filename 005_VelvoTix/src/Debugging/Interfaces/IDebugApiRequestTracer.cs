@@ -1,0 +1,8 @@
+namespace VelvoTix.Debugging.Interfaces;
+
+/// <summary>
+/// Follows the requests an owner runs, for debugging.
+/// </summary>
+public interface IDebugApiRequestTracer
+{
+}
