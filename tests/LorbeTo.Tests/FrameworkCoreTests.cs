@@ -1,0 +1,169 @@
+using VelvoTix.Api;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App;
+using VelvoTix.App.Api;
+using VelvoTix.App.Enums;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Enums;
+using VelvoTix.Extensions;
+using VelvoTix.Metadata;
+using VelvoTix.Metadata.Interfaces;
+using Xunit;
+
+namespace LorbeTo.Tests;
+
+public class FrameworkCoreTests
+{
+    [Fact]
+    public void RequestReachesComponentsByPriorityAndFirstAnswerWins()
+    {
+        var application = new DordelixApplication();
+        application.Components.TryAdd(new VersionHandler("low", 10));
+        application.Components.TryAdd(new VersionHandler(null, 30));
+        application.Components.TryAdd(new VersionHandler("high", 20));
+
+        Assert.Equal("high", AppVersion(application));
+    }
+
+    [Fact]
+    public void RequestWithoutHandlerGivesDefaultAndInvokeThrows()
+    {
+        var application = new DordelixApplication();
+
+        Assert.Null(AppVersion(application));
+        Assert.Throws<NotSupportedException>(() => application.Invoke<IDordelixApplication, AppVersionRequest, string?>(AppVersionRequest.Instance));
+    }
+
+    [Fact]
+    public void DecoratorRunsTheComponentsAfterIt()
+    {
+        var application = new DordelixApplication();
+        application.Components.TryAdd(new VersionHandler("inner", 10));
+        application.Components.TryAdd(new VersionDecorator(20));
+
+        Assert.Equal("[inner]", AppVersion(application));
+    }
+
+    [Fact]
+    public void BoolRequestStopsAtValidResponseOtherwiseKeepsLastAnswer()
+    {
+        var application = new DordelixApplication();
+        application.Components.TryAdd(new SaveStateHandler(false, 20));
+        Assert.False(ShouldSave(application));
+
+        application.Components.TryAdd(new SaveStateHandler(true, 10));
+        Assert.True(ShouldSave(application));
+    }
+
+    [Fact]
+    public void MetadataReadsBackWhatWasSetUnderAKey()
+    {
+        var key = MetadataContextKey.FromKey<string>("test.name");
+        var withDefault = MetadataContextKey.Create<int>(typeof(FrameworkCoreTests), "count").DefaultValue(7).Build();
+        var metadata = CompositeMetadataContext.Create();
+
+        metadata.Set(key, "value");
+
+        Assert.True(metadata.Contains(key));
+        Assert.Equal("value", metadata.Get(key));
+        Assert.Equal(7, metadata.Get(withDefault));
+        Assert.True(metadata.Remove(key, out var removed));
+        Assert.Equal("value", removed);
+        Assert.False(metadata.Contains(key));
+        Assert.Equal("fallback", metadata.Get(key, "fallback"));
+    }
+
+    [Fact]
+    public void PooledListHandsBackWhatWasAdded()
+    {
+        var list = new PooledListSlim<int>(2);
+        for (var i = 0; i < 10; i++)
+            list.Add(i);
+
+        var readOnly = list.AsPooledReadOnlyList();
+        Assert.Equal(Enumerable.Range(0, 10), readOnly.ToArray());
+        readOnly.Dispose();
+        Assert.True(list.IsDisposed);
+    }
+
+    [Fact]
+    public void FlagsEnumCombinesAndTests()
+    {
+        EnumFlags<ApplicationLifecycleState> flags = ApplicationLifecycleState.Initialized | ApplicationLifecycleState.Activated;
+
+        Assert.True(flags.HasFlag(ApplicationLifecycleState.Initialized));
+        Assert.False(flags.HasFlag(ApplicationLifecycleState.Initialized | ApplicationLifecycleState.Deactivated));
+        Assert.True(flags.HasAnyFlags(ApplicationLifecycleState.Deactivated | ApplicationLifecycleState.Activated));
+        Assert.False(flags.RemoveFlags(ApplicationLifecycleState.Activated).HasFlag(ApplicationLifecycleState.Activated));
+    }
+
+    [Fact]
+    public async Task LifecycleStateChangesAndWakesWaiters()
+    {
+        var application = new DordelixApplication();
+        var wait = application.WaitStateAsync(ApplicationLifecycleState.Initialized);
+        application.OnLifecycleChanged(ApplicationLifecycleState.Initializing);
+        Assert.False(wait.IsCompleted);
+
+        application.OnLifecycleChanged(ApplicationLifecycleState.Initialized);
+
+        await wait.WaitAsync(TimeSpan.FromSeconds(5));
+        Assert.True(application.IsInState(ApplicationLifecycleState.Initialized));
+        Assert.False(application.IsInState(ApplicationLifecycleState.Initializing));
+    }
+
+    private static string? AppVersion(IDordelixApplication application) =>
+        application.TryInvoke<IDordelixApplication, AppVersionRequest, string?>(AppVersionRequest.Instance);
+
+    private static bool? ShouldSave(IDordelixApplication application) =>
+        application.TryInvoke<IDordelixApplication, ShouldSaveApplicationStateRequest, bool?>(new ShouldSaveApplicationStateRequest(null));
+
+    private sealed class VersionHandler : IApiHandlerComponent<IDordelixApplication, AppVersionRequest, string?>, IHasPriority
+    {
+        private readonly string? _version;
+
+        public VersionHandler(string? version, int priority)
+        {
+            _version = version;
+            Priority = priority;
+        }
+
+        public int Priority { get; }
+
+        public string? TryInvoke(AppVersionRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) => _version;
+    }
+
+    private sealed class VersionDecorator : IApiHandlerDecorator<IDordelixApplication, AppVersionRequest, string?>, IHasPriority
+    {
+        public VersionDecorator(int priority)
+        {
+            Priority = priority;
+        }
+
+        public int Priority { get; }
+
+        public ApiProviderDecoratedComponents<IDordelixApplication, AppVersionRequest, string?> Components { get; set; }
+
+        public string? TryInvoke(AppVersionRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+            $"[{Components.TryInvoke(request, owner, metadata, cancellationToken)}]";
+    }
+
+    private sealed class SaveStateHandler : IApiHandlerComponent<IDordelixApplication, ShouldSaveApplicationStateRequest, bool?>, IHasPriority
+    {
+        private readonly bool? _answer;
+
+        public SaveStateHandler(bool? answer, int priority)
+        {
+            _answer = answer;
+            Priority = priority;
+        }
+
+        public int Priority { get; }
+
+        public bool? TryInvoke(ShouldSaveApplicationStateRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+            _answer;
+    }
+}
