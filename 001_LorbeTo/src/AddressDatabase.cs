@@ -12,7 +12,7 @@ internal sealed class AddressDatabase : Table, ApiProviderResult, IStoreComponen
     private SqlStatements _deleteStatement = null!;
     private SqlStatements _deleteByOwnerStatement = null!;
 
-    public AddressDatabase(DatabaseOptions options, string id, bool fromPool = false) : base(options, id, fromPool)
+    public AddressDatabase(SqliteDatabase options, string id, bool fromPool = false) : base(options, id, fromPool)
     {
     }
 
@@ -49,8 +49,8 @@ internal sealed class AddressDatabase : Table, ApiProviderResult, IStoreComponen
         {
             _deleteStatement.Reset();
             _deleteStatement.Bind(ownerId, "@pi");
-            _deleteStatement.Bind(key.Address, "@a");
-            _deleteStatement.Bind(key.Network, "@n");
+            _deleteStatement.Bind(key.Value, "@a");
+            _deleteStatement.Bind(key.Scope, "@n");
             if (_deleteStatement.Execute() != 0)
                 changed = true;
         }
@@ -181,7 +181,7 @@ internal sealed class AddressDatabase : Table, ApiProviderResult, IStoreComponen
         }
 
         if (oldVersion < 2)
-            AddIndex(builder, "n");
+            CreateIndex(builder, "n");
         // The schema version this method brings the table to; raise it together with a new upgrade
         // step.
         return 2;
@@ -211,8 +211,8 @@ internal sealed class AddressDatabase : Table, ApiProviderResult, IStoreComponen
     private void InsertItem(ItemDescriptor item)
     {
         _insertStatement.Reset();
-        _insertStatement.Bind(item.Key.Address, "@a");
-        _insertStatement.Bind(item.Key.Network, "@n");
+        _insertStatement.Bind(item.Key.Value, "@a");
+        _insertStatement.Bind(item.Key.Scope, "@n");
         _insertStatement.Bind(item.Symbol, "@s");
         _insertStatement.Bind(item.Decimals, "@d");
         _insertStatement.Bind(item.NativeName, "@nn");
@@ -241,7 +241,7 @@ internal sealed class AddressDatabase : Table, ApiProviderResult, IStoreComponen
     {
         var builder = AppendColumns(SchemaBuilder.Get().Select()).From(Id).Where();
         foreach (var key in keys)
-            builder.Append('(').EqualValue("a", key.Address).And().EqualValue("n", key.Network).Append(')').Or();
+            builder.Append('(').EqualValue("a", key.Value).And().EqualValue("n", key.Scope).Append(')').Or();
 
         var items = new PooledItemOrList<ItemDescriptor>(keys.Count);
         try

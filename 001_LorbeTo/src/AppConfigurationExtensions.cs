@@ -36,7 +36,7 @@ internal static partial class AppConfigurationExtensions
         // Order matters here. ConfigureData extends services that ConfigureBalanceService and
         // ConfigureSecurity create, so it must stay after both of them.
         return configuration.ConfigurePlatform()
-            .CompositeUIConfiguration(new ApiProviderImplementation(), () => new SectionModel { Visibility = true }, true, false)
+            .CompositeUIConfiguration(new SectionsApiProvider(), () => new SectionModel { Visibility = true }, true, false)
             .ConfigureApplicationServices()
             .ConfigureBalanceService()
             .ConfigureStorage()
@@ -51,19 +51,19 @@ internal static partial class AppConfigurationExtensions
 
     /// <summary>
     /// Every component before ServiceConfiguration&lt;IViewModelManager&gt;() is added to the
-    /// application itself. Only ViewModelManagerImplementation goes to the view-model manager
+    /// application itself. Only ShellViewModelApiHandler goes to the view-model manager
     /// service.
     /// </summary>
     private static DordelixApplicationConfiguration ConfigureApplicationServices(this DordelixApplicationConfiguration configuration)
     {
         return configuration.WithComponent(new ApplicationStateStore())
-            .WithComponent(new ApplicationLifecycleHandler())
+            .WithComponent(new LifecycleChangedHandler())
             .WithComponent(new ApplicationNavigationService())
             .WithComponent(new EnglishStringProvider())
             .WithComponent(new ApplicationResourceProvider())
             .WithComponent(new ApplicationSettingsProvider())
             .WithComponent(new ApplicationLogWriter())
-            .WithComponent(new ApplicationErrorHandler())
+            .WithComponent(new AppErrorHandler())
             .WithComponent(new ApplicationMessageBus())
             .WithComponent(new ApplicationCommandRouter())
             .WithComponent(new ApplicationPermissionChecker())
@@ -71,12 +71,12 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApplicationTaskScheduler())
             .WithComponent(new ApplicationConfigReader())
             .WithComponent(new ApplicationAnalyticsSink())
-            .WithComponent(new ApplicationDeviceInfo())
+            .WithComponent(new DeviceIdHandler())
             .WithComponent(new ApplicationNetworkMonitor())
             .WithComponent(new ApplicationFileAccess())
             .WithComponent(new ApplicationEnvironment())
             .ServiceConfiguration<IViewModelManager>()
-            .WithComponent(new ViewModelManagerImplementation());
+            .WithComponent(new ShellViewModelApiHandler());
     }
 
     /// <summary>
@@ -117,10 +117,10 @@ internal static partial class AppConfigurationExtensions
         // The chain below also adds components to CommandHost and BalanceService.
         // ConfigureSecurity and ConfigureBalanceService register those services, so
         // ConfigureApplication calls both of them before this method.
-        return configuration.WithComponent(new ApplicationBootstrapComponent())
+        return configuration.WithComponent(new AppInitializationHandler())
             .WithComponent(preferences)
             .WithComponent(cache)
-            .WithComponent(new ApplicationPlatformComponent())
+            .WithComponent(new NativeApiHandlerComponent())
             .WithComponent(state)
             .WithComponent(logger)
             .WithComponent(DefaultComponentsProvider.DefaultComponentHolder)
@@ -166,7 +166,7 @@ internal static partial class AppConfigurationExtensions
         // first.
         return configuration.ServiceConfiguration<ISerializer>()
             .WithComponent(new SerializerJsonComponent())
-            .WithComponent(new SerializerBinaryComponent());
+            .WithComponent(new ProtobufSerializerComponent());
     }
 
     private static DordelixApplicationConfiguration ConfigureStorage(this DordelixApplicationConfiguration configuration)
@@ -179,7 +179,7 @@ internal static partial class AppConfigurationExtensions
         // The storage component receives the trimmed path. The StorageServiceOwner creates the
         // HandlerTarget service that this component belongs to.
         return configuration.WithService<HandlerTarget>(new StorageServiceOwner())
-            .WithComponent(new StorageDirectoryComponent(storagePath, false));
+            .WithComponent(new SqliteApiHandler(storagePath, false));
     }
 
     /// <summary>
@@ -244,7 +244,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApiRouteComponent())
             .WithComponent(new ApiHeaderComponent())
             .WithComponent(new ApiConcurrencyComponent(20))
-            .WithComponent(new ApiQueueComponent())
+            .WithComponent(new ApiRequestQueueComponent())
             .WithComponent(new ApiStreamComponent())
             .WithComponent(new ApiUploadComponent())
             .WithComponent(new ApiDownloadComponent())
@@ -274,7 +274,7 @@ internal static partial class AppConfigurationExtensions
     private static DordelixApplicationConfiguration ConfigureViewManager(this DordelixApplicationConfiguration configuration)
     {
         return configuration.ServiceConfiguration<IViewManager>()
-            .WithComponent(new ViewManagerPrimaryComponent())
+            .WithComponent(new ViewApiHandler())
             .WithComponent(new ViewManagerSecondaryComponent());
     }
 
@@ -353,8 +353,8 @@ internal static partial class AppConfigurationExtensions
         viewMappingProvider.AddMapping(CreateActivityMapping(typeof(ShellViewModel), Resource.Layout.shell), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(ShellViewModel));
         viewMappingProvider.AddMapping(CreateActivityMapping(typeof(BarcodeScannerView), Resource.Layout.barcode_scanner), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(BarcodeScannerView));
         viewMappingProvider.AddMapping(CreateActivityMapping(typeof(MediaDataContext), Resource.Layout.video_viewer), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(MediaDataContext));
-        viewMappingProvider.AddMapping(CreateBottomSheetMapping(typeof(BottomSheetView), Resource.Layout.shell_bottom_sheet, null), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(BottomSheetView));
-        viewMappingProvider.AddMapping(CreatePopupMapping(typeof(PopupView), Resource.Layout.shell_popup), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(PopupView));
+        viewMappingProvider.AddMapping(CreateBottomSheetMapping(typeof(aqk), Resource.Layout.shell_bottom_sheet, null), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(aqk));
+        viewMappingProvider.AddMapping(CreatePopupMapping(typeof(IPopupViewModel), Resource.Layout.shell_popup), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(IPopupViewModel));
         return configuration;
     }
 
