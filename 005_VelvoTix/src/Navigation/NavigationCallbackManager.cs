@@ -160,7 +160,7 @@ public sealed class NavigationCallbackManager : ApiProviderDecoratorBase<INaviga
     public override bool IsRequestSupported(INavigationDispatcher owner, ComponentDescriptor component) =>
         component.RequestType.IsAssignableTo(typeof(IShowNavigationApiRequest)) || component.IsSupportApiHandlerComponent(this);
 
-    public override TResponse? TryInvoke<TRequest, TResponse>(TRequest request, INavigationDispatcher owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public override TResponse? TryInvoke<TRequest, TResponse>(TRequest request, INavigationDispatcher owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) where TResponse : default
     {
         // Only show or close requests that return a result list are wrapped to register waits;
         // everything else goes to the typed handlers.
@@ -243,11 +243,11 @@ public sealed class NavigationCallbackManager : ApiProviderDecoratorBase<INaviga
 
         using var _ = _locker.EnterScope();
         if (navigationContext.NavigationMode.IsClose)
-            _closingCallbacks.GetOrAddValueRef(navigationContext.NavigationId)! ??= new TaskCompletionSource();
+            _closingCallbacks.GetOrAddValueRef(navigationContext.NavigationId) ??= new TaskCompletionSource();
         else
         {
-            _showCallbacks.GetOrAddValueRef(navigationContext.NavigationId)! ??= new TaskCompletionSource();
-            _closeCallbacks.GetOrAddValueRef(navigationContext.NavigationId)! ??= new TaskCompletionSource();
+            _showCallbacks.GetOrAddValueRef(navigationContext.NavigationId) ??= new TaskCompletionSource();
+            _closeCallbacks.GetOrAddValueRef(navigationContext.NavigationId) ??= new TaskCompletionSource();
         }
     }
 
@@ -304,10 +304,10 @@ public sealed class NavigationCallbackManager : ApiProviderDecoratorBase<INaviga
             if (_completedIds.Contains(item.NavigationId))
                 continue;
 
-            _closeCallbacks.GetOrAddValueRef(item.NavigationId, out var exists)! ??= new TaskCompletionSource();
+            _closeCallbacks.GetOrAddValueRef(item.NavigationId, out var exists) ??= new TaskCompletionSource();
             // A show wait is added only for a new id; an already tracked id is assumed shown.
             if (!exists)
-                _showCallbacks.GetOrAddValueRef(item.NavigationId)! ??= new TaskCompletionSource();
+                _showCallbacks.GetOrAddValueRef(item.NavigationId) ??= new TaskCompletionSource();
         }
     }
 
