@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace LorbeTo.Tests;
+
+/// <summary>
+/// The app's SQLite storage, each test on a real database file in its own temporary folder.
+/// </summary>
+public sealed class StorageTests : IDisposable
+{
+    private readonly string _folder = Directory.CreateTempSubdirectory("lorbeto-storage-").FullName;
+
+    public void Dispose() => Directory.Delete(_folder, true);
+
+    private SqliteDatabase Open() => new(Path.Combine(_folder, "test.db"));
+
+    [Fact]
+    public async Task AddressesAreSavedAndReadBack()
+    {
+        using var database = Open();
+        using var store = new AddressStore(database, "6_book");
+        store.Initialize(null);
+        await store.SaveAddressAsync(new CachedEntry("Alice", "0xabc", "ethereum", 1, 100));
+        await store.SaveAddressAsync(new CachedEntry("Bob", "bc1q", "bitcoin", 0, 200));
+        await store.SaveAddressAsync(new CachedEntry("Alice 2", "0xabc", "ethereum", 2, 300));
+
+        using var all = await store.GetAddressesAsync();
+        using var ethereum = await store.GetAddressesAsync("ethereum");
+
+        Assert.Equal(2, all.Count);
+        var entry = Assert.Single(ethereum);
+        Assert.Equal(new CachedEntry("Alice 2", "0xabc", "ethereum", 2, 300), entry);
+    }
+
+    [Fact]
+    public async Task KeyValuePairIsSetReplacedAndRemoved()
+    {
+        using var database = Open();
+        using var store = new KeyValueStore(database, "1_settings");
+        store.Initialize(null);
+
+        await store.SetAsync("theme", "dark");
+        Assert.Equal("dark", (await store.TryGetValueAsync("theme")).Value);
+        await store.SetAsync("theme", "light");
+        Assert.Equal("light", (await store.TryGetValueAsync("theme")).Value);
+        Assert.True(await store.RemoveAsync("theme"));
+
+        Assert.False((await store.TryGetValueAsync("theme")).HasValue);
+        Assert.False(await store.RemoveAsync("theme"));
+    }
+
+    [Fact]
+    public async Task PriceHistoryKeepsTheNewest250ByRange()
+    {
+        using var database = Open();
+        using var store = new PriceHistoryStore(database, "9_prices", false);
+        store.Initialize(null);
+        for (var i = 1; i <= 260; i++)
+            await store.SaveItemAsync(new afq("p" + i, i * 1.5, i, i % 7));
+
+        var items = new List<afq>();
+        foreach (var item in await store.LoadItemsAsync())
+            items.Add(item);
+
+        Assert.Equal(250, items.Count);
+        Assert.Equal(Enumerable.Range(11, 250).Select(i => (double)i), items.Select(item => item.mug).Order());
+        var p20 = items.Single(item => item.mue == "p20");
+        Assert.Equal((30.0, 6L), (p20.muf, p20.muh));
+    }
+
+    [Fact]
+    public async Task SearchEntriesFindTwoOfThreeAfterOneIsRemoved()
+    {
+        using var database = Open();
+        using var index = new FullTextIndex(database, "12_search");
+        index.Initialize(null);
+        await index.UpdateAsync(new IndexEntry("1", "dapps", "Swap", "Trade tokens", "https://swap.test", null, "top"));
+        await index.UpdateAsync(new IndexEntry("2", "dapps", "Lend", null, "https://lend.test", null, null));
+        await index.UpdateAsync(new IndexEntry("3", "dapps", "Stake", null, "https://stake.test", null, null));
+
+        Assert.True(await index.ExistsAsync("2"));
+        using var entries = await index.GetAllAsync();
+
+        Assert.Equal(["1", "3"], entries.Select(entry => entry.Id).Order());
+        Assert.Equal("top", entries.Single(entry => entry.Id == "1").Extra);
+    }
+
+    [Fact]
+    public async Task NestedTransactionRollsBackToItsSavepoint()
+    {
+        using var database = Open();
+        using var store = new KeyValueStore(database, "1_tx");
+        store.Initialize(null);
+
+        using (var outer = ScopeProvider.BeginTransaction(database))
+        {
+            store.Set("outer", "1");
+            using (ScopeProvider.BeginTransaction(database))
+            {
+                Assert.Equal(2, database.TransactionDepth());
+                store.Set("inner", "2");
+            }
+
+            Assert.Equal(1, database.TransactionDepth());
+            outer.Commit();
+        }
+
+        Assert.False(database.IsInTransaction());
+        using var reopened = Open();
+        using var check = new KeyValueStore(reopened, "1_tx");
+        check.Initialize(0);
+        Assert.True(await check.ContainsKeyAsync("outer"));
+        Assert.False(await check.ContainsKeyAsync("inner"));
+    }
+
+    [Fact]
+    public async Task OldSchemaIsMigrated()
+    {
+        using (var old = Open())
+        {
+            old.ExecuteCommand("CREATE TABLE \"7_balances\" (a TEXT NOT NULL, n TEXT NOT NULL, c TEXT NOT NULL, b INTEGER NOT NULL, p BLOB, PRIMARY KEY (a, n, c))", false);
+            old.ExecuteCommand("INSERT INTO \"7_balances\" VALUES ('0xabc', 'ethereum', 'usdt', 5, x'01')", false);
+        }
+
+        using var database = Open();
+        using var store = new SqliteTableStore(database, "7_balances", false);
+        Assert.Equal(2, store.Initialize(1));
+        var key = new ItemKey("0xabc", "ethereum");
+
+        using var items = await store.LoadItemsAsync(key);
+
+        var item = Assert.Single(items);
+        Assert.Equal(("usdt", 5, 0L), (item.wxs.Value, item.wxt, item.wxu));
+        Assert.Equal(1, database.ExecuteQueryCount("SELECT count(*) FROM sqlite_master WHERE type = 'index' AND name = '7_balances_n'"));
+    }
+}
