@@ -5,12 +5,17 @@ using System.Text;
 /// <summary>
 /// Conversions between the app's values and the text or bytes they are stored as.
 /// </summary>
-internal static class ValueConverter
+internal static partial class ValueConverter
 {
     /// <summary>
     /// The value as invariant text, as numbers are stored.
     /// </summary>
     public static string awqj<T>(T value) where T : IFormattable => value.ToString(null, CultureInfo.InvariantCulture);
+
+    /// <summary>
+    /// The number with group separators in the current culture, for example "1,234".
+    /// </summary>
+    public static string FormatNumber(int value) => value.ToString("N0", CultureInfo.CurrentCulture);
 
     /// <summary>
     /// Extra text is kept as UTF-8 bytes; no text is kept as an empty blob.
