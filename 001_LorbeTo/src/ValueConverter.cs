@@ -13,6 +13,11 @@ internal static partial class ValueConverter
     public static string awqj<T>(T value) where T : IFormattable => value.ToString(null, CultureInfo.InvariantCulture);
 
     /// <summary>
+    /// The number with group separators in the current culture, for example "1,234".
+    /// </summary>
+    public static string FormatNumber(int value) => value.ToString("N0", CultureInfo.CurrentCulture);
+
+    /// <summary>
     /// Extra text is kept as UTF-8 bytes; no text is kept as an empty blob.
     /// </summary>
     public static byte[] WriteExtra(string? extra) => extra == null ? [] : Encoding.UTF8.GetBytes(extra);
