@@ -1,0 +1,11 @@
+/// <summary>
+/// Small helpers the app's screens share.
+/// </summary>
+internal static partial class ShellRefreshHelper
+{
+    /// <summary>The local time now.</summary>
+    public static DateTime Now() => DateTime.Now;
+
+    /// <summary>The UTC time now.</summary>
+    public static DateTime UtcNow() => DateTime.UtcNow;
+}
