@@ -13,4 +13,10 @@ internal static class ApiRequestChecks
             return true;
         return x != null && y != null && x.Id == y.Id;
     }
+
+    /// <summary>Whether the network is an EVM network, the one whose addresses NetworkAddress2 reads and makes.</summary>
+    public static bool IsSupportedNetwork(Network2? network) => network is ApiNetwork;
+
+    /// <summary>Whether contract tokens live on the network: an EVM network.</summary>
+    public static bool awhu(Network2? network) => IsSupportedNetwork(network);
 }

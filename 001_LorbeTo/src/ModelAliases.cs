@@ -13,3 +13,5 @@ global using SettingRequest = ApplicationStringRequest;
 global using DecoratorsRequest = ApplicationListRequest;
 global using Mode = AddressInfo;
 global using IContextBinding = IKeyOwner;
+global using Checksum = CipherHelper;
+global using DigestAlgorithm = CipherAlgorithm;
