@@ -43,4 +43,34 @@ public class ModelsTests
         Assert.Equal(fromDollar, fromEuro);
         Assert.NotEqual(fromDollar, new MoneyAmount(Currency.Default, euro, 1.5m));
     }
+
+    [Fact]
+    public void EvmAddressIsMadeFromItsPublicKeyWithTheChecksumCasing()
+    {
+        var ethereum = new ApiNetwork("ethereum", "Ethereum", "", 0);
+        // The public key of the private key 1 (the curve's generator point), uncompressed.
+        var publicKey = Convert.FromHexString("0479BE667EF9DCBBAC55A06295CE870B07029BFCDB2DCE28D959F2815B16F81798" +
+                                              "483ADA7726A3C4655DA4FBFC0E1108A8FD17B448A68554199C47D08FFB10D4B8");
+
+        var address = NetworkAddress2.FromBytes(publicKey, ethereum, null!, null!);
+
+        Assert.Equal("0x7E5F4552091A69125d5DfCb7b8C2659029395Bdf", address.bksg);
+        Assert.True(address.IsMatchingPublicKey(publicKey));
+        Assert.Equal("0x5aAeb6053F3E94C9b9A09f33669435E7Ef1BeAed", NetworkAddress2.Encode("0x5aaeb6053f3e94c9b9a09f33669435e7ef1beaed"));
+        Assert.Null(NetworkAddress2.FromBytes(publicKey.AsSpan(1), ethereum, null!, null!));
+    }
+
+    [Fact]
+    public void EvmAddressTextIsReadAndAWrongChecksumRefused()
+    {
+        var ethereum = new ApiNetwork("ethereum", "Ethereum", "", 0);
+
+        var parsed = NetworkAddress2.Parse("0xfb6916095ca1df60bb79ce92ce3ea74c37c5d359", ethereum, null!, null!, null!);
+
+        Assert.Equal("0xfB6916095ca1df60bB79Ce92cE3Ea74c37c5d359", parsed.bksg);
+        Assert.Equal(parsed, NetworkAddress2.Parse("0xfB6916095ca1df60bB79Ce92cE3Ea74c37c5d359", ethereum, null!, null!, null!));
+        Assert.Null(NetworkAddress2.Parse("0xFb6916095ca1df60bB79Ce92cE3Ea74c37c5d359", ethereum, null!, null!, null!));
+        Assert.Null(NetworkAddress2.Parse("0xfb6916095ca1df60bb79ce92ce3ea74c37c5d35", ethereum, null!, null!, null!));
+        Assert.Null(NetworkAddress2.Parse("0xgb6916095ca1df60bb79ce92ce3ea74c37c5d359", ethereum, null!, null!, null!));
+    }
 }
