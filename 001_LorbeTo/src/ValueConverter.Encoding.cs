@@ -52,5 +52,12 @@ internal static partial class ValueConverter
     public static string GetString(ReadOnlySpan<char> value, string? text) =>
         text != null && value.SequenceEqual(text) ? text : value.ToString();
 
+    /// <summary>Base64 of the bytes; without withPadding the trailing '=' are left off.</summary>
+    public static string ToBase64String(ReadOnlySpan<byte> bytes, bool withPadding)
+    {
+        var text = Convert.ToBase64String(bytes);
+        return withPadding ? text : text.TrimEnd('=');
+    }
+
     private static char HexDigit(int value) => (char)(value < 10 ? '0' + value : 'a' + value - 10);
 }

@@ -73,4 +73,21 @@ public class ModelsTests
         Assert.Null(NetworkAddress2.Parse("0xfb6916095ca1df60bb79ce92ce3ea74c37c5d35", ethereum, null!, null!, null!));
         Assert.Null(NetworkAddress2.Parse("0xgb6916095ca1df60bb79ce92ce3ea74c37c5d359", ethereum, null!, null!, null!));
     }
+
+    [Fact]
+    public void SubstrateAddressIsEncodedFromItsKeyAndReadBackOnlyWithItsNetworksPrefixAndChecksum()
+    {
+        var substrate = new AddressNetwork("substrate", "Substrate", "", 0, 42);
+        var polkadot = new AddressNetwork("polkadot", "Polkadot", "", 0, 0);
+        var publicKey = Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d");
+
+        var address = NetworkAddress.FromPublicKey(publicKey, substrate, null!, null)!;
+        var parsed = NetworkAddress.Parse(address.bksg, substrate, null!, null);
+
+        Assert.Equal("5GrwvaEF5zXb26Fz9rcQpDWS57CtERHpNehXCPcNoHGKutQY", address.bksg);
+        Assert.Equal(publicKey, parsed!.GetMemory().ToArray());
+        Assert.Equal("15oF4uVJwmo4TdGW7VfQxNLavjCXviqxT9S1MgbjMNHr6Sp5", NetworkAddress.FromPublicKey(publicKey, polkadot, null!, null)!.bksg);
+        Assert.Null(NetworkAddress.Parse(address.bksg, polkadot, null!, null));
+        Assert.Null(NetworkAddress.Parse("5GrwvaEF5zXb26Fz9rcQpDWS57CtERHpNehXCPcNoHGKutQZ", substrate, null!, null));
+    }
 }
