@@ -2,8 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using VelvoTix.Bindings.Attributes;
 using VelvoTix.Enums;
 using VelvoTix.Extensions;
-using VelvoTix.Interfaces.Localization;
-using VelvoTix.Localization;
 
 // ReSharper disable InconsistentNaming
 
