@@ -17,6 +17,7 @@ public interface IDordelixService<T> where T : class
                 ExceptionManager.ThrowServiceNotInitialized(typeof(T));
             return service;
         }
+        set => _service = value;
     }
 
     static T? Optional => _service;

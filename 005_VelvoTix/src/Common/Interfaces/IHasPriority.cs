@@ -5,5 +5,5 @@ namespace VelvoTix.Common.Interfaces;
 /// </summary>
 public interface IHasPriority
 {
-    int Priority { get; }
+    int Priority => 0;
 }
