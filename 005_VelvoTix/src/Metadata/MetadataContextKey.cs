@@ -35,23 +35,46 @@ public abstract class MetadataContextKey : IMetadataContextKey
         private readonly string _key;
         private readonly T _defaultValue;
         private readonly bool _hasDefaultValue;
+        private readonly Func<IReadOnlyMetadataContextKey<T>, IReadOnlyMetadataContext, object?, T>? _getter;
+        private readonly Func<IMetadataContextKey<T>, IReadOnlyMetadataContext, T, object?>? _setter;
+        private readonly bool _isSerializable;
+        private readonly object? _serializer;
 
-        public Builder(string key)
+        public Builder(string key) : this(key, default!, false, null, null, false, null)
         {
-            _key = key;
-            _defaultValue = default!;
-            _hasDefaultValue = false;
         }
 
-        private Builder(string key, T defaultValue)
+        private Builder(string key, T defaultValue, bool hasDefaultValue, Func<IReadOnlyMetadataContextKey<T>, IReadOnlyMetadataContext, object?, T>? getter,
+            Func<IMetadataContextKey<T>, IReadOnlyMetadataContext, T, object?>? setter, bool isSerializable, object? serializer)
         {
             _key = key;
             _defaultValue = defaultValue;
-            _hasDefaultValue = true;
+            _hasDefaultValue = hasDefaultValue;
+            _getter = getter;
+            _setter = setter;
+            _isSerializable = isSerializable;
+            _serializer = serializer;
         }
 
-        public Builder<T> DefaultValue(T defaultValue) => new(_key, defaultValue);
+        public Builder<T> DefaultValue(T defaultValue) => new(_key, defaultValue, true, _getter, _setter, _isSerializable, _serializer);
 
-        public IMetadataContextKey<T> Build() => new MetadataContextKey<T>(_key, _defaultValue, _hasDefaultValue);
+        /// <summary>
+        /// Turns the stored value into the value read.
+        /// </summary>
+        public Builder<T> Getter(Func<IReadOnlyMetadataContextKey<T>, IReadOnlyMetadataContext, object?, T> getter) =>
+            new(_key, _defaultValue, _hasDefaultValue, getter, _setter, _isSerializable, _serializer);
+
+        /// <summary>
+        /// Turns the value written into the value stored.
+        /// </summary>
+        public Builder<T> Setter(Func<IMetadataContextKey<T>, IReadOnlyMetadataContext, T, object?> setter) =>
+            new(_key, _defaultValue, _hasDefaultValue, _getter, setter, _isSerializable, _serializer);
+
+        /// <summary>
+        /// Marks the value as one that is kept when the state of the application is saved.
+        /// </summary>
+        public Builder<T> Serializable(object? serializer) => new(_key, _defaultValue, _hasDefaultValue, _getter, _setter, true, serializer);
+
+        public IMetadataContextKey<T> Build() => new MetadataContextKey<T>(_key, _defaultValue, _hasDefaultValue, _getter, _setter, _isSerializable, _serializer);
     }
 }
