@@ -8,7 +8,7 @@ namespace VelvoTix.Api;
 /// The components that come after a decorator for one kind of request; TryInvoke answers the
 /// request through them the way the owner would.
 /// </summary>
-public readonly struct ApiProviderDecoratedComponents<T, TRequest, TResponse>
+public sealed class ApiProviderDecoratedComponents<T, TRequest, TResponse>
     where T : class, IApiProvider<T>
     where TRequest : IApiRequestBase<T, TRequest, TResponse>
 {

@@ -28,15 +28,18 @@ public struct DictionarySlimEnumerator<TKey, TValue> : IEnumerator<KeyValuePair<
 
     public readonly KeyValuePair<TKey, TValue> Current => _current;
 
+    /// <summary>
+    /// The slot of the current entry, to read or change its value in place.
+    /// </summary>
+    public readonly ref DictionarySlimEntry<TKey, TValue> CurrentEntryRef => ref GetEntries()[_index - 1];
+
     readonly object System.Collections.IEnumerator.Current => _current;
 
     public bool MoveNext()
     {
         if (_entries == null)
             return false;
-        var entries = _version > 0
-            ? ((PooledArrayStorage)_entries).Get<DictionarySlimEntry<TKey, TValue>>(_version)
-            : (DictionarySlimEntry<TKey, TValue>[])_entries;
+        var entries = GetEntries();
         while (_index < _count)
         {
             ref var entry = ref entries[_index++];
@@ -53,6 +56,11 @@ public struct DictionarySlimEnumerator<TKey, TValue> : IEnumerator<KeyValuePair<
     public readonly IEnumerable<TKey> KeysToEnumerable(int count) => CollectionSlimExtensions.KeysToEnumerable(this, count);
 
     public readonly IEnumerable<TValue> ValuesToEnumerable(int count) => CollectionSlimExtensions.ValuesToEnumerable(this, count);
+
+    private readonly DictionarySlimEntry<TKey, TValue>[] GetEntries() =>
+        _version > 0
+            ? ((PooledArrayStorage)_entries!).Get<DictionarySlimEntry<TKey, TValue>>(_version)
+            : (DictionarySlimEntry<TKey, TValue>[])_entries!;
 
     public void Reset()
     {

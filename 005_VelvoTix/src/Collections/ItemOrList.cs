@@ -109,6 +109,20 @@ public struct ItemOrList<T>
         }
     }
 
+    /// <summary>
+    /// Removes the item at index by moving the last item into its place.
+    /// </summary>
+    public void RemoveUnorderedAt(int index)
+    {
+        if (_list != null && index < _list.Count - 1)
+        {
+            _list[index] = _list[^1];
+            index = _list.Count - 1;
+        }
+
+        RemoveAt(index);
+    }
+
     public void Clear()
     {
         _list?.Clear();

@@ -74,6 +74,18 @@ public struct ListSlim<T>
         _items![_count] = default!;
     }
 
+    /// <summary>
+    /// Removes the item at index by moving the last item into its place.
+    /// </summary>
+    public void RemoveUnorderedAt(int index)
+    {
+        if ((uint)index >= (uint)_count)
+            ExceptionManager.ThrowIndexOutOfRangeCollection(nameof(index));
+        _count--;
+        _items![index] = _items[_count];
+        _items[_count] = default!;
+    }
+
     public void Clear()
     {
         if (_items != null && _count != 0)

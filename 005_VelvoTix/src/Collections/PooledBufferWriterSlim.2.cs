@@ -8,7 +8,7 @@ using VelvoTix.Extensions;
 namespace VelvoTix.Collections;
 
 [StructLayout(LayoutKind.Auto)]
-public struct PooledBufferWriterSlim<T> : IHasDisposedState, IHasInitializedState where T : unmanaged
+public struct PooledBufferWriterSlim<T> : IHasDisposedState, IHasInitializedState, IDisposable where T : unmanaged
 {
     /// <summary>
     /// _previousRented is null when arrays are not cleared. The empty string is a sentinel meaning

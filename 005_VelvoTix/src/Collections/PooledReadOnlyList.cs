@@ -108,6 +108,8 @@ public readonly partial struct PooledReadOnlyList<T> : IReadOnlyList<T>, IDispos
 
     public static PooledReadOnlyList<T> Empty => default;
 
+    public static implicit operator PooledReadOnlyList<T>(T item) => new(item);
+
     public int Count => _list == null ? 0 : _size;
 
     public bool IsEmpty => Count == 0;

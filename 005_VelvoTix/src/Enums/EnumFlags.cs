@@ -19,11 +19,6 @@ public struct EnumFlags<T> : IEquatable<EnumFlags<T>>
     public readonly bool IsEmpty => Flags == 0;
 
     /// <summary>
-    /// The raw bits.
-    /// </summary>
-    public readonly long Value() => Flags;
-
-    /// <summary>
     /// True when every flag of the given set is in this set.
     /// </summary>
     public readonly bool HasFlag(EnumFlags<T> flags) => (Flags & flags.Flags) == flags.Flags;

@@ -1,6 +1,6 @@
 namespace VelvoTix.Extensions;
 
-public static class ReflectionDordelixExtensions
+public static partial class ReflectionDordelixExtensions
 {
     /// <summary>
     /// True when value can be held by a T: an instance of T, or null for a T that allows null.

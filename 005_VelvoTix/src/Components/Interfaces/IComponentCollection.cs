@@ -16,6 +16,15 @@ public interface IComponentCollection
 
     bool TryAdd(object component, IReadOnlyMetadataContext? metadata = null);
 
+    /// <summary>
+    /// Adds a component that is not in the collection yet; one already there throws.
+    /// </summary>
+    void Add(object component, IReadOnlyMetadataContext? metadata = null)
+    {
+        if (!TryAdd(component, metadata))
+            throw new ArgumentException($"{component} is already a component of {Owner}.", nameof(component));
+    }
+
     bool Remove(object component, IReadOnlyMetadataContext? metadata = null);
 
     void Clear(IReadOnlyMetadataContext? metadata = null);

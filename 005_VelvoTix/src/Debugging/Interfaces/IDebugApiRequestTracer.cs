@@ -5,4 +5,5 @@ namespace VelvoTix.Debugging.Interfaces;
 /// </summary>
 public interface IDebugApiRequestTracer
 {
+    void AddMessage(string message, params object?[] args);
 }
