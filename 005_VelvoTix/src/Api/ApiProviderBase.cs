@@ -40,4 +40,15 @@ public abstract class ApiProviderBase<T> : IApiProvider<T>, IComponentAwareOwner
     public Unit TryInvoke<TRequest>(TRequest request, IReadOnlyMetadataContext? metadata = null, CancellationToken cancellationToken = default)
         where TRequest : IApiRequestBase<T, TRequest, Unit> =>
         ((T)(object)this).TryInvoke<T, TRequest, Unit>(request, metadata, cancellationToken);
+
+    /// <summary>
+    /// The components of this owner of the given kind, in order.
+    /// </summary>
+    protected VelvoTix.Collections.ItemOrArray<TComponent> GetComponents<TComponent>(IReadOnlyMetadataContext? metadata = null) where TComponent : class =>
+        _components == null ? default : _components.Get<TComponent>(metadata);
+
+    /// <summary>
+    /// Removes every component of this owner.
+    /// </summary>
+    protected void ClearComponents(IReadOnlyMetadataContext? metadata = null) => _components?.Clear(metadata);
 }

@@ -27,6 +27,7 @@ namespace VelvoTix.Collections
     /// notifications with the decorators' adjusted items and indexes.
     /// </summary>
     public sealed class DecoratedObservableCollection<T> : ApiProviderBase<IReadOnlyObservableCollection>, IReadOnlyObservableCollection<T>,
+        IHasReadOnlyValue<ICollectionDecorator[]>, IWrapper<IReadOnlyObservableCollection>,
         BatchActionCollectionManager.IHandler,
         IApiHandlerComponent<IReadOnlyObservableCollection, DecorateCollectionRequest, IEnumerable<object>>,
         IApiHandlerComponent<IReadOnlyObservableCollection, InvalidateDecoratorsCollectionRequest, Unit>,

@@ -25,6 +25,8 @@ public ref struct ValueSpanBuilder<T>
 
     public readonly ReadOnlySpan<T> AsSpan() => _span[.._length];
 
+    public readonly ReadOnlySpan<T>.Enumerator GetEnumerator() => AsSpan().GetEnumerator();
+
     public void Append(T item)
     {
         if (_length == _span.Length)

@@ -5,5 +5,5 @@ public static class ReflectionDordelixExtensions
     /// <summary>
     /// True when value can be held by a T: an instance of T, or null for a T that allows null.
     /// </summary>
-    public static bool IsCompatible<T>(object? value) => value is T || value == null && default(T) == null;
+    public static bool IsCompatible<T>(this object? value) => value is T || value == null && default(T) == null;
 }

@@ -1,0 +1,50 @@
+using VelvoTix.Metadata.Interfaces;
+
+namespace VelvoTix.Collections;
+
+/// <summary>
+/// Helpers the decorated collection uses on the item sequences passed between its stages.
+/// </summary>
+public static class DecoratedCollectionExtensions
+{
+    /// <summary>
+    /// Appends the index of each item equal to item; with first set, only the first one.
+    /// </summary>
+    public static void FindAllIndexOf(this IEnumerable<object> items, object item, bool first, ref ValueSpanBuilder<int> indexes, IReadOnlyMetadataContext? metadata)
+    {
+        if (items is DecoratorCacheItems cache)
+        {
+            cache.FindAllIndexOf(item, first, ref indexes, metadata);
+            return;
+        }
+
+        var index = 0;
+        foreach (var value in items)
+        {
+            if (Equals(value, item))
+            {
+                indexes.Append(index);
+                if (first)
+                    return;
+            }
+
+            ++index;
+        }
+    }
+
+    /// <summary>
+    /// The number of items, walking the sequence only when it does not know its count.
+    /// </summary>
+    public static int CountEx(this IEnumerable<object>? items)
+    {
+        if (items == null)
+            return 0;
+        if (items is IReadOnlyCollection<object> collection)
+            return collection.Count;
+        var count = 0;
+        using var enumerator = items.GetEnumerator();
+        while (enumerator.MoveNext())
+            ++count;
+        return count;
+    }
+}
