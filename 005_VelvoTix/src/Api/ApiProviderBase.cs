@@ -1,4 +1,7 @@
 using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Api;
 using VelvoTix.Common;
 using VelvoTix.Components;
 using VelvoTix.Components.Interfaces;
@@ -20,7 +23,16 @@ public abstract class ApiProviderBase<T> : IApiProvider<T>, IComponentAwareOwner
         get
         {
             if (_components == null)
-                Interlocked.CompareExchange(ref _components, new ComponentCollection(this), null);
+            {
+                var components = new ComponentCollection(this);
+                if (Interlocked.CompareExchange(ref _components, components, null) == null)
+                {
+                    // The application's components may add what every owner of this kind needs.
+                    IDordelixService<IDordelixApplication>.Optional.TryInvoke<IDordelixApplication, OnComponentCollectionInitialized>(
+                        new OnComponentCollectionInitialized(components));
+                }
+            }
+
             return _components;
         }
     }

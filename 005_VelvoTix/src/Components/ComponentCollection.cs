@@ -35,7 +35,22 @@ public sealed class ComponentCollection : IComponentCollection
         Owner = owner;
     }
 
+    private ComponentCollection? _components;
+
     public object Owner { get; }
+
+    /// <summary>
+    /// The components of the collection itself.
+    /// </summary>
+    public IComponentCollection Components
+    {
+        get
+        {
+            if (_components == null)
+                Interlocked.CompareExchange(ref _components, new ComponentCollection(this), null);
+            return _components;
+        }
+    }
 
     public int Count => _items.Length;
 
@@ -117,6 +132,22 @@ public sealed class ComponentCollection : IComponentCollection
         {
             if (item is TComponent component)
                 result.Add(component);
+        }
+
+        return ItemOrArray.FromList(result);
+    }
+
+    public ItemOrArray<TComponent> Get<TOwner, TComponent, TRequest>(IReadOnlyMetadataContext? metadata = null) where TOwner : class where TComponent : class
+    {
+        var descriptor = new ComponentDescriptor(typeof(TRequest));
+        var result = new List<TComponent>();
+        foreach (var item in _items)
+        {
+            if (item is not TComponent component)
+                continue;
+            if (item is ISupportRequestComponent<TOwner> support && Owner is TOwner owner && !support.IsRequestSupported(owner, descriptor))
+                continue;
+            result.Add(component);
         }
 
         return ItemOrArray.FromList(result);

@@ -8,7 +8,7 @@ namespace VelvoTix.Components.Interfaces;
 /// The ordered components of one owner: higher priority first, equal priorities in the order they
 /// were added.
 /// </summary>
-public interface IComponentCollection
+public interface IComponentCollection : IComponentOwner<IComponentCollection>
 {
     object Owner { get; }
 
@@ -30,6 +30,11 @@ public interface IComponentCollection
     void Clear(IReadOnlyMetadataContext? metadata = null);
 
     ItemOrArray<TComponent> Get<TComponent>(IReadOnlyMetadataContext? metadata = null) where TComponent : class;
+
+    /// <summary>
+    /// The components of type TComponent that take part in requests of type TRequest of the owner.
+    /// </summary>
+    ItemOrArray<TComponent> Get<TOwner, TComponent, TRequest>(IReadOnlyMetadataContext? metadata = null) where TOwner : class where TComponent : class;
 
     /// <summary>
     /// The components of the owner that take part in a request of type TRequest, in their order.
