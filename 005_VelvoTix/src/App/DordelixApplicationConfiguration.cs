@@ -1,3 +1,4 @@
+using System.Diagnostics.CodeAnalysis;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Components.Interfaces;
@@ -69,10 +70,41 @@ public sealed class DordelixApplicationConfiguration
         return this;
     }
 
+    /// <summary>
+    /// The registered service T; when there is none, the framework's own implementation of T (the
+    /// one class of T's assembly that implements it and has a public parameterless constructor) is
+    /// created and registered.
+    /// </summary>
     public T GetService<T>() where T : class
     {
         if (_services.TryGetValue(typeof(T), out var service))
             return (T)service;
-        return IDordelixService<T>.Instance;
+        var registered = IDordelixService<T>.Optional;
+        if (registered != null)
+            return registered;
+
+        var created = CreateDefaultService<T>();
+        if (created == null)
+            ExceptionManager.ThrowServiceNotInitialized(typeof(T));
+        _services[typeof(T)] = created;
+        IDordelixService<T>.Initialize(created);
+        return created;
+    }
+
+    [UnconditionalSuppressMessage("Trimming", "IL2026")]
+    [UnconditionalSuppressMessage("Trimming", "IL2072")]
+    private static T? CreateDefaultService<T>() where T : class
+    {
+        Type? implementation = null;
+        foreach (var type in typeof(T).Assembly.GetTypes())
+        {
+            if (type.IsAbstract || type.IsInterface || type.IsGenericTypeDefinition || !typeof(T).IsAssignableFrom(type) || type.GetConstructor(Type.EmptyTypes) == null)
+                continue;
+            if (implementation != null)
+                return null;
+            implementation = type;
+        }
+
+        return implementation == null ? null : (T)Activator.CreateInstance(implementation)!;
     }
 }
