@@ -42,10 +42,10 @@ public sealed class DordelixApplicationConfiguration
     /// <summary>
     /// Adds the component to the current service; null is skipped.
     /// </summary>
-    public DordelixApplicationConfiguration WithComponent(object? component)
+    public DordelixApplicationConfiguration WithComponent(object? component, Metadata.Interfaces.IReadOnlyMetadataContext? metadata = null)
     {
         if (component != null)
-            ((IComponentOwner)CurrentService).Components.TryAdd(component);
+            ((IComponentOwner)CurrentService).Components.TryAdd(component, metadata);
         return this;
     }
 
