@@ -1,6 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using VelvoTix.Api.Interfaces;
 using VelvoTix.Commands.Interfaces;
+using VelvoTix.Extensions;
 
 namespace VelvoTix.Commands.Api;
 

@@ -7,7 +7,7 @@ namespace VelvoTix.Observation.Interfaces;
 /// </summary>
 public interface IMemberPathObserver : IDisposable
 {
-    void AddListener(IMemberPathObserverListener listener);
+    void AddListener(IMemberPathObserverListener listener, IReadOnlyMetadataContext? metadata = null);
 
     /// <summary>
     /// The value of the last member of the path; null while a member of the path is missing.
