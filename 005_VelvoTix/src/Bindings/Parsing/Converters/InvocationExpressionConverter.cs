@@ -18,7 +18,7 @@ public sealed class InvocationExpressionConverter : IApiHandlerComponent<IBindin
 {
     public int Priority { get; } = 9900;
 
-    public IExpressionNode? TryInvoke(in ConvertExpressionRequest<Expression> request, IBindingManager apiProvider, IReadOnlyMetadataContext metadata,
+    public IExpressionNode? TryInvoke(ConvertExpressionRequest<Expression> request, IBindingManager apiProvider, IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
     {
         // Only invocations whose target is a delegate type are handled; anything else falls

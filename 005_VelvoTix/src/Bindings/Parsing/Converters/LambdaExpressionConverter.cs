@@ -17,7 +17,7 @@ public sealed class LambdaExpressionConverter : IApiHandlerComponent<IBindingMan
 {
     public int Priority { get; } = 9900;
 
-    public IExpressionNode? TryInvoke(in ConvertExpressionRequest<Expression> request, IBindingManager apiProvider, IReadOnlyMetadataContext metadata,
+    public IExpressionNode? TryInvoke(ConvertExpressionRequest<Expression> request, IBindingManager apiProvider, IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
     {
         if (request.Expression is not LambdaExpression lambda)

@@ -18,7 +18,7 @@ public sealed class MemberExpressionConverter : IApiHandlerComponent<IBindingMan
 {
     public int Priority { get; } = 9800;
 
-    public IExpressionNode? TryInvoke(in ConvertExpressionRequest<Expression> request, IBindingManager apiProvider, IReadOnlyMetadataContext metadata,
+    public IExpressionNode? TryInvoke(ConvertExpressionRequest<Expression> request, IBindingManager apiProvider, IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
     {
         if (request.Expression is not MemberExpression memberExpression)

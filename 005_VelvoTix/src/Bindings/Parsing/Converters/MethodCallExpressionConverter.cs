@@ -19,7 +19,7 @@ public sealed class MethodCallExpressionConverter : IApiHandlerComponent<IBindin
 {
     public int Priority { get; } = 9900;
 
-    public IExpressionNode? TryInvoke(in ConvertExpressionRequest<Expression> request, IBindingManager apiProvider, IReadOnlyMetadataContext metadata,
+    public IExpressionNode? TryInvoke(ConvertExpressionRequest<Expression> request, IBindingManager apiProvider, IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
     {
         if (request.Expression is not MethodCallExpression methodCallExpression)

@@ -23,7 +23,7 @@ public sealed class NewArrayExpressionConverter : IApiHandlerComponent<IBindingM
     /// </summary>
     public static T[] NewArrayInit<T>(params T[] items) => items;
 
-    public IExpressionNode? TryInvoke(in ConvertExpressionRequest<Expression> request, IBindingManager apiProvider, IReadOnlyMetadataContext metadata,
+    public IExpressionNode? TryInvoke(ConvertExpressionRequest<Expression> request, IBindingManager apiProvider, IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
     {
         // Only NewArrayInit is handled; sized allocations such as new T[n] fall through.

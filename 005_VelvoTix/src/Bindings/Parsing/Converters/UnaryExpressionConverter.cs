@@ -38,7 +38,7 @@ public sealed class UnaryExpressionConverter : IApiHandlerComponent<IBindingMana
 
     public int Priority { get; } = 9600;
 
-    public IExpressionNode? TryInvoke(in ConvertExpressionRequest<Expression> request, IBindingManager apiProvider, IReadOnlyMetadataContext metadata,
+    public IExpressionNode? TryInvoke(ConvertExpressionRequest<Expression> request, IBindingManager apiProvider, IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
     {
         // Node types without an entry, for example ArrayLength or Quote, are not handled here.
