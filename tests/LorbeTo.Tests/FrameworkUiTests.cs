@@ -1,9 +1,18 @@
+using System.Windows.Input;
+using VelvoTix.App;
+using VelvoTix.Busy;
+using VelvoTix.Busy.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Commands;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Navigation;
 using VelvoTix.Navigation.Api;
 using VelvoTix.Navigation.Enums;
 using VelvoTix.Navigation.Interfaces;
+using VelvoTix.Validation;
+using VelvoTix.ViewModels;
+using VelvoTix.ViewModels.Interfaces;
 using Xunit;
 
 namespace LorbeTo.Tests;
@@ -13,6 +22,84 @@ namespace LorbeTo.Tests;
 /// </summary>
 public class FrameworkUiTests
 {
+    [Fact]
+    public async Task CommandExecutesItsDelegateAndReportsCanExecute()
+    {
+        var application = new DordelixApplication();
+        application.AddComponent(new CommandProvider());
+        var canExecute = false;
+        var executed = 0;
+        var command = application.GetCommand()
+            .Configure<object?>(true)
+            .Add(new DelegateCommandExecutor<object?>(new Action<IReadOnlyMetadataContext>(_ => executed++), new Func<IReadOnlyMetadataContext, bool>(_ => canExecute), true))
+            .Add(new SingleExecutionCommandDecorator())
+            .ToCommand();
+        var changed = 0;
+        command.CanExecuteChanged += (_, _) => changed++;
+
+        Assert.False(((ICommand)command).CanExecute(null));
+        Assert.False(await command.ExecuteAsync());
+        Assert.Equal(0, executed);
+
+        canExecute = true;
+        command.RaiseCanExecuteChanged();
+        Assert.Equal(1, changed);
+        Assert.True(command.CanExecute(null, false));
+        Assert.True(await command.ExecuteAsync());
+        Assert.Equal(1, executed);
+    }
+
+    [Fact]
+    public void BusyTokensAreListedWhileActiveAndTheirListenersHearTheEnd()
+    {
+        IBusyManager busyManager = BusyManager.CreateDefault();
+        var completed = new List<IBusyToken>();
+
+        var token = busyManager.TryBeginBusy("loading")!;
+        token.RegisterCallback(new BusyCallback(completed));
+        using (var tokens = busyManager.GetBusyTokens())
+            Assert.Same(token, Assert.Single(tokens));
+        Assert.True(token.IsActive);
+        Assert.Equal("loading", token.Message);
+
+        token.Dispose();
+        token.Dispose();
+        Assert.False(token.IsActive);
+        Assert.Empty(busyManager.GetBusyTokens());
+        Assert.Same(token, Assert.Single(completed));
+    }
+
+    [Fact]
+    public void ValidatorReportsTheErrorsSetForAMemberUntilCleared()
+    {
+        var application = new DordelixApplication();
+        application.AddComponent(new ValidatorProvider());
+        var model = new object();
+        var validator = application.GetValidator(new PooledReadOnlyList<object>(model))!;
+
+        validator.SetErrors(model, new PooledReadOnlyList<ValidationErrorInfo>(new ValidationErrorInfo(model, "Amount", "Too low")));
+        Assert.True(validator.HasErrors());
+        Assert.True(validator.HasErrors(new PooledReadOnlyList<string>("Amount"), model));
+        Assert.False(validator.HasErrors(new PooledReadOnlyList<string>("Address"), model));
+        using (var errors = validator.GetErrors())
+            Assert.Equal("Too low", Assert.Single(errors).Error);
+
+        validator.ClearErrors(new PooledReadOnlyList<string>("Amount"), model);
+        Assert.False(validator.HasErrors());
+    }
+
+    [Fact]
+    public void ViewModelManagerCreatesViewModelsOfTheRequestedType()
+    {
+        IViewModelManager manager = new ViewModelManager();
+        manager.AddComponent(new ViewModelProvider());
+
+        var viewModel = manager.TryGetViewModelByType(typeof(TestViewModel));
+
+        Assert.IsType<TestViewModel>(viewModel);
+        Assert.NotSame(viewModel, manager.TryGetViewModelByType(typeof(TestViewModel)));
+    }
+
     [Fact]
     public async Task NavigationEventsReachTheTargetAndEndItsShowWait()
     {
@@ -30,6 +117,15 @@ public class FrameworkUiTests
         dispatcher.TryInvoke(new OnNavigatedRequest(context));
         await shown.WaitAsync(TimeSpan.FromSeconds(5));
         Assert.Equal(["NavigatingTo", "NavigatedTo"], target.Events);
+    }
+
+    public sealed class TestViewModel : BindableModelBase
+    {
+    }
+
+    private sealed class BusyCallback(List<IBusyToken> completed) : IBusyTokenCallback
+    {
+        public void OnCompleted(IBusyToken token) => completed.Add(token);
     }
 
     private sealed class NavigationProvider : INavigationProvider
