@@ -5,18 +5,18 @@ using VelvoTix.Collections;
 namespace VelvoTix.Bindings.Api;
 
 /// <summary>
-/// Asks the binding manager to build the bindings the builder describes on the target.
+/// Asks the binding manager to build the bindings the expression describes on the target.
 /// </summary>
-public readonly struct BuildBindingsRequest<T> : IPooledListApiRequest<IBindingManager, BuildBindingsRequest<T>, IBinding>
+public readonly struct BuildBindingsRequest<T> : IPooledListApiRequest<IBindingManager, BuildBindingsRequest<T>, IBinding>, IBuildBindingsApiRequest<T>
 {
-    public BuildBindingsRequest(object target, T builder)
+    public BuildBindingsRequest(object target, T expression)
     {
         Should.NotBeNull(target, nameof(target));
         Target = target;
-        Builder = builder;
+        Expression = expression;
     }
 
     public object Target { get; }
 
-    public T Builder { get; }
+    public T Expression { get; }
 }
