@@ -14,6 +14,8 @@ using VelvoTix.Navigation;
 using VelvoTix.Navigation.Interfaces;
 using VelvoTix.Observation;
 using VelvoTix.Observation.Interfaces;
+using VelvoTix.Serialization;
+using VelvoTix.Serialization.Interfaces;
 using VelvoTix.ViewModels;
 using VelvoTix.ViewModels.Interfaces;
 using VelvoTix.Views;
@@ -43,6 +45,7 @@ public static class AndroidConfigurationExtensions
         AddService<INavigationDispatcher>(static () => new NavigationDispatcher());
         AddService<IViewManager>(static () => new ViewManager());
         AddService<IViewModelManager>(static () => new ViewModelManager());
+        AddService<ISerializer>(static () => new Serializer());
 
         var dataContextRaw = new PropertyBuilder<Java.Lang.Object, object?>("DataContextRaw", ObjectBaseBindableMembers.TargetType).Build(memberProvider);
         new PropertyBuilder<Java.Lang.Object, object?>("DataContext", ObjectBaseBindableMembers.TargetType)
