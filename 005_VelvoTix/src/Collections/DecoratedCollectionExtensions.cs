@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using VelvoTix.Metadata.Interfaces;
 
 namespace VelvoTix.Collections;
@@ -46,5 +47,23 @@ public static class DecoratedCollectionExtensions
         while (enumerator.MoveNext())
             ++count;
         return count;
+    }
+
+    /// <summary>
+    /// The value slot of key in a dictionary that is made on first use.
+    /// </summary>
+    public static ref TValue GetOrAddValueRef<TKey, TValue>(this ref DictionarySlim<TKey, TValue>? dictionary, TKey key, out bool hasValue) where TKey : notnull
+    {
+        dictionary ??= new DictionarySlim<TKey, TValue>();
+        ref var value = ref Unsafe.AsRef(in Nullable.GetValueRefOrDefaultRef(in dictionary));
+        return ref value.GetOrAddValueRef(key, out hasValue);
+    }
+
+    public static bool Remove<TKey, TValue>(this ref DictionarySlim<TKey, TValue>? dictionary, TKey key) where TKey : notnull
+    {
+        if (!dictionary.HasValue)
+            return false;
+        ref var value = ref Unsafe.AsRef(in Nullable.GetValueRefOrDefaultRef(in dictionary));
+        return value.Remove(key);
     }
 }
