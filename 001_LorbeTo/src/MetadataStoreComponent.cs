@@ -27,7 +27,8 @@ internal sealed class MetadataStoreComponent : IApiProviderComponent<ICompositeM
     IHasPriority
 {
     private readonly CacheGroup storage;
-    private readonly SortedListSlim<IMetadataContextKey, object> items;
+    // SortedListSlim is a mutable struct: a readonly field would hand every call a copy.
+    private SortedListSlim<IMetadataContextKey, object> items;
     private int priority;
 
     private MetadataStoreComponent(CacheGroup storage, SortedListSlim<IMetadataContextKey, object> sortedList)
