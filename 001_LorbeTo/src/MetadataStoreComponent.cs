@@ -6,6 +6,7 @@ using VelvoTix.Api.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Common;
 using VelvoTix.Common.Interfaces;
+using VelvoTix.Extensions;
 using VelvoTix.Metadata.Api;
 using VelvoTix.Metadata.Interfaces;
 
@@ -147,7 +148,7 @@ internal sealed class MetadataStoreComponent : IApiProviderComponent<ICompositeM
             // is converted on first read and the typed value replaces the string.
             if (request.Key is MetadataKey localKey && localKey.ValueType != typeof(string) && result is string stringValue)
             {
-                items.Remove(request.Key);
+                items.Remove(request.Key, out _);
                 var dserialized = localKey.TryDeserializeFromString(stringValue);
                 // A string that fails to convert is dropped from the list, so later reads miss it
                 // too.
