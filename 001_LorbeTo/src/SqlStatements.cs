@@ -55,6 +55,8 @@ internal sealed class SqlStatements : IDisposable
 
     public void Bind(ReadOnlySpan<byte> value, string name) => Check(raw.sqlite3_bind_blob(GetStatement(), GetIndex(name), value));
 
+    public void Bind(ReadOnlyMemory<byte> value, string name) => Bind(value.Span, name);
+
     /// <summary>
     /// Runs the statement once. A statement that yields a row gives the row's first column as an
     /// integer (a count, or the constant one of an exists query); a query without rows gives 0, and
@@ -147,6 +149,11 @@ internal sealed class SqlStatements : IDisposable
         public readonly double GetDouble(int index) => raw.sqlite3_column_double(_statement, index);
 
         public readonly byte[] GetBytes(int index) => raw.sqlite3_column_blob(_statement, index).ToArray();
+
+        /// <summary>
+        /// The blob as secret data.
+        /// </summary>
+        public readonly ApiHandle GetBlob(int index) => new(GetBytes(index), ApiTargetKind.Binary);
 
         /// <summary>
         /// Copies the blob into the shared buffer and returns its place there; a NULL column gives an

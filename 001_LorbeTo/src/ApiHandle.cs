@@ -1,0 +1,28 @@
+using System;
+
+/// <summary>
+/// Secret bytes with their kind. Rent gives access to them until the buffer is released; Dispose
+/// clears them. The default value is empty.
+/// </summary>
+internal readonly struct ApiHandle : IDisposable
+{
+    private readonly byte[]? _data;
+
+    public ApiHandle(byte[] data, ApiTargetKind kind)
+    {
+        _data = data;
+        Kind = kind;
+    }
+
+    public ApiTargetKind Kind { get; }
+
+    public bool IsEmpty => _data == null;
+
+    public SecretBuffer Rent() => new(_data ?? []);
+
+    public void Dispose()
+    {
+        if (_data != null)
+            Array.Clear(_data);
+    }
+}

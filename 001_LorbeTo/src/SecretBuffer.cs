@@ -1,0 +1,21 @@
+using System;
+
+/// <summary>
+/// Access to the bytes of an ApiHandle, from Rent until Release.
+/// </summary>
+internal readonly struct SecretBuffer
+{
+    public SecretBuffer(ReadOnlyMemory<byte> memory)
+    {
+        Memory = memory;
+    }
+
+    public ReadOnlyMemory<byte> Memory { get; }
+
+    /// <summary>
+    /// Ends the use of the bytes; they stay owned (and cleared) by their handle.
+    /// </summary>
+    public void Release()
+    {
+    }
+}
