@@ -1,5 +1,10 @@
 using System.Globalization;
+using LorbeTo.Localization;
 using Singulink.Numerics;
+using VelvoTix.App;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Extensions;
 using Xunit;
 
 namespace LorbeTo.Tests;
@@ -89,5 +94,20 @@ public class ModelsTests
         Assert.Equal("15oF4uVJwmo4TdGW7VfQxNLavjCXviqxT9S1MgbjMNHr6Sp5", NetworkAddress.FromPublicKey(publicKey, polkadot, null!, null)!.bksg);
         Assert.Null(NetworkAddress.Parse(address.bksg, polkadot, null!, null));
         Assert.Null(NetworkAddress.Parse("5GrwvaEF5zXb26Fz9rcQpDWS57CtERHpNehXCPcNoHGKutQZ", substrate, null!, null));
+    }
+
+    [Fact]
+    public void LocalizedStringFollowsTheLocaleThroughTheStringProviderAndFallsBackToEnglish()
+    {
+        var application = new DordelixApplication();
+        application.Components.TryAdd(new EnglishStringProvider());
+        IDordelixService<IDordelixApplication>.Initialize(application);
+        var agree = LocalizedString.FromResource("Agree");
+
+        Assert.Equal("Agree", agree.ToString());
+        application.Metadata.Set(AppMetadataKeys.Locale, LocaleInfo.Locales[2]);
+        Assert.Equal("ja", LocaleInfo.CurrentLocale.Id);
+        Assert.Equal("同意する", agree.ToString());
+        Assert.Equal("All", I18n.Get("All"));
     }
 }
