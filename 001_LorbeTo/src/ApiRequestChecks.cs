@@ -19,4 +19,7 @@ internal static class ApiRequestChecks
 
     /// <summary>Whether contract tokens live on the network: an EVM network.</summary>
     public static bool awhu(Network2? network) => IsSupportedNetwork(network);
+
+    /// <summary>Whether the network's addresses compare ignoring case: EVM hex addresses do.</summary>
+    public static bool IsCaseInsensitive(Network2? network) => IsSupportedNetwork(network);
 }
