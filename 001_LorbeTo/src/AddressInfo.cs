@@ -1,3 +1,6 @@
+// The app's files also name AddressInfo Mode: one type under two names.
+global using Mode = AddressInfo;
+
 using VelvoTix.Common.Interfaces;
 
 /// <summary>

@@ -1,3 +1,6 @@
+// The app's files also name ApiItemKey CurrencyCode: one type under two names.
+global using CurrencyCode = ApiItemKey;
+
 using VelvoTix.Common.Interfaces;
 
 /// <summary>

@@ -1,3 +1,6 @@
+// The app's files also name ApplicationListRequest DecoratorsRequest: one type under two names.
+global using DecoratorsRequest = ApplicationListRequest;
+
 using VelvoTix.Api.Interfaces;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;

@@ -1,3 +1,6 @@
+// The app's files also name ApplicationStringRequest SettingRequest: one type under two names.
+global using SettingRequest = ApplicationStringRequest;
+
 using VelvoTix.Api.Interfaces;
 using VelvoTix.App.Interfaces;
 

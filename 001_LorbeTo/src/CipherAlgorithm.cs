@@ -1,3 +1,6 @@
+// The app's files also name CipherAlgorithm DigestAlgorithm: one type under two names.
+global using DigestAlgorithm = CipherAlgorithm;
+
 using VelvoTix.Enums;
 
 /// <summary>

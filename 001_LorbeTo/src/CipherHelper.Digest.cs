@@ -1,3 +1,6 @@
+// The app's files also name CipherHelper Checksum: one type under two names.
+global using Checksum = CipherHelper;
+
 using System.Security.Cryptography;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Digests;

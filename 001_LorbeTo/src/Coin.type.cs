@@ -1,3 +1,6 @@
+// The app's files also name Coin CoinInfo: one type under two names.
+global using CoinInfo = Coin;
+
 using VelvoTix.Common.Interfaces;
 
 /// <summary>

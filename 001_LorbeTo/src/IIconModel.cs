@@ -1,3 +1,6 @@
+// The app's files also name IIconModel IDisplayable: one type under two names.
+global using IDisplayable = IIconModel;
+
 /// <summary>
 /// An item shown with an icon.
 /// </summary>

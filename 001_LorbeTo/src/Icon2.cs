@@ -1,3 +1,6 @@
+// The app's files also name Icon2 IconSource: one type under two names.
+global using IconSource = Icon2;
+
 /// <summary>
 /// An icon as the app hands it to views: a url or resource text, base64 image data, an address
 /// whose identicon is drawn, or an icon item of the catalogue. The default value is no icon.

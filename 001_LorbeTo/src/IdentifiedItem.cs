@@ -1,3 +1,6 @@
+// The app's files also name IdentifiedItem ApplicationDecoratedItem: one type under two names.
+global using ApplicationDecoratedItem = IdentifiedItem;
+
 using VelvoTix.Common.Interfaces;
 
 /// <summary>

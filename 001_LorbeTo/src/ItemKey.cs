@@ -1,3 +1,6 @@
+// The app's files also name ItemKey ItemKey4: one type under two names.
+global using ItemKey4 = ItemKey;
+
 /// <summary>
 /// Identifies an item (a coin, a token, a pool…) inside a scope, usually the id of its network.
 /// </summary>

@@ -1,3 +1,6 @@
+// The app's files also name Network2 ComponentTarget: one type under two names.
+global using ComponentTarget = Network2;
+
 using VelvoTix.Common.Interfaces;
 
 /// <summary>
