@@ -18,4 +18,14 @@ public static class Default
     {
         yield return item;
     }
+
+    /// <summary>
+    /// The shared selector that gives each item itself.
+    /// </summary>
+    public static Func<T, T> Selector<T>() => SelectorHolder<T>.Instance;
+
+    private static class SelectorHolder<T>
+    {
+        public static readonly Func<T, T> Instance = static item => item;
+    }
 }

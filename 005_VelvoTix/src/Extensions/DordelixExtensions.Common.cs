@@ -146,6 +146,23 @@ public static partial class DordelixExtensions
         return null;
     }
 
+    /// <summary>
+    /// Registers the token when target, or the owner it stands for, keeps dispose tokens; otherwise
+    /// false, and the token stays the caller's.
+    /// </summary>
+    public static bool TryRegisterDisposeToken(this ISupportDisposeCallback target, ActionToken token)
+    {
+        try
+        {
+            target.RegisterDisposeToken(token);
+            return true;
+        }
+        catch (NotSupportedException)
+        {
+            return false;
+        }
+    }
+
     public static IReadOnlyMetadataContext DefaultIfNull(this IReadOnlyMetadataContext? metadata) => metadata ?? EmptyMetadataContext.Instance;
 
     /// <summary>
