@@ -1,4 +1,6 @@
 using VelvoTix.Bindings.Parsing.Interfaces;
+using VelvoTix.Enums;
+using VelvoTix.Reflection.Enums;
 
 namespace VelvoTix.Bindings.Parsing.Expressions;
 
@@ -20,6 +22,14 @@ public sealed class MemberExpressionNode : IExpressionNode
     public string Member { get; }
 
     public IReadOnlyDictionary<string, object?>? Metadata { get; }
+
+    /// <summary>
+    /// Whether the member is static or an instance member, public or not; empty when unknown.
+    /// </summary>
+    public EnumFlags<MemberFlags> MemberFlags { get; private init; }
+
+    public static MemberExpressionNode Get(IExpressionNode? target, string member, EnumFlags<MemberFlags> memberFlags) =>
+        new(target, member, null) { MemberFlags = memberFlags };
 
     public override string ToString() => Target == null ? Member : $"{Target}.{Member}";
 }

@@ -15,5 +15,7 @@ public sealed class TypeAccessExpressionNode : IExpressionNode
 
     public Type Type { get; }
 
+    public static TypeAccessExpressionNode Get<T>() => new(typeof(T));
+
     public override string ToString() => Type.Name;
 }
