@@ -65,4 +65,8 @@ public static class ExceptionManager
     [DoesNotReturn]
     public static void ThrowObjectNotInitialized(object target) =>
         throw new InvalidOperationException($"{(target as Type ?? target.GetType()).Name} is not initialized.");
+
+    [DoesNotReturn]
+    public static void ThrowBindingNotFound(string binding, string dataContext) =>
+        throw new InvalidOperationException(dataContext.Length == 0 ? $"No binding '{binding}' is registered." : $"No binding '{binding}' is registered for '{dataContext}'.");
 }
