@@ -27,19 +27,4 @@ internal static class ApiInvoker
 
         return result;
     }
-
-    public static async ValueTask<TResponse> FirstAsync<T, TRequest, TResponse>(ItemOrArray<IApiProviderComponent<T>> components, TRequest request, T owner,
-        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
-        where T : class, IApiProvider<T>
-        where TRequest : IApiRequestBase<T, TRequest, ValueTask<TResponse>>
-    {
-        foreach (var component in components)
-        {
-            var result = await component.TryInvoke<TRequest, ValueTask<TResponse>>(request, owner, metadata, cancellationToken).ConfigureAwait(false);
-            if (!EqualityComparer<TResponse>.Default.Equals(result, default!))
-                return result;
-        }
-
-        return default!;
-    }
 }

@@ -10,7 +10,7 @@ using VelvoTix.Enums.Interfaces;
 using VelvoTix.Metadata.Interfaces;
 namespace VelvoTix.Extensions;
 
-public static class ApiRequestExtensions
+public static partial class ApiRequestExtensions
 {
     #region Methods
 

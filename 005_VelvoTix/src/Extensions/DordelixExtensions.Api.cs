@@ -76,20 +76,4 @@ public static partial class DordelixExtensions
     public static void ThrowApiRequestNotSupported<T, TRequest>(this T provider, TRequest request, IReadOnlyMetadataContext? metadata = null)
         where T : class, IApiProvider<T> =>
         ExceptionManager.ThrowRequestNotSupported(provider, typeof(TRequest));
-
-    /// <summary>
-    /// The default answer of an asynchronous request: a single component's task as it is, otherwise
-    /// the first non-default result.
-    /// </summary>
-    public static ValueTask<TResponse> ApiRequestAsyncImpl<T, TRequest, TResponse>(this ItemOrArray<IApiProviderComponent<T>> components, TRequest request, T owner,
-        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
-        where T : class, IApiProvider<T>
-        where TRequest : IApiRequestBase<T, TRequest, ValueTask<TResponse>>
-    {
-        if (components.Count == 0)
-            return default;
-        if (components.Count == 1)
-            return components.Item!.TryInvoke<TRequest, ValueTask<TResponse>>(request, owner, metadata, cancellationToken);
-        return VelvoTix.Api.ApiInvoker.FirstAsync<T, TRequest, TResponse>(components, request, owner, metadata, cancellationToken);
-    }
 }

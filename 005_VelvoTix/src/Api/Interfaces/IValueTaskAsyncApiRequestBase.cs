@@ -1,17 +1,10 @@
-using VelvoTix.Collections;
-using VelvoTix.Extensions;
-using VelvoTix.Metadata.Interfaces;
-
 namespace VelvoTix.Api.Interfaces;
 
 /// <summary>
-/// An asynchronous request: the first component whose task ends with a non-null result answers it.
+/// An asynchronous request answered with a ValueTask of TResponse.
 /// </summary>
 public interface IValueTaskAsyncApiRequestBase<T, TRequest, TResponse> : IAsyncApiRequestBase<T, TRequest, ValueTask<TResponse>>
     where T : class, IApiProvider<T>
     where TRequest : IValueTaskAsyncApiRequestBase<T, TRequest, TResponse>
 {
-    static ValueTask<TResponse> IApiRequestBase<T, TRequest, ValueTask<TResponse>>.TryInvoke(ItemOrArray<IApiProviderComponent<T>> components, TRequest request, T owner,
-        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        components.ApiRequestAsyncImpl<T, TRequest, TResponse>(request, owner, metadata, cancellationToken);
 }
