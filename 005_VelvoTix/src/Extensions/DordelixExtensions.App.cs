@@ -40,12 +40,12 @@ public static partial class DordelixExtensions
     public static Task WaitStateAsync(this IDordelixApplication application, EnumFlags<ApplicationLifecycleState> state, IReadOnlyMetadataContext? metadata = null,
         CancellationToken cancellationToken = default)
     {
-        var tracker = application.GetComponentOptional<ApplicationLifecycleTracker>(metadata);
+        var tracker = application.TryGetComponent<ApplicationLifecycleTracker>(metadata);
         if (tracker == null)
         {
             tracker = new ApplicationLifecycleTracker();
             application.Components.TryAdd(tracker, metadata);
-            tracker = application.GetComponentOptional<ApplicationLifecycleTracker>(metadata)!;
+            tracker = application.TryGetComponent<ApplicationLifecycleTracker>(metadata)!;
         }
 
         return tracker.WaitAsync(state, cancellationToken);

@@ -85,6 +85,15 @@ public static partial class DordelixExtensions
 
     public static ValueTask<T> AsValueTask<T>(this Task<T> task) => new(task);
 
+    /// <summary>
+    /// A task of T that ends when task ends, with the default of T.
+    /// </summary>
+    public static async ValueTask<T> AsValueTask<T>(this Task task)
+    {
+        await task.ConfigureAwait(false);
+        return default!;
+    }
+
     public static Task AsVoidTask<T>(this ValueTask<T> task) => task.AsTask();
 
     public static Task AsVoidTask(this ValueTask task) => task.AsTask();

@@ -33,7 +33,13 @@ public static partial class DordelixExtensions
     public static ItemOrArray<TComponent> GetComponents<TComponent>(this IComponentOwner owner, IReadOnlyMetadataContext? metadata = null) where TComponent : class =>
         owner.Components.Get<TComponent>(metadata);
 
-    public static TComponent? GetComponentOptional<TComponent>(this IComponentOwner owner, IReadOnlyMetadataContext? metadata = null) where TComponent : class
+    public static TComponent? GetComponentOptional<TComponent>(this IComponentOwner owner, IReadOnlyMetadataContext? metadata = null) where TComponent : class =>
+        owner.TryGetComponent<TComponent>(metadata);
+
+    /// <summary>
+    /// The first component of type TComponent the owner holds, or null.
+    /// </summary>
+    public static TComponent? TryGetComponent<TComponent>(this IComponentOwner owner, IReadOnlyMetadataContext? metadata = null) where TComponent : class
     {
         var components = owner.Components.Get<TComponent>(metadata);
         return components.Count == 0 ? null : components.Item ?? components.List![0];
@@ -46,7 +52,7 @@ public static partial class DordelixExtensions
     {
         lock (owner.Components)
         {
-            var component = owner.GetComponentOptional<TComponent>(metadata);
+            var component = owner.TryGetComponent<TComponent>(metadata);
             if (component != null)
                 return component;
             component = new TComponent();

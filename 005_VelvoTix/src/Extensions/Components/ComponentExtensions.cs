@@ -1,16 +1,9 @@
-using VelvoTix.Components.Interfaces;
-using VelvoTix.Metadata.Interfaces;
-
 namespace VelvoTix.Extensions.Components;
 
+/// <summary>
+/// The component extensions live in DordelixExtensions (VelvoTix.Extensions); this class keeps the
+/// namespace that files of the first commit import.
+/// </summary>
 public static class ComponentExtensions
 {
-    /// <summary>
-    /// The first component of type TComponent the owner holds, or null.
-    /// </summary>
-    public static TComponent? TryGetComponent<TComponent>(this IComponentOwner owner, IReadOnlyMetadataContext? metadata = null) where TComponent : class
-    {
-        var components = owner.Components.Get<TComponent>(metadata);
-        return components.Count == 0 ? null : components.Item ?? components.List![0];
-    }
 }

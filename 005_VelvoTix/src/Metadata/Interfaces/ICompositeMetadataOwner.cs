@@ -20,3 +20,14 @@ public interface ICompositeMetadataOwner : IMetadataOwner<ICompositeMetadataCont
         }
     }
 }
+
+public static class CompositeMetadataOwnerExtensions
+{
+    extension(ICompositeMetadataOwner owner)
+    {
+        /// <summary>
+        /// The owner's metadata, created on first use.
+        /// </summary>
+        public ICompositeMetadataContext Metadata => ((IMetadataOwner<ICompositeMetadataContext>)owner).Metadata;
+    }
+}
