@@ -113,6 +113,31 @@ public readonly struct ObservableCollectionConfiguration<T, TState>
         Action<T, IEnumerable<object>, ICollectionDecorator<TState>>? cleanup = null) =>
         Add(new SelectManyCollectionDecorator<T, TState>(Predicate, selector, cleanup));
 
+    /// <summary>
+    /// Puts the items loaded by selector in place of each item the predicate takes; each item gets a
+    /// SelectManyAsyncHandler that loads them (getError gives the item shown when loading fails).
+    /// </summary>
+    public ObservableCollectionConfiguration<TItem, TState> SelectManyAsync<TItem>(
+        Func<SelectManyAsyncHandler<T, TState, TItem>, CancellationToken, ValueTask<IEnumerable<TItem>>> selector,
+        Func<SelectManyAsyncHandler<T, TState, TItem>, Exception, CancellationToken, ValueTask<object?>>? getError = null,
+        Func<SelectManyAsyncHandler<T, TState, TItem>, object?>? getLoadingItem = null, Action<T, TState, IEnumerable<object>>? cleanup = null)
+    {
+        Should.NotBeNull(selector, nameof(selector));
+        Add(new SelectManyCollectionDecorator<T, TState>(Predicate, (item, oldItems, decorator) =>
+        {
+            if (SelectManyAsyncHandler.TryGet(oldItems, item, decorator.State, default(TItem)) is { IsDisposed: false })
+                return oldItems;
+            var handler = new SelectManyAsyncHandler<T, TState, TItem>(item, decorator.State, selector, getError);
+            _ = handler.ReloadAsync();
+            return handler.ObservableCollection;
+        }, (item, items, decorator) =>
+        {
+            cleanup?.Invoke(item, decorator.State, items);
+            SelectManyAsyncHandler.TryGet(items, item, decorator.State, default(TItem))?.Dispose();
+        }));
+        return new ObservableCollectionConfiguration<TItem, TState>(_builder, new ObservableCollectionPredicate<TItem, TState>(Predicate.State, null));
+    }
+
     public ObservableCollectionConfiguration<T, TState> WithHeadersFooters(ItemOrIReadOnlyList<object> header, ItemOrIReadOnlyList<object> footer = default) =>
         Add(new HeaderFooterCollectionDecorator(header, footer));
 
