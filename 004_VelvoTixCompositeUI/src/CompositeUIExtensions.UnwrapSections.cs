@@ -23,7 +23,7 @@ namespace VelvoTix.CompositeUI
             return false;
         }
 
-        public static T? TryUnwrapSection<T>(object? target) where T : class
+        public static T? TryUnwrapSection<T>(this object? target) where T : class
         {
             while (target is not null)
             {

@@ -465,7 +465,7 @@ namespace VelvoTix.CompositeUI
                 .For<T, TState>(configuration.Predicate);
 
         [MustUseReturnValue]
-        public static ObservableCollectionConfiguration<T, TState> WithSectionVisibilityFilter<T, TState>(this ObservableCollectionConfiguration<T, TState> configuration, bool isRoot) where T : class =>
+        public static ObservableCollectionConfiguration<T, TState> WithSectionVisibilityFilter<T, TState>(this ObservableCollectionConfiguration<T, TState> configuration, bool isRoot = false) where T : class =>
             configuration.WithState(isRoot ? UnitRef.Value : null)
                 .ForWrapper<IHasReadOnlyVisibility>()
                 .Where(WithSectionVisibilityFilterImpl)

@@ -3,6 +3,7 @@ using VelvoTix.Busy.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Collections.Interfaces;
 using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
 using VelvoTix.CompositeUI.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;

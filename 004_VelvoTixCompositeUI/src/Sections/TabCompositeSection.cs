@@ -20,7 +20,7 @@ namespace VelvoTix.CompositeUI.Sections;
 /// Keeps the tab list, tracks the selected tab and loads the selected tab's sections into
 /// ContentSection.
 /// </summary>
-public class TabCompositeSection : CompositeSectionBase, IShellAwareSection, IReloadableSection, IHasTemplateSelectorKey
+public class TabCompositeSection : CompositeSectionBase, ISectionShell, IShellAwareSection, IReloadableSection, IHasTemplateSelectorKey
 {
     private ISelectedItemTracker<ITabSectionApiRequest>? _selectedItemTracker;
     private bool _hasTabs;

@@ -543,7 +543,7 @@ namespace VelvoTix.CompositeUI.Sections
 
         #region Nested types
 
-        private sealed class StepsSection : CompositeSectionBase, ICompositeSection, IHasPriority, IShellAwareSection,
+        private sealed class StepsSection : CompositeSectionBase, ICompositeSection, ISectionShell, IHasPriority, IShellAwareSection,
             IApiHandlerComponent<ICompositeCommand, ExecuteCommandRequest, ValueTask<bool?>>,
             IApiHandlerComponent<ICompositeCommand, CanExecuteCommandRequest, bool?>
         {

@@ -50,6 +50,8 @@ public readonly struct ItemOrIReadOnlyList<T>
 
     public int Count => _list == null ? 0 : _count;
 
+    public bool IsEmpty => Count == 0;
+
     public bool HasItem => ReferenceEquals(_list, ItemOrArray<T>.ItemArray);
 
     public T? Item => HasItem ? _item : default;

@@ -23,6 +23,12 @@ public readonly struct ObservableCollectionConfiguration<T, TState>
 
     public IReadOnlyObservableCollection<object> Source => _builder.Source;
 
+    /// <summary>
+    /// Drops the state, for steps that need none.
+    /// </summary>
+    public static implicit operator ObservableCollectionConfiguration<T, UnitRef>(ObservableCollectionConfiguration<T, TState> configuration) =>
+        new(configuration._builder, configuration.Predicate.WithState(UnitRef.Value));
+
     public static explicit operator ObservableCollectionConfiguration<object?, TState>(ObservableCollectionConfiguration<T, TState> configuration) =>
         new(configuration._builder, new ObservableCollectionPredicate<object?, TState>(configuration.Predicate.State, null));
 

@@ -14,7 +14,7 @@ namespace VelvoTix.Collections;
 /// the common single-item case rents nothing.
 /// </summary>
 [StructLayout(LayoutKind.Auto)]
-public struct PooledItemOrList<T> : IList<T>, IReadOnlyList<T>, IHasReadOnlySpan<T>, IHasDisposedState, IHasEmptyState
+public struct PooledItemOrList<T> : IDisposable, IList<T>, IReadOnlyList<T>, IHasReadOnlySpan<T>, IHasDisposedState, IHasEmptyState
 {
     /// <summary>
     /// Only meaningful while _list is uninitialized and HasItem is true; cleared to default on

@@ -13,7 +13,7 @@ namespace VelvoTix.Collections;
 /// outlives Dispose fails instead of reading reused memory.
 /// </summary>
 [StructLayout(LayoutKind.Auto)]
-public struct PooledListSlim<T> : IHasDisposedState, IList<T>, IReadOnlyList<T>, IHasReadOnlySpan<T>, IHasInitializedState, IHasEmptyState
+public struct PooledListSlim<T> : IDisposable, IHasDisposedState, IList<T>, IReadOnlyList<T>, IHasReadOnlySpan<T>, IHasInitializedState, IHasEmptyState
 {
     internal PooledArrayStorage? _items;
     internal int _count;

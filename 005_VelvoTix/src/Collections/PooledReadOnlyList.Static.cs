@@ -3,6 +3,11 @@ namespace VelvoTix.Collections;
 public static class PooledReadOnlyList
 {
     /// <summary>
+    /// Builds the list of a collection expression.
+    /// </summary>
+    public static PooledReadOnlyList<T> Create<T>(ReadOnlySpan<T> items) => VelvoTix.Extensions.DordelixExtensions.ToPooledReadOnlyList(items);
+
+    /// <summary>
     /// A pooled list of one item.
     /// </summary>
     public static PooledReadOnlyList<T> Get<T>(T item) => new(item);

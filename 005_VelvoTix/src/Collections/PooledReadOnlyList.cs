@@ -11,6 +11,7 @@ namespace VelvoTix.Collections;
 /// (flag 4), or a read-only list; null means empty.
 /// </summary>
 [StructLayout(LayoutKind.Auto)]
+[System.Runtime.CompilerServices.CollectionBuilder(typeof(PooledReadOnlyList), nameof(PooledReadOnlyList.Create))]
 public readonly partial struct PooledReadOnlyList<T> : IReadOnlyList<T>, IDisposable
 {
     internal const byte ArrayPooledFlag = 4;

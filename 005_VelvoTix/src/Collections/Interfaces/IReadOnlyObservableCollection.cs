@@ -7,7 +7,7 @@ namespace VelvoTix.Collections.Interfaces;
 /// <summary>
 /// A collection whose changes reach the components that listen to it.
 /// </summary>
-public interface IReadOnlyObservableCollection : IApiProvider<IReadOnlyObservableCollection>, IComponentOwner<IReadOnlyObservableCollection>, ISynchronizable,
+public interface IReadOnlyObservableCollection : IApiProvider<IReadOnlyObservableCollection>, IComponentOwner<IReadOnlyObservableCollection>, ISynchronizable, IHasDisposedState,
     System.Collections.IEnumerable, IDisposable
 {
     Type ItemType { get; }
