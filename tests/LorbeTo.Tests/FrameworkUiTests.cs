@@ -1,5 +1,12 @@
+using System.Linq.Expressions;
 using System.Windows.Input;
 using VelvoTix.App;
+using VelvoTix.Bindings;
+using VelvoTix.Bindings.Attributes;
+using VelvoTix.Bindings.Interfaces;
+using VelvoTix.Bindings.Parsing;
+using VelvoTix.Bindings.Parsing.Converters;
+using VelvoTix.Bindings.Parsing.Expressions;
 using VelvoTix.Busy;
 using VelvoTix.Busy.Interfaces;
 using VelvoTix.Collections;
@@ -101,6 +108,28 @@ public class FrameworkUiTests
     }
 
     [Fact]
+    public void BindingExpressionIsParsedIntoMemberNodes()
+    {
+        IBindingManager bindingManager = new BindingManager();
+        bindingManager.AddComponent(new LambdaExpressionConverter());
+        bindingManager.AddComponent(new MemberExpressionConverter());
+        bindingManager.AddComponent(new MethodCallExpressionConverter());
+        bindingManager.AddComponent(new UnaryExpressionConverter());
+        Expression<Func<ParsedModel, bool>> expression = m => !m.Child.Visible();
+
+        var node = bindingManager.TryConvertExpression<Expression>(expression, new ExpressionConverterContext(bindingManager));
+
+        var lambda = Assert.IsType<LambdaExpressionNode>(node);
+        var negation = Assert.IsType<UnaryExpressionNode>(lambda.Body);
+        Assert.Same(UnaryTokenType.LogicalNegation, negation.Token);
+        var visible = Assert.IsType<MemberExpressionNode>(negation.Operand);
+        Assert.Equal("Visible", visible.Member);
+        var child = Assert.IsType<MemberExpressionNode>(visible.Target);
+        Assert.Equal("Child", child.Member);
+        Assert.Same(lambda.Parameters.Item, child.Target);
+    }
+
+    [Fact]
     public async Task NavigationEventsReachTheTargetAndEndItsShowWait()
     {
         INavigationDispatcher dispatcher = new NavigationDispatcher();
@@ -117,6 +146,11 @@ public class FrameworkUiTests
         dispatcher.TryInvoke(new OnNavigatedRequest(context));
         await shown.WaitAsync(TimeSpan.FromSeconds(5));
         Assert.Equal(["NavigatingTo", "NavigatedTo"], target.Events);
+    }
+
+    public sealed class ParsedModel
+    {
+        public ParsedModel Child => this;
     }
 
     public sealed class TestViewModel : BindableModelBase
@@ -149,4 +183,10 @@ public class FrameworkUiTests
         public void OnNavigatedTo(INavigationDispatcher navigationDispatcher, INavigationContext navigationContext, object? fromTarget, IReadOnlyMetadataContext? metadata) =>
             Events.Add("NavigatedTo");
     }
+}
+
+public static class ParsedModelBindableMembers
+{
+    [BindingMember("Visible")]
+    public static bool Visible(this FrameworkUiTests.ParsedModel model) => throw new NotSupportedException();
 }

@@ -16,6 +16,8 @@ public static class ReflectionExtensions
 
     public static ushort Value(this EnumFlags<MemberFlags> flags) => (ushort)flags.Flags;
 
+    public static bool IsNullableType(this Type type) => type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Nullable<>);
+
     /// <summary>
     /// Whether the member is static or an instance member, and public or not.
     /// </summary>
