@@ -9,7 +9,7 @@ namespace VelvoTix.Bindings.Parsing.Expressions;
 /// </summary>
 public sealed class MemberExpressionNode : IExpressionNode
 {
-    public MemberExpressionNode(IExpressionNode? target, string member, IReadOnlyDictionary<string, object?>? metadata)
+    public MemberExpressionNode(IExpressionNode? target, string member, IReadOnlyDictionary<string, object?>? metadata = null)
     {
         Should.NotBeNull(member, nameof(member));
         Target = target;
