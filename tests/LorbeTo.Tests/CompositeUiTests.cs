@@ -1,5 +1,10 @@
-using VelvoTix.Collections;
+using VelvoTix.App;
+using VelvoTix.CompositeUI.Api;
+using VelvoTix.CompositeUI.App;
+using VelvoTix.CompositeUI.Extensions;
+using VelvoTix.CompositeUI.Interfaces;
 using VelvoTix.Extensions;
+using VelvoTix.Metadata.Interfaces;
 using Xunit;
 
 namespace LorbeTo.Tests;
@@ -7,39 +12,67 @@ namespace LorbeTo.Tests;
 public class CompositeUiTests
 {
     [Fact]
-    public void ScratchPipeline()
+    public async Task AppErrorReachesItsListenerAndRetryHandler()
     {
-        var list = new ObservableList<object>();
-        list.Add("a");
-        var view = list.Configure().For<string>().Where((s, _) => s != "b").Bind();
-        list.Add("b");
-        list.Add("c");
-        Assert.Equal(new object[] { "a", "c" }, view.ToArray());
-        list.Remove("a");
-        Assert.Equal(new object[] { "c" }, view.ToArray());
-        Assert.Equal(1, view.Count);
+        var app = new DordelixApplication();
+        app.Components.TryAdd(new AppErrorTracker());
+        app.Components.TryAdd(new DefaultAppErrorHandler());
+        var source = new object();
+        var listener = new ErrorListener();
+        Assert.True(app.RegisterAppErrorListener(source, listener));
+        var retry = new RetryHandler(app, source);
 
-        var child = new ObservableList<object> { "x" };
-        var added = new List<object>();
-        var removed = new List<object>();
-        object? first = null;
-        var nested = view.Configure().WithState(added)
-            .SelectMany((o, old, d) => o is string s && s == "c" ? child : null)
-            .TrackItems((o, s) => s.Add(o), (o, s) => removed.Add(o))
-            .FirstOrDefault((_, info, _) => first = info.Item)
-            .WithHeadersFooters("h")
-            .Bind();
-        Assert.Equal(new object[] { "h", "x" }, nested.ToArray());
-        child.Add("y");
-        Assert.Equal(new object[] { "h", "x", "y" }, nested.ToArray());
-        list.Add("d");
-        Assert.Equal(new object[] { "h", "x", "y", "d" }, nested.ToArray());
-        Assert.Equal(new object[] { "x", "y", "d" }, added.ToArray());
-        Assert.Equal("x", first);
-        child.Remove("x");
-        Assert.Equal(new object[] { "x" }, removed.ToArray());
-        Assert.Equal("y", first);
-        nested.Dispose();
-        Assert.Equal(3, removed.Count);
+        var error = await app.TryInvoke(new OnAppErrorRequest(source, new InvalidOperationException("load failed"), "load", retry));
+
+        Assert.NotNull(error);
+        Assert.Same(error, Assert.Single(listener.Added));
+        using (var errors = app.GetAppErrors(source))
+            Assert.Same(error, Assert.Single(errors));
+        Assert.True(await error.RetryAsync(null, default));
+        Assert.Same(error, retry.Retried);
+        Assert.Same(error, Assert.Single(listener.Removed));
+        // A retry is used once.
+        Assert.Null(await error.RetryAsync(null, default));
+    }
+
+    [Fact]
+    public async Task AppErrorWithTheSameActionReplacesTheEarlierOne()
+    {
+        var app = new DordelixApplication();
+        app.Components.TryAdd(new AppErrorTracker());
+        app.Components.TryAdd(new DefaultAppErrorHandler());
+        var source = new object();
+        var listener = new ErrorListener();
+        app.RegisterAppErrorListener(source, listener);
+
+        var first = await app.TryInvoke(new OnAppErrorRequest(source, new InvalidOperationException("1"), "load", null));
+        var second = await app.TryInvoke(new OnAppErrorRequest(source, new InvalidOperationException("2"), "load", null));
+
+        Assert.Same(first, Assert.Single(listener.Removed));
+        using var errors = app.GetAppErrors(source);
+        Assert.Same(second, Assert.Single(errors));
+    }
+
+    private sealed class ErrorListener : IAppErrorListener
+    {
+        public readonly List<IAppErrorInfo> Added = new();
+        public readonly List<IAppErrorInfo> Removed = new();
+
+        public void OnAdded(IAppErrorInfo item, IReadOnlyMetadataContext metadata) => Added.Add(item);
+
+        public void OnRemoved(IAppErrorInfo item, IReadOnlyMetadataContext metadata) => Removed.Add(item);
+    }
+
+    private sealed class RetryHandler(DordelixApplication app, object source) : IAppErrorRetryHandler
+    {
+        public IAppErrorInfo? Retried;
+
+        public object Source => source;
+
+        public ValueTask<bool?> RetryAsync(IAppErrorInfo errorInfo, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+        {
+            Retried = errorInfo;
+            return new ValueTask<bool?>(app.OnCancelAppError(errorInfo, metadata));
+        }
     }
 }
