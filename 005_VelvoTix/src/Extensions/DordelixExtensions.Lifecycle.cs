@@ -1,0 +1,18 @@
+using VelvoTix.Common;
+using VelvoTix.Common.Api;
+using VelvoTix.Metadata.Interfaces;
+using VelvoTix.ViewModels.Enums;
+using VelvoTix.ViewModels.Interfaces;
+
+namespace VelvoTix.Extensions;
+
+public static partial class DordelixExtensions
+{
+    /// <summary>
+    /// Tells the view-model manager's components that viewModel entered a lifecycle state.
+    /// </summary>
+    public static void OnLifecycleChanged(this IViewModelManager viewModelManager, object viewModel, ViewModelLifecycleState lifecycleState,
+        IReadOnlyMetadataContext? metadata = null) =>
+        viewModelManager.TryInvoke<IViewModelManager, OnLifecycleChangedRequest<IViewModelManager, ViewModelLifecycleState, object>, Unit>(
+            new OnLifecycleChangedRequest<IViewModelManager, ViewModelLifecycleState, object>(viewModel, lifecycleState, null), metadata);
+}
