@@ -85,6 +85,15 @@ public static partial class DordelixExtensions
 
     public static ValueTask<T> AsValueTask<T>(this Task<T> task) => new(task);
 
+    /// <summary>
+    /// A task of T that ends when task ends, with the default of T.
+    /// </summary>
+    public static async ValueTask<T> AsValueTask<T>(this Task task)
+    {
+        await task.ConfigureAwait(false);
+        return default!;
+    }
+
     public static Task AsVoidTask<T>(this ValueTask<T> task) => task.AsTask();
 
     public static Task AsVoidTask(this ValueTask task) => task.AsTask();
@@ -144,6 +153,23 @@ public static partial class DordelixExtensions
         }
 
         return null;
+    }
+
+    /// <summary>
+    /// Registers the token when target, or the owner it stands for, keeps dispose tokens; otherwise
+    /// false, and the token stays the caller's.
+    /// </summary>
+    public static bool TryRegisterDisposeToken(this ISupportDisposeCallback target, ActionToken token)
+    {
+        try
+        {
+            target.RegisterDisposeToken(token);
+            return true;
+        }
+        catch (NotSupportedException)
+        {
+            return false;
+        }
     }
 
     public static IReadOnlyMetadataContext DefaultIfNull(this IReadOnlyMetadataContext? metadata) => metadata ?? EmptyMetadataContext.Instance;
