@@ -1,9 +1,10 @@
+using VelvoTix.Api.Interfaces;
 using VelvoTix.Enums;
 
 /// <summary>
 /// Waits for the pending sessions of the given features and tells whether they committed.
 /// </summary>
-internal sealed class FlagsHandlerRequest
+internal sealed class FlagsHandlerRequest : IBoolAsyncApiRequest<HandlerTarget, FlagsHandlerRequest>
 {
     public FlagsHandlerRequest(EnumFlags<ApiFeature> flags)
     {

@@ -1,9 +1,10 @@
 using System;
+using VelvoTix.Api.Interfaces;
 
 /// <summary>
 /// Asks whether the table of the given cache type and id exists in the feature's database.
 /// </summary>
-internal sealed class GenericRequest
+internal sealed class GenericRequest : IBoolAsyncApiRequest<HandlerTarget, GenericRequest>
 {
     public GenericRequest(Type type, ApiFeature feature, string id)
     {

@@ -1,7 +1,9 @@
+using VelvoTix.Api.Interfaces;
+
 /// <summary>
 /// Drops every table of the given id, of all cache types, from the feature's database.
 /// </summary>
-internal sealed class HandlerRequest
+internal sealed class HandlerRequest : IBoolAsyncApiRequest<HandlerTarget, HandlerRequest>
 {
     public HandlerRequest(ApiFeature feature, string id)
     {

@@ -1,9 +1,10 @@
 using System;
+using VelvoTix.Api.Interfaces;
 
 /// <summary>
 /// Drops the table of the given cache type and id from the feature's database.
 /// </summary>
-internal sealed class PageRequest
+internal sealed class PageRequest : IBoolAsyncApiRequest<HandlerTarget, PageRequest>
 {
     public PageRequest(Type type, ApiFeature feature, string id)
     {

@@ -1,9 +1,10 @@
 using System;
+using VelvoTix.Api.Interfaces;
 
 /// <summary>
 /// Loads (creating or upgrading) the table of the given cache type and id in the feature's database; the storage service answers with the table.
 /// </summary>
-internal sealed class TypeRequest
+internal sealed class TypeRequest : IAsyncApiRequest<HandlerTarget, TypeRequest, IStoreComponent>
 {
     public TypeRequest(Type type, ApiFeature feature, string id)
     {
