@@ -1,5 +1,6 @@
 using VelvoTix;
 using VelvoTix.App;
+using VelvoTix.Extensions;
 
 /// <summary>
 /// The start shared by the platform heads: each head's bootstrapper (002's NativeBootstrapper on
@@ -19,6 +20,8 @@ public static class DordelixBootstrapper
         if (DordelixFeature.IsDebug)
             configuration.ConfigureDebugLogging();
         configuration.ConfigureApplication();
-        configuration.Application.Initialize();
+        // Called as a static method: the application's own static Initialize (of its service
+        // interface) hides the extension.
+        DordelixExtensions.Initialize(configuration.Application);
     }
 }
