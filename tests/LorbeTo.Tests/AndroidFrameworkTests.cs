@@ -1,7 +1,12 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
+using Android.Views;
+using Android.Widget;
+using VelvoTix.Android.Members;
 using VelvoTix.Android.Native;
+using VelvoTix.App;
+using VelvoTix.Extensions;
 using Xunit;
 
 namespace LorbeTo.Tests;
@@ -50,5 +55,22 @@ public class AndroidFrameworkTests
 
         var error = await Assert.ThrowsAsync<InvalidOperationException>(() => bootstrapper.InitializationTask.WaitAsync(TimeSpan.FromSeconds(10)));
         Assert.Same(bootstrapper.Error, error);
+    }
+
+    [Fact]
+    public void ViewMemberIsReadAndSetThroughItsMember()
+    {
+        DordelixApplicationConfiguration.Configure().ConfigurePlatform().ConfigurePlatformViews();
+        var view = new TextView(null);
+
+        ViewBaseBindableMembers.GetVisibleAccessorMember(view).SetValue(view, false);
+        ViewBaseBindableMembers.GetTextAccessorMember(view).SetValue(view, "1.5 BTC");
+        var selector = new object();
+        view.SetItemTemplateSelector(selector);
+
+        Assert.Equal(ViewStates.Gone, view.Visibility);
+        Assert.False(view.Visible());
+        Assert.Equal("1.5 BTC", view.Text());
+        Assert.Same(selector, view.ItemTemplateSelector());
     }
 }

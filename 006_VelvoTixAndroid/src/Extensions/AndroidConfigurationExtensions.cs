@@ -7,15 +7,19 @@ using VelvoTix.App;
 using VelvoTix.Bindings;
 using VelvoTix.Bindings.Interfaces;
 using VelvoTix.Bindings.Members;
+using VelvoTix.Bindings.Observation;
 using VelvoTix.Busy;
 using VelvoTix.Busy.Interfaces;
+using VelvoTix.Commands;
 using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
 using VelvoTix.Navigation;
 using VelvoTix.Navigation.Interfaces;
 using VelvoTix.Observation;
 using VelvoTix.Observation.Interfaces;
 using VelvoTix.Serialization;
 using VelvoTix.Serialization.Interfaces;
+using VelvoTix.Validation;
 using VelvoTix.ViewModels;
 using VelvoTix.ViewModels.Interfaces;
 using VelvoTix.Views;
@@ -29,8 +33,8 @@ namespace VelvoTix.Extensions;
 public static class AndroidConfigurationExtensions
 {
     /// <summary>
-    /// Sets up the framework's services, each with its default class unless one is set already,
-    /// and the data context members of Java objects: DataContextRaw is the value set on the object,
+    /// Sets up the framework's services, each with its default class and components unless one is
+    /// set already, the application's command and validator providers, and the data context members of Java objects: DataContextRaw is the value set on the object,
     /// DataContext reads and writes it and is raised with it. The current service stays as it was.
     /// </summary>
     public static DordelixApplicationConfiguration ConfigurePlatform(this DordelixApplicationConfiguration configuration)
@@ -39,13 +43,16 @@ public static class AndroidConfigurationExtensions
             return configuration;
 
         var memberProvider = configuration.GetAttachedMemberProvider();
-        AddService<IObservationManager>(static () => new ObservationManager());
+        AddService<IObservationManager>(static () => new ObservationManager(), new MemberPathObserverProvider());
         AddService<IBindingManager>(static () => new BindingManager());
         AddService<IBusyManager>(static () => BusyManager.CreateDefault());
-        AddService<INavigationDispatcher>(static () => new NavigationDispatcher());
+        AddService<INavigationDispatcher>(static () => new NavigationDispatcher(), new NavigationContextProvider(), new NavigationTargetDispatcher(),
+            new NavigationCallbackManager(), new OnNavigatingDecorator(), new SuppressNavigationConditionDecorator());
         AddService<IViewManager>(static () => new ViewManager());
-        AddService<IViewModelManager>(static () => new ViewModelManager());
+        AddService<IViewModelManager>(static () => new ViewModelManager(), new ViewModelProvider(), new ViewModelServiceProvider());
         AddService<ISerializer>(static () => new Serializer());
+        configuration.Application.AddComponent(new CommandProvider());
+        configuration.Application.AddComponent(new ValidatorProvider());
 
         var dataContextRaw = new PropertyBuilder<Java.Lang.Object, object?>("DataContextRaw", ObjectBaseBindableMembers.TargetType).Build(memberProvider);
         new PropertyBuilder<Java.Lang.Object, object?>("DataContext", ObjectBaseBindableMembers.TargetType)
@@ -89,9 +96,13 @@ public static class AndroidConfigurationExtensions
         return configuration.AddConfigurationId("androidviews");
     }
 
-    private static void AddService<T>(Func<T> create) where T : class
+    private static void AddService<T>(Func<T> create, params object[] components) where T : class, IComponentOwner
     {
-        if (IDordelixService<T>.Optional == null)
-            IDordelixService<T>.Initialize(create());
+        if (IDordelixService<T>.Optional != null)
+            return;
+        var service = create();
+        foreach (var component in components)
+            service.AddComponent(component);
+        IDordelixService<T>.Initialize(service);
     }
 }
