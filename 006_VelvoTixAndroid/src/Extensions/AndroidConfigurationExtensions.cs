@@ -34,8 +34,9 @@ public static class AndroidConfigurationExtensions
 {
     /// <summary>
     /// Sets up the framework's services, each with its default class and components unless one is
-    /// set already, the application's command and validator providers, and the data context members of Java objects: DataContextRaw is the value set on the object,
-    /// DataContext reads and writes it and is raised with it. The current service stays as it was.
+    /// set already, the application's command and validator providers, and the data context members
+    /// of Java objects: DataContextRaw is the value set on the object, DataContext reads and writes
+    /// it and is raised with it. The current service stays as it was.
     /// </summary>
     public static DordelixApplicationConfiguration ConfigurePlatform(this DordelixApplicationConfiguration configuration)
     {
