@@ -95,7 +95,16 @@ public class ModelsTests
         Assert.Null(NetworkAddress.Parse(address.bksg, polkadot, null!, null));
         Assert.Null(NetworkAddress.Parse("5GrwvaEF5zXb26Fz9rcQpDWS57CtERHpNehXCPcNoHGKutQZ", substrate, null!, null));
     }
+}
 
+/// <summary>
+/// Runs alone: the string lookup goes through the application service, which is one static
+/// instance that other tests may set too.
+/// </summary>
+[CollectionDefinition(nameof(ModelsLocalizationTests), DisableParallelization = true)]
+[Collection(nameof(ModelsLocalizationTests))]
+public class ModelsLocalizationTests
+{
     [Fact]
     public void LocalizedStringFollowsTheLocaleThroughTheStringProviderAndFallsBackToEnglish()
     {
