@@ -1,0 +1,29 @@
+using System.Text.Json.Serialization;
+using VelvoTix.Common.Interfaces;
+
+/// <summary>
+/// An account address as the APIs send it (a pool's nominator, a validator, a token contract):
+/// the address text, read as Id or Value.
+/// </summary>
+internal sealed class AccountAddress : IHasId<string>, IEquatable<AccountAddress>
+{
+    [JsonConstructor]
+    public AccountAddress(string id)
+    {
+        VelvoTix.Should.NotBeNull(id, nameof(id));
+        Id = id;
+    }
+
+    public string Id { get; }
+
+    [JsonIgnore]
+    public string Value => Id;
+
+    public bool Equals(AccountAddress? other) => other != null && Id == other.Id;
+
+    public override bool Equals(object? obj) => obj is AccountAddress other && Equals(other);
+
+    public override int GetHashCode() => Id.GetHashCode();
+
+    public override string ToString() => Id;
+}
