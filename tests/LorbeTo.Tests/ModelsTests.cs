@@ -35,6 +35,10 @@ public class ModelsTests
         Assert.Equal("$2,469.51", InCulture("en-US", () => rate.Format(sum, null)));
         Assert.Equal("2469.5100 USD", InCulture("en-US", () => rate.Format(sum, "", " USD", "F4")));
         Assert.Throws<FormatException>(() => ValueConverter.ToBigDecimal("12abc", 18, true, true, true));
+
+        // A coin shows the decimals it has, up to its own, with its symbol after the number.
+        var ether = new CryptoCurrency(new ApiNetwork("ethereum", "Ethereum", "", 0), "ethereum", "ETH", "Ether", 18, "", 0, default);
+        Assert.Equal("1,234.755 ETH", InCulture("en-US", () => DecimalFormatter.FormatAmount(ether, sum)));
     }
 
     [Fact]
