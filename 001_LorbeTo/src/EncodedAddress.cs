@@ -68,7 +68,7 @@ internal sealed class EncodedAddress : AddressBase
         {
             return null;
         }
-        string value = ValueConverter.awqg(address, keyId);
+        string value = ValueConverter.GetString(address, keyId);
         Network2 network2 = network;
         byte[] array = data.ToArray();
         byte? flag = network.__nb0259d48d526ba2d6fd69576();
@@ -81,7 +81,7 @@ internal sealed class EncodedAddress : AddressBase
     public static EncodedAddress? FromPublicKey(ApiResult3 publicKey, clm network, IReadOnlyMetadataContext? metadata)
     {
         Should.NotBeNull(publicKey, "publicKey");
-        return FromPublicKeyBytes(publicKey.__n379c1157e0792b93cae3c81f().Span, network, ((IKeyOwner)publicKey).__n3e394a7c07d0485b49a16eab(), metadata);
+        return FromPublicKeyBytes(publicKey.GetBytes().Span, network, ((IKeyOwner)publicKey).__n3e394a7c07d0485b49a16eab(), metadata);
     }
 
     /// <summary>
@@ -95,9 +95,9 @@ internal sealed class EncodedAddress : AddressBase
         {
             return null;
         }
-        int length = network.blpv.aayn();
+        int length = network.blpv.GetHashSize();
         Span<byte> program = stackalloc byte[length];
-        Checksum.bjcy(network.blpv, publicKey, program);
+        Checksum.Compute(network.blpv, publicKey, program);
         Span<char> chars = stackalloc char[90];
         if (!uv.jjd(network.blpu, network.__nb0259d48d526ba2d6fd69576(), program, chars, out var written))
         {
@@ -105,18 +105,18 @@ internal sealed class EncodedAddress : AddressBase
         }
         EncodedAddress obj = new EncodedAddress(chars.Slice(0, written).ToString(), network, program.ToArray(), network.__nb0259d48d526ba2d6fd69576(), derivationPath, metadata);
         // Marks the address as built from a key and not parsed from text.
-        obj.Options = obj.Options | adu.mdh;
+        obj.Options = obj.Options | AddressFlags.FromPublicKey;
         return obj;
     }
 
     /// <summary>
     /// True when hashing the given key the same way gives exactly the stored program bytes.
     /// </summary>
-    public override bool __nebc2cddea9c32c49560c41ef(ReadOnlySpan<byte> publicKey)
+    public override bool IsMatchingPublicKey(ReadOnlySpan<byte> publicKey)
     {
         clm obj = (clm)Network;
-        Span<byte> span = stackalloc byte[obj.blpv.aayn()];
-        Checksum.bjcy(obj.blpv, publicKey, span);
+        Span<byte> span = stackalloc byte[obj.blpv.GetHashSize()];
+        Checksum.Compute(obj.blpv, publicKey, span);
         return span.SequenceEqual(_bytes);
     }
 }

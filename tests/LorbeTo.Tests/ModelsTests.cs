@@ -99,6 +99,24 @@ public class ModelsTests
         Assert.Null(NetworkAddress.Parse(address.bksg, polkadot, null!, null));
         Assert.Null(NetworkAddress.Parse("5GrwvaEF5zXb26Fz9rcQpDWS57CtERHpNehXCPcNoHGKutQZ", substrate, null!, null));
     }
+
+    [Fact]
+    public void SegwitAddressIsEncodedFromItsKeyAndTaprootReadWithBech32mWhileABadChecksumIsRefused()
+    {
+        var bitcoin = new clm("bitcoin", "Bitcoin", "", 0, "bc", CipherAlgorithm.Hash160, 0);
+        var publicKey = Convert.FromHexString("0279BE667EF9DCBBAC55A06295CE870B07029BFCDB2DCE28D959F2815B16F81798");
+
+        var segwit = EncodedAddress.FromPublicKeyBytes(publicKey, bitcoin, null!, null)!;
+        var taproot = EncodedAddress.Parse("bc1p0xlxvlhemja6c4dqv22uapctqupfhlxm9h8z3k2e72q4k9hcz7vqzk5jj0", bitcoin, null!, null!, null);
+
+        Assert.Equal("bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4", segwit.bksg);
+        Assert.Equal(AddressType.wwg, segwit.GetKind());
+        Assert.True(segwit.IsMatchingPublicKey(publicKey));
+        Assert.Equal(AddressType.wwh, taproot!.GetKind());
+        Assert.Equal((byte?)1, taproot.GetVersion());
+        Assert.Null(EncodedAddress.Parse("bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t5", bitcoin, null!, null!, null));
+        Assert.Null(EncodedAddress.Parse("ltc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4", bitcoin, null!, null!, null));
+    }
 }
 
 /// <summary>
