@@ -3,6 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using VelvoTix.App;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Extensions;
 using Xunit;
 
 namespace LorbeTo.Tests;
@@ -118,23 +122,28 @@ public sealed class StorageTests : IDisposable
     }
 
     [Fact]
-    public async Task OldSchemaIsMigrated()
+    public async Task OldSchemaIsMigratedWhenTheStorageServiceLoadsTheTable()
     {
-        using (var old = Open())
+        if (IDordelixService<IDordelixApplication>.Optional == null)
+            IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+        using (var old = new SqliteDatabase(Path.Combine(_folder, ApiFeature.Wallets.Name)))
         {
+            old.ExecuteCommand("CREATE TABLE k (k NOT NULL PRIMARY KEY, v)", false);
+            old.ExecuteCommand("INSERT INTO k VALUES ('7_balances', '1')", false);
             old.ExecuteCommand("CREATE TABLE \"7_balances\" (a TEXT NOT NULL, n TEXT NOT NULL, c TEXT NOT NULL, b INTEGER NOT NULL, p BLOB, PRIMARY KEY (a, n, c))", false);
             old.ExecuteCommand("INSERT INTO \"7_balances\" VALUES ('0xabc', 'ethereum', 'usdt', 5, x'01')", false);
         }
 
-        using var database = Open();
-        using var store = new SqliteTableStore(database, "7_balances", false);
-        Assert.Equal(2, store.Initialize(1));
-        var key = new ItemKey("0xabc", "ethereum");
-
-        using var items = await store.LoadItemsAsync(key);
+        var storage = new StorageServiceOwner();
+        await using var handler = new SqliteApiHandler(_folder);
+        storage.Components.TryAdd(handler);
+        var store = (SqliteTableStore)await storage.InvokeAsync<HandlerTarget, TypeRequest, IStoreComponent>(
+            new TypeRequest(typeof(CacheNumber), ApiFeature.Wallets, "balances"));
+        using var items = await store.LoadItemsAsync(new ItemKey("0xabc", "ethereum"));
 
         var item = Assert.Single(items);
         Assert.Equal(("usdt", 5, 0L), (item.wxs.Value, item.wxt, item.wxu));
-        Assert.Equal(1, database.ExecuteQueryCount("SELECT count(*) FROM sqlite_master WHERE type = 'index' AND name = '7_balances_n'"));
+        Assert.Equal("2", store.Connection.ExecuteQueryCount("SELECT v FROM k WHERE k = '7_balances'").ToString());
+        Assert.Equal(1, store.Connection.ExecuteQueryCount("SELECT count(*) FROM sqlite_master WHERE type = 'index' AND name = '7_balances_n'"));
     }
 }
