@@ -146,4 +146,27 @@ public sealed class StorageTests : IDisposable
         Assert.Equal("2", store.Connection.ExecuteQueryCount("SELECT v FROM k WHERE k = '7_balances'").ToString());
         Assert.Equal(1, store.Connection.ExecuteQueryCount("SELECT count(*) FROM sqlite_master WHERE type = 'index' AND name = '7_balances_n'"));
     }
+
+    [Fact]
+    public async Task StorageSessionCommitsOrRollsBack()
+    {
+        if (IDordelixService<IDordelixApplication>.Optional == null)
+            IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+        var storage = new StorageServiceOwner();
+        await using var handler = new SqliteApiHandler(_folder);
+        storage.Components.TryAdd(handler);
+        var table = (KeyValueStore)await storage.InvokeAsync<HandlerTarget, TypeRequest, IStoreComponent>(new TypeRequest(typeof(CacheGroup), ApiFeature.Accounts, "names"));
+
+        await using (await handler.BeginSessionAsync(ApiFeature.Accounts, null, default))
+            await table.SetAsync("dropped", "1");
+        await using (var session = await handler.BeginSessionAsync(ApiFeature.Accounts, null, default))
+        {
+            await table.SetAsync("kept", "2");
+            await session.CommitAsync();
+        }
+
+        Assert.False(await table.ContainsKeyAsync("dropped"));
+        Assert.True(await table.ContainsKeyAsync("kept"));
+        Assert.False(table.Connection.IsInTransaction());
+    }
 }
