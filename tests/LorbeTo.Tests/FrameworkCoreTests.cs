@@ -7,6 +7,7 @@ using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Common;
 using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
 using VelvoTix.Enums;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata;
@@ -90,6 +91,44 @@ public class FrameworkCoreTests
     }
 
     [Fact]
+    public void NotificationReachesEveryComponentAndDetachClearsOwner()
+    {
+        var application = new DordelixApplication();
+        var first = new ExceptionListener();
+        var second = new ExceptionListener();
+        application.Components.TryAdd(first);
+        application.Components.TryAdd(second);
+        Assert.Same(application, first.Owner);
+
+        application.TryInvoke(new OnUnhandledExceptionRequest(new InvalidOperationException(), UnhandledExceptionType.System, null));
+
+        Assert.Equal(1, first.Count);
+        Assert.Equal(1, second.Count);
+        Assert.True(application.Components.Remove(first));
+        Assert.Null(first.Owner);
+    }
+
+    [Fact]
+    public void SlimDictionaryKeepsKeysThroughGrowthAndRemoval()
+    {
+        var dictionary = new DictionarySlim<int, string>();
+        for (var i = 0; i < 100; i++)
+            dictionary.GetOrAddValueRef(i) = i.ToString();
+        for (var i = 0; i < 100; i += 2)
+            Assert.True(dictionary.Remove(i));
+        dictionary.GetOrAddValueRef(1000) = "new";
+
+        Assert.Equal(51, dictionary.Count);
+        Assert.True(dictionary.TryGetValue(99, out var value) && value == "99");
+        Assert.False(dictionary.TryGetValue(98, out _));
+        Assert.Equal("new", dictionary[1000]);
+        var keys = new List<int>();
+        foreach (var pair in dictionary)
+            keys.Add(pair.Key);
+        Assert.Equal(Enumerable.Range(0, 50).Select(i => i * 2 + 1).Append(1000).Order(), keys.Order());
+    }
+
+    [Fact]
     public void FlagsEnumCombinesAndTests()
     {
         EnumFlags<ApplicationLifecycleState> flags = ApplicationLifecycleState.Initialized | ApplicationLifecycleState.Activated;
@@ -149,6 +188,19 @@ public class FrameworkCoreTests
 
         public string? TryInvoke(AppVersionRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
             $"[{Components.TryInvoke(request, owner, metadata, cancellationToken)}]";
+    }
+
+    private sealed class ExceptionListener : IApiHandlerComponent<IDordelixApplication, OnUnhandledExceptionRequest, Unit>, ISingleAttachableComponent<IDordelixApplication>
+    {
+        public int Count { get; private set; }
+
+        public IDordelixApplication? Owner { get; set; }
+
+        public Unit TryInvoke(OnUnhandledExceptionRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Count++;
+            return default;
+        }
     }
 
     private sealed class SaveStateHandler : IApiHandlerComponent<IDordelixApplication, ShouldSaveApplicationStateRequest, bool?>, IHasPriority

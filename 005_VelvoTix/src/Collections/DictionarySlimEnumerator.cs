@@ -3,7 +3,8 @@ using System.Runtime.InteropServices;
 namespace VelvoTix.Collections;
 
 /// <summary>
-/// Walks the used slots of a slim dictionary; freed slots (Next below -1) are skipped.
+/// Walks the entries of a slim dictionary: count is the number of live entries, which may lie
+/// beyond count among freed slots (Next below -1); those are skipped until count were given.
 /// </summary>
 [StructLayout(LayoutKind.Auto)]
 public struct DictionarySlimEnumerator<TKey, TValue> : IEnumerator<KeyValuePair<TKey, TValue>>
@@ -12,6 +13,7 @@ public struct DictionarySlimEnumerator<TKey, TValue> : IEnumerator<KeyValuePair<
     private readonly int _count;
     private readonly int _version;
     private int _index;
+    private int _yielded;
     private KeyValuePair<TKey, TValue> _current;
 
     /// <summary>
@@ -23,6 +25,7 @@ public struct DictionarySlimEnumerator<TKey, TValue> : IEnumerator<KeyValuePair<
         _count = count;
         _version = version;
         _index = 0;
+        _yielded = 0;
         _current = default;
     }
 
@@ -40,11 +43,12 @@ public struct DictionarySlimEnumerator<TKey, TValue> : IEnumerator<KeyValuePair<
         if (_entries == null)
             return false;
         var entries = GetEntries();
-        while (_index < _count)
+        while (_yielded < _count && _index < entries.Length)
         {
             ref var entry = ref entries[_index++];
             if (entry.Next < -1)
                 continue;
+            _yielded++;
             _current = new KeyValuePair<TKey, TValue>(entry.Key, entry.Value);
             return true;
         }
@@ -65,6 +69,7 @@ public struct DictionarySlimEnumerator<TKey, TValue> : IEnumerator<KeyValuePair<
     public void Reset()
     {
         _index = 0;
+        _yielded = 0;
         _current = default;
     }
 
