@@ -129,6 +129,44 @@ public class FrameworkCoreTests
     }
 
     [Fact]
+    public void JoinedActionTokensRunEachActionOnce()
+    {
+        var calls = 0;
+        var list = new PooledListSlim<object>(2);
+        ActionToken.FromDelegate((_, _) => calls++).WriteTo(ref list);
+        ActionToken.FromDelegate((_, _) => calls += 10).WriteTo(ref list);
+        default(ActionToken).WriteTo(ref list);
+        var token = ActionToken.FromTokens(list.AsPooledReadOnlyList());
+
+        token.Dispose();
+        token.Dispose();
+
+        Assert.Equal(11, calls);
+    }
+
+    [Fact]
+    public void AttachedValuesBelongToTheirObject()
+    {
+        var first = new object();
+        var second = new object();
+        first.AttachedValues().Set("key", 1);
+
+        Assert.True(first.AttachedValues().TryGet<int>("key", out var value) && value == 1);
+        Assert.False(second.AttachedValues().TryGet("key", out _));
+        Assert.True(first.AttachedValues().Remove("key", out var removed) && Equals(removed, 1));
+        Assert.False(first.AttachedValues().TryGet("key", out _));
+    }
+
+    [Fact]
+    public void EnumMembersAreFoundByValueAndName()
+    {
+        Assert.Same(UnhandledExceptionType.View, UnhandledExceptionType.Get(UnhandledExceptionType.View.Value));
+        Assert.True(UnhandledExceptionType.TryGetByName("navigation", out var type, true));
+        Assert.Same(UnhandledExceptionType.Navigation, type);
+        Assert.False(UnhandledExceptionType.TryGetByName("navigation", out _));
+    }
+
+    [Fact]
     public void FlagsEnumCombinesAndTests()
     {
         EnumFlags<ApplicationLifecycleState> flags = ApplicationLifecycleState.Initialized | ApplicationLifecycleState.Activated;
