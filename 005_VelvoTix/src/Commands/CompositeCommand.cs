@@ -106,6 +106,19 @@ namespace VelvoTix.Commands
             Func<IReadOnlyMetadataContext, bool>? canExecute = null, IReadOnlyMetadataContext? metadata = null) =>
             CreateInternal<object?>(id, execute, canExecute, allowMultipleExecution, true, metadata);
 
+        public static CompositeCommandConfiguration<T> Create<T>(object? id, Func<IReadOnlyMetadataContext, CancellationToken, Task> execute,
+            bool allowMultipleExecution = false, Func<IReadOnlyMetadataContext, bool>? canExecute = null, IReadOnlyMetadataContext? metadata = null) =>
+            CreateInternal<T>(id, execute, canExecute, allowMultipleExecution, true, metadata);
+
+        public static CompositeCommandConfiguration<T> Create<T, TState>(object? id,
+            Func<ICompositeCommand, ExecuteCommandRequest, TState, IReadOnlyMetadataContext?, CancellationToken, ValueTask<bool?>> execute,
+            Func<ICompositeCommand, CanExecuteCommandRequest, TState, IReadOnlyMetadataContext?, CancellationToken, bool?>? canExecute = null,
+            bool allowMultipleExecution = false, IReadOnlyMetadataContext? metadata = null)
+        {
+            var config = Create(id, default(TState)!, execute, canExecute, allowMultipleExecution, metadata);
+            return new CompositeCommandConfiguration<T>(config.Command, config.LastComponent, true);
+        }
+
         public static CompositeCommandConfiguration<T> Create<T>(object? id, Action<T, IReadOnlyMetadataContext> execute,
             Func<T, IReadOnlyMetadataContext, bool>? canExecute = null, bool synchronized = false, bool allowNull = true, IReadOnlyMetadataContext? metadata = null) =>
             CreateInternal<T>(id, execute, canExecute, synchronized, allowNull, metadata);

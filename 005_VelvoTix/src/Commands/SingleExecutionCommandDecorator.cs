@@ -14,7 +14,7 @@ namespace VelvoTix.Commands;
 /// Lets the command run once at a time: while an execution runs, another is refused, the command
 /// cannot execute, reports that it is executing and can be awaited.
 /// </summary>
-public sealed class SingleExecutionCommandDecorator : IApiHandlerDecorator<ICompositeCommand, ExecuteCommandRequest, ValueTask<bool?>>,
+public sealed class SingleExecutionCommandDecorator : IApiHandlerDecorator<ICompositeCommand, ExecuteCommandRequest, ValueTask<bool?>>, ISingleExecutionCommandHandler,
     IApiHandlerComponent<ICompositeCommand, CanExecuteCommandRequest, bool?>, IApiHandlerComponent<ICompositeCommand, IsExecutingCommandRequest, bool?>,
     IApiHandlerComponent<ICompositeCommand, IsExecutingRecursivelyCommandRequest, bool?>, IApiHandlerComponent<ICompositeCommand, WaitExecutionCommandRequest, Task>
 {

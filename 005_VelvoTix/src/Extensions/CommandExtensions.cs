@@ -14,6 +14,8 @@ public static class CommandExtensions
 
     public static CompositeCommandConfiguration<T> Configure<T>(this ICompositeCommand command, bool allowNull) => new(command, null, allowNull);
 
+    public static void Execute(this ICompositeCommand command, object? parameter, IReadOnlyMetadataContext? metadata) => command.Execute(parameter, false, metadata);
+
     public static ValueTask<bool?> ExecuteAsync(this ICompositeCommand command, IReadOnlyMetadataContext? metadata = null, CancellationToken cancellationToken = default) =>
         command.ExecuteAsync(null, false, metadata, cancellationToken);
 

@@ -1,4 +1,6 @@
 using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Navigation;
 using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Navigation.Api;
 using VelvoTix.Navigation.Interfaces;
@@ -27,5 +29,29 @@ public static class NavigationExtensions
         }
 
         return next?.Target;
+    }
+
+    /// <summary>
+    /// Completes when every navigation of the results has closed.
+    /// </summary>
+    public static Task WaitCloseAsync(this PooledReadOnlyList<NavigationResult> results, IReadOnlyMetadataContext? metadata = null, CancellationToken cancellationToken = default) =>
+        WaitAsync(results, static (d, id, m, c) => d.WaitCloseNavigationAsync(id, m, c), metadata, cancellationToken);
+
+    /// <summary>
+    /// Completes when every navigation of the results has begun closing.
+    /// </summary>
+    public static Task WaitClosingAsync(this PooledReadOnlyList<NavigationResult> results, IReadOnlyMetadataContext? metadata = null, CancellationToken cancellationToken = default) =>
+        WaitAsync(results, static (d, id, m, c) => d.WaitClosingNavigationAsync(id, m, c), metadata, cancellationToken);
+
+    private static Task WaitAsync(PooledReadOnlyList<NavigationResult> results, Func<INavigationDispatcher, string, IReadOnlyMetadataContext?, CancellationToken, Task> wait,
+        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        if (results.Count == 0)
+            return Task.CompletedTask;
+        var dispatcher = IDordelixService<INavigationDispatcher>.Instance;
+        var tasks = new Task[results.Count];
+        for (var i = 0; i < tasks.Length; i++)
+            tasks[i] = wait(dispatcher, results[i].NavigationId, metadata, cancellationToken);
+        return Task.WhenAll(tasks);
     }
 }

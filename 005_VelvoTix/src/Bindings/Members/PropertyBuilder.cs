@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using VelvoTix.Common;
 using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Observation.Interfaces;
@@ -58,7 +59,7 @@ public readonly struct PropertyBuilder<TTarget, TValue> where TTarget : class
     /// Gives how listeners of the member subscribe; the second argument is not used by the built
     /// member.
     /// </summary>
-    public PropertyBuilder<TTarget, TValue> Observable(Func<IObservableMemberInfo, TTarget, IEventListener, IReadOnlyMetadataContext?, ActionToken> tryObserve, object? state)
+    public PropertyBuilder<TTarget, TValue> Observable(Func<IObservableMemberInfo, TTarget, IEventListener, IReadOnlyMetadataContext?, ActionToken> tryObserve, object? state = null)
     {
         Should.NotBeNull(tryObserve, nameof(tryObserve));
         return new(this, _getter, _setter, tryObserve, _priority);
@@ -73,6 +74,15 @@ public readonly struct PropertyBuilder<TTarget, TValue> where TTarget : class
         return new(this, _getter, _setter, (_, target, listener, metadata) => member.TryObserve(target, listener, metadata), _priority);
     }
 
+    /// <summary>
+    /// Listeners of the built member hear the target's PropertyChanged for the named property.
+    /// </summary>
+    public PropertyBuilder<TTarget, TValue> Observable(string memberName)
+    {
+        Should.NotBeNull(memberName, nameof(memberName));
+        return new(this, _getter, _setter, (_, target, listener, metadata) => ObservePropertyChanged(target, memberName, listener, metadata), _priority);
+    }
+
     public PropertyBuilder<TTarget, TValue> Priority(int priority) => new(this, _getter, _setter, _tryObserve, priority);
 
     /// <summary>
@@ -84,5 +94,19 @@ public readonly struct PropertyBuilder<TTarget, TValue> where TTarget : class
         var member = new DelegateAccessorMemberInfo<TTarget, TValue>(Name, DeclaringType, _priority, _getter, _setter, _tryObserve);
         provider?.Register(member);
         return member;
+    }
+
+    private static ActionToken ObservePropertyChanged(TTarget target, string memberName, IEventListener listener, IReadOnlyMetadataContext? metadata)
+    {
+        if (target is not INotifyPropertyChanged notifier)
+            return default;
+        PropertyChangedEventHandler? handler = null;
+        handler = (sender, args) =>
+        {
+            if ((string.IsNullOrEmpty(args.PropertyName) || args.PropertyName == memberName) && !listener.TryHandle(sender, args, metadata))
+                notifier.PropertyChanged -= handler;
+        };
+        notifier.PropertyChanged += handler;
+        return ActionToken.FromDelegate(static (n, h) => ((INotifyPropertyChanged)n!).PropertyChanged -= (PropertyChangedEventHandler)h!, notifier, handler);
     }
 }

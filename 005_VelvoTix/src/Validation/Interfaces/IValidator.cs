@@ -8,7 +8,7 @@ namespace VelvoTix.Validation.Interfaces
     /// Validator contract. It serves as its own required and optional service, so code asking
     /// either interface gets this instance.
     /// </summary>
-    public interface IValidator : IApiProvider<IValidator>, IComponentOwner<IValidator>, ILazyMetadataOwner<ICompositeMetadataContext>, IHasService<IValidator>, IHasOptionalService<IValidator>
+    public interface IValidator : IDisposable, IApiProvider<IValidator>, IComponentOwner<IValidator>, ILazyMetadataOwner<ICompositeMetadataContext>, IHasService<IValidator>, IHasOptionalService<IValidator>
     {
         IValidator IHasService<IValidator>.Service => this;
 
