@@ -6,6 +6,8 @@ using Android.Widget;
 using VelvoTix.Android.Members;
 using VelvoTix.Android.Native;
 using VelvoTix.App;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;
 using Xunit;
 
@@ -60,7 +62,7 @@ public class AndroidFrameworkTests
     [Fact]
     public void ViewMemberIsReadAndSetThroughItsMember()
     {
-        DordelixApplicationConfiguration.Configure().ConfigurePlatform().ConfigurePlatformViews();
+        DordelixApplicationConfiguration.Configure(IDordelixService<IDordelixApplication>.Optional).ConfigurePlatformViews();
         var view = new TextView(null);
 
         ViewBaseBindableMembers.GetVisibleAccessorMember(view).SetValue(view, false);
