@@ -1,5 +1,6 @@
 using System.Linq.Expressions;
 using System.Windows.Input;
+using VelvoTix.Api.Interfaces;
 using VelvoTix.App;
 using VelvoTix.Bindings;
 using VelvoTix.Bindings.Attributes;
@@ -8,9 +9,11 @@ using VelvoTix.Bindings.Parsing;
 using VelvoTix.Bindings.Parsing.Converters;
 using VelvoTix.Bindings.Parsing.Expressions;
 using VelvoTix.Busy;
+using VelvoTix.Busy.Api;
 using VelvoTix.Busy.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Commands;
+using VelvoTix.Common;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Navigation;
@@ -41,13 +44,12 @@ public class FrameworkUiTests
             .Add(new DelegateCommandExecutor<object?>(new Action<IReadOnlyMetadataContext>(_ => executed++), new Func<IReadOnlyMetadataContext, bool>(_ => canExecute), true))
             .Add(new SingleExecutionCommandDecorator())
             .ToCommand();
-        var changed = 0;
-        command.CanExecuteChanged += (_, _) => changed++;
-
         Assert.False(((ICommand)command).CanExecute(null));
         Assert.False(await command.ExecuteAsync());
         Assert.Equal(0, executed);
 
+        var changed = 0;
+        command.CanExecuteChanged += (_, _) => changed++;
         canExecute = true;
         command.RaiseCanExecuteChanged();
         Assert.Equal(1, changed);
@@ -60,6 +62,8 @@ public class FrameworkUiTests
     public void BusyTokensAreListedWhileActiveAndTheirListenersHearTheEnd()
     {
         IBusyManager busyManager = BusyManager.CreateDefault();
+        var listener = new BusyListener();
+        busyManager.AddComponent(listener);
         var completed = new List<IBusyToken>();
 
         var token = busyManager.TryBeginBusy("loading")!;
@@ -74,6 +78,7 @@ public class FrameworkUiTests
         Assert.False(token.IsActive);
         Assert.Empty(busyManager.GetBusyTokens());
         Assert.Same(token, Assert.Single(completed));
+        Assert.Equal(["added", "completed"], listener.Events);
     }
 
     [Fact]
@@ -155,6 +160,24 @@ public class FrameworkUiTests
 
     public sealed class TestViewModel : BindableModelBase
     {
+    }
+
+    private sealed class BusyListener : IApiHandlerComponent<IBusyManager, OnAddedBusyTokenRequest, Unit>,
+        IApiHandlerComponent<IBusyManager, OnCompletedBusyTokenRequest, Unit>
+    {
+        public List<string> Events { get; } = new();
+
+        public Unit TryInvoke(OnAddedBusyTokenRequest request, IBusyManager owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Events.Add("added");
+            return default;
+        }
+
+        public Unit TryInvoke(OnCompletedBusyTokenRequest request, IBusyManager owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Events.Add("completed");
+            return default;
+        }
     }
 
     private sealed class BusyCallback(List<IBusyToken> completed) : IBusyTokenCallback
