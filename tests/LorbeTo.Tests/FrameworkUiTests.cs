@@ -135,6 +135,24 @@ public class FrameworkUiTests
     }
 
     [Fact]
+    public void BindingCopiesTheSourcePathToTheTargetUntilDisposed()
+    {
+        var source = new BindingSource { Child = new BindingSource { Text = "first" } };
+        var target = new BindingSource();
+
+        var binding = target.Bind(nameof(BindingSource.Text)).To(source, s => s.Child!.Text).Binding!;
+        Assert.Equal("first", target.Text);
+        source.Child.Text = "second";
+        Assert.Equal("second", target.Text);
+        source.Child = new BindingSource { Text = "third" };
+        Assert.Equal("third", target.Text);
+
+        binding.Dispose();
+        source.Child.Text = "fourth";
+        Assert.Equal("third", target.Text);
+    }
+
+    [Fact]
     public async Task NavigationEventsReachTheTargetAndEndItsShowWait()
     {
         INavigationDispatcher dispatcher = new NavigationDispatcher();
@@ -151,6 +169,32 @@ public class FrameworkUiTests
         dispatcher.TryInvoke(new OnNavigatedRequest(context));
         await shown.WaitAsync(TimeSpan.FromSeconds(5));
         Assert.Equal(["NavigatingTo", "NavigatedTo"], target.Events);
+    }
+
+    public sealed class BindingSource : NotifyPropertyChangedBase
+    {
+        private BindingSource? _child;
+        private string? _text;
+
+        public BindingSource? Child
+        {
+            get => _child;
+            set
+            {
+                _child = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(Child)));
+            }
+        }
+
+        public string? Text
+        {
+            get => _text;
+            set
+            {
+                _text = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(Text)));
+            }
+        }
     }
 
     public sealed class ParsedModel
