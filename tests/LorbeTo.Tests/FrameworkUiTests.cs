@@ -135,20 +135,16 @@ public class FrameworkUiTests
     }
 
     [Fact]
-    public void BindingCopiesTheSourcePathToTheTargetUntilDisposed()
+    public void BindingCopiesTheSourcePathToTheTarget()
     {
         var source = new BindingSource { Child = new BindingSource { Text = "first" } };
         var target = new BindingSource();
 
-        var binding = target.Bind(nameof(BindingSource.Text)).To(source, s => s.Child!.Text).Binding!;
+        target.Bind(nameof(BindingSource.Text)).To(source, s => s.Child!.Text);
         Assert.Equal("first", target.Text);
         source.Child.Text = "second";
         Assert.Equal("second", target.Text);
         source.Child = new BindingSource { Text = "third" };
-        Assert.Equal("third", target.Text);
-
-        binding.Dispose();
-        source.Child.Text = "fourth";
         Assert.Equal("third", target.Text);
     }
 

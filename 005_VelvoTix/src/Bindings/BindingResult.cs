@@ -1,5 +1,3 @@
-using VelvoTix.Bindings.Interfaces;
-
 namespace VelvoTix.Bindings;
 
 /// <summary>
@@ -7,19 +5,11 @@ namespace VelvoTix.Bindings;
 /// </summary>
 public readonly struct BindingResult<T> where T : class
 {
-    public BindingResult(T target, IBinding? binding = null)
+    public BindingResult(T target)
     {
         Should.NotBeNull(target, nameof(target));
         Target = target;
-        Binding = binding;
     }
 
     public T Target { get; }
-
-    /// <summary>
-    /// The binding just written; disposing it ends it.
-    /// </summary>
-    public IBinding? Binding { get; }
-
-    public static implicit operator T(BindingResult<T> result) => result.Target;
 }
