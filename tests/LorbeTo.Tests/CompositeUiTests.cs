@@ -1,4 +1,8 @@
+using VelvoTix.Api.Interfaces;
 using VelvoTix.App;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Commands;
+using VelvoTix.Common;
 using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.CompositeUI.Sections;
@@ -30,6 +34,33 @@ public class CompositeUiTestsCollection
 [Collection(nameof(CompositeUiTests))]
 public class CompositeUiTests
 {
+    [Fact]
+    public async Task SectionsOfACompositeSectionAreShownThroughThePresenter()
+    {
+        var navigation = new ShellNavigation();
+        UseNavigation().Components.TryAdd(navigation);
+        var configuration = DordelixApplicationConfiguration.Configure().CompositeUICoreConfiguration();
+        configuration.GetViewMappingProvider();
+        var app = configuration.Application;
+        var composite = new CompositeSection();
+        var first = new ContentSection();
+        var second = new ContentSection();
+        app.Components.TryAdd(new CommandProvider());
+        app.Components.TryAdd(new ShellSectionPresenter());
+        app.Components.TryAdd(new ShellHandlers());
+        app.Components.TryAdd(new SectionsProvider(composite));
+
+        var open = ((ISectionApiRequest<Unit>)new OpenSectionsRequest()).OpenAsync(app, null, default);
+        var shell = await navigation.Shown.Task.WaitAsync(TimeSpan.FromSeconds(5));
+        await composite.UpdateSectionsAsync(SynchronousAsyncEnumerable<object>.GetEnumerator(ItemOrIEnumerable.FromList<object>(new object[] { first, second })));
+        await shell.Sections.WaitBatchUpdateAsync();
+
+        Assert.Equal(new object[] { first, second }, shell.Sections.Where(s => s is ContentSection).ToArray());
+        Assert.Same(shell, first.Shell);
+        navigation.Closed.SetResult();
+        Assert.False((await open.AsTask().WaitAsync(TimeSpan.FromSeconds(5))).HasValue);
+    }
+
     [Fact]
     public async Task SectionCloseConditionRefusesTheShellClose()
     {
@@ -94,6 +125,46 @@ public class CompositeUiTests
         var dispatcher = new NavigationDispatcher();
         IDordelixService<INavigationDispatcher>.Initialize(dispatcher);
         return dispatcher;
+    }
+
+    private sealed class OpenSectionsRequest : IVoidSectionApiRequest<OpenSectionsRequest>
+    {
+    }
+
+    private sealed class ShellHandlers : ShellHandlerProviderBase
+    {
+        protected override void AddRequestSections<TRequest>(TRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, ref PooledListSlim<ISection> sections)
+        {
+        }
+    }
+
+    private sealed class SectionsProvider(object section) : IApiHandlerComponent<IDordelixApplication, GetSectionsRequest<OpenSectionsRequest>, IAsyncEnumerator<object?>>
+    {
+        public IAsyncEnumerator<object?> TryInvoke(GetSectionsRequest<OpenSectionsRequest> request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken) =>
+            SynchronousAsyncEnumerable<object?>.GetEnumerator(ItemOrIEnumerable.FromItem<object?>(section));
+    }
+
+    private sealed class ContentSection : IShellAwareSection
+    {
+        public IShell? Shell { get; set; }
+    }
+
+    private sealed class ShellNavigation : IApiHandlerComponent<INavigationDispatcher, ShowShellRequest, PooledReadOnlyList<NavigationResult>>,
+        IApiHandlerComponent<INavigationDispatcher, WaitCloseNavigationRequest, Task?>
+    {
+        public readonly TaskCompletionSource<IShell> Shown = new();
+        public readonly TaskCompletionSource Closed = new();
+
+        public PooledReadOnlyList<NavigationResult> TryInvoke(ShowShellRequest request, INavigationDispatcher owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken)
+        {
+            Shown.TrySetResult(request.Shell);
+            return PooledReadOnlyList.Get(new NavigationResult("shell", request.Shell));
+        }
+
+        public Task? TryInvoke(WaitCloseNavigationRequest request, INavigationDispatcher owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+            Closed.Task;
     }
 
     private sealed class GuardedSection : IHasCloseConditionSection
