@@ -1,4 +1,19 @@
+using VelvoTix.Api.Interfaces;
 using VelvoTix.App;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Commands;
+using VelvoTix.Common;
+using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI.Sections;
+using VelvoTix.CompositeUI.ViewModels;
+using VelvoTix.Navigation;
+using VelvoTix.Navigation.Api;
+using VelvoTix.Navigation.Enums;
+using VelvoTix.Navigation.Interfaces;
+using VelvoTix.ViewModels;
+using VelvoTix.ViewModels.Interfaces;
+using VelvoTix.CompositeUI;
 using VelvoTix.CompositeUI.Api;
 using VelvoTix.CompositeUI.App;
 using VelvoTix.CompositeUI.Extensions;
@@ -9,8 +24,59 @@ using Xunit;
 
 namespace LorbeTo.Tests;
 
+// The shell and its handlers reach the framework services through IDordelixService, which are
+// process-wide; these tests set them, so they run alone.
+[CollectionDefinition(nameof(CompositeUiTests), DisableParallelization = true)]
+public class CompositeUiTestsCollection
+{
+}
+
+[Collection(nameof(CompositeUiTests))]
 public class CompositeUiTests
 {
+    [Fact]
+    public async Task SectionsOfACompositeSectionAreShownThroughThePresenter()
+    {
+        var navigation = new ShellNavigation();
+        UseNavigation().Components.TryAdd(navigation);
+        var configuration = DordelixApplicationConfiguration.Configure().CompositeUICoreConfiguration();
+        configuration.GetViewMappingProvider();
+        var app = configuration.Application;
+        var composite = new CompositeSection();
+        var first = new ContentSection();
+        var second = new ContentSection();
+        app.Components.TryAdd(new CommandProvider());
+        app.Components.TryAdd(new ShellSectionPresenter());
+        app.Components.TryAdd(new ShellHandlers());
+        app.Components.TryAdd(new SectionsProvider(composite));
+
+        var open = ((ISectionApiRequest<Unit>)new OpenSectionsRequest()).OpenAsync(app, null, default);
+        var shell = await navigation.Shown.Task.WaitAsync(TimeSpan.FromSeconds(5));
+        await composite.UpdateSectionsAsync(SynchronousAsyncEnumerable<object>.GetEnumerator(ItemOrIEnumerable.FromList<object>(new object[] { first, second })));
+        await shell.Sections.WaitBatchUpdateAsync();
+
+        Assert.Equal(new object[] { first, second }, shell.Sections.Where(s => s is ContentSection).ToArray());
+        Assert.Same(shell, first.Shell);
+        navigation.Closed.SetResult();
+        Assert.False((await open.AsTask().WaitAsync(TimeSpan.FromSeconds(5))).HasValue);
+    }
+
+    [Fact]
+    public async Task SectionCloseConditionRefusesTheShellClose()
+    {
+        var dispatcher = UseNavigation();
+        var shell = new ShellViewModel(new ISection[] { new CloseConditionSectionHandler() });
+        var section = new GuardedSection();
+        await shell.UpdateSectionsAsync(SynchronousAsyncEnumerable<object>.GetEnumerator(ItemOrIEnumerable.FromItem<object>(section)));
+        var close = new OnNavigatingAsyncRequest(new NavigationContext(shell, new NavigationProvider(), "close", NavigationType.Page, NavigationMode.Close));
+
+        Assert.False(await dispatcher.TryInvoke(close));
+        Assert.Equal(1, section.Asked);
+        section.CanClose = true;
+        Assert.True(await dispatcher.TryInvoke(close));
+        shell.Dispose();
+    }
+
     [Fact]
     public async Task AppErrorReachesItsListenerAndRetryHandler()
     {
@@ -22,7 +88,7 @@ public class CompositeUiTests
         Assert.True(app.RegisterAppErrorListener(source, listener));
         var retry = new RetryHandler(app, source);
 
-        var error = await app.TryInvoke(new OnAppErrorRequest(source, new InvalidOperationException("load failed"), "load", retry));
+        var error = await app.OnAppErrorAsync(source, new InvalidOperationException("load failed"), "load", retry);
 
         Assert.NotNull(error);
         Assert.Same(error, Assert.Single(listener.Added));
@@ -45,12 +111,77 @@ public class CompositeUiTests
         var listener = new ErrorListener();
         app.RegisterAppErrorListener(source, listener);
 
-        var first = await app.TryInvoke(new OnAppErrorRequest(source, new InvalidOperationException("1"), "load", null));
-        var second = await app.TryInvoke(new OnAppErrorRequest(source, new InvalidOperationException("2"), "load", null));
+        var first = await app.OnAppErrorAsync(source, new InvalidOperationException("1"), "load", null);
+        var second = await app.OnAppErrorAsync(source, new InvalidOperationException("2"), "load", null);
 
         Assert.Same(first, Assert.Single(listener.Removed));
         using var errors = app.GetAppErrors(source);
         Assert.Same(second, Assert.Single(errors));
+    }
+
+    private static NavigationDispatcher UseNavigation()
+    {
+        IDordelixService<IViewModelManager>.Initialize(new ViewModelManager());
+        var dispatcher = new NavigationDispatcher();
+        IDordelixService<INavigationDispatcher>.Initialize(dispatcher);
+        return dispatcher;
+    }
+
+    private sealed class OpenSectionsRequest : IVoidSectionApiRequest<OpenSectionsRequest>
+    {
+    }
+
+    private sealed class ShellHandlers : ShellHandlerProviderBase
+    {
+        protected override void AddRequestSections<TRequest>(TRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, ref PooledListSlim<ISection> sections)
+        {
+        }
+    }
+
+    private sealed class SectionsProvider(object section) : IApiHandlerComponent<IDordelixApplication, GetSectionsRequest<OpenSectionsRequest>, IAsyncEnumerator<object?>>
+    {
+        public IAsyncEnumerator<object?> TryInvoke(GetSectionsRequest<OpenSectionsRequest> request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken) =>
+            SynchronousAsyncEnumerable<object?>.GetEnumerator(ItemOrIEnumerable.FromItem<object?>(section));
+    }
+
+    private sealed class ContentSection : IShellAwareSection
+    {
+        public IShell? Shell { get; set; }
+    }
+
+    private sealed class ShellNavigation : IApiHandlerComponent<INavigationDispatcher, ShowShellRequest, PooledReadOnlyList<NavigationResult>>,
+        IApiHandlerComponent<INavigationDispatcher, WaitCloseNavigationRequest, Task?>
+    {
+        public readonly TaskCompletionSource<IShell> Shown = new();
+        public readonly TaskCompletionSource Closed = new();
+
+        public PooledReadOnlyList<NavigationResult> TryInvoke(ShowShellRequest request, INavigationDispatcher owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken)
+        {
+            Shown.TrySetResult(request.Shell);
+            return PooledReadOnlyList.Get(new NavigationResult("shell", request.Shell));
+        }
+
+        public Task? TryInvoke(WaitCloseNavigationRequest request, INavigationDispatcher owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+            Closed.Task;
+    }
+
+    private sealed class GuardedSection : IHasCloseConditionSection
+    {
+        public bool CanClose;
+        public int Asked;
+
+        public ValueTask<bool> OnClosingAsync(IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            ++Asked;
+            return new ValueTask<bool>(CanClose);
+        }
+    }
+
+    private sealed class NavigationProvider : INavigationProvider
+    {
+        public string Id => "test";
     }
 
     private sealed class ErrorListener : IAppErrorListener
