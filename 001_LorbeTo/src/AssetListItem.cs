@@ -50,7 +50,7 @@ internal sealed class AssetListItem : AssetBase<Project>, Project, IDecorable<Pr
     /// <summary>
     /// Always SectionType.Project, while TokenAsset reports SectionType.Asset.
     /// </summary>
-    public override SectionType Category => SectionType.Project;
+    public override SectionType GetCategory() => SectionType.Project;
 
     public string? Subtitle => _subtitle;
 

@@ -1,0 +1,7 @@
+/// <summary>
+/// An item shown with a symbol.
+/// </summary>
+internal interface IHasSymbol
+{
+    string Symbol { get; }
+}

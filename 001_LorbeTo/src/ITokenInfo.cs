@@ -1,0 +1,6 @@
+/// <summary>
+/// A token listed in sections.
+/// </summary>
+internal interface ITokenInfo : SectionItem3
+{
+}
