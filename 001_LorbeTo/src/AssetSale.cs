@@ -24,7 +24,7 @@ internal sealed class AssetSale : ContractRequest
     /// <summary>
     /// The amount is always the whole quantity, whatever the address or action.
     /// </summary>
-    public override BigDecimal CalculateAmount(Address address, ActionType action, IReadOnlyMetadataContext? metadata) => GetQuantity();
+    public override BigDecimal CalculateAmount(Address address, ActionType action, IReadOnlyMetadataContext? metadata) => GetBalance();
 
     /// <summary>
     /// The checks run in order: blocked actions first, then the single-item case, then batch rules.
