@@ -16,6 +16,7 @@ using VelvoTix.ViewModels.Interfaces;
 using VelvoTix.CompositeUI;
 using VelvoTix.CompositeUI.Api;
 using VelvoTix.CompositeUI.App;
+using VelvoTix.CompositeUI.Enums;
 using VelvoTix.CompositeUI.Extensions;
 using VelvoTix.CompositeUI.Interfaces;
 using VelvoTix.Extensions;
@@ -39,9 +40,7 @@ public class CompositeUiTests
     {
         var navigation = new ShellNavigation();
         UseNavigation().Components.TryAdd(navigation);
-        var configuration = DordelixApplicationConfiguration.Configure().CompositeUICoreConfiguration();
-        configuration.GetViewMappingProvider();
-        var app = configuration.Application;
+        var app = ConfigureApplication();
         var composite = new CompositeSection();
         var first = new ContentSection();
         var second = new ContentSection();
@@ -59,6 +58,31 @@ public class CompositeUiTests
         Assert.Same(shell, first.Shell);
         navigation.Closed.SetResult();
         Assert.False((await open.AsTask().WaitAsync(TimeSpan.FromSeconds(5))).HasValue);
+    }
+
+    [Fact]
+    public async Task WorkflowMovesFromStepToStep()
+    {
+        var navigation = new ShellNavigation();
+        UseNavigation().Components.TryAdd(navigation);
+        var app = ConfigureApplication();
+        var first = new WorkflowStep("first", 2);
+        var second = new WorkflowStep("second", 1);
+        app.Components.TryAdd(new CommandProvider());
+        app.Components.TryAdd(new ShellSectionPresenter());
+        app.Components.TryAdd(new ShellHandlers());
+        app.Components.TryAdd(new WizardSteps(second, first));
+
+        var open = ((ISectionApiRequest<Unit>)new WizardRequest()).OpenAsync(app, null, default);
+        var shell = await navigation.Shown.Task.WaitAsync(TimeSpan.FromSeconds(5));
+        await WaitAsync(() => StepOf(shell) == first);
+
+        Assert.True(await shell.GoNextCommand()!.ExecuteAsync());
+        await WaitAsync(() => StepOf(shell) == second);
+        Assert.True(await shell.GoBackCommand()!.ExecuteAsync());
+        await WaitAsync(() => StepOf(shell) == first);
+        navigation.Closed.SetResult();
+        await open.AsTask().WaitAsync(TimeSpan.FromSeconds(5));
     }
 
     [Fact]
@@ -119,12 +143,60 @@ public class CompositeUiTests
         Assert.Same(second, Assert.Single(errors));
     }
 
+    private static int _coreConfigured;
+
+    /// <summary>
+    /// A new application; the members the composite UI registers are process-wide, so they are
+    /// registered once.
+    /// </summary>
+    private static IDordelixApplication ConfigureApplication()
+    {
+        var configuration = DordelixApplicationConfiguration.Configure();
+        if (Interlocked.Exchange(ref _coreConfigured, 1) == 0)
+            configuration.CompositeUICoreConfiguration();
+        configuration.GetViewMappingProvider();
+        return configuration.Application;
+    }
+
     private static NavigationDispatcher UseNavigation()
     {
         IDordelixService<IViewModelManager>.Initialize(new ViewModelManager());
         var dispatcher = new NavigationDispatcher();
         IDordelixService<INavigationDispatcher>.Initialize(dispatcher);
         return dispatcher;
+    }
+
+    private static WorkflowStep? StepOf(IShell shell) => shell.Sections.OfType<StepContent>().SingleOrDefault()?.Step;
+
+    private static async Task WaitAsync(Func<bool> condition)
+    {
+        for (var i = 0; i < 500 && !condition(); i++)
+            await Task.Delay(10);
+        Assert.True(condition());
+    }
+
+    private sealed class WizardRequest : IWorkflowSectionApiRequest<WizardRequest, Unit>
+    {
+    }
+
+    private sealed class StepContent(WorkflowStep step) : ISection
+    {
+        public WorkflowStep Step { get; } = step;
+    }
+
+    /// <summary>
+    /// Gives the steps of the wizard, and the content of each step.
+    /// </summary>
+    private sealed class WizardSteps(params WorkflowStep[] steps) : IApiHandlerComponent<IDordelixApplication, GetSectionsRequest<WizardRequest>, IAsyncEnumerator<object?>>,
+        IApiHandlerComponent<IDordelixApplication, GetWorkflowStepSectionsRequest<WizardRequest>, IAsyncEnumerator<object?>>
+    {
+        public IAsyncEnumerator<object?> TryInvoke(GetSectionsRequest<WizardRequest> request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken) =>
+            SynchronousAsyncEnumerable<object?>.GetEnumerator(ItemOrIEnumerable.FromList<object?>(steps));
+
+        public IAsyncEnumerator<object?> TryInvoke(GetWorkflowStepSectionsRequest<WizardRequest> request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken) =>
+            SynchronousAsyncEnumerable<object?>.GetEnumerator(ItemOrIEnumerable.FromItem<object?>(new StepContent((WorkflowStep)request.Step)));
     }
 
     private sealed class OpenSectionsRequest : IVoidSectionApiRequest<OpenSectionsRequest>

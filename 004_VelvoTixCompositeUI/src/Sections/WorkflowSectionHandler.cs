@@ -24,7 +24,7 @@ using VelvoTix.Validation;
 
 namespace VelvoTix.CompositeUI.Sections
 {
-    public sealed class WorkflowSectionHandler : RootSectionBase, IWorkflowHandlerSection
+    public sealed class WorkflowSectionHandler : RootSectionBase, IWorkflowHandlerSection, IReloadableSection
     {
         private static readonly IMetadataContextKey<bool> Executed = MetadataContextKey.FromKey<bool>("!#rr");
         private readonly StepsSection _stepsSection;

@@ -70,17 +70,22 @@ public sealed class ChildCommandAdapter : IApiHandlerComponent<ICompositeCommand
     public ValueTask<bool?> TryInvoke(ExecuteCommandRequest request, ICompositeCommand owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var commands = _commands;
+        // A handler of its own runs even with no child: it may do more than run the children.
+        if (_execute != null)
+            return _execute(owner, commands, request, metadata, cancellationToken);
         if (commands.IsEmpty)
             return default;
-        return _execute == null ? ExecuteAllAsync(owner, commands, request, metadata, cancellationToken) : _execute(owner, commands, request, metadata, cancellationToken);
+        return ExecuteAllAsync(owner, commands, request, metadata, cancellationToken);
     }
 
     public bool? TryInvoke(CanExecuteCommandRequest request, ICompositeCommand owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var commands = _commands;
+        if (_canExecute != null)
+            return _canExecute(owner, commands, request, metadata, cancellationToken);
         if (commands.IsEmpty)
             return CanExecuteEmptyResult;
-        return _canExecute == null ? AnyCanExecute(commands, request, metadata) : _canExecute(owner, commands, request, metadata, cancellationToken);
+        return AnyCanExecute(commands, request, metadata);
     }
 
     public bool? TryInvoke(HasExecutorCommandRequest request, ICompositeCommand owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) => !_commands.IsEmpty;

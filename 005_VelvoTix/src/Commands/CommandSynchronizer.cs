@@ -18,10 +18,26 @@ public sealed class CommandSynchronizer : IApiHandlerComponent<ICompositeCommand
     private readonly EventHandler _changed;
     private ImmutableHashSet<ICompositeCommand> _commands = ImmutableHashSet<ICompositeCommand>.Empty;
     private ICompositeCommand? _owner;
+    private bool _isRaising;
 
     public CommandSynchronizer()
     {
-        _changed = (_, _) => _owner?.RaiseCanExecuteChanged();
+        _changed = (_, _) =>
+        {
+            // Commands synchronized both ways raise each other; a change already being raised
+            // on this command is not raised again, which ends the cycle.
+            if (_isRaising)
+                return;
+            _isRaising = true;
+            try
+            {
+                _owner?.RaiseCanExecuteChanged();
+            }
+            finally
+            {
+                _isRaising = false;
+            }
+        };
     }
 
     public int Priority { get; init; } = 1073741523;
