@@ -11,31 +11,40 @@ using VelvoTix.Metadata.Interfaces;
 namespace VelvoTix.Commands;
 
 /// <summary>
-/// Lets the command run once at a time: while an execution runs, another is refused, the command
-/// cannot execute, reports that it is executing and can be awaited.
+/// Lets the command run once at a time: while an execution runs, another is refused unless it is
+/// forced, the command cannot execute, reports that it is executing and can be awaited.
 /// </summary>
 public sealed class SingleExecutionCommandDecorator : IApiHandlerDecorator<ICompositeCommand, ExecuteCommandRequest, ValueTask<bool?>>, ISingleExecutionCommandHandler,
     IApiHandlerComponent<ICompositeCommand, CanExecuteCommandRequest, bool?>, IApiHandlerComponent<ICompositeCommand, IsExecutingCommandRequest, bool?>,
     IApiHandlerComponent<ICompositeCommand, IsExecutingRecursivelyCommandRequest, bool?>, IApiHandlerComponent<ICompositeCommand, WaitExecutionCommandRequest, Task>
 {
+    private readonly Lock _locker = new();
     private TaskCompletionSource? _execution;
+    private int _count;
 
     public SingleExecutionCommandDecorator(int priority = 1073741623)
     {
         Priority = priority;
     }
 
-    public ApiProviderDecoratedComponents<ICompositeCommand, ExecuteCommandRequest, ValueTask<bool?>> Components { get; set; }
+    public ApiProviderDecoratedComponents<ICompositeCommand, ExecuteCommandRequest, ValueTask<bool?>> Components { get; set; } = null!;
 
     public int Priority { get; }
 
     public ICompositeCommand Owner { get; set; } = null!;
 
+    /// <summary>
+    /// A second execution is refused while one runs, unless it is forced.
+    /// </summary>
     public async ValueTask<bool?> TryInvoke(ExecuteCommandRequest request, ICompositeCommand owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
-        var execution = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
-        if (Interlocked.CompareExchange(ref _execution, execution, null) != null)
-            return false;
+        using (_locker.EnterScope())
+        {
+            if (_count != 0 && !request.IsForceExecute)
+                return false;
+            if (_count++ == 0)
+                _execution = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+        }
 
         try
         {
@@ -44,17 +53,27 @@ public sealed class SingleExecutionCommandDecorator : IApiHandlerDecorator<IComp
         }
         finally
         {
-            Interlocked.Exchange(ref _execution, null);
-            execution.TrySetResult();
+            TaskCompletionSource? completed = null;
+            using (_locker.EnterScope())
+            {
+                if (--_count == 0)
+                {
+                    completed = _execution;
+                    _execution = null;
+                }
+            }
+
+            completed?.TrySetResult();
             OnExecutingChanged(owner, metadata);
         }
     }
 
     /// <summary>
-    /// Answers false only while executing; otherwise the other components decide.
+    /// Answers false only while executing and the request is not forced; otherwise the other
+    /// components decide.
     /// </summary>
     public bool? TryInvoke(CanExecuteCommandRequest request, ICompositeCommand owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        _execution == null ? null : false;
+        _execution == null || request.IsForceExecute ? null : false;
 
     public bool? TryInvoke(IsExecutingCommandRequest request, ICompositeCommand owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         _execution != null;
