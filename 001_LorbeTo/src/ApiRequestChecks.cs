@@ -22,4 +22,7 @@ internal static class ApiRequestChecks
 
     /// <summary>Whether the network's addresses compare ignoring case: EVM hex addresses do.</summary>
     public static bool IsCaseInsensitive(Network2? network) => IsSupportedNetwork(network);
+
+    /// <summary>Whether there is no address, or it has no text.</summary>
+    public static bool IsEmpty(Address? address) => address == null || string.IsNullOrEmpty(address.bksg);
 }

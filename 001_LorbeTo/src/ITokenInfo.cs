@@ -1,6 +1,11 @@
+// The app's files also name ITokenInfo IAssetItem: one type under two names.
+global using IAssetItem = ITokenInfo;
+
 /// <summary>
-/// A token listed in sections.
+/// A token listed in sections, of an item (a collection) of its project.
 /// </summary>
 internal interface ITokenInfo : SectionItem3
 {
+    /// <summary>The key of the item the token belongs to: its project's id within the network.</summary>
+    ItemKey GetItemId();
 }

@@ -19,6 +19,8 @@ internal readonly struct Icon2 : IEquatable<Icon2>
     /// <summary>The source that the icon is drawn from.</summary>
     public object? bjup => _source;
 
+    public object? Url => _source;
+
     public bool IsInitialized => _source != null;
 
     public bool IsBase64 => _kind == IconSourceKind.Base64;

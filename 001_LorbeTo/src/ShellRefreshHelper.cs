@@ -8,4 +8,7 @@ internal static partial class ShellRefreshHelper
 
     /// <summary>The UTC time now.</summary>
     public static DateTime UtcNow() => DateTime.UtcNow;
+
+    /// <summary>The larger of two amounts.</summary>
+    public static Singulink.Numerics.BigDecimal Max(Singulink.Numerics.BigDecimal x, Singulink.Numerics.BigDecimal y) => Singulink.Numerics.BigDecimal.Max(x, y);
 }
