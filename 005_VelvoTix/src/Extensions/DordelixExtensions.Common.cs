@@ -191,6 +191,11 @@ public static partial class DordelixExtensions
     /// </summary>
     public static Type IgnoreDynamicDependency(this Type type) => type;
 
+    /// <summary>
+    /// The composite format filled with args, in the current culture.
+    /// </summary>
+    public static string Format(this string format, params object?[] args) => string.Format(System.Globalization.CultureInfo.CurrentCulture, format, args);
+
     public static bool EqualsEx(this Type[]? left, Type[]? right)
     {
         if (ReferenceEquals(left, right))
