@@ -59,6 +59,39 @@ public class FrameworkUiTests
     }
 
     [Fact]
+    public async Task CommandRunsOnceAtATimeUnlessForced()
+    {
+        var application = new DordelixApplication();
+        application.AddComponent(new CommandProvider());
+        var release = new TaskCompletionSource();
+        var runs = 0;
+        var command = application.GetCommand()
+            .Configure<object?>(true)
+            .Add(new DelegateCommandExecutor<object?>(new Func<IReadOnlyMetadataContext, CancellationToken, Task>(async (_, _) =>
+            {
+                runs++;
+                await release.Task;
+            }), null, true))
+            .Add(new SingleExecutionCommandDecorator())
+            .ToCommand();
+
+        var first = command.ExecuteAsync();
+        Assert.True(command.IsExecuting());
+        Assert.False(command.CanExecute(null, false));
+        Assert.False(await command.ExecuteAsync());
+        var forced = command.ExecuteAsync(null, true);
+        Assert.Equal(2, runs);
+
+        var wait = command.WaitAsync();
+        Assert.False(wait.IsCompleted);
+        release.SetResult();
+        Assert.True(await first);
+        Assert.True(await forced);
+        await wait.WaitAsync(TimeSpan.FromSeconds(5));
+        Assert.False(command.IsExecuting());
+    }
+
+    [Fact]
     public void BusyTokensAreListedWhileActiveAndTheirListenersHearTheEnd()
     {
         IBusyManager busyManager = BusyManager.CreateDefault();
