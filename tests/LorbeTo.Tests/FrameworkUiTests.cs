@@ -200,6 +200,20 @@ public class FrameworkUiTests
         Assert.Equal(["NavigatingTo", "NavigatedTo"], target.Events);
     }
 
+    [Fact]
+    public async Task TargetThatRefusesStopsTheNavigationUnlessConditionsAreSuppressed()
+    {
+        INavigationDispatcher dispatcher = new NavigationDispatcher();
+        dispatcher.AddComponent(new NavigationTargetDispatcher());
+        dispatcher.AddComponent(new SuppressNavigationConditionDecorator());
+        var target = new RefusingTarget();
+        var context = new NavigationContext(target, new NavigationProvider(), "nav-2", NavigationType.Page, NavigationMode.New);
+
+        Assert.False(await dispatcher.OnNavigatingAsync(context));
+        context.Set(NavigationMetadata.SuppressNavigationCondition, true);
+        Assert.True(await dispatcher.OnNavigatingAsync(context));
+    }
+
     public sealed class BindingSource : NotifyPropertyChangedBase
     {
         private BindingSource? _child;
@@ -256,6 +270,15 @@ public class FrameworkUiTests
     private sealed class BusyCallback(List<IBusyToken> completed) : IBusyTokenCallback
     {
         public void OnCompleted(IBusyToken token) => completed.Add(token);
+    }
+
+    private sealed class RefusingTarget : IHasNavigationCondition
+    {
+        public ValueTask<bool> CanNavigateFromAsync(INavigationDispatcher navigationDispatcher, INavigationContext navigationContext, object? toTarget,
+            IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) => new(true);
+
+        public ValueTask<bool> CanNavigateToAsync(INavigationDispatcher navigationDispatcher, INavigationContext navigationContext, object? fromTarget,
+            IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) => new(false);
     }
 
     private sealed class NavigationProvider : INavigationProvider
