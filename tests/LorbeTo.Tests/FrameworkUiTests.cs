@@ -59,6 +59,39 @@ public class FrameworkUiTests
     }
 
     [Fact]
+    public async Task CommandRunsOnceAtATimeUnlessForced()
+    {
+        var application = new DordelixApplication();
+        application.AddComponent(new CommandProvider());
+        var release = new TaskCompletionSource();
+        var runs = 0;
+        var command = application.GetCommand()
+            .Configure<object?>(true)
+            .Add(new DelegateCommandExecutor<object?>(new Func<IReadOnlyMetadataContext, CancellationToken, Task>(async (_, _) =>
+            {
+                runs++;
+                await release.Task;
+            }), null, true))
+            .Add(new SingleExecutionCommandDecorator())
+            .ToCommand();
+
+        var first = command.ExecuteAsync();
+        Assert.True(command.IsExecuting());
+        Assert.False(command.CanExecute(null, false));
+        Assert.False(await command.ExecuteAsync());
+        var forced = command.ExecuteAsync(null, true);
+        Assert.Equal(2, runs);
+
+        var wait = command.WaitAsync();
+        Assert.False(wait.IsCompleted);
+        release.SetResult();
+        Assert.True(await first);
+        Assert.True(await forced);
+        await wait.WaitAsync(TimeSpan.FromSeconds(5));
+        Assert.False(command.IsExecuting());
+    }
+
+    [Fact]
     public void BusyTokensAreListedWhileActiveAndTheirListenersHearTheEnd()
     {
         IBusyManager busyManager = BusyManager.CreateDefault();
@@ -135,6 +168,20 @@ public class FrameworkUiTests
     }
 
     [Fact]
+    public void BindingCopiesTheSourcePathToTheTarget()
+    {
+        var source = new BindingSource { Child = new BindingSource { Text = "first" } };
+        var target = new BindingSource();
+
+        target.Bind(nameof(BindingSource.Text)).To(source, s => s.Child!.Text);
+        Assert.Equal("first", target.Text);
+        source.Child.Text = "second";
+        Assert.Equal("second", target.Text);
+        source.Child = new BindingSource { Text = "third" };
+        Assert.Equal("third", target.Text);
+    }
+
+    [Fact]
     public async Task NavigationEventsReachTheTargetAndEndItsShowWait()
     {
         INavigationDispatcher dispatcher = new NavigationDispatcher();
@@ -151,6 +198,46 @@ public class FrameworkUiTests
         dispatcher.TryInvoke(new OnNavigatedRequest(context));
         await shown.WaitAsync(TimeSpan.FromSeconds(5));
         Assert.Equal(["NavigatingTo", "NavigatedTo"], target.Events);
+    }
+
+    [Fact]
+    public async Task TargetThatRefusesStopsTheNavigationUnlessConditionsAreSuppressed()
+    {
+        INavigationDispatcher dispatcher = new NavigationDispatcher();
+        dispatcher.AddComponent(new NavigationTargetDispatcher());
+        dispatcher.AddComponent(new SuppressNavigationConditionDecorator());
+        var target = new RefusingTarget();
+        var context = new NavigationContext(target, new NavigationProvider(), "nav-2", NavigationType.Page, NavigationMode.New);
+
+        Assert.False(await dispatcher.OnNavigatingAsync(context));
+        context.Set(NavigationMetadata.SuppressNavigationCondition, true);
+        Assert.True(await dispatcher.OnNavigatingAsync(context));
+    }
+
+    public sealed class BindingSource : NotifyPropertyChangedBase
+    {
+        private BindingSource? _child;
+        private string? _text;
+
+        public BindingSource? Child
+        {
+            get => _child;
+            set
+            {
+                _child = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(Child)));
+            }
+        }
+
+        public string? Text
+        {
+            get => _text;
+            set
+            {
+                _text = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(Text)));
+            }
+        }
     }
 
     public sealed class ParsedModel
@@ -183,6 +270,15 @@ public class FrameworkUiTests
     private sealed class BusyCallback(List<IBusyToken> completed) : IBusyTokenCallback
     {
         public void OnCompleted(IBusyToken token) => completed.Add(token);
+    }
+
+    private sealed class RefusingTarget : IHasNavigationCondition
+    {
+        public ValueTask<bool> CanNavigateFromAsync(INavigationDispatcher navigationDispatcher, INavigationContext navigationContext, object? toTarget,
+            IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) => new(true);
+
+        public ValueTask<bool> CanNavigateToAsync(INavigationDispatcher navigationDispatcher, INavigationContext navigationContext, object? fromTarget,
+            IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) => new(false);
     }
 
     private sealed class NavigationProvider : INavigationProvider
