@@ -1,3 +1,4 @@
+global using ApiOwner = BalanceService;
 using VelvoTix.Api;
 
 /// <summary>

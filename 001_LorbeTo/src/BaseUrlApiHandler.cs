@@ -1,3 +1,6 @@
+// The configuration names the wallet API endpoint WalletApiEndpointComponent(baseUrl, priority).
+global using WalletApiEndpointComponent = BaseUrlApiHandler;
+
 using System.Threading;
 using System.Threading.Tasks;
 using VelvoTix;

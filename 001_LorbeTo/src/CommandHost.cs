@@ -1,3 +1,4 @@
+global using ApiCallContext = CommandHost;
 using VelvoTix.Api;
 
 /// <summary>

@@ -4,7 +4,10 @@ global using IQuoteable = INetworkRequest;
 /// <summary>
 /// Something that belongs to one network: a coin, an address, an asset, a request about them.
 /// </summary>
-internal interface INetworkRequest
+internal interface INetworkRequest : VelvoTix.Common.Interfaces.IWrapper<Network2>
 {
     Network2 Network { get; }
+
+    // A request that wraps its network hands it on as its target.
+    Network2 VelvoTix.Common.Interfaces.IWrapper<Network2>.Target => Network;
 }

@@ -1,3 +1,4 @@
+global using BindingTarget = Wallet;
 using VelvoTix;
 using VelvoTix.Api;
 using VelvoTix.Common.Interfaces;

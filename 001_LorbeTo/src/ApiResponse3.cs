@@ -1,0 +1,37 @@
+using System.Text.Json.Serialization;
+using VelvoTix.Metadata.Interfaces;
+
+/// <summary>
+/// An API answer: its result, or the errors the server reported instead.
+/// </summary>
+public sealed class ApiResponse3<T>
+{
+    [JsonConstructor]
+    public ApiResponse3(T result, ApiError[]? errors)
+    {
+        Result = result;
+        Errors = errors;
+    }
+
+    [JsonPropertyName("result")]
+    public T Result { get; }
+
+    [JsonPropertyName("errors")]
+    public ApiError[]? Errors { get; }
+
+    /// <summary>
+    /// The result; an answer that carries errors throws them.
+    /// </summary>
+    public T GetResult(IReadOnlyMetadataContext? metadata)
+    {
+        if (Errors is { Length: > 0 })
+            throw new InvalidOperationException(string.Join(Environment.NewLine, Errors.Select(error => error.Message)));
+        return Result;
+    }
+
+    public T Wait(IReadOnlyMetadataContext? metadata) => GetResult(metadata);
+
+    public T GetData(IReadOnlyMetadataContext? metadata) => GetResult(metadata);
+
+    public T etj(IReadOnlyMetadataContext? metadata) => GetResult(metadata);
+}

@@ -1,0 +1,43 @@
+using System.Text.Json.Serialization;
+using VelvoTix.Api.Interfaces;
+
+/// <summary>
+/// Asks the API service for the base address of one of its APIs: the components that hold a base
+/// address answer for the status they serve.
+/// </summary>
+internal sealed class GraphQlRequest : IApiRequestBase<ApiOwner, GraphQlRequest, ValueTask<string>>
+{
+    public GraphQlRequest(ApiStatus status, string? baseUrl = null)
+    {
+        Status = status;
+        BaseUrl = baseUrl;
+    }
+
+    public ApiStatus Status { get; }
+
+    /// <summary>
+    /// A base address that the caller already has; it takes precedence over the configured one.
+    /// </summary>
+    public string? BaseUrl { get; }
+}
+
+/// <summary>
+/// The JSON body of a GraphQL call: its query and variables.
+/// </summary>
+public class GraphQlRequest<T>
+{
+    public GraphQlRequest(string query, T variables)
+    {
+        Query = query;
+        Variables = variables;
+    }
+
+    [JsonIgnore]
+    public virtual bool HasBody => true;
+
+    [JsonPropertyName("query")]
+    public string Query { get; }
+
+    [JsonPropertyName("variables")]
+    public T Variables { get; }
+}

@@ -1,0 +1,13 @@
+using VelvoTix.Common.Interfaces;
+
+/// <summary>
+/// A request about one address; its network is the address's network.
+/// </summary>
+internal interface IAddressRequest : INetworkRequest, IWrapper<Address>
+{
+    Address Address { get; }
+
+    Network2 INetworkRequest.Network => ((INetworkRequest)Address).Network;
+
+    Address IWrapper<Address>.Target => Address;
+}

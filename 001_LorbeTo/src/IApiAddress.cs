@@ -1,0 +1,6 @@
+/// <summary>
+/// Marks a request value that the app's API extensions pass by value.
+/// </summary>
+internal interface IApiAddress
+{
+}
