@@ -21,6 +21,8 @@ using VelvoTix.Navigation.Api;
 using VelvoTix.Navigation.Enums;
 using VelvoTix.Navigation.Interfaces;
 using VelvoTix.Validation;
+using VelvoTix.Validation.Api;
+using VelvoTix.Validation.Interfaces;
 using VelvoTix.ViewModels;
 using VelvoTix.ViewModels.Interfaces;
 using Xunit;
@@ -121,6 +123,8 @@ public class FrameworkUiTests
         application.AddComponent(new ValidatorProvider());
         var model = new object();
         var validator = application.GetValidator(new PooledReadOnlyList<object>(model))!;
+        var changes = new ErrorsListener();
+        validator.AddComponent(changes);
 
         validator.SetErrors(model, new PooledReadOnlyList<ValidationErrorInfo>(new ValidationErrorInfo(model, "Amount", "Too low")));
         Assert.True(validator.HasErrors());
@@ -131,6 +135,7 @@ public class FrameworkUiTests
 
         validator.ClearErrors(new PooledReadOnlyList<string>("Amount"), model);
         Assert.False(validator.HasErrors());
+        Assert.Equal(["Amount", "Amount"], changes.Members);
     }
 
     [Fact]
@@ -263,6 +268,17 @@ public class FrameworkUiTests
         public Unit TryInvoke(OnCompletedBusyTokenRequest request, IBusyManager owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
         {
             Events.Add("completed");
+            return default;
+        }
+    }
+
+    private sealed class ErrorsListener : IApiHandlerComponent<IValidator, OnErrorsChangedValidatorRequest, Unit>
+    {
+        public List<string> Members { get; } = new();
+
+        public Unit TryInvoke(OnErrorsChangedValidatorRequest request, IValidator owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Members.AddRange(request.Members);
             return default;
         }
     }
