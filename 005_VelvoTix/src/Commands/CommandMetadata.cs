@@ -11,20 +11,13 @@ public static class CommandMetadata
     /// <summary>
     /// Set on an execution's metadata to run it without the delay of a DelayCommandDecorator.
     /// </summary>
-    public static IMetadataContextKey<bool> SuppressDelay
-    {
-        get => _suppressDelay ??= GetBuilder(_suppressDelay, nameof(SuppressDelay)).Build();
-        set => _suppressDelay = value;
-    }
+    public static IMetadataContextKey<bool> SuppressDelay => _suppressDelay ??= GetBuilder(_suppressDelay, nameof(SuppressDelay)).Build();
 
     /// <summary>
     /// Gives the busy message shown while the command runs.
     /// </summary>
-    public static IMetadataContextKey<Func<IReadOnlyMetadataContext, (int Priority, object Message)?>> BusyMessageHandler
-    {
-        get => _busyMessageHandler ??= GetBuilder(_busyMessageHandler, nameof(BusyMessageHandler)).Build();
-        set => _busyMessageHandler = value;
-    }
+    public static IMetadataContextKey<Func<IReadOnlyMetadataContext, (int Priority, object Message)?>> BusyMessageHandler =>
+        _busyMessageHandler ??= GetBuilder(_busyMessageHandler, nameof(BusyMessageHandler)).Build();
 
     private static MetadataContextKey.Builder<T> GetBuilder<T>(IMetadataContextKey<T>? _, string name) => MetadataContextKey.Create<T>(typeof(CommandMetadata), name);
 }

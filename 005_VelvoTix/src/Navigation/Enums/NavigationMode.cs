@@ -27,7 +27,6 @@ public sealed class NavigationMode
 
     public bool IsRestore => this == Restore;
 
-    public bool IsBack => this == Back;
 
     public override string ToString() => Name;
 }

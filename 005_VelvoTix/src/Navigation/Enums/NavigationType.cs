@@ -6,7 +6,6 @@ namespace VelvoTix.Navigation.Enums;
 public sealed class NavigationType
 {
     public static readonly NavigationType Page = new(nameof(Page));
-    public static readonly NavigationType Popup = new(nameof(Popup));
     public static readonly NavigationType Tooltip = new(nameof(Tooltip));
 
     public NavigationType(string name)

@@ -8,16 +8,12 @@ namespace VelvoTix.Views.Enums;
 public class ViewLifecycleState : LifecycleStateFlagsEnumBase<ViewLifecycleState>
 {
     public static readonly ViewLifecycleState Initializing;
-    public static readonly ViewLifecycleState Initialized;
     public static readonly ViewLifecycleState Clearing;
-    public static readonly ViewLifecycleState Cleared;
 
     static ViewLifecycleState()
     {
         Initializing = new ViewLifecycleState(NextFlag(), nameof(Initializing));
-        Initialized = new ViewLifecycleState(NextFlag(), nameof(Initialized)) { RemoveFlags = Initializing };
         Clearing = new ViewLifecycleState(NextFlag(), nameof(Clearing));
-        Cleared = new ViewLifecycleState(NextFlag(), nameof(Cleared)) { RemoveFlags = Clearing };
     }
 
     public ViewLifecycleState(long value, string? name = null, bool register = true) : base(value, name, register)
