@@ -75,10 +75,11 @@ public class CompositeUiTests
 
         var open = ((ISectionApiRequest<Unit>)new WizardRequest()).OpenAsync(app, null, default);
         var shell = await navigation.Shown.Task.WaitAsync(TimeSpan.FromSeconds(5));
-        await WaitAsync(() => StepOf(shell) == first);
+        // A move waits until the step's reload has finished: the step commands are synchronized with it.
+        await WaitAsync(() => StepOf(shell) == first && shell.GoNextCommand()!.CanExecute(null));
 
         Assert.True(await shell.GoNextCommand()!.ExecuteAsync());
-        await WaitAsync(() => StepOf(shell) == second);
+        await WaitAsync(() => StepOf(shell) == second && shell.GoBackCommand()!.CanExecute(null));
         Assert.True(await shell.GoBackCommand()!.ExecuteAsync());
         await WaitAsync(() => StepOf(shell) == first);
         navigation.Closed.SetResult();

@@ -35,7 +35,13 @@ public sealed class SingleExecutionCommandDecorator : IApiHandlerDecorator<IComp
     {
         var execution = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
         if (Interlocked.CompareExchange(ref _execution, execution, null) != null)
-            return false;
+        {
+            // A forced execution runs even while another one is in progress (a reload asked for
+            // from within a reload); any other is refused.
+            if (!request.IsForceExecute)
+                return false;
+            return await Components.TryInvoke(request, owner, metadata, cancellationToken).ConfigureAwait(false);
+        }
 
         try
         {
@@ -51,10 +57,11 @@ public sealed class SingleExecutionCommandDecorator : IApiHandlerDecorator<IComp
     }
 
     /// <summary>
-    /// Answers false only while executing; otherwise the other components decide.
+    /// Answers false only while executing, unless the execution is forced; otherwise the other
+    /// components decide.
     /// </summary>
     public bool? TryInvoke(CanExecuteCommandRequest request, ICompositeCommand owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        _execution == null ? null : false;
+        _execution == null || request.IsForceExecute ? null : false;
 
     public bool? TryInvoke(IsExecutingCommandRequest request, ICompositeCommand owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         _execution != null;
