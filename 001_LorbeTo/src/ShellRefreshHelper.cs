@@ -6,6 +6,9 @@ internal static partial class ShellRefreshHelper
     /// <summary>The local time now.</summary>
     public static DateTime Now() => DateTime.Now;
 
+    /// <summary>The local time now (Now under the name other files use).</summary>
+    public static DateTime GetNow() => Now();
+
     /// <summary>The UTC time now.</summary>
     public static DateTime UtcNow() => DateTime.UtcNow;
 
