@@ -11,6 +11,4 @@ internal interface Address : INetworkRequest, IWrapper<Network2>, IKeyOwner, IIc
     string bksg { get; }
 
     EnumFlags<AddressFlags> Flags { get; set; }
-
-    Network2 IWrapper<Network2>.Target => Network;
 }

@@ -12,7 +12,5 @@ internal interface Coin : ApiItemKey, INetworkRequest, IWrapper<Network2>, IHasI
     /// <summary>The key of the coin: its id within the id of its network.</summary>
     new ItemKey Id { get; }
 
-    Network2 IWrapper<Network2>.Target => Network;
-
     Coin IWrapper<Coin>.Target => this;
 }

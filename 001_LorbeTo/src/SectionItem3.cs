@@ -7,6 +7,4 @@ using VelvoTix.Common.Interfaces;
 internal interface SectionItem3 : INetworkRequest, IWrapper<Network2>, IHasId<ItemKey>, IEquatable<SectionItem3>, IHasName
 {
     SectionType GetCategory();
-
-    Network2 IWrapper<Network2>.Target => Network;
 }
