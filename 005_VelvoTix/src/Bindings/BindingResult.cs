@@ -1,3 +1,4 @@
+using VelvoTix.Bindings.Interfaces;
 namespace VelvoTix.Bindings;
 
 /// <summary>
@@ -5,11 +6,19 @@ namespace VelvoTix.Bindings;
 /// </summary>
 public readonly struct BindingResult<T> where T : class
 {
-    public BindingResult(T target)
+    public BindingResult(T target, IBinding? binding = null)
     {
         Should.NotBeNull(target, nameof(target));
         Target = target;
+        Binding = binding;
     }
 
     public T Target { get; }
+
+    /// <summary>
+    /// The binding just written; disposing it ends it.
+    /// </summary>
+    public IBinding? Binding { get; }
+
+    public static implicit operator T(BindingResult<T> result) => result.Target;
 }

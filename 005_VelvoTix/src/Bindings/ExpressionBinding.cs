@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Reflection;
 using VelvoTix.Bindings.Attributes;
+using VelvoTix.Bindings.Interfaces;
 using VelvoTix.Common;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;
@@ -17,7 +18,7 @@ namespace VelvoTix.Bindings;
 /// once and again whenever a member along the path reports a change (PropertyChanged, or the
 /// listener of an attached member), until it is disposed.
 /// </summary>
-public sealed class ExpressionBinding : IDisposable, IEventListener
+public sealed class ExpressionBinding : IBinding, IEventListener
 {
     private readonly object _source;
     private readonly LambdaExpression _path;
@@ -167,14 +168,4 @@ public sealed class ExpressionBinding : IDisposable, IEventListener
         _tokens.Dispose();
         _tokens = default;
     }
-}
-
-/// <summary>
-/// The target of an action binding and the binding itself, which disposing stops.
-/// </summary>
-public readonly struct ActionBindingResult<T>(T target, IDisposable binding) where T : class
-{
-    public T Target { get; } = target;
-
-    public IDisposable Binding { get; } = binding;
 }

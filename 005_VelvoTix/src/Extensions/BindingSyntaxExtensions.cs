@@ -16,32 +16,32 @@ public static class BindingSyntaxExtensions
     public static BindingSyntax<T, TValue> Bind<T, TValue>(this T target, Expression<Func<T, TValue>> targetPath) where T : class =>
         new(target, targetPath);
 
-    public static T To<T, TValue, TSource, TTo>(this BindingSyntax<T, TValue> syntax, TSource source, Expression<Func<TSource, TTo>> path,
+    public static BindingResult<T> To<T, TValue, TSource, TTo>(this BindingSyntax<T, TValue> syntax, TSource source, Expression<Func<TSource, TTo>> path,
         Action<IBindingBuilderContext>? configuration = null) where T : class where TSource : class =>
         syntax.To(source, path, null, configuration, false);
 
     /// <summary>
     /// As To, with the source value passed through converter first.
     /// </summary>
-    public static T To<T, TValue, TSource, TTo>(this BindingSyntax<T, TValue> syntax, TSource source, Expression<Func<TSource, TTo>> path, Func<TTo, object?>? converter,
+    public static BindingResult<T> To<T, TValue, TSource, TTo>(this BindingSyntax<T, TValue> syntax, TSource source, Expression<Func<TSource, TTo>> path, Func<TTo, object?>? converter,
         Action<IBindingBuilderContext>? configuration, bool hasConverter) where T : class where TSource : class
     {
         var target = syntax.Target;
         var member = GetTargetMember(syntax.Expression);
-        _ = new ExpressionBinding(source, path, value => ExpressionBinding.SetMember(target, member, converter == null ? value : converter((TTo)value!)));
-        return target;
+        var binding = new ExpressionBinding(source, path, value => ExpressionBinding.SetMember(target, member, converter == null ? value : converter((TTo)value!)));
+        return new BindingResult<T>(target, binding);
     }
 
-    public static T ToSelf<T, TValue, TTo>(this BindingSyntax<T, TValue> syntax, Expression<Func<T, TTo>> path) where T : class =>
+    public static BindingResult<T> ToSelf<T, TValue, TTo>(this BindingSyntax<T, TValue> syntax, Expression<Func<T, TTo>> path) where T : class =>
         syntax.To(syntax.Target, path);
 
-    public static ActionBindingResult<T> ToAction<T, TSource, TState, TValue>(this BindingSyntax<T, TState> syntax, TSource source, Expression<Func<TSource, TValue>> path,
+    public static BindingResult<T> ToAction<T, TSource, TState, TValue>(this BindingSyntax<T, TState> syntax, TSource source, Expression<Func<TSource, TValue>> path,
         Action<TState, TValue> action) where T : class where TSource : class
     {
         var target = syntax.Target;
         var getState = ((Expression<Func<T, TState>>)syntax.Expression).Compile();
         var binding = new ExpressionBinding(source, path, value => action(getState(target), (TValue)value!));
-        return new ActionBindingResult<T>(target, binding);
+        return new BindingResult<T>(target, binding);
     }
 
     private static string GetTargetMember(Expression expression) =>
