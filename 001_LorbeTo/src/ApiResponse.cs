@@ -1,0 +1,12 @@
+/// <summary>
+/// The answer of an HTTP call of the app's API service: its status code, headers and body.
+/// </summary>
+public sealed class ApiResponse : HttpMessage
+{
+    public ApiResponse(long requestId, int httpCode, byte[]? body) : base(requestId, body)
+    {
+        HttpCode = httpCode;
+    }
+
+    public int HttpCode { get; }
+}
