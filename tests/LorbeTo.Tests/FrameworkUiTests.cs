@@ -1,5 +1,6 @@
 using System.Linq.Expressions;
 using System.Windows.Input;
+using VelvoTix.Api.Interfaces;
 using VelvoTix.App;
 using VelvoTix.Bindings;
 using VelvoTix.Bindings.Attributes;
@@ -8,9 +9,11 @@ using VelvoTix.Bindings.Parsing;
 using VelvoTix.Bindings.Parsing.Converters;
 using VelvoTix.Bindings.Parsing.Expressions;
 using VelvoTix.Busy;
+using VelvoTix.Busy.Api;
 using VelvoTix.Busy.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Commands;
+using VelvoTix.Common;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Navigation;
@@ -41,13 +44,12 @@ public class FrameworkUiTests
             .Add(new DelegateCommandExecutor<object?>(new Action<IReadOnlyMetadataContext>(_ => executed++), new Func<IReadOnlyMetadataContext, bool>(_ => canExecute), true))
             .Add(new SingleExecutionCommandDecorator())
             .ToCommand();
-        var changed = 0;
-        command.CanExecuteChanged += (_, _) => changed++;
-
         Assert.False(((ICommand)command).CanExecute(null));
         Assert.False(await command.ExecuteAsync());
         Assert.Equal(0, executed);
 
+        var changed = 0;
+        command.CanExecuteChanged += (_, _) => changed++;
         canExecute = true;
         command.RaiseCanExecuteChanged();
         Assert.Equal(1, changed);
@@ -57,9 +59,44 @@ public class FrameworkUiTests
     }
 
     [Fact]
+    public async Task CommandRunsOnceAtATimeUnlessForced()
+    {
+        var application = new DordelixApplication();
+        application.AddComponent(new CommandProvider());
+        var release = new TaskCompletionSource();
+        var runs = 0;
+        var command = application.GetCommand()
+            .Configure<object?>(true)
+            .Add(new DelegateCommandExecutor<object?>(new Func<IReadOnlyMetadataContext, CancellationToken, Task>(async (_, _) =>
+            {
+                runs++;
+                await release.Task;
+            }), null, true))
+            .Add(new SingleExecutionCommandDecorator())
+            .ToCommand();
+
+        var first = command.ExecuteAsync();
+        Assert.True(command.IsExecuting());
+        Assert.False(command.CanExecute(null, false));
+        Assert.False(await command.ExecuteAsync());
+        var forced = command.ExecuteAsync(null, true);
+        Assert.Equal(2, runs);
+
+        var wait = command.WaitAsync();
+        Assert.False(wait.IsCompleted);
+        release.SetResult();
+        Assert.True(await first);
+        Assert.True(await forced);
+        await wait.WaitAsync(TimeSpan.FromSeconds(5));
+        Assert.False(command.IsExecuting());
+    }
+
+    [Fact]
     public void BusyTokensAreListedWhileActiveAndTheirListenersHearTheEnd()
     {
         IBusyManager busyManager = BusyManager.CreateDefault();
+        var listener = new BusyListener();
+        busyManager.AddComponent(listener);
         var completed = new List<IBusyToken>();
 
         var token = busyManager.TryBeginBusy("loading")!;
@@ -74,6 +111,7 @@ public class FrameworkUiTests
         Assert.False(token.IsActive);
         Assert.Empty(busyManager.GetBusyTokens());
         Assert.Same(token, Assert.Single(completed));
+        Assert.Equal(["added", "completed"], listener.Events);
     }
 
     [Fact]
@@ -130,6 +168,20 @@ public class FrameworkUiTests
     }
 
     [Fact]
+    public void BindingCopiesTheSourcePathToTheTarget()
+    {
+        var source = new BindingSource { Child = new BindingSource { Text = "first" } };
+        var target = new BindingSource();
+
+        target.Bind(nameof(BindingSource.Text)).To(source, s => s.Child!.Text);
+        Assert.Equal("first", target.Text);
+        source.Child.Text = "second";
+        Assert.Equal("second", target.Text);
+        source.Child = new BindingSource { Text = "third" };
+        Assert.Equal("third", target.Text);
+    }
+
+    [Fact]
     public async Task NavigationEventsReachTheTargetAndEndItsShowWait()
     {
         INavigationDispatcher dispatcher = new NavigationDispatcher();
@@ -148,6 +200,46 @@ public class FrameworkUiTests
         Assert.Equal(["NavigatingTo", "NavigatedTo"], target.Events);
     }
 
+    [Fact]
+    public async Task TargetThatRefusesStopsTheNavigationUnlessConditionsAreSuppressed()
+    {
+        INavigationDispatcher dispatcher = new NavigationDispatcher();
+        dispatcher.AddComponent(new NavigationTargetDispatcher());
+        dispatcher.AddComponent(new SuppressNavigationConditionDecorator());
+        var target = new RefusingTarget();
+        var context = new NavigationContext(target, new NavigationProvider(), "nav-2", NavigationType.Page, NavigationMode.New);
+
+        Assert.False(await dispatcher.OnNavigatingAsync(context));
+        context.Set(NavigationMetadata.SuppressNavigationCondition, true);
+        Assert.True(await dispatcher.OnNavigatingAsync(context));
+    }
+
+    public sealed class BindingSource : NotifyPropertyChangedBase
+    {
+        private BindingSource? _child;
+        private string? _text;
+
+        public BindingSource? Child
+        {
+            get => _child;
+            set
+            {
+                _child = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(Child)));
+            }
+        }
+
+        public string? Text
+        {
+            get => _text;
+            set
+            {
+                _text = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(Text)));
+            }
+        }
+    }
+
     public sealed class ParsedModel
     {
         public ParsedModel Child => this;
@@ -157,9 +249,36 @@ public class FrameworkUiTests
     {
     }
 
+    private sealed class BusyListener : IApiHandlerComponent<IBusyManager, OnAddedBusyTokenRequest, Unit>,
+        IApiHandlerComponent<IBusyManager, OnCompletedBusyTokenRequest, Unit>
+    {
+        public List<string> Events { get; } = new();
+
+        public Unit TryInvoke(OnAddedBusyTokenRequest request, IBusyManager owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Events.Add("added");
+            return default;
+        }
+
+        public Unit TryInvoke(OnCompletedBusyTokenRequest request, IBusyManager owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Events.Add("completed");
+            return default;
+        }
+    }
+
     private sealed class BusyCallback(List<IBusyToken> completed) : IBusyTokenCallback
     {
         public void OnCompleted(IBusyToken token) => completed.Add(token);
+    }
+
+    private sealed class RefusingTarget : IHasNavigationCondition
+    {
+        public ValueTask<bool> CanNavigateFromAsync(INavigationDispatcher navigationDispatcher, INavigationContext navigationContext, object? toTarget,
+            IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) => new(true);
+
+        public ValueTask<bool> CanNavigateToAsync(INavigationDispatcher navigationDispatcher, INavigationContext navigationContext, object? fromTarget,
+            IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) => new(false);
     }
 
     private sealed class NavigationProvider : INavigationProvider
