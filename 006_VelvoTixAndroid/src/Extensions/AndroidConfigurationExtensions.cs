@@ -67,7 +67,8 @@ public static class AndroidConfigurationExtensions
     /// <summary>
     /// Registers the members the app binds on Android views: Visible and Invisible follow the view's
     /// visibility (a view that is not visible is gone), Text is a text view's text, and ItemsSource,
-    /// ItemTemplateSelector and SelectedIndex are kept for each view.
+    /// the item and content template selectors, SelectedIndex, SelectedItem and Checked are kept for
+    /// each view.
     /// </summary>
     public static DordelixApplicationConfiguration ConfigurePlatformViews(this DordelixApplicationConfiguration configuration)
     {
@@ -93,7 +94,10 @@ public static class AndroidConfigurationExtensions
             .Build(memberProvider);
         new PropertyBuilder<View, IEnumerable?>("ItemsSource", typeof(View)).Build(memberProvider);
         ViewBaseBindableMembers.ItemTemplateSelectorPropertyBuilder().Build(memberProvider);
+        ViewBaseBindableMembers.ContentTemplateSelectorPropertyBuilder().Build(memberProvider);
         ViewBaseBindableMembers.SelectedIndexPropertyBuilder().Build(memberProvider);
+        ViewBaseBindableMembers.SelectedItemPropertyBuilder().Build(memberProvider);
+        ViewBaseBindableMembers.CheckedPropertyBuilder().Build(memberProvider);
         return configuration.AddConfigurationId("androidviews");
     }
 
