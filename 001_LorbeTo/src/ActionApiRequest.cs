@@ -11,7 +11,7 @@ using VelvoTix.Metadata.Interfaces;
 /// Carries a deferred action; the action gets the request metadata and a cancellation token and
 /// returns a Task to await.
 /// </summary>
-internal sealed class ActionApiRequest : ISectionApiRequest<Unit>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class ActionApiRequest : ISectionApiRequest<ActionApiRequest, Unit>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
 {
     public ActionApiRequest(Func<IReadOnlyMetadataContext?, CancellationToken, Task> action)
     {

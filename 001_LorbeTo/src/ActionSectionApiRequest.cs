@@ -2,7 +2,7 @@ using VelvoTix;
 using VelvoTix.Collections;
 using VelvoTix.CompositeUI.Interfaces;
 
-internal sealed class ActionSectionApiRequest : ISectionApiRequest<PooledReadOnlyList<ActionItem>>
+internal sealed class ActionSectionApiRequest : ISectionApiRequest<ActionSectionApiRequest, PooledReadOnlyList<ActionItem>>
 {
     private readonly ActionType _actionType;
     private readonly Address _address;

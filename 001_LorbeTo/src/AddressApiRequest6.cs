@@ -8,7 +8,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// </summary>
 [SuppressMessage("ReSharper", "CheckNamespace")]
 [SuppressMessage("ReSharper", "ClassNeverInstantiated.Global")]
-internal sealed class AddressApiRequest6 : ISectionApiRequest<Unit>
+internal sealed class AddressApiRequest6 : ISectionApiRequest<AddressApiRequest6, Unit>
 {
     private readonly Address address;
 

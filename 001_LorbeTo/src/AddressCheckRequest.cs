@@ -5,7 +5,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Section request that checks one required address.
 /// </summary>
-internal sealed class AddressCheckRequest : ISectionApiRequest<bool>, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class AddressCheckRequest : ISectionApiRequest<AddressCheckRequest, bool>, IApiRequestBase, IAsyncApiRequestBase
 {
     public AddressCheckRequest(Address address)
     {

@@ -6,7 +6,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Both the address and the coin must be non-null, and both are returned unchanged.
 /// </summary>
-internal sealed class AddressCoinRequest : ISectionApiRequest<Unit>, IAsyncApiRequestBase
+internal sealed class AddressCoinRequest : ISectionApiRequest<AddressCoinRequest, Unit>, IAsyncApiRequestBase
 {
     private readonly Address _address;
     private readonly Coin _coin;

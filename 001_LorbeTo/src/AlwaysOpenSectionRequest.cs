@@ -4,7 +4,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// A shared singleton section request whose section can always be opened.
 /// </summary>
-internal sealed class AlwaysOpenSectionRequest : ISectionApiRequest<DeactivationMode>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, ISectionMarker,
+internal sealed class AlwaysOpenSectionRequest : ISectionApiRequest<AlwaysOpenSectionRequest, DeactivationMode>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, ISectionMarker,
     IRequestMarker
 {
     public static readonly AlwaysOpenSectionRequest Instance = new();

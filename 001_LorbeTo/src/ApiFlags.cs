@@ -1,21 +1,37 @@
+using VelvoTix.Enums;
+
 /// <summary>
 /// Options of an API call that its handler sets while it builds the request.
 /// </summary>
-[Flags]
-public enum ApiFlags
+internal sealed class ApiFlags : FlagsEnumBase<ApiFlags, long>
 {
-    None = 0,
-    Post = 1,
-    Graphql = 1 << 1,
-    IgnoreHeaders = 1 << 2,
-    Anonymous = 1 << 3,
-    Collection = 1 << 4,
-    NoContinue = 1 << 5,
-    TryMinimize = 1 << 6,
-    EnableBeam = 1 << 7,
-    yda = 1 << 8,
-    ydb = 1 << 9,
-    ydc = 1 << 10,
-    ydd = 1 << 11,
-    All = ~0
+    public static readonly ApiFlags Post = new(1L << 0);
+
+    public static readonly ApiFlags Graphql = new(1L << 1);
+
+    public static readonly ApiFlags IgnoreHeaders = new(1L << 2);
+
+    public static readonly ApiFlags Anonymous = new(1L << 3);
+
+    public static readonly ApiFlags Collection = new(1L << 4);
+
+    public static readonly ApiFlags NoContinue = new(1L << 5);
+
+    public static readonly ApiFlags TryMinimize = new(1L << 6);
+
+    public static readonly ApiFlags EnableBeam = new(1L << 7);
+
+    public static readonly ApiFlags yda = new(1L << 8);
+
+    public static readonly ApiFlags ydb = new(1L << 9);
+
+    public static readonly ApiFlags ydc = new(1L << 10);
+
+    public static readonly ApiFlags ydd = new(1L << 11);
+
+    public static readonly ApiFlags All = new(-1L, nameof(All));
+
+    private ApiFlags(long value, string? name = null) : base(value, value, name)
+    {
+    }
 }

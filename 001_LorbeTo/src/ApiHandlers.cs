@@ -145,7 +145,7 @@ internal sealed partial class ApiProviderDecorator2 : IApiHandlerDecorator<ApiCa
 /// Mutable request: the primary and secondary addresses and Addresses are filled in after
 /// construction, and only the asset is required.
 /// </summary>
-internal sealed class BottomSheetRequest5 : ISectionApiRequest<bool>, IBottomSheetRequest
+internal sealed class BottomSheetRequest5 : ISectionApiRequest<BottomSheetRequest5, bool>, IBottomSheetRequest
 {
     private Address _primaryAddress;
     private Address _secondaryAddress;
@@ -219,7 +219,7 @@ internal sealed class ProjectRequest : ApiRequestBase2, IAsyncApiRequestBase, IN
     public Project GetProject() => _project;
 }
 
-internal sealed class AddressListRequest6 : ISectionApiRequest<bool>
+internal sealed class AddressListRequest6 : ISectionApiRequest<AddressListRequest6, bool>
 {
     private readonly ImmutableList<Address> _addresses;
     private readonly IDecorable<ApiAsset> _asset;
@@ -336,7 +336,7 @@ internal sealed class NetworkRequest8 : ApiRequestBase2, IAsyncApiRequestBase, I
     public string? Tag { get; }
 }
 
-internal sealed class EmptySectionRequest4 : ISectionApiRequest<Unit>
+internal sealed class EmptySectionRequest4 : ISectionApiRequest<EmptySectionRequest4, Unit>
 {
     /// <summary>
     /// Stateless singleton; the private constructor means every use shares this instance.
@@ -348,7 +348,7 @@ internal sealed class EmptySectionRequest4 : ISectionApiRequest<Unit>
     }
 }
 
-internal sealed class PrivacyPolicySectionRequest : ISectionApiRequest<Unit>
+internal sealed class PrivacyPolicySectionRequest : ISectionApiRequest<PrivacyPolicySectionRequest, Unit>
 {
     public static readonly PrivacyPolicySectionRequest Instance = new();
 
@@ -395,7 +395,7 @@ internal sealed partial class PaddedSection : IMarginPadding, ISection, IWrapper
     public CardMargin Padding => new(0, 16, 0, 16);
 }
 
-internal sealed class CoinsSectionRequest : ISectionApiRequest<SectionItem>
+internal sealed class CoinsSectionRequest : ISectionApiRequest<CoinsSectionRequest, SectionItem>
 {
     private readonly IReadOnlyCollection<SectionItem> _coins;
     private readonly LocalizedString _subtitle;

@@ -6,7 +6,7 @@ using VelvoTix.Enums;
 /// An HTTP call of the app's API service (ApiOwner): its components add headers, authorize and log
 /// it, and the sending component answers it with an ApiResponse.
 /// </summary>
-public class ApiRequest5 : HttpMessage, IApiRequestBase<ApiOwner, ApiRequest5, ValueTask<ApiResponse>>
+internal class ApiRequest5 : HttpMessage, IApiRequestBase<ApiOwner, ApiRequest5, ValueTask<ApiResponse>>
 {
     private readonly string _url;
     private readonly RequestMethod _method;

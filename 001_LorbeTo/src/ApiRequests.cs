@@ -25,7 +25,7 @@ internal sealed class NetworkApiRequest3 : IApiRequestBase, IApiAddress
     #endregion
 }
 
-internal sealed class WorkflowSectionApiRequest : ISectionApiRequest<SectionResult>, IHasOpenHandlerSectionApiRequest<SectionResult>, IDecorable<IWeb3Request>
+internal sealed class WorkflowSectionApiRequest : ISectionApiRequest<WorkflowSectionApiRequest, SectionResult>, IHasOpenHandlerSectionApiRequest<SectionResult>, IDecorable<IWeb3Request>
 {
     #region Fields
 
@@ -107,7 +107,7 @@ internal sealed class WorkflowSectionApiRequest : ISectionApiRequest<SectionResu
     #endregion
 }
 
-internal sealed class BottomSheetApiRequest3 : ISectionApiRequest<Address>, IBottomSheetRequest
+internal sealed class BottomSheetApiRequest3 : ISectionApiRequest<BottomSheetApiRequest3, Address>, IBottomSheetRequest
 {
     #region Fields
 

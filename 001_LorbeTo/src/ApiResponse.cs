@@ -1,7 +1,7 @@
 /// <summary>
 /// The answer of an HTTP call of the app's API service: its status code, headers and body.
 /// </summary>
-public sealed class ApiResponse : HttpMessage
+internal sealed class ApiResponse : HttpMessage
 {
     public ApiResponse(long requestId, int httpCode, byte[]? body) : base(requestId, body)
     {

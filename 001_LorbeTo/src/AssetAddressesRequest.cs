@@ -7,7 +7,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Section request that shows the addresses for an asset.
 /// </summary>
-internal sealed class AssetAddressesRequest : ISectionApiRequest<bool>, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class AssetAddressesRequest : ISectionApiRequest<AssetAddressesRequest, bool>, IApiRequestBase, IAsyncApiRequestBase
 {
     private readonly ImmutableList<Address> _addresses;
     private readonly IDecorable<ApiAsset> _asset;

@@ -8,7 +8,7 @@ using VelvoTix.Metadata.Interfaces;
 /// <summary>
 /// Carries only the address for a section request whose result is Unit.
 /// </summary>
-internal sealed class AddressApiRequest5 : ISectionApiRequest<Unit>
+internal sealed class AddressApiRequest5 : ISectionApiRequest<AddressApiRequest5, Unit>
 {
     private readonly Address _address;
 
@@ -26,7 +26,7 @@ internal sealed class AddressApiRequest5 : ISectionApiRequest<Unit>
 /// <summary>
 /// Opens a wallet section for a whole network, or for one address on it when an address is given.
 /// </summary>
-internal sealed class OpenHandlerNetworkRequest : ISectionApiRequest<bool>, IHasOpenHandlerSectionApiRequest<bool>
+internal sealed class OpenHandlerNetworkRequest : ISectionApiRequest<OpenHandlerNetworkRequest, bool>, IHasOpenHandlerSectionApiRequest<bool>
 {
     private readonly Network2 _network;
     private readonly Address? _address;

@@ -4,7 +4,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// A section request that always opens as a bottom sheet and carries its back and cancel labels.
 /// </summary>
-internal sealed class BottomSheetApiRequest : ISectionApiRequest<ApiFeature2>, IBottomSheetRequest
+internal sealed class BottomSheetApiRequest : ISectionApiRequest<BottomSheetApiRequest, ApiFeature2>, IBottomSheetRequest
 {
     #region Constructors
 

@@ -3,7 +3,7 @@ using VelvoTix.Api.Interfaces;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.CompositeUI.Interfaces;
 
-internal sealed class BottomSheetApiRequest4 : ISectionApiRequest<SectionItem2>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
+internal sealed class BottomSheetApiRequest4 : ISectionApiRequest<BottomSheetApiRequest4, SectionItem2>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
 {
     private readonly StakingSection _exchange;
     private readonly IReadOnlyCollection<SectionItem2> _items;

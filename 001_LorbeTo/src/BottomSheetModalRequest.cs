@@ -5,7 +5,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Modal bottom-sheet section request carrying raw data.
 /// </summary>
-internal sealed class BottomSheetModalRequest : ISectionApiRequest<Disposable<ApiHandle>>, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest,
+internal sealed class BottomSheetModalRequest : ISectionApiRequest<BottomSheetModalRequest, Disposable<ApiHandle>>, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest,
     IModalSectionRequest, ISectionPresentation
 {
     /// <summary>

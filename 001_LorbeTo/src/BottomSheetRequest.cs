@@ -1,7 +1,7 @@
 using VelvoTix.Common;
 using VelvoTix.CompositeUI.Interfaces;
 
-internal sealed class BottomSheetRequest : ISectionApiRequest<Disposable<ApiHandle>>, IBottomSheetRequest, IModalSectionRequest, ISectionPresentation
+internal sealed class BottomSheetRequest : ISectionApiRequest<BottomSheetRequest, Disposable<ApiHandle>>, IBottomSheetRequest, IModalSectionRequest, ISectionPresentation
 {
     /// <summary>
     /// Stateless, so one shared instance serves every bottom-sheet request.

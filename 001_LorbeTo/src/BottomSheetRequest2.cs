@@ -1,7 +1,7 @@
 using VelvoTix.Api.Interfaces;
 using VelvoTix.CompositeUI.Interfaces;
 
-internal sealed partial class BottomSheetRequest2 : ISectionApiRequest<ApiTextRequest>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
+internal sealed partial class BottomSheetRequest2 : ISectionApiRequest<BottomSheetRequest2, ApiTextRequest>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
 {
     /// <summary>
     /// One shared instance serves every request of this kind; the private constructor keeps others

@@ -6,7 +6,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Section request that always opens as a bottom sheet.
 /// </summary>
-internal sealed class BottomSheetRequest3 : ISectionApiRequest<Unit>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
+internal sealed class BottomSheetRequest3 : ISectionApiRequest<BottomSheetRequest3, Unit>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
 {
     #region Constructors
 

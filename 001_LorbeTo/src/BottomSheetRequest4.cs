@@ -5,7 +5,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// A section request that always asks to be shown as a bottom sheet.
 /// </summary>
-internal sealed class BottomSheetRequest4 : ISectionApiRequest<bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
+internal sealed class BottomSheetRequest4 : ISectionApiRequest<BottomSheetRequest4, bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
 {
     public BottomSheetRequest4(Address address, Coin options)
     {

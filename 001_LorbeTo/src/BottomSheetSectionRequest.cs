@@ -7,7 +7,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// Marks a section request for a project as one to show as a bottom sheet; the owner must not be
 /// null.
 /// </summary>
-internal sealed class BottomSheetSectionRequest : ISectionApiRequest<Unit>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
+internal sealed class BottomSheetSectionRequest : ISectionApiRequest<BottomSheetSectionRequest, Unit>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
 {
     public BottomSheetSectionRequest(ProjectModel owner)
     {

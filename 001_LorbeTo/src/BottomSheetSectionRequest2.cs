@@ -3,7 +3,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Shared marker for a non-modal bottom sheet that yields an ApiTextRequest; only Instance exists.
 /// </summary>
-internal sealed class BottomSheetSectionRequest2 : ISectionApiRequest<ApiTextRequest>, IBottomSheetRequest
+internal sealed class BottomSheetSectionRequest2 : ISectionApiRequest<BottomSheetSectionRequest2, ApiTextRequest>, IBottomSheetRequest
 {
     public static readonly BottomSheetSectionRequest2 Instance = new BottomSheetSectionRequest2();
 

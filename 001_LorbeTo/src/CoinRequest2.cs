@@ -6,7 +6,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Section request whose result is a staking pool for the given coin.
 /// </summary>
-internal sealed class CoinRequest2 : ISectionApiRequest<StakingPool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class CoinRequest2 : ISectionApiRequest<CoinRequest2, StakingPool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
 {
     private readonly Coin _coin;
     private readonly IHasReadOnlyValue<StakingPool> _balance;

@@ -17,7 +17,7 @@ using VelvoTix.Metadata.Interfaces;
 /// Bottom sheet request that carries the decorated asset together with a read-only holder of the
 /// address to show.
 /// </summary>
-sealed class BottomSheetAddressDecoratedRequest(IDecorable<ApiAsset> source, IHasReadOnlyValue<Address> value) : ISectionApiRequest<Address>, IBottomSheetRequest
+sealed class BottomSheetAddressDecoratedRequest(IDecorable<ApiAsset> source, IHasReadOnlyValue<Address> value) : ISectionApiRequest<BottomSheetAddressDecoratedRequest, Address>, IBottomSheetRequest
 {
     public IDecorable<ApiAsset> Source { get; } = source;
 
@@ -30,7 +30,7 @@ sealed class BottomSheetAddressDecoratedRequest(IDecorable<ApiAsset> source, IHa
 /// Singleton request whose workflow parses a pasted payload and then opens whatever request the
 /// parse produced.
 /// </summary>
-sealed class WalletCommandRequest : ISectionApiRequest<Unit>, IHasOpenHandlerSectionApiRequest<Unit>
+sealed class WalletCommandRequest : ISectionApiRequest<WalletCommandRequest, Unit>, IHasOpenHandlerSectionApiRequest<Unit>
 {
     public static readonly WalletCommandRequest Instance;
     private static readonly ICompositeCommand _parseCommand;
@@ -88,7 +88,7 @@ sealed class WalletCommandRequest : ISectionApiRequest<Unit>, IHasOpenHandlerSec
     }
 }
 
-sealed class AddressBottomSheetRequest : ISectionApiRequest<Unit>, IBottomSheetRequest
+sealed class AddressBottomSheetRequest : ISectionApiRequest<AddressBottomSheetRequest, Unit>, IBottomSheetRequest
 {
     public AddressBottomSheetRequest(Address address)
     {
@@ -102,7 +102,7 @@ sealed class AddressBottomSheetRequest : ISectionApiRequest<Unit>, IBottomSheetR
     public bool IsBottomSheet => true;
 }
 
-sealed class CoinSectionRequest : ISectionApiRequest<bool>, IHasOpenHandlerSectionApiRequest<bool>
+sealed class CoinSectionRequest : ISectionApiRequest<CoinSectionRequest, bool>, IHasOpenHandlerSectionApiRequest<bool>
 {
     public CoinSectionRequest(Coin coin, string? identifier)
     {
@@ -121,7 +121,7 @@ sealed class CoinSectionRequest : ISectionApiRequest<bool>, IHasOpenHandlerSecti
     public ISectionApiRequest<bool> TryGetWorkflowSectionRequest(IReadOnlyMetadataContext metadata) => new SelectNetworkRequest(Coin, Identifier);
 }
 
-sealed class ModalMessageRequest : ISectionApiRequest<bool>, IBottomSheetRequest, IModalSectionRequest
+sealed class ModalMessageRequest : ISectionApiRequest<ModalMessageRequest, bool>, IBottomSheetRequest, IModalSectionRequest
 {
     private readonly LocalizedString _title;
     private readonly LocalizedString _footer;
@@ -179,7 +179,7 @@ sealed class ProjectPooledRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiR
     public Network2 Network => ((INetworkRequest)GetProject()).Network;
 }
 
-sealed class WalletSectionOption : ISectionApiRequest<Wallet>, IHasOpenHandlerSectionApiRequest<Wallet>, IThemeItem, IHasName, IBottomSheetRequest
+sealed class WalletSectionOption : ISectionApiRequest<WalletSectionOption, Wallet>, IHasOpenHandlerSectionApiRequest<Wallet>, IThemeItem, IHasName, IBottomSheetRequest
 {
     public static readonly WalletSectionOption Manage;
     public static readonly WalletSectionOption ManageSelected;

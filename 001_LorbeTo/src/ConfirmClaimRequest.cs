@@ -12,7 +12,7 @@ using VelvoTix.Metadata.Interfaces;
 /// <summary>
 /// Bottom sheet that asks to confirm a claim and returns true when the claim is confirmed.
 /// </summary>
-internal sealed class ConfirmClaimRequest : ISectionApiRequest<bool>, IBottomSheetRequest, IHasCloseHandlerSectionApiRequest<bool>
+internal sealed class ConfirmClaimRequest : ISectionApiRequest<ConfirmClaimRequest, bool>, IBottomSheetRequest, IHasCloseHandlerSectionApiRequest<bool>
 {
     public ConfirmClaimRequest(string walletCode, ItemOrIReadOnlyList<Network2> items)
     {

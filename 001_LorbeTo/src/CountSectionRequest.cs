@@ -3,7 +3,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Carries only a count for the section to show.
 /// </summary>
-internal sealed class CountSectionRequest : ISectionApiRequest<bool>
+internal sealed class CountSectionRequest : ISectionApiRequest<CountSectionRequest, bool>
 {
     private readonly int _count;
 

@@ -13,7 +13,7 @@ using VelvoTix.Extensions;
 using VelvoTix.Metadata.Api;
 using VelvoTix.Metadata.Interfaces;
 
-internal sealed class SectionCommandsRequest : ISectionApiRequest<Unit>
+internal sealed class SectionCommandsRequest : ISectionApiRequest<SectionCommandsRequest, Unit>
 {
     #region Constructors and destructors
 
@@ -35,7 +35,7 @@ internal sealed class SectionCommandsRequest : ISectionApiRequest<Unit>
     #endregion
 }
 
-internal sealed class EmptySectionRequest3 : ISectionApiRequest<Unit>
+internal sealed class EmptySectionRequest3 : ISectionApiRequest<EmptySectionRequest3, Unit>
 {
     public static readonly EmptySectionRequest3 Instance = new();
 

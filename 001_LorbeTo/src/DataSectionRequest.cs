@@ -6,7 +6,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// Only data is required; a missing network stays null and a missing token list is the default
 /// empty value.
 /// </summary>
-internal sealed class DataSectionRequest : ISectionApiRequest<PooledReadOnlyList<Address>>
+internal sealed class DataSectionRequest : ISectionApiRequest<DataSectionRequest, PooledReadOnlyList<Address>>
 {
     public DataSectionRequest(object data, Network2? network = null, PooledReadOnlyList<Address> tokens = default)
     {

@@ -2,7 +2,7 @@ using VelvoTix.Api.Interfaces;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.CompositeUI.Interfaces;
 
-internal sealed partial class DecorableSectionRequest : ISectionApiRequest<Address>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
+internal sealed partial class DecorableSectionRequest : ISectionApiRequest<DecorableSectionRequest, Address>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
 {
     /// <summary>
     /// Opens as a bottom sheet and carries the decorable asset it shows; the decorable is stored

@@ -1,7 +1,7 @@
 /// <summary>
 /// Stateless singleton section request that always returns the default section settings.
 /// </summary>
-internal sealed class DefaultSectionApiRequest2 : VelvoTix.CompositeUI.Interfaces.ISectionApiRequest<VelvoTix.Common.Unit>, VelvoTix.CompositeUI.Interfaces.ISectionApiRequest, VelvoTix.Api.Interfaces.IApiRequestBase, VelvoTix.Api.Interfaces.IAsyncApiRequestBase, IRequestMarker
+internal sealed class DefaultSectionApiRequest2 : VelvoTix.CompositeUI.Interfaces.ISectionApiRequest<DefaultSectionApiRequest2, VelvoTix.Common.Unit>, VelvoTix.CompositeUI.Interfaces.ISectionApiRequest, VelvoTix.Api.Interfaces.IApiRequestBase, VelvoTix.Api.Interfaces.IAsyncApiRequestBase, IRequestMarker
 {
     public static readonly DefaultSectionApiRequest2 Instance;
 

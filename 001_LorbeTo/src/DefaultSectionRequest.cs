@@ -7,7 +7,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// </summary>
 [SuppressMessage("ReSharper", "CheckNamespace")]
 [SuppressMessage("ReSharper", "ClassNeverInstantiated.Global")]
-internal sealed class DefaultSectionRequest : ISectionApiRequest<Unit>, ISectionPresentation
+internal sealed class DefaultSectionRequest : ISectionApiRequest<DefaultSectionRequest, Unit>, ISectionPresentation
 {
     public static readonly DefaultSectionRequest Instance2 = new DefaultSectionRequest();
 

@@ -6,7 +6,7 @@ using LorbeTo.Localization;
 /// <summary>
 /// A dialog with a title, an optional message and detail, and an optional command.
 /// </summary>
-internal sealed class DialogApiRequest : ISectionApiRequest<Unit>, IRequestMarker
+internal sealed class DialogApiRequest : ISectionApiRequest<DialogApiRequest, Unit>, IRequestMarker
 {
     private readonly ICompositeCommand? _command;
     private readonly LocalizedString _title;

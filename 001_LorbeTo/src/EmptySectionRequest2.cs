@@ -5,7 +5,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Shared request with no data and a Unit result.
 /// </summary>
-internal sealed class EmptySectionRequest2 : ISectionApiRequest<Unit>, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class EmptySectionRequest2 : ISectionApiRequest<EmptySectionRequest2, Unit>, IApiRequestBase, IAsyncApiRequestBase
 {
     /// <summary>
     /// Single instance set by the static constructor; the constructor is private.

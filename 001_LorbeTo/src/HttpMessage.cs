@@ -3,7 +3,7 @@ using VelvoTix.Collections;
 /// <summary>
 /// An HTTP message of the app's API service, request or response: its id, headers and body.
 /// </summary>
-public abstract class HttpMessage : IDisposable
+internal abstract class HttpMessage : IDisposable
 {
     private static long _lastId;
     private DictionarySlim<string, string> _headers;

@@ -4,7 +4,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// Holds the list offered for selection and the current choice, which the caller can replace after
 /// construction.
 /// </summary>
-internal sealed class ItemSelectionRequest : ISectionApiRequest<IdentifiedItem>
+internal sealed class ItemSelectionRequest : ISectionApiRequest<ItemSelectionRequest, IdentifiedItem>
 {
     private readonly IReadOnlyCollection<IdentifiedItem> items;
     private IdentifiedItem selectedItem;

@@ -5,7 +5,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Bottom-sheet request for text, with a localized title and an optional description and message.
 /// </summary>
-internal sealed class LocalizedTextRequest : ISectionApiRequest<string>, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
+internal sealed class LocalizedTextRequest : ISectionApiRequest<LocalizedTextRequest, string>, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
 {
     private readonly LocalizedString _title;
     private readonly LocalizedString _description;

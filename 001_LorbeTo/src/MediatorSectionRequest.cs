@@ -5,7 +5,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Carries a section mediator as a section request with no result value.
 /// </summary>
-internal sealed class MediatorSectionRequest : ISectionApiRequest<Unit>
+internal sealed class MediatorSectionRequest : ISectionApiRequest<MediatorSectionRequest, Unit>
 {
     public MediatorSectionRequest(SectionMediator mediator)
     {

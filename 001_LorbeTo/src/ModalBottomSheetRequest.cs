@@ -3,7 +3,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Shared, stateless marker for a modal bottom sheet; use Instance, the constructor is private.
 /// </summary>
-internal sealed class ModalBottomSheetRequest : ISectionApiRequest<bool>, IBottomSheetRequest, IModalSectionRequest, ISectionPresentation
+internal sealed class ModalBottomSheetRequest : ISectionApiRequest<ModalBottomSheetRequest, bool>, IBottomSheetRequest, IModalSectionRequest, ISectionPresentation
 {
     public static readonly ModalBottomSheetRequest Instance = new ModalBottomSheetRequest();
 

@@ -5,7 +5,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// Alert, confirm or info sheet. Every kind reports itself as a bottom sheet; only the Modal
 /// presentation counts as modal.
 /// </summary>
-internal sealed class ModalRequest : ISectionApiRequest<bool>, IBottomSheetRequest, IModalSectionRequest
+internal sealed class ModalRequest : ISectionApiRequest<ModalRequest, bool>, IBottomSheetRequest, IModalSectionRequest
 {
     private readonly SectionType2 _kind;
     private readonly LocalizedString _title;

@@ -8,7 +8,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// Title, description and icon are fixed at construction, while the toolbar and modal flags stay
 /// mutable.
 /// </summary>
-internal sealed class ModalSection : ISectionApiRequest<Unit>, ISectionBase, ISectionPresentation, IModalSectionRequest, IDisplayable, ISectionLayout, ISection, IWrapper<object>, IDisposable
+internal sealed class ModalSection : ISectionApiRequest<ModalSection, Unit>, ISectionBase, ISectionPresentation, IModalSectionRequest, IDisplayable, ISectionLayout, ISection, IWrapper<object>, IDisposable
 {
     public static readonly ModalSection Biometrics;
     public static readonly ModalSection Logo;

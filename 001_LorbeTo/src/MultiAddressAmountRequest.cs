@@ -9,7 +9,7 @@ using Singulink.Numerics;
 /// Section request for an amount spread over one or more address and coin pairs; an empty list is
 /// rejected.
 /// </summary>
-internal sealed class MultiAddressAmountRequest : ISectionApiRequest<Unit>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class MultiAddressAmountRequest : ISectionApiRequest<MultiAddressAmountRequest, Unit>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
 {
     /// <summary>
     /// Null means no amount has been set yet; it can be changed after construction.

@@ -8,7 +8,7 @@ using VelvoTix.Extensions;
 /// <summary>
 /// Section request covering several addresses and the section item that presents them.
 /// </summary>
-internal sealed class MultiAddressSectionRequest : ISectionApiRequest<Unit>, IAddressesRequest
+internal sealed class MultiAddressSectionRequest : ISectionApiRequest<MultiAddressSectionRequest, Unit>, IAddressesRequest
 {
     private readonly ImmutableList<Address> _addresses;
     private readonly IDecorable<SectionItem3> _item;

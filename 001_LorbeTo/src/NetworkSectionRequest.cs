@@ -2,7 +2,7 @@ using VelvoTix;
 using VelvoTix.Api.Interfaces;
 using VelvoTix.CompositeUI.Interfaces;
 
-internal sealed partial class NetworkSectionRequest : ISectionApiRequest<Coin>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
+internal sealed partial class NetworkSectionRequest : ISectionApiRequest<NetworkSectionRequest, Coin>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
 {
     /// <summary>
     /// A null network is rejected; the section lists coins of this network.

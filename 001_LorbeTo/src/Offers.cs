@@ -9,7 +9,7 @@ using VelvoTix.CompositeUI.Interfaces;
 using VelvoTix.Metadata.Interfaces;
 using Singulink.Numerics;
 
-internal sealed class SectionsApiRequest : ISectionApiRequest<Unit>, IRequestMarker
+internal sealed class SectionsApiRequest : ISectionApiRequest<SectionsApiRequest, Unit>, IRequestMarker
 {
     private readonly IReadOnlyList<SectionItem4> sections;
 
@@ -54,7 +54,7 @@ internal readonly struct RequestWrapper2<TProvider, TRequest, TResponse> : IApiR
 /// Gate checked before opening the receive section; it asks for confirmation when
 /// ApiRequestChecks.awhq flags the wallet.
 /// </summary>
-internal sealed class WatchOnlyOpenCondition : ISectionApiRequest<Unit>, IHasOpenConditionSectionApiRequest
+internal sealed class WatchOnlyOpenCondition : ISectionApiRequest<WatchOnlyOpenCondition, Unit>, IHasOpenConditionSectionApiRequest
 {
     private readonly Wallet wallet;
 
@@ -141,7 +141,7 @@ internal sealed class OfferRequest : PoolRequestBase
     }
 }
 
-internal sealed class WalletSectionRequest2 : ISectionApiRequest<Unit>
+internal sealed class WalletSectionRequest2 : ISectionApiRequest<WalletSectionRequest2, Unit>
 {
     private readonly Wallet wallet;
 

@@ -9,7 +9,7 @@ using LorbeTo.Localization;
 /// <summary>
 /// Opens a link in the browser, asking the user to confirm first unless opening is already allowed.
 /// </summary>
-internal sealed class OpenBrowserApiRequest : ISectionApiRequest<Unit>, IHasOpenHandlerSectionApiRequest<Unit>
+internal sealed class OpenBrowserApiRequest : ISectionApiRequest<OpenBrowserApiRequest, Unit>, IHasOpenHandlerSectionApiRequest<Unit>
 {
     private readonly ReadOnlyMemory<char> _url;
     private readonly bool _shouldOpen;

@@ -7,7 +7,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// Always shown as a bottom sheet; the primary token is the scanned QR payload and the secondary
 /// token is an optional topic.
 /// </summary>
-internal sealed class ProviderRequest2(Network2 walletType, ReadOnlyMemory<char> qrCode, ReadOnlyMemory<char>? topic = null, Address? peer = null) : ISectionApiRequest<bool>, IBottomSheetRequest
+internal sealed class ProviderRequest2(Network2 walletType, ReadOnlyMemory<char> qrCode, ReadOnlyMemory<char>? topic = null, Address? peer = null) : ISectionApiRequest<ProviderRequest2, bool>, IBottomSheetRequest
 {
     public Network2 Role { get; } = walletType;
 

@@ -5,7 +5,7 @@ using Singulink.Numerics;
 /// Bottom-sheet request for choosing a BigDecimal within a range; the values are stored exactly as
 /// given, with no checks that minimum ≤ maximum or that step is positive.
 /// </summary>
-internal sealed class RangeSectionRequest : ISectionApiRequest<BigDecimal>, IBottomSheetRequest
+internal sealed class RangeSectionRequest : ISectionApiRequest<RangeSectionRequest, BigDecimal>, IBottomSheetRequest
 {
     private readonly BigDecimal _minimum;
     private readonly BigDecimal _maximum;

@@ -1,12 +1,19 @@
+using VelvoTix.Enums;
+
 /// <summary>
 /// How an address request is to be answered.
 /// </summary>
-[Flags]
-public enum RequestFlags
+internal sealed class RequestFlags : FlagsEnumBase<RequestFlags, long>
 {
-    None = 0,
-    Exact = 1,
-    SkipCache = 1 << 1,
-    Tokens = 1 << 2,
-    Trusted = 1 << 3
+    public static readonly RequestFlags Exact = new(1L << 0);
+
+    public static readonly RequestFlags SkipCache = new(1L << 1);
+
+    public static readonly RequestFlags Tokens = new(1L << 2);
+
+    public static readonly RequestFlags Trusted = new(1L << 3);
+
+    private RequestFlags(long value, string? name = null) : base(value, value, name)
+    {
+    }
 }

@@ -4,7 +4,7 @@ global using HttpVerbs = RequestMethod;
 /// <summary>
 /// The HTTP method of an API call.
 /// </summary>
-public sealed class RequestMethod
+internal sealed class RequestMethod
 {
     public static readonly RequestMethod Get = new("GET");
     public static readonly RequestMethod Post = new("POST");

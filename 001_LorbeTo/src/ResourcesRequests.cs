@@ -43,7 +43,7 @@ internal sealed class NetworkRequest2 : ApiRequestBase2, INetworkRequest
 /// <summary>
 /// Section request shown as a bottom sheet, optionally nested under a parent section.
 /// </summary>
-internal sealed class SectionRequest2 : ISectionApiRequest<Unit>, IBottomSheetRequest
+internal sealed class SectionRequest2 : ISectionApiRequest<SectionRequest2, Unit>, IBottomSheetRequest
 {
     private readonly LocalizedString _title;
     private readonly IconItem _placement;
@@ -120,7 +120,7 @@ internal sealed class AddressRequest3 : ApiRequestBase2, IAddressRequest, INetwo
     public Network2 Network => ((INetworkRequest)Address).Network;
 }
 
-internal sealed class TimestampRequest : ISectionApiRequest<Unit>, IBottomSheetRequest
+internal sealed class TimestampRequest : ISectionApiRequest<TimestampRequest, Unit>, IBottomSheetRequest
 {
     private readonly DateTime? _timestamp;
     private readonly ProjectModel? _owner;

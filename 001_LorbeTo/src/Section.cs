@@ -7,7 +7,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Sections shown in a bottom sheet, keyed by address and loaded for the given wallet and networks.
 /// </summary>
-internal sealed class BottomSheetApiRequest5 : ISectionApiRequest<Address>, IBottomSheetRequest
+internal sealed class BottomSheetApiRequest5 : ISectionApiRequest<BottomSheetApiRequest5, Address>, IBottomSheetRequest
 {
     #region Fields
 
@@ -68,7 +68,7 @@ internal sealed class BottomSheetApiRequest5 : ISectionApiRequest<Address>, IBot
 /// <summary>
 /// Shared instance for sections with no input; the private constructor keeps it the only one.
 /// </summary>
-internal sealed class EmptyApiRequest2 : ISectionApiRequest<Unit>
+internal sealed class EmptyApiRequest2 : ISectionApiRequest<EmptyApiRequest2, Unit>
 {
     public static readonly EmptyApiRequest2 Instance = new();
 

@@ -7,7 +7,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Section request over a set of addresses and one asset; GetRequestMode always reports Receive.
 /// </summary>
-internal sealed class SectionAddressRequest : ISectionApiRequest<bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class SectionAddressRequest : ISectionApiRequest<SectionAddressRequest, bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
 {
 	private readonly ImmutableList<Address> _addresses;
 

@@ -3,7 +3,7 @@ using VelvoTix.Api.Interfaces;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.CompositeUI.Interfaces;
 
-internal sealed class SectionApiRequest2 : ISectionApiRequest<ApiResponse2>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IAddressesRequest
+internal sealed class SectionApiRequest2 : ISectionApiRequest<SectionApiRequest2, ApiResponse2>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IAddressesRequest
 {
     private readonly ClaimResult _beamInfo;
     private readonly ProjectResult _provider;

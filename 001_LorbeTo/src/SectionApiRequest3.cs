@@ -6,7 +6,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// Carries everything needed to fetch an address section: the address path, the filter groups and
 /// the target group.
 /// </summary>
-internal sealed class SectionApiRequest3 : ISectionApiRequest<AddressSection>
+internal sealed class SectionApiRequest3 : ISectionApiRequest<SectionApiRequest3, AddressSection>
 {
     private readonly ImmutableList<Address> _path;
     private readonly Address _address;

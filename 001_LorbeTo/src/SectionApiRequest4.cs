@@ -5,7 +5,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// Immutable carrier. Each getter returns the constructor value unchanged.
 /// </summary>
 internal sealed class SectionApiRequest4(ReadOnlyMemory<char> memory, Network2 network, string name, bool isTemporary, bool isCached, bool isReadOnly)
-    : ISectionApiRequest<ApiResponse2>
+    : ISectionApiRequest<SectionApiRequest4, ApiResponse2>
 {
     public ReadOnlyMemory<char> GetText() => memory;
     public Network2 Network => network;

@@ -2,7 +2,7 @@ using VelvoTix.Api.Interfaces;
 using VelvoTix.Common;
 using VelvoTix.CompositeUI.Interfaces;
 
-internal sealed class SectionCoinRequest : ISectionApiRequest<Unit>, IAsyncApiRequestBase
+internal sealed class SectionCoinRequest : ISectionApiRequest<SectionCoinRequest, Unit>, IAsyncApiRequestBase
 {
     private readonly SectionSource _source;
 

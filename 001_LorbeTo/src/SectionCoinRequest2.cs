@@ -7,7 +7,7 @@ using VelvoTix.Extensions;
 /// <summary>
 /// Carries the coin to a section request; the coin is required and cannot be null.
 /// </summary>
-internal sealed class SectionCoinRequest2 : ISectionApiRequest<Unit>
+internal sealed class SectionCoinRequest2 : ISectionApiRequest<SectionCoinRequest2, Unit>
 {
     public SectionCoinRequest2(Coin coin)
     {

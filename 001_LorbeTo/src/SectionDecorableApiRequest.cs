@@ -1,7 +1,7 @@
 using VelvoTix.Common.Interfaces;
 using VelvoTix.CompositeUI.Interfaces;
 
-internal sealed class SectionDecorableApiRequest : ISectionApiRequest<IDecorable<CurrencyBase>>
+internal sealed class SectionDecorableApiRequest : ISectionApiRequest<SectionDecorableApiRequest, IDecorable<CurrencyBase>>
 {
     /// <summary>
     /// Single shared instance; the private constructor prevents others.

@@ -4,7 +4,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Parameterless section request with a boolean result, shared as a single instance.
 /// </summary>
-internal sealed class SectionFlagRequest : ISectionApiRequest<bool>, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class SectionFlagRequest : ISectionApiRequest<SectionFlagRequest, bool>, IApiRequestBase, IAsyncApiRequestBase
 {
     #region Fields
 

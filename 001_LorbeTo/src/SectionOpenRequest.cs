@@ -11,7 +11,7 @@ using VelvoTix.Metadata.Interfaces;
 /// <summary>
 /// Stateless open condition, shared through a single instance.
 /// </summary>
-internal sealed class SectionOpenRequest : ISectionApiRequest<Unit>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IHasOpenConditionSectionApiRequest
+internal sealed class SectionOpenRequest : ISectionApiRequest<SectionOpenRequest, Unit>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IHasOpenConditionSectionApiRequest
 {
     public static readonly SectionOpenRequest Instance;
 

@@ -6,7 +6,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// A stateless singleton that is always visible and always enabled; use Instance because the
 /// constructor is private.
 /// </summary>
-internal sealed class SectionRequestMarker : ISectionApiRequest<IDecorable<SectionOwner>>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, ISectionMarker, IRequestMarker
+internal sealed class SectionRequestMarker : ISectionApiRequest<SectionRequestMarker, IDecorable<SectionOwner>>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, ISectionMarker, IRequestMarker
 {
     public static readonly SectionRequestMarker Instance = new();
 

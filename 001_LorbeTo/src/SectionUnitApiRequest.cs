@@ -1,7 +1,7 @@
 using VelvoTix.Common;
 using VelvoTix.CompositeUI.Interfaces;
 
-internal sealed class SectionUnitApiRequest : ISectionApiRequest<Unit>
+internal sealed class SectionUnitApiRequest : ISectionApiRequest<SectionUnitApiRequest, Unit>
 {
     /// <summary>
     /// Single shared instance; the private constructor prevents others.

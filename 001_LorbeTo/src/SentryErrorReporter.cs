@@ -270,7 +270,7 @@ internal sealed class NetworkApiRequest4 : ApiRequestBase2, IAsyncApiRequestBase
     }
 }
 
-internal sealed class AddressesSectionApiRequest : ISectionApiRequest<bool>, IAsyncApiRequestBase
+internal sealed class AddressesSectionApiRequest : ISectionApiRequest<AddressesSectionApiRequest, bool>, IAsyncApiRequestBase
 {
     private readonly ImmutableList<Address> addresses;
     private readonly IDecorable<ApiAsset> asset;
@@ -296,7 +296,7 @@ internal sealed class AddressesSectionApiRequest : ISectionApiRequest<bool>, IAs
     public IDecorable<ApiAsset> GetAsset() => asset;
 }
 
-internal sealed class DefaultSectionApiRequest : ISectionApiRequest<HeaderEntry>, IAsyncApiRequestBase
+internal sealed class DefaultSectionApiRequest : ISectionApiRequest<DefaultSectionApiRequest, HeaderEntry>, IAsyncApiRequestBase
 {
     public static readonly DefaultSectionApiRequest Instance2;
 
@@ -314,7 +314,7 @@ internal sealed class DefaultSectionApiRequest : ISectionApiRequest<HeaderEntry>
 /// Singleton section request for the password-change flow. The private constructor means that
 /// Instance2 is the only instance.
 /// </summary>
-internal sealed class PasswordChangeSectionApiRequest : ISectionApiRequest<bool>, IAsyncApiRequestBase, IHasOpenHandlerSectionApiRequest<bool>, IHasCloseHandlerSectionApiRequest<bool>
+internal sealed class PasswordChangeSectionApiRequest : ISectionApiRequest<PasswordChangeSectionApiRequest, bool>, IAsyncApiRequestBase, IHasOpenHandlerSectionApiRequest<bool>, IHasCloseHandlerSectionApiRequest<bool>
 {
     public static readonly PasswordChangeSectionApiRequest Instance2;
 

@@ -8,7 +8,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// </summary>
 [SuppressMessage("ReSharper", "CheckNamespace")]
 [SuppressMessage("ReSharper", "ClassNeverInstantiated.Global")]
-internal sealed class TermsConditionsRequest : ISectionApiRequest<Unit>
+internal sealed class TermsConditionsRequest : ISectionApiRequest<TermsConditionsRequest, Unit>
 {
     public static readonly TermsConditionsRequest Instance2 = new TermsConditionsRequest();
 

@@ -6,7 +6,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Carries transfer input to a section that returns a bool.
 /// </summary>
-internal sealed class TransferSectionRequest : ISectionApiRequest<bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class TransferSectionRequest : ISectionApiRequest<TransferSectionRequest, bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
 {
     private readonly string _note;
     private readonly bool _isUrgent;

@@ -1,7 +1,7 @@
 using VelvoTix.Common;
 using VelvoTix.CompositeUI.Interfaces;
 
-internal sealed class UnitApiRequest : ISectionApiRequest<Unit>
+internal sealed class UnitApiRequest : ISectionApiRequest<UnitApiRequest, Unit>
 {
     /// <summary>
     /// Carries no state, so a single shared instance is used.

@@ -5,7 +5,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// Has no state of its own, so the single shared Instance2 is used and the constructor stays
 /// private.
 /// </summary>
-internal sealed class UnitApiRequest2 : ISectionApiRequest<Unit>
+internal sealed class UnitApiRequest2 : ISectionApiRequest<UnitApiRequest2, Unit>
 {
     #region Fields
 

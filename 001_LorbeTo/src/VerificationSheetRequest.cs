@@ -8,7 +8,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// Bottom-sheet request that shows a verification page for a URL, along with icon updates and
 /// optional addresses.
 /// </summary>
-internal sealed class VerificationSheetRequest : ISectionApiRequest<bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
+internal sealed class VerificationSheetRequest : ISectionApiRequest<VerificationSheetRequest, bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
 {
     #region Fields
 

@@ -13,7 +13,7 @@ using VelvoTix.Extensions;
 /// Modal bottom-sheet "please wait" overlay. Disposing it hides the overlay and either cancels or
 /// disposes its token source.
 /// </summary>
-internal sealed class WaitOverlayRequest : ISectionApiRequest<Unit>, IBottomSheetRequest, IModalSectionRequest, IDisposable
+internal sealed class WaitOverlayRequest : ISectionApiRequest<WaitOverlayRequest, Unit>, IBottomSheetRequest, IModalSectionRequest, IDisposable
 {
     private WaitOverlayRequest(LocalizedString text, CancellationTokenSource? cancellationTokenSource, bool isInitial)
     {

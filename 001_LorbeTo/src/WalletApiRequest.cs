@@ -5,7 +5,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Asks for the addresses of a wallet; when no network is given, it is left null.
 /// </summary>
-internal sealed class WalletApiRequest : ISectionApiRequest<ItemOrIReadOnlyList<Address>>
+internal sealed class WalletApiRequest : ISectionApiRequest<WalletApiRequest, ItemOrIReadOnlyList<Address>>
 {
     private readonly Wallet _wallet;
     private readonly Network2? _network;

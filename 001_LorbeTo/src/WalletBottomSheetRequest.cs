@@ -2,7 +2,7 @@ using VelvoTix;
 using VelvoTix.Api.Interfaces;
 using VelvoTix.CompositeUI.Interfaces;
 
-internal sealed class WalletBottomSheetRequest : ISectionApiRequest<bool>, IAsyncApiRequestBase, IBottomSheetRequest
+internal sealed class WalletBottomSheetRequest : ISectionApiRequest<WalletBottomSheetRequest, bool>, IAsyncApiRequestBase, IBottomSheetRequest
 {
     public WalletBottomSheetRequest(Wallet wallet)
     {

@@ -7,7 +7,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// Describes a bottom-sheet section for a web3 request; the request and address are required, but
 /// the name is not checked.
 /// </summary>
-internal sealed class BottomSheetSectionRequest3 : ISectionApiRequest<bool>, IBottomSheetRequest
+internal sealed class BottomSheetSectionRequest3 : ISectionApiRequest<BottomSheetSectionRequest3, bool>, IBottomSheetRequest
 {
     #region Fields
 
@@ -50,7 +50,7 @@ internal sealed class BottomSheetSectionRequest3 : ISectionApiRequest<bool>, IBo
 /// <summary>
 /// A null Sections list is allowed and is passed on unchanged.
 /// </summary>
-internal sealed class ListSectionApiRequest(IReadOnlyList<Address>? sections = null) : ISectionApiRequest<Unit>
+internal sealed class ListSectionApiRequest(IReadOnlyList<Address>? sections = null) : ISectionApiRequest<ListSectionApiRequest, Unit>
 {
     #region Properties
 

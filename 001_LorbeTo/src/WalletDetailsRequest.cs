@@ -6,7 +6,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// The wallet must not be null; no other data is held.
 /// </summary>
-internal sealed class WalletDetailsRequest : ISectionApiRequest<Unit>, IAsyncApiRequestBase
+internal sealed class WalletDetailsRequest : ISectionApiRequest<WalletDetailsRequest, Unit>, IAsyncApiRequestBase
 {
     private readonly Wallet _wallet;
 

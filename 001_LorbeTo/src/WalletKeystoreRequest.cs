@@ -6,7 +6,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Carries a wallet and its keystore text to a section that returns no value.
 /// </summary>
-internal sealed class WalletKeystoreRequest : ISectionApiRequest<Unit>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class WalletKeystoreRequest : ISectionApiRequest<WalletKeystoreRequest, Unit>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
 {
     private readonly Wallet _wallet;
     private readonly string _keystore;

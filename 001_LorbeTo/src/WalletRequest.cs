@@ -3,7 +3,7 @@ using VelvoTix.Api.Interfaces;
 using VelvoTix.Common;
 using VelvoTix.CompositeUI.Interfaces;
 
-internal sealed partial class WalletRequest : ISectionApiRequest<Unit>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
+internal sealed partial class WalletRequest : ISectionApiRequest<WalletRequest, Unit>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
 {
     /// <summary>
     /// A null wallet is rejected at construction.

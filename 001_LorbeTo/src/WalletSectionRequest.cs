@@ -6,7 +6,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// The wallet is checked for null once here, so the Wallet property is never null.
 /// </summary>
-internal sealed class WalletSectionRequest : ISectionApiRequest<Unit>, IAsyncApiRequestBase
+internal sealed class WalletSectionRequest : ISectionApiRequest<WalletSectionRequest, Unit>, IAsyncApiRequestBase
 {
     private readonly Wallet _wallet;
 

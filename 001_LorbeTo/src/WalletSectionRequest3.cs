@@ -4,7 +4,7 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// Section request for a wallet; the wallet must not be null.
 /// </summary>
-internal sealed class WalletSectionRequest3 : ISectionApiRequest<bool>, ISectionApiRequest
+internal sealed class WalletSectionRequest3 : ISectionApiRequest<WalletSectionRequest3, bool>, ISectionApiRequest
 {
     public WalletSectionRequest3(Wallet wallet)
     {

@@ -3,7 +3,7 @@ using VelvoTix;
 using VelvoTix.Collections;
 using VelvoTix.CompositeUI.Interfaces;
 
-internal sealed class AddressListRequest3 : ISectionApiRequest<bool>
+internal sealed class AddressListRequest3 : ISectionApiRequest<AddressListRequest3, bool>
 {
     private readonly Address _address;
     private readonly IReadOnlyList<IWallet> _items;

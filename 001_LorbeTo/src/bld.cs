@@ -477,7 +477,7 @@ internal sealed class AssetBalanceHandler : IApiHandlerComponent<ApiOwner>, IApi
     }
 }
 
-internal sealed class BeamAssetRequest : ISectionApiRequest<Unit>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class BeamAssetRequest : ISectionApiRequest<BeamAssetRequest, Unit>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
 {
     private readonly ClaimResult _beamInfo;
     private readonly IDecorable<ApiResponse2> _asset;
@@ -536,7 +536,7 @@ internal sealed class AddressListRequest4 : ApiRequestBase2, IApiRequestBase, IA
     }
 }
 
-internal sealed class LocalizedSectionRequest : ISectionApiRequest<bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
+internal sealed class LocalizedSectionRequest : ISectionApiRequest<LocalizedSectionRequest, bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
 {
     private readonly LocalizedString _title;
     private readonly IconItem _origin;

@@ -97,7 +97,7 @@ internal sealed class PoolsApiProvider : IApiHandlerComponent<ApiOwner>
     }
 }
 
-internal sealed class BottomSheetApiRequest2 : ISectionApiRequest<Unit>, IBottomSheetRequest
+internal sealed class BottomSheetApiRequest2 : ISectionApiRequest<BottomSheetApiRequest2, Unit>, IBottomSheetRequest
 {
     private readonly LocalizedString _title;
     private readonly IconItem _items;

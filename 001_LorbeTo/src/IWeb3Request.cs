@@ -1,0 +1,6 @@
+/// <summary>
+/// A request a DApp sends the wallet (connect, sign, send); its sender gets the answer.
+/// </summary>
+internal interface IWeb3Request : VelvoTix.Common.Interfaces.IDecorable<IWeb3Request>
+{
+}
