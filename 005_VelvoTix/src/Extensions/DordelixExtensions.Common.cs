@@ -187,11 +187,6 @@ public static partial class DordelixExtensions
     public static ConfiguredTaskAwaitable SwitchToBackgroundAsync(this IDordelixApplication application) => Task.Run(static () => { }).ConfigureAwait(false);
 
     /// <summary>
-    /// The type as it is; it marks a type whose members are looked up at run time.
-    /// </summary>
-    public static Type IgnoreDynamicDependency(this Type type) => type;
-
-    /// <summary>
     /// The composite format filled with args, in the current culture.
     /// </summary>
     public static string Format(this string format, params object?[] args) => string.Format(System.Globalization.CultureInfo.CurrentCulture, format, args);

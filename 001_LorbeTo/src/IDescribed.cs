@@ -1,0 +1,6 @@
+/// <summary>
+/// A section that carries a description line (shown under its title).
+/// </summary>
+internal interface IDescribed
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A value whose input is checked by a validator.
+/// </summary>
+internal interface IValidatable
+{
+}
