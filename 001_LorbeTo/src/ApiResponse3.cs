@@ -34,4 +34,12 @@ public sealed class ApiResponse3<T>
     public T GetData(IReadOnlyMetadataContext? metadata) => GetResult(metadata);
 
     public T etj(IReadOnlyMetadataContext? metadata) => GetResult(metadata);
+
+    public T GetResponse(IReadOnlyMetadataContext? metadata) => GetResult(metadata);
+
+    public T GetResultOrThrow(IReadOnlyMetadataContext? metadata) => GetResult(metadata);
+
+    public T GetValue(IReadOnlyMetadataContext? metadata) => GetResult(metadata);
+
+    public T Create(IReadOnlyMetadataContext? metadata) => GetResult(metadata);
 }

@@ -1,0 +1,9 @@
+/// <summary>
+/// Marks a section request that opens in a popup; it may say the popup takes the full width.
+/// </summary>
+internal interface IRequestMarker
+{
+    bool __n9bf9b6fffa27c47f1794b399() => true;
+
+    bool __na3fba3accb0e08b424282727() => false;
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// A section request that may be suppressed: a suppressed one opens no section.
+/// </summary>
+internal interface ISectionPresentation
+{
+    bool IsSuppressed => false;
+}
