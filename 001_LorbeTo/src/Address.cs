@@ -10,5 +10,8 @@ internal interface Address : INetworkRequest, IWrapper<Network2>, IKeyOwner, IIc
     /// <summary>The address as text.</summary>
     string bksg { get; }
 
+    /// <summary>The address as text (bksg under the name the screens and handlers read).</summary>
+    string Value => bksg;
+
     EnumFlags<AddressFlags> Flags { get; set; }
 }

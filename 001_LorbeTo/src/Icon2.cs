@@ -39,6 +39,10 @@ internal readonly struct Icon2 : IEquatable<Icon2>
 
     public override bool Equals(object? obj) => obj is Icon2 other && Equals(other);
 
+    public static bool operator ==(Icon2 left, Icon2 right) => left.Equals(right);
+
+    public static bool operator !=(Icon2 left, Icon2 right) => !left.Equals(right);
+
     public override int GetHashCode() => HashCode.Combine(_source, _kind);
 
     public override string? ToString() => _source?.ToString();

@@ -12,6 +12,9 @@ internal static partial class ShellRefreshHelper
     /// <summary>The UTC time now.</summary>
     public static DateTime UtcNow() => DateTime.UtcNow;
 
+    /// <summary>A page counts as verified when it is served over https.</summary>
+    public static bool IsTrustedUrl(string? url) => url != null && url.StartsWith("https://", StringComparison.OrdinalIgnoreCase);
+
     /// <summary>The larger of two amounts.</summary>
     public static Singulink.Numerics.BigDecimal Max(Singulink.Numerics.BigDecimal x, Singulink.Numerics.BigDecimal y) => Singulink.Numerics.BigDecimal.Max(x, y);
 }

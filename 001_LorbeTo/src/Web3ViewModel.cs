@@ -54,6 +54,8 @@ internal sealed class Web3ViewModel : Java.Lang.Object, IWeb3ViewHost, IWeb3Send
         }
     }
 
+    IconSource IIconModel.Icon => _icon ?? default;
+
     public bool IsVerified => ShellRefreshHelper.IsTrustedUrl(Url);
 
     public CancellationToken CancellationToken => _cancellationTokenSource?.Token ?? default;

@@ -36,6 +36,8 @@ internal readonly struct LocalizedString : IEquatable<LocalizedString>
 
     public bool IsNullOrEmpty() => string.IsNullOrEmpty(ToString());
 
+    public bool IsEmpty => IsNullOrEmpty();
+
     public override string? ToString()
     {
         if (_factory != null)
