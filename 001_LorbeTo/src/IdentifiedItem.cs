@@ -10,4 +10,7 @@ using VelvoTix.Common.Interfaces;
 internal interface IdentifiedItem : IDecorable<IdentifiedItem>, IHasId<string>, IHasName
 {
     IDecorable<IdentifiedItem> IDecorable<IdentifiedItem>.Model => this;
+
+    /// <summary>A time span written the way this locale writes it.</summary>
+    string Format(TimeSpan interval, EstimatedTimeFormat format);
 }

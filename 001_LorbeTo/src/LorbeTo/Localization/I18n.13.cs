@@ -357,4 +357,8 @@ internal partial class I18n
     public static LocalizedString LastRewardTooltipFormat2 => LocalizedString.FromResource("LastRewardTooltip");
     [BindingMember("LastRewardTooltip")]
     public static string LastRewardTooltipFormat2Raw => Get("LastRewardTooltip");
+    [BindingMember("LastReward24")]
+    public static LocalizedString LastReward24Format1 => LocalizedString.FromResource("LastReward24");
+    [BindingMember("LastReward24")]
+    public static string LastReward24Format1Raw => Get("LastReward24");
 }
