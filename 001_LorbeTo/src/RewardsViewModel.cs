@@ -1,6 +1,7 @@
 using System;
 using LorbeTo.Localization;
 using VelvoTix.Commands.Interfaces;
+using VelvoTix.Common.Interfaces;
 using VelvoTix.Common;
 using VelvoTix.CompositeUI.Enums;
 using VelvoTix.CompositeUI.Interfaces;
@@ -18,6 +19,27 @@ internal sealed class RewardsViewModel : DisposableBindableModelBase, IHasReadOn
     private string? _rewardRate;
     private string? _lastRewards;
     private PoolInfo? _poolInfo;
+
+    #endregion
+
+    #region Constructors
+
+    public RewardsViewModel()
+    {
+        // The rate command explains the reward rate; the last-rewards command explains the last
+        // rewards of the current pool.
+        RewardsCommand = this.Command(CachedDelegates.rewardRateTooltipFactory ??= CachedDelegates.Instance.CreateRewardRateTooltip).ToCommand();
+        LastRewardsCommand = this.Command<Unit>(RewardsTooltip).ToCommand();
+        Locale = LocaleInfo.CurrentLocale;
+
+        // The texts follow the pool: the title from its hours, the amount and rate from the pool.
+        this.Bind(s => s.LastRewardsTitle).To(this, s => s.RewardsHours,
+            hours => (CachedDelegates.lastRewardFormatter ??= CachedDelegates.Instance.FormatLastReward)(hours), null, true);
+        this.Bind(s => s.LastRewards).To(this, s => s.PoolInfo,
+            pool => (CachedDelegates.rewardAmountFormatter ??= CachedDelegates.Instance.FormatRewardAmount)(pool, pool?.Last24HRewards), null, true);
+        this.Bind(s => s.RewardRate).To(this, s => s.PoolInfo,
+            pool => (CachedDelegates.rewardRateFormatter ??= CachedDelegates.Instance.FormatRewardRate)(pool), null, true);
+    }
 
     #endregion
 
