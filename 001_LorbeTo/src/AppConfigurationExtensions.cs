@@ -298,30 +298,30 @@ internal static partial class AppConfigurationExtensions
         var accessor = ObjectBaseBindableMembers.GetDataContextRawAccessorMember(null);
 
         // If the data context does not unwrap to the requested section type, the getter returns
-        // EmptySection.Instance instead of null. This rule holds for all five builders.
+        // EmptySection.Instance2 instead of null. This rule holds for all five builders.
         ViewMemberBindings.CreateDimensionsBuilder()
             .Getter((member, target, metadata) =>
-                DordelixExtensions.TryUnwrapDataContext<IDimensionsSection>(accessor.GetValue(target, metadata)) ?? EmptySection.Instance)
+                DordelixExtensions.TryUnwrapDataContext<IDimensionsSection>(accessor.GetValue(target, metadata)) ?? EmptySection.Instance2)
             .Observable(accessor)
             .Build(manager);
         ViewMemberBindings.CreateCardBuilder()
             .Getter((member, target, metadata) =>
-                DordelixExtensions.TryUnwrapDataContext<CardInfo>(accessor.GetValue(target, metadata)) ?? EmptySection.Instance)
+                DordelixExtensions.TryUnwrapDataContext<CardInfo>(accessor.GetValue(target, metadata)) ?? EmptySection.Instance2)
             .Observable(accessor)
             .Build(manager);
         ViewMemberBindings.CreateMarginsBuilder()
             .Getter((member, target, metadata) =>
-                DordelixExtensions.TryUnwrapDataContext<IMarginSection>(accessor.GetValue(target, metadata)) ?? EmptySection.Instance)
+                DordelixExtensions.TryUnwrapDataContext<IMarginSection>(accessor.GetValue(target, metadata)) ?? EmptySection.Instance2)
             .Observable(accessor)
             .Build(manager);
         ViewMemberBindings.CreatePaddingBuilder()
             .Getter((member, target, metadata) =>
-                DordelixExtensions.TryUnwrapDataContext<IPaddedSection>(accessor.GetValue(target, metadata)) ?? EmptySection.Instance)
+                DordelixExtensions.TryUnwrapDataContext<IPaddedSection>(accessor.GetValue(target, metadata)) ?? EmptySection.Instance2)
             .Observable(accessor)
             .Build(manager);
         ViewMemberBindings.CreateMinDimensionsBuilder()
             .Getter((member, target, metadata) =>
-                DordelixExtensions.TryUnwrapDataContext<ISizedSection>(accessor.GetValue(target, metadata)) ?? EmptySection.Instance)
+                DordelixExtensions.TryUnwrapDataContext<ISizedSection>(accessor.GetValue(target, metadata)) ?? EmptySection.Instance2)
             .Observable(accessor)
             .Build(manager);
 
