@@ -25,7 +25,7 @@ internal sealed class NetworkApiRequest3 : IApiRequestBase, IApiAddress
     #endregion
 }
 
-internal sealed class WorkflowSectionApiRequest : ISectionApiRequest<WorkflowSectionApiRequest, SectionResult>, IHasOpenHandlerSectionApiRequest<SectionResult>, IDecorable<IWeb3Request>
+internal sealed class WorkflowSectionApiRequest : IHasNestedSectionApiRequest<WorkflowSectionApiRequest, SectionResult>, IHasOpenHandlerSectionApiRequest<SectionResult>, IDecorable<IWeb3Request>
 {
     #region Fields
 

@@ -26,7 +26,7 @@ internal sealed class AddressApiRequest5 : ISectionApiRequest<AddressApiRequest5
 /// <summary>
 /// Opens a wallet section for a whole network, or for one address on it when an address is given.
 /// </summary>
-internal sealed class OpenHandlerNetworkRequest : ISectionApiRequest<OpenHandlerNetworkRequest, bool>, IHasOpenHandlerSectionApiRequest<bool>
+internal sealed class OpenHandlerNetworkRequest : IHasNestedSectionApiRequest<OpenHandlerNetworkRequest, bool>, IHasOpenHandlerSectionApiRequest<bool>
 {
     private readonly Network2 _network;
     private readonly Address? _address;

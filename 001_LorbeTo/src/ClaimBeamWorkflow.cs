@@ -383,7 +383,7 @@ internal readonly struct WalletApiRequest2 : IApiRequestBase, IApiAddress
     }
 }
 
-internal sealed class PoolSectionRequest2 : ISectionApiRequest<PoolSectionRequest2, bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IHasOpenHandlerSectionApiRequest<bool>
+internal sealed class PoolSectionRequest2 : IHasNestedSectionApiRequest<PoolSectionRequest2, bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IHasOpenHandlerSectionApiRequest<bool>
 {
     private readonly Coin _coin;
     private readonly string _poolId;

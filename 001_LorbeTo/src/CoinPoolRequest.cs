@@ -5,7 +5,7 @@ using VelvoTix.Metadata.Interfaces;
 /// <summary>
 /// Section request for a coin pool; it also supplies the workflow section request to open for it.
 /// </summary>
-internal sealed class CoinPoolRequest : ISectionApiRequest<CoinPoolRequest, bool>, IHasOpenHandlerSectionApiRequest<bool>
+internal sealed class CoinPoolRequest : IHasNestedSectionApiRequest<CoinPoolRequest, bool>, IHasOpenHandlerSectionApiRequest<bool>
 {
     private readonly Coin _coin;
     private readonly string _poolId;

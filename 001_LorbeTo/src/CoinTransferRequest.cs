@@ -9,7 +9,7 @@ using VelvoTix.Metadata.Interfaces;
 /// Carries the destination address, coin, optional amount and transfer options for a coin transfer
 /// workflow.
 /// </summary>
-internal sealed class CoinTransferRequest : ISectionApiRequest<CoinTransferRequest, bool>, IHasOpenHandlerSectionApiRequest<bool>
+internal sealed class CoinTransferRequest : IHasNestedSectionApiRequest<CoinTransferRequest, bool>, IHasOpenHandlerSectionApiRequest<bool>
 {
     private readonly Coin? _currentCoin;
     private readonly Address? _currentAddress;

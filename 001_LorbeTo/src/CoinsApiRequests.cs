@@ -30,7 +30,7 @@ sealed class BottomSheetAddressDecoratedRequest(IDecorable<ApiAsset> source, IHa
 /// Singleton request whose workflow parses a pasted payload and then opens whatever request the
 /// parse produced.
 /// </summary>
-sealed class WalletCommandRequest : ISectionApiRequest<WalletCommandRequest, Unit>, IHasOpenHandlerSectionApiRequest<Unit>
+sealed class WalletCommandRequest : IHasNestedSectionApiRequest<WalletCommandRequest, Unit>, IHasOpenHandlerSectionApiRequest<Unit>
 {
     public static readonly WalletCommandRequest Instance;
     private static readonly ICompositeCommand _parseCommand;
@@ -102,7 +102,7 @@ sealed class AddressBottomSheetRequest : ISectionApiRequest<AddressBottomSheetRe
     public bool IsBottomSheet => true;
 }
 
-sealed class CoinSectionRequest : ISectionApiRequest<CoinSectionRequest, bool>, IHasOpenHandlerSectionApiRequest<bool>
+sealed class CoinSectionRequest : IHasNestedSectionApiRequest<CoinSectionRequest, bool>, IHasOpenHandlerSectionApiRequest<bool>
 {
     public CoinSectionRequest(Coin coin, string? identifier)
     {
@@ -179,7 +179,7 @@ sealed class ProjectPooledRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiR
     public Network2 Network => ((INetworkRequest)GetProject()).Network;
 }
 
-sealed class WalletSectionOption : ISectionApiRequest<WalletSectionOption, Wallet>, IHasOpenHandlerSectionApiRequest<Wallet>, IThemeItem, IHasName, IBottomSheetRequest
+sealed class WalletSectionOption : IHasNestedSectionApiRequest<WalletSectionOption, Wallet>, IHasOpenHandlerSectionApiRequest<Wallet>, IThemeItem, IHasName, IBottomSheetRequest
 {
     public static readonly WalletSectionOption Manage;
     public static readonly WalletSectionOption ManageSelected;

@@ -6,7 +6,7 @@ using VelvoTix.Metadata.Interfaces;
 /// <summary>
 /// Opens the migration workflow only after the user confirms the total number of coins to migrate.
 /// </summary>
-internal sealed class OpenConditionSectionRequest : ISectionApiRequest<OpenConditionSectionRequest, bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase,
+internal sealed class OpenConditionSectionRequest : IHasNestedSectionApiRequest<OpenConditionSectionRequest, bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase,
     IHasOpenHandlerSectionApiRequest<bool>, IHasOpenConditionSectionApiRequest
 {
     public OpenConditionSectionRequest(IReadOnlyDictionary<Address, MigrationEntry> handlers) => Handlers = handlers;

@@ -6,7 +6,7 @@ using VelvoTix.Metadata.Interfaces;
 /// <summary>
 /// Section request that opens an address, with an optional currency.
 /// </summary>
-internal sealed class OpenHandlerAddressRequest : ISectionApiRequest<OpenHandlerAddressRequest, bool>, IApiRequestBase, IAsyncApiRequestBase, IHasOpenHandlerSectionApiRequest<bool>
+internal sealed class OpenHandlerAddressRequest : IHasNestedSectionApiRequest<OpenHandlerAddressRequest, bool>, IApiRequestBase, IAsyncApiRequestBase, IHasOpenHandlerSectionApiRequest<bool>
 {
     public OpenHandlerAddressRequest(Address address, Coin? currency)
     {

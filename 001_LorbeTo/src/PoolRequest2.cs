@@ -7,7 +7,7 @@ using Singulink.Numerics;
 /// Funding step for a pool; pool id and address must not be null, and the amount is passed on
 /// unchecked.
 /// </summary>
-internal sealed class PoolRequest2 : ISectionApiRequest<PoolRequest2, bool>, IHasOpenHandlerSectionApiRequest<bool>
+internal sealed class PoolRequest2 : IHasNestedSectionApiRequest<PoolRequest2, bool>, IHasOpenHandlerSectionApiRequest<bool>
 {
     private readonly string _poolId;
     private readonly Address _address;

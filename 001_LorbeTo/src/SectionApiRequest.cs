@@ -7,7 +7,7 @@ using VelvoTix.Metadata.Interfaces;
 /// Carries a Web3 request together with its sender, options and an optional retry count for a
 /// screen section.
 /// </summary>
-internal sealed class SectionApiRequest : ISectionApiRequest<SectionApiRequest, SectionResult>, IHasOpenHandlerSectionApiRequest<SectionResult>, IDecorable<IWeb3Request>
+internal sealed class SectionApiRequest : IHasNestedSectionApiRequest<SectionApiRequest, SectionResult>, IHasOpenHandlerSectionApiRequest<SectionResult>, IDecorable<IWeb3Request>
 {
     private readonly IWeb3Request _request;
     private readonly Address _from;

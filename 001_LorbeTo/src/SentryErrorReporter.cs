@@ -314,7 +314,7 @@ internal sealed class DefaultSectionApiRequest : ISectionApiRequest<DefaultSecti
 /// Singleton section request for the password-change flow. The private constructor means that
 /// Instance2 is the only instance.
 /// </summary>
-internal sealed class PasswordChangeSectionApiRequest : ISectionApiRequest<PasswordChangeSectionApiRequest, bool>, IAsyncApiRequestBase, IHasOpenHandlerSectionApiRequest<bool>, IHasCloseHandlerSectionApiRequest<bool>
+internal sealed class PasswordChangeSectionApiRequest : IHasNestedSectionApiRequest<PasswordChangeSectionApiRequest, bool>, IAsyncApiRequestBase, IHasOpenHandlerSectionApiRequest<bool>, IHasCloseHandlerSectionApiRequest<bool>
 {
     public static readonly PasswordChangeSectionApiRequest Instance2;
 

@@ -5,7 +5,7 @@ using VelvoTix.Metadata.Interfaces;
 /// <summary>
 /// The coin can be replaced after construction through SetCoin, while the section is fixed.
 /// </summary>
-internal sealed class WorkflowSectionApiRequest2 : ISectionApiRequest<WorkflowSectionApiRequest2, bool>, IHasOpenHandlerSectionApiRequest<bool>
+internal sealed class WorkflowSectionApiRequest2 : IHasNestedSectionApiRequest<WorkflowSectionApiRequest2, bool>, IHasOpenHandlerSectionApiRequest<bool>
 {
     #region Fields
 

@@ -6,7 +6,7 @@ using VelvoTix.Metadata.Interfaces;
 /// <summary>
 /// Section request for an address and an optional coin. Only the address is required.
 /// </summary>
-internal sealed class WorkflowSectionRequest2 : ISectionApiRequest<WorkflowSectionRequest2, bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IHasOpenHandlerSectionApiRequest<bool>
+internal sealed class WorkflowSectionRequest2 : IHasNestedSectionApiRequest<WorkflowSectionRequest2, bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IHasOpenHandlerSectionApiRequest<bool>
 {
     private readonly Address _address;
     private readonly Coin _contract;
