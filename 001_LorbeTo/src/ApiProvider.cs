@@ -1,7 +1,7 @@
-using VelvoTix.Common.Interfaces;
-
 // The coin list of a swap provider names each provider a CoinGraphItem.
 global using CoinGraphItem = ApiProvider;
+
+using VelvoTix.Common.Interfaces;
 
 /// <summary>
 /// A swap provider: its id, name and icon, the coins it swaps, and for each network or coin the
