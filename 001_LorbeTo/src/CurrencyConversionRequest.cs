@@ -4,7 +4,8 @@ using VelvoTix.Api.Interfaces;
 /// <summary>
 /// As a struct, default(CurrencyConversionRequest) skips the constructor and its null checks.
 /// </summary>
-internal readonly struct CurrencyConversionRequest : IApiRequestBase, IAddressRequest2
+internal readonly struct CurrencyConversionRequest : IApiRequestBase, IAddressRequest2,
+    IApiRequestBase<VelvoTix.App.Interfaces.IDordelixApplication, CurrencyConversionRequest, IObservable<decimal?>>
 {
     private readonly ApiItemKey _fromCurrency;
     private readonly ApiItemKey _toCurrency;
@@ -16,4 +17,8 @@ internal readonly struct CurrencyConversionRequest : IApiRequestBase, IAddressRe
         _fromCurrency = fromCurrency;
         _toCurrency = toCurrency;
     }
+
+    public ApiItemKey From => _fromCurrency;
+
+    public ApiItemKey To => _toCurrency;
 }

@@ -1,7 +1,7 @@
 using VelvoTix.Enums;
 using System;
 
-internal sealed class ParseRequest : ApiRequestBase, BaseAddressRequest
+internal sealed class ParseRequest : ApiRequestBase, BaseAddressRequest, VelvoTix.Api.Interfaces.IApiRequestBase<ApiContext, ParseRequest, System.Threading.Tasks.ValueTask<VelvoTix.Collections.PooledReadOnlyList<Address>>>
 {
     internal readonly ReadOnlyMemory<char> Text;
     internal readonly AddressInfo? Info;
