@@ -27,7 +27,7 @@ internal sealed class JsonTypeRegistry
     /// <summary>
     /// The options themselves, for answers read outside these members.
     /// </summary>
-    public JsonSerializerOptions SerializerOptions => _options;
+    public JsonSerializerOptions Options => _options;
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<BalanceMigrationHandler.AccountBalanceInfo[]>>> AccountBalancesResponse => GetTypeInfo<ApiResponse3<ApiResult4<BalanceMigrationHandler.AccountBalanceInfo[]>>>();
 
