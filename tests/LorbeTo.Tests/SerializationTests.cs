@@ -23,4 +23,17 @@ public sealed class SerializationTests
         Assert.Equal("Savings", ((AddressInfo)read).Name);
         Assert.Equal("{ \"alias\": \"Savings\", \"privateKeyId\": \"key-1\" }", read.ToString());
     }
+
+    [Fact]
+    public void PrivateKeyMessageKeepsFieldsItDoesNotKnow()
+    {
+        // alias "a", private_key_id "k", then field 3 (varint 5), which the message does not declare.
+        var bytes = new byte[] { 10, 1, (byte)'a', 18, 1, (byte)'k', 24, 5 };
+
+        var read = PrivateKeyMessage.Parser.ParseFrom(bytes);
+
+        Assert.Equal("k", read.PrivateKeyId);
+        Assert.Equal(bytes, read.ToByteArray());
+        Assert.NotEqual(new PrivateKeyMessage("k", "a"), read);
+    }
 }
