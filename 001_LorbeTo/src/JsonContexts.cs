@@ -11,13 +11,15 @@ internal sealed class JsonContexts
     private static readonly JsonContexts DefaultInstance = new();
 
     /// <summary>
-    /// Members go out in camelCase, as the API reads them; public fields are written too.
+    /// Members go out in camelCase, as the API reads them; public fields are written too. Amounts
+    /// (BigDecimal) go out as numbers, text held as memory as strings, and collections as arrays.
     /// </summary>
     private readonly JsonSerializerOptions _options = new()
     {
         PropertyNamingPolicy = JsonNamingPolicy.CamelCase,
         IncludeFields = true,
-        TypeInfoResolver = new DefaultJsonTypeInfoResolver()
+        TypeInfoResolver = new DefaultJsonTypeInfoResolver(),
+        Converters = { new BigDecimalConverter(), new CharMemoryJsonConverter(), new ItemOrArrayJsonConverter() }
     };
 
     public static JsonContexts GetDefault() => DefaultInstance;

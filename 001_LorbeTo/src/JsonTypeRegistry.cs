@@ -12,14 +12,15 @@ internal sealed class JsonTypeRegistry
 
     /// <summary>
     /// Names are matched in camelCase, and a quoted number reads as a number ({"amount":"250"}
-    /// as 250), as in ResultJsonContext.
+    /// as 250), as in ResultJsonContext; amounts (BigDecimal) keep all their digits.
     /// </summary>
     private readonly JsonSerializerOptions _options = new()
     {
         PropertyNamingPolicy = JsonNamingPolicy.CamelCase,
         IncludeFields = true,
         NumberHandling = JsonNumberHandling.AllowReadingFromString,
-        TypeInfoResolver = new DefaultJsonTypeInfoResolver()
+        TypeInfoResolver = new DefaultJsonTypeInfoResolver(),
+        Converters = { new BigDecimalConverter(), new CharMemoryJsonConverter(), new ItemOrArrayJsonConverter() }
     };
 
     public static JsonTypeRegistry GetDefault() => DefaultInstance;
