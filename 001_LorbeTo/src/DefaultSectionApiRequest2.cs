@@ -18,6 +18,8 @@ internal sealed class DefaultSectionApiRequest2 : VelvoTix.CompositeUI.Interface
     public SectionSettings Section =>
         SectionSettings.jni();
 
+    SectionSettings? IRequestMarker.bkyb => Section;
+
     [System.Runtime.CompilerServices.SpecialName]
     public bool CanCancel()
     {

@@ -6,4 +6,9 @@ internal interface IRequestMarker
     bool __n9bf9b6fffa27c47f1794b399() => true;
 
     bool __na3fba3accb0e08b424282727() => false;
+
+    /// <summary>
+    /// The popup's placement settings, when the request has any.
+    /// </summary>
+    SectionSettings? bkyb => null;
 }

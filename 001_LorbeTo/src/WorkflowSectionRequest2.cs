@@ -23,10 +23,10 @@ internal sealed class WorkflowSectionRequest2 : IHasNestedSectionApiRequest<Work
     public Coin OpenHandler => _contract;
 
     /// <summary>
-    /// Each call builds a new btk from the same address and coin.
+    /// Each call builds a new BottomSheetRequest4 from the same address and coin.
     /// </summary>
     public ISectionApiRequest<bool> TryGetWorkflowSectionRequest(IReadOnlyMetadataContext? metadata)
     {
-        return new btk(Address, OpenHandler);
+        return new BottomSheetRequest4(Address, OpenHandler);
     }
 }

@@ -1,0 +1,25 @@
+/// <summary>
+/// How a section's popup is placed: its vertical offset (xhd) and the last flag the native popup
+/// view's Show takes (joe). The defaults are no offset and no flag.
+/// </summary>
+internal sealed class SectionSettings
+{
+    private readonly bool _flag;
+
+    public SectionSettings(int offset = 0, bool flag = false)
+    {
+        xhd = offset;
+        _flag = flag;
+    }
+
+    public int xhd { get; }
+
+    public bool joe() => _flag;
+
+    public static SectionSettings CreateDefault() => new();
+
+    /// <summary>
+    /// The default settings under the name DefaultSectionApiRequest2 reads them by.
+    /// </summary>
+    public static SectionSettings jni() => CreateDefault();
+}
