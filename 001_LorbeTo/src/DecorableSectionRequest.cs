@@ -4,6 +4,8 @@ using VelvoTix.CompositeUI.Interfaces;
 
 internal sealed partial class DecorableSectionRequest : ISectionApiRequest<DecorableSectionRequest, Address>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
 {
+    private readonly IDecorable<ApiAsset> decorable;
+
     /// <summary>
     /// Opens as a bottom sheet and carries the decorable asset it shows; the decorable is stored
     /// without a null check.

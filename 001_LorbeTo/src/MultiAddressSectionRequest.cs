@@ -24,7 +24,7 @@ internal sealed class MultiAddressSectionRequest : ISectionApiRequest<MultiAddre
     /// <summary>
     /// Full-screen status follows the item's model type each time it is read, not a stored value.
     /// </summary>
-    public bool IsFullScreen => GetItem().Model().Type == SectionType.FullScreen;
+    public bool IsFullScreen => GetItem().Model().GetCategory() == SectionType.FullScreen;
 
     public ImmutableList<Address> GetAddresses() => _addresses;
 

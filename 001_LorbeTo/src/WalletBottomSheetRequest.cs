@@ -18,7 +18,7 @@ internal sealed class WalletBottomSheetRequest : ISectionApiRequest<WalletBottom
     {
         Should.NotBeNull(contact);
         Contact = contact;
-        Wallet = contact.WalletEntity;
+        Wallet = contact.Wallet;
     }
 
     public Wallet Wallet { get; }

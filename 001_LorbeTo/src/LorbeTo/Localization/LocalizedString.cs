@@ -38,6 +38,11 @@ internal readonly struct LocalizedString : IEquatable<LocalizedString>
 
     public bool IsEmpty => IsNullOrEmpty();
 
+    /// <summary>
+    /// This string, or the given one when no text, key or factory was supplied.
+    /// </summary>
+    public LocalizedString GetValueOrDefault(LocalizedString defaultValue) => IsNull() ? defaultValue : this;
+
     public override string? ToString()
     {
         if (_factory != null)
