@@ -1,3 +1,6 @@
+// The picker's shell section is the shell's root section handler of 004: one type under two names.
+global using ShellSection = VelvoTix.CompositeUI.Sections.ShellSectionHandler;
+
 using LorbeTo.Localization;
 using VelvoTix;
 using VelvoTix.Common.Interfaces;
