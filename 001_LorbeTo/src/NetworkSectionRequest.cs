@@ -4,6 +4,8 @@ using VelvoTix.CompositeUI.Interfaces;
 
 internal sealed partial class NetworkSectionRequest : ISectionApiRequest<NetworkSectionRequest, Coin>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase
 {
+    private readonly Network2 network;
+
     /// <summary>
     /// A null network is rejected; the section lists coins of this network.
     /// </summary>
