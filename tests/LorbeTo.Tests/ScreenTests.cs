@@ -1,3 +1,4 @@
+using Android.Views;
 using LorbeTo.Localization;
 using Singulink.Numerics;
 using VelvoTix.Api.Interfaces;
@@ -59,5 +60,31 @@ public class ScreenTests
         Assert.Equal("The total amount of DOT rewards received in the last 24 hours.", Assert.Single(tooltips.Opened).GetText().ToString());
         Assert.True(await rewards.RewardsCommand.ExecuteAsync());
         Assert.Equal(I18n.RewardRatePoolTooltip, tooltips.Opened[1].GetText());
+    }
+
+    [Fact]
+    public async Task DAppPageRequestIsAnsweredToThePageByItsId()
+    {
+        var application = new DordelixApplication();
+        IDordelixService<IDordelixApplication>.Initialize(application);
+        var page = new Web3ViewModel(new View(null));
+        var network = new AddressNetwork("substrate", "Substrate", "", 0, 42);
+        var address = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), network, null!, null)!;
+        var received = new List<IWeb3Request>();
+        var answered = new List<string>();
+        page.Request += (_, request) => received.Add(request);
+        page.ResponseSent += (_, id) => answered.Add(id);
+        page.Address = address;
+
+        // The view reports no page address, so a request it cannot attribute to a page is dropped.
+        page.OnRequest("{\"id\":6,\"method\":\"eth_accounts\"}");
+        Assert.Empty(received);
+
+        var pageRequest = new ProviderRequest5(page, address, "{\"id\":7,\"method\":\"eth_chainId\"}", "DApp", "https://dapp.example");
+        Assert.Same(address, await pageRequest.__nee693ed506430f7707edccd7(null, null, default));
+        Assert.Same(page, pageRequest.GetSource());
+        await pageRequest.GetSource().SendResponseAsync(pageRequest, 7, "eth_chainId", "0x1", default);
+        await pageRequest.GetSource().CancelResponseAsync(pageRequest, 8, "eth_sign", new OperationCanceledException(), default);
+        Assert.Equal(new[] { "7", "8" }, answered);
     }
 }
