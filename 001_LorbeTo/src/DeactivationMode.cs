@@ -1,6 +1,7 @@
 /// <summary>
-/// How a section or location change is handled when it is left: read from the application's
-/// LocationChangeType setting and parsed from the migrated preference values "1".."7".
+/// What the app does with the current location when its section is left: None keeps it,
+/// UpdateOnExit stores it on exit; the other modes are the ones the migrated settings name by
+/// number ("1" to "7").
 /// </summary>
 internal enum DeactivationMode
 {

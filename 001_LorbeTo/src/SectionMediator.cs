@@ -1,11 +1,12 @@
+using VelvoTix.Common.Interfaces;
+
 /// <summary>
-/// A connected DApp session that a section request can carry (WalletSessionModel is one).
+/// A connected DApp session as the app tracks it: its id and name, whether it is still connected,
+/// and the event raised, with the reason, when it disconnects.
 /// </summary>
-internal interface SectionMediator
+internal interface SectionMediator : IHasName
 {
     string? Id { get; }
-
-    string? Name { get; }
 
     bool IsConnected { get; }
 

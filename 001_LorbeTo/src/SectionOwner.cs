@@ -1,5 +1,5 @@
 /// <summary>
-/// An app theme that owns the look of the sections (AppTheme is one): dark or light.
+/// The app's visual theme that sections are drawn in: light or dark, with its colour values.
 /// </summary>
 internal interface SectionOwner
 {
