@@ -18,6 +18,13 @@ internal readonly struct ApiHandle : IDisposable
 
     public bool IsEmpty => _data == null;
 
+    /// <summary>The number of bytes held.</summary>
+    public int Length => _data?.Length ?? 0;
+
+    public ApiTargetKind auwt() => Kind;
+
+    public int auws() => Length;
+
     public SecretBuffer Rent() => new(_data ?? []);
 
     public void Dispose()

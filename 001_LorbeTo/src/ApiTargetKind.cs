@@ -3,5 +3,8 @@
 /// </summary>
 internal enum ApiTargetKind
 {
-    Binary
+    Binary,
+
+    /// <summary>The raw bytes of a private key.</summary>
+    anoa
 }

@@ -1,4 +1,7 @@
 #pragma warning disable 1591, 0612, 3021, 8981
+// The app's files also name PrivateKeyMessage EmptyPayload and RawPayloadApiRequest SerializedRequest2: one type under two names each.
+global using EmptyPayload = PrivateKeyMessage;
+global using SerializedRequest2 = RawPayloadApiRequest;
 #region Designer generated code
 
 using System;
@@ -251,6 +254,8 @@ internal sealed class RawPayloadApiRequest
     {
         this.payload = payload;
     }
+
+    public ReadOnlyMemory<byte> Data => payload;
 }
 
 

@@ -8,9 +8,18 @@ internal sealed class ManagedType : EnumBase<ManagedType, int>
 {
     public static readonly ManagedType Default = new(1);
 
+    /// <summary>No key kind: nothing is made for it.</summary>
+    public static readonly ManagedType avib = new(0);
+
     private ManagedType(int value, string? name = null) : base(value, name)
     {
     }
+
+    /// <summary>
+    /// The key bytes in this kind's form: a compressed secp256k1 key (33 bytes) is given uncompressed.
+    /// </summary>
+    public ReadOnlyMemory<byte> Normalize(ReadOnlyMemory<byte> data) =>
+        this == Default && data.Length == 33 ? KeyCodecBase.Curve.Curve.DecodePoint(data.ToArray()).GetEncoded(false) : data;
 
     public bool IsValidPublicKey(ReadOnlySpan<byte> publicKey) => this == Default && publicKey.Length == 65 && publicKey[0] == 0x04;
 }

@@ -29,6 +29,8 @@ internal class TypedBuffer : KeyCodecBase, ApiResult3, ApiKey, IKeyOwner, IHasDi
 
     public ReadOnlyMemory<byte> Data => _data;
 
+    public ReadOnlyMemory<byte> GetBytes() => Data;
+
     public override bool CanAccept(ManagedType type)
     {
         EnsureNotDisposed();

@@ -1,0 +1,7 @@
+/// <summary>
+/// A key that gives its public key of a kind and, for a result status, the handle of its bytes.
+/// </summary>
+internal interface IResponseConverter : ApiRequestHolder
+{
+    ApiHandle Convert(ContextStatus status);
+}

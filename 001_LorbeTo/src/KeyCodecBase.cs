@@ -1,0 +1,176 @@
+using System;
+using System.Threading;
+using Org.BouncyCastle.Asn1.X9;
+using Org.BouncyCastle.Crypto.Digests;
+using Org.BouncyCastle.Crypto.EC;
+using Org.BouncyCastle.Crypto.Parameters;
+using Org.BouncyCastle.Crypto.Signers;
+using Org.BouncyCastle.Math;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Metadata;
+using VelvoTix.Metadata.Interfaces;
+
+/// <summary>
+/// The base of the app's key objects: metadata made on first use, disposal once, an id, and the
+/// secp256k1 work on key bytes (public keys, signatures, conversions between key kinds). The
+/// subclasses name the same members differently; each pair below is one member under two names,
+/// a subclass overrides one of them.
+/// </summary>
+internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataOwner<IMetadataContext>
+{
+    internal static readonly X9ECParameters Curve = CustomNamedCurves.GetByName("secp256k1");
+    private static readonly ECDomainParameters Domain = new(Curve.Curve, Curve.G, Curve.N, Curve.H);
+
+    private IMetadataContext? _metadata;
+    private string? _id;
+    private int _disposed;
+
+    protected KeyCodecBase(IReadOnlyMetadataContext? metadata)
+    {
+        if (metadata != null)
+            _metadata = new MetadataContext(metadata);
+    }
+
+    public IMetadataContext Metadata => _metadata ?? Interlocked.CompareExchange(ref _metadata, new MetadataContext((IReadOnlyMetadataContext?)null), null) ?? _metadata;
+
+    public bool IsDisposed => _disposed != 0;
+
+    public virtual bool IsSupported(ManagedType type) => CanAccept(type);
+
+    public virtual bool CanAccept(ManagedType type) => IsSupported(type);
+
+    public virtual ApiResult3 CreateMessage(ManagedType type) => Convert(type);
+
+    public virtual ApiResult3 Convert(ManagedType type) => CreateMessage(type);
+
+    public virtual int WriteMessage(ManagedType type, Span<byte> key) => ConvertInto(type, key);
+
+    public virtual int ConvertInto(ManagedType type, Span<byte> destination) => WriteMessage(type, destination);
+
+    public abstract ApiKey Clone();
+
+    public AddressInfo GetAddressInfo() => CreateEntry();
+
+    public void Dispose()
+    {
+        if (Interlocked.Exchange(ref _disposed, 1) == 0)
+            OnDisposed();
+    }
+
+    /// <summary>
+    /// The secp256k1 private key of a handle (32 bytes, or 33 with a trailing flag byte) as a number.
+    /// </summary>
+    public static BigInteger GetPrivateKeyValue(ApiHandle privateKey)
+    {
+        var buffer = privateKey.Rent();
+        try
+        {
+            return new BigInteger(1, buffer.Memory.Span.Slice(0, 32).ToArray());
+        }
+        finally
+        {
+            buffer.Release();
+        }
+    }
+
+    /// <summary>The public key of the kind type made from a private key.</summary>
+    public static ReadOnlyMemory<byte> fxk(ApiHandle privateKey, ManagedType type)
+    {
+        var result = new byte[65];
+        return result.AsMemory(0, fxk(privateKey, type, result));
+    }
+
+    public static int fxk(ApiHandle privateKey, ManagedType type, Span<byte> key)
+    {
+        if (type != ManagedType.Default)
+            throw new NotSupportedException(type.ToString());
+        var publicKey = Curve.G.Multiply(GetPrivateKeyValue(privateKey)).Normalize().GetEncoded(false);
+        publicKey.CopyTo(key);
+        return publicKey.Length;
+    }
+
+    /// <summary>
+    /// Signs a message hash with a private key: deterministic ECDSA (RFC 6979), r then s, with s
+    /// in its low form. Returns the length written.
+    /// </summary>
+    public static int fxl(ApiHandle privateKey, ApiConstants format, ReadOnlySpan<byte> message, Span<byte> signature)
+    {
+        if (format != ApiConstants.Ecdsa)
+            throw new NotSupportedException(format.ToString());
+        var signer = new ECDsaSigner(new HMacDsaKCalculator(new Sha256Digest()));
+        signer.Init(true, new ECPrivateKeyParameters(GetPrivateKeyValue(privateKey), Domain));
+        var rs = signer.GenerateSignature(message.ToArray());
+        var s = rs[1];
+        if (s.CompareTo(Curve.N.ShiftRight(1)) > 0)
+            s = Curve.N.Subtract(s);
+        WriteUnsigned(rs[0], signature.Slice(0, 32));
+        WriteUnsigned(s, signature.Slice(32, 32));
+        return 64;
+    }
+
+    private static void WriteUnsigned(BigInteger value, Span<byte> destination)
+    {
+        var bytes = value.ToByteArrayUnsigned();
+        destination.Clear();
+        bytes.CopyTo(destination.Slice(destination.Length - bytes.Length));
+    }
+
+    public static bool IsConvertible(ManagedType from, ManagedType to) => from == to;
+
+    public static ReadOnlyMemory<byte> ConvertBytes(ReadOnlySpan<byte> data, ManagedType from, ManagedType to)
+    {
+        var result = new byte[data.Length];
+        return result.AsMemory(0, ConvertBytes(data, from, to, result));
+    }
+
+    public static int ConvertBytes(ReadOnlySpan<byte> data, ManagedType from, ManagedType to, Span<byte> destination)
+    {
+        if (!IsConvertible(from, to))
+            throw new NotSupportedException(to.ToString());
+        data.CopyTo(destination);
+        return data.Length;
+    }
+
+    /// <summary>A signing key restored from the bytes of a stored private key.</summary>
+    public static Cipher CreateCipher(ApiHandle key) => new PublicKey(KeyUtils.eet(key));
+
+    /// <summary>The bytes to store for a signing key: a copy of its private key.</summary>
+    public static ApiHandle CreateHandle(Cipher key) => key is PublicKey publicKey ? KeyUtils.eet(publicKey.GetPrivateKey()) : default;
+
+    /// <summary>A key made from another one (an export, a copy) keeps the id of its source.</summary>
+    protected static void fxp(KeyCodecBase source, KeyCodecBase derived) => derived._id ??= source._id;
+
+    protected static void CopyState(KeyCodecBase source, KeyCodecBase derived) => fxp(source, derived);
+
+    protected void axgh()
+    {
+        if (IsDisposed)
+            throw new ObjectDisposedException(GetType().Name);
+    }
+
+    protected void EnsureNotDisposed() => axgh();
+
+    protected bool fxb() => _metadata != null && _metadata.Count != 0;
+
+    protected bool HasMetadata() => fxb();
+
+    /// <summary>
+    /// The id of the key: the hex of the SHA-256 hash of its public key.
+    /// </summary>
+    protected string fxq()
+    {
+        if (_id != null)
+            return _id;
+        Span<byte> key = stackalloc byte[65];
+        var length = WriteMessage(ManagedType.Default, key);
+        return _id = System.Convert.ToHexStringLower(System.Security.Cryptography.SHA256.HashData(key.Slice(0, length)));
+    }
+
+    protected virtual AddressInfo CreateEntry() => GetHandle();
+
+    protected virtual AddressInfo GetHandle() => CreateEntry();
+
+    protected virtual void OnDisposed()
+    {
+    }
+}
