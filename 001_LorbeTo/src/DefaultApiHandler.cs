@@ -19,6 +19,9 @@ internal sealed class DefaultApiHandler :
   ISupportRequestComponent<ApiCallContext>,
   IComponent<ApiCallContext>,
   IApiHandlerComponent<ApiCallContext, MnemonicWordListRequest, ValueTask<PooledReadOnlyList<MnemonicWord>>>,
+  IApiHandlerComponent<ApiCallContext, MnemonicRequest2, ValueTask<Disposable<Mnemonic>>>,
+  IApiHandlerComponent<ApiCallContext, MnemonicLanguageRequest, ValueTask<Disposable<Mnemonic>>>,
+  IApiHandlerComponent<ApiCallContext, MnemonicRequest, ValueTask<Disposable<Mnemonic>>>,
   ISupportApiHandlerComponent<ApiCallContext, MnemonicWordListRequest>
 {
     /// <summary>

@@ -2,7 +2,7 @@ using VelvoTix;
 using VelvoTix.Api.Interfaces;
 using VelvoTix.Common;
 
-internal sealed class MnemonicLanguageRequest : MnemonicRequestBase, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class MnemonicLanguageRequest : MnemonicRequestBase, IApiRequestBase, IAsyncApiRequestBase, IAsyncApiRequest<ApiCallContext, MnemonicLanguageRequest, Disposable<Mnemonic>>
 {
     public readonly MnemonicType MnemonicType;
     public readonly Disposable<ApiHandle> Waiter;
@@ -20,4 +20,11 @@ internal sealed class MnemonicLanguageRequest : MnemonicRequestBase, IApiRequest
         Waiter = waiter;
         Language = language;
     }
+
+    public MnemonicType Type => MnemonicType;
+
+    public Disposable<ApiHandle> Phrase => Waiter;
+
+    /// <summary>The request carries no passphrase: the seed is made with the empty one.</summary>
+    public string? Passphrase => null;
 }

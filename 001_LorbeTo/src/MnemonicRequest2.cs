@@ -1,7 +1,8 @@
 using VelvoTix;
 using VelvoTix.Api.Interfaces;
+using VelvoTix.Common;
 
-internal sealed class MnemonicRequest2 : MnemonicRequestBase, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class MnemonicRequest2 : MnemonicRequestBase, IApiRequestBase, IAsyncApiRequestBase, IAsyncApiRequest<ApiCallContext, MnemonicRequest2, Disposable<Mnemonic>>
 {
     private readonly MnemonicType _mnemonicType;
     private readonly WordCount _wordCount;
@@ -20,4 +21,13 @@ internal sealed class MnemonicRequest2 : MnemonicRequestBase, IApiRequestBase, I
         _wordCount = wordCount;
         _language = language;
     }
+
+    public MnemonicType Type => _mnemonicType;
+
+    public WordCount WordCount => _wordCount;
+
+    public Language Language => _language;
+
+    /// <summary>The request carries no passphrase: the seed is made with the empty one.</summary>
+    public string? Passphrase => null;
 }

@@ -1,5 +1,8 @@
 using System;
 using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using VelvoTix.Common;
 using System.Threading;
 using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Crypto.Signers;
@@ -81,5 +84,39 @@ public sealed class KeyTests
         // The all-zero key is on the invalid list: it gives no key.
         Assert.ThrowsAny<Exception>(() => serializer.TryInvoke<ISerializer, LookupRequest, Cipher>(new LookupRequest(new ApiHandle(new byte[32], ApiTargetKind.anoa)), null,
             CancellationToken.None));
+    }
+
+    [Fact]
+    public async Task MnemonicIsCheckedBeforeItIsRestored()
+    {
+        CommandHost host = new SecurityServiceOwner();
+        Assert.True(host.Components.TryAdd(new DefaultApiHandler()));
+        static Disposable<ApiHandle> Phrase(string text) => Disposable.ToDisposable(new ApiHandle(Encoding.UTF8.GetBytes(text), ApiTargetKind.Binary));
+        const string valid = "abandon abandon abandon abandon abandon abandon abandon abandon abandon abandon abandon about";
+
+        using var restored = await host.TryInvoke(new MnemonicLanguageRequest(MnemonicType.Bip39, Phrase(valid), Language.English));
+        // Twelve words on the list but with a wrong checksum, and a word that is not on the list.
+        using var badChecksum = await host.TryInvoke(new MnemonicLanguageRequest(MnemonicType.Bip39, Phrase(valid.Replace("about", "abandon")), Language.English));
+        using var badWord = await host.TryInvoke(new MnemonicLanguageRequest(MnemonicType.Bip39, Phrase(valid.Replace("about", "wallet1")), Language.English));
+        using var words = await host.TryInvoke(new MnemonicWordListRequest());
+
+        Assert.Equal(MnemonicType.Bip39, restored.Target.GetMnemonicType());
+        Assert.Equal(valid, Encoding.UTF8.GetString(restored.Target.GetSource().Rent().Memory.Span));
+        Assert.True(badChecksum.IsEmpty);
+        Assert.True(badWord.IsEmpty);
+        Assert.Equal(2048, words.Count);
+        Assert.Equal("about", words[3].Word);
+    }
+
+    [Fact]
+    public async Task NewMnemonicHasTheAskedWordCountAndAValidChecksum()
+    {
+        CommandHost host = new SecurityServiceOwner();
+        Assert.True(host.Components.TryAdd(new DefaultApiHandler()));
+
+        using var created = await host.TryInvoke(new MnemonicRequest2(MnemonicType.Bip39, WordCount.TwentyFour, Language.English));
+
+        Assert.True(Bip39Mnemonic.IsValid(created.Target.GetSource()));
+        Assert.Equal(24, Encoding.UTF8.GetString(created.Target.GetSource().Rent().Memory.Span).Split(' ').Length);
     }
 }

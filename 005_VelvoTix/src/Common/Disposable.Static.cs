@@ -6,4 +6,9 @@ public static class Disposable
     /// Wraps target so that disposing the wrapper disposes it.
     /// </summary>
     public static Disposable<T> ToDisposable<T>(this T target) where T : IDisposable => new(target, true);
+
+    /// <summary>
+    /// Wraps target; disposing the wrapper disposes it only when isDisposable is true.
+    /// </summary>
+    public static Disposable<T> Get<T>(T target, bool isDisposable) where T : IDisposable => new(target, isDisposable);
 }
