@@ -28,6 +28,12 @@ internal sealed class ParseRequest : ApiRequestBase, BaseAddressRequest, VelvoTi
 
     public EnumFlags<AddressType> Kind { get; }
 
+    /// <summary>The text under the name the name resolver reads.</summary>
+    public ReadOnlyMemory<char> AddressOrCollection => Text;
+
+    /// <summary>The address info under the name the name resolver reads.</summary>
+    public AddressInfo? Size => Info;
+
     /// <summary>
     /// The copy keeps network, kind and info but resets the options to default.
     /// </summary>

@@ -17,4 +17,7 @@ internal static partial class ShellRefreshHelper
 
     /// <summary>The larger of two amounts.</summary>
     public static Singulink.Numerics.BigDecimal Max(Singulink.Numerics.BigDecimal x, Singulink.Numerics.BigDecimal y) => Singulink.Numerics.BigDecimal.Max(x, y);
+
+    /// <summary>Whether a task ended with an error.</summary>
+    public static bool IsFaulted(Task task) => task.IsFaulted;
 }

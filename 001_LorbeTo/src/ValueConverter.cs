@@ -15,6 +15,9 @@ internal static partial class ValueConverter
     /// <summary>
     /// The number with group separators in the current culture, for example "1,234".
     /// </summary>
+    /// <summary>A string copy of text held as memory, safe to keep as a key.</summary>
+    public static string ToImmutableString(ReadOnlyMemory<char> value) => value.ToString();
+
     public static string FormatNumber(int value) => value.ToString("N0", CultureInfo.CurrentCulture);
 
     /// <summary>
