@@ -18,4 +18,9 @@ internal static partial class ApiClient
     public static ValueTask<ItemOrIReadOnlyCollection<(string Address, Network2 Network)>> ResolveAsync(ApiOwner owner, ReadOnlyMemory<char> name, IReadOnlyMetadataContext? metadata,
         CancellationToken cancellationToken) =>
         owner.TryInvoke<ApiOwner, MemoryRequest, ValueTask<ItemOrIReadOnlyCollection<(string Address, Network2 Network)>>>(new MemoryRequest(name), metadata, cancellationToken);
+
+    /// <summary>The values of the given currencies in one currency (TagListApiRequest on the API service).</summary>
+    public static ValueTask<BalanceResponse> fkj(ApiOwner owner, string currency, IEnumerable<string> currencies, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken) =>
+        owner.TryInvoke<ApiOwner, TagListApiRequest, ValueTask<BalanceResponse>>(new TagListApiRequest(currency, currencies), metadata, cancellationToken);
 }

@@ -22,8 +22,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<ContactUploadHandler.ContactsBody>> ContactsBody => GetTypeInfo<JsonContainer<ContactUploadHandler.ContactsBody>>();
 
-    public JsonTypeInfo<JsonContainer<BalanceListApiHandler.CurrencySource>> CurrencySourceContainer => GetTypeInfo<JsonContainer<BalanceListApiHandler.CurrencySource>>();
-
     public JsonTypeInfo<JsonContainer<ChainAddressApiHandler.DomainQuery>> DomainQueryContainer => GetTypeInfo<JsonContainer<ChainAddressApiHandler.DomainQuery>>();
 
     public JsonTypeInfo<JsonContainer<AllowanceHandler.AllowanceQuery>> JsonContainerAllowanceQuery => GetTypeInfo<JsonContainer<AllowanceHandler.AllowanceQuery>>();

@@ -40,6 +40,8 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<RequestKey>> RequestKey => GetTypeInfo<JsonContainer<RequestKey>>();
 
+    public JsonTypeInfo<JsonContainer<BalanceListApiHandler.CurrencySource>> CurrencySourceContainer => GetTypeInfo<JsonContainer<BalanceListApiHandler.CurrencySource>>();
+
     /// <summary>
     /// The options cache each type's metadata, so every type is described once.
     /// </summary>

@@ -52,6 +52,8 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<WalletAddressData>>> WalletAddressDataResponse => GetTypeInfo<ApiResponse3<ApiResult4<WalletAddressData>>>();
 
+    public JsonTypeInfo<ApiResponse3<ApiResult4<BalanceListApiHandler.CurrencyAmount[]>>> CurrencyAmountArrayResponse => GetTypeInfo<ApiResponse3<ApiResult4<BalanceListApiHandler.CurrencyAmount[]>>>();
+
     /// <summary>
     /// The options cache each type's metadata, so every type is described once.
     /// </summary>

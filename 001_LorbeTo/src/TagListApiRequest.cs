@@ -4,7 +4,7 @@ using VelvoTix.Api.Interfaces;
 /// Request carrying a key and a set of tag values; the values sequence is stored as given and not
 /// copied.
 /// </summary>
-internal sealed class TagListApiRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class TagListApiRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, IApiRequestBase<ApiOwner, TagListApiRequest, ValueTask<BalanceResponse>>
 {
     private readonly string _key;
     private readonly IEnumerable<string> _values;
