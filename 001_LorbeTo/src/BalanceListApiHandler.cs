@@ -9,8 +9,20 @@ using VelvoTix.Metadata.Interfaces;
 /// Turns a backend list of currency amounts into a BalanceResponse of BalanceEntry items, one per
 /// amount.
 /// </summary>
-internal sealed class BalanceListApiHandler : IApiHandlerComponent<ApiOwner>
+internal sealed class BalanceListApiHandler : IApiHandlerComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, TagListApiRequest, ValueTask<BalanceResponse>>,
+    ISupportApiHandlerComponent<ApiOwner, TagListApiRequest>
 {
+    /// <summary>
+    /// Sends the query the request describes to the wallet API and reads its answer.
+    /// </summary>
+    public ValueTask<BalanceResponse> TryInvoke(TagListApiRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetSerializerInfo(request, out var queryId, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, queryId, body, requestTypeInfo, responseTypeInfo, flags,
+            response => ExecuteBalanceQuery(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public ApiStatus GetStatus(TagListApiRequest request, ref string key) => ApiStatus.Fresh;
 
     public ValueTask<BalanceResponse> ExecuteBalanceQuery(ApiOwner owner, TagListApiRequest request, ApiResponse3<ApiResult4<CurrencyAmount[]>> response,
