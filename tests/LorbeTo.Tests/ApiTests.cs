@@ -63,4 +63,39 @@ public sealed class ApiTests
         Assert.Equal(request.Id, response.Id);
         Assert.Equal("POST /v1/balances w1 {\"a\":1}", Encoding.UTF8.GetString(response.Body));
     }
+
+    [Fact]
+    public async Task ExchangeRatesOfCurrenciesAreFetchedFromTheWalletApi()
+    {
+        // A rates server on this machine: it answers, for the currencies asked, the rates it knows.
+        using var listener = new HttpListener();
+        var port = Random.Shared.Next(20000, 60000);
+        var prefix = $"http://127.0.0.1:{port}/";
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        string? path = null;
+        var server = Task.Run(async () =>
+        {
+            var rates = new System.Collections.Generic.Dictionary<string, decimal> { ["eth"] = 2500.5m, ["btc"] = 61000m };
+            var context = await listener.GetContextAsync();
+            path = context.Request.Url!.AbsolutePath;
+            using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
+            var items = new System.Collections.Generic.List<object>();
+            foreach (var currency in body.RootElement.GetProperty("params").GetProperty("currencies").EnumerateArray())
+                if (rates.TryGetValue(currency.GetString()!, out var rate))
+                    items.Add(new { currency = currency.GetString(), value = rate });
+            var bytes = System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(new { result = new { data = items } });
+            await context.Response.OutputStream.WriteAsync(bytes);
+            context.Response.Close();
+        });
+        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new BalanceListApiHandler());
+
+        using var response = await ApiClient.fkj(service, "USD", ["eth", "doge", "btc"], null, default);
+        await server;
+
+        Assert.Equal("/fdf58915-fa04-4cfe-84e2-574618f714a8", path);
+        Assert.Equal(2, response.wfl().Count);
+        Assert.Equal(("eth", 2500.5m), (response.wfl()[0].wfc, response.wfl()[0].wfd));
+        Assert.Equal(("btc", 61000m), (response.wfl()[1].wfc, response.wfl()[1].wfd));
+    }
 }
