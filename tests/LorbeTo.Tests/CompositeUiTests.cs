@@ -150,7 +150,7 @@ public class CompositeUiTests
     /// A new application; the members the composite UI registers are process-wide, so they are
     /// registered once.
     /// </summary>
-    private static IDordelixApplication ConfigureApplication()
+    internal static IDordelixApplication ConfigureApplication()
     {
         var configuration = DordelixApplicationConfiguration.Configure();
         if (Interlocked.Exchange(ref _coreConfigured, 1) == 0)
