@@ -15,6 +15,11 @@ internal sealed class SectionOpenRequest : ISectionApiRequest<SectionOpenRequest
 {
     public static readonly SectionOpenRequest Instance;
 
+    /// <summary>
+    /// The instance under the name its callers (deep links, push notifications) open it by.
+    /// </summary>
+    public static SectionOpenRequest TokenMigration => Instance;
+
     private SectionOpenRequest()
     {
     }
