@@ -25,12 +25,13 @@ public class ScreenTests
     private sealed class TooltipSections : IApiHandlerComponent<IDordelixApplication, CompositeCommandRequest, ValueTask<Optional<Unit>>>
     {
         public readonly List<CompositeCommandRequest> Opened = new();
+        public bool GivesResult = true;
 
         public ValueTask<Optional<Unit>> TryInvoke(CompositeCommandRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata,
             CancellationToken cancellationToken)
         {
             Opened.Add(request);
-            return new ValueTask<Optional<Unit>>(Optional.Get(Unit.Value));
+            return new ValueTask<Optional<Unit>>(GivesResult ? Optional.Get(Unit.Value) : default);
         }
     }
 
@@ -86,5 +87,25 @@ public class ScreenTests
         await pageRequest.GetSource().SendResponseAsync(pageRequest, 7, "eth_chainId", "0x1", default);
         await pageRequest.GetSource().CancelResponseAsync(pageRequest, 8, "eth_sign", new OperationCanceledException(), default);
         Assert.Equal(new[] { "7", "8" }, answered);
+    }
+
+    [Fact]
+    public async Task SectionCommandBuildsItsRequestFromTheParameterAndHandsOnOnlyAResultTheSectionGave()
+    {
+        var application = new DordelixApplication();
+        application.AddComponent(new CommandProvider());
+        application.Components.TryAdd(new EnglishStringProvider());
+        var tooltips = new TooltipSections { GivesResult = false };
+        application.Components.TryAdd(tooltips);
+        IDordelixService<IDordelixApplication>.Initialize(application);
+        var results = 0;
+        var command = new RewardsViewModel().Command<Unit>(parameter => new CompositeCommandRequest((string)parameter!, null), _ => results++).ToCommand();
+
+        await command.ExecuteAsync("closed");
+        Assert.Equal(0, results);
+        tooltips.GivesResult = true;
+        await command.ExecuteAsync("answered");
+        Assert.Equal(1, results);
+        Assert.Equal(new[] { "closed", "answered" }, tooltips.Opened.Select(r => r.GetText().ToString()));
     }
 }
