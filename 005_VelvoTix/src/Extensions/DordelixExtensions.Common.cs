@@ -48,11 +48,6 @@ public static partial class DordelixExtensions
         return null;
     }
 
-    /// <summary>
-    /// A view's data context as a T, followed through its wrappers; null when it is none.
-    /// </summary>
-    public static T? TryUnwrapDataContext<T>(object? dataContext) where T : class => dataContext.TryUnwrap<T>();
-
     public static bool TryUnwrap<T>(this object? target, [NotNullWhen(true)] out T? result) where T : class
     {
         result = target.TryUnwrap<T>();
