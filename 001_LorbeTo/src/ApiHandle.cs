@@ -1,3 +1,6 @@
+// The app's files also name ApiHandle Resource (secret bytes handed between requests): one type under two names.
+global using Resource = ApiHandle;
+
 using System;
 
 /// <summary>
@@ -24,6 +27,10 @@ internal readonly struct ApiHandle : IDisposable
     public ApiTargetKind auwt() => Kind;
 
     public int auws() => Length;
+
+    public int fmz() => Length;
+
+    public SecretBuffer fnd() => Rent();
 
     public SecretBuffer Rent() => new(_data ?? []);
 

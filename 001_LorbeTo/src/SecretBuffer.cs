@@ -12,10 +12,14 @@ internal readonly struct SecretBuffer
 
     public ReadOnlyMemory<byte> Memory { get; }
 
+    public ReadOnlySpan<byte> eci => Memory.Span;
+
     /// <summary>
     /// Ends the use of the bytes; they stay owned (and cleared) by their handle.
     /// </summary>
     public void Release()
     {
     }
+
+    public void ecp() => Release();
 }
