@@ -1,3 +1,4 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
 using VelvoTix.Api.Interfaces;
 using VelvoTix.Common;
 using VelvoTix.CompositeUI.Interfaces;

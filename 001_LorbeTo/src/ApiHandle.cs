@@ -1,6 +1,3 @@
-// The app's files also name ApiHandle Resource (secret bytes handed between requests): one type under two names.
-global using Resource = ApiHandle;
-
 using System;
 
 /// <summary>

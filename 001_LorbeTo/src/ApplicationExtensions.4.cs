@@ -1,3 +1,4 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

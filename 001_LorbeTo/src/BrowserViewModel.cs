@@ -1,3 +1,4 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
 using System.ComponentModel;
 using VelvoTix.Common;
 using VelvoTix.Common.Interfaces;

@@ -1,3 +1,4 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
 internal static partial class CipherHelper
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using VelvoTix.Collections;

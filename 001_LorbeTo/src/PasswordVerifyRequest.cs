@@ -1,3 +1,4 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
 using System.Threading.Tasks;
 using VelvoTix;
 using VelvoTix.Api.Interfaces;

@@ -1,3 +1,4 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
 using VelvoTix;
 using VelvoTix.Api.Interfaces;
 using VelvoTix.Serialization.Interfaces;
