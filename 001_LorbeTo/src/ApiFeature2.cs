@@ -1,3 +1,6 @@
+// The app's files also name ApiFeature2 ConfigItem (the kind of secret a secured request opens): one type under two names.
+global using ConfigItem = ApiFeature2;
+
 using VelvoTix.Enums;
 
 /// <summary>
