@@ -25,6 +25,10 @@ internal readonly struct ApiHandle : IDisposable
 
     public int auws() => Length;
 
+    public int fmz() => Length;
+
+    public SecretBuffer fnd() => Rent();
+
     public SecretBuffer Rent() => new(_data ?? []);
 
     public void Dispose()
