@@ -3,4 +3,5 @@
 /// </summary>
 internal interface SectionOwner
 {
+    bool IsDark();
 }
