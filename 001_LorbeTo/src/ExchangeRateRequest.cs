@@ -5,7 +5,7 @@ using Singulink.Numerics;
 /// Being a record with get-only properties, two requests with equal addresses, provider, coins and
 /// amount compare equal and hash alike, so they can serve as a cache or dedup key.
 /// </summary>
-internal sealed record ExchangeRateRequest : ApiRequestBase2
+internal sealed record ExchangeRateRequest : ApiRequestBase2, VelvoTix.Api.Interfaces.IApiRequestBase<ApiOwner, ExchangeRateRequest, ValueTask<RateInfo>>
 {
     public ExchangeRateRequest(Address addressFrom, Address addressTo, ApiProvider provider, Coin coinFrom, Coin coinTo, BigDecimal amount)
     {
@@ -35,4 +35,16 @@ internal sealed record ExchangeRateRequest : ApiRequestBase2
     public Coin CoinTo { get; }
 
     public BigDecimal Amount { get; }
+
+    public Address GetAddressFrom() => AddressFrom;
+
+    public Address GetAddressTo() => AddressTo;
+
+    public ApiProvider GetProvider() => Provider;
+
+    public Coin GetCoinFrom() => CoinFrom;
+
+    public Coin GetCoinTo() => CoinTo;
+
+    public BigDecimal GetAmount() => Amount;
 }

@@ -76,5 +76,4 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<BalanceHandler.TokenTransferInfo>> JsonContainerTokenTransferInfo => GetTypeInfo<JsonContainer<BalanceHandler.TokenTransferInfo>>();
 
-    public JsonTypeInfo<JsonContainer<SwapQuoteHandler.SwapRouteKey>> SwapRouteKeyContainer => GetTypeInfo<JsonContainer<SwapQuoteHandler.SwapRouteKey>>();
 }

@@ -42,6 +42,8 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<BalanceListApiHandler.CurrencySource>> CurrencySourceContainer => GetTypeInfo<JsonContainer<BalanceListApiHandler.CurrencySource>>();
 
+    public JsonTypeInfo<JsonContainer<SwapQuoteHandler.SwapRouteKey>> SwapRouteKeyContainer => GetTypeInfo<JsonContainer<SwapQuoteHandler.SwapRouteKey>>();
+
     /// <summary>
     /// The options cache each type's metadata, so every type is described once.
     /// </summary>

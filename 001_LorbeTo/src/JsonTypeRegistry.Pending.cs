@@ -74,7 +74,5 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<BalanceHandler.TransferItem[]>>> ApiResponse3ApiResult4TransferItemArray => GetTypeInfo<ApiResponse3<ApiResult4<BalanceHandler.TransferItem[]>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<SwapQuoteHandler.SwapQuoteData>>> SwapQuoteDataResponse => GetTypeInfo<ApiResponse3<ApiResult4<SwapQuoteHandler.SwapQuoteData>>>();
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<FeeEstimateHandler.FeeEstimateResponse>>> ApiResponse3ApiResult4FeeEstimateResponse => GetTypeInfo<ApiResponse3<ApiResult4<FeeEstimateHandler.FeeEstimateResponse>>>();
 }

@@ -54,6 +54,8 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<BalanceListApiHandler.CurrencyAmount[]>>> CurrencyAmountArrayResponse => GetTypeInfo<ApiResponse3<ApiResult4<BalanceListApiHandler.CurrencyAmount[]>>>();
 
+    public JsonTypeInfo<ApiResponse3<ApiResult4<SwapQuoteHandler.SwapQuoteData>>> SwapQuoteDataResponse => GetTypeInfo<ApiResponse3<ApiResult4<SwapQuoteHandler.SwapQuoteData>>>();
+
     /// <summary>
     /// The options cache each type's metadata, so every type is described once.
     /// </summary>

@@ -11,8 +11,24 @@ using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 using Singulink.Numerics;
 
-internal sealed partial class SwapQuoteHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiOwner>, IComponent<ApiOwner>
+internal sealed partial class SwapQuoteHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiOwner>, IComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, ExchangeRateRequest, ValueTask<RateInfo>>, ISupportApiHandlerComponent<ApiOwner, ExchangeRateRequest>
 {
+    /// <summary>
+    /// Asks the wallet API for a quote of the swap the request describes; a request the validation
+    /// refuses gets no quote.
+    /// </summary>
+    public ValueTask<RateInfo> TryInvoke(ExchangeRateRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string? callData = null;
+        if (ValidateRequest(request, ref callData!) != null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetRequestKey(request, out var requestId, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, requestId, body, requestTypeInfo, responseTypeInfo, flags,
+            response => CreateQuoteAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     /// <summary>
     /// Rejects a quote request before any call when the amount, converted with the source coin's
     /// decimals, does not exceed the threshold; returning null lets the request proceed.
@@ -72,8 +88,8 @@ internal sealed partial class SwapQuoteHandler : IApiHandlerComponent<ApiOwner>,
     public SwapRouteKey GetRequestKey(ExchangeRateRequest exchangeRequest, out string requestId, out JsonTypeInfo<JsonContainer<SwapRouteKey>> requestTypeInfo, out JsonTypeInfo<ApiResponse3<ApiResult4<SwapQuoteData>>> responseTypeInfo, ref EnumFlags<ApiFlags> flags)
     {
         requestId = "61693124-c4af-42bb-a7cb-fc5b33e5d47e";
-        requestTypeInfo = JsonContexts.baac().blyf;
-        responseTypeInfo = JsonTypeRegistry.aeqo().bliz;
+        requestTypeInfo = JsonContexts.GetDefault().SwapRouteKeyContainer;
+        responseTypeInfo = JsonTypeRegistry.GetDefault().SwapQuoteDataResponse;
         Coin coinFrom = exchangeRequest.GetCoinFrom();
         // Chain ids come from each coin's own network, so cross-chain swaps send two different
         // chains.
