@@ -12,14 +12,14 @@ internal sealed partial class JsonContexts
 
     /// <summary>
     /// Members go out in camelCase, as the API reads them; public fields are written too. Amounts
-    /// (BigDecimal) go out as numbers, text held as memory as strings, and collections as arrays.
+    /// (BigDecimal, BigInteger) go out as numbers, text held as memory as strings, and collections as arrays.
     /// </summary>
     private readonly JsonSerializerOptions _options = new()
     {
         PropertyNamingPolicy = JsonNamingPolicy.CamelCase,
         IncludeFields = true,
         TypeInfoResolver = new DefaultJsonTypeInfoResolver(),
-        Converters = { new BigDecimalConverter(), new CharMemoryJsonConverter(), new ItemOrArrayJsonConverter() }
+        Converters = { new BigDecimalConverter(), new BigIntegerJsonConverter(), new CharMemoryJsonConverter(), new ItemOrArrayJsonConverter() }
     };
 
     public static JsonContexts GetDefault() => DefaultInstance;

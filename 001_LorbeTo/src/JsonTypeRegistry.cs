@@ -20,7 +20,7 @@ internal sealed partial class JsonTypeRegistry
         IncludeFields = true,
         NumberHandling = JsonNumberHandling.AllowReadingFromString,
         TypeInfoResolver = new DefaultJsonTypeInfoResolver(),
-        Converters = { new BigDecimalConverter(), new CharMemoryJsonConverter(), new ItemOrArrayJsonConverter() }
+        Converters = { new BigDecimalConverter(), new BigIntegerJsonConverter(), new CharMemoryJsonConverter(), new ItemOrArrayJsonConverter() }
     };
 
     public static JsonTypeRegistry GetDefault() => DefaultInstance;

@@ -98,4 +98,70 @@ public sealed class ApiTests
         Assert.Equal(("eth", 2500.5m), (response.wfl()[0].wfc, response.wfl()[0].wfd));
         Assert.Equal(("btc", 61000m), (response.wfl()[1].wfc, response.wfl()[1].wfd));
     }
+
+    private static ExchangeRateRequest CreateSwap(Singulink.Numerics.BigDecimal amount)
+    {
+        var network = new ApiNetwork("eth", "Ethereum", "", 0);
+        var from = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", network, null!, null!, null!);
+        var to = NetworkAddress2.Parse("0x8617e340b3d01fa5f11f306f4090fd50e238070d", network, null!, null!, null!);
+        var eth = new CryptoCurrency(network, "eth", "ETH", "Ether", 18, "", 0, default);
+        var usdc = new CryptoCurrency(network, "usdc", "USDC", "USD Coin", 6, "", 0, default);
+        var provider = new ApiProvider("dex", "Dex", "", [eth, usdc], new(), new(), null);
+        return new ExchangeRateRequest(from, to, provider, eth, usdc, amount);
+    }
+
+    [Fact]
+    public async Task SwapQuoteIsAskedFromTheWalletApiWithTheAmountInSmallestUnits()
+    {
+        // A quote server on this machine: it prices the amount asked with its rate of the pair.
+        using var listener = new HttpListener();
+        var port = Random.Shared.Next(20000, 60000);
+        var prefix = $"http://127.0.0.1:{port}/";
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        string? asked = null;
+        var server = Task.Run(async () =>
+        {
+            var context = await listener.GetContextAsync();
+            using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
+            var route = body.RootElement.GetProperty("params");
+            asked = $"{route.GetProperty("fromCurrency").GetString()}>{route.GetProperty("toCurrency").GetString()} {route.GetProperty("amount").GetRawText()} {route.GetProperty("exchange").GetString()}";
+            // 2500 USDC (6 decimals) per ETH (18 decimals).
+            var received = System.Numerics.BigInteger.Parse(route.GetProperty("amount").GetRawText()) * 2500 / System.Numerics.BigInteger.Pow(10, 12);
+            var answer = new
+            {
+                result = new
+                {
+                    data = new
+                    {
+                        receiveAmount = received.ToString(), minimumReturnAmount = "0", maximumReturnAmount = "0", expectedRate = 2500,
+                        slippage = new { min = 0.1m, max = 5m, inclusive = true, defaultValue = 0.5m, defaultValues = new[] { 0.5m, 1m } },
+                        refreshInterval = 30, isApproved = true, messages = (object?)null
+                    }
+                }
+            };
+            await context.Response.OutputStream.WriteAsync(System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(answer));
+            context.Response.Close();
+        });
+        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new SwapQuoteHandler());
+
+        var quote = await service.TryInvoke(CreateSwap(1.5m));
+        await server;
+
+        Assert.Equal("eth>usdc 1500000000000000000 dex", asked);
+        Assert.Equal(3750m, (decimal)quote.ReceiveAmount);
+        Assert.True(quote.IsApproved);
+        Assert.True(quote.SlippageEnabled);
+        Assert.Equal(5m, quote.SlippageMaximum);
+        Assert.False(quote.HasFeeError);
+    }
+
+    [Fact]
+    public async Task SwapQuoteIsRefusedForANonPositiveAmountWithoutACall()
+    {
+        // No endpoint and no HTTP component: a request that got past the check would fail.
+        var service = CreateService(new SwapQuoteHandler());
+
+        Assert.Null(await service.TryInvoke(CreateSwap(0)));
+    }
 }
