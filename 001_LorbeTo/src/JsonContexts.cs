@@ -12,14 +12,14 @@ internal sealed partial class JsonContexts
 
     /// <summary>
     /// Members go out in camelCase, as the API reads them; public fields are written too. Amounts
-    /// (BigDecimal) go out as numbers, text held as memory as strings, and collections as arrays.
+    /// (BigDecimal, BigInteger) go out as numbers, text held as memory as strings, and collections as arrays.
     /// </summary>
     private readonly JsonSerializerOptions _options = new()
     {
         PropertyNamingPolicy = JsonNamingPolicy.CamelCase,
         IncludeFields = true,
         TypeInfoResolver = new DefaultJsonTypeInfoResolver(),
-        Converters = { new BigDecimalConverter(), new CharMemoryJsonConverter(), new ItemOrArrayJsonConverter() }
+        Converters = { new BigDecimalConverter(), new BigIntegerJsonConverter(), new CharMemoryJsonConverter(), new ItemOrArrayJsonConverter() }
     };
 
     public static JsonContexts GetDefault() => DefaultInstance;
@@ -41,6 +41,8 @@ internal sealed partial class JsonContexts
     public JsonTypeInfo<JsonContainer<RequestKey>> RequestKey => GetTypeInfo<JsonContainer<RequestKey>>();
 
     public JsonTypeInfo<JsonContainer<BalanceListApiHandler.CurrencySource>> CurrencySourceContainer => GetTypeInfo<JsonContainer<BalanceListApiHandler.CurrencySource>>();
+
+    public JsonTypeInfo<JsonContainer<SwapQuoteHandler.SwapRouteKey>> SwapRouteKeyContainer => GetTypeInfo<JsonContainer<SwapQuoteHandler.SwapRouteKey>>();
 
     /// <summary>
     /// The options cache each type's metadata, so every type is described once.

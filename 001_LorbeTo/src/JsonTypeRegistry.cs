@@ -20,7 +20,7 @@ internal sealed partial class JsonTypeRegistry
         IncludeFields = true,
         NumberHandling = JsonNumberHandling.AllowReadingFromString,
         TypeInfoResolver = new DefaultJsonTypeInfoResolver(),
-        Converters = { new BigDecimalConverter(), new CharMemoryJsonConverter(), new ItemOrArrayJsonConverter() }
+        Converters = { new BigDecimalConverter(), new BigIntegerJsonConverter(), new CharMemoryJsonConverter(), new ItemOrArrayJsonConverter() }
     };
 
     public static JsonTypeRegistry GetDefault() => DefaultInstance;
@@ -53,6 +53,8 @@ internal sealed partial class JsonTypeRegistry
     public JsonTypeInfo<ApiResponse3<ApiResult4<WalletAddressData>>> WalletAddressDataResponse => GetTypeInfo<ApiResponse3<ApiResult4<WalletAddressData>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<BalanceListApiHandler.CurrencyAmount[]>>> CurrencyAmountArrayResponse => GetTypeInfo<ApiResponse3<ApiResult4<BalanceListApiHandler.CurrencyAmount[]>>>();
+
+    public JsonTypeInfo<ApiResponse3<ApiResult4<SwapQuoteHandler.SwapQuoteData>>> SwapQuoteDataResponse => GetTypeInfo<ApiResponse3<ApiResult4<SwapQuoteHandler.SwapQuoteData>>>();
 
     /// <summary>
     /// The options cache each type's metadata, so every type is described once.
