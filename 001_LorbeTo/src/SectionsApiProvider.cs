@@ -59,7 +59,8 @@ internal sealed class SectionsApiProvider : ApiProviderComponentBase<IDordelixAp
         HandleAsync(target, cancellationToken).ContinueWith(_ => new Optional<TResult>(), cancellationToken,
             TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Current).AsValueTask();
 
-    protected override TResponse? TryInvokeInternal<TRequest, TResponse>(TRequest request, IDordelixApplication composite, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    protected override TResponse? TryInvokeInternal<TRequest, TResponse>(TRequest request, IDordelixApplication composite, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        where TResponse : default =>
         request switch
         {
             GetSectionsRequestBase { RequestRaw: ISectionPresentation { IsSuppressed: true } } _ => default!,
