@@ -5,6 +5,7 @@ using VelvoTix.App.Api;
 using VelvoTix.App.Enums;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
 using VelvoTix.Common;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Components.Interfaces;
@@ -167,6 +168,22 @@ public class FrameworkCoreTests
     }
 
     [Fact]
+    public void ObservableListChangesReachItsListeners()
+    {
+        var list = new ObservableList<string>();
+        var listener = new ChangeListener();
+        list.Components.TryAdd(listener);
+
+        list.Add("a");
+        list.Add("b");
+        list.Move(0, 1);
+        list.Remove("b");
+
+        Assert.Equal(new[] { "added a 0", "added b 1", "moved a 0>1", "removed b 0" }, listener.Changes);
+        Assert.Equal(new[] { "a" }, list.ToArray());
+    }
+
+    [Fact]
     public void FlagsEnumCombinesAndTests()
     {
         EnumFlags<ApplicationLifecycleState> flags = ApplicationLifecycleState.Initialized | ApplicationLifecycleState.Activated;
@@ -239,6 +256,23 @@ public class FrameworkCoreTests
             Count++;
             return default;
         }
+    }
+
+    private sealed class ChangeListener : ICollectionChangedListener<string>
+    {
+        public List<string> Changes { get; } = new();
+
+        public void OnAdded(IReadOnlyObservableCollection<string> collection, string? item, int index) => Changes.Add($"added {item} {index}");
+
+        public void OnReplaced(IReadOnlyObservableCollection<string> collection, string? oldItem, string? newItem, int index) =>
+            Changes.Add($"replaced {oldItem} {newItem} {index}");
+
+        public void OnMoved(IReadOnlyObservableCollection<string> collection, string? item, int oldIndex, int newIndex) =>
+            Changes.Add($"moved {item} {oldIndex}>{newIndex}");
+
+        public void OnRemoved(IReadOnlyObservableCollection<string> collection, string? item, int index) => Changes.Add($"removed {item} {index}");
+
+        public void OnReset(IReadOnlyObservableCollection<string> collection, IEnumerable<string>? items) => Changes.Add("reset");
     }
 
     private sealed class SaveStateHandler : IApiHandlerComponent<IDordelixApplication, ShouldSaveApplicationStateRequest, bool?>, IHasPriority
