@@ -13,5 +13,8 @@ internal interface Address : INetworkRequest, IWrapper<Network2>, IKeyOwner, IIc
     /// <summary>The address as text (bksg under the name the screens and handlers read).</summary>
     string Value => bksg;
 
+    /// <summary>The address as text, as it is copied to the clipboard.</summary>
+    string Raw => bksg;
+
     EnumFlags<AddressFlags> Flags { get; set; }
 }

@@ -32,6 +32,19 @@ internal sealed partial class AppInitializationHandler : IApiHandlerComponent<ID
     {
     }
 
+    public async Task TryInvoke(EnsureAppInitializedRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var appMetadata = ((IMetadataOwner<ICompositeMetadataContext>)owner).Metadata;
+        if (appMetadata.Get((IMetadataContextKey<bool>)AppMetadataKeys.Initialized))
+            return;
+        // Wallets stored by a version older than the minimum get their legacy addresses migrated.
+        var lastVersion = ParseVersion(appMetadata.Get((IMetadataContextKey<string>)SettingsKeys.LastVersion, null));
+        if (lastVersion != null && lastVersion < MinimumVersion)
+            await ProcessWalletsAsync().ConfigureAwait(false);
+        await ValidateSocialsAsync(metadata, cancellationToken).ConfigureAwait(false);
+        appMetadata.Set((IMetadataContextKey<bool>)AppMetadataKeys.Initialized, true, null);
+    }
+
     /// <summary>
     /// Marks the first wallet whose socials fail silent validation, then records whether any
     /// wallets exist.

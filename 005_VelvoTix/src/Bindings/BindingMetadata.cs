@@ -1,0 +1,14 @@
+using VelvoTix.Metadata;
+using VelvoTix.Metadata.Interfaces;
+
+namespace VelvoTix.Bindings;
+
+public static class BindingMetadata
+{
+    private static IMetadataContextKey<object?>? _eventSource;
+
+    /// <summary>
+    /// The view that raised the event a binding handles.
+    /// </summary>
+    public static IMetadataContextKey<object?> EventSource => _eventSource ??= MetadataContextKey.Create<object?>(typeof(BindingMetadata), nameof(EventSource)).Build();
+}
