@@ -11,21 +11,29 @@ public static partial class DordelixExtensions
     /// Continues the caller on the main thread: at once when the code may already run there, else
     /// through the component that runs callbacks on it; with no such component, at once.
     /// </summary>
-    public static MainThreadAwaitable SwitchToMainAsync(this IDordelixApplication application) => new(application);
+    public static ThreadSwitchAwaitable SwitchToMainAsync(this IDordelixApplication application) => new(application, ThreadExecutionMode.Main);
 
-    public readonly struct MainThreadAwaitable : ICriticalNotifyCompletion
+    /// <summary>
+    /// Continues the caller in the given execution mode, as <see cref="SwitchToMainAsync" /> does
+    /// for the main thread.
+    /// </summary>
+    public static ThreadSwitchAwaitable SwitchToAsync(this IDordelixApplication application, ThreadExecutionMode mode) => new(application, mode);
+
+    public readonly struct ThreadSwitchAwaitable : ICriticalNotifyCompletion
     {
         private readonly IDordelixApplication _application;
+        private readonly ThreadExecutionMode _mode;
 
-        public MainThreadAwaitable(IDordelixApplication application)
+        public ThreadSwitchAwaitable(IDordelixApplication application, ThreadExecutionMode mode)
         {
             _application = application;
+            _mode = mode;
         }
 
         public bool IsCompleted =>
-            _application.TryInvoke<IDordelixApplication, CanExecuteInlineRequest, bool?>(new CanExecuteInlineRequest(ThreadExecutionMode.Main)) ?? true;
+            _application.TryInvoke<IDordelixApplication, CanExecuteInlineRequest, bool?>(new CanExecuteInlineRequest(_mode)) ?? true;
 
-        public MainThreadAwaitable GetAwaiter() => this;
+        public ThreadSwitchAwaitable GetAwaiter() => this;
 
         public void GetResult()
         {
@@ -33,7 +41,7 @@ public static partial class DordelixExtensions
 
         public void OnCompleted(Action continuation)
         {
-            if (_application.TryInvoke<IDordelixApplication, ExecuteRequest, bool?>(new ExecuteRequest(ThreadExecutionMode.Main, continuation, null)) != true)
+            if (_application.TryInvoke<IDordelixApplication, ExecuteRequest, bool?>(new ExecuteRequest(_mode, continuation, null)) != true)
                 continuation();
         }
 
