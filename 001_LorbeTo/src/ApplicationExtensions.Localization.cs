@@ -2,6 +2,7 @@
 
 #pragma warning disable CS1591
 
+using System.CodeDom.Compiler;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using VelvoTix.App.Interfaces;
@@ -9,6 +10,7 @@ using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
+using LorbeTo.Localization;
 
 internal static partial class ApplicationExtensions
 {
@@ -53,5 +55,36 @@ internal static partial class ApplicationExtensions
     { 
         ApplicationStringRequest del = new(id);
         return source.TryInvoke<IDordelixApplication, ApplicationStringRequest, string>(del, metadata, cancellationToken);
+    }
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
+    public static IObservable<LocalizedString> InvokeLocalizedStringObservable(this IDordelixApplication dordelixApplication, Address address, IReadOnlyMetadataContext metadata)
+    {
+        var invocation = new AddressOnlyRequest(address);
+        return VelvoTix.Extensions.DordelixExtensions.Invoke<IDordelixApplication, AddressOnlyRequest, IObservable<LocalizedString>>(dordelixApplication, invocation, metadata, default);
+    }
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
+    public static IObservable<LocalizedString> TryInvokeLocalizedStringObservable(this IDordelixApplication dordelixApplication, Address address, IReadOnlyMetadataContext metadata)
+    {
+        var invocation = new AddressOnlyRequest(address);
+        return VelvoTix.Extensions.DordelixExtensions.TryInvoke<IDordelixApplication, AddressOnlyRequest, IObservable<LocalizedString>>(dordelixApplication, invocation, metadata);
+    }
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
+    public static IObservable<LocalizedString> InvokeLocalizedStringObservableByKey(this IDordelixApplication dordelixApplication, Address address, IReadOnlyMetadataContext metadata)
+    {
+        var invocation = new AddressRequest4(address);
+        return VelvoTix.Extensions.DordelixExtensions.Invoke<IDordelixApplication, AddressRequest4, IObservable<LocalizedString>>(dordelixApplication, invocation, metadata, default);
+    }
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
+    public static IObservable<LocalizedString> TryInvokeLocalizedStringObservableByKey(this IDordelixApplication dordelixApplication, Address address, IReadOnlyMetadataContext metadata)
+    {
+        var invocation = new AddressRequest4(address);
+        return VelvoTix.Extensions.DordelixExtensions.TryInvoke<IDordelixApplication, AddressRequest4, IObservable<LocalizedString>>(dordelixApplication, invocation, metadata);
     }
 }

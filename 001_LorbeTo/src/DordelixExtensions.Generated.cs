@@ -204,38 +204,6 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static IObservable<LocalizedString> InvokeLocalizedStringObservable(this IDordelixApplication dordelixApplication, Address address, IReadOnlyMetadataContext metadata)
-    {
-        var invocation = new LocalizedInvocation(address);
-        return VelvoTix.Extensions.DordelixExtensions.Invoke<IDordelixApplication, LocalizedInvocation, IObservable<LocalizedString>>(dordelixApplication, invocation, metadata, default);
-    }
-
-    [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static IObservable<LocalizedString> TryInvokeLocalizedStringObservable(this IDordelixApplication dordelixApplication, Address address, IReadOnlyMetadataContext metadata)
-    {
-        var invocation = new LocalizedInvocation(address);
-        return VelvoTix.Extensions.DordelixExtensions.TryInvoke<IDordelixApplication, LocalizedInvocation, IObservable<LocalizedString>>(dordelixApplication, invocation, metadata);
-    }
-
-    [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static IObservable<LocalizedString> InvokeLocalizedStringObservableByKey(this IDordelixApplication dordelixApplication, Address address, IReadOnlyMetadataContext metadata)
-    {
-        var invocation = new LocalizedKeyInvocation(address);
-        return VelvoTix.Extensions.DordelixExtensions.Invoke<IDordelixApplication, LocalizedKeyInvocation, IObservable<LocalizedString>>(dordelixApplication, invocation, metadata, default);
-    }
-
-    [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static IObservable<LocalizedString> TryInvokeLocalizedStringObservableByKey(this IDordelixApplication dordelixApplication, Address address, IReadOnlyMetadataContext metadata)
-    {
-        var invocation = new LocalizedKeyInvocation(address);
-        return VelvoTix.Extensions.DordelixExtensions.TryInvoke<IDordelixApplication, LocalizedKeyInvocation, IObservable<LocalizedString>>(dordelixApplication, invocation, metadata);
-    }
-
-    [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<PooledReadOnlyList<ItemKey>> InvokeFlaggedListValueTask(this BindingTarget target, EnumFlags<FilterFlag> flags, Address address, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var invocation = new FlaggedListInvocation(flags, address);
