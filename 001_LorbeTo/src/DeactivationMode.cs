@@ -13,3 +13,12 @@ internal enum DeactivationMode
     nwv,
     nww
 }
+
+internal static class DeactivationModeExtensions
+{
+    /// <summary>
+    /// The least time between two location refreshes; no mode names an interval, so a refresh
+    /// is due on every activation that tracks the location.
+    /// </summary>
+    public static long GetIntervalMilliseconds(this DeactivationMode mode) => 0;
+}

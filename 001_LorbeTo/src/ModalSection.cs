@@ -12,6 +12,7 @@ internal sealed class ModalSection : ISectionApiRequest<ModalSection, Unit>, ISe
 {
     public static readonly ModalSection Biometrics;
     public static readonly ModalSection Logo;
+    public static readonly ModalSection Details;
 
     private readonly LocalizedString _title;
     private readonly LocalizedString _description;
@@ -39,6 +40,10 @@ internal sealed class ModalSection : ISectionApiRequest<ModalSection, Unit>, ISe
         var logo = new ModalSection(default, default, (Icon2)IconItem.SelnerexMarkWhite());
         logo.SetIsModal(true);
         Logo = logo;
+
+        var details = new ModalSection(default, default, default);
+        details.SetIsModal(true);
+        Details = details;
     }
 
     public LocalizedString Description => _description;

@@ -20,6 +20,8 @@ internal static partial class ValueConverter
 
     public static string FormatNumber(int value) => value.ToString("N0", CultureInfo.CurrentCulture);
 
+    public static long ToUnixTimeMilliseconds(DateTime value) => new DateTimeOffset(value).ToUnixTimeMilliseconds();
+
     /// <summary>
     /// Extra text is kept as UTF-8 bytes; no text is kept as an empty blob.
     /// </summary>

@@ -62,6 +62,11 @@ public static partial class DordelixExtensions
     }
 
     /// <summary>
+    /// A context holding only value under key.
+    /// </summary>
+    public static IReadOnlyMetadataContext ToReadOnlyContext<T>(this IMetadataContextKey<T> key, T value) => default(IReadOnlyMetadataContext).WithValue(key, value);
+
+    /// <summary>
     /// The given context, or the empty one for null.
     /// </summary>
     public static IReadOnlyMetadataContext AsMetadataContext(this IReadOnlyMetadataContext? metadata) => metadata ?? EmptyMetadataContext.Instance;

@@ -76,7 +76,7 @@ namespace VelvoTix.Extensions
             application.TryInvoke<IDordelixApplication, EnsureAppInitializedRequest, Task?>(EnsureAppInitializedRequest.Instance, metadata, cancellationToken) ?? Task.CompletedTask;
 
         [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-        public static Unit OnUnhandledException(this IDordelixApplication application, Exception e, UnhandledExceptionType type, object? state, IReadOnlyMetadataContext? metadata = null) =>
+        public static Unit OnUnhandledException(this IDordelixApplication application, Exception e, UnhandledExceptionType type, object? state = null, IReadOnlyMetadataContext? metadata = null) =>
             application.TryInvoke<IDordelixApplication, OnUnhandledExceptionRequest, Unit>(new OnUnhandledExceptionRequest(e, type, state), metadata);
 
         [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
