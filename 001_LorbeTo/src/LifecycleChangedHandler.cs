@@ -21,7 +21,7 @@ internal sealed class LifecycleChangedHandler : IApiHandlerComponent<IDordelixAp
         CancellationToken cancellationToken)
     {
         // A wallet without a hardware keystore id is left to other handlers.
-        if (!request.Wallet.Metadata.Contains(MetadataKeys2.LedgerDeviceId))
+        if (!request.Wallet.Metadata.Contains(AppMetadataKeys.LedgerDeviceId))
             return default;
 
         await NativeCoreUtils.OpenIntentAsync(SamsungSdk.BackupIntent).ConfigureAwait(false);
@@ -59,7 +59,7 @@ internal sealed class LifecycleChangedHandler : IApiHandlerComponent<IDordelixAp
         foreach (var wallet in wallets)
         {
             // Wallets without a device id, or whose id matches the current hash, are kept.
-            if (!wallet.Metadata.TryGet(MetadataKeys2.LedgerDeviceId, out string? ledgerDeviceId) || hash == ledgerDeviceId)
+            if (!wallet.Metadata.TryGet(AppMetadataKeys.LedgerDeviceId, out string? ledgerDeviceId) || hash == ledgerDeviceId)
                 continue;
             await ApiClient.RemoveWalletAsync(IDordelixService<ApiContext>.Instance, wallet, null, default).ConfigureAwait(false);
             // Removes at most one mismatched wallet on each activation.
