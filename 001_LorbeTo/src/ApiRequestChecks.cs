@@ -25,4 +25,8 @@ internal static class ApiRequestChecks
 
     /// <summary>Whether there is no address, or it has no text.</summary>
     public static bool IsEmpty(Address? address) => address == null || string.IsNullOrEmpty(address.bksg);
+
+    /// <summary>Whether the address is a substrate address on neither the primary nor the secondary network.</summary>
+    public static bool IsLegacyAddress(Address address) =>
+        address is NetworkAddress networkAddress && !AssetKinds.Primary.Equals(networkAddress.Network) && !AssetKinds.Secondary.Equals(networkAddress.Network);
 }

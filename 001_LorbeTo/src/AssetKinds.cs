@@ -9,6 +9,11 @@ internal abstract class AssetKinds : Network2
 {
     private static readonly List<AssetKinds> Networks = new();
 
+    /// <summary>The substrate networks whose addresses a wallet's legacy (generic substrate) addresses are migrated to.</summary>
+    public static readonly AssetKinds Primary = new AddressNetwork("polkadot", "Polkadot", "polkadot", 0, 0);
+
+    public static readonly AssetKinds Secondary = new AddressNetwork("kusama", "Kusama", "kusama", 1, 2);
+
     protected AssetKinds(string id, string name, string icon, int priority)
     {
         VelvoTix.Should.NotBeNull(id, nameof(id));

@@ -1,0 +1,15 @@
+using VelvoTix.Api.Interfaces;
+using VelvoTix.Collections;
+
+/// <summary>
+/// Asks a wallet to add the addresses; true when its list changed.
+/// </summary>
+internal sealed class AddAddressesRequest : IApiRequestBase<Wallet, AddAddressesRequest, ValueTask<bool>>
+{
+    public AddAddressesRequest(PooledReadOnlyList<Address> addresses)
+    {
+        Addresses = addresses;
+    }
+
+    public PooledReadOnlyList<Address> Addresses { get; }
+}
