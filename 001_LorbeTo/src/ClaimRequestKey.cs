@@ -1,0 +1,11 @@
+/// <summary>
+/// JSON-RPC error codes of server answers.
+/// </summary>
+internal static class ClaimRequestKey
+{
+    /// <summary>A server error; its message is meant for the user.</summary>
+    public const int ServerError = -32000;
+
+    /// <summary>Invalid method parameters; its message is meant for the user.</summary>
+    public const int InvalidParams = -32602;
+}
