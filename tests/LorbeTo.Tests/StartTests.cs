@@ -1,11 +1,45 @@
 using LorbeTo.Localization;
+using LorbeTo.Shell.Platforms.Android;
+using VelvoTix.App.Enums;
+using VelvoTix.App.Interfaces;
 using VelvoTix.Bindings.Parsing.Expressions;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI.Api;
+using VelvoTix.CompositeUI.ViewModels;
+using VelvoTix.Extensions;
+using VelvoTix.Reflection.Interfaces;
+using VelvoTix.ViewModels.Interfaces;
 using Xunit;
 
 namespace LorbeTo.Tests;
 
+[Collection(nameof(CompositeUiTests))]
 public class StartTests
 {
+    [Fact]
+    public void NativeBootstrapperStartsTheAppAndItsMainViewModel()
+    {
+        // The app registers its binding members in a reflection manager of its own, apart from
+        // the one the other tests of this collection register theirs in.
+        var reflectionManager = IDordelixService<IReflectionManager>.Optional;
+        IDordelixService<IReflectionManager>.Initialize(null);
+        try
+        {
+            // As Android does: create the registered bootstrapper, set it going and wait for it.
+            var bootstrapper = new NativeBootstrapper();
+            bootstrapper.Start();
+            bootstrapper.InitializationTask.GetAwaiter().GetResult();
+
+            Assert.True(IDordelixService<IDordelixApplication>.Instance.IsInState(ApplicationLifecycleState.Initialized));
+            var shell = IDordelixService<IViewModelManager>.Instance.TryInvoke(new GetShellViewModelRequest(MainSectionRequest.Instance));
+            Assert.IsType<MainViewModel>(shell);
+        }
+        finally
+        {
+            IDordelixService<IReflectionManager>.Initialize(reflectionManager);
+        }
+    }
+
     [Fact]
     public void BindingMacroBecomesAnAccessToItsClassOnlyWithoutATarget()
     {
