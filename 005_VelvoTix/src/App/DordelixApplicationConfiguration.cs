@@ -6,8 +6,9 @@ using VelvoTix.Components.Interfaces;
 namespace VelvoTix.App;
 
 /// <summary>
-/// Builds the application: WithComponent adds to the service being configured, which is the
-/// application until ServiceConfiguration or WithService names another one.
+/// Builds the application: WithComponent adds to the application; ServiceConfiguration and
+/// WithService give a DordelixServiceConfiguration whose WithComponent adds to that service, until it is
+/// handed back as the application's configuration.
 /// </summary>
 public sealed class DordelixApplicationConfiguration
 {
@@ -19,15 +20,9 @@ public sealed class DordelixApplicationConfiguration
         Application = application;
         _services[typeof(IDordelixApplication)] = application;
         IDordelixService<IDordelixApplication>.Initialize(application);
-        CurrentService = application;
     }
 
     public IDordelixApplication Application { get; }
-
-    /// <summary>
-    /// The service that WithComponent adds to.
-    /// </summary>
-    public object CurrentService { get; private set; }
 
     public IReadOnlyCollection<string> ConfigurationIds => _configurationIds;
 
@@ -40,35 +35,30 @@ public sealed class DordelixApplicationConfiguration
     }
 
     /// <summary>
-    /// Adds the component to the current service; null is skipped.
+    /// Adds the component to the application; null is skipped.
     /// </summary>
     public DordelixApplicationConfiguration WithComponent(object? component, Metadata.Interfaces.IReadOnlyMetadataContext? metadata = null)
     {
         if (component != null)
-            ((IComponentOwner)CurrentService).Components.TryAdd(component, metadata);
+            ((IComponentOwner)Application).Components.TryAdd(component, metadata);
         return this;
     }
 
     /// <summary>
-    /// Registers the service and makes it the current one.
+    /// Registers the service and gives its configuration.
     /// </summary>
-    public DordelixApplicationConfiguration WithService<T>(T service) where T : class
+    public DordelixServiceConfiguration<T> WithService<T>(T service) where T : class
     {
         Should.NotBeNull(service, nameof(service));
         _services[typeof(T)] = service;
         IDordelixService<T>.Initialize(service);
-        CurrentService = service;
-        return this;
+        return new DordelixServiceConfiguration<T>(this, service);
     }
 
     /// <summary>
-    /// Makes the registered service T the current one.
+    /// The configuration of the registered service T.
     /// </summary>
-    public DordelixApplicationConfiguration ServiceConfiguration<T>() where T : class
-    {
-        CurrentService = GetService<T>();
-        return this;
-    }
+    public DordelixServiceConfiguration<T> ServiceConfiguration<T>() where T : class => new(this, GetService<T>());
 
     /// <summary>
     /// The registered service T; when there is none, the framework's own implementation of T (the
