@@ -97,7 +97,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new SecurityPinValidator())
             .WithComponent(new SecuritySessionTracker())
             .WithComponent(new SecurityEncryptionProvider())
-            .WithComponent(new SecurityFallbackHandler(17));
+            .WithComponent(new SecurityFallbackHandler(17))
+            .WithComponent(new DefaultApiHandler());
     }
 
     /// <summary>
@@ -268,6 +269,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApiResultCacheComponent(10))
             .WithComponent(new ApiHealthCheckComponent())
             .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0))
+            .WithComponent(new BalanceListApiHandler())
+            .WithComponent(new SwapQuoteHandler())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 
