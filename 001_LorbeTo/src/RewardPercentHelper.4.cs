@@ -20,6 +20,15 @@ internal static partial class RewardPercentHelper
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
+    public static IAccessorMemberInfo GetSetCursorAtBeginningAccessor(View view, IReadOnlyMetadataContext? metadata)
+    {
+        Should.NotBeNull(view, "item");
+        return (IAccessorMemberInfo)IDordelixService<IReflectionManager>.Instance.GetMember(ReflectionDordelixExtensions.IgnoreDynamicDependency(view.GetType()), MemberType.Accessor,
+            MemberFlags.InstanceAll, "SetCursorAtBeginning", metadata, default);
+    }
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static IAccessorMemberInfo? TryGetSetCursorAtBeginningAccessor(IReadOnlyMetadataContext? metadata)
     {
         return IDordelixService<IReflectionManager>.Instance.TryGetMember(ReflectionDordelixExtensions.IgnoreDynamicDependency(GetViewType()), MemberType.Accessor,

@@ -44,6 +44,13 @@ internal static partial class RewardPercentHelper
     private static global::System.Linq.Expressions.Expression? ExpressionCache18;
     private static global::System.Linq.Expressions.Expression? ExpressionCache19;
     private static global::System.Linq.Expressions.Expression? ExpressionCache20;
+    private static global::System.Linq.Expressions.Expression? ayim;
+    private static global::System.Linq.Expressions.Expression? ayin;
+    private static global::System.Linq.Expressions.Expression? ayio;
+    private static global::System.Linq.Expressions.Expression? ayip;
+    private static global::System.Linq.Expressions.Expression? ayir;
+    private static global::System.Linq.Expressions.Expression? ayis;
+    private static global::System.Linq.Expressions.Expression? ayit;
     #region targetType:Android.Views.View
     public static Type GetViewType() => typeof(global::Android.Views.View);
     #endregion
