@@ -1,3 +1,4 @@
+global using IViewModelCore = VelvoTix.ViewModels.Interfaces.IViewModelBase;
 using System.ComponentModel;
 using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
