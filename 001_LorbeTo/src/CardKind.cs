@@ -12,6 +12,15 @@ internal sealed class CardKind : EnumBase<CardKind, int>
     /// </summary>
     public static readonly CardKind Standard = new(1);
 
+    /// <summary>
+    /// The dashboard card kinds CardSection lays out (names as the code gives them).
+    /// </summary>
+    public static readonly CardKind jwd = new(2);
+    public static readonly CardKind jwe = new(3);
+    public static readonly CardKind jwg = new(4);
+    public static readonly CardKind jwh = new(5);
+    public static readonly CardKind jwi = new(6);
+
     #endregion
 
     #region Constructors
