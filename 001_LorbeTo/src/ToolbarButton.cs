@@ -101,7 +101,7 @@ internal partial class ToolbarButton : SectionViewModelBase, IIconModel, IHasRea
     /// <summary>
     /// Stays collapsed until an initialized icon is set.
     /// </summary>
-    public SectionVisibility Visibility => Icon.IsInitialized ? SectionVisibility.Visible : SectionVisibility.Collapsed;
+    public SectionVisibility Visibility => Icon.IsInitialized ? SectionVisibility.Visible : SectionVisibility.Hidden;
 
     #endregion
 
