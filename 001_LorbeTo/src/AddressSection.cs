@@ -1,0 +1,6 @@
+/// <summary>
+/// The address section that a SectionApiRequest3 fetches.
+/// </summary>
+internal sealed class AddressSection
+{
+}
