@@ -1,0 +1,7 @@
+/// <summary>
+/// A staking offer for a coin, as the staking state lists them (StakingApiProvider.CreateOffers) and
+/// a coin's staking workflow opens for one (WorkflowSectionApiRequest2).
+/// </summary>
+internal sealed class CoinRequestContext
+{
+}
