@@ -8,4 +8,9 @@ using VelvoTix.Collections;
 internal interface ApiRegistry : IStoreComponent
 {
     ValueTask<PooledDictionarySlim<string, string>> GetAllAsync(CancellationToken cancellationToken = default);
+
+    /// <summary>Every stored pair (GetAllAsync under the name the wallet list uses).</summary>
+    ValueTask<PooledDictionarySlim<string, string>> GetEntriesAsync(CancellationToken cancellationToken = default) => GetAllAsync(cancellationToken);
+
+    ValueTask<bool> RemoveAsync(string key, CancellationToken cancellationToken = default);
 }

@@ -7,7 +7,7 @@ using VelvoTix.Enums;
 /// A storage session over the databases of some features: CommitAsync commits the work done in it;
 /// disposing it without a commit rolls that work back.
 /// </summary>
-internal sealed class ApiSession : IAsyncDisposable
+internal sealed partial class ApiSession : IAsyncDisposable
 {
     private readonly PendingItem[] _items;
     private bool _isCompleted;
@@ -34,11 +34,14 @@ internal sealed class ApiSession : IAsyncDisposable
         }
         catch
         {
+            RunCallbacks(false);
             // The features not yet committed are rolled back.
             for (index++; index < _items.Length; index++)
                 await _items[index].CompleteAsync(false).ConfigureAwait(false);
             throw;
         }
+
+        RunCallbacks(true);
     }
 
     public async ValueTask DisposeAsync()
@@ -48,5 +51,6 @@ internal sealed class ApiSession : IAsyncDisposable
         _isCompleted = true;
         foreach (var item in _items)
             await item.DisposeAsync().ConfigureAwait(false);
+        RunCallbacks(false);
     }
 }

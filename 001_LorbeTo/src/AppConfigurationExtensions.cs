@@ -128,6 +128,7 @@ internal static partial class AppConfigurationExtensions
             .ServiceConfiguration<CommandHost>()
             .WithComponent(state)
             .WithService<ApiContext>(new DataServiceOwner())
+            .WithComponent(new ObservableApiComponent())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
             .WithComponent(new DataRepositoryComponent())

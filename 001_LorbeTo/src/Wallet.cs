@@ -9,7 +9,7 @@ using VelvoTix.Metadata.Interfaces;
 /// A wallet: the owner of the components that answer the requests about it (its keys,
 /// addresses, signing), known by its id, with its own metadata.
 /// </summary>
-internal sealed class Wallet : ApiProviderBase<Wallet>, IMetadataOwner<ICompositeMetadataContext>, IHasId<string>
+internal sealed partial class Wallet : ApiProviderBase<Wallet>, IMetadataOwner<ICompositeMetadataContext>, IHasId<string>
 {
     private ICompositeMetadataContext? _metadata;
 

@@ -13,4 +13,6 @@ internal sealed class WalletSyncRequest : WalletRequestBase, IApiRequestBase, IA
         Should.NotBeNull(wallet, nameof(wallet));
         _wallet = wallet;
     }
+
+    public Wallet Wallet => _wallet;
 }
