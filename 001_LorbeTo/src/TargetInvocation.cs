@@ -1,0 +1,23 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
+using System;
+using System.Collections.Immutable;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
+using VelvoTix.Enums;
+
+/// <summary>
+/// The request of ApplicationExtensions.InvokeDefaultValueTask, TryInvokeDefaultValueTask.
+/// </summary>
+internal sealed class TargetInvocation : IAsyncApiRequest<BindingTarget, TargetInvocation, TargetResult>
+{
+    public static readonly TargetInvocation Instance = new();
+
+    private TargetInvocation()
+    {
+    }
+}
