@@ -1,0 +1,30 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
+using System;
+using System.Collections.Immutable;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
+using VelvoTix.Enums;
+using LorbeTo.Localization;
+using VelvoTix.Commands.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+
+/// <summary>
+/// The request of ApplicationExtensions.TryRunBoolTask.
+/// </summary>
+internal sealed class BoolTaskArgs : IAsyncApiRequest<IDordelixApplication, BoolTaskArgs, Optional<bool>>
+{
+    public BoolTaskArgs(Address address, CoinInfo coin)
+    {
+        Address = address;
+        Coin = coin;
+    }
+
+    public Address Address { get; }
+
+    public CoinInfo Coin { get; }
+}

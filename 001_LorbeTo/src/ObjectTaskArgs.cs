@@ -1,0 +1,27 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
+using System;
+using System.Collections.Immutable;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
+using VelvoTix.Enums;
+using LorbeTo.Localization;
+using VelvoTix.Commands.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+
+/// <summary>
+/// The request of ApplicationExtensions.TryRunObjectTask.
+/// </summary>
+internal sealed class ObjectTaskArgs : IApiRequest<IDordelixApplication, ObjectTaskArgs, Task>
+{
+    public ObjectTaskArgs(object invoker)
+    {
+        Invoker = invoker;
+    }
+
+    public object Invoker { get; }
+}

@@ -1,0 +1,27 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
+using System;
+using System.Collections.Immutable;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
+using VelvoTix.Enums;
+using LorbeTo.Localization;
+using VelvoTix.Commands.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+
+/// <summary>
+/// The request of ApplicationExtensions.TryRunDefaultObjectTask.
+/// </summary>
+internal sealed class ObjectTaskDefaultArgs : IApiRequest<IDordelixApplication, ObjectTaskDefaultArgs, Task>
+{
+    public ObjectTaskDefaultArgs(object sender)
+    {
+        Sender = sender;
+    }
+
+    public object Sender { get; }
+}

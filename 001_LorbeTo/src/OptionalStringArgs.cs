@@ -1,0 +1,26 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
+using System;
+using System.Collections.Immutable;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
+using VelvoTix.Enums;
+using LorbeTo.Localization;
+using VelvoTix.Commands.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+
+/// <summary>
+/// The request of ApplicationExtensions.TryGetDefaultOptionalString.
+/// </summary>
+internal sealed class OptionalStringArgs : IAsyncApiRequest<IDordelixApplication, OptionalStringArgs, Optional<StringRequestArgs>>
+{
+    public static readonly OptionalStringArgs Instance = new();
+
+    private OptionalStringArgs()
+    {
+    }
+}

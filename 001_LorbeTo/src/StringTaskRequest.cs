@@ -1,0 +1,30 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
+using System;
+using System.Collections.Immutable;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
+using VelvoTix.Enums;
+using LorbeTo.Localization;
+using VelvoTix.Commands.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+
+/// <summary>
+/// The request of ApplicationExtensions.TryRunStringTask.
+/// </summary>
+internal sealed class StringTaskRequest : IApiRequest<IDordelixApplication, StringTaskRequest, Task>
+{
+    public StringTaskRequest(string keyName, string key)
+    {
+        KeyName = keyName;
+        Key = key;
+    }
+
+    public string KeyName { get; }
+
+    public string Key { get; }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The summary of a quote (IQuoteSummary.Summary).
+/// </summary>
+internal sealed class SummaryView
+{
+}
