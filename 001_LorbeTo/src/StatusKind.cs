@@ -1,6 +1,5 @@
 /// <summary>
-/// The status of a row or a quote's unit (ListItemModel.Status, IQuoteKey.GetUnit()), whose icon
-/// IconBinder sets on the row's view. No caller names a value yet.
+/// The unit status of a quote (IQuoteKey.GetUnit) that the rewards view shows as an icon.
 /// </summary>
 internal enum StatusKind
 {

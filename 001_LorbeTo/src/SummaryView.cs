@@ -1,6 +1,6 @@
 /// <summary>
-/// The summary of a rate quote (IQuoteSummary.Summary). No caller reads a member of it yet.
+/// The summary of a quote (IQuoteSummary.Summary).
 /// </summary>
-internal interface SummaryView
+internal sealed class SummaryView
 {
 }
