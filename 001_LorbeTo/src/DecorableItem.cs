@@ -1,3 +1,4 @@
+global using DecoratedItem = DecorableItem; // the typed extensions name the decorable item DecoratedItem
 /// <summary>
 /// An item of the application that decorators attach to; the application hands it out by name, or all of them,
 /// as IDecorable&lt;DecorableItem&gt;.

@@ -1,0 +1,6 @@
+/// <summary>
+/// The API endpoint a dapp or JSON request is sent to.
+/// </summary>
+internal sealed class ApiEndpoint
+{
+}

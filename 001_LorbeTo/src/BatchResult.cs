@@ -1,0 +1,6 @@
+/// <summary>
+/// The result of a batch the balance service executes.
+/// </summary>
+internal sealed class BatchResult
+{
+}

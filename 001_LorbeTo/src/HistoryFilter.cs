@@ -1,0 +1,6 @@
+/// <summary>
+/// A filter of the history a history request reads.
+/// </summary>
+internal sealed class HistoryFilter
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// An item of the list the balance service gives back.
+/// </summary>
+internal sealed class ListItem
+{
+}

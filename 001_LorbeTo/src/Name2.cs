@@ -1,0 +1,6 @@
+/// <summary>
+/// A name a request is made for.
+/// </summary>
+internal sealed class Name2
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A swap provider.
+/// </summary>
+internal sealed class ProviderInfo
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// An item resolved from its guid.
+/// </summary>
+internal sealed class ResolvedItem
+{
+}

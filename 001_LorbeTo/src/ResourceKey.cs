@@ -1,0 +1,6 @@
+/// <summary>
+/// The key of a resource a fetch request asks for.
+/// </summary>
+internal sealed class ResourceKey
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A snapshot the balance service reads.
+/// </summary>
+internal sealed class SnapshotResult
+{
+}

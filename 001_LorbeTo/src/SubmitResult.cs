@@ -1,0 +1,6 @@
+/// <summary>
+/// The result of a submit request.
+/// </summary>
+internal sealed class SubmitResult
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The estimate of a swap.
+/// </summary>
+internal sealed class SwapEstimate
+{
+}
