@@ -283,14 +283,6 @@ internal static partial class ApplicationExtensions
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<CoinInfo>> TryGetNodeCollection(this IDordelixApplication application, LocalizedString title, IReadOnlyCollection<CoinInfo> items, IHasReadOnlyValue<CoinInfo> selected, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
-    {
-        var command = RequestBuilder.ForItems(title, items, selected);
-        return DordelixExtensions.TryInvoke<IDordelixApplication, CollectionRequest<CoinInfo>, ValueTask<Optional<CoinInfo>>>(application, command, metadata, cancellationToken);
-    }
-
-    [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
     public static ValueTask<Optional<Coin>> TryGetWithPredicate(this IDordelixApplication application, LocalizedString title, IReadOnlyCollection<Coin> items, IHasReadOnlyValue<Coin> selected, Func<IShellAware, Coin, IReadOnlyMetadataContext, CancellationToken, Task<bool>> predicate, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = RequestBuilder.ForItemsWithPredicate(title, items, selected, predicate);

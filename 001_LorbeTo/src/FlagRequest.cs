@@ -1,0 +1,32 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
+using System;
+using System.Collections.Immutable;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
+using VelvoTix.Enums;
+using LorbeTo.Localization;
+using Singulink.Numerics;
+
+/// <summary>
+/// The request of ApplicationExtensions.TryGetFlag.
+/// </summary>
+internal sealed class FlagRequest : IAsyncApiRequest<BalanceService, FlagRequest, bool>
+{
+    public FlagRequest(ComponentTarget target, string key, bool flag)
+    {
+        Target = target;
+        Key = key;
+        Flag = flag;
+    }
+
+    public ComponentTarget Target { get; }
+
+    public string Key { get; }
+
+    public bool Flag { get; }
+}

@@ -1,0 +1,32 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
+using System;
+using System.Collections.Immutable;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
+using VelvoTix.Enums;
+using LorbeTo.Localization;
+using Singulink.Numerics;
+
+/// <summary>
+/// The request of ApplicationExtensions.TryGetKeyed.
+/// </summary>
+internal sealed class KeyedRequest : IAsyncApiRequest<BalanceService, KeyedRequest, PairResult<DecoratedValue, PairValue>>
+{
+    public KeyedRequest(Address address, ItemKey2 key, bool flag)
+    {
+        Address = address;
+        Key = key;
+        Flag = flag;
+    }
+
+    public Address Address { get; }
+
+    public ItemKey2 Key { get; }
+
+    public bool Flag { get; }
+}

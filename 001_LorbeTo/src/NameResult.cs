@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of a named request.
+/// </summary>
+internal sealed class NameResult
+{
+}

@@ -1,0 +1,26 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
+using System;
+using System.Collections.Immutable;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
+using VelvoTix.Enums;
+using LorbeTo.Localization;
+using Singulink.Numerics;
+
+/// <summary>
+/// The request of ApplicationExtensions.TryGetProvider.
+/// </summary>
+internal sealed class ProviderRequest : IAsyncApiRequest<BalanceService, ProviderRequest, ProviderResult>
+{
+    public ProviderRequest(ComponentTarget target)
+    {
+        Target = target;
+    }
+
+    public ComponentTarget Target { get; }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of a provider request.
+/// </summary>
+internal sealed class ProviderResult
+{
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using LorbeTo.Localization;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.Metadata.Interfaces;
+
+/// <summary>
+/// Builds the pick requests (CollectionRequest) the application is asked.
+/// </summary>
+internal static class RequestBuilder
+{
+    public static CollectionRequest<Balance> ForBalances(IReadOnlyCollection<Balance> items, IHasReadOnlyValue<Balance> selected) => new(null, items, selected);
+
+    public static CollectionRequest<ApplicationDecoratedItem> ForDecoratedItems(LocalizedString title, IReadOnlyCollection<ApplicationDecoratedItem> items, IHasReadOnlyValue<ApplicationDecoratedItem> selected) =>
+        new(title, items, selected);
+
+    public static CollectionRequest<ComponentTarget> ForTargets(LocalizedString title, IReadOnlyCollection<ComponentTarget> items, IHasReadOnlyValue<ComponentTarget> selected) => new(title, items, selected);
+
+    public static CollectionRequest<Coin> ForItems(LocalizedString title, IReadOnlyCollection<Coin> items, IHasReadOnlyValue<Coin> selected) => new(title, items, selected);
+
+    public static CollectionRequest<Coin> ForItemsWithPredicate(LocalizedString title, IReadOnlyCollection<Coin> items, IHasReadOnlyValue<Coin> selected,
+        Func<IShellAware, Coin, IReadOnlyMetadataContext, CancellationToken, Task<bool>> predicate) => new(title, items, selected, predicate);
+}
