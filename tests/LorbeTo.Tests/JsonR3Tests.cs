@@ -1,0 +1,16 @@
+using System.Text.Json;
+using Xunit;
+
+public class JsonR3Tests
+{
+    [Fact]
+    public void ResultContextReadsAQuotedAmountIntoItsPayload()
+    {
+        // contextOptions: AllowReadingFromString, so {"result":"12.50"} reads as 12.50.
+        var payload = JsonSerializer.Deserialize("{\"result\":\"12.50\"}", typeof(Payload<decimal>), ResultJsonContext.Default) as Payload<decimal>;
+
+        Assert.NotNull(payload);
+        Assert.Equal(12.50m, payload!.Result);
+        Assert.Equal("{\"result\":12.50}", JsonSerializer.Serialize(payload, typeof(Payload<decimal>), ResultJsonContext.Default));
+    }
+}
