@@ -24,7 +24,7 @@ internal sealed class GraphQlRequest : IApiRequestBase<ApiOwner, GraphQlRequest,
 /// <summary>
 /// The JSON body of a GraphQL call: its query and variables.
 /// </summary>
-public class GraphQlRequest<T>
+internal class GraphQlRequest<T> : HttpRequestData
 {
     public GraphQlRequest(string query, T variables)
     {
