@@ -9,4 +9,12 @@ internal sealed class ApiConcurrencyComponent : IComponent<BalanceService>
     public ApiConcurrencyComponent(int maxConcurrentRequests)
     {
     }
+
+    /// <summary>
+    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
+    /// component; their metadata in the first commit describes none of its members.
+    /// </summary>
+    internal sealed class QueryVariables
+    {
+    }
 }

@@ -9,4 +9,44 @@ internal sealed class ApiSyncComponent : IComponent<BalanceService>
     public ApiSyncComponent(int batchSize)
     {
     }
+
+    /// <summary>
+    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
+    /// component; their metadata in the first commit describes none of its members.
+    /// </summary>
+    internal sealed class BodyVariables
+    {
+    }
+
+    /// <summary>
+    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
+    /// component; their metadata in the first commit describes none of its members.
+    /// </summary>
+    internal sealed class QueryVariables
+    {
+    }
+
+    /// <summary>
+    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
+    /// component; their metadata in the first commit describes none of its members.
+    /// </summary>
+    internal sealed class RequestPayload
+    {
+    }
+
+    /// <summary>
+    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
+    /// component; their metadata in the first commit describes none of its members.
+    /// </summary>
+    internal sealed class ResultVariables
+    {
+    }
+
+    /// <summary>
+    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
+    /// component; their metadata in the first commit describes none of its members.
+    /// </summary>
+    internal sealed class VariablesContainer
+    {
+    }
 }

@@ -1,12 +1,11 @@
-global using RequestFlag = ApiFlags;
 using System.Text.Json.Serialization;
 using VelvoTix.Collections;
 using VelvoTix.Enums;
 
 /// <summary>
 /// What an HTTP request of the API service carries besides its JSON body: its id, address, method,
-/// headers and flags (the flags of an API request, ApiFlags). A GraphQlRequest&lt;T&gt; is one; the
-/// JSON contexts leave all of these out of the body they write.
+/// headers and flags. A GraphQlRequest&lt;T&gt; is one; the JSON contexts leave all of these out of
+/// the body they write.
 /// </summary>
 internal abstract class HttpRequestData
 {

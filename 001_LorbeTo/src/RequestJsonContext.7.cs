@@ -1,8 +1,6 @@
 using System.Text.Json.Serialization;
 
 [JsonSerializable(typeof(GraphQlRequest<ApiPayloadComponent.OperationInput>))]
-[JsonSourceGenerationOptions(Converters = [typeof(PayloadConverter), typeof(ResponseConverter)],
-    IncludeFields = true)]
 [JsonSerializable(typeof(GraphQlRequest<ApiFeatureFlagComponent.FlagVariables>))]
 [JsonSerializable(typeof(GraphQlRequest<ApiDiagnosticsComponent.RequestVariables>))]
 internal sealed partial class RequestJsonContext : JsonSerializerContext

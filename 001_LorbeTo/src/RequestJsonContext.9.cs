@@ -4,8 +4,6 @@ using global::System.Text.Json;
 using global::System.Text.Json.Serialization;
 using global::System.Text.Json.Serialization.Metadata;
 
-[global::System.Text.Json.Serialization.JsonSourceGenerationOptions(IncludeFields = true, Converters = new global::System.Type[] { typeof(global::PayloadConverter), typeof(global::ResponseConverter) })]
-[global::System.CodeDom.Compiler.GeneratedCode("System.Text.Json.SourceGeneration", "9.0.12.31616")]
 internal sealed partial class RequestJsonContext : global::System.Text.Json.Serialization.JsonSerializerContext, global::System.Text.Json.Serialization.Metadata.IJsonTypeInfoResolver
 {
     private static global::System.Text.Json.Serialization.Metadata.JsonPropertyInfo[] CreateRequestProperties3(global::System.Text.Json.JsonSerializerOptions options)
