@@ -6,4 +6,20 @@ using VelvoTix.Components.Interfaces;
 /// </summary>
 internal sealed class ApiProgressComponent : IComponent<BalanceService>
 {
+
+    /// <summary>
+    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
+    /// component; their metadata in the first commit describes none of its members.
+    /// </summary>
+    internal sealed class CiKey
+    {
+    }
+
+    /// <summary>
+    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
+    /// component; their metadata in the first commit describes none of its members.
+    /// </summary>
+    internal sealed class CkKey
+    {
+    }
 }

@@ -49,4 +49,52 @@ internal sealed class ApiSyncComponent : IComponent<BalanceService>
     internal sealed class VariablesContainer
     {
     }
+
+    /// <summary>
+    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
+    /// component; their metadata in the first commit describes none of its members.
+    /// </summary>
+    internal sealed class Branch
+    {
+    }
+
+    /// <summary>
+    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
+    /// component; their metadata in the first commit describes none of its members.
+    /// </summary>
+    internal sealed class BwjPayload
+    {
+    }
+
+    /// <summary>
+    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
+    /// component; their metadata in the first commit describes none of its members.
+    /// </summary>
+    internal sealed class BwnPayload
+    {
+    }
+
+    /// <summary>
+    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
+    /// component; their metadata in the first commit describes none of its members.
+    /// </summary>
+    internal sealed class BxoPayload
+    {
+    }
+
+    /// <summary>
+    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
+    /// component; their metadata in the first commit describes none of its members.
+    /// </summary>
+    internal sealed class BxqPayload
+    {
+    }
+
+    /// <summary>
+    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
+    /// component; their metadata in the first commit describes none of its members.
+    /// </summary>
+    internal sealed class ProjectToken
+    {
+    }
 }

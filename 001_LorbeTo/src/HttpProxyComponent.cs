@@ -14,4 +14,12 @@ internal sealed class HttpProxyComponent : IComponent<BalanceService>
     internal sealed class BodyVariables
     {
     }
+
+    /// <summary>
+    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
+    /// component; their metadata in the first commit describes none of its members.
+    /// </summary>
+    internal sealed class BoxModel
+    {
+    }
 }

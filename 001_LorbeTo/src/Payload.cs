@@ -6,5 +6,5 @@ using System.Text.Json.Serialization;
 public sealed class Payload<T>
 {
     [JsonPropertyName("result")]
-    public T Result { get; init; } = default!;
+    public T Result { get; set; } = default!;
 }

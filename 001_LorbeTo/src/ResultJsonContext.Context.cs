@@ -19,6 +19,34 @@ internal sealed partial class ResultJsonContext
     private JsonTypeInfo<Payload<ApiRequestBuilderComponent.DlbPayload[]>>? itemArrayTypeInfo;
     private JsonTypeInfo<Payload<ApiErrorMapperComponent.Record[]>>? recordArrayTypeInfo;
     private JsonTypeInfo<Payload<HttpHeaderComponent.BbgPayload>>? detailTypeInfo;
+    private JsonTypeInfo<Payload<ApiDefaultComponent.Record>>? recordResultInfo;
+    private JsonTypeInfo<Payload<ApiHealthCheckComponent.Detail>>? payloadResultInfo;
+    private JsonTypeInfo<Payload<ApiMockComponent.Detail>>? detailResultInfo;
+    private JsonTypeInfo<Payload<CartItem[]>>? envelopeCartItemsInfo;
+    private JsonTypeInfo<Payload<MediaAsset>>? ayrTypeInfo;
+    private JsonTypeInfo<Payload<ApiMetricsComponent.CacheSegment[]>>? entryArrayResultInfo;
+    private JsonTypeInfo<ApiResponse<Payload<HttpHeaderComponent.BbgPayload>>>? akhk;
+    private JsonTypeInfo<ApiResponse<Payload<HttpRedirectComponent.BvcPayload>>>? akhl;
+    private JsonTypeInfo<ApiResponse<Payload<ApiResponseParserComponent.DxoPayload[]>>>? akhm;
+    private JsonTypeInfo<ApiResponse<Payload<WebSocketFrameComponent.DbePayload>>>? akhn;
+    private JsonTypeInfo<ApiResponse<Payload<HttpCertificateComponent.AovPayload[]>>>? aovResultTypeInfo;
+    private JsonTypeInfo<ApiResponse<Payload<ApiSyncComponent.BwjPayload>>>? bwjResultTypeInfo;
+    private JsonTypeInfo<ApiResponse<Payload<ApiSyncComponent.BxqPayload>>>? bxqResultTypeInfo;
+    private JsonTypeInfo<ApiResponse<Payload<ApiSyncComponent.BxoPayload>>>? bxoResultTypeInfo;
+    private JsonTypeInfo<ApiResponse<Payload<ApiLocaleComponent.CaeItem[]>>>? akiq;
+    private JsonTypeInfo<ApiResponse<Payload<ApiRefreshComponent.BdlItem>>>? akir;
+    private JsonTypeInfo<ApiResponse<Payload<ApiTimeoutComponent.AcItem[]>>>? akis;
+    private JsonTypeInfo<ApiResponse<Payload<ApiAuthTokenComponent.DataRecord[]>>>? akit;
+    private JsonTypeInfo<Payload<ApiUserAgentComponent.StockItem[]>>? _resultStockItemsTypeInfo;
+    private JsonTypeInfo<Payload<Invoices.CmbPayload>>? _resultInvoiceLineTypeInfo;
+    private JsonTypeInfo<Payload<HttpProxyComponent.BoxModel>>? _resultParcelTypeInfo;
+    private JsonTypeInfo<Payload<Customers.CustomerRecord[]>>? _resultCustomerRecordsTypeInfo;
+    private JsonTypeInfo<Payload<HttpCertificateComponent.AovPayload[]>>? _resultSupplierRecordsTypeInfo;
+    private JsonTypeInfo<Payload<Orders.BlwPayload>>? _resultOrderSummaryTypeInfo;
+    private JsonTypeInfo<ApiResponse<Payload<ApiHealthCheckComponent.Detail>>>? akie;
+    private JsonTypeInfo<ApiResponse<Payload<ApiMockComponent.Detail>>>? akif;
+    private JsonTypeInfo<ApiResponse<Payload<CartItem[]>>>? akig;
+    private JsonTypeInfo<ApiResponse<Payload<MediaAsset>>>? nodeResponseInfo;
 
     public ResultJsonContext(JsonSerializerOptions options) : base(options)
     {
@@ -36,6 +64,30 @@ internal sealed partial class ResultJsonContext
     public override JsonTypeInfo? GetTypeInfo(Type type)
     {
         var options = Options;
+        if (type == typeof(ApiResponse<Payload<ApiErrorMapperComponent.Record[]>>))
+            return CreateZkArrayEnvelopeInfo(options);
+        if (type == typeof(ApiResponse<Payload<HttpHeaderComponent.BbgPayload>>))
+            return CreateBbgEnvelopeInfo(options);
+        if (type == typeof(ApiResponse<Payload<HttpRedirectComponent.BvcPayload>>))
+            return CreateBvcEnvelopeInfo(options);
+        if (type == typeof(ApiResponse<Payload<ApiResponseParserComponent.DxoPayload[]>>))
+            return CreateDxoArrayEnvelopeInfo(options);
+        if (type == typeof(ApiResponse<Payload<Customers.CustomerRecord[]>>))
+            return BuildDakResultTypeInfo(options);
+        if (type == typeof(ApiResponse<Payload<HttpCertificateComponent.AovPayload[]>>))
+            return BuildAovResultTypeInfo(options);
+        if (type == typeof(ApiResponse<Payload<ApiSyncComponent.BwjPayload>>))
+            return BuildBwjResultTypeInfo(options);
+        if (type == typeof(ApiResponse<Payload<ApiSyncComponent.BxqPayload>>))
+            return BuildBxqResultTypeInfo(options);
+        if (type == typeof(ApiResponse<Payload<ApiLocaleComponent.CaeItem[]>>))
+            return CreateCaeResponseTypeInfo(options);
+        if (type == typeof(ApiResponse<Payload<ApiRefreshComponent.BdlItem>>))
+            return CreateBdlResponseTypeInfo(options);
+        if (type == typeof(ApiResponse<Payload<ApiTimeoutComponent.AcItem[]>>))
+            return CreateAcResponseTypeInfo(options);
+        if (type == typeof(ApiResponse<Payload<ApiAuthTokenComponent.DataRecord[]>>))
+            return CreateDdtResponseTypeInfo(options);
         if (type == typeof(Payload<bool?>))
             return CreateNullableBoolTypeInfo(options);
         if (type == typeof(Payload<decimal>))
@@ -48,6 +100,26 @@ internal sealed partial class ResultJsonContext
             return CreateRecordArrayTypeInfo(options);
         if (type == typeof(Payload<HttpHeaderComponent.BbgPayload>))
             return CreateDetailTypeInfo(options);
+        if (type == typeof(Payload<Orders.BlwPayload>))
+            return CreateOrderSummaryTypeInfo(options);
+        if (type == typeof(Payload<ApiUserAgentComponent.StockItem[]>))
+            return CreateStockItemsTypeInfo(options);
+        if (type == typeof(Payload<Invoices.CmbPayload>))
+            return CreateInvoiceLineTypeInfo(options);
+        if (type == typeof(Payload<HttpProxyComponent.BoxModel>))
+            return CreateParcelTypeInfo(options);
+        if (type == typeof(Payload<Customers.CustomerRecord[]>))
+            return CreateCustomerRecordsTypeInfo(options);
+        if (type == typeof(ApiResponse<Payload<ApiDefaultComponent.Record>>))
+            return CreateRecordResponseInfo(options);
+        if (type == typeof(ApiResponse<Payload<ApiHealthCheckComponent.Detail>>))
+            return CreateDetailResponseInfo(options);
+        if (type == typeof(ApiResponse<Payload<ApiMockComponent.Detail>>))
+            return CreateSummaryResponseInfo(options);
+        if (type == typeof(ApiResponse<Payload<CartItem[]>>))
+            return CreateItemsResponseInfo(options);
+        if (type == typeof(ApiResponse<Payload<MediaAsset>>))
+            return CreateNodeResponseInfo(options);
         return UndescribedTypes.GetTypeInfo(type, options);
     }
 
@@ -106,5 +178,182 @@ internal sealed partial class ResultJsonContext
                 IsMemberInitializer = true
             }
         ];
+    }
+
+    private static readonly JsonEncodedText akud = JsonEncodedText.Encode("data");
+
+    // The pieces name the same runtime-converter check under these names too.
+    private static bool anja<T>(JsonSerializerOptions options, out JsonTypeInfo<T> typeInfo) => TryGetTypeInfoForRuntimeCustomConverter(options, out typeInfo);
+
+    private static bool TryGetConverterTypeInfo<T>(JsonSerializerOptions options, out JsonTypeInfo<T> typeInfo) => TryGetTypeInfoForRuntimeCustomConverter(options, out typeInfo);
+
+    /// <summary>
+    /// Writes the errors of an answer as a JSON array (null when there are none).
+    /// </summary>
+    private void alyf(Utf8JsonWriter writer, ApiError[]? errors) => JsonSerializer.Serialize(writer, errors, Options);
+
+    private void WriteErrorArray(Utf8JsonWriter writer, ApiError[]? errors) => alyf(writer, errors);
+
+    /// <summary>
+    /// Writes a Payload&lt;T&gt; as {"result": …}; a null payload is written as null.
+    /// </summary>
+    private void WritePayload<T>(Utf8JsonWriter writer, Payload<T>? value)
+    {
+        if (value == null)
+        {
+            writer.WriteNullValue();
+            return;
+        }
+        writer.WriteStartObject();
+        writer.WritePropertyName(ResultPropertyName);
+        JsonSerializer.Serialize(writer, value.Result, Options);
+        writer.WriteEndObject();
+    }
+
+    /// <summary>
+    /// Writes an ApiResponse&lt;T&gt; as {"data": …, "errors": […]}; a null answer is written as null.
+    /// </summary>
+    private void WriteApiResponse<T>(Utf8JsonWriter writer, ApiResponse<T>? value)
+    {
+        if (value == null)
+        {
+            writer.WriteNullValue();
+            return;
+        }
+        writer.WriteStartObject();
+        writer.WritePropertyName(akud);
+        JsonSerializer.Serialize(writer, value.Data, Options);
+        writer.WritePropertyName(errorsPropertyName);
+        alyf(writer, value.Errors);
+        writer.WriteEndObject();
+    }
+
+    /// <summary>
+    /// The two fields of an ApiResponse&lt;T&gt;: Data ("data") and the inherited Errors ("errors").
+    /// </summary>
+    private static JsonPropertyInfo[] CreateApiResponseProperties<T>(JsonSerializerOptions options)
+    {
+        var errors = JsonMetadataServices.CreatePropertyInfo(options, new JsonPropertyInfoValues<ApiError[]>
+        {
+            IsProperty = false,
+            IsPublic = true,
+            DeclaringType = typeof(ResponseBase),
+            Getter = static obj => ((ResponseBase)obj).Errors,
+            PropertyName = nameof(ResponseBase.Errors),
+            JsonPropertyName = "errors",
+        });
+        errors.IsGetNullable = false;
+        errors.IsSetNullable = false;
+        return
+        [
+            JsonMetadataServices.CreatePropertyInfo(options, new JsonPropertyInfoValues<T>
+            {
+                IsProperty = false,
+                IsPublic = true,
+                DeclaringType = typeof(ApiResponse<T>),
+                Getter = static obj => ((ApiResponse<T>)obj).Data,
+                PropertyName = nameof(ApiResponse<T>.Data),
+                JsonPropertyName = "data",
+            }),
+            errors,
+        ];
+    }
+
+    /// <summary>
+    /// The constructor parameters of an ApiResponse&lt;T&gt;: data, then errors.
+    /// </summary>
+    private static JsonParameterInfoValues[] ApiResponseParameters<T>() =>
+    [
+        new JsonParameterInfoValues { Name = "data", ParameterType = typeof(T), Position = 0, IsNullable = true },
+        new JsonParameterInfoValues { Name = "errors", ParameterType = typeof(ApiError[]), Position = 1 },
+    ];
+
+    // The writers of the "result" values and of the payloads that no built piece holds.
+    private void WriteValue<T>(Utf8JsonWriter writer, T value) => JsonSerializer.Serialize(writer, value, Options);
+
+    private void SerializeBranch(Utf8JsonWriter writer, ApiSyncComponent.Branch? value) => WriteValue(writer, value);
+
+    private void SerializeCacheSegmentArray(Utf8JsonWriter writer, ApiMetricsComponent.CacheSegment[]? value) => WriteValue(writer, value);
+
+    private void SerializeRecord(Utf8JsonWriter writer, ApiDefaultComponent.Record? value) => WriteValue(writer, value);
+
+    private void SerializeHealthCheckDetail(Utf8JsonWriter writer, ApiHealthCheckComponent.Detail? value) => WriteValue(writer, value);
+
+    private void SerializeMockDetail(Utf8JsonWriter writer, ApiMockComponent.Detail? value) => WriteValue(writer, value);
+
+    private void SerializeCartItemArray(Utf8JsonWriter writer, CartItem[]? value) => WriteValue(writer, value);
+
+    private void WriteAcgPayload(Utf8JsonWriter writer, ApiEndpointComponent.AcgPayload? value) => WriteValue(writer, value);
+
+    private void WriteBlwPayload(Utf8JsonWriter writer, Orders.BlwPayload? value) => WriteValue(writer, value);
+
+    private void WriteStockItemArray(Utf8JsonWriter writer, ApiUserAgentComponent.StockItem[]? value) => WriteValue(writer, value);
+
+    private void WriteCmbPayload(Utf8JsonWriter writer, Invoices.CmbPayload? value) => WriteValue(writer, value);
+
+    private void WriteBoxModel(Utf8JsonWriter writer, HttpProxyComponent.BoxModel? value) => WriteValue(writer, value);
+
+    private void WriteCustomerRecordArray(Utf8JsonWriter writer, Customers.CustomerRecord[]? value) => WriteValue(writer, value);
+
+    private void SerializeBvcWrapper(Utf8JsonWriter writer, Payload<HttpRedirectComponent.BvcPayload>? value) => WritePayload(writer, value);
+
+    private void SerializeDxoArrayWrapper(Utf8JsonWriter writer, Payload<ApiResponseParserComponent.DxoPayload[]>? value) => WritePayload(writer, value);
+
+    private void WriteResultArray(Utf8JsonWriter writer, Payload<HttpCertificateComponent.AovPayload[]>? value) => WritePayload(writer, value);
+
+    private void WriteResultNode(Utf8JsonWriter writer, Payload<ApiSyncComponent.BwjPayload>? value) => WritePayload(writer, value);
+
+    private void WriteResultItem(Utf8JsonWriter writer, Payload<ApiSyncComponent.BxqPayload>? value) => WritePayload(writer, value);
+
+    private void WriteReplyEnvelope(Utf8JsonWriter writer, Payload<ApiCookieStoreComponent.Bdt>? value) => WritePayload(writer, value);
+
+    private void WriteItemArrayEnvelope(Utf8JsonWriter writer, Payload<ApiLocaleComponent.CaeItem[]>? value) => WritePayload(writer, value);
+
+    private void WriteDocumentEnvelope(Utf8JsonWriter writer, Payload<ApiRefreshComponent.BdlItem>? value) => WritePayload(writer, value);
+
+    private void WriteItemArray2(Utf8JsonWriter writer, Payload<ApiTimeoutComponent.AcItem[]>? value) => WritePayload(writer, value);
+
+    private void WriteDataArray(Utf8JsonWriter writer, Payload<ApiAuthTokenComponent.DataRecord[]>? value) => WritePayload(writer, value);
+
+    // The answers whose property list, parameters or writer no built piece holds.
+    private static JsonPropertyInfo[] BuildDdtEnvelopeProperties(JsonSerializerOptions options) => CreateApiResponseProperties<Payload<ApiAuthTokenComponent.DataRecord[]>>(options);
+
+    private static JsonParameterInfoValues[] DdtEnvelopeParameters() => ApiResponseParameters<Payload<ApiAuthTokenComponent.DataRecord[]>>();
+
+    private static JsonPropertyInfo[] amef(JsonSerializerOptions options) => CreateApiResponseProperties<Payload<MediaAsset>>(options);
+
+    private static JsonParameterInfoValues[] AyrResponseConstructorParameters() => ApiResponseParameters<Payload<MediaAsset>>();
+
+    private void WriteAyrResponse(Utf8JsonWriter writer, ApiResponse<Payload<MediaAsset>>? value) => WriteApiResponse(writer, value);
+
+    // The holders that carry the options to a lazily built property list.
+    private sealed class DakOptionsHolder
+    {
+        public JsonSerializerOptions Options = null!;
+
+        internal JsonPropertyInfo[] GetPropertyInfos(JsonSerializerContext context) => BuildDakResultProperties(Options);
+    }
+
+    private sealed class BwjOptionsHolder
+    {
+        public JsonSerializerOptions Options = null!;
+
+        internal JsonPropertyInfo[] BuildPropertyInfos(JsonSerializerContext context) => BuildBwjResultProperties(Options);
+    }
+
+    /// <summary>
+    /// The creators, getters and attribute providers that ResultJsonContext.5.cs caches here.
+    /// </summary>
+    private static class DelegateCache
+    {
+        public static Func<object[], ApiResponse<Payload<Customers.CustomerRecord[]>>>? DakResultCreator;
+        public static Func<object[], ApiResponse<Payload<ApiSyncComponent.BwjPayload>>>? BwjResultCreator;
+        public static Func<object[], ApiResponse<Payload<ApiSyncComponent.BxqPayload>>>? BxqResultCreator;
+        public static Func<System.Reflection.ICustomAttributeProvider?>? AovResultConstructorProvider;
+        public static Func<System.Reflection.ICustomAttributeProvider?>? AovResultDataFieldProvider;
+        public static Func<System.Reflection.ICustomAttributeProvider?>? BwjResultConstructorProvider;
+        public static Func<System.Reflection.ICustomAttributeProvider?>? BwjResultDataFieldProvider;
+        public static Func<System.Reflection.ICustomAttributeProvider?>? BwjResultErrorsFieldProvider;
+        public static Func<object, ApiError[]?>? BxqResultErrorsGetter;
     }
 }

@@ -6,4 +6,12 @@ using VelvoTix.Components.Interfaces;
 /// </summary>
 internal sealed class WebSocketFrameComponent : IComponent<BalanceService>
 {
+
+    /// <summary>
+    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
+    /// component; their metadata in the first commit describes none of its members.
+    /// </summary>
+    internal sealed class DbePayload
+    {
+    }
 }

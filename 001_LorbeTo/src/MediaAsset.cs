@@ -1,0 +1,7 @@
+/// <summary>
+/// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write; their metadata in
+/// the first commit describes none of its members.
+/// </summary>
+internal sealed class MediaAsset
+{
+}
