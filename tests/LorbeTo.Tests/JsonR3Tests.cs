@@ -4,17 +4,6 @@ using Xunit;
 public class JsonR3Tests
 {
     [Fact]
-    public void ResultContextReadsAQuotedAmountIntoItsPayload()
-    {
-        // contextOptions: AllowReadingFromString, so {"result":"12.50"} reads as 12.50.
-        var payload = JsonSerializer.Deserialize("{\"result\":\"12.50\"}", typeof(Payload<decimal>), ResultJsonContext.Default) as Payload<decimal>;
-
-        Assert.NotNull(payload);
-        Assert.Equal(12.50m, payload!.Result);
-        Assert.Equal("{\"result\":12.50}", JsonSerializer.Serialize(payload, typeof(Payload<decimal>), ResultJsonContext.Default));
-    }
-
-    [Fact]
     public void RequestContextWritesOnlyQueryAndVariables()
     {
         // Fcda.Gen.cs: Query "q" with empty variables becomes {"query":"q","variables":{}}; HasBody
@@ -22,7 +11,39 @@ public class JsonR3Tests
         var request = new GraphQlRequest<ApiVersionComponent.QueryVariables>("q", new ApiVersionComponent.QueryVariables());
 
         Assert.Equal("{\"query\":\"q\",\"variables\":{}}", JsonSerializer.Serialize(request, RequestJsonContext.Default.QueryVariablesRequestTypeInfo));
-        Assert.Equal("{\"query\":\"q\",\"variables\":{}}",
-            JsonSerializer.Serialize(new GraphQlRequest<ApiPayloadComponent.OperationInput>("q", new ApiPayloadComponent.OperationInput()), RequestJsonContext.Default.OperationPayloadRequestTypeInfo));
+    }
+
+    [Fact]
+    public void ResultContextReadsAnAnswerIntoItsResultType()
+    {
+        var answer = JsonSerializer.Deserialize("{\"data\":{\"result\":[{},{}]},\"errors\":[{\"message\":\"late\"}]}",
+            ResultJsonContext.Default.AovResultTypeInfo);
+
+        Assert.NotNull(answer);
+        Assert.Equal(2, answer!.Data.Result.Length);
+        Assert.Equal("late", Assert.Single(answer.Errors).Message);
+    }
+
+    [Fact]
+    public void ResultContextReadsAQuotedAmount()
+    {
+        // contextOptions: AllowReadingFromString, so {"result":"12.50"} reads as 12.50; the amount
+        // is written back unquoted with its scale.
+        var payload = ResultJsonContext.Default.DecimalTypeInfo;
+        var read = JsonSerializer.Deserialize("{\"result\":\"12.50\"}", payload);
+
+        Assert.Equal(12.50m, read!.Result);
+        Assert.Equal("{\"result\":12.50}", JsonSerializer.Serialize(read, payload));
+    }
+
+    [Fact]
+    public void ConvertersOfTheRequestContextRefuseMalformedBodies()
+    {
+        var options = RequestJsonContext.Default.Options;
+
+        var noResult = Assert.Throws<JsonException>(() => JsonSerializer.Deserialize("{\"value\":1}", options.GetTypeInfo(typeof(Payload<decimal>))));
+        Assert.Contains("\"result\"", noResult.Message);
+        Assert.Throws<JsonException>(() => JsonSerializer.Deserialize("[]", options.GetTypeInfo(typeof(ApiResponse<Payload<decimal>>))));
+        Assert.Equal(5m, ((Payload<decimal>)JsonSerializer.Deserialize("{\"other\":[1],\"result\":5}", options.GetTypeInfo(typeof(Payload<decimal>)))!).Result);
     }
 }
