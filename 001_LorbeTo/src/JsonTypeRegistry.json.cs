@@ -1,0 +1,15 @@
+using System.Text.Json.Serialization.Metadata;
+
+/// <summary>
+/// The names under which the handlers reach the default answer metadata (JsonTypeRegistry.aeqo())
+/// and the entries they read from it.
+/// </summary>
+internal sealed partial class JsonTypeRegistry
+{
+    public static JsonTypeRegistry aeqo() => GetDefault();
+
+    /// <summary>
+    /// The answer of TokenApiComponent's token query: a nullable flag.
+    /// </summary>
+    public JsonTypeInfo<ApiResponse3<ApiResult4<bool?>>> blho => NullableBooleanResponse;
+}
