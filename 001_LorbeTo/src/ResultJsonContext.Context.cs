@@ -47,6 +47,10 @@ internal sealed partial class ResultJsonContext
     private JsonTypeInfo<ApiResponse<Payload<ApiMockComponent.Detail>>>? akif;
     private JsonTypeInfo<ApiResponse<Payload<CartItem[]>>>? akig;
     private JsonTypeInfo<ApiResponse<Payload<MediaAsset>>>? nodeResponseInfo;
+    private JsonTypeInfo<ApiResponse<Payload<ApiHeaderComponent.AjiPayload>>>? _AjiEnvelopeTypeInfo;
+    private JsonTypeInfo<ApiResponse<Payload<ApiSigningComponent.DataRecord17>>>? _DegEnvelopeTypeInfo;
+    private JsonTypeInfo<ApiResponse<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>>? _CompositeEnvelopeTypeInfo;
+    private JsonTypeInfo<ApiResponse<Payload<ApiDownloadComponent.AksPayload>>>? _AksEnvelopeTypeInfo;
 
     public ResultJsonContext(JsonSerializerOptions options) : base(options)
     {
@@ -88,6 +92,14 @@ internal sealed partial class ResultJsonContext
             return CreateAcResponseTypeInfo(options);
         if (type == typeof(ApiResponse<Payload<ApiAuthTokenComponent.DataRecord[]>>))
             return CreateDdtResponseTypeInfo(options);
+        if (type == typeof(ApiResponse<Payload<ApiHeaderComponent.AjiPayload>>))
+            return CreateAjiEnvelopeInfo(options);
+        if (type == typeof(ApiResponse<Payload<ApiSigningComponent.DataRecord17>>))
+            return CreateDegEnvelopeInfo(options);
+        if (type == typeof(ApiResponse<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>))
+            return CreateCompositeEnvelopeInfo(options);
+        if (type == typeof(ApiResponse<Payload<ApiDownloadComponent.AksPayload>>))
+            return CreateAksEnvelopeInfo(options);
         if (type == typeof(Payload<bool?>))
             return CreateNullableBoolTypeInfo(options);
         if (type == typeof(Payload<decimal>))
@@ -313,12 +325,28 @@ internal sealed partial class ResultJsonContext
 
     private void WriteItemArray2(Utf8JsonWriter writer, Payload<ApiTimeoutComponent.AcItem[]>? value) => WritePayload(writer, value);
 
+    private void WriteInvoiceRecord(Utf8JsonWriter writer, Payload<ApiRouteComponent.DataRecord15>? value) => WritePayload(writer, value);
+
+    private void WriteReportRecord(Utf8JsonWriter writer, Payload<ApiHeaderComponent.AjiPayload>? value) => WritePayload(writer, value);
+
+    private void WriteQueryResultEnvelope(Utf8JsonWriter writer, Payload<ApiSigningComponent.DataRecord17>? value) => WritePayload(writer, value);
+
+    private void WriteTriple(Utf8JsonWriter writer, TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>? value) => WriteValue(writer, value);
+
+    private void WriteApiErrors(Utf8JsonWriter writer, ApiError[]? errors) => alyf(writer, errors);
+
     private void WriteDataArray(Utf8JsonWriter writer, Payload<ApiAuthTokenComponent.DataRecord[]>? value) => WritePayload(writer, value);
 
     // The answers whose property list, parameters or writer no built piece holds.
     private static JsonPropertyInfo[] BuildDdtEnvelopeProperties(JsonSerializerOptions options) => CreateApiResponseProperties<Payload<ApiAuthTokenComponent.DataRecord[]>>(options);
 
     private static JsonParameterInfoValues[] DdtEnvelopeParameters() => ApiResponseParameters<Payload<ApiAuthTokenComponent.DataRecord[]>>();
+
+    private static JsonPropertyInfo[] CreateRecordResponseProperties(JsonSerializerOptions options) => CreateApiResponseProperties<Payload<ApiDownloadComponent.AksPayload>>(options);
+
+    private static JsonParameterInfoValues[] CreateRecordResponseParameters() => ApiResponseParameters<Payload<ApiDownloadComponent.AksPayload>>();
+
+    private void SerializeRecordResponse(Utf8JsonWriter writer, ApiResponse<Payload<ApiDownloadComponent.AksPayload>>? value) => WriteApiResponse(writer, value);
 
     private static JsonPropertyInfo[] amef(JsonSerializerOptions options) => CreateApiResponseProperties<Payload<MediaAsset>>(options);
 
