@@ -6,12 +6,4 @@ using VelvoTix.Components.Interfaces;
 /// </summary>
 internal sealed class ApiCircuitBreakerComponent : IComponent<BalanceService>
 {
-
-    /// <summary>
-    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
-    /// component; their metadata in the first commit describes none of its members.
-    /// </summary>
-    internal sealed class VariableSet
-    {
-    }
 }

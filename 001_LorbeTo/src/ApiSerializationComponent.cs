@@ -6,7 +6,6 @@ using VelvoTix.Components.Interfaces;
 /// </summary>
 internal sealed class ApiSerializationComponent : IComponent<BalanceService>
 {
-
     /// <summary>
     /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
     /// component; their metadata in the first commit describes none of its members.

@@ -89,12 +89,4 @@ internal sealed class ApiSyncComponent : IComponent<BalanceService>
     internal sealed class BxqPayload
     {
     }
-
-    /// <summary>
-    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
-    /// component; their metadata in the first commit describes none of its members.
-    /// </summary>
-    internal sealed class ProjectToken
-    {
-    }
 }

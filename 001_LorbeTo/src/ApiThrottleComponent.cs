@@ -17,12 +17,4 @@ internal sealed class ApiThrottleComponent : IComponent<BalanceService>
     internal sealed class Price
     {
     }
-
-    /// <summary>
-    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
-    /// component; their metadata in the first commit describes none of its members.
-    /// </summary>
-    internal sealed class TransactionRecord
-    {
-    }
 }

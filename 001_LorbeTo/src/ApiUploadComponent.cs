@@ -6,20 +6,11 @@ using VelvoTix.Components.Interfaces;
 /// </summary>
 internal sealed class ApiUploadComponent : IComponent<BalanceService>
 {
-
     /// <summary>
     /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
     /// component; their metadata in the first commit describes none of its members.
     /// </summary>
     internal sealed class BatchVariables
-    {
-    }
-
-    /// <summary>
-    /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
-    /// component; their metadata in the first commit describes none of its members.
-    /// </summary>
-    internal sealed class BukResult
     {
     }
 }
