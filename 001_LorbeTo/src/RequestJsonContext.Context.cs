@@ -79,6 +79,10 @@ internal sealed partial class RequestJsonContext
             return CreateRequestBodyTypeInfo(options);
         if (type == typeof(GraphQlRequest<ApiSyncComponent.QueryVariables>))
             return CreateResultPayloadTypeInfo(options);
+        if (type == typeof(GraphQlRequest<ApiRetryComponent.QueryVariables>))
+            return CreateQueryVariablesTypeInfo2(options);
+        if (type == typeof(GraphQlRequest<ApiCompressionComponent.PayloadBody>))
+            return CreatePayloadBodyTypeInfo(options);
         if (type == typeof(GraphQlRequest<ApiDeserializationComponent.RequestBody>))
             return CreateVariablesEnvelopeTypeInfo(options);
         if (type == typeof(GraphQlRequest<ApiFallbackComponent.ResultData>))

@@ -68,6 +68,16 @@ internal sealed partial class ResultJsonContext
     public override JsonTypeInfo? GetTypeInfo(Type type)
     {
         var options = Options;
+        if (type == typeof(Payload<ApiMetricsComponent.CacheSegment[]>))
+            return CreateEntryArrayTypeInfo(options);
+        if (type == typeof(Payload<ApiDefaultComponent.Record>))
+            return CreateRecordTypeInfo(options);
+        if (type == typeof(Payload<ApiHealthCheckComponent.Detail>))
+            return CreatePayloadTypeInfo2(options);
+        if (type == typeof(Payload<ApiMockComponent.Detail>))
+            return CreateDetailTypeInfo2(options);
+        if (type == typeof(Payload<CartItem[]>))
+            return CreateChunkArrayTypeInfo(options);
         if (type == typeof(ApiResponse<Payload<ApiErrorMapperComponent.Record[]>>))
             return CreateZkArrayEnvelopeInfo(options);
         if (type == typeof(ApiResponse<Payload<HttpHeaderComponent.BbgPayload>>))
