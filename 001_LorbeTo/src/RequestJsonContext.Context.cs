@@ -44,6 +44,8 @@ internal sealed partial class RequestJsonContext
     private JsonTypeInfo<GraphQlRequest<ApiOfflineComponent.ResponseData>>? s_ExtendedPayloadTypeInfo;
     private JsonTypeInfo<GraphQlRequest<ApiNotificationComponent.DvcVariables>>? _dvcRequestTypeInfo;
     private JsonTypeInfo<GraphQlRequest<ApiLocalizationComponent.AzcVariables>>? _azcRequestTypeInfo;
+    private JsonTypeInfo<GraphQlRequest<AccountId>>? queryRequestInfo;
+    private JsonTypeInfo<GraphQlRequest<BodyVariables>>? variantRequestInfo;
     private JsonTypeInfo<ApiConnectivityComponent.JsonPayload>? jsonPayloadTypeInfo;
     private JsonTypeInfo<ApiTracingComponent.RequestVariables>? tracingVariablesTypeInfo;
     private JsonTypeInfo<ApiCompressionComponent.PayloadBody>? payloadBodyTypeInfo;
@@ -111,6 +113,10 @@ internal sealed partial class RequestJsonContext
             return GetPayloadTypeInfo(options);
         if (type == typeof(GraphQlRequest<ApiOfflineComponent.ResponseData>))
             return GetExtendedPayloadTypeInfo(options);
+        if (type == typeof(GraphQlRequest<AccountId>))
+            return CreateQueryRequestTypeInfo2(options);
+        if (type == typeof(GraphQlRequest<BodyVariables>))
+            return CreateVariantRequestTypeInfo(options);
         if (type == typeof(GraphQlRequest<ApiNotificationComponent.DvcVariables>))
             return CreateDvcRequestTypeInfo(options);
         if (type == typeof(GraphQlRequest<ApiLocalizationComponent.AzcVariables>))
@@ -215,6 +221,8 @@ internal sealed partial class RequestJsonContext
 
     private static JsonPropertyInfo[] CreateDroQueryProperties(JsonSerializerOptions options) => CreateDrpWrapperProperties(options);
 
+    private static JsonPropertyInfo[] CreateDuiRequestProperties(JsonSerializerOptions options) => CreateGraphQlRequestProperties<BodyVariables>(options);
+
     private static JsonPropertyInfo[] CreateAzcRequestProperties(JsonSerializerOptions options) => CreateGraphQlRequestProperties<ApiLocalizationComponent.AzcVariables>(options);
 
     /// <summary>
@@ -290,6 +298,10 @@ internal sealed partial class RequestJsonContext
     private void SerializeRequestVariables(Utf8JsonWriter writer, ApiAuthTokenComponent.RequestVariables? value) => WriteVariables(writer, value);
 
     private void WriteAbsVariables(Utf8JsonWriter writer, ApiDiagnosticsComponent.RequestVariables? value) => WriteVariables(writer, value);
+
+    private void SerializeAccountId(Utf8JsonWriter writer, AccountId? value) => WriteVariables(writer, value);
+
+    private void SerializeBodyVariables(Utf8JsonWriter writer, BodyVariables? value) => WriteVariables(writer, value);
 
     private void WriteDvcVariables(Utf8JsonWriter writer, ApiNotificationComponent.DvcVariables? value) => WriteVariables(writer, value);
 

@@ -1,14 +1,15 @@
+global using AccountAddress = AccountId;
 using System.Text.Json.Serialization;
 using VelvoTix.Common.Interfaces;
 
 /// <summary>
 /// An account address as the APIs send it (a pool's nominator, a validator, a token contract):
-/// the address text, read as Id or Value.
+/// the address text, read as Id or Value. The app names it AccountId and AccountAddress.
 /// </summary>
-internal sealed class AccountAddress : IHasId<string>, IEquatable<AccountAddress>
+internal sealed class AccountId : IHasId<string>, IEquatable<AccountId>
 {
     [JsonConstructor]
-    public AccountAddress(string id)
+    public AccountId(string id)
     {
         VelvoTix.Should.NotBeNull(id, nameof(id));
         Id = id;
@@ -19,9 +20,9 @@ internal sealed class AccountAddress : IHasId<string>, IEquatable<AccountAddress
     [JsonIgnore]
     public string Value => Id;
 
-    public bool Equals(AccountAddress? other) => other != null && Id == other.Id;
+    public bool Equals(AccountId? other) => other != null && Id == other.Id;
 
-    public override bool Equals(object? obj) => obj is AccountAddress other && Equals(other);
+    public override bool Equals(object? obj) => obj is AccountId other && Equals(other);
 
     public override int GetHashCode() => Id.GetHashCode();
 
