@@ -6,16 +6,10 @@ using VelvoTix.Enums;
 /// An HTTP call of the app's API service (ApiOwner): its components add headers, authorize and log
 /// it, and the sending component answers it with an ApiResponse.
 /// </summary>
-internal class ApiRequest5 : HttpMessage, IApiRequestBase<ApiOwner, ApiRequest5, ValueTask<ApiResponse>>
+internal class ApiRequest5 : HttpRequestData, IApiRequestBase<ApiOwner, ApiRequest5, ValueTask<ApiResponse>>
 {
-    private readonly string _url;
-    private readonly RequestMethod _method;
-
-    public ApiRequest5(string url, RequestMethod method, byte[]? body, EnumFlags<ApiFlags> flags) : base(0, body)
+    public ApiRequest5(string url, RequestMethod method, byte[]? body, EnumFlags<ApiFlags> flags) : base(0, body, url, method, flags)
     {
-        _url = url;
-        _method = method;
-        Flags = flags;
     }
 
     public ApiRequest5(string url, RequestMethod method, string? content, EnumFlags<ApiFlags> flags)
@@ -23,20 +17,18 @@ internal class ApiRequest5 : HttpMessage, IApiRequestBase<ApiOwner, ApiRequest5,
     {
     }
 
-    public EnumFlags<ApiFlags> Flags { get; }
-
     public EnumFlags<ApiFlags> Flag => Flags;
 
     public EnumFlags<ApiFlags> blad => Flags;
 
-    public string Uri() => _url;
+    public string Uri() => Url;
 
-    public RequestMethod Method() => _method;
+    public new RequestMethod Method() => base.Method;
 
     /// <summary>
     /// The scheme and host the call goes to, as the logs show it.
     /// </summary>
-    public string aaph() => System.Uri.TryCreate(_url, UriKind.Absolute, out var uri) ? uri.GetLeftPart(UriPartial.Authority) : _url;
+    public string aaph() => System.Uri.TryCreate(Url, UriKind.Absolute, out var uri) ? uri.GetLeftPart(UriPartial.Authority) : Url;
 
     public void SetHeader(string name, string value) => Headers.GetOrAddValueRef(name) = value;
 }

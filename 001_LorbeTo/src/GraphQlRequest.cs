@@ -26,14 +26,14 @@ internal sealed class GraphQlRequest : IApiRequestBase<ApiOwner, GraphQlRequest,
 /// </summary>
 internal class GraphQlRequest<T> : HttpRequestData
 {
-    public GraphQlRequest(string query, T variables)
+    public GraphQlRequest(string query, T variables) : base(0, null, "", RequestMethod.Post, default)
     {
         Query = query;
         Variables = variables;
     }
 
     [JsonIgnore]
-    public virtual bool HasBody => true;
+    public override bool HasBody => true;
 
     [JsonPropertyName("query")]
     public string Query { get; }

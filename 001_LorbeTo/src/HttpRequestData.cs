@@ -1,34 +1,27 @@
 using System.Text.Json.Serialization;
-using VelvoTix.Collections;
 using VelvoTix.Enums;
 
 /// <summary>
-/// What an HTTP request of the API service carries besides its JSON body: its id, address, method,
-/// headers and flags. A GraphQlRequest&lt;T&gt; is one; the JSON contexts leave all of these out of
-/// the body they write.
+/// An HTTP request of the API service: an HttpMessage (id, headers, body) that goes to an address
+/// with a method and the flags of its call. The API calls (ApiRequest5) and the GraphQL bodies
+/// (GraphQlRequest&lt;T&gt;) are ones; the JSON contexts leave all of these members out of the body
+/// they write.
 /// </summary>
-internal abstract class HttpRequestData
+internal abstract class HttpRequestData : HttpMessage
 {
-    private static int _lastId;
-
-    protected HttpRequestData()
+    protected HttpRequestData(long id, byte[]? body, string url, RequestMethod method, EnumFlags<RequestFlag> flags) : base(id, body)
     {
-        Id = Interlocked.Increment(ref _lastId);
-        Headers = new DictionarySlim<string, string>(StringComparer.OrdinalIgnoreCase);
+        Url = url;
+        Method = method;
+        Flags = flags;
     }
 
     [JsonIgnore]
-    public DictionarySlim<string, string> Headers { get; }
+    public string Url { get; }
 
     [JsonIgnore]
-    public EnumFlags<RequestFlag> Flags { get; init; }
+    public RequestMethod Method { get; }
 
     [JsonIgnore]
-    public string Url { get; init; } = "";
-
-    [JsonIgnore]
-    public RequestMethod Method { get; init; } = RequestMethod.Post;
-
-    [JsonIgnore]
-    public int Id { get; }
+    public EnumFlags<RequestFlag> Flags { get; }
 }

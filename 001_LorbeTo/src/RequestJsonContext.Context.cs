@@ -121,7 +121,62 @@ internal sealed partial class RequestJsonContext
             return CreateDvcRequestTypeInfo(options);
         if (type == typeof(GraphQlRequest<ApiLocalizationComponent.AzcVariables>))
             return CreateAzcRequestTypeInfo(options);
+        return GetLostTypeInfo(type, options);
+    }
+
+    /// <summary>
+    /// The requests whose property list and writer the built pieces hold but whose type info
+    /// builder is lost; any other GraphQlRequest&lt;T&gt; gets the shared property list and writer, and
+    /// any other type the reflection contract under the same options.
+    /// </summary>
+    private JsonTypeInfo? GetLostTypeInfo(Type type, JsonSerializerOptions options)
+    {
+        if (type == typeof(GraphQlRequest<GaVariables>))
+            return CreateGraphQlRequestTypeInfo<GaVariables>(options, GetVariableMapProperties, WriteGraphQlRequest);
+        if (type == typeof(GraphQlRequest<CartItem>))
+            return CreateGraphQlRequestTypeInfo<CartItem>(options, CreateVariantPropertyInfos, WriteGraphQlRequest);
+        if (type == typeof(GraphQlRequest<ApiUploadComponent.BatchVariables>))
+            return CreateGraphQlRequestTypeInfo<ApiUploadComponent.BatchVariables>(options, CreateRequestProperties4, WriteRequestValue);
+        if (type == typeof(GraphQlRequest<ApiSyncComponent.RequestPayload>))
+            return CreateGraphQlRequestTypeInfo<ApiSyncComponent.RequestPayload>(options, CreateRequestBodyProperties, WriteRequestBodyValue);
+        if (type == typeof(GraphQlRequest<ApiProxyComponent.QueryVariables>))
+            return CreateGraphQlRequestTypeInfo<ApiProxyComponent.QueryVariables>(options, CreatePropertyInfosForVariables, WriteVariablesEnvelope);
+        if (type == typeof(GraphQlRequest<Invoices.PayloadData>))
+            return CreateGraphQlRequestTypeInfo<Invoices.PayloadData>(options, CreateQueryRequestProperties2, WriteQueryRequest2);
+        if (type == typeof(GraphQlRequest<ApiDefaultComponent.ProfileQuery>))
+            return CreateGraphQlRequestTypeInfo<ApiDefaultComponent.ProfileQuery>(options, CreateRequestPropertyInfos, WriteRequestWithVariables);
+        if (type == typeof(GraphQlRequest<ApiLocaleComponent.CadVariables>))
+            return CreateGraphQlRequestTypeInfo<ApiLocaleComponent.CadVariables>(options, CreateCadQueryProperties, SerializeCadQuery);
+        if (type == typeof(GraphQlRequest<ApiDiagnosticsComponent.RequestVariables>))
+            return CreateGraphQlRequestTypeInfo<ApiDiagnosticsComponent.RequestVariables>(options, CreateAbsRequestProperties, WriteAbsRequest);
+        if (type == typeof(GraphQlRequest<ApiTracingComponent.RequestVariables>))
+            return CreateGraphQlRequestTypeInfo<ApiTracingComponent.RequestVariables>(options, CreateRequestPropertyInfos4, WriteRequestVariables);
+        if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(GraphQlRequest<>))
+            return (JsonTypeInfo)SharedGraphQlRequestTypeInfo.MakeGenericMethod(type.GetGenericArguments()).Invoke(this, [options])!;
         return UndescribedTypes.GetTypeInfo(type, options);
+    }
+
+    private static readonly System.Reflection.MethodInfo SharedGraphQlRequestTypeInfo =
+        typeof(RequestJsonContext).GetMethod(nameof(CreateSharedGraphQlRequestTypeInfo), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!;
+
+    private JsonTypeInfo<GraphQlRequest<T>> CreateSharedGraphQlRequestTypeInfo<T>(JsonSerializerOptions options) =>
+        CreateGraphQlRequestTypeInfo<T>(options, CreateGraphQlRequestProperties<T>, WriteGraphQlRequest);
+
+    private JsonTypeInfo<GraphQlRequest<T>> CreateGraphQlRequestTypeInfo<T>(JsonSerializerOptions options, Func<JsonSerializerOptions, JsonPropertyInfo[]> properties,
+        Action<Utf8JsonWriter, GraphQlRequest<T>> write)
+    {
+        if (!TryGetTypeInfoForRuntimeCustomConverter<GraphQlRequest<T>>(options, out var jsonTypeInfo))
+        {
+            jsonTypeInfo = JsonMetadataServices.CreateObjectInfo(options, new JsonObjectInfoValues<GraphQlRequest<T>>
+            {
+                PropertyMetadataInitializer = _ => properties(options),
+                SerializeHandler = write,
+            });
+            jsonTypeInfo.NumberHandling = null;
+        }
+
+        jsonTypeInfo.OriginatingResolver = this;
+        return jsonTypeInfo;
     }
 
     /// <summary>
