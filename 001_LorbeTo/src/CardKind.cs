@@ -13,6 +13,11 @@ internal sealed class CardKind : EnumBase<CardKind, int>
     public static readonly CardKind Standard = new(1);
 
     /// <summary>
+    /// The kind of a section with no card (the shared empty section).
+    /// </summary>
+    public static readonly CardKind Empty = new(0);
+
+    /// <summary>
     /// The dashboard card kinds CardSection lays out (names as the code gives them).
     /// </summary>
     public static readonly CardKind jwd = new(2);
