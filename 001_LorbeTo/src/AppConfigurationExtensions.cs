@@ -279,7 +279,7 @@ internal static partial class AppConfigurationExtensions
     {
         return configuration.ServiceConfiguration<IViewManager>()
             .WithComponent(new ViewApiHandler())
-            .WithComponent(new ViewManagerSecondaryComponent());
+            .WithComponent(new PopupViewPresenter());
     }
 
     private static DordelixApplicationConfiguration ConfigureBindings(this DordelixApplicationConfiguration configuration)
