@@ -1,4 +1,5 @@
 using System;
+using VelvoTix;
 using LorbeTo.Localization;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Busy.Interfaces;
@@ -6,6 +7,7 @@ using VelvoTix.Collections.Interfaces;
 using VelvoTix.Commands.Interfaces;
 using VelvoTix.Common;
 using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI;
 using VelvoTix.CompositeUI.Interfaces;
 using VelvoTix.Extensions;
 
@@ -23,6 +25,30 @@ internal sealed class WalletSection : SectionViewModelBase, IShellAwareSection, 
     private IconSource _icon;
     private LocalizedString _name;
     private IShell _shell;
+
+    #endregion
+
+    #region Constructors
+
+    /// <summary>
+    /// The section of one wallet of the list. busySection is the shell's busy-tokens section, whose
+    /// tokens tell when this wallet is loading; without one the section never shows loading.
+    /// </summary>
+    public WalletSection(WalletDescriptor wallet, IBusyTokensAwareSection? busySection)
+    {
+        Should.NotBeNull(wallet, nameof(wallet));
+        _wallet = wallet;
+        var account = wallet.Wallet;
+        OnNameChanged(account.Metadata.Get(MetadataKeys2.WalletName, null) ?? account.Id);
+        IDordelixService<IDordelixApplication>.Instance.TryInvokeStateObservable(account, null!)?.SubscribeSafe(this, OnIconChanged).DisposeWith(this);
+        // HasErrors is true while any coin source of the wallet failed to load.
+        wallet.Coins.Configure()
+              .WithState(this)
+              .Any<CoinSource, WalletSection>(ApplyHasErrors, GetHasErrors, 0)
+              .Bind(false, false, null, null)
+              .DisposeWith(this);
+        WatchBusyTokens(busySection, this).DisposeWith(this);
+    }
 
     #endregion
 
