@@ -16,7 +16,8 @@ namespace VelvoTix.Bindings;
 /// <summary>
 /// A one-way binding written in code: it reads a path of a source, calls back with its value at
 /// once and again whenever a member along the path reports a change (PropertyChanged, or the
-/// listener of an attached member), until it is disposed.
+/// listener of an attached member), until it is disposed. While a member on the way is null there
+/// is no call.
 /// </summary>
 public sealed class ExpressionBinding : IBinding, IEventListener
 {
@@ -95,7 +96,16 @@ public sealed class ExpressionBinding : IBinding, IEventListener
                 return;
             Unsubscribe();
             Subscribe(_path.Body);
-            value = _getValue.DynamicInvoke(_source);
+            // A null met on the way to the last member leaves the value as it was; the path is
+            // followed all the same, so the value comes once the members are set.
+            try
+            {
+                value = _getValue.DynamicInvoke(_source);
+            }
+            catch (TargetInvocationException e) when (e.InnerException is NullReferenceException)
+            {
+                return;
+            }
         }
 
         _onChanged(value);
@@ -148,8 +158,19 @@ public sealed class ExpressionBinding : IBinding, IEventListener
         }
     }
 
-    private object? Evaluate(Expression expression) =>
-        expression is ParameterExpression ? _source : Expression.Lambda(expression, _path.Parameters).Compile().DynamicInvoke(_source);
+    private object? Evaluate(Expression expression)
+    {
+        if (expression is ParameterExpression)
+            return _source;
+        try
+        {
+            return Expression.Lambda(expression, _path.Parameters).Compile().DynamicInvoke(_source);
+        }
+        catch (TargetInvocationException e) when (e.InnerException is NullReferenceException)
+        {
+            return null;
+        }
+    }
 
     private void Observe(object? target, string? member)
     {
