@@ -3,4 +3,8 @@
 /// </summary>
 internal sealed class BoolObservableSource
 {
+    /// <summary>The remote flags that let the stake card stake, offer and withdraw.</summary>
+    public static readonly BoolObservableSource StakingStakeEnabled = new();
+    public static readonly BoolObservableSource StakingOfferEnabled = new();
+    public static readonly BoolObservableSource StakingWithdrawEnabled = new();
 }

@@ -26,4 +26,19 @@ internal sealed class PoolInfo
 
     /// <summary>Length of an epoch, in minutes.</summary>
     public int NextEpochTime { get; }
+
+    public string? PoolId { get; init; }
+
+    public PoolStatusValue Status { get; init; }
+
+    /// <summary>What the user has staked in the pool.</summary>
+    public BigDecimal StakedAmount { get; init; }
+
+    /// <summary>What the pool can still take; null when it has no limit.</summary>
+    public BigDecimal? FreeCapacity { get; init; }
+
+    /// <summary>The user's rewards per interval, the default interval first.</summary>
+    public IReadOnlyList<PoolReward>? Rewards { get; init; }
+
+    public bool IsFull() => FreeCapacity <= BigDecimal.Zero;
 }

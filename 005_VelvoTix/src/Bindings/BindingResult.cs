@@ -1,3 +1,4 @@
+using System.Linq.Expressions;
 using VelvoTix.Bindings.Interfaces;
 namespace VelvoTix.Bindings;
 
@@ -19,6 +20,11 @@ public readonly struct BindingResult<T> where T : class
     /// The binding just written; disposing it ends it.
     /// </summary>
     public IBinding? Binding { get; }
+
+    /// <summary>
+    /// Starts the next binding of the same target, so bindings of one target can be chained.
+    /// </summary>
+    public BindingSyntax<T, TValue> Bind<TValue>(Expression<Func<T, TValue>> targetPath) => new(Target, targetPath);
 
     public static implicit operator T(BindingResult<T> result) => result.Target;
 }

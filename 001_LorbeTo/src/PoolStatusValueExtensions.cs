@@ -1,0 +1,4 @@
+internal static class PoolStatusValueExtensions
+{
+    public static bool IsOpen(this PoolStatusValue status) => status == PoolStatusValue.Open;
+}
