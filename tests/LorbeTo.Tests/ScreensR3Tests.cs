@@ -1,0 +1,98 @@
+using System.Reactive.Linq;
+using Singulink.Numerics;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Busy;
+using VelvoTix.Commands;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI.Sections;
+using VelvoTix.Extensions;
+using VelvoTix.Metadata.Interfaces;
+using Xunit;
+
+namespace LorbeTo.Tests;
+
+/// <summary>
+/// The stake card and the wallet list's sections. They share the application service with the other
+/// screen tests, so they run one at a time with them.
+/// </summary>
+[Collection(nameof(ModelsLocalizationTests))]
+public class ScreensR3Tests
+{
+    /// <summary>The remote flags of the application: each source answers the value it was given.</summary>
+    private sealed class RemoteFlags : IApiHandlerComponent<IDordelixApplication, BoolObservableArgs, IObservable<bool>>
+    {
+        public readonly Dictionary<BoolObservableSource, bool> Values = new();
+
+        public IObservable<bool> TryInvoke(BoolObservableArgs request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+            Observable.Return(Values.TryGetValue(request.Source, out var value) && value);
+    }
+
+    [Fact]
+    public void AStakeIsRefusedWithoutAnAmountAvailableOrRoomInAnOpenPool()
+    {
+        var application = new DordelixApplication();
+        application.AddComponent(new CommandProvider());
+        application.Components.TryAdd(new EnglishStringProvider());
+        var flags = new RemoteFlags { Values = { [BoolObservableSource.StakingStakeEnabled] = true, [BoolObservableSource.StakingOfferEnabled] = true } };
+        application.Components.TryAdd(flags);
+        IDordelixService<IDordelixApplication>.Initialize(application);
+        var token = new Currency("DOT", "Polkadot", 2, "DOT");
+        var pool = new ObservableValue<PoolInfo>(new PoolInfo(token, null, 7m, 0, 1440)
+        {
+            PoolId = "12", StakedAmount = BigDecimal.Parse("3"), FreeCapacity = BigDecimal.Parse("100"), Status = PoolStatusValue.Open
+        });
+        var available = new ObservableValue<BigDecimal?>(BigDecimal.Zero);
+        var stake = new StakeViewModel(pool, available);
+
+        // Nothing to stake: refused, and so is an offer.
+        Assert.True(stake.StakeEnabled);
+        Assert.False(stake.CanStake);
+        Assert.False(stake.CanOffer);
+
+        available.Value = BigDecimal.Parse("5");
+        Assert.True(stake.CanStake);
+        Assert.True(stake.CanOffer);
+        Assert.False(stake.CanWithdraw);
+
+        // A full pool refuses the stake but still takes an offer; a blocked one takes offers only.
+        pool.Value = new PoolInfo(token, null, 7m, 0, 1440) { PoolId = "12", StakedAmount = BigDecimal.Parse("3"), FreeCapacity = BigDecimal.Zero };
+        Assert.False(stake.CanStake);
+        Assert.True(stake.CanOffer);
+        pool.Value = new PoolInfo(token, null, 7m, 0, 1440) { PoolId = "12", Status = PoolStatusValue.Blocked };
+        Assert.False(stake.CanStake);
+        Assert.True(stake.CanOffer);
+        // Nothing staked in it: the card is hidden.
+        Assert.Equal(VelvoTix.CompositeUI.Enums.SectionVisibility.Hidden, stake.Visibility);
+    }
+
+    [Fact]
+    public void TheWalletListShowsEachWalletLoadingOnlyWhileItsOwnWorkRuns()
+    {
+        var application = new DordelixApplication();
+        IDordelixService<IDordelixApplication>.Initialize(application);
+        var main = new Wallet("1");
+        main.Metadata.Set(AppMetadataKeys.WalletName, "Main", null);
+        var savings = new Wallet("2");
+        var busyManager = BusyManager.CreateDefault();
+        var busySection = new BusyTokensAwareSection();
+        busyManager.AddComponent(busySection);
+        var mainDescriptor = new WalletDescriptor(main);
+        var sections = new[] { new WalletSection(mainDescriptor, busySection), new WalletSection(new WalletDescriptor(savings), busySection) };
+
+        Assert.Equal(new[] { "Main", "2" }, sections.Select(s => s.Name.ToString()));
+        Assert.All(sections, s => Assert.False(s.IsLoading));
+
+        var work = busyManager.TryBeginBusy(new WalletBusyMessage(savings))!;
+        Assert.False(sections[0].IsLoading);
+        Assert.True(sections[1].IsLoading);
+        work.Dispose();
+        Assert.False(sections[1].IsLoading);
+
+        // A coin of the main wallet failed to load: only its section shows the error.
+        mainDescriptor.Coins.Add(new CoinSource(new Currency("DOT", "Polkadot", 2, "DOT"), true));
+        Assert.True(sections[0].HasErrors);
+        Assert.False(sections[1].HasErrors);
+    }
+}
