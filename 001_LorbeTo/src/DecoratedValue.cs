@@ -1,6 +1,6 @@
 /// <summary>
 /// The key half of a keyed balance answer.
 /// </summary>
-internal sealed class DecoratedValue
+internal interface DecoratedValue
 {
 }

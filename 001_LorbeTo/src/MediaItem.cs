@@ -1,0 +1,6 @@
+/// <summary>
+/// The payload an IPayloadFactory creates.
+/// </summary>
+internal sealed class MediaItem
+{
+}
