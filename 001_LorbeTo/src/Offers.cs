@@ -52,7 +52,7 @@ internal readonly struct RequestWrapper2<TProvider, TRequest, TResponse> : IApiR
 
 /// <summary>
 /// Gate checked before opening the receive section; it asks for confirmation when
-/// ApiRequestChecks.awhq flags the wallet.
+/// ApiRequestChecks.IsWatchOnly flags the wallet.
 /// </summary>
 internal sealed class WatchOnlyOpenCondition : ISectionApiRequest<WatchOnlyOpenCondition, Unit>, IHasOpenConditionSectionApiRequest
 {
@@ -71,16 +71,16 @@ internal sealed class WatchOnlyOpenCondition : ISectionApiRequest<WatchOnlyOpenC
     )
     {
         // Wallets not flagged open with no prompt.
-        if (!ApiRequestChecks.awhq(wallet))
+        if (!ApiRequestChecks.IsWatchOnly(wallet))
             return true;
 
         var result = await ApiClient
-            .flv(
+            .ShowConfirmAsync(
                 application,
                 I18n.ReceiveWatchOnly,
                 I18n.ReceiveWarning,
                 I18n.Continue,
-                bxv.abhy,
+                PopupPresenterSuppression.Hide,
                 default(LocalizedString),
                 metadata,
                 cancellationToken

@@ -1,0 +1,13 @@
+using LorbeTo.Localization;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Extensions;
+using VelvoTix.Metadata.Interfaces;
+
+internal static partial class ApiClient
+{
+    /// <summary>Asks for a confirmation; null when nothing presents prompts (ShowConfirmRequest on the application).</summary>
+    public static ValueTask<bool?> ShowConfirmAsync(IDordelixApplication application, LocalizedString title, LocalizedString message, LocalizedString confirmText,
+        PopupPresenterSuppression suppression, LocalizedString cancelText, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        application.TryInvoke<IDordelixApplication, ShowConfirmRequest, ValueTask<bool?>>(new ShowConfirmRequest(title, message, confirmText, suppression, cancelText), metadata,
+            cancellationToken);
+}

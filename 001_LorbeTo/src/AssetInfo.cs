@@ -1,0 +1,6 @@
+/// <summary>
+/// An asset as a keyed data source stores it (IKeyedDataSource).
+/// </summary>
+internal sealed class AssetInfo
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// One section a SectionsApiRequest carries.
+/// </summary>
+internal sealed class SectionItem4
+{
+}
