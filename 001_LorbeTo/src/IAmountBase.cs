@@ -1,0 +1,6 @@
+/// <summary>
+/// The base of the models that carry an amount to approve.
+/// </summary>
+internal interface IAmountBase
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The base of the approval models.
+/// </summary>
+internal interface IApprovalBase
+{
+}

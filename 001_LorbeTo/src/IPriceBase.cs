@@ -1,0 +1,6 @@
+/// <summary>
+/// The base of the priced models.
+/// </summary>
+internal interface IPriceBase
+{
+}
