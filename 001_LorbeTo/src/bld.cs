@@ -536,7 +536,7 @@ internal sealed class AddressListRequest4 : ApiRequestBase2, IApiRequestBase, IA
     }
 }
 
-internal sealed class LocalizedSectionRequest : ISectionApiRequest<LocalizedSectionRequest, bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
+internal sealed partial class LocalizedSectionRequest : ISectionApiRequest<LocalizedSectionRequest, bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
 {
     private readonly LocalizedString _title;
     private readonly IconItem _origin;
