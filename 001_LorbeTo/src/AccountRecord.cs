@@ -1,0 +1,6 @@
+/// <summary>
+/// An account a wallet sync request carries.
+/// </summary>
+internal sealed class AccountRecord
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A token a wallet sync request carries.
+/// </summary>
+internal sealed class TokenRecord
+{
+}
