@@ -4,7 +4,7 @@ using VelvoTix.Metadata.Interfaces;
 /// <summary>
 /// An API answer: its result, or the errors the server reported instead.
 /// </summary>
-public sealed class ApiResponse3<T>
+public sealed partial class ApiResponse3<T>
 {
     [JsonConstructor]
     public ApiResponse3(T result, ApiError[]? errors)
