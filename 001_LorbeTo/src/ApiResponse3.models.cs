@@ -1,5 +1,8 @@
 public sealed partial class ApiResponse3<T>
 {
+    /// <summary>The result as it came, without looking at the errors.</summary>
+    public T eti => Result;
+
     /// <summary>The first error the answer reported; false when it reported none.</summary>
     public bool TryGetError(out CacheToken error)
     {

@@ -1,0 +1,16 @@
+/// <summary>
+/// An optional flag as a handler resolves it from an answer: the flag, or false with the error the
+/// answer reported.
+/// </summary>
+internal readonly struct con
+{
+    public con(bool? value, string? error)
+    {
+        Value = value;
+        Error = error;
+    }
+
+    public bool? Value { get; }
+
+    public string? Error { get; }
+}
