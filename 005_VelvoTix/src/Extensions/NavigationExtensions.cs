@@ -3,7 +3,9 @@ using VelvoTix.Common.Interfaces;
 using VelvoTix.Navigation;
 using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Navigation.Api;
+using VelvoTix.Navigation.Enums;
 using VelvoTix.Navigation.Interfaces;
+using VelvoTix.Views.Interfaces;
 
 namespace VelvoTix.Extensions;
 
@@ -29,6 +31,41 @@ public static class NavigationExtensions
         }
 
         return next?.Target;
+    }
+
+    /// <summary>
+    /// The view of type TView that shows the view model: the given one, or else the target of the
+    /// latest open navigation of the type; null when no such view is shown.
+    /// </summary>
+    public static ValueTask<TView?> GetActiveViewAsync<TView>(this INavigationDispatcher navigationDispatcher, NavigationType navigationType, object? viewModel,
+        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) where TView : class
+    {
+        cancellationToken.ThrowIfCancellationRequested();
+        if (viewModel == null)
+        {
+            using var entries = navigationDispatcher.GetNavigationEntries(navigationType, metadata, cancellationToken);
+            INavigationEntry? latest = null;
+            foreach (var entry in entries)
+            {
+                if (!entry.IsPending && (latest == null || entry.Timestamp > latest.Timestamp))
+                    latest = entry;
+            }
+
+            viewModel = latest?.Target;
+            if (viewModel == null)
+                return default;
+        }
+
+        if (viewModel is TView target)
+            return new ValueTask<TView?>(target);
+        using var views = IDordelixService<IViewManager>.Instance.GetViewsByViewModel(viewModel, metadata, cancellationToken);
+        foreach (var view in views)
+        {
+            if (view.Target is TView viewTarget)
+                return new ValueTask<TView?>(viewTarget);
+        }
+
+        return default;
     }
 
     /// <summary>
