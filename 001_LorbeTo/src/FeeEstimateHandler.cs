@@ -11,8 +11,23 @@ using VelvoTix.Metadata.Interfaces;
 /// the request.
 /// </summary>
 internal sealed class FeeEstimateHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiOwner>,
-    IComponent<ApiOwner>
+    IComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, NetworkRequest6, ValueTask<GasFeeEstimate>>, ISupportApiHandlerComponent<ApiOwner, NetworkRequest6>
 {
+    /// <summary>
+    /// Asks the wallet API for the gas fee tiers of the request's network; a network this handler
+    /// does not take gets no estimate.
+    /// </summary>
+    public ValueTask<GasFeeEstimate> TryInvoke(NetworkRequest6 request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string? endpoint = null;
+        if (GetRequestNetwork(request, ref endpoint) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetTypeInfo(request, out endpoint, out var requestType, out var responseType, ref flags);
+        return ApiCall.InvokeAsync(owner, endpoint, body, requestType!, responseType!, flags,
+            response => TryInvoke(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public ValueTask<GasFeeEstimate> TryInvoke(ApiOwner owner, NetworkRequest6 request, ApiResponse3<ApiResult4<FeeEstimateResponse>> requestRaw, IReadOnlyMetadataContext? metadata,
         CancellationToken cancellationToken)
     {

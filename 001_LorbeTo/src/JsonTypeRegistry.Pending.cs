@@ -73,6 +73,4 @@ internal sealed partial class JsonTypeRegistry
     public JsonTypeInfo<ApiResponse3<ApiResult4<PriceApiHandler.PriceResponse>>> ApiResponse3ApiResult4PriceResponse => GetTypeInfo<ApiResponse3<ApiResult4<PriceApiHandler.PriceResponse>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<BalanceHandler.TransferItem[]>>> ApiResponse3ApiResult4TransferItemArray => GetTypeInfo<ApiResponse3<ApiResult4<BalanceHandler.TransferItem[]>>>();
-
-    public JsonTypeInfo<ApiResponse3<ApiResult4<FeeEstimateHandler.FeeEstimateResponse>>> ApiResponse3ApiResult4FeeEstimateResponse => GetTypeInfo<ApiResponse3<ApiResult4<FeeEstimateHandler.FeeEstimateResponse>>>();
 }

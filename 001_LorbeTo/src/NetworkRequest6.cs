@@ -1,7 +1,8 @@
 using VelvoTix.Api.Interfaces;
 using VelvoTix.Common.Interfaces;
 
-internal sealed class NetworkRequest6 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>
+internal sealed class NetworkRequest6 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>,
+    IApiRequestBase<ApiOwner, NetworkRequest6, ValueTask<GasFeeEstimate>>
 {
     private readonly Network2 _network;
 

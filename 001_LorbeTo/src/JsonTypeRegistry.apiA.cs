@@ -1,0 +1,9 @@
+using System.Text.Json.Serialization.Metadata;
+
+/// <summary>
+/// The JsonTypeRegistry entries of the fee, balance, price and network handlers.
+/// </summary>
+internal sealed partial class JsonTypeRegistry
+{
+    public JsonTypeInfo<ApiResponse3<ApiResult4<FeeEstimateHandler.FeeEstimateResponse>>> ApiResponse3ApiResult4FeeEstimateResponse => GetTypeInfo<ApiResponse3<ApiResult4<FeeEstimateHandler.FeeEstimateResponse>>>();
+}

@@ -1,0 +1,48 @@
+using System.Runtime.CompilerServices;
+
+/// <summary>
+/// The table of a network's jobs on the app's APIs: for each job, which API serves it (an
+/// ApiStatus, whose base address the API service answers; Default is the wallet API) and the
+/// id of its endpoint under that address. The wallet API serves every network's jobs under
+/// endpoints named after the network ("ethereum/gas-fees"…). Handlers read it through the
+/// network (network.NetworkIds()…); one table is made per network and kept with it.
+/// </summary>
+internal sealed class NetworkApiSettings
+{
+    private static readonly ConditionalWeakTable<Network2, NetworkApiSettings> Tables = new();
+
+    private NetworkApiSettings(Network2 network)
+    {
+        var id = network.Id;
+        GasFees = $"{id}/gas-fees";
+        WalletsAddress = $"{id}/wallets-address";
+    }
+
+    /// <summary>The API that serves the network's wallet jobs (fees, name lookup).</summary>
+    public ApiStatus Api => ApiStatus.Default;
+
+    /// <summary>The API that serves the network's account jobs (allowances, transfers).</summary>
+    public ApiStatus Status => ApiStatus.Default;
+
+    /// <summary>The endpoint of the network's gas fee tiers.</summary>
+    public string GasFees { get; }
+
+    /// <summary>The endpoint that resolves a wallet name to its address on the network.</summary>
+    public string WalletsAddress { get; }
+
+    public static NetworkApiSettings Get(Network2 network)
+    {
+        VelvoTix.Should.NotBeNull(network, nameof(network));
+        return Tables.GetValue(network, static n => new NetworkApiSettings(n));
+    }
+}
+
+/// <summary>
+/// The network's API table under the names the handlers read it by.
+/// </summary>
+internal static class NetworkApiSettingsExtensions
+{
+    public static NetworkApiSettings NetworkIds(this Network2 network) => NetworkApiSettings.Get(network);
+
+    public static NetworkApiSettings GetSettings(this Network2 network) => NetworkApiSettings.Get(network);
+}

@@ -1,0 +1,18 @@
+using Singulink.Numerics;
+
+internal static partial class ValueConverter
+{
+    /// <summary>A count of units as text, read as it stands (no decimals moved).</summary>
+    public static BigDecimal ParseBalance(ReadOnlySpan<char> value, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
+        ToBigDecimal(value.ToString(), 0, allowHex, allowFraction, throwOnInvalid);
+
+    /// <summary>
+    /// An amount read with the decimals moved, as a decimal: digits beyond what a decimal holds
+    /// are rounded away.
+    /// </summary>
+    public static decimal ParseBalanceRounded(ReadOnlySpan<char> value, int decimals, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
+        (decimal)ToBigDecimal(value.ToString(), decimals, allowHex, allowFraction, throwOnInvalid);
+
+    /// <summary>Gwei in the coin's unit (1 Gwei is 10^-9 of it).</summary>
+    public static BigDecimal FromGwei(BigDecimal gwei) => gwei * BigDecimal.Pow10(-9);
+}
