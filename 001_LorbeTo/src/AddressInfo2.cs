@@ -6,7 +6,8 @@ using VelvoTix.Common.Interfaces;
 /// Immutable cache record that pairs an address with its primary, read-only and rank settings; the
 /// network comes from the wrapped address.
 /// </summary>
-internal sealed class AddressInfo2 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, IAddressRequest, IWrapper<Address>, INetworkRequest, IWrapper<Network2>
+internal sealed class AddressInfo2 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, IAddressRequest, IWrapper<Address>, INetworkRequest, IWrapper<Network2>,
+    IApiRequestBase<ApiOwner, AddressInfo2, ValueTask<VelvoTix.Collections.PooledReadOnlyDictionarySlim<string, string>>>
 {
     private readonly Address _address;
     private readonly bool _isPrimary;

@@ -14,4 +14,16 @@ internal static partial class ApiRequestChecks
 
     /// <summary>Whether the network's fee values are Gwei, converted to the coin: an EVM network.</summary>
     public static bool IsCustom(Network2 network) => IsSupportedNetwork(network);
+
+    /// <summary>Whether the network is one the app knows (made as one of its network kinds, so listed by GetNetworks).</summary>
+    public static bool IsSupported(Network2? network) => network is AssetKinds;
+
+    /// <summary>Whether the request's network is one the app knows.</summary>
+    public static bool IsSupported(INetworkRequest request) => IsSupported(request.Network);
+
+    /// <summary>Whether the address belongs to a network (and so has the network's API settings).</summary>
+    public static bool IsNetworkAddress(Address? address) => address is INetworkRequest;
+
+    /// <summary>The value itself; a null value throws, as the caller needs one.</summary>
+    public static T EnsureNotNull<T>(T? value) where T : class => value ?? throw new ArgumentNullException(nameof(value));
 }

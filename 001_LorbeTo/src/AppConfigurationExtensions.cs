@@ -273,6 +273,9 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
             .WithComponent(new FeeEstimateHandler())
+            .WithComponent(new SwapApiHandler())
+            .WithComponent(new ChainNameHandler())
+            .WithComponent(new DerivationPathHandler())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 

@@ -9,8 +9,23 @@ using VelvoTix.Metadata.Interfaces;
 /// request.
 /// </summary>
 internal sealed class ChainNameHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiOwner>,
-    IComponent<ApiOwner>
+    IComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, NetworkApiRequest5, ValueTask<string>>, ISupportApiHandlerComponent<ApiOwner, NetworkApiRequest5>
 {
+    /// <summary>
+    /// Asks the wallet API for the address the request's wallet name stands for on its network; a
+    /// request this handler does not take gets no address.
+    /// </summary>
+    public ValueTask<string> TryInvoke(NetworkApiRequest5 request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string? endpoint = null;
+        if (GetRequestNetwork(request, ref endpoint) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetTypeInfo(request, out endpoint, out var requestType, out var responseType, ref flags);
+        return ApiCall.InvokeAsync(owner, endpoint, body, requestType!, responseType!, flags,
+            response => TryInvoke(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public ApiStatus? GetRequestNetwork(NetworkApiRequest5 request, ref string? endpoint)
     {
         // Requests that are not supported return null, so another handler can take them.

@@ -10,8 +10,25 @@ using VelvoTix.Metadata.Interfaces;
 
 #endregion
 
-internal sealed class DerivationPathHandler : IApiHandlerComponent<ApiOwner>
+internal sealed class DerivationPathHandler : IApiHandlerComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, AddressInfo2, ValueTask<PooledReadOnlyDictionarySlim<string, string>>>,
+    ISupportApiHandlerComponent<ApiOwner, AddressInfo2>
 {
+    /// <summary>
+    /// Asks the wallet API for the derivation paths of the address's keys; an address without a
+    /// network gets no map.
+    /// </summary>
+    public ValueTask<PooledReadOnlyDictionarySlim<string, string>> TryInvoke(AddressInfo2 info, ApiOwner owner, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken)
+    {
+        var method = string.Empty;
+        if (GetStatus(info, ref method) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = BuildRequestBody(info, out method, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, method, body, requestTypeInfo, responseTypeInfo, flags,
+            response => CreatePathMap(owner, info, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public ValueTask<PooledReadOnlyDictionarySlim<string, string>> CreatePathMap(ApiOwner owner, AddressInfo2 info,
         ApiResponse3<ApiResult4<PathEntry[]>> response, IReadOnlyMetadataContext? metadata,
         CancellationToken cancellationToken)

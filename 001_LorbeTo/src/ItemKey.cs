@@ -4,7 +4,7 @@ global using ItemKey4 = ItemKey;
 /// <summary>
 /// Identifies an item (a coin, a token, a pool…) inside a scope, usually the id of its network.
 /// </summary>
-internal readonly struct ItemKey : IEquatable<ItemKey>
+internal readonly partial struct ItemKey : IEquatable<ItemKey>
 {
     public ItemKey(string value, string scope)
     {

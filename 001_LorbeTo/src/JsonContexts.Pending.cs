@@ -6,8 +6,6 @@ using System.Text.Json.Serialization.Metadata;
 /// </summary>
 internal sealed partial class JsonContexts
 {
-    public JsonTypeInfo<JsonContainer<DerivationPathHandler.AddressQuery>> AddressQueryContainer => GetTypeInfo<JsonContainer<DerivationPathHandler.AddressQuery>>();
-
     public JsonTypeInfo<JsonContainer<CoinRewardsProvider.AddressesResponse>> AddressesContainer => GetTypeInfo<JsonContainer<CoinRewardsProvider.AddressesResponse>>();
 
     public JsonTypeInfo<JsonContainer<TokenBalanceComponent.AssetKey>> AssetKeyContainer => GetTypeInfo<JsonContainer<TokenBalanceComponent.AssetKey>>();
@@ -57,8 +55,6 @@ internal sealed partial class JsonContexts
     public JsonTypeInfo<JsonContainer<SessionHandler.SessionRequest>> SessionRequest => GetTypeInfo<JsonContainer<SessionHandler.SessionRequest>>();
 
     public JsonTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>> SessionRequestContainer => GetTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>>();
-
-    public JsonTypeInfo<JsonContainer<SwapApiHandler.SwapSummary>> SwapSummaryContainer => GetTypeInfo<JsonContainer<SwapApiHandler.SwapSummary>>();
 
     public JsonTypeInfo<JsonContainer<SyncStateApiProvider.SyncRequest>> SyncRequestContainer => GetTypeInfo<JsonContainer<SyncStateApiProvider.SyncRequest>>();
 

@@ -6,7 +6,8 @@ using VelvoTix.Common.Interfaces;
 /// Request that pairs a network with a raw byte payload; the network must be non-null, while the
 /// payload may be empty.
 /// </summary>
-internal sealed class NetworkApiRequest5 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>
+internal sealed class NetworkApiRequest5 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>,
+    IApiRequestBase<ApiOwner, NetworkApiRequest5, ValueTask<string>>
 {
     #region Fields
 

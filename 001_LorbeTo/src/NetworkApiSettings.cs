@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 /// endpoints named after the network ("ethereum/gas-fees"…). Handlers read it through the
 /// network (network.NetworkIds()…); one table is made per network and kept with it.
 /// </summary>
-internal sealed class NetworkApiSettings
+internal sealed partial class NetworkApiSettings
 {
     private static readonly ConditionalWeakTable<Network2, NetworkApiSettings> Tables = new();
 
@@ -21,7 +21,7 @@ internal sealed class NetworkApiSettings
     /// <summary>The API that serves the network's wallet jobs (fees, name lookup).</summary>
     public ApiStatus Api => ApiStatus.Default;
 
-    /// <summary>The API that serves the network's account jobs (allowances, transfers).</summary>
+    /// <summary>The API that serves the network's account and address jobs (allowances, transfers, derivation paths).</summary>
     public ApiStatus Status => ApiStatus.Default;
 
     /// <summary>The endpoint of the network's gas fee tiers.</summary>
@@ -45,4 +45,6 @@ internal static class NetworkApiSettingsExtensions
     public static NetworkApiSettings NetworkIds(this Network2 network) => NetworkApiSettings.Get(network);
 
     public static NetworkApiSettings GetSettings(this Network2 network) => NetworkApiSettings.Get(network);
+
+    public static NetworkApiSettings GetInfo(this Network2 network) => NetworkApiSettings.Get(network);
 }

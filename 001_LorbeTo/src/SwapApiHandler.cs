@@ -9,8 +9,22 @@ using VelvoTix.Metadata.Interfaces;
 /// <summary>
 /// Builds and submits a cross-chain swap, returning the backend's string result as is.
 /// </summary>
-internal sealed class SwapApiHandler : IApiHandlerComponent<ApiOwner>
+internal sealed class SwapApiHandler : IApiHandlerComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, TransactionRequest3, ValueTask<string>>,
+    ISupportApiHandlerComponent<ApiOwner, TransactionRequest3>
 {
+    /// <summary>
+    /// Sends the swap to the wallet API and answers the backend's result.
+    /// </summary>
+    public ValueTask<string> TryInvoke(TransactionRequest3 request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var queryId = string.Empty;
+        GetStatus(request, ref queryId);
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetSwapSerializerInfo(request, out queryId, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, queryId, body, requestTypeInfo, responseTypeInfo, flags,
+            response => ExecuteSwapQuery(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public ApiStatus GetStatus(TransactionRequest3 request, ref string key) => ApiStatus.Default2;
 
     public ValueTask<string> ExecuteSwapQuery(ApiOwner owner, TransactionRequest3 request, ApiResponse3<ApiResult4<string>> response, IReadOnlyMetadataContext? metadata,

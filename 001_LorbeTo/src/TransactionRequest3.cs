@@ -5,7 +5,7 @@ using VelvoTix.Collections;
 /// Immutable description of a transfer between two addresses and coins, carrying the raw
 /// transactions.
 /// </summary>
-internal sealed class TransactionRequest3 : ApiRequestBase2
+internal sealed class TransactionRequest3 : ApiRequestBase2, VelvoTix.Api.Interfaces.IApiRequestBase<ApiOwner, TransactionRequest3, ValueTask<string>>
 {
     private readonly ApiProvider _provider;
     private readonly Address _addressFrom;

@@ -15,4 +15,7 @@ internal static partial class ValueConverter
 
     /// <summary>Gwei in the coin's unit (1 Gwei is 10^-9 of it).</summary>
     public static BigDecimal FromGwei(BigDecimal gwei) => gwei * BigDecimal.Pow10(-9);
+
+    /// <summary>An amount in the coin's unit as a whole count of its smallest unit (as awra).</summary>
+    public static System.Numerics.BigInteger ToBigInteger(BigDecimal amount, int decimals) => awra(amount, decimals);
 }

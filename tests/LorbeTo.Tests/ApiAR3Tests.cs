@@ -88,4 +88,21 @@ public sealed class ApiAR3Tests
 
         Assert.Null(await service.TryInvoke<BalanceService, NetworkRequest6, ValueTask<GasFeeEstimate>>(new NetworkRequest6(new AddressNetwork("westend", "Westend", "", 0, 42))));
     }
+
+    [Fact]
+    public async Task WalletNameIsResolvedToItsAddressOnTheRequestsNetwork()
+    {
+        // A name service on this machine: the names it knows, per network endpoint.
+        var names = new Dictionary<string, string> { ["/ethereum/wallets-address alice"] = "0x52908400098527886e0f7030069857d2e4169ee7" };
+        var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
+            names.GetValueOrDefault($"{path} {System.Text.Encoding.UTF8.GetString(body.GetProperty("payload").GetBytesFromBase64())}"));
+        using var _ = listener;
+        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new ChainNameHandler());
+
+        var address = await service.TryInvoke<BalanceService, NetworkApiRequest5, ValueTask<string>>(
+            new NetworkApiRequest5(new ApiNetwork("ethereum", "Ethereum", "", 0), System.Text.Encoding.UTF8.GetBytes("alice")));
+        await server;
+
+        Assert.Equal("0x52908400098527886e0f7030069857d2e4169ee7", address);
+    }
 }

@@ -1,0 +1,11 @@
+using System.Text.Json.Serialization.Metadata;
+
+/// <summary>
+/// The JsonContexts entries of the fee, balance, swap, network and address handlers.
+/// </summary>
+internal sealed partial class JsonContexts
+{
+    public JsonTypeInfo<JsonContainer<SwapApiHandler.SwapSummary>> SwapSummaryContainer => GetTypeInfo<JsonContainer<SwapApiHandler.SwapSummary>>();
+
+    public JsonTypeInfo<JsonContainer<DerivationPathHandler.AddressQuery>> AddressQueryContainer => GetTypeInfo<JsonContainer<DerivationPathHandler.AddressQuery>>();
+}
