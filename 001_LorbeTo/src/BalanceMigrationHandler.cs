@@ -16,8 +16,22 @@ using VelvoTix.Metadata.Interfaces;
 /// Turns wallet addresses into a per-chain request and sorts the returned balances into entries
 /// that still await migration.
 /// </summary>
-internal sealed class BalanceMigrationHandler : IApiHandlerComponent<ApiOwner>
+internal sealed class BalanceMigrationHandler : IApiHandlerComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, AddressListApiRequest, ValueTask<MigrationResult>>,
+    ISupportApiHandlerComponent<ApiOwner, AddressListApiRequest>
 {
+    /// <summary>
+    /// Asks the wallet API for the migration balances of the request's addresses.
+    /// </summary>
+    public ValueTask<MigrationResult> TryInvoke(AddressListApiRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string? tag = null;
+        GetStatus(request, ref tag);
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = CreateRequest(request, out tag, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, tag!, body, requestTypeInfo!, responseTypeInfo!, flags,
+            response => TryInvoke(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     #region Nested type
 
     public sealed class AccountBalanceInfo

@@ -1,0 +1,10 @@
+using VelvoTix.Extensions;
+using VelvoTix.Metadata.Interfaces;
+
+internal static partial class ApiClient
+{
+    /// <summary>The migration state of the addresses (AddressListApiRequest on the API service).</summary>
+    public static ValueTask<MigrationResult> GetMigrationsAsync(ApiOwner owner, IReadOnlyList<Address> addresses, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken) =>
+        owner.TryInvoke<ApiOwner, AddressListApiRequest, ValueTask<MigrationResult>>(new AddressListApiRequest(addresses), metadata, cancellationToken);
+}
