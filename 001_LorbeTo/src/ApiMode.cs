@@ -4,5 +4,20 @@
 internal enum ApiMode
 {
     /// <summary>Without showing anything to the user.</summary>
-    Silent
+    Silent,
+
+    /// <summary>No particular mode: the wallet as it is.</summary>
+    Default,
+
+    /// <summary>Every network of the app, not only those the wallet's addresses are on.</summary>
+    Full,
+
+    /// <summary>Kept out of the lists the user sees.</summary>
+    Hidden,
+
+    /// <summary>Shown in the lists the user sees.</summary>
+    List,
+
+    /// <summary>Only watched: the wallet holds no keys.</summary>
+    WatchOnly
 }

@@ -13,4 +13,7 @@ internal interface ApiRegistry : IStoreComponent
     ValueTask<PooledDictionarySlim<string, string>> GetEntriesAsync(CancellationToken cancellationToken = default) => GetAllAsync(cancellationToken);
 
     ValueTask<bool> RemoveAsync(string key, CancellationToken cancellationToken = default);
+
+    /// <summary>Stores the value under the key, replacing the one it had.</summary>
+    Task SetAsync(string key, string value, CancellationToken cancellationToken = default);
 }

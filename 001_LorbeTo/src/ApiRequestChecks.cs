@@ -1,7 +1,7 @@
 /// <summary>
 /// Checks that the app's models and requests share.
 /// </summary>
-internal static class ApiRequestChecks
+internal static partial class ApiRequestChecks
 {
     /// <summary>
     /// Two coins are the same when their keys (id within network id) are equal; a null coin

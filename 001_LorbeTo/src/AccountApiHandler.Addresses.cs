@@ -1,0 +1,105 @@
+using System.Globalization;
+using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Enums;
+using VelvoTix.Extensions;
+using VelvoTix.Metadata.Interfaces;
+
+/// <summary>
+/// The wallet's address list and where it is kept: the wallet's own key-value table of the
+/// wallets database (the one the storage service drops with the wallet), one entry per address,
+/// keyed by the address's key ("network:address"), holding its flags.
+/// </summary>
+internal sealed partial class AccountApiHandler
+{
+    private static async ValueTask<ApiRegistry> GetRegistryAsync(Wallet owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        (ApiRegistry)await IDordelixService<HandlerTarget>.Instance
+            .Invoke<HandlerTarget, TypeRequest, ValueTask<IStoreComponent>>(new TypeRequest(typeof(ApiRegistry), ApiFeature.Wallets, owner.Id), metadata, cancellationToken)
+            .ConfigureAwait(false);
+
+    /// <summary>
+    /// Reads the stored addresses back: each entry's network is looked up among the app's
+    /// networks and its text parsed on that network by the API context; an entry whose network
+    /// is unknown or whose text no longer parses is left out of the list (and stays stored).
+    /// </summary>
+    private static async Task<IReadOnlyObservableCollection<Address>> LoadAddressesAsync(Wallet owner)
+    {
+        var addresses = new ObservableList<Address>();
+        var registry = await GetRegistryAsync(owner, null, default).ConfigureAwait(false);
+        using var entries = await registry.GetAllAsync(default).ConfigureAwait(false);
+        if (entries.Count == 0)
+            return addresses;
+
+        using var networks = AssetKinds.GetNetworks();
+        foreach (var entry in entries)
+        {
+            var separator = entry.Key.IndexOf(':');
+            if (separator <= 0)
+                continue;
+
+            var networkId = entry.Key.Substring(0, separator);
+            Network2? network = null;
+            foreach (var item in networks)
+            {
+                if (((IHasId<string>)item).Id == networkId)
+                {
+                    network = item;
+                    break;
+                }
+            }
+
+            if (network == null)
+                continue;
+
+            using var parsed = await ApiClient.ParseAsync(IDordelixService<ApiContext>.Instance, entry.Key.Substring(separator + 1), network, default, null, default, null, default)
+                .ConfigureAwait(false);
+            if (parsed.Count == 0)
+                continue;
+
+            var address = parsed[0];
+            address.Flags = new EnumFlags<AddressFlags>(long.Parse(entry.Value, CultureInfo.InvariantCulture));
+            if (!addresses.Contains(address))
+                addresses.Add(address);
+        }
+
+        return addresses;
+    }
+
+    /// <summary>
+    /// Adds the addresses to the wallet's list (remove false) or takes them out of it (remove
+    /// true), keeping the stored entries in step; true when the list changed. An address already
+    /// in the list is not added twice, and one that is not in it is not removed.
+    /// </summary>
+    private async ValueTask<bool?> AwaitAsync(Wallet owner, PooledReadOnlyList<Address> addresses, bool remove, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken)
+    {
+        if (addresses.Count == 0)
+            return false;
+
+        var list = (ObservableList<Address>)await GetAddressesAsync(owner).ConfigureAwait(false);
+        var registry = await GetRegistryAsync(owner, metadata, cancellationToken).ConfigureAwait(false);
+        var changed = false;
+        foreach (var address in addresses)
+        {
+            var key = ((IHasId<ItemKey>)address).Id.ToString();
+            if (remove)
+            {
+                if (!list.Remove(address))
+                    continue;
+                await registry.RemoveAsync(key, cancellationToken).ConfigureAwait(false);
+            }
+            else
+            {
+                if (list.Contains(address))
+                    continue;
+                await registry.SetAsync(key, address.Flags.Flags.ToString(CultureInfo.InvariantCulture), cancellationToken).ConfigureAwait(false);
+                list.Add(address);
+            }
+
+            changed = true;
+        }
+
+        return changed;
+    }
+}
