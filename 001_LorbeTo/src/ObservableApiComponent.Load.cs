@@ -1,6 +1,8 @@
 using System.Threading;
 using System.Threading.Tasks;
+using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 
@@ -16,7 +18,18 @@ internal sealed partial class ObservableApiComponent
             .Invoke<HandlerTarget, TypeRequest, ValueTask<IStoreComponent>>(new TypeRequest(typeof(ApiRegistry), ApiFeature.Wallets, RegistryId), metadata, cancellationToken)
             .ConfigureAwait(false);
 
-    /// <summary>A wallet of the list, made from its stored id.</summary>
-    private static ValueTask<Wallet> LoadItemAsync(ApiContext context, string id, bool isNew, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        new(new Wallet(id));
+    /// <summary>
+    /// A wallet of the list, made from its stored id and given the components the API context
+    /// hands out for it (ComponentsApiRequest), which answer the requests about it.
+    /// </summary>
+    private static async ValueTask<Wallet> LoadItemAsync(ApiContext context, string id, bool isNew, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var wallet = new Wallet(id);
+        using var components = await context
+            .TryInvoke<ApiContext, ComponentsApiRequest, ValueTask<PooledReadOnlyList<IComponent<Wallet>>>>(new ComponentsApiRequest(wallet), metadata, cancellationToken)
+            .ConfigureAwait(false);
+        foreach (var component in components)
+            wallet.Components.TryAdd(component, metadata);
+        return wallet;
+    }
 }
