@@ -5,7 +5,7 @@ using VelvoTix.Collections;
 /// icon, listed by priority, and equal to another network of the same id. Every network made
 /// is listed by GetNetworks.
 /// </summary>
-internal abstract class AssetKinds : Network2
+internal abstract partial class AssetKinds : Network2
 {
     private static readonly List<AssetKinds> Networks = new();
 
