@@ -98,7 +98,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new SecuritySessionTracker())
             .WithComponent(new SecurityEncryptionProvider())
             .WithComponent(new SecurityFallbackHandler(17))
-            .WithComponent(new DefaultApiHandler());
+            .WithComponent(new DefaultApiHandler())
+            .WithComponent(new ApiRequestFlagDecorator());
     }
 
     /// <summary>
