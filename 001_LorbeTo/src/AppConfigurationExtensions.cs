@@ -130,6 +130,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(state)
             .WithService<ApiContext>(new DataServiceOwner())
             .WithComponent(new ObservableApiComponent())
+            .WithComponent(new CachedApiHandlerDecorator())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
             .WithComponent(new DataRepositoryComponent())

@@ -5,6 +5,7 @@ using VelvoTix.Api.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Components.Interfaces;
+using VelvoTix.Metadata.Interfaces;
 
 internal sealed partial class CachedApiHandlerDecorator :
     IApiHandlerDecorator<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>,
@@ -19,6 +20,7 @@ internal sealed partial class CachedApiHandlerDecorator :
 
     private DateTime _lastUpdate;
     private Task? _loadTask;
+    private DictionarySlim<ItemKey, Coin> _coins;
 
     public ApiProviderDecoratedComponents<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>> Components { get; set; }
 
@@ -40,6 +42,43 @@ internal sealed partial class CachedApiHandlerDecorator :
             if (_loadTask == null || _loadTask.IsCompleted)
                 _loadTask = LoadAsync(context, force, null);
             return _loadTask;
+        }
+    }
+
+    /// <summary>
+    /// Answers from the cache; an expired cache is loaded again first. The answer is a snapshot of
+    /// the cache that the caller may keep or dispose.
+    /// </summary>
+    public async ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>> TryInvoke(ApiProviderRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken)
+    {
+        if (IsExpired())
+            await GetOrStartLoadAsync(owner, !_coins.IsInitialized).ConfigureAwait(false);
+        return new PooledReadOnlyDictionarySlim<ItemKey, Coin>(_coins);
+    }
+
+    /// <summary>
+    /// Asks the decorated components for the coins and keeps a copy of their answer. An empty answer
+    /// replaces the cache only when forced (nothing is cached yet); otherwise the old coins stay
+    /// and the next read tries again.
+    /// </summary>
+    private async Task LoadAsync(ApiContext context, bool force, IReadOnlyMetadataContext? metadata)
+    {
+        var coins = await Components.TryInvoke(ApiProviderRequest.Instance, context, metadata, default).ConfigureAwait(false);
+        try
+        {
+            if (coins.IsEmpty && !force)
+                return;
+
+            var copy = new DictionarySlim<ItemKey, Coin>(coins.Count);
+            foreach (var coin in coins)
+                copy.GetOrAddValueRef(coin.Key) = coin.Value;
+            _coins = copy;
+            _lastUpdate = DateTime.UtcNow;
+        }
+        finally
+        {
+            coins.Dispose();
         }
     }
 }

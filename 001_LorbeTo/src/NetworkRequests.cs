@@ -47,7 +47,8 @@ internal sealed class AddressRoutePair : IApiRequestBase, IAsyncApiRequestBase, 
     public Coin Route { get; }
 }
 
-internal sealed class KeyedApiRequest : BaseAddressRequest, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class KeyedApiRequest : BaseAddressRequest, IApiRequestBase, IAsyncApiRequestBase,
+    IApiRequestBase<ApiContext, KeyedApiRequest, System.Threading.Tasks.ValueTask<VelvoTix.Collections.PooledReadOnlyList<Address>>>
 {
     private readonly Network2? _network;
     private readonly AddressInfo? _info;

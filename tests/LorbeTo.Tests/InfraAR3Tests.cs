@@ -1,0 +1,104 @@
+using System.Threading;
+using System.Threading.Tasks;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Extensions;
+using VelvoTix.Metadata.Interfaces;
+using Xunit;
+
+namespace LorbeTo.Tests;
+
+/// <summary>
+/// The API infrastructure's decorators, in the services the configuration
+/// (AppConfigurationExtensions) adds them to.
+/// </summary>
+[Collection(nameof(CompositeUiTests))]
+public sealed class InfraAR3Tests
+{
+    [Fact]
+    public async Task CachedCoinDecoratorAnswersTheSecondRequestFromItsCache()
+    {
+        // ConfigureData adds the decorator to the data service (ApiContext).
+        var service = new DataServiceOwner();
+        var source = new CoinSource();
+        Assert.True(service.Components.TryAdd(new CachedApiHandlerDecorator()));
+        Assert.True(service.Components.TryAdd(source));
+
+        var first = await service.TryInvoke(ApiProviderRequest.Instance);
+        var second = await service.TryInvoke(ApiProviderRequest.Instance);
+
+        Assert.Equal(1, source.Calls);
+        Assert.True(first.ContainsKey(source.Coin.Id));
+        Assert.Same(source.Coin, second[source.Coin.Id]);
+    }
+
+    [Fact]
+    public async Task FlagDecoratorRefusesALongFeatureCheckAndPassesOthersOn()
+    {
+        // ConfigureSecurity adds the decorator to the security service (CommandHost).
+        EnsureApplication();
+        var service = new SecurityServiceOwner();
+        var handler = new FeatureAnswer();
+        Assert.True(service.Components.TryAdd(new ApiRequestFlagDecorator()));
+        Assert.True(service.Components.TryAdd(handler));
+        IDordelixService<IDordelixApplication>.Instance.Metadata.Set(AppMetadataKeys.GasFeesRequestMode, ApiStatus2.None, null);
+
+        Assert.False(await service.TryInvoke(new FeatureStatusRequest(ApiStatus2.Enabled | ApiStatus2.Long)));
+        Assert.Equal(0, handler.Calls);
+        Assert.True(await service.TryInvoke(new FeatureStatusRequest(ApiStatus2.Enabled)));
+        // A long request asked for its availability goes on without its long flags.
+        Assert.True(await service.TryInvoke(new FeatureRequest(ApiStatus2.Enabled | ApiStatus2.Long | ApiStatus2.Cached)));
+        Assert.Equal(ApiStatus2.Enabled, handler.LastFlags);
+
+        // With the app's gas fee mode at Long, long checks reach the handler unchanged.
+        IDordelixService<IDordelixApplication>.Instance.Metadata.Set(AppMetadataKeys.GasFeesRequestMode, ApiStatus2.Long, null);
+        Assert.True(await service.TryInvoke(new FeatureStatusRequest(ApiStatus2.Enabled | ApiStatus2.Long)));
+        Assert.Equal(ApiStatus2.Enabled | ApiStatus2.Long, handler.LastFlags);
+    }
+
+    private static void EnsureApplication()
+    {
+        if (IDordelixService<IDordelixApplication>.Optional == null)
+            IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+    }
+
+    private sealed class CoinSource : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
+    {
+        public readonly CryptoCurrency Coin = new(new ApiNetwork("eth", "Ethereum", "", 0), "eth", "ETH", "Ether", 18, "", 0, default);
+
+        public int Calls;
+
+        public ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>> TryInvoke(ApiProviderRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken)
+        {
+            Interlocked.Increment(ref Calls);
+            var coins = new DictionarySlim<ItemKey, Coin>();
+            coins.GetOrAddValueRef(Coin.Id) = Coin;
+            return new ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>(coins);
+        }
+    }
+
+    private sealed class FeatureAnswer : IApiHandlerComponent<CommandHost, FeatureRequest, ValueTask<bool?>>,
+        IApiHandlerComponent<CommandHost, FeatureStatusRequest, ValueTask<bool?>>
+    {
+        public int Calls;
+
+        public ApiStatus2 LastFlags;
+
+        public ValueTask<bool?> TryInvoke(FeatureRequest request, CommandHost owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+            Answer(request.Flags);
+
+        public ValueTask<bool?> TryInvoke(FeatureStatusRequest request, CommandHost owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+            Answer(request.Flags);
+
+        private ValueTask<bool?> Answer(ApiStatus2 flags)
+        {
+            Calls++;
+            LastFlags = flags;
+            return new ValueTask<bool?>(true);
+        }
+    }
+}
