@@ -47,14 +47,26 @@ internal sealed partial class CachedApiHandlerDecorator :
 
     /// <summary>
     /// Answers from the cache; an expired cache is loaded again first. The answer is a snapshot of
-    /// the cache that the caller may keep or dispose.
+    /// the cache, or of the coins of the request's keys that it holds, which the caller may keep or
+    /// dispose.
     /// </summary>
     public async ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>> TryInvoke(ApiProviderRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata,
         CancellationToken cancellationToken)
     {
         if (IsExpired())
             await GetOrStartLoadAsync(owner, !_coins.IsInitialized).ConfigureAwait(false);
-        return new PooledReadOnlyDictionarySlim<ItemKey, Coin>(_coins);
+        var coins = _coins;
+        if (request.Filter.IsEmpty)
+            return new PooledReadOnlyDictionarySlim<ItemKey, Coin>(coins);
+
+        var result = new DictionarySlim<ItemKey, Coin>(request.Filter.Count);
+        foreach (var key in request.Filter)
+        {
+            if (coins.TryGetValue(key, out var coin))
+                result.GetOrAddValueRef(key) = coin;
+        }
+
+        return new PooledReadOnlyDictionarySlim<ItemKey, Coin>(result);
     }
 
     /// <summary>

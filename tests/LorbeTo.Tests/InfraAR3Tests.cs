@@ -30,9 +30,13 @@ public sealed class InfraAR3Tests
         var first = await service.TryInvoke(ApiProviderRequest.Instance);
         var second = await service.TryInvoke(ApiProviderRequest.Instance);
 
+        // Asked by keys, as the app's handlers ask (ApiClient.GetCoinsAsync): only the known ones.
+        var byKeys = await ApiClient.GetCoinsAsync(service, new PooledReadOnlyList<ItemKey>([source.Coin.Id, new ItemKey("btc", "eth")]), null, default);
+
         Assert.Equal(1, source.Calls);
-        Assert.True(first.ContainsKey(source.Coin.Id));
+        Assert.Equal(2, first.Count);
         Assert.Same(source.Coin, second[source.Coin.Id]);
+        Assert.Same(source.Coin, Assert.Single(byKeys).Value);
     }
 
     [Fact]
@@ -67,7 +71,11 @@ public sealed class InfraAR3Tests
 
     private sealed class CoinSource : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
     {
-        public readonly CryptoCurrency Coin = new(new ApiNetwork("eth", "Ethereum", "", 0), "eth", "ETH", "Ether", 18, "", 0, default);
+        private static readonly ApiNetwork Network = new("eth", "Ethereum", "", 0);
+
+        public readonly CryptoCurrency Coin = new(Network, "eth", "ETH", "Ether", 18, "", 0, default);
+
+        public readonly CryptoCurrency Token = new(Network, "usdc", "USDC", "USD Coin", 6, "", 0, default);
 
         public int Calls;
 
@@ -77,6 +85,7 @@ public sealed class InfraAR3Tests
             Interlocked.Increment(ref Calls);
             var coins = new DictionarySlim<ItemKey, Coin>();
             coins.GetOrAddValueRef(Coin.Id) = Coin;
+            coins.GetOrAddValueRef(Token.Id) = Token;
             return new ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>(coins);
         }
     }
