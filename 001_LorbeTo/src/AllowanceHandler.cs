@@ -12,8 +12,24 @@ using Singulink.Numerics;
 /// Reads a token allowance for a contract, owner and spender, scaled by the rank of the network's
 /// fee coin.
 /// </summary>
-internal sealed class AllowanceHandler : IApiHandlerComponent<ApiOwner>
+internal sealed class AllowanceHandler : IApiHandlerComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, AllowanceRequest, ValueTask<BigDecimal>>,
+    ISupportApiHandlerComponent<ApiOwner, AllowanceRequest>
 {
+    /// <summary>
+    /// Asks the wallet API how much of the token the spender may still move for the owner; a
+    /// request this handler does not take gets no amount.
+    /// </summary>
+    public ValueTask<BigDecimal> TryInvoke(AllowanceRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var message = string.Empty;
+        if (GetStatus(request, ref message) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetProviderInfo(request, out var url, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, url, body, requestTypeInfo, responseTypeInfo, flags,
+            response => TryInvoke(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public async ValueTask<BigDecimal> TryInvoke(
         ApiOwner owner,
         AllowanceRequest request,

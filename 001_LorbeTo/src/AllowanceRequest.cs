@@ -5,7 +5,8 @@ using VelvoTix.Common.Interfaces;
 /// Describes an allowance check; its network always comes from the contract address, not from owner
 /// or spender.
 /// </summary>
-internal sealed class AllowanceRequest : ApiRequestBase2, INetworkRequest, IWrapper<Network2>
+internal sealed class AllowanceRequest : ApiRequestBase2, INetworkRequest, IWrapper<Network2>,
+    VelvoTix.Api.Interfaces.IApiRequestBase<ApiOwner, AllowanceRequest, ValueTask<Singulink.Numerics.BigDecimal>>
 {
     private readonly Address _contractAddress;
     private readonly Address _owner;

@@ -1,3 +1,6 @@
+using VelvoTix.Collections;
+using VelvoTix.Metadata.Interfaces;
+
 /// <summary>
 /// The checks of the fee, network and coin handlers.
 /// </summary>
@@ -26,4 +29,15 @@ internal static partial class ApiRequestChecks
 
     /// <summary>The value itself; a null value throws, as the caller needs one.</summary>
     public static T EnsureNotNull<T>(T? value) where T : class => value ?? throw new ArgumentNullException(nameof(value));
+
+    /// <summary>The coin of the key, as the API context's coin list has it; null when there is none.</summary>
+    public static async ValueTask<Coin?> GetCoinAsync(ApiContext context, ItemKey key, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        using var coins = await ApiClient.GetCoinsAsync(context, PooledReadOnlyList.Get(key), metadata, cancellationToken).ConfigureAwait(false);
+        return coins.TryGetValue(key, out var coin) ? coin : null;
+    }
+
+    /// <summary>The coin of the key, or null (as GetCoinAsync).</summary>
+    public static ValueTask<Coin?> TryGetCoinAsync(ApiContext context, ItemKey key, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        GetCoinAsync(context, key, metadata, cancellationToken);
 }

@@ -278,6 +278,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())
             .WithComponent(new DerivationPathHandler())
+            .WithComponent(new AllowanceHandler())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 

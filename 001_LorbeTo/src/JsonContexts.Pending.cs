@@ -22,8 +22,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<ChainAddressApiHandler.DomainQuery>> DomainQueryContainer => GetTypeInfo<JsonContainer<ChainAddressApiHandler.DomainQuery>>();
 
-    public JsonTypeInfo<JsonContainer<AllowanceHandler.AllowanceQuery>> JsonContainerAllowanceQuery => GetTypeInfo<JsonContainer<AllowanceHandler.AllowanceQuery>>();
-
     public JsonTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>> JsonContainerChainRequest => GetTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>>();
 
     public JsonTypeInfo<JsonContainer<DAppFeatureProvider.HostQuery>> JsonContainerHostQuery => GetTypeInfo<JsonContainer<DAppFeatureProvider.HostQuery>>();

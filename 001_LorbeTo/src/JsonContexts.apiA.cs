@@ -8,4 +8,6 @@ internal sealed partial class JsonContexts
     public JsonTypeInfo<JsonContainer<SwapApiHandler.SwapSummary>> SwapSummaryContainer => GetTypeInfo<JsonContainer<SwapApiHandler.SwapSummary>>();
 
     public JsonTypeInfo<JsonContainer<DerivationPathHandler.AddressQuery>> AddressQueryContainer => GetTypeInfo<JsonContainer<DerivationPathHandler.AddressQuery>>();
+
+    public JsonTypeInfo<JsonContainer<AllowanceHandler.AllowanceQuery>> JsonContainerAllowanceQuery => GetTypeInfo<JsonContainer<AllowanceHandler.AllowanceQuery>>();
 }

@@ -11,7 +11,7 @@ namespace VelvoTix.Collections;
 /// storage; otherwise they are plain arrays from DictionarySlim.
 /// </summary>
 [StructLayout(LayoutKind.Auto)]
-public readonly struct PooledReadOnlyDictionarySlim<TKey, TValue> : IReadOnlyDictionary<TKey, TValue>, IHasInitializedState, IHasDisposedState
+public readonly struct PooledReadOnlyDictionarySlim<TKey, TValue> : IReadOnlyDictionary<TKey, TValue>, IHasInitializedState, IHasDisposedState, IDisposable
 {
     public readonly IEqualityComparer<TKey> Comparer;
     private readonly int _freeList;
