@@ -279,6 +279,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ChainNameHandler())
             .WithComponent(new DerivationPathHandler())
             .WithComponent(new AllowanceHandler())
+            .WithComponent(new CoinApiProvider())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 

@@ -12,8 +12,22 @@ using VelvoTix.Enums;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 
-internal sealed class CoinApiProvider : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiOwner>, IComponent<ApiOwner>
+internal sealed class CoinApiProvider : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiOwner>, IComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, DefaultApiRequest, ValueTask<IReadOnlyCollection<ApiProvider>>>, ISupportApiHandlerComponent<ApiOwner, DefaultApiRequest>
 {
+    /// <summary>
+    /// Asks the wallet API for the swap providers and the coin pairs each of them links.
+    /// </summary>
+    public ValueTask<IReadOnlyCollection<ApiProvider>> TryInvoke(DefaultApiRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var id = string.Empty;
+        ApiHandler_GetHttpMethod(request, ref id);
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetApiDescriptor(request, out id, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, id, body, requestTypeInfo, responseTypeInfo, flags,
+            response => GetCoinsAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public async ValueTask<IReadOnlyCollection<ApiProvider>> GetCoinsAsync(ApiOwner apiService, DefaultApiRequest request, ApiResponse3<ApiResult4<CoinInfo[]>> response, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         // The pooled network list is disposed when the method returns, after the index built from

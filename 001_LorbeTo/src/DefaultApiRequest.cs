@@ -1,4 +1,5 @@
-internal sealed class DefaultApiRequest : ApiRequestBase2
+internal sealed class DefaultApiRequest : ApiRequestBase2,
+    VelvoTix.Api.Interfaces.IApiRequestBase<ApiOwner, DefaultApiRequest, ValueTask<IReadOnlyCollection<ApiProvider>>>
 {
     /// <summary>
     /// Carries no state, so a single shared instance is used.
