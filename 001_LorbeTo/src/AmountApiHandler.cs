@@ -7,8 +7,24 @@ using VelvoTix.Common.Interfaces;
 using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 
-internal sealed class AmountApiHandler : IApiHandlerComponent<ApiOwner>
+internal sealed class AmountApiHandler : IApiHandlerComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, ByteApiRequest, ValueTask<decimal>>,
+    ISupportApiHandlerComponent<ApiOwner, ByteApiRequest>
 {
+    /// <summary>
+    /// Asks the wallet API for the amount the signed transaction deposits; a network this handler
+    /// does not take gets no amount.
+    /// </summary>
+    public ValueTask<decimal> TryInvoke(ByteApiRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string? tag = null;
+        if (GetStatus(request, ref tag) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = CreateRequest(request, out tag, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, tag!, body, requestTypeInfo!, responseTypeInfo!, flags,
+            response => TryInvoke(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     #region Nested types
 
     public sealed class TransactionIdRequest

@@ -40,4 +40,10 @@ internal static partial class ApiRequestChecks
     /// <summary>The coin of the key, or null (as GetCoinAsync).</summary>
     public static ValueTask<Coin?> TryGetCoinAsync(ApiContext context, ItemKey key, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         GetCoinAsync(context, key, metadata, cancellationToken);
+
+    /// <summary>Whether the network is the app's main substrate network (AssetKinds.Primary).</summary>
+    public static bool IsMainNetwork(Network2? network) => AssetKinds.Primary.Equals(network);
+
+    /// <summary>Whether the network is the app's second substrate network (AssetKinds.Secondary), where the main one is tried out first.</summary>
+    public static bool IsTestNetwork(Network2? network) => AssetKinds.Secondary.Equals(network);
 }

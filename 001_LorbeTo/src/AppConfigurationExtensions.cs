@@ -280,6 +280,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new DerivationPathHandler())
             .WithComponent(new AllowanceHandler())
             .WithComponent(new CoinApiProvider())
+            .WithComponent(new AmountApiHandler())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 

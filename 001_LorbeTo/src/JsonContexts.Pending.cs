@@ -60,8 +60,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>> TokenQueryContainer => GetTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>>();
 
-    public JsonTypeInfo<JsonContainer<AmountApiHandler.TransactionIdRequest>> TransactionIdRequest => GetTypeInfo<JsonContainer<AmountApiHandler.TransactionIdRequest>>();
-
     public JsonTypeInfo<JsonContainer<TransactionHashesHandler.TransactionsResponse>> TransactionsResponseContainer => GetTypeInfo<JsonContainer<TransactionHashesHandler.TransactionsResponse>>();
 
     public JsonTypeInfo<JsonContainer<VerifyAccountHandler.VerifyAccountBody>> VerifyAccountBody => GetTypeInfo<JsonContainer<VerifyAccountHandler.VerifyAccountBody>>();

@@ -26,8 +26,6 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<PendingClaimsApiHandler.ClaimEdgeList>>> ClaimEdgeListResponse => GetTypeInfo<ApiResponse3<ApiResult4<PendingClaimsApiHandler.ClaimEdgeList>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<AmountApiHandler.DepositIdRequest>>> DepositIdResponse => GetTypeInfo<ApiResponse3<ApiResult4<AmountApiHandler.DepositIdRequest>>>();
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<AssetBalanceHandler.FeeEstimateInfo>>> FeeEstimateInfoResponse => GetTypeInfo<ApiResponse3<ApiResult4<AssetBalanceHandler.FeeEstimateInfo>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<PriceQuoteHandler.MarketInfo>>> MarketInfoResponse => GetTypeInfo<ApiResponse3<ApiResult4<PriceQuoteHandler.MarketInfo>>>();

@@ -7,7 +7,7 @@ using VelvoTix.Enums;
 /// Carries raw bytes for a network; the memory is stored as given, so the caller's buffer must stay
 /// unchanged until the request is handled.
 /// </summary>
-internal sealed class ByteApiRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class ByteApiRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, IApiRequestBase<ApiOwner, ByteApiRequest, ValueTask<decimal>>
 {
     private readonly Network2 _network;
     private readonly ReadOnlyMemory<byte> _bytes;

@@ -18,4 +18,16 @@ internal static partial class ValueConverter
 
     /// <summary>An amount in the coin's unit as a whole count of its smallest unit (as awra).</summary>
     public static System.Numerics.BigInteger ToBigInteger(BigDecimal amount, int decimals) => awra(amount, decimals);
+
+    /// <summary>A count of the smallest unit as text, in the coin's unit (the decimal point moves left by decimals).</summary>
+    public static BigDecimal FromBaseUnits(string? value, int decimals, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
+        ToBigDecimal(value, decimals, allowHex, allowFraction, throwOnInvalid);
+
+    /// <summary>The bytes as lowercase hex text, after "0x" when withPrefix is set.</summary>
+    public static string ToHex(ReadOnlyMemory<byte> bytes, bool withPrefix)
+    {
+        var chars = new char[bytes.Length * 2 + (withPrefix ? 2 : 0)];
+        ToHex(bytes.Span, chars, withPrefix);
+        return new string(chars);
+    }
 }
