@@ -6,8 +6,6 @@ using System.Text.Json.Serialization.Metadata;
 /// </summary>
 internal sealed partial class JsonContexts
 {
-    public JsonTypeInfo<JsonContainer<DerivationPathHandler.AddressQuery>> AddressQueryContainer => GetTypeInfo<JsonContainer<DerivationPathHandler.AddressQuery>>();
-
     public JsonTypeInfo<JsonContainer<CoinRewardsProvider.AddressesResponse>> AddressesContainer => GetTypeInfo<JsonContainer<CoinRewardsProvider.AddressesResponse>>();
 
     public JsonTypeInfo<JsonContainer<TokenBalanceComponent.AssetKey>> AssetKeyContainer => GetTypeInfo<JsonContainer<TokenBalanceComponent.AssetKey>>();
@@ -23,8 +21,6 @@ internal sealed partial class JsonContexts
     public JsonTypeInfo<JsonContainer<ContactUploadHandler.ContactsBody>> ContactsBody => GetTypeInfo<JsonContainer<ContactUploadHandler.ContactsBody>>();
 
     public JsonTypeInfo<JsonContainer<ChainAddressApiHandler.DomainQuery>> DomainQueryContainer => GetTypeInfo<JsonContainer<ChainAddressApiHandler.DomainQuery>>();
-
-    public JsonTypeInfo<JsonContainer<AllowanceHandler.AllowanceQuery>> JsonContainerAllowanceQuery => GetTypeInfo<JsonContainer<AllowanceHandler.AllowanceQuery>>();
 
     public JsonTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>> JsonContainerChainRequest => GetTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>>();
 
@@ -58,15 +54,11 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>> SessionRequestContainer => GetTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>>();
 
-    public JsonTypeInfo<JsonContainer<SwapApiHandler.SwapSummary>> SwapSummaryContainer => GetTypeInfo<JsonContainer<SwapApiHandler.SwapSummary>>();
-
     public JsonTypeInfo<JsonContainer<SyncStateApiProvider.SyncRequest>> SyncRequestContainer => GetTypeInfo<JsonContainer<SyncStateApiProvider.SyncRequest>>();
 
     public JsonTypeInfo<JsonContainer<TokenListHandler.TokenListRequest>> TokenListRequestContainer => GetTypeInfo<JsonContainer<TokenListHandler.TokenListRequest>>();
 
     public JsonTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>> TokenQueryContainer => GetTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>>();
-
-    public JsonTypeInfo<JsonContainer<AmountApiHandler.TransactionIdRequest>> TransactionIdRequest => GetTypeInfo<JsonContainer<AmountApiHandler.TransactionIdRequest>>();
 
     public JsonTypeInfo<JsonContainer<TransactionHashesHandler.TransactionsResponse>> TransactionsResponseContainer => GetTypeInfo<JsonContainer<TransactionHashesHandler.TransactionsResponse>>();
 
