@@ -1,0 +1,49 @@
+using VelvoTix.Collections;
+using VelvoTix.Metadata.Interfaces;
+
+/// <summary>
+/// The checks of the fee, network and coin handlers.
+/// </summary>
+internal static partial class ApiRequestChecks
+{
+    /// <summary>
+    /// Whether the network's fees come as ready tiers of the coin's own amounts: a bitcoin-like
+    /// network, whose fee tiers the wallet API gives per speed.
+    /// </summary>
+    public static bool HasFeatures(INetworkRequest request) => request.Network is clm;
+
+    /// <summary>Whether the request's network reads its fees in its own unit (Gwei): an EVM network.</summary>
+    public static bool IsCustom(INetworkRequest request) => IsCustom(request.Network);
+
+    /// <summary>Whether the network's fee values are Gwei, converted to the coin: an EVM network.</summary>
+    public static bool IsCustom(Network2 network) => IsSupportedNetwork(network);
+
+    /// <summary>Whether the network is one the app knows (made as one of its network kinds, so listed by GetNetworks).</summary>
+    public static bool IsSupported(Network2? network) => network is AssetKinds;
+
+    /// <summary>Whether the request's network is one the app knows.</summary>
+    public static bool IsSupported(INetworkRequest request) => IsSupported(request.Network);
+
+    /// <summary>Whether the address belongs to a network (and so has the network's API settings).</summary>
+    public static bool IsNetworkAddress(Address? address) => address is INetworkRequest;
+
+    /// <summary>The value itself; a null value throws, as the caller needs one.</summary>
+    public static T EnsureNotNull<T>(T? value) where T : class => value ?? throw new ArgumentNullException(nameof(value));
+
+    /// <summary>The coin of the key, as the API context's coin list has it; null when there is none.</summary>
+    public static async ValueTask<Coin?> GetCoinAsync(ApiContext context, ItemKey key, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        using var coins = await ApiClient.GetCoinsAsync(context, PooledReadOnlyList.Get(key), metadata, cancellationToken).ConfigureAwait(false);
+        return coins.TryGetValue(key, out var coin) ? coin : null;
+    }
+
+    /// <summary>The coin of the key, or null (as GetCoinAsync).</summary>
+    public static ValueTask<Coin?> TryGetCoinAsync(ApiContext context, ItemKey key, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        GetCoinAsync(context, key, metadata, cancellationToken);
+
+    /// <summary>Whether the network is the app's main substrate network (AssetKinds.Primary).</summary>
+    public static bool IsMainNetwork(Network2? network) => AssetKinds.Primary.Equals(network);
+
+    /// <summary>Whether the network is the app's second substrate network (AssetKinds.Secondary), where the main one is tried out first.</summary>
+    public static bool IsTestNetwork(Network2? network) => AssetKinds.Secondary.Equals(network);
+}
