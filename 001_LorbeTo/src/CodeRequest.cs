@@ -11,4 +11,8 @@ internal sealed partial class CodeRequest : ApiRequestBase2, IApiRequestBase, IA
         VelvoTix.Should.NotBeNull(code, "code");
         this.code = code;
     }
+
+    private readonly string code;
+
+    public string Code => code;
 }

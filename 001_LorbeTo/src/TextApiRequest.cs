@@ -16,4 +16,18 @@ internal sealed partial class TextApiRequest : ApiRequestBase2, IApiRequestBase,
         CreateAcceptOrder = createAcceptOrder;
         UserId = userId;
     }
+
+    public string Address { get; }
+
+    public string CurrencyTo { get; }
+
+    public string CurrencyFrom { get; }
+
+    public string AmountFrom { get; }
+
+    public string Type { get; }
+
+    public bool CreateAcceptOrder { get; }
+
+    public string UserId { get; }
 }
