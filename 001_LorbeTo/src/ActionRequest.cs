@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Immutable;
 using VelvoTix;
 using VelvoTix.Api.Interfaces;
@@ -6,7 +7,7 @@ using VelvoTix.Common.Interfaces;
 /// <summary>
 /// Request for an action on one asset across a list of addresses; every argument must be non-null.
 /// </summary>
-internal readonly struct ActionRequest : IApiRequestBase, IApiAddress
+internal readonly struct ActionRequest : IApiRequestBase, IApiAddress, IApiRequestBase<BalanceService, ActionRequest, System.Threading.Tasks.ValueTask<VelvoTix.Common.ActionToken>>
 {
     public ActionRequest(ImmutableList<Address> addresses, IDecorable<ApiAsset> asset, ActionType actionType)
     {
@@ -24,4 +25,24 @@ internal readonly struct ActionRequest : IApiRequestBase, IApiAddress
     public ImmutableList<Address> Addresses { get; }
 
     public ActionType ActionType { get; }
+
+    /// <summary>
+    /// The request of ApplicationExtensions.GetActionToken: a key and value, and what is called
+    /// with them once the action completes.
+    /// </summary>
+    public ActionRequest(string key, string value, Action<string, string> onCompleted)
+    {
+        Key = key;
+        Value = value;
+        OnCompleted = onCompleted;
+        Addresses = null!;
+        Asset = null!;
+        ActionType = null!;
+    }
+
+    public string? Key { get; }
+
+    public string? Value { get; }
+
+    public Action<string, string>? OnCompleted { get; }
 }

@@ -12,7 +12,7 @@ internal static partial class ApiClient
     /// <summary>Parses text as addresses of a network (ParseRequest on the API context).</summary>
     public static ValueTask<PooledReadOnlyList<Address>> ParseAsync(ApiContext context, string text, Network2? network, EnumFlags<AddressType> kind, AddressInfo? info,
         EnumFlags<RequestFlags> options, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        context.TryInvoke(new ParseRequest(text, network, kind, info, options), metadata, cancellationToken);
+        context.TryInvoke<ApiContext, ParseRequest, ValueTask<PooledReadOnlyList<Address>>>(new ParseRequest(text, network, kind, info, options), metadata, cancellationToken);
 
     /// <summary>Resolves a name (key.value) to its addresses and their networks (MemoryRequest on the API service).</summary>
     public static ValueTask<ItemOrIReadOnlyCollection<(string Address, Network2 Network)>> ResolveAsync(ApiOwner owner, ReadOnlyMemory<char> name, IReadOnlyMetadataContext? metadata,

@@ -32,4 +32,30 @@ internal sealed class CollectionRequest<T> : IAsyncApiRequest<IDordelixApplicati
     public IHasReadOnlyValue<T> Selected { get; }
 
     public Func<IShellAware, T, IReadOnlyMetadataContext, CancellationToken, Task<bool>>? Predicate { get; }
+
+    /// <summary>
+    /// The state the asker hands with the pick, if any.
+    /// </summary>
+    public object? State { get; init; }
+
+    /// <summary>
+    /// The flag the asker hands with the pick.
+    /// </summary>
+    public bool Flag { get; init; }
+}
+
+/// <summary>
+/// Asks the API service for the collection of a target held by addresses.
+/// </summary>
+internal sealed class CollectionRequest : IApiRequestBase<BalanceService, CollectionRequest, ValueTask<CollectionResult>>
+{
+    public CollectionRequest(IReadOnlyList<Address> addresses, ComponentTarget target)
+    {
+        Addresses = addresses;
+        Target = target;
+    }
+
+    public IReadOnlyList<Address> Addresses { get; }
+
+    public ComponentTarget Target { get; }
 }

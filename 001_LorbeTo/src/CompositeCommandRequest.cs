@@ -2,6 +2,7 @@
 global using CommandTarget = LorbeTo.Localization.LocalizedString;
 
 using LorbeTo.Localization;
+using VelvoTix.Collections;
 using VelvoTix.Commands.Interfaces;
 using VelvoTix.Common;
 using VelvoTix.CompositeUI.Interfaces;
@@ -28,6 +29,16 @@ internal sealed class CompositeCommandRequest : ISectionApiRequest<CompositeComm
         _url = url;
         _command = command;
     }
+
+    /// <summary>
+    /// A message made of several items (texts and commands) instead of one text.
+    /// </summary>
+    public CompositeCommandRequest(ItemOrIReadOnlyList<object> items)
+    {
+        Items = items;
+    }
+
+    public ItemOrIReadOnlyList<object> Items { get; }
 
     public CommandTarget GetText() => _text;
 

@@ -15,7 +15,7 @@ using Singulink.Numerics;
 /// <summary>
 /// The request of ApplicationExtensions.TryGetKeyed.
 /// </summary>
-internal sealed class KeyedRequest : IAsyncApiRequest<BalanceService, KeyedRequest, PairResult<DecoratedValue, PairValue>>
+internal sealed class KeyedRequest : IAsyncApiRequest<BalanceService, KeyedRequest, PairResult<DecoratedValue, PairValue>>, IApiRequestBase<BalanceService, KeyedRequest, ValueTask<PoolHandle>>
 {
     public KeyedRequest(Address address, ItemKey2 key, bool flag)
     {
@@ -29,4 +29,18 @@ internal sealed class KeyedRequest : IAsyncApiRequest<BalanceService, KeyedReque
     public ItemKey2 Key { get; }
 
     public bool Flag { get; }
+
+    /// <summary>
+    /// The request of ApplicationExtensions.InvokeKeyedAsync: a coin of an address under a key name.
+    /// </summary>
+    public KeyedRequest(CoinInfo coin, Address address, string keyName)
+    {
+        Coin = coin;
+        Address = address;
+        KeyName = keyName;
+    }
+
+    public CoinInfo? Coin { get; }
+
+    public string? KeyName { get; }
 }

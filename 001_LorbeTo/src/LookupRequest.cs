@@ -4,7 +4,7 @@ using VelvoTix.Serialization.Interfaces;
 /// <summary>
 /// Asks the serializer for the signing key stored in the bytes of a handle.
 /// </summary>
-internal sealed class LookupRequest : IApiRequest<ISerializer, LookupRequest, Cipher>
+internal sealed class LookupRequest : IApiRequest<ISerializer, LookupRequest, Cipher>, IApiRequestBase<ApiContext, LookupRequest, ValueTask<CoinInfo>>
 {
     public readonly ApiHandle Key;
 
@@ -12,4 +12,17 @@ internal sealed class LookupRequest : IApiRequest<ISerializer, LookupRequest, Ci
     {
         Key = key;
     }
+
+    /// <summary>
+    /// Asks the context for the coin an asset record of the target stands for.
+    /// </summary>
+    public LookupRequest(ComponentTarget target, AssetRecord asset)
+    {
+        Target = target;
+        Asset = asset;
+    }
+
+    public ComponentTarget? Target { get; }
+
+    public AssetRecord? Asset { get; }
 }

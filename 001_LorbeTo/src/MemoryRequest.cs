@@ -2,7 +2,8 @@ using System;
 using VelvoTix.Api.Interfaces;
 
 internal sealed partial class MemoryRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase,
-    IApiRequestBase<ApiOwner, MemoryRequest, System.Threading.Tasks.ValueTask<VelvoTix.Collections.ItemOrIReadOnlyCollection<(string Address, Network2 Network)>>>
+    IApiRequestBase<ApiOwner, MemoryRequest, System.Threading.Tasks.ValueTask<VelvoTix.Collections.ItemOrIReadOnlyCollection<(string Address, Network2 Network)>>>,
+    IApiRequestBase<ApiContext, MemoryRequest, System.Threading.Tasks.ValueTask<IRawContext>>
 {
     private readonly ReadOnlyMemory<char> content;
 
@@ -18,4 +19,18 @@ internal sealed partial class MemoryRequest : ApiRequestBase2, IApiRequestBase, 
     {
         return content;
     }
+
+    /// <summary>
+    /// The text and bytes a context is asked to read for the target.
+    /// </summary>
+    public MemoryRequest(ComponentTarget target, ReadOnlyMemory<char> text, ReadOnlyMemory<byte> data)
+    {
+        content = text;
+        Target = target;
+        Data = data;
+    }
+
+    public ComponentTarget? Target { get; }
+
+    public ReadOnlyMemory<byte> Data { get; }
 }

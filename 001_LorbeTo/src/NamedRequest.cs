@@ -15,7 +15,7 @@ using Singulink.Numerics;
 /// <summary>
 /// The request of ApplicationExtensions.InvokeGetNamed.
 /// </summary>
-internal sealed class NamedRequest : IAsyncApiRequest<BalanceService, NamedRequest, NameResult>
+internal sealed class NamedRequest : IAsyncApiRequest<BalanceService, NamedRequest, NameResult>, IApiRequestBase<BalanceService, NamedRequest, ValueTask<NamedResult>>
 {
     public NamedRequest(ComponentTarget target, string key, bool flag, string name)
     {
@@ -32,4 +32,21 @@ internal sealed class NamedRequest : IAsyncApiRequest<BalanceService, NamedReque
     public bool Flag { get; }
 
     public string Name { get; }
+
+    /// <summary>
+    /// The named request of ApplicationExtensions.InvokeNamedAsync: a name with its text, address and value.
+    /// </summary>
+    public NamedRequest(string name, ReadOnlyMemory<char> text, Address address, long value)
+    {
+        Name = name;
+        Text = text;
+        Address = address;
+        Value = value;
+    }
+
+    public ReadOnlyMemory<char> Text { get; }
+
+    public Address? Address { get; }
+
+    public long Value { get; }
 }

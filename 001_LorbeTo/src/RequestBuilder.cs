@@ -23,4 +23,14 @@ internal static class RequestBuilder
 
     public static CollectionRequest<Coin> ForItemsWithPredicate(LocalizedString title, IReadOnlyCollection<Coin> items, IHasReadOnlyValue<Coin> selected,
         Func<IShellAware, Coin, IReadOnlyMetadataContext, CancellationToken, Task<bool>> predicate) => new(title, items, selected, predicate);
+
+    public static CollectionRequest<T> CreateCollectionRequest<T>(LocalizedString title, IReadOnlyCollection<T> items, IHasReadOnlyValue<T> selected) => new(title, items, selected);
+
+    public static CollectionRequest<T> CreateCollectionRequest<T>(LocalizedString title, IReadOnlyCollection<T> items, IHasReadOnlyValue<T> selected, object state) =>
+        new(title, items, selected) { State = state };
+
+    public static CollectionRequest<T> CreateNamedCollectionRequest<T>(IReadOnlyCollection<T> items, IHasReadOnlyValue<T> selected, LocalizedString name) => new(name, items, selected);
+
+    public static CollectionRequest<T> CreateFlagCollectionRequest<T>(IReadOnlyCollection<T> items, IHasReadOnlyValue<T> selected, bool flag) =>
+        new(null, items, selected) { Flag = flag };
 }

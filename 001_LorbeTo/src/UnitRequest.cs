@@ -22,4 +22,17 @@ internal sealed class UnitRequest : IAsyncApiRequest<IDordelixApplication, UnitR
     private UnitRequest()
     {
     }
+
+    /// <summary>
+    /// The request of ApplicationExtensions.InvokeUnitAsync: a name for a target.
+    /// </summary>
+    public UnitRequest(string name, ComponentTarget target)
+    {
+        Name = name;
+        Target = target;
+    }
+
+    public string? Name { get; }
+
+    public ComponentTarget? Target { get; }
 }

@@ -1,0 +1,6 @@
+/// <summary>
+/// The addresses a filtered lookup is made for.
+/// </summary>
+internal class AddressesBuffer
+{
+}

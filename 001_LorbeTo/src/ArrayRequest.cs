@@ -1,0 +1,40 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
+using System;
+using System.Collections.Generic;
+using System.Collections.Immutable;
+using System.Numerics;
+using LorbeTo.Localization;
+using Singulink.Numerics;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
+using VelvoTix.Commands.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.Enums;
+using VelvoTix.Metadata.Interfaces;
+using VelvoTix.Serialization.Interfaces;
+
+/// <summary>
+/// The request of ApplicationExtensions.GetArrayResult.
+/// </summary>
+internal sealed class ArrayRequest : IApiRequestBase<BalanceService, ArrayRequest, ValueTask<ListResult>>
+{
+    public ArrayRequest(ComponentTarget kind, long count, string[] names, ItemArrayElement[] items)
+    {
+        Kind = kind;
+        Count = count;
+        Names = names;
+        Items = items;
+    }
+
+    public ComponentTarget Kind { get; }
+
+    public long Count { get; }
+
+    public string[] Names { get; }
+
+    public ItemArrayElement[] Items { get; }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A key a binding lookup request carries.
+/// </summary>
+internal sealed class BindingKey
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of ApplicationExtensions.InvokeCollectionAsync.
+/// </summary>
+internal sealed class CollectionResult
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of ApplicationExtensions.TryCreateValueAsync.
+/// </summary>
+internal sealed class Created
+{
+}

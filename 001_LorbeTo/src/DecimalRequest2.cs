@@ -1,0 +1,37 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
+using System;
+using System.Collections.Generic;
+using System.Collections.Immutable;
+using System.Numerics;
+using LorbeTo.Localization;
+using Singulink.Numerics;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
+using VelvoTix.Commands.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.Enums;
+using VelvoTix.Metadata.Interfaces;
+using VelvoTix.Serialization.Interfaces;
+
+/// <summary>
+/// The request of ApplicationExtensions.TryComputeDecimalAsync.
+/// </summary>
+internal sealed class DecimalRequest2 : IApiRequestBase<BalanceService, DecimalRequest2, ValueTask<BigDecimal>>
+{
+    public DecimalRequest2(Address first, Address second, Address third)
+    {
+        First = first;
+        Second = second;
+        Third = third;
+    }
+
+    public Address First { get; }
+
+    public Address Second { get; }
+
+    public Address Third { get; }
+}

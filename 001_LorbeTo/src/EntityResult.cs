@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of an entity request.
+/// </summary>
+internal sealed class EntityResult
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A kind an enum-flags request filters by.
+/// </summary>
+internal enum EnumKind
+{
+}

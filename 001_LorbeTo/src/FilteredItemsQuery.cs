@@ -1,0 +1,34 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
+using System;
+using System.Collections.Generic;
+using System.Collections.Immutable;
+using System.Numerics;
+using LorbeTo.Localization;
+using Singulink.Numerics;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
+using VelvoTix.Commands.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.Enums;
+using VelvoTix.Metadata.Interfaces;
+using VelvoTix.Serialization.Interfaces;
+
+/// <summary>
+/// The request of ApplicationExtensions.TryGetFilteredItemsAsync.
+/// </summary>
+internal sealed class FilteredItemsQuery : IApiRequestBase<ApiContext, FilteredItemsQuery, ValueTask<PooledReadOnlyList<Address>>>
+{
+    public FilteredItemsQuery(AddressesBuffer addresses, ComponentTarget component)
+    {
+        Addresses = addresses;
+        Component = component;
+    }
+
+    public AddressesBuffer Addresses { get; }
+
+    public ComponentTarget Component { get; }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of ApplicationExtensions.TryFindAsync.
+/// </summary>
+internal sealed class Found
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of ApplicationExtensions.TryGetInfoAsync.
+/// </summary>
+internal sealed class Info
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// An input value a collection request offers to pick from.
+/// </summary>
+internal sealed class InputValue
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Options a request is invoked with.
+/// </summary>
+internal sealed class InvokeOptions
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// An element of an item array request.
+/// </summary>
+internal sealed class ItemArrayElement
+{
+}

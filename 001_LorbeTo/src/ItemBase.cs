@@ -1,0 +1,6 @@
+/// <summary>
+/// An item a request carries.
+/// </summary>
+internal sealed class ItemBase
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A key a key-value request carries.
+/// </summary>
+internal sealed class Key
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of a key request.
+/// </summary>
+internal sealed class KeyResult
+{
+}

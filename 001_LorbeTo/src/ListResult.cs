@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of ApplicationExtensions.InvokeListResultAsync.
+/// </summary>
+internal sealed class ListResult
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of a long request.
+/// </summary>
+internal sealed class LongResult
+{
+}

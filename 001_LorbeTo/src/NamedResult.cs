@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of ApplicationExtensions.InvokeNamedAsync.
+/// </summary>
+internal sealed class NamedResult
+{
+}

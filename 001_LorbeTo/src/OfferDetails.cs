@@ -1,0 +1,6 @@
+/// <summary>
+/// The details of an offer.
+/// </summary>
+internal sealed class OfferDetails
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The kind of operation a request carries.
+/// </summary>
+internal enum OperationKind
+{
+}

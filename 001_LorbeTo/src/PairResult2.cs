@@ -1,0 +1,6 @@
+/// <summary>
+/// A pair result.
+/// </summary>
+internal sealed class PairResult2
+{
+}

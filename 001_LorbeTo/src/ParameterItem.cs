@@ -1,0 +1,6 @@
+/// <summary>
+/// A parameter a request carries.
+/// </summary>
+internal sealed class ParameterItem
+{
+}

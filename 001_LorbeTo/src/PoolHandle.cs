@@ -1,0 +1,6 @@
+/// <summary>
+/// A handle on a pool.
+/// </summary>
+internal sealed class PoolHandle
+{
+}

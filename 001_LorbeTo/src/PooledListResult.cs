@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of ApplicationExtensions.InvokePooledListAsync.
+/// </summary>
+internal sealed class PooledListResult
+{
+}

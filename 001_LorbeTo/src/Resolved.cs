@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of ApplicationExtensions.TryResolveAsync.
+/// </summary>
+internal sealed class Resolved
+{
+}

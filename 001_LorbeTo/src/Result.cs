@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of a source request.
+/// </summary>
+internal sealed class Result
+{
+}

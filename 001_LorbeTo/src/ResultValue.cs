@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of a key-value request.
+/// </summary>
+internal sealed class ResultValue
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A scope a flagged address lookup is limited to.
+/// </summary>
+internal enum Scope2
+{
+}

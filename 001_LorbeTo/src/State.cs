@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of a state request.
+/// </summary>
+internal sealed class State
+{
+}

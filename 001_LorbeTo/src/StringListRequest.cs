@@ -1,0 +1,34 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
+using System;
+using System.Collections.Generic;
+using System.Collections.Immutable;
+using System.Numerics;
+using LorbeTo.Localization;
+using Singulink.Numerics;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
+using VelvoTix.Commands.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.Enums;
+using VelvoTix.Metadata.Interfaces;
+using VelvoTix.Serialization.Interfaces;
+
+/// <summary>
+/// The request of ApplicationExtensions.InvokeStringListAsync.
+/// </summary>
+internal sealed class StringListRequest : IApiRequestBase<BalanceService, StringListRequest, ValueTask<StringListResult>>
+{
+    public StringListRequest(IReadOnlyList<Address> addresses, string name)
+    {
+        Addresses = addresses;
+        Name = name;
+    }
+
+    public IReadOnlyList<Address> Addresses { get; }
+
+    public string Name { get; }
+}

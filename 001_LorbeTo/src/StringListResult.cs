@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of ApplicationExtensions.InvokeStringListAsync.
+/// </summary>
+internal sealed class StringListResult
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A text result.
+/// </summary>
+internal sealed class TextResult2
+{
+}

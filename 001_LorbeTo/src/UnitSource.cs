@@ -1,0 +1,6 @@
+/// <summary>
+/// The source a single-unit request carries.
+/// </summary>
+internal sealed class UnitSource
+{
+}

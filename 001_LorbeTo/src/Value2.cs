@@ -1,0 +1,6 @@
+/// <summary>
+/// A value a key-value request carries.
+/// </summary>
+internal sealed class Value2
+{
+}

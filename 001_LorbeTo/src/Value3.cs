@@ -1,0 +1,6 @@
+/// <summary>
+/// A value a request carries.
+/// </summary>
+internal sealed class Value3
+{
+}

@@ -1,0 +1,31 @@
+using Resource = ApiHandle; // the app names ApiHandle Resource here
+using System;
+using System.Collections.Generic;
+using System.Collections.Immutable;
+using System.Numerics;
+using LorbeTo.Localization;
+using Singulink.Numerics;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
+using VelvoTix.Commands.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.Enums;
+using VelvoTix.Metadata.Interfaces;
+using VelvoTix.Serialization.Interfaces;
+
+/// <summary>
+/// The request of ApplicationExtensions.TryGetValueAsync.
+/// </summary>
+internal sealed class ValueQueryRequest : IApiRequestBase<BalanceService, ValueQueryRequest, ValueTask<ValueResult>>
+{
+    public ValueQueryRequest(ComponentTarget target)
+    {
+        Target = target;
+    }
+
+    public ComponentTarget Target { get; }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A value result.
+/// </summary>
+internal sealed class ValueResult2
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The answer of a write request.
+/// </summary>
+internal sealed class WriteResult
+{
+}

@@ -1,0 +1,12 @@
+/// <summary>
+/// Holds the number format a bool request with a binding carries.
+/// </summary>
+internal sealed class ax
+{
+    /// <summary>
+    /// How the amount of the request is formatted.
+    /// </summary>
+    internal sealed class NumberFormatSpec
+    {
+    }
+}
