@@ -98,7 +98,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new SecuritySessionTracker())
             .WithComponent(new SecurityEncryptionProvider())
             .WithComponent(new SecurityFallbackHandler(17))
-            .WithComponent(new DefaultApiHandler());
+            .WithComponent(new DefaultApiHandler())
+            .WithComponent(new ApiRequestFlagDecorator());
     }
 
     /// <summary>
@@ -129,6 +130,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(state)
             .WithService<ApiContext>(new DataServiceOwner())
             .WithComponent(new ObservableApiComponent())
+            .WithComponent(new CachedApiHandlerDecorator())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
             .WithComponent(new DataRepositoryComponent())
