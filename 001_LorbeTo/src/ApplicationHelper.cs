@@ -1,4 +1,7 @@
 using System.Reactive.Linq;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Extensions;
+using VelvoTix.Metadata.Interfaces;
 
 /// <summary>
 /// Helpers the app's handlers share on the application and its observables.
@@ -11,4 +14,22 @@ internal static class ApplicationHelper
     /// </summary>
     public static IObservable<T> Concat<T>(IObservable<T> source, IObservable<T>? collection) =>
         collection == null ? source : source.Concat(collection);
+
+    /// <summary>
+    /// The chain info of the remote configuration that the application keeps; while none is
+    /// loaded yet it waits for it (the API service's refresh stores it), until cancelled.
+    /// </summary>
+    public static async ValueTask<ChainInfo> GetChainInfoAsync(IDordelixApplication application, CancellationToken cancellationToken)
+    {
+        var metadata = ((IMetadataOwner<ICompositeMetadataContext>)application).Metadata;
+        while (true)
+        {
+            var chainInfo = metadata.Get(AppMetadataKeys.ChainInfo);
+            if (chainInfo != null)
+                return chainInfo;
+            await Task.Delay(ChainInfoPollDelay, cancellationToken).ConfigureAwait(false);
+        }
+    }
+
+    private static readonly TimeSpan ChainInfoPollDelay = TimeSpan.FromMilliseconds(100);
 }

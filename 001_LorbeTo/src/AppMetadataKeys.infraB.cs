@@ -1,0 +1,8 @@
+using VelvoTix.Metadata;
+using VelvoTix.Metadata.Interfaces;
+
+internal static partial class AppMetadataKeys
+{
+    /// <summary>The chain info of the remote configuration, once it is loaded, in the application's metadata.</summary>
+    public static readonly IMetadataContextKey<ChainInfo?> ChainInfo = MetadataContextKey.FromKey<ChainInfo?>(nameof(ChainInfo));
+}
