@@ -1,3 +1,5 @@
+using LorbeTo.Localization;
+using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
@@ -15,4 +17,14 @@ internal static partial class ApiClient
     /// <summary>The app's networks (NetworksRequest on the API context).</summary>
     public static ValueTask<PooledReadOnlyList<Network2>> GetNetworksAsync(ApiContext context, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         context.TryInvoke<ApiContext, NetworksRequest, ValueTask<PooledReadOnlyList<Network2>>>(new NetworksRequest(), metadata, cancellationToken);
+
+    /// <summary>Shows a notice; null when nothing presents notices (ShowNoticeRequest on the application).</summary>
+    public static ValueTask<bool?> ShowAlertAsync(IDordelixApplication application, LocalizedString message, Icon2 icon, ClaimOptions kind, bool isCancelable,
+        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        application.TryInvoke<IDordelixApplication, ShowNoticeRequest, ValueTask<bool?>>(new ShowNoticeRequest(message, icon, kind, isCancelable), metadata, cancellationToken);
+
+    /// <summary>ShowAlertAsync under the name the deep-link handler calls it.</summary>
+    public static ValueTask<bool?> ShowMessageAsync(IDordelixApplication application, LocalizedString message, Icon2 icon, ClaimOptions kind, bool isCancelable,
+        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        ShowAlertAsync(application, message, icon, kind, isCancelable, metadata, cancellationToken);
 }
