@@ -54,8 +54,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<SessionApiProvider2.SessionBody>> SessionBodyContainer => GetTypeInfo<JsonContainer<SessionApiProvider2.SessionBody>>();
 
-    public JsonTypeInfo<JsonContainer<SessionHandler.SessionRequest>> SessionRequest => GetTypeInfo<JsonContainer<SessionHandler.SessionRequest>>();
-
     public JsonTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>> SessionRequestContainer => GetTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>>();
 
     public JsonTypeInfo<JsonContainer<SwapApiHandler.SwapSummary>> SwapSummaryContainer => GetTypeInfo<JsonContainer<SwapApiHandler.SwapSummary>>();

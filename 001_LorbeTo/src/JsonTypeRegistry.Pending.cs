@@ -50,8 +50,6 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>> RewardsResponse => GetTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<SessionHandler.SessionResponse>>> SessionResponse => GetTypeInfo<ApiResponse3<ApiResult4<SessionHandler.SessionResponse>>>();
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider.SessionResponse>>> SessionResponseResult => GetTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider.SessionResponse>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<TokenBalanceComponent.StakingInfo>>> StakingInfoResponse => GetTypeInfo<ApiResponse3<ApiResult4<TokenBalanceComponent.StakingInfo>>>();

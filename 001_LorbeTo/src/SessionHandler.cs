@@ -8,8 +8,20 @@ using VelvoTix.Metadata.Interfaces;
 /// Handles session checks: builds the request body from the session id and accepts a response only
 /// when its success flag is set.
 /// </summary>
-internal sealed class SessionHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>
+internal sealed class SessionHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, StringApiRequest, ValueTask<bool>>,
+    ISupportApiHandlerComponent<ApiOwner, StringApiRequest>
 {
+    /// <summary>
+    /// Sends the session check the request describes to the wallet API and reads its answer.
+    /// </summary>
+    public ValueTask<bool> TryInvoke(StringApiRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = BuildSessionRequest(request, out var url, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, url, body, requestTypeInfo, responseTypeInfo, flags,
+            response => ValidateResponseAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public ApiStatus GetStatus(StringApiRequest request, ref string url) => ApiStatus.Supported;
 
     /// <summary>

@@ -1,4 +1,4 @@
-internal sealed class StringApiRequest : ApiRequestBase2
+internal sealed class StringApiRequest : ApiRequestBase2, VelvoTix.Api.Interfaces.IApiRequestBase<ApiOwner, StringApiRequest, ValueTask<bool>>
 {
     /// <summary>
     /// Readonly, set only by the constructor.
