@@ -275,6 +275,10 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
             .WithComponent(new SessionHandler())
+            .WithComponent(new FeeEstimateHandler())
+            .WithComponent(new SwapApiHandler())
+            .WithComponent(new ChainNameHandler())
+            .WithComponent(new DerivationPathHandler())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 
