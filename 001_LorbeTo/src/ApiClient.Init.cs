@@ -17,7 +17,7 @@ internal static partial class ApiClient
     public static async ValueTask<bool> RemoveAddressesAsync(Wallet wallet, PooledReadOnlyList<Address> addresses, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         await wallet.Invoke<Wallet, RemoveAddressesRequest, ValueTask<bool?>>(new RemoveAddressesRequest(addresses), metadata, cancellationToken).ConfigureAwait(false) == true;
 
-    /// <summary>Whether the wallet's socials are valid (ValidateSocialsRequest on the wallet).</summary>
+    /// <summary>Whether the wallet can be answered in the mode, as HasModeAsync (CurrencyRequest on the wallet).</summary>
     public static ValueTask<bool> ValidateSocialsAsync(Wallet wallet, ApiMode mode, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        wallet.Invoke<Wallet, ValidateSocialsRequest, ValueTask<bool>>(new ValidateSocialsRequest(mode), metadata, cancellationToken);
+        HasModeAsync(wallet, mode, metadata, cancellationToken);
 }

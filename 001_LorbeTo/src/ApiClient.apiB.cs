@@ -27,4 +27,15 @@ internal static partial class ApiClient
     public static ValueTask<bool?> ShowMessageAsync(IDordelixApplication application, LocalizedString message, Icon2 icon, ClaimOptions kind, bool isCancelable,
         IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         ShowAlertAsync(application, message, icon, kind, isCancelable, metadata, cancellationToken);
+
+    /// <summary>
+    /// Whether the wallet can be answered in the mode: a handler of the wallet says so; none
+    /// that knows the mode means no (CurrencyRequest on the wallet).
+    /// </summary>
+    public static async ValueTask<bool> HasModeAsync(Wallet wallet, ApiMode mode, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        await wallet.TryInvoke<Wallet, CurrencyRequest, ValueTask<bool?>>(new CurrencyRequest(mode), metadata, cancellationToken).ConfigureAwait(false) == true;
+
+    /// <summary>HasModeAsync under the name the address book calls it.</summary>
+    public static ValueTask<bool> EnsureModeAsync(Wallet wallet, ApiMode mode, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        HasModeAsync(wallet, mode, metadata, cancellationToken);
 }
