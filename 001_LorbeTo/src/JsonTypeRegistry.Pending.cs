@@ -38,8 +38,6 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<AddressApiProvider.NonceResponse>>> NonceResponseResult => GetTypeInfo<ApiResponse3<ApiResult4<AddressApiProvider.NonceResponse>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<DerivationPathHandler.PathEntry[]>>> PathEntriesResponse => GetTypeInfo<ApiResponse3<ApiResult4<DerivationPathHandler.PathEntry[]>>>();
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<PoolsApiProvider.PoolOptions>>> PoolsResponse => GetTypeInfo<ApiResponse3<ApiResult4<PoolsApiProvider.PoolOptions>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<ProjectAssetsApiHandler.ProjectDetails>>> ProjectDetailsResponse => GetTypeInfo<ApiResponse3<ApiResult4<ProjectAssetsApiHandler.ProjectDetails>>>();
@@ -49,8 +47,6 @@ internal sealed partial class JsonTypeRegistry
     public JsonTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider2.RequestItemBody[]>>> RequestItemBodiesResponse => GetTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider2.RequestItemBody[]>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>> RewardsResponse => GetTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>>();
-
-    public JsonTypeInfo<ApiResponse3<ApiResult4<SessionHandler.SessionResponse>>> SessionResponse => GetTypeInfo<ApiResponse3<ApiResult4<SessionHandler.SessionResponse>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider.SessionResponse>>> SessionResponseResult => GetTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider.SessionResponse>>>();
 
@@ -73,6 +69,4 @@ internal sealed partial class JsonTypeRegistry
     public JsonTypeInfo<ApiResponse3<ApiResult4<PriceApiHandler.PriceResponse>>> ApiResponse3ApiResult4PriceResponse => GetTypeInfo<ApiResponse3<ApiResult4<PriceApiHandler.PriceResponse>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<BalanceHandler.TransferItem[]>>> ApiResponse3ApiResult4TransferItemArray => GetTypeInfo<ApiResponse3<ApiResult4<BalanceHandler.TransferItem[]>>>();
-
-    public JsonTypeInfo<ApiResponse3<ApiResult4<FeeEstimateHandler.FeeEstimateResponse>>> ApiResponse3ApiResult4FeeEstimateResponse => GetTypeInfo<ApiResponse3<ApiResult4<FeeEstimateHandler.FeeEstimateResponse>>>();
 }
