@@ -274,6 +274,10 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0))
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
+            .WithComponent(new FeeEstimateHandler())
+            .WithComponent(new SwapApiHandler())
+            .WithComponent(new ChainNameHandler())
+            .WithComponent(new DerivationPathHandler())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 
