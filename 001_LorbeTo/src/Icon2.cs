@@ -43,6 +43,13 @@ internal readonly struct Icon2 : IEquatable<Icon2>
 
     public static bool operator !=(Icon2 left, Icon2 right) => !left.Equals(right);
 
+    /// <summary>
+    /// Compares with the icon of a source text; a null text is no icon.
+    /// </summary>
+    public static bool operator ==(Icon2 left, string? right) => left.Equals((Icon2)right);
+
+    public static bool operator !=(Icon2 left, string? right) => !left.Equals((Icon2)right);
+
     public override int GetHashCode() => HashCode.Combine(_source, _kind);
 
     public override string? ToString() => _source?.ToString();

@@ -5,4 +5,13 @@
 /// </summary>
 internal abstract class SectionActivity
 {
+    /// <summary>
+    /// The hash of the activity's transaction.
+    /// </summary>
+    public string? Hash { get; init; }
+
+    /// <summary>
+    /// The hash under the name the activity rows' copy binding calls ("CommandParameter=Target.Hash").
+    /// </summary>
+    public string? __n468ef62d552da76b78a6e8af() => Hash;
 }

@@ -1,0 +1,120 @@
+using Android.Views;
+using Android.Widget;
+using LorbeTo.Localization;
+using VelvoTix.Extensions;
+
+/// <summary>
+/// The setters the generated view bindings call on the app's views ("@$this.SetIcon(Icon)",
+/// "@$this.SetOrientation(IsVertical)" …). The visibility and the text go to the view itself; what
+/// the view keeps no member for (its icon, colours, style, orientation, selection …) is kept as a
+/// value attached to the view, under the name of what it sets, for the view to draw.
+/// </summary>
+internal static partial class IconBinder
+{
+    /// <summary>
+    /// The icon the view shows, drawn with the load options; flag is kept with it.
+    /// </summary>
+    public static void SetIcon(View view, IconSource? icon, IconLoadOptions? options, bool flag)
+    {
+        var values = view.AttachedValues();
+        values.Set("Icon", icon);
+        values.Set("IconLoadOptions", options);
+        values.Set("IconFlag", flag);
+    }
+
+    public static void SetIcon(View view, IconSource? icon, bool flag) => SetIcon(view, icon, null, flag);
+
+    /// <summary>
+    /// Another name of SetIcon the bindings call.
+    /// </summary>
+    public static void ufm(View view, IconSource? icon, IconLoadOptions? options, bool flag) => SetIcon(view, icon, options, flag);
+
+    public static void ufm(View view, IconSource? icon, bool flag) => SetIcon(view, icon, null, flag);
+
+    /// <summary>
+    /// The status icon of a transfer ("@$this.SetTransferStatusIcon(Status)").
+    /// </summary>
+    public static void ufw(View view, StatusKind status) => view.AttachedValues().Set("TransferStatusIcon", status);
+
+    /// <summary>
+    /// The text colour of a heading that tells a pending or a warning activity
+    /// ("@$this.SetWarnTextColorTextHeading(IsPending, IsWarning)").
+    /// </summary>
+    public static void ufx(View view, bool isPending, bool isWarning)
+    {
+        var values = view.AttachedValues();
+        values.Set("IsPending", isPending);
+        values.Set("IsWarning", isWarning);
+    }
+
+    /// <summary>
+    /// Shows the view, or makes it gone.
+    /// </summary>
+    public static void SetVisible(View view, bool visible) => view.Visibility = visible ? ViewStates.Visible : ViewStates.Gone;
+
+    public static void SetEnabled(View view, bool enabled) => view.AttachedValues().Set("Enabled", enabled);
+
+    /// <summary>
+    /// The error text shown under an input ("@$this.SetErrorText($GetError(Value))").
+    /// </summary>
+    public static void SetValue(View view, object? error) => view.AttachedValues().Set("ErrorText", error?.ToString());
+
+    public static void SetTextAlignment(View view, TextAlignmentValue alignment, bool isVertical)
+    {
+        var values = view.AttachedValues();
+        values.Set("TextAlignment", alignment);
+        values.Set("IsVertical", isVertical);
+    }
+
+    /// <summary>
+    /// The style of an icon action ("@$this.SetIconActionStyle(Style)").
+    /// </summary>
+    public static void SetStyle(View view, StyleValue style) => view.AttachedValues().Set("IconActionStyle", style);
+
+    public static void SetSelectionState(View view, bool selected) => view.AttachedValues().Set("SelectionState", selected);
+
+    public static void SetSelected(View view, bool selected) => view.AttachedValues().Set("Selected", selected);
+
+    /// <summary>
+    /// The text of a text view: text, or fallback while text is empty.
+    /// </summary>
+    public static void SetLocalizedText(View view, LocalizedString text, LocalizedString fallback)
+    {
+        if (view is TextView textView)
+            textView.Text = text.IsNullOrEmpty() ? fallback.ToString() : text.ToString();
+    }
+
+    /// <summary>
+    /// The text of a text view ("@$this.SetText(Text)").
+    /// </summary>
+    public static void SetCommandTarget(View view, CommandTarget text)
+    {
+        if (view is TextView textView)
+            textView.Text = text.ToString();
+    }
+
+    /// <summary>
+    /// The text colour of a fuel tank that is empty or not ("@$this.SetFuelTankTextColor(Value.IsEmpty)").
+    /// </summary>
+    public static void SetBoolA(View view, bool isEmpty) => view.AttachedValues().Set("FuelTankTextColor", isEmpty);
+
+    /// <summary>
+    /// The image colour of a fuel tank that is empty or not ("@$this.SetFuelTankImageColor(Value.IsEmpty)").
+    /// </summary>
+    public static void SetBoolB(View view, bool isEmpty) => view.AttachedValues().Set("FuelTankImageColor", isEmpty);
+
+    /// <summary>
+    /// The orientation of a stack ("@$this.SetOrientation(IsVertical)").
+    /// </summary>
+    public static void SetBoolC(View view, bool isVertical) => view.AttachedValues().Set("Orientation", isVertical);
+
+    /// <summary>
+    /// Whether a stack animates its layout changes ("@$this.SetAnimateLayoutChanges(AnimateLayoutChanges)").
+    /// </summary>
+    public static void SetBoolD(View view, bool animate) => view.AttachedValues().Set("AnimateLayoutChanges", animate);
+
+    /// <summary>
+    /// The object a source stands for: its value, or what the value wraps when unwrap is set.
+    /// </summary>
+    public static object? ResolveTarget(ObjectSource source, bool unwrap) => unwrap ? source.Value.UnwrapRaw() : source.Value;
+}
