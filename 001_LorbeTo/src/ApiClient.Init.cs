@@ -6,7 +6,7 @@ using VelvoTix.Metadata.Interfaces;
 internal static partial class ApiClient
 {
     /// <summary>The live list of the wallet's addresses (GetAddressesRequest on the wallet).</summary>
-    public static ValueTask<IReadOnlyObservableCollection<Address>> GetAddressesAsync(Wallet wallet, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<IReadOnlyObservableCollection<Address>> GetAddressesAsync(this Wallet wallet, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         wallet.Invoke<Wallet, GetAddressesRequest, ValueTask<IReadOnlyObservableCollection<Address>>>(new GetAddressesRequest(), metadata, cancellationToken);
 
     /// <summary>Adds the addresses to the wallet; true when its list changed (AddAddressesRequest on the wallet).</summary>

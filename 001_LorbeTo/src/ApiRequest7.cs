@@ -1,7 +1,12 @@
+using System.Threading.Tasks;
+using VelvoTix.Api.Interfaces;
 using VelvoTix.Collections;
 
-internal sealed partial class ApiRequest7 : ApiRequestBase2
+internal sealed partial class ApiRequest7 : ApiRequestBase2, IApiRequestBase<ApiOwner, ApiRequest7, ValueTask<ChainInfo>>
 {
+    private readonly PooledReadOnlyList<Address> _addresses;
+    private readonly bool _isImport;
+
     /// <summary>
     /// Stores the address list as given; the request does not copy it.
     /// </summary>

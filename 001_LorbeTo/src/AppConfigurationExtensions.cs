@@ -194,6 +194,7 @@ internal static partial class AppConfigurationExtensions
     private static DordelixApplicationConfiguration ConfigureBalanceService(this DordelixApplicationConfiguration configuration)
     {
         return configuration.WithService<BalanceService>(new ApiServiceOwner())
+            .WithComponent(new ApiHandlerDecorator2())
             .WithComponent(new LorbeTo.Net.HttpRequestHandler(60000L))
             .WithComponent(new WebSocketComponent())
             .WithComponent(new HttpCookieComponent())
