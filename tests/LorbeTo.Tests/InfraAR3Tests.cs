@@ -4,6 +4,7 @@ using VelvoTix.Api.Interfaces;
 using VelvoTix.App;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
@@ -63,10 +64,81 @@ public sealed class InfraAR3Tests
         Assert.Equal(ApiStatus2.Enabled | ApiStatus2.Long, handler.LastFlags);
     }
 
+    [Fact]
+    public async Task ChainInfoIsLoadedOnceBeforeMinimizedCallsAndKeptInTheApplication()
+    {
+        // ConfigureBalanceService adds the decorator to the API service ahead of its HTTP handler.
+        EnsureApplication();
+        var application = IDordelixService<IDordelixApplication>.Instance;
+        application.Metadata.Remove(AppMetadataKeys.ChainInfo, out _);
+        var data = IDordelixService<ApiContext>.Optional;
+        var walletList = new DataServiceOwner();
+        Assert.True(walletList.Components.TryAdd(new NoWallets()));
+        IDordelixService<ApiContext>.Initialize(walletList);
+        try
+        {
+            var service = new ApiServiceOwner();
+            var decorator = new ApiHandlerDecorator2();
+            var config = new ConfigAnswer();
+            var http = new HttpAnswer();
+            Assert.True(service.Components.TryAdd(decorator));
+            Assert.True(service.Components.TryAdd(http));
+            Assert.True(service.Components.TryAdd(config));
+            var flags = new VelvoTix.Enums.EnumFlags<ApiFlags>(ApiFlags.TryMinimize.Flag);
+
+            using var first = await service.TryInvoke(new ApiRequest5("http://127.0.0.1:1/a", RequestMethod.Get, (string?)null, flags));
+            using var second = await service.TryInvoke(new ApiRequest5("http://127.0.0.1:1/b", RequestMethod.Get, (string?)null, flags));
+
+            Assert.Equal(1, config.Calls);
+            Assert.Same(config.ChainInfo, application.Metadata.Get(AppMetadataKeys.ChainInfo));
+            Assert.Same(config.ChainInfo, await ApplicationHelper.GetChainInfoAsync(application, default));
+            // Once the chain info is kept, the decorator leaves the service.
+            Assert.False(service.Components.Remove(decorator));
+            Assert.Equal(2, http.Calls);
+        }
+        finally
+        {
+            IDordelixService<ApiContext>.Initialize(data);
+            application.Metadata.Remove(AppMetadataKeys.ChainInfo, out _);
+        }
+    }
+
     private static void EnsureApplication()
     {
         if (IDordelixService<IDordelixApplication>.Optional == null)
             IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+    }
+
+    private sealed class NoWallets : IApiHandlerComponent<ApiContext, GetWalletsRequest, ValueTask<IReadOnlyObservableCollection<Wallet>>>
+    {
+        public ValueTask<IReadOnlyObservableCollection<Wallet>> TryInvoke(GetWalletsRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken) =>
+            new(new ObservableList<Wallet>());
+    }
+
+    private sealed class ConfigAnswer : IApiHandlerComponent<BalanceService, ApiRequest7, ValueTask<ChainInfo>>
+    {
+        public readonly ChainInfo ChainInfo = new(default, new ChainInfo.SupportLinks("", "", "", "", "", "", "", "", []), new ChainInfo.ConfigSettings(0, 0, []), "eth",
+            new ChainInfo.PusherInfo("", "", ""), [], null, null, new ChainInfo.StakingInfo("", 0, 0, default, "", "", 0, 0));
+
+        public int Calls;
+
+        public ValueTask<ChainInfo> TryInvoke(ApiRequest7 request, BalanceService owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Interlocked.Increment(ref Calls);
+            return new ValueTask<ChainInfo>(ChainInfo);
+        }
+    }
+
+    private sealed class HttpAnswer : IApiHandlerComponent<BalanceService, ApiRequest5, ValueTask<ApiResponse>>
+    {
+        public int Calls;
+
+        public ValueTask<ApiResponse> TryInvoke(ApiRequest5 request, BalanceService owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Interlocked.Increment(ref Calls);
+            return new ValueTask<ApiResponse>(new ApiResponse(request.Id, 200, null));
+        }
     }
 
     private sealed class CoinSource : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
