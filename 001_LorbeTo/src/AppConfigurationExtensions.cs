@@ -87,6 +87,7 @@ internal static partial class AppConfigurationExtensions
     private static DordelixApplicationConfiguration ConfigureSecurity(this DordelixApplicationConfiguration configuration)
     {
         return configuration.WithService<CommandHost>(new SecurityServiceOwner())
+            .WithComponent(new ApiProviderDecorator())
             .WithComponent(new SecurityProviderComponent())
             .WithComponent(new LorbeTo.Crypto.BiometricManager())
             .WithComponent(new SecurityKeyStore())

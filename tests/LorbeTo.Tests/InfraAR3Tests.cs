@@ -103,6 +103,36 @@ public sealed class InfraAR3Tests
         }
     }
 
+    [Fact]
+    public async Task SecretChangeIsAnnouncedToTheApplicationOnlyWhenItSucceeds()
+    {
+        // ConfigureSecurity adds the decorator to the security service, ahead of its handlers.
+        EnsureApplication();
+        var application = IDordelixService<IDordelixApplication>.Instance;
+        var listener = new CompletedListener();
+        Assert.True(application.Components.TryAdd(listener));
+        try
+        {
+            var service = new SecurityServiceOwner();
+            var store = new SecretAnswer();
+            Assert.True(service.Components.TryAdd(new ApiProviderDecorator()));
+            Assert.True(service.Components.TryAdd(store));
+
+            store.Answer = false;
+            Assert.False(await service.TryInvoke(new ApiRequest(default, default)));
+            Assert.Equal(0, listener.Count);
+
+            store.Answer = true;
+            Assert.True(await service.TryInvoke(new ApiRequest(default, default)));
+            Assert.True(await service.TryInvoke(new ApiEventRequest(ApiFeature2.Password, default)));
+            Assert.Equal(2, listener.Count);
+        }
+        finally
+        {
+            application.Components.Remove(listener);
+        }
+    }
+
     private static void EnsureApplication()
     {
         if (IDordelixService<IDordelixApplication>.Optional == null)
@@ -139,6 +169,26 @@ public sealed class InfraAR3Tests
             Interlocked.Increment(ref Calls);
             return new ValueTask<ApiResponse>(new ApiResponse(request.Id, 200, null));
         }
+    }
+
+    private sealed class CompletedListener : IApiHandlerComponent<IDordelixApplication, ApiCompletedMessage>
+    {
+        public int Count;
+
+        public VelvoTix.Common.Unit TryInvoke(ApiCompletedMessage request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Interlocked.Increment(ref Count);
+            return default;
+        }
+    }
+
+    private sealed class SecretAnswer : IApiHandlerComponent<CommandHost, ApiRequest, ValueTask<bool?>>, IApiHandlerComponent<CommandHost, ApiEventRequest, ValueTask<bool?>>
+    {
+        public bool Answer;
+
+        public ValueTask<bool?> TryInvoke(ApiRequest request, CommandHost owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) => new(Answer);
+
+        public ValueTask<bool?> TryInvoke(ApiEventRequest request, CommandHost owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) => new(Answer);
     }
 
     private sealed class CoinSource : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
