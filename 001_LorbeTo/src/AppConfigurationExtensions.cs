@@ -87,6 +87,7 @@ internal static partial class AppConfigurationExtensions
     private static DordelixApplicationConfiguration ConfigureSecurity(this DordelixApplicationConfiguration configuration)
     {
         return configuration.WithService<CommandHost>(new SecurityServiceOwner())
+            .WithComponent(new ApiProviderDecorator())
             .WithComponent(new SecurityProviderComponent())
             .WithComponent(new LorbeTo.Crypto.BiometricManager())
             .WithComponent(new SecurityKeyStore())
@@ -194,6 +195,7 @@ internal static partial class AppConfigurationExtensions
     private static DordelixApplicationConfiguration ConfigureBalanceService(this DordelixApplicationConfiguration configuration)
     {
         return configuration.WithService<BalanceService>(new ApiServiceOwner())
+            .WithComponent(new ApiHandlerDecorator2())
             .WithComponent(new LorbeTo.Net.HttpRequestHandler(60000L))
             .WithComponent(new WebSocketComponent())
             .WithComponent(new HttpCookieComponent())
