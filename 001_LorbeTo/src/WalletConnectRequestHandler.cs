@@ -78,4 +78,10 @@ internal readonly struct RequestWrapper3 : IApiRequestBase, IApiAddress
     }
 
     #endregion
+
+    #region Properties
+
+    public ApiRequestKind fyp => _kind;
+
+    #endregion
 }
