@@ -14,6 +14,11 @@ internal sealed class AppTheme : SectionOwner, IEquatable<SectionOwner>
     public static readonly AppTheme Dark;
     private static readonly AppTheme[] _themes;
 
+    /// <summary>
+    /// The fixed themes the user can pick, Light first.
+    /// </summary>
+    public static IDecorable<SectionOwner>[] Decorables => _themes;
+
     private IDecorable<SectionOwner>? _decorator;
     private readonly bool _isDark;
     private readonly IReadOnlyDictionary<string, ResourceValue> _properties;

@@ -37,6 +37,16 @@ internal sealed class ThemeComponent : ISingleAttachableComponent<IDordelixAppli
 
     public void OnDetached(IDordelixApplication owner, IReadOnlyMetadataContext? metadata) => _cancellationTokenSource?.Dispose();
 
+    /// <summary>
+    /// The theme the user picked; a theme still on the default follows the system's dark mode.
+    /// </summary>
+    public async ValueTask<IDecorable<SectionOwner>> TryInvoke(GetRootDecorRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken)
+    {
+        var current = owner.Metadata.Get(AppMetadataKeys.Theme, null);
+        return ShellRefreshHelper.IsDefault(current) ? await ObserveDecorChanges().ConfigureAwait(false) : current!;
+    }
+
     public async ValueTask<PooledReadOnlyList<IDecorable<SectionOwner>>> TryInvoke(GetRootDecorOverridesRequest request, IDordelixApplication owner,
         IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
