@@ -96,3 +96,34 @@ public class ScreensR3Tests
         Assert.False(sections[1].HasErrors);
     }
 }
+
+/// <summary>
+/// The started app's view manager. It starts the app as StartTests does, so it runs with them.
+/// </summary>
+[Collection(nameof(CompositeUiTests))]
+public class ScreensR3StartedAppTests
+{
+    [Fact]
+    public void TheStartedAppPresentsPopupViewsAsTooltips()
+    {
+        var reflectionManager = IDordelixService<VelvoTix.Reflection.Interfaces.IReflectionManager>.Optional;
+        IDordelixService<VelvoTix.Reflection.Interfaces.IReflectionManager>.Initialize(null);
+        try
+        {
+            var bootstrapper = new LorbeTo.Shell.Platforms.Android.NativeBootstrapper();
+            bootstrapper.Start();
+            bootstrapper.InitializationTask.GetAwaiter().GetResult();
+            var viewManager = IDordelixService<VelvoTix.Views.Interfaces.IViewManager>.Instance;
+
+            var popup = new VelvoTix.Android.Views.ResourceViewMapping(1, typeof(IPopupViewModel), typeof(LorbeTo.Native.Interfaces.IPopupView), null, null);
+            var activity = new VelvoTix.Android.Views.ResourceViewMapping(2, typeof(VelvoTix.CompositeUI.ViewModels.ShellViewModel),
+                typeof(VelvoTix.Android.Native.Interfaces.Views.IActivityView), null, null);
+            Assert.Equal(VelvoTix.Navigation.Enums.NavigationType.Tooltip, viewManager.TryGetViewNavigationType(popup));
+            Assert.NotEqual(VelvoTix.Navigation.Enums.NavigationType.Tooltip, viewManager.TryGetViewNavigationType(activity));
+        }
+        finally
+        {
+            IDordelixService<VelvoTix.Reflection.Interfaces.IReflectionManager>.Initialize(reflectionManager);
+        }
+    }
+}
