@@ -280,6 +280,9 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())
             .WithComponent(new DerivationPathHandler())
+            .WithComponent(new AllowanceHandler())
+            .WithComponent(new CoinApiProvider())
+            .WithComponent(new AmountApiHandler())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 
