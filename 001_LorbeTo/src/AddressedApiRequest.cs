@@ -1,4 +1,5 @@
-internal sealed class AddressedApiRequest(Address address) : ApiRequestBase2, IAddressRequest
+internal sealed class AddressedApiRequest(Address address) : ApiRequestBase2, IAddressRequest,
+    VelvoTix.Api.Interfaces.IApiRequestBase<ApiOwner, AddressedApiRequest, ValueTask<VelvoTix.Collections.PooledReadOnlyList<Balance>>>
 {
     public Address Address { get; } = address;
     /// <summary>

@@ -281,6 +281,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new AllowanceHandler())
             .WithComponent(new CoinApiProvider())
             .WithComponent(new AmountApiHandler())
+            .WithComponent(new UtxoProvider())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 

@@ -1,6 +1,6 @@
 /// <summary>
 /// A balance of an account that the balance service lists.
 /// </summary>
-internal sealed class Balance
+internal sealed partial class Balance
 {
 }

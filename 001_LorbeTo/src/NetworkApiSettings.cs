@@ -16,6 +16,7 @@ internal sealed partial class NetworkApiSettings
         var id = network.Id;
         GasFees = $"{id}/gas-fees";
         WalletsAddress = $"{id}/wallets-address";
+        UtxoUrl = $"{id}/utxos";
     }
 
     /// <summary>The API that serves the network's wallet jobs (fees, name lookup).</summary>
@@ -29,6 +30,12 @@ internal sealed partial class NetworkApiSettings
 
     /// <summary>The endpoint that resolves a wallet name to its address on the network.</summary>
     public string WalletsAddress { get; }
+
+    /// <summary>The API that serves the unspent outputs of the network's addresses.</summary>
+    public ApiStatus UtxoStatus => ApiStatus.Default;
+
+    /// <summary>The endpoint of the unspent outputs of an address.</summary>
+    public string UtxoUrl { get; }
 
     public static NetworkApiSettings Get(Network2 network)
     {
@@ -47,4 +54,6 @@ internal static class NetworkApiSettingsExtensions
     public static NetworkApiSettings GetSettings(this Network2 network) => NetworkApiSettings.Get(network);
 
     public static NetworkApiSettings GetInfo(this Network2 network) => NetworkApiSettings.Get(network);
+
+    public static NetworkApiSettings GetApiOptions(this Network2 network) => NetworkApiSettings.Get(network);
 }

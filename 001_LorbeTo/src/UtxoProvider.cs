@@ -11,8 +11,24 @@ using VelvoTix.Metadata.Interfaces;
 /// Turns a remote unspent-output response into per-address balances, each carrying its spendable
 /// inputs.
 /// </summary>
-internal sealed class UtxoProvider : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>
+internal sealed class UtxoProvider : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, AddressedApiRequest, ValueTask<PooledReadOnlyList<Balance>>>, ISupportApiHandlerComponent<ApiOwner, AddressedApiRequest>
 {
+    /// <summary>
+    /// Asks the wallet API for the balances and unspent outputs of the request's address (or of
+    /// the addresses an account derives); an address this provider does not take gets none.
+    /// </summary>
+    public ValueTask<PooledReadOnlyList<Balance>> TryInvoke(AddressedApiRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var url = string.Empty;
+        if (GetRequestStatus(request, ref url) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = CreateAddress(request, out url, out var resultTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, url, body, resultTypeInfo, responseTypeInfo, flags,
+            response => GetUtxosAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public async ValueTask<PooledReadOnlyList<Balance>> GetUtxosAsync(ApiOwner owner, AddressedApiRequest request, ApiResponse3<ApiResult4<AddressUtxos[]>> response,
         IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {

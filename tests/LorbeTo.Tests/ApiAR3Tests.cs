@@ -2,7 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Text.Json;
+using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Extensions;
 using Xunit;
 
@@ -13,6 +19,7 @@ namespace LorbeTo.Tests;
 /// with the components AppConfigurationExtensions.ConfigureBalanceService adds to it; the wallet
 /// API is a small server on 127.0.0.1.
 /// </summary>
+[Collection(nameof(CompositeUiTests))]
 public sealed class ApiAR3Tests
 {
     private static BalanceService CreateService(params object[] components)
@@ -104,5 +111,69 @@ public sealed class ApiAR3Tests
         await server;
 
         Assert.Equal("0x52908400098527886e0f7030069857d2e4169ee7", address);
+    }
+
+    [Fact]
+    public async Task BalancesOfTwoBitcoinAddressesComeWithTheirUnspentOutputsInTheFeeCoinsUnit()
+    {
+        // The coins the app knows, on the data service (ApiContext) as ConfigureData holds them.
+        var bitcoin = new clm("bitcoin", "Bitcoin", "", 0, "bc", CipherAlgorithm.Hash160, 0);
+        var btc = new CryptoCurrency(bitcoin, "bitcoin", "BTC", "Bitcoin", 8, "", 0, default);
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new CachedApiHandlerDecorator()));
+        Assert.True(data.Components.TryAdd(new CoinList(btc)));
+        var previous = IDordelixService<ApiContext>.Optional;
+        IDordelixService<ApiContext>.Initialize(data);
+        try
+        {
+            var segwit = EncodedAddress.FromPublicKeyBytes(Convert.FromHexString("0279BE667EF9DCBBAC55A06295CE870B07029BFCDB2DCE28D959F2815B16F81798"), bitcoin, null!, null)!;
+            var taproot = EncodedAddress.Parse("bc1p0xlxvlhemja6c4dqv22uapctqupfhlxm9h8z3k2e72q4k9hcz7vqzk5jj0", bitcoin, null!, null!, null)!;
+            // A UTXO server on this machine: each address's balance and outputs, in satoshis.
+            var utxos = new Dictionary<string, object>
+            {
+                [segwit.bksg] = new { address = segwit.bksg, balance = "150000000", path = "m/0/0",
+                    utxoInfos = new[] { new { txOutputN = 0, value = "100000000", txHash = "aa" }, new { txOutputN = 2, value = "50000000", txHash = "bb" } } },
+                [taproot.bksg] = new { address = taproot.bksg, balance = "2500", path = "m/0/1", utxoInfos = new[] { new { txOutputN = 1, value = "2500", txHash = "cc" } } }
+            };
+            var paths = new List<string>();
+            var (prefix, server, listener) = StartWalletApi(2, (path, body) =>
+            {
+                lock (paths)
+                    paths.Add(path);
+                return new[] { utxos[body.GetProperty("address").GetString()!] };
+            });
+            using var _ = listener;
+            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new UtxoProvider());
+
+            using var first = await service.TryInvoke<BalanceService, AddressedApiRequest, ValueTask<PooledReadOnlyList<Balance>>>(new AddressedApiRequest(segwit));
+            using var second = await service.TryInvoke<BalanceService, AddressedApiRequest, ValueTask<PooledReadOnlyList<Balance>>>(new AddressedApiRequest(taproot));
+            await server;
+
+            Assert.Equal(["/bitcoin/utxos", "/bitcoin/utxos"], paths);
+            var segwitBalance = Assert.Single(first);
+            Assert.Same(segwit, segwitBalance.Address);
+            Assert.Equal(1.5m, (decimal)segwitBalance.Amount);
+            Assert.Equal([(0, 1m, "aa"), (2, 0.5m, "bb")], segwitBalance.Inputs.AsList().Select(i => (i.OutputIndex, (decimal)i.Value, i.TransactionHash)));
+            var taprootBalance = Assert.Single(second);
+            Assert.Same(taproot, taprootBalance.Address);
+            Assert.Equal(0.000025m, (decimal)taprootBalance.Amount);
+        }
+        finally
+        {
+            IDordelixService<ApiContext>.Initialize(previous);
+        }
+    }
+
+    /// <summary>The coin list the data service reads from storage, here held in memory.</summary>
+    private sealed class CoinList(params Coin[] coins) : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
+    {
+        public ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>> TryInvoke(ApiProviderRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken)
+        {
+            var result = new DictionarySlim<ItemKey, Coin>();
+            foreach (var coin in coins)
+                result.GetOrAddValueRef(coin.Id) = coin;
+            return new ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>(result);
+        }
     }
 }
