@@ -1,0 +1,176 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Threading.Tasks;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App;
+using VelvoTix.App.Api;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
+using VelvoTix.Extensions;
+using VelvoTix.Metadata.Interfaces;
+using Xunit;
+
+namespace LorbeTo.Tests;
+
+/// <summary>
+/// The wallet, address and session requests of the app, each invoked on the service that holds
+/// its handler, on a real storage folder and a wallet API on this machine.
+/// </summary>
+[Collection(nameof(CompositeUiTests))]
+public sealed class ApiBR3Tests : IDisposable
+{
+    private readonly string _folder = Directory.CreateTempSubdirectory("lorbeto-apib-").FullName;
+    private readonly IDordelixApplication? _application = IDordelixService<IDordelixApplication>.Optional;
+    private readonly HandlerTarget? _storage = IDordelixService<HandlerTarget>.Optional;
+    private readonly ApiContext? _context = IDordelixService<ApiContext>.Optional;
+
+    public void Dispose()
+    {
+        IDordelixService<IDordelixApplication>.Initialize(_application);
+        IDordelixService<HandlerTarget>.Initialize(_storage);
+        IDordelixService<ApiContext>.Initialize(_context);
+        try
+        {
+            Directory.Delete(_folder, true);
+        }
+        catch (IOException)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The ApiContext answer of ComponentsApiRequest for the wallet's address list, as
+    /// ComponentListApiHandler gives it once its other components build.
+    /// </summary>
+    private sealed class AddressListComponents : IApiHandlerComponent<ApiContext, ComponentsApiRequest, ValueTask<PooledReadOnlyList<IComponent<Wallet>>>>
+    {
+        public ValueTask<PooledReadOnlyList<IComponent<Wallet>>> TryInvoke(ComponentsApiRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken) =>
+            new(PooledReadOnlyList.Get<IComponent<Wallet>>(new AccountApiHandler()));
+    }
+
+    private async Task<(IDordelixApplication App, HandlerTarget Storage, SqliteApiHandler Sqlite)> StartServicesAsync(params string[] storedWallets)
+    {
+        var app = new DordelixApplication();
+        IDordelixService<IDordelixApplication>.Initialize(app);
+        var storage = new StorageServiceOwner();
+        var sqlite = new SqliteApiHandler(_folder);
+        storage.Components.TryAdd(sqlite);
+        IDordelixService<HandlerTarget>.Initialize(storage);
+        var wallets = (ApiRegistry)await storage.InvokeAsync<HandlerTarget, TypeRequest, IStoreComponent>(new TypeRequest(typeof(ApiRegistry), ApiFeature.Wallets, "wallets"));
+        foreach (var id in storedWallets)
+            await wallets.SetAsync(id, "1");
+        var context = new DataServiceOwner();
+        context.Components.TryAdd(new ObservableApiComponent());
+        context.Components.TryAdd(new AddressListComponents());
+        IDordelixService<ApiContext>.Initialize(context);
+        return (app, storage, sqlite);
+    }
+
+    private static Address EvmAddress(string text) =>
+        NetworkAddress2.Parse(text, new ApiNetwork("eth", "Ethereum", "", 0), null!, null!, null!);
+
+    [Fact]
+    public async Task StartWithAStoredWalletAnswersItsAddressRequestsAndKeepsItsAddresses()
+    {
+        var (app, storage, sqlite) = await StartServicesAsync("w1");
+        await using var _ = sqlite;
+        // A wallet stored by a version before 3.0.18: the start asks it for its addresses to migrate them.
+        ((IMetadataOwner<ICompositeMetadataContext>)app).Metadata.Set(AppMetadataKeys.LastVersion, "3.0.1", null);
+
+        await new AppInitializationHandler().TryInvoke(EnsureAppInitializedRequest.Instance, app, null, default);
+
+        var appMetadata = ((IMetadataOwner<ICompositeMetadataContext>)app).Metadata;
+        Assert.True(appMetadata.Get(AppMetadataKeys.Initialized));
+        Assert.True(appMetadata.Get(AppMetadataKeys.HasWallets));
+        var wallet = Assert.Single(await ApiClient.GetWalletsAsync(IDordelixService<ApiContext>.Instance, null, default));
+        Assert.Empty(await ApiClient.GetAddressesAsync(wallet, null, default));
+
+        // Added once, kept in the wallet's table; added again, nothing changes; removed, gone from both.
+        var address = EvmAddress("0x52908400098527886e0f7030069857d2e4169ee7");
+        Assert.True(await ApiClient.AddAddressesAsync(wallet, PooledReadOnlyList.Get(address), null, default));
+        Assert.False(await ApiClient.AddAddressesAsync(wallet, PooledReadOnlyList.Get(address), null, default));
+        var table = (ApiRegistry)await storage.InvokeAsync<HandlerTarget, TypeRequest, IStoreComponent>(new TypeRequest(typeof(ApiRegistry), ApiFeature.Wallets, "w1"));
+        using (var stored = await table.GetAllAsync())
+            Assert.Equal("eth:" + address.Value, Assert.Single(stored).Key);
+        Assert.Equal(address, Assert.Single(await ApiClient.GetAddressesAsync(wallet, null, default)));
+
+        Assert.True(await ApiClient.RemoveAddressesAsync(wallet, PooledReadOnlyList.Get(address), null, default));
+        Assert.False(await ApiClient.RemoveAddressesAsync(wallet, PooledReadOnlyList.Get(address), null, default));
+        Assert.Empty(await ApiClient.GetAddressesAsync(wallet, null, default));
+        using (var stored = await table.GetAllAsync())
+            Assert.Empty(stored);
+    }
+
+    [Fact]
+    public async Task WalletNetworksAreTheSupportedOnesWithoutAnAddressYet()
+    {
+        var (_, _, sqlite) = await StartServicesAsync("w2");
+        await using var _ = sqlite;
+        var eth = new ApiNetwork("eth", "Ethereum", "", 0);
+        var context = IDordelixService<ApiContext>.Instance;
+        context.Components.TryAdd(new NetworkList(eth, AssetKinds.Primary, AssetKinds.Secondary));
+        var wallet = Assert.Single(await ApiClient.GetWalletsAsync(context, null, default));
+
+        // No address at all: no network is proposed.
+        using (var none = await ApiClient.GetNetworksAsync(wallet, null, null, default))
+            Assert.Empty(none);
+
+        await ApiClient.AddAddressesAsync(wallet, PooledReadOnlyList.Get(EvmAddress("0x8617e340b3d01fa5f11f306f4090fd50e238070d")), null, default);
+        using (var missing = await ApiClient.GetNetworksAsync(wallet, null, null, default))
+            Assert.Equal(new Network2[] { AssetKinds.Primary, AssetKinds.Secondary }, missing.ToArray());
+
+        // A key source proposes only the networks it accepts.
+        using (var accepted = await ApiClient.GetNetworksAsync(wallet, new OnlyNetwork(AssetKinds.Secondary), null, default))
+            Assert.Equal(new Network2[] { AssetKinds.Secondary }, accepted.ToArray());
+    }
+
+    /// <summary>The app's network list the API context answers (NetworkInfoHandler's answer in the app).</summary>
+    private sealed class NetworkList(params Network2[] networks) : IApiHandlerComponent<ApiContext, NetworksRequest, ValueTask<PooledReadOnlyList<Network2>>>
+    {
+        public ValueTask<PooledReadOnlyList<Network2>> TryInvoke(NetworksRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken) => new(new PooledReadOnlyList<Network2>(networks.ToArray()));
+    }
+
+    private sealed class OnlyNetwork(Network2 network) : ApiResponseSource
+    {
+        public override bool Accepts(Network2 other, IReadOnlyMetadataContext? metadata) => network.Equals(other);
+    }
+
+    [Fact]
+    public async Task SessionIdIsCheckedByTheWalletApiAndARefusedOneIsFalse()
+    {
+        // A session server on this machine: it knows one session id.
+        using var listener = new HttpListener();
+        var port = Random.Shared.Next(20000, 60000);
+        var prefix = $"http://127.0.0.1:{port}/";
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        var server = Task.Run(async () =>
+        {
+            for (var i = 0; i < 2; i++)
+            {
+                var context = await listener.GetContextAsync();
+                using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
+                var known = context.Request.Url!.AbsolutePath == "/c4cf0d2a-64fe-45e0-ae57-70af36a4b7bb" &&
+                            body.RootElement.GetProperty("params").GetProperty("sessionId").GetString() == "s-42";
+                var answer = new { result = new { data = new { error = known ? null : "unknown session", success = known } } };
+                await context.Response.OutputStream.WriteAsync(System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(answer));
+                context.Response.Close();
+            }
+        });
+        var service = new ApiServiceOwner();
+        service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
+        service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
+        service.Components.TryAdd(new SessionHandler());
+
+        Assert.True(await service.TryInvoke(new StringApiRequest("s-42")));
+        Assert.False(await service.TryInvoke(new StringApiRequest("s-7")));
+        await server;
+    }
+}
