@@ -6,9 +6,25 @@ using VelvoTix.Api.Interfaces;
 using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 
-internal sealed class AddressApiProvider : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent
+internal sealed class AddressApiProvider : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent,
+    IApiHandlerComponent<ApiOwner, AddressRequest12, ValueTask<uint>>, ISupportApiHandlerComponent<ApiOwner, AddressRequest12>
 {
     #region Methods
+
+    /// <summary>
+    /// Asks the wallet API for the address's nonce; an address this provider does not serve gets
+    /// no answer (0).
+    /// </summary>
+    public ValueTask<uint> TryInvoke(AddressRequest12 request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string? requestId = null;
+        if (TryGetMethod(request, ref requestId) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = CreateRequestBody(request, out var url, out var requestType, out var responseType, ref flags);
+        return ApiCall.InvokeAsync(owner, url, body, requestType, responseType, flags,
+            response => GetNonceAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
 
     /// <summary>
     /// A null status means this provider does not handle the request. Otherwise the network's

@@ -1,4 +1,4 @@
-internal sealed class AddressRequest12 : ApiRequestBase2, IAddressRequest, INetworkRequest
+internal sealed class AddressRequest12 : ApiRequestBase2, IAddressRequest, INetworkRequest, VelvoTix.Api.Interfaces.IApiRequestBase<ApiOwner, AddressRequest12, ValueTask<uint>>
 {
     public AddressRequest12(Address address)
     {

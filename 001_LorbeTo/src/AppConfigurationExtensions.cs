@@ -275,6 +275,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
             .WithComponent(new SessionHandler())
+            .WithComponent(new AddressApiProvider())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())
