@@ -8,4 +8,16 @@ internal static partial class ApiRequestChecks
     /// are detached, and a request still running for it gets nothing.
     /// </summary>
     public static bool IsLocked(Wallet wallet) => !wallet.HasComponents;
+
+    /// <summary>
+    /// Whether the address is the text on the network of that id; EVM addresses compare ignoring
+    /// case (a checksummed and a lower-case text are one address).
+    /// </summary>
+    public static bool IsMatch(Address address, string networkId, ReadOnlySpan<char> text)
+    {
+        var network = ((INetworkRequest)address).Network;
+        if (((VelvoTix.Common.Interfaces.IHasId<string>)network).Id != networkId)
+            return false;
+        return text.Equals(address.Value.AsSpan(), IsCaseInsensitive(network) ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal);
+    }
 }
