@@ -142,6 +142,45 @@ public sealed class ApiBR3Tests : IDisposable
         public override bool Accepts(Network2 other, IReadOnlyMetadataContext? metadata) => network.Equals(other);
     }
 
+    /// <summary>A parser that answers every text with a new address of its network.</summary>
+    private sealed class AnyTextParser : IApiHandlerComponent<ApiContext, ParseRequest, ValueTask<PooledReadOnlyList<Address>>>
+    {
+        public int Calls;
+
+        public ValueTask<PooledReadOnlyList<Address>> TryInvoke(ParseRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Calls++;
+            return new(PooledReadOnlyList.Get<Address>(NetworkAddress2.Parse(request.Text.Span, request.Network!, request.Text.ToString(), null!, null!)));
+        }
+    }
+
+    [Fact]
+    public async Task AddressLookupAnswersTheAddressAWalletAlreadyHolds()
+    {
+        var (_, _, sqlite) = await StartServicesAsync("w3");
+        await using var _ = sqlite;
+        var context = IDordelixService<ApiContext>.Instance;
+        var parser = new AnyTextParser();
+        context.Components.TryAdd(new AddressApiHandlerComponent());
+        context.Components.TryAdd(parser);
+        var eth = new ApiNetwork("eth", "Ethereum", "", 0);
+        var wallet = Assert.Single(await ApiClient.GetWalletsAsync(context, null, default));
+        var own = EvmAddress("0x52908400098527886e0f7030069857d2e4169ee7");
+        await ApiClient.AddAddressesAsync(wallet, PooledReadOnlyList.Get(own), null, default);
+
+        // The wallet's own address, typed in lower case: the wallet's address itself, no parser asked.
+        using (var found = await ApiClient.ParseAsync(context, "0x52908400098527886e0f7030069857d2e4169ee7".ToLowerInvariant(), eth, default, null, default, null, default))
+            Assert.Same(own, Assert.Single(found));
+        Assert.Equal(0, parser.Calls);
+
+        // Another address, or a lookup that skips the known ones, goes to the parsers.
+        using (var other = await ApiClient.ParseAsync(context, "0x8617e340b3d01fa5f11f306f4090fd50e238070d", eth, default, null, default, null, default))
+            Assert.NotSame(own, Assert.Single(other));
+        using (var skipped = await ApiClient.ParseAsync(context, own.Value, eth, default, null, RequestFlags.SkipCache, null, default))
+            Assert.NotSame(own, Assert.Single(skipped));
+        Assert.Equal(2, parser.Calls);
+    }
+
     [Fact]
     public async Task SessionIdIsCheckedByTheWalletApiAndARefusedOneIsFalse()
     {
