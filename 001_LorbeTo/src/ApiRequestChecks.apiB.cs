@@ -20,4 +20,7 @@ internal static partial class ApiRequestChecks
             return false;
         return text.Equals(address.Value.AsSpan(), IsCaseInsensitive(network) ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal);
     }
+
+    /// <summary>IsMatch under the name the web3 and staking code call it.</summary>
+    public static bool IsSameAddress(Address address, string networkId, string text) => IsMatch(address, networkId, text.AsSpan());
 }
