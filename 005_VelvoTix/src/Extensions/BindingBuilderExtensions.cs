@@ -79,7 +79,7 @@ public static class BindingBuilderExtensions
     /// A binding of two source paths: the target member is what converter makes of both values,
     /// again each time either changes.
     /// </summary>
-    public static BindingResult<T> To<T, TValue, TSource1, TTo1, TSource2, TTo2>(this BindingSyntax<T, TValue> syntax, TSource1 source1, Expression<Func<TSource1, TTo1>> path1,
+    public static BindingResult<T> To<T, TValue, TSource1, TSource2, TTo1, TTo2>(this BindingSyntax<T, TValue> syntax, TSource1 source1, Expression<Func<TSource1, TTo1>> path1,
         TSource2 source2, Expression<Func<TSource2, TTo2>> path2, Func<TTo1, TTo2, TValue> converter, Action<IBindingBuilderContext>? configuration = null, bool hasConverter = true,
         IReadOnlyMetadataContext? metadata = null) where T : class
     {
@@ -125,7 +125,7 @@ public static class BindingBuilderExtensions
     /// <summary>
     /// As ToAction, with the values of two source paths.
     /// </summary>
-    public static BindingResult<T> ToAction<T, TSource1, TValue1, TSource2, TValue2, TState>(this BindingSyntax<T, TState> syntax, TSource1 source1,
+    public static BindingResult<T> ToAction<T, TSource1, TSource2, TState, TValue1, TValue2>(this BindingSyntax<T, TState> syntax, TSource1 source1,
         Expression<Func<TSource1, TValue1>> path1, TSource2 source2, Expression<Func<TSource2, TValue2>> path2, Action<TState, TValue1, TValue2> action,
         Action<IBindingBuilderContext>? configuration = null, bool isSelfTarget = false, IReadOnlyMetadataContext? metadata = null) where T : class
     {

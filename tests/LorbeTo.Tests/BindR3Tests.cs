@@ -1,0 +1,35 @@
+using System.Reflection;
+using Android.Widget;
+using VelvoTix.Android.Members;
+using VelvoTix.App;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Bindings.Interfaces;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Extensions;
+using Xunit;
+
+namespace LorbeTo.Tests;
+
+public class BindR3Tests
+{
+    private static IBinding CreateBinding(string name, object view)
+    {
+        var instance = typeof(RewardsViewBindings).GetField("Instance", BindingFlags.NonPublic | BindingFlags.Static)!.GetValue(null);
+        return (IBinding)typeof(RewardsViewBindings).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(instance, [view])!;
+    }
+
+    [Fact]
+    public void GeneratedBindingCopiesTheRowsValueToItsViewAndFollowsIt()
+    {
+        DordelixApplicationConfiguration.Configure(IDordelixService<IDordelixApplication>.Optional).ConfigurePlatform().ConfigurePlatformViews();
+        var view = new TextView(null);
+        var row = new ListItemModel { DateDisplay = "12 Dec" };
+
+        using var binding = CreateBinding("BindItemDateDisplayText", view);
+        Assert.Null(view.Text);
+        view.SetDataContext(row);
+        Assert.Equal("12 Dec", view.Text);
+        row.DateDisplay = "13 Dec";
+        Assert.Equal("13 Dec", view.Text);
+    }
+}
