@@ -132,6 +132,7 @@ internal static partial class AppConfigurationExtensions
             .WithService<ApiContext>(new DataServiceOwner())
             .WithComponent(new ObservableApiComponent())
             .WithComponent(new CachedApiHandlerDecorator())
+            .WithComponent(new AddressApiHandlerComponent())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
             .WithComponent(new DataRepositoryComponent())
@@ -277,10 +278,15 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
             .WithComponent(new SessionHandler())
+            .WithComponent(new AddressApiProvider())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())
             .WithComponent(new DerivationPathHandler())
+            .WithComponent(new AllowanceHandler())
+            .WithComponent(new CoinApiProvider())
+            .WithComponent(new AmountApiHandler())
+            .WithComponent(new UtxoProvider())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 

@@ -1,5 +1,5 @@
 /// <summary>
-/// The details of an offer.
+/// The offer an offered model shows and a typed offer request carries.
 /// </summary>
 internal sealed class OfferDetails
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// A handle on a pool.
+/// The pool position a keyed request on a coin and address answers; a pooled coin model is set to it.
 /// </summary>
 internal sealed class PoolHandle
 {
