@@ -1,3 +1,5 @@
+using VelvoTix.Extensions;
+
 internal static partial class ApiRequestChecks
 {
     /// <summary>
@@ -5,4 +7,7 @@ internal static partial class ApiRequestChecks
     /// not loaded (locked) is not the user's open wallet.
     /// </summary>
     public static bool IsIgnored(Wallet wallet) => IsLocked(wallet);
+
+    /// <summary>Whether the user hid the address (the same Hidden mark as a wallet's, in the address's metadata).</summary>
+    public static bool IsHidden(Address address) => address.Metadata.Get(AppMetadataKeys.Hidden, false);
 }

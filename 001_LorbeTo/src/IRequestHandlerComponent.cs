@@ -11,9 +11,9 @@ internal interface IRequestHandlerComponent<TRequest, TResult, TArg1, TArg2> : I
     protected ApiStatus? GetStatus(TRequest request, ref string message)
     {
         if (request is IAddressRequest addressRequest)
-            return ((INetworkRequest) addressRequest.Address).Network.GetDescriptor().Status;
+            return ((INetworkRequest) addressRequest.Address).Network.GetSettings().Status;
         if (request is INetworkRequest networkRequest)
-            return networkRequest.Network.GetDescriptor().Status;
+            return networkRequest.Network.GetSettings().Status;
         return null;
     }
 }
