@@ -10,4 +10,9 @@ internal static partial class ApiClient
         PopupPresenterSuppression suppression, LocalizedString cancelText, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         application.TryInvoke<IDordelixApplication, ShowConfirmRequest, ValueTask<bool?>>(new ShowConfirmRequest(title, message, confirmText, suppression, cancelText), metadata,
             cancellationToken);
+
+    /// <summary>A toast: the snackbar with the text and icon, in the default style when no options are given.</summary>
+    public static Task ShowToastAsync(IDordelixApplication application, LocalizedString text, Icon2 icon, ClaimOptions? options, bool autoHide, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken) =>
+        ShowSnackbarAsync(application, text, icon, options ?? ClaimOptions.Default, autoHide, metadata, cancellationToken);
 }

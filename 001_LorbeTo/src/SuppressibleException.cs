@@ -1,3 +1,5 @@
+using VelvoTix.Enums;
+
 /// <summary>
 /// An error answer of a server: its JSON-RPC code and the message the server sent.
 /// </summary>
@@ -12,6 +14,9 @@ internal sealed class SuppressibleException : Exception
     }
 
     public string ErrorMessage { get; }
+
+    /// <summary>How the error is reported; a Silent one is kept out of the crash reports.</summary>
+    public EnumFlags<ErrorSeverity> Severity { get; init; }
 
     public int GetCode() => _code;
 }

@@ -135,6 +135,9 @@ public struct ItemOrList<T>
 
     public readonly ItemOrArray<T> ToItemOrArray() => _list != null ? new ItemOrArray<T>(_list.ToArray()) : new ItemOrArray<T>(_item, _hasItem);
 
+    /// <summary>The items as a read-only collection, without copying the list.</summary>
+    public readonly ItemOrIReadOnlyCollection<T> ToItemOrList() => _list != null ? new ItemOrIReadOnlyCollection<T>(_list) : new ItemOrIReadOnlyCollection<T>(_item, _hasItem);
+
     public static implicit operator ItemOrIReadOnlyList<T>(ItemOrList<T> list) =>
         list._list != null ? new ItemOrIReadOnlyList<T>(list._list) : new ItemOrIReadOnlyList<T>(list._item, list._hasItem);
 

@@ -1,0 +1,12 @@
+using VelvoTix.Extensions;
+
+internal static partial class ShellRefreshHelper
+{
+    /// <summary>
+    /// Whether an error, or one it wraps, is part of the app's normal run and not a crash: a
+    /// cancellation, a failed or timed-out connection, an aborted request or an expected error.
+    /// </summary>
+    public static bool IsExpectedError(Exception exception) =>
+        exception.TryGetException<OperationCanceledException>() != null || IsConnectionError(exception) ||
+        exception.TryGetException<AbortedRequestException>() != null || exception.TryGetException<ExpectedAppException>() != null;
+}

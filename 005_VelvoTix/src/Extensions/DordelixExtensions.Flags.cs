@@ -1,0 +1,12 @@
+using VelvoTix.Enums;
+
+namespace VelvoTix.Extensions;
+
+public static partial class DordelixExtensions
+{
+    /// <summary>
+    /// True when the flag is in the set.
+    /// </summary>
+    public static bool HasFlag<TEnum, TValue>(this EnumFlags<TEnum> flags, TEnum flag) where TEnum : FlagsEnumBase<TEnum, TValue> where TValue : IEquatable<TValue> =>
+        (flags.Flags & flag.Flag) == flag.Flag;
+}
