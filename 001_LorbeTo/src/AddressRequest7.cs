@@ -5,7 +5,8 @@ using VelvoTix.Enums;
 /// <summary>
 /// Asks for data on one address, optionally bypassing cached data when forced.
 /// </summary>
-internal sealed class AddressRequest7 : BaseAddressRequest, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class AddressRequest7 : BaseAddressRequest, IApiRequestBase, IAsyncApiRequestBase,
+    IApiRequestBase<ApiContext, AddressRequest7, ValueTask<VelvoTix.Collections.PooledReadOnlyList<Address>>>
 {
     private readonly bool _forceRefresh;
 

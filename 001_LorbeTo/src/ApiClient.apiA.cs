@@ -1,3 +1,4 @@
+using VelvoTix.Collections;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 
@@ -11,4 +12,15 @@ internal static partial class ApiClient
     /// <summary>The app's network of the id, or null (NetworkRequest on the API context).</summary>
     public static ValueTask<Network2> GetNetworkAsync(ApiContext context, string networkId, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         context.TryInvoke<ApiContext, NetworkRequest, ValueTask<Network2>>(new NetworkRequest(networkId), metadata, cancellationToken);
+
+    /// <summary>The derivation paths of the address's keys by address (AddressInfo2 on the API service).</summary>
+    public static ValueTask<PooledReadOnlyDictionarySlim<string, string>> fjc(ApiOwner owner, Address address, bool isPrimary, bool isReadOnly, int rank,
+        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        owner.TryInvoke<ApiOwner, AddressInfo2, ValueTask<PooledReadOnlyDictionarySlim<string, string>>>(new AddressInfo2(address, isPrimary, isReadOnly, rank), metadata,
+            cancellationToken);
+
+    /// <summary>The addresses an account's token contract resolves to (AddressRequest7 on the API context).</summary>
+    public static ValueTask<PooledReadOnlyList<Address>> GetContractAddressesAsync(ApiContext context, TokenContract contract, bool forceRefresh, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken) =>
+        context.TryInvoke<ApiContext, AddressRequest7, ValueTask<PooledReadOnlyList<Address>>>(new AddressRequest7(contract, forceRefresh), metadata, cancellationToken);
 }

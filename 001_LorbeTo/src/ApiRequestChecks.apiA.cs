@@ -46,4 +46,10 @@ internal static partial class ApiRequestChecks
 
     /// <summary>Whether the network is the app's second substrate network (AssetKinds.Secondary), where the main one is tried out first.</summary>
     public static bool IsTestNetwork(Network2? network) => AssetKinds.Secondary.Equals(network);
+
+    /// <summary>Whether the network is an EVM network (its addresses take ERC tokens).</summary>
+    public static bool IsEvmNetwork(Network2? network) => IsSupportedNetwork(network);
+
+    /// <summary>The address a route pays to when no token contract lookup gave one: the route's own address.</summary>
+    public static Address CreateAddress(Address address) => address;
 }

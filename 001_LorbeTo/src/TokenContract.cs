@@ -2,7 +2,7 @@
 /// An account that stands for many addresses: an extended public key (WalletAccount), from which
 /// the address of each derivation path is made.
 /// </summary>
-internal interface TokenContract
+internal interface TokenContract : Address
 {
     /// <summary>The address of the key the path derives from the account's key; null when the path does not parse.</summary>
     Address? LoadFromString(ReadOnlySpan<char> value);
