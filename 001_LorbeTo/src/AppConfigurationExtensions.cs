@@ -131,6 +131,7 @@ internal static partial class AppConfigurationExtensions
             .WithService<ApiContext>(new DataServiceOwner())
             .WithComponent(new ObservableApiComponent())
             .WithComponent(new CachedApiHandlerDecorator())
+            .WithComponent(new AddressApiHandlerComponent())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
             .WithComponent(new DataRepositoryComponent())
@@ -194,6 +195,7 @@ internal static partial class AppConfigurationExtensions
     private static DordelixApplicationConfiguration ConfigureBalanceService(this DordelixApplicationConfiguration configuration)
     {
         return configuration.WithService<BalanceService>(new ApiServiceOwner())
+            .WithComponent(new ApiHandlerDecorator2())
             .WithComponent(new LorbeTo.Net.HttpRequestHandler(60000L))
             .WithComponent(new WebSocketComponent())
             .WithComponent(new HttpCookieComponent())
@@ -274,6 +276,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0))
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
+            .WithComponent(new SessionHandler())
+            .WithComponent(new AddressApiProvider())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())
@@ -289,7 +293,7 @@ internal static partial class AppConfigurationExtensions
     {
         return configuration.ServiceConfiguration<IViewManager>()
             .WithComponent(new ViewApiHandler())
-            .WithComponent(new ViewManagerSecondaryComponent());
+            .WithComponent(new PopupViewPresenter());
     }
 
     private static DordelixApplicationConfiguration ConfigureBindings(this DordelixApplicationConfiguration configuration)

@@ -30,8 +30,6 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<DataPair<PoolApiHandler.PoolInfo, StakingArgs>>> NominatedPools => GetTypeInfo<ApiResponse3<DataPair<PoolApiHandler.PoolInfo, StakingArgs>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<AddressApiProvider.NonceResponse>>> NonceResponseResult => GetTypeInfo<ApiResponse3<ApiResult4<AddressApiProvider.NonceResponse>>>();
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<PoolsApiProvider.PoolOptions>>> PoolsResponse => GetTypeInfo<ApiResponse3<ApiResult4<PoolsApiProvider.PoolOptions>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<ProjectAssetsApiHandler.ProjectDetails>>> ProjectDetailsResponse => GetTypeInfo<ApiResponse3<ApiResult4<ProjectAssetsApiHandler.ProjectDetails>>>();
@@ -41,8 +39,6 @@ internal sealed partial class JsonTypeRegistry
     public JsonTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider2.RequestItemBody[]>>> RequestItemBodiesResponse => GetTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider2.RequestItemBody[]>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>> RewardsResponse => GetTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>>();
-
-    public JsonTypeInfo<ApiResponse3<ApiResult4<SessionHandler.SessionResponse>>> SessionResponse => GetTypeInfo<ApiResponse3<ApiResult4<SessionHandler.SessionResponse>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider.SessionResponse>>> SessionResponseResult => GetTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider.SessionResponse>>>();
 
