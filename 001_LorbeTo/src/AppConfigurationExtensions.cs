@@ -131,6 +131,7 @@ internal static partial class AppConfigurationExtensions
             .WithService<ApiContext>(new DataServiceOwner())
             .WithComponent(new ObservableApiComponent())
             .WithComponent(new CachedApiHandlerDecorator())
+            .WithComponent(new NetworkInfoHandler())
             .WithComponent(new AddressApiHandlerComponent())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
@@ -286,6 +287,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new CoinApiProvider())
             .WithComponent(new AmountApiHandler())
             .WithComponent(new UtxoProvider())
+            .WithComponent(new BalanceMigrationHandler())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 

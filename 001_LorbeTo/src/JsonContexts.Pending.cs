@@ -12,8 +12,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>> BeamQueryContainer => GetTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>>();
 
-    public JsonTypeInfo<JsonContainer<BalanceMigrationHandler.ChainAddressesCollection>> ChainAddressesRequest => GetTypeInfo<JsonContainer<BalanceMigrationHandler.ChainAddressesCollection>>();
-
     public JsonTypeInfo<JsonContainer<BeamClaimComponent.ClaimBeamArguments>> ClaimBeamQuery => GetTypeInfo<JsonContainer<BeamClaimComponent.ClaimBeamArguments>>();
 
     public JsonTypeInfo<JsonContainer<PendingClaimsApiHandler.ClaimsQueryParameters>> ClaimsQueryParametersContainer => GetTypeInfo<JsonContainer<PendingClaimsApiHandler.ClaimsQueryParameters>>();

@@ -12,4 +12,6 @@ internal sealed partial class JsonContexts
     public JsonTypeInfo<JsonContainer<AllowanceHandler.AllowanceQuery>> JsonContainerAllowanceQuery => GetTypeInfo<JsonContainer<AllowanceHandler.AllowanceQuery>>();
 
     public JsonTypeInfo<JsonContainer<AmountApiHandler.TransactionIdRequest>> TransactionIdRequest => GetTypeInfo<JsonContainer<AmountApiHandler.TransactionIdRequest>>();
+
+    public JsonTypeInfo<JsonContainer<BalanceMigrationHandler.ChainAddressesCollection>> ChainAddressesRequest => GetTypeInfo<JsonContainer<BalanceMigrationHandler.ChainAddressesCollection>>();
 }

@@ -1,5 +1,5 @@
 /// <summary>
-/// The keys of a network's own coin: its native coin, which pays the network's fees, has the
+/// What the app reads of a network beyond its interface: the keys of its own coin: its native coin, which pays the network's fees, has the
 /// network's id as its coin id (the coin "ethereum" of the network "ethereum").
 /// </summary>
 internal static class NetworkCoinExtensions
@@ -8,6 +8,13 @@ internal static class NetworkCoinExtensions
     {
         /// <summary>The key of the coin that pays the network's fees.</summary>
         public ItemKey FeeCoinId => new(network.Id, network);
+
+        /// <summary>
+        /// The chain feature the network needs to be listed (NetworkInfoHandler keeps it only when
+        /// the chain supports it); null for a network that needs none, as every network the app
+        /// makes so far.
+        /// </summary>
+        public NetworkFlags? Flags => null;
     }
 
     /// <summary>The key of the network's native coin.</summary>
