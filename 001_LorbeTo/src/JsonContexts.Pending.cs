@@ -54,8 +54,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>> SessionRequestContainer => GetTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>>();
 
-    public JsonTypeInfo<JsonContainer<SyncStateApiProvider.SyncRequest>> SyncRequestContainer => GetTypeInfo<JsonContainer<SyncStateApiProvider.SyncRequest>>();
-
     public JsonTypeInfo<JsonContainer<TokenListHandler.TokenListRequest>> TokenListRequestContainer => GetTypeInfo<JsonContainer<TokenListHandler.TokenListRequest>>();
 
     public JsonTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>> TokenQueryContainer => GetTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>>();
