@@ -274,6 +274,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0))
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
+            .WithComponent(new ProjectConfigApiHandler())
             .WithComponent(new SessionHandler())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())

@@ -10,9 +10,30 @@ using System.Text.Json.Serialization.Metadata;
 /// Sends a project visibility flag for a blockchain and reads back a nullable bool result.
 /// </summary>
 internal sealed class ProjectConfigApiHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent,
-    ISupportRequestComponent<ApiOwner>, IComponent<ApiOwner>
+    ISupportRequestComponent<ApiOwner>, IComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, ProviderRequest3, ValueTask<bool>>, ISupportApiHandlerComponent<ApiOwner, ProviderRequest3>
 {
     #region Methods
+
+    /// <summary>
+    /// Sends the flag to the wallet API and reads its answer; as GetApiStatus says (Ignore), a
+    /// failed call is not reported: it answers false.
+    /// </summary>
+    public async ValueTask<bool> TryInvoke(ProviderRequest3 request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string? key = null;
+        var status = GetApiStatus(request, ref key);
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = BuildRequestInfo(request, out var providerId, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        try
+        {
+            return await ApiCall.InvokeAsync(owner, providerId, body, requestTypeInfo, responseTypeInfo, flags,
+                response => GetFlagAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken).ConfigureAwait(false);
+        }
+        catch (Exception) when (status == ApiStatus.Ignore && !cancellationToken.IsCancellationRequested)
+        {
+            return false;
+        }
+    }
 
     /// <summary>
     /// Failures of this request are ignored, never reported or thrown.

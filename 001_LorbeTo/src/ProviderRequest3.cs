@@ -3,7 +3,7 @@ using VelvoTix.Api.Interfaces;
 /// <summary>
 /// Mutable holder for a network, a key and an enabled flag.
 /// </summary>
-internal sealed class ProviderRequest3 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class ProviderRequest3 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, IApiRequestBase<ApiOwner, ProviderRequest3, ValueTask<bool>>
 {
     private Network2 _response;
     private string _key;
