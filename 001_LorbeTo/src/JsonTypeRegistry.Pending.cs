@@ -8,8 +8,6 @@ internal sealed partial class JsonTypeRegistry
 {
     public JsonTypeInfo<ApiResponse3<ApiResult4<BalanceMigrationHandler.AccountBalanceInfo[]>>> AccountBalancesResponse => GetTypeInfo<ApiResponse3<ApiResult4<BalanceMigrationHandler.AccountBalanceInfo[]>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<UtxoProvider.AddressUtxos[]>>> AddressUtxosResponse => GetTypeInfo<ApiResponse3<ApiResult4<UtxoProvider.AddressUtxos[]>>>();
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<DAppFeatureProvider.DAppConfig>>> ApiResponse3ApiResult4DAppConfig => GetTypeInfo<ApiResponse3<ApiResult4<DAppFeatureProvider.DAppConfig>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<PoolApiProvider.RatePoolDto>>> ApiResponse3ApiResult4RatePoolDto => GetTypeInfo<ApiResponse3<ApiResult4<PoolApiProvider.RatePoolDto>>>();
@@ -26,17 +24,11 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<PendingClaimsApiHandler.ClaimEdgeList>>> ClaimEdgeListResponse => GetTypeInfo<ApiResponse3<ApiResult4<PendingClaimsApiHandler.ClaimEdgeList>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<CoinApiProvider.CoinInfo[]>>> CoinInfoArrayResponse => GetTypeInfo<ApiResponse3<ApiResult4<CoinApiProvider.CoinInfo[]>>>();
-
-    public JsonTypeInfo<ApiResponse3<ApiResult4<AmountApiHandler.DepositIdRequest>>> DepositIdResponse => GetTypeInfo<ApiResponse3<ApiResult4<AmountApiHandler.DepositIdRequest>>>();
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<AssetBalanceHandler.FeeEstimateInfo>>> FeeEstimateInfoResponse => GetTypeInfo<ApiResponse3<ApiResult4<AssetBalanceHandler.FeeEstimateInfo>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<PriceQuoteHandler.MarketInfo>>> MarketInfoResponse => GetTypeInfo<ApiResponse3<ApiResult4<PriceQuoteHandler.MarketInfo>>>();
 
     public JsonTypeInfo<ApiResponse3<DataPair<PoolApiHandler.PoolInfo, StakingArgs>>> NominatedPools => GetTypeInfo<ApiResponse3<DataPair<PoolApiHandler.PoolInfo, StakingArgs>>>();
-
-    public JsonTypeInfo<ApiResponse3<ApiResult4<AddressApiProvider.NonceResponse>>> NonceResponseResult => GetTypeInfo<ApiResponse3<ApiResult4<AddressApiProvider.NonceResponse>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<PoolsApiProvider.PoolOptions>>> PoolsResponse => GetTypeInfo<ApiResponse3<ApiResult4<PoolsApiProvider.PoolOptions>>>();
 
