@@ -8,8 +8,6 @@ internal sealed partial class JsonTypeRegistry
 {
     public JsonTypeInfo<ApiResponse3<ApiResult4<BalanceMigrationHandler.AccountBalanceInfo[]>>> AccountBalancesResponse => GetTypeInfo<ApiResponse3<ApiResult4<BalanceMigrationHandler.AccountBalanceInfo[]>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<UtxoProvider.AddressUtxos[]>>> AddressUtxosResponse => GetTypeInfo<ApiResponse3<ApiResult4<UtxoProvider.AddressUtxos[]>>>();
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<DAppFeatureProvider.DAppConfig>>> ApiResponse3ApiResult4DAppConfig => GetTypeInfo<ApiResponse3<ApiResult4<DAppFeatureProvider.DAppConfig>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<PoolApiProvider.RatePoolDto>>> ApiResponse3ApiResult4RatePoolDto => GetTypeInfo<ApiResponse3<ApiResult4<PoolApiProvider.RatePoolDto>>>();
@@ -25,10 +23,6 @@ internal sealed partial class JsonTypeRegistry
     public JsonTypeInfo<ApiResponse3<ApiResult4<NetworkInfoApiHandler.ChainParameters>>> ChainParametersResponse => GetTypeInfo<ApiResponse3<ApiResult4<NetworkInfoApiHandler.ChainParameters>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<PendingClaimsApiHandler.ClaimEdgeList>>> ClaimEdgeListResponse => GetTypeInfo<ApiResponse3<ApiResult4<PendingClaimsApiHandler.ClaimEdgeList>>>();
-
-    public JsonTypeInfo<ApiResponse3<ApiResult4<CoinApiProvider.CoinInfo[]>>> CoinInfoArrayResponse => GetTypeInfo<ApiResponse3<ApiResult4<CoinApiProvider.CoinInfo[]>>>();
-
-    public JsonTypeInfo<ApiResponse3<ApiResult4<AmountApiHandler.DepositIdRequest>>> DepositIdResponse => GetTypeInfo<ApiResponse3<ApiResult4<AmountApiHandler.DepositIdRequest>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<AssetBalanceHandler.FeeEstimateInfo>>> FeeEstimateInfoResponse => GetTypeInfo<ApiResponse3<ApiResult4<AssetBalanceHandler.FeeEstimateInfo>>>();
 
