@@ -38,4 +38,16 @@ internal static partial class ApiClient
     /// <summary>HasModeAsync under the name the address book calls it.</summary>
     public static ValueTask<bool> EnsureModeAsync(Wallet wallet, ApiMode mode, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         HasModeAsync(wallet, mode, metadata, cancellationToken);
+
+    /// <summary>The user agent the API service's calls are sent with (UserAgentRequest on the API service).</summary>
+    public static string GetUserAgent(ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        owner.TryInvoke<ApiOwner, UserAgentRequest, string>(UserAgentRequest.Instance, metadata, cancellationToken);
+
+    /// <summary>
+    /// The id the wallet API knows this installation by: the device's id (GetDeviceIdRequest on
+    /// the application), which the device always has, so there is nothing to create; null when
+    /// nothing gives it.
+    /// </summary>
+    public static async ValueTask<string?> GetWalletIdAsync(IDordelixApplication application, bool create, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        await application.TryInvoke<IDordelixApplication, GetDeviceIdRequest, ValueTask<string>>(GetDeviceIdRequest.Instance, metadata, cancellationToken).ConfigureAwait(false);
 }

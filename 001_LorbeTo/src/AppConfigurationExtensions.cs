@@ -279,6 +279,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ProjectConfigApiHandler())
             .WithComponent(new SessionHandler())
             .WithComponent(new AddressApiProvider())
+            .WithComponent(new WalletHeaderHandler())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())

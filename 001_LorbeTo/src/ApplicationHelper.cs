@@ -6,7 +6,7 @@ using VelvoTix.Metadata.Interfaces;
 /// <summary>
 /// Helpers the app's handlers share on the application and its observables.
 /// </summary>
-internal static class ApplicationHelper
+internal static partial class ApplicationHelper
 {
     /// <summary>
     /// The values of source, then those of the observables gathered so far; source alone when

@@ -190,12 +190,14 @@ public sealed class ApiBR3Tests : IDisposable
         var prefix = $"http://127.0.0.1:{port}/";
         listener.Prefixes.Add(prefix);
         listener.Start();
+        string? headers = null;
         var server = Task.Run(async () =>
         {
             for (var i = 0; i < 2; i++)
             {
                 var context = await listener.GetContextAsync();
                 using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
+                headers = $"{context.Request.Headers["Accept-Language"]}|{context.Request.UserAgent}|{context.Request.Headers["X-Wallet-Platform"]}";
                 var known = context.Request.Url!.AbsolutePath == "/c4cf0d2a-64fe-45e0-ae57-70af36a4b7bb" &&
                             body.RootElement.GetProperty("params").GetProperty("sessionId").GetString() == "s-42";
                 var answer = new { result = new { data = new { error = known ? null : "unknown session", success = known } } };
@@ -207,9 +209,15 @@ public sealed class ApiBR3Tests : IDisposable
         service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
         service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
         service.Components.TryAdd(new SessionHandler());
+        service.Components.TryAdd(new WalletHeaderHandler());
+        var app = new DordelixApplication();
+        IDordelixService<IDordelixApplication>.Initialize(app);
 
         Assert.True(await service.TryInvoke(new StringApiRequest("s-42")));
         Assert.False(await service.TryInvoke(new StringApiRequest("s-7")));
         await server;
+        // The wallet headers go with every call: the app's language, its user agent, its platform.
+        var platform = app.PlatformType(null).HasFlag(VelvoTix.App.Enums.PlatformType.Android) ? "android" : "ios";
+        Assert.Equal($"{LocaleInfo.GetEnglishLocale().HttpHeader}|LorbeTo/{app.AppVersion(null)} ({platform})|{platform}", headers);
     }
 }
