@@ -1,7 +1,8 @@
 /// <summary>
 /// Request for one address; its network comes from the address itself.
 /// </summary>
-internal sealed class AddressApiRequest8 : ApiRequestBase2, IAddressRequest, INetworkRequest
+internal sealed class AddressApiRequest8 : ApiRequestBase2, IAddressRequest, INetworkRequest,
+    VelvoTix.Api.Interfaces.IApiRequestBase<ApiOwner, AddressApiRequest8, ValueTask<NetworkInfo>>
 {
     public AddressApiRequest8(Address address)
     {

@@ -52,4 +52,14 @@ internal static partial class ApiRequestChecks
 
     /// <summary>The address a route pays to when no token contract lookup gave one: the route's own address.</summary>
     public static Address CreateAddress(Address address) => address;
+
+    /// <summary>The coin of the key, or null (GetCoinAsync under the name some handlers call it by).</summary>
+    public static ValueTask<Coin?> awhj(ApiContext context, ItemKey key, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        GetCoinAsync(context, key, metadata, cancellationToken);
+
+    /// <summary>Whether the network is the main substrate network (IsMainNetwork under another name).</summary>
+    public static bool awik(Network2? network) => IsMainNetwork(network);
+
+    /// <summary>Whether the network is the second substrate network (IsTestNetwork under another name).</summary>
+    public static bool awim(Network2? network) => IsTestNetwork(network);
 }

@@ -290,6 +290,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new AmountApiHandler())
             .WithComponent(new UtxoProvider())
             .WithComponent(new BalanceMigrationHandler())
+            .WithComponent(new NetworkInfoApiHandler())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 

@@ -14,4 +14,6 @@ internal sealed partial class JsonContexts
     public JsonTypeInfo<JsonContainer<AmountApiHandler.TransactionIdRequest>> TransactionIdRequest => GetTypeInfo<JsonContainer<AmountApiHandler.TransactionIdRequest>>();
 
     public JsonTypeInfo<JsonContainer<BalanceMigrationHandler.ChainAddressesCollection>> ChainAddressesRequest => GetTypeInfo<JsonContainer<BalanceMigrationHandler.ChainAddressesCollection>>();
+
+    public JsonTypeInfo<JsonContainer<AccountResult>> blxp => AccountResultContainer;
 }

@@ -17,6 +17,8 @@ internal sealed partial class NetworkApiSettings
         GasFees = $"{id}/gas-fees";
         WalletsAddress = $"{id}/wallets-address";
         UtxoUrl = $"{id}/utxos";
+        ChainParameters = $"{id}/chain-parameters";
+        TransactionFee = $"{id}/transaction-fee";
     }
 
     /// <summary>The API that serves the network's wallet jobs (fees, name lookup).</summary>
@@ -37,6 +39,21 @@ internal sealed partial class NetworkApiSettings
     /// <summary>The endpoint of the unspent outputs of an address.</summary>
     public string UtxoUrl { get; }
 
+    /// <summary>The endpoint of an address's chain parameters (runtime versions, hashes, balance, nonce, deposits).</summary>
+    public string ChainParameters { get; }
+
+    /// <summary>The endpoint of the fee of a signed transaction.</summary>
+    public string TransactionFee { get; }
+
+    // The names some handlers read the table's entries by.
+    public ApiStatus bkrd => Api;
+
+    public string bkrj => WalletsAddress;
+
+    public string bkrk => TransactionFee;
+
+    public string bkrl => ChainParameters;
+
     public static NetworkApiSettings Get(Network2 network)
     {
         VelvoTix.Should.NotBeNull(network, nameof(network));
@@ -56,4 +73,6 @@ internal static class NetworkApiSettingsExtensions
     public static NetworkApiSettings GetInfo(this Network2 network) => NetworkApiSettings.Get(network);
 
     public static NetworkApiSettings GetApiOptions(this Network2 network) => NetworkApiSettings.Get(network);
+
+    public static NetworkApiSettings __n56cbc70c20d7b3de03fea912(this Network2 network) => NetworkApiSettings.Get(network);
 }

@@ -12,8 +12,20 @@ using Singulink.Numerics;
 /// Loads chain parameters for an address and turns raw balance and deposit strings into decimal
 /// amounts.
 /// </summary>
-internal sealed class NetworkInfoApiHandler : IApiHandlerComponent<ApiOwner>
+internal sealed class NetworkInfoApiHandler : IApiHandlerComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, AddressApiRequest8, ValueTask<NetworkInfo>>,
+    ISupportApiHandlerComponent<ApiOwner, AddressApiRequest8>
 {
+    /// <summary>
+    /// Asks the wallet API for the chain parameters of the request's address.
+    /// </summary>
+    public ValueTask<NetworkInfo> TryInvoke(AddressApiRequest8 request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = CreateNetworkRequest(request, out var path, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, path, body, requestTypeInfo, responseTypeInfo, flags,
+            response => GetRuntimeVersionAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public NetworkInfoApiHandler()
     {
     }

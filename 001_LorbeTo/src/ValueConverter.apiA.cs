@@ -30,4 +30,8 @@ internal static partial class ValueConverter
         ToHex(bytes.Span, chars, withPrefix);
         return new string(chars);
     }
+
+    /// <summary>A count of the smallest unit as text in the coin's unit (ToBigDecimal under the name some handlers call it by).</summary>
+    public static BigDecimal awqx(string? value, int decimals, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
+        ToBigDecimal(value, decimals, allowHex, allowFraction, throwOnInvalid);
 }
