@@ -46,4 +46,20 @@ internal static partial class ApiRequestChecks
 
     /// <summary>Whether the network is the app's second substrate network (AssetKinds.Secondary), where the main one is tried out first.</summary>
     public static bool IsTestNetwork(Network2? network) => AssetKinds.Secondary.Equals(network);
+
+    /// <summary>Whether the network is an EVM network (its addresses take ERC tokens).</summary>
+    public static bool IsEvmNetwork(Network2? network) => IsSupportedNetwork(network);
+
+    /// <summary>The address a route pays to when no token contract lookup gave one: the route's own address.</summary>
+    public static Address CreateAddress(Address address) => address;
+
+    /// <summary>The coin of the key, or null (GetCoinAsync under the name some handlers call it by).</summary>
+    public static ValueTask<Coin?> awhj(ApiContext context, ItemKey key, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        GetCoinAsync(context, key, metadata, cancellationToken);
+
+    /// <summary>Whether the network is the main substrate network (IsMainNetwork under another name).</summary>
+    public static bool awik(Network2? network) => IsMainNetwork(network);
+
+    /// <summary>Whether the network is the second substrate network (IsTestNetwork under another name).</summary>
+    public static bool awim(Network2? network) => IsTestNetwork(network);
 }

@@ -12,8 +12,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>> BeamQueryContainer => GetTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>>();
 
-    public JsonTypeInfo<JsonContainer<BalanceMigrationHandler.ChainAddressesCollection>> ChainAddressesRequest => GetTypeInfo<JsonContainer<BalanceMigrationHandler.ChainAddressesCollection>>();
-
     public JsonTypeInfo<JsonContainer<BeamClaimComponent.ClaimBeamArguments>> ClaimBeamQuery => GetTypeInfo<JsonContainer<BeamClaimComponent.ClaimBeamArguments>>();
 
     public JsonTypeInfo<JsonContainer<PendingClaimsApiHandler.ClaimsQueryParameters>> ClaimsQueryParametersContainer => GetTypeInfo<JsonContainer<PendingClaimsApiHandler.ClaimsQueryParameters>>();
@@ -51,8 +49,6 @@ internal sealed partial class JsonContexts
     public JsonTypeInfo<JsonContainer<SessionApiProvider2.SessionBody>> SessionBodyContainer => GetTypeInfo<JsonContainer<SessionApiProvider2.SessionBody>>();
 
     public JsonTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>> SessionRequestContainer => GetTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>>();
-
-    public JsonTypeInfo<JsonContainer<SyncStateApiProvider.SyncRequest>> SyncRequestContainer => GetTypeInfo<JsonContainer<SyncStateApiProvider.SyncRequest>>();
 
     public JsonTypeInfo<JsonContainer<TokenListHandler.TokenListRequest>> TokenListRequestContainer => GetTypeInfo<JsonContainer<TokenListHandler.TokenListRequest>>();
 
