@@ -31,6 +31,38 @@ public class ModelsR3Tests
         Assert.Equal(2, presenter.Asked);
     }
 
+    [Fact]
+    public void TokenOwnershipRequestNeedsNumericIdsOnTheSubstrateNetworksAndIsSentAsItsQuery()
+    {
+        var handler = new TokenApiComponent();
+        var key = "";
+
+        // A title or code that is no number, or another network, leaves the request to other handlers.
+        Assert.Null(handler.GetStatus(new NamedNetworkRequest(AssetKinds.Primary, "abc", false, null!), ref key));
+        Assert.Null(handler.GetStatus(new NamedNetworkRequest(AssetKinds.Primary, "12", false, "x7"), ref key));
+        var other = new AddressNetwork("westend", "Westend", "westend", 3, 42);
+        Assert.Null(handler.GetStatus(new NamedNetworkRequest(other, "12", false, "7"), ref key));
+        Assert.NotNull(handler.GetStatus(new NamedNetworkRequest(AssetKinds.Secondary, "12", false, "7"), ref key));
+
+        var flags = default(VelvoTix.Enums.EnumFlags<ApiFlags>);
+        var query = handler.BuildTokenQuery(new NamedNetworkRequest(AssetKinds.Primary, "12", true, "7"), out _, out _, out _, ref flags);
+        Assert.Equal((12L, true, (long?)7), (query.CollectionId, query.AllTokens, query.TokenId));
+        Assert.Null(handler.BuildTokenQuery(new NamedNetworkRequest(AssetKinds.Primary, "12", false, null!), out _, out _, out _, ref flags).TokenId);
+    }
+
+    [Fact]
+    public async Task TokenOwnershipAnswerGivesItsFlagOrFalseWithTheServersError()
+    {
+        var handler = new TokenApiComponent();
+        var request = new NamedNetworkRequest(AssetKinds.Primary, "12", false, "7");
+
+        var owned = await handler.ResolveOptionalFlag(null!, request, new ApiResponse3<ApiResult4<bool?>>(new ApiResult4<bool?>(true), null), null!, default);
+        Assert.Equal((true, (string?)null), (owned.Value, owned.Error));
+
+        var failed = await handler.ResolveOptionalFlag(null!, request, new ApiResponse3<ApiResult4<bool?>>(null!, [new ApiError("not found")]), null!, default);
+        Assert.Equal((false, "not found"), (failed.Value, failed.Error));
+    }
+
     private sealed class ConfirmPresenter : IApiHandlerComponent<IDordelixApplication, ShowConfirmRequest, ValueTask<bool?>>
     {
         public bool? Answer;
