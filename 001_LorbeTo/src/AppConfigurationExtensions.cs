@@ -132,6 +132,7 @@ internal static partial class AppConfigurationExtensions
             .WithService<ApiContext>(new DataServiceOwner())
             .WithComponent(new ObservableApiComponent())
             .WithComponent(new CachedApiHandlerDecorator())
+            .WithComponent(new NetworkInfoHandler())
             .WithComponent(new AddressApiHandlerComponent())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
@@ -277,8 +278,10 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0))
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
+            .WithComponent(new ProjectConfigApiHandler())
             .WithComponent(new SessionHandler())
             .WithComponent(new AddressApiProvider())
+            .WithComponent(new WalletHeaderHandler())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())
@@ -287,6 +290,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new CoinApiProvider())
             .WithComponent(new AmountApiHandler())
             .WithComponent(new UtxoProvider())
+            .WithComponent(new BalanceMigrationHandler())
+            .WithComponent(new NetworkInfoApiHandler())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 
