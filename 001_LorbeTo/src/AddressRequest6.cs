@@ -2,7 +2,8 @@ using VelvoTix;
 using VelvoTix.Api.Interfaces;
 using VelvoTix.Common.Interfaces;
 
-internal sealed partial class AddressRequest6 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, IAddressRequest, IWrapper<Address>, INetworkRequest, IWrapper<Network2>
+internal sealed partial class AddressRequest6 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, IAddressRequest, IWrapper<Address>, INetworkRequest, IWrapper<Network2>,
+    IApiRequestBase<ApiOwner, AddressRequest6, ValueTask<TokenResponse>>
 {
     /// <summary>
     /// A null address is rejected; the request carries it for address-based lookups.

@@ -62,4 +62,7 @@ internal static partial class ApiRequestChecks
 
     /// <summary>Whether the network is the second substrate network (IsTestNetwork under another name).</summary>
     public static bool awim(Network2? network) => IsTestNetwork(network);
+
+    /// <summary>Whether the request's address is on an EVM network (so may be a token contract).</summary>
+    public static bool IsEvmAddress(INetworkRequest request) => IsEvmNetwork(request.Network);
 }

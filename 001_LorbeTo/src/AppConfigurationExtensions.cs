@@ -291,6 +291,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new UtxoProvider())
             .WithComponent(new BalanceMigrationHandler())
             .WithComponent(new NetworkInfoApiHandler())
+            .WithComponent(new TokenProviderComponent())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 

@@ -39,6 +39,9 @@ internal sealed partial class NetworkApiSettings
     /// <summary>The endpoint of the unspent outputs of an address.</summary>
     public string UtxoUrl { get; }
 
+    /// <summary>The API that serves the token contracts of the network.</summary>
+    public ApiStatus TokenApiStatus => ApiStatus.Default;
+
     /// <summary>The endpoint of an address's chain parameters (runtime versions, hashes, balance, nonce, deposits).</summary>
     public string ChainParameters { get; }
 

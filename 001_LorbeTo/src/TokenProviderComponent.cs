@@ -12,8 +12,23 @@ using VelvoTix.Metadata.Interfaces;
 /// Reads token contract details from a lookup service and turns them into a token response.
 /// </summary>
 internal sealed class TokenProviderComponent : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiOwner>,
-    IComponent<ApiOwner>
+    IComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, AddressRequest6, ValueTask<TokenResponse>>, ISupportApiHandlerComponent<ApiOwner, AddressRequest6>
 {
+    /// <summary>
+    /// Asks the token lookup for the token of the request's contract address; an address off the
+    /// EVM networks gets no token.
+    /// </summary>
+    public ValueTask<TokenResponse> TryInvoke(AddressRequest6 request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var path = string.Empty;
+        if (GetStatus(request, ref path) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetContractAddress(request, out var apiKey, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, apiKey, body, requestTypeInfo, responseTypeInfo, flags,
+            response => GetTokenInfo(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public ValueTask<TokenResponse> GetTokenInfo(ApiOwner owner, AddressRequest6 request, ApiResponse3<ApiResult4<TokenDescriptor>> response, IReadOnlyMetadataContext? context,
         CancellationToken cancellationToken)
     {
