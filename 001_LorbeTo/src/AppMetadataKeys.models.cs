@@ -3,9 +3,6 @@ using VelvoTix.Metadata.Interfaces;
 
 internal static partial class AppMetadataKeys
 {
-    /// <summary>The name the user gave a wallet.</summary>
-    public static readonly IMetadataContextKey<string> WalletName = MetadataContextKey.FromKey<string>(nameof(WalletName));
-
     /// <summary>The name the user gave an address.</summary>
     public static readonly IMetadataContextKey<string> AddressName = MetadataContextKey.FromKey<string>(nameof(AddressName));
 
