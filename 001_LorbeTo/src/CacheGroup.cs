@@ -7,6 +7,9 @@ internal interface CacheGroup : IStoreComponent
 {
     PooledDictionarySlim<string, string> GetAll();
 
+    /// <summary>GetAll under the name the metadata storage reads it by.</summary>
+    PooledDictionarySlim<string, string> ReadAll() => GetAll();
+
     void Set(string key, string value);
 
     bool Remove(string key);

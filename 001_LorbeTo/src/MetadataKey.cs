@@ -56,6 +56,12 @@ internal class MetadataKey : IMetadataContextKey, IEquatable<MetadataKey>
         }
     }
 
+    /// <summary>TrySerializeToString under the name the metadata storage calls it by.</summary>
+    public Optional<string> Serialize(object? value) => TrySerializeToString(value);
+
+    /// <summary>TryDeserializeFromString under the name the metadata storage calls it by.</summary>
+    public Optional<object> Deserialize(string value) => TryDeserializeFromString(value);
+
     public bool Equals(MetadataKey? other) => other != null && Id == other.Id;
 
     public bool Equals(IMetadataContextKey? other) => other != null && Id == other.Id;

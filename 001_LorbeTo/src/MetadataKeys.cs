@@ -26,6 +26,12 @@ internal static class MetadataKeys
         }
     }
 
+    /// <summary>Create under the name the metadata storage calls it by.</summary>
+    public static MetadataKey CreateKey(string id, Type? valueType) => Create(id, valueType);
+
+    /// <summary>Find under the name the metadata storage calls it by.</summary>
+    public static MetadataKey? TryGetKey(string id) => Find(id);
+
     public static MetadataKey? Find(ReadOnlySpan<char> id)
     {
         lock (Keys)

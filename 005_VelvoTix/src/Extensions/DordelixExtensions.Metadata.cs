@@ -52,6 +52,11 @@ public static partial class DordelixExtensions
     }
 
     /// <summary>
+    /// Puts one key and value into metadata.
+    /// </summary>
+    public static void Merge(this IMetadataContext metadata, KeyValuePair<IMetadataContextKey, object?> value) => metadata.SetRaw(value.Key, value.Value);
+
+    /// <summary>
     /// A context holding what metadata holds and value under key; metadata itself is not changed.
     /// </summary>
     public static IReadOnlyMetadataContext WithValue<T>(this IReadOnlyMetadataContext? metadata, IMetadataContextKey<T> key, T value)
