@@ -134,6 +134,7 @@ internal static partial class AppConfigurationExtensions
             .WithService<ApiContext>(new DataServiceOwner())
             .WithComponent(new ObservableApiComponent())
             .WithComponent(new CachedApiHandlerDecorator())
+            .WithComponent(new NetworkInfoHandler())
             .WithComponent(new AddressApiHandlerComponent())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
@@ -282,6 +283,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ProjectConfigApiHandler())
             .WithComponent(new SessionHandler())
             .WithComponent(new AddressApiProvider())
+            .WithComponent(new WalletHeaderHandler())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())
@@ -290,6 +292,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new CoinApiProvider())
             .WithComponent(new AmountApiHandler())
             .WithComponent(new UtxoProvider())
+            .WithComponent(new BalanceMigrationHandler())
+            .WithComponent(new NetworkInfoApiHandler())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 

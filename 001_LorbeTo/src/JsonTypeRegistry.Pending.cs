@@ -6,8 +6,6 @@ using System.Text.Json.Serialization.Metadata;
 /// </summary>
 internal sealed partial class JsonTypeRegistry
 {
-    public JsonTypeInfo<ApiResponse3<ApiResult4<BalanceMigrationHandler.AccountBalanceInfo[]>>> AccountBalancesResponse => GetTypeInfo<ApiResponse3<ApiResult4<BalanceMigrationHandler.AccountBalanceInfo[]>>>();
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<DAppFeatureProvider.DAppConfig>>> ApiResponse3ApiResult4DAppConfig => GetTypeInfo<ApiResponse3<ApiResult4<DAppFeatureProvider.DAppConfig>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<PoolApiProvider.RatePoolDto>>> ApiResponse3ApiResult4RatePoolDto => GetTypeInfo<ApiResponse3<ApiResult4<PoolApiProvider.RatePoolDto>>>();
@@ -19,8 +17,6 @@ internal sealed partial class JsonTypeRegistry
     public JsonTypeInfo<ApiResponse3<ApiResult4<BeamQueryHandler.BeamItem>>> BeamItemResponse => GetTypeInfo<ApiResponse3<ApiResult4<BeamQueryHandler.BeamItem>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<ChainAddressApiHandler.ChainAddressEntry[]>>> ChainAddressResponse => GetTypeInfo<ApiResponse3<ApiResult4<ChainAddressApiHandler.ChainAddressEntry[]>>>();
-
-    public JsonTypeInfo<ApiResponse3<ApiResult4<NetworkInfoApiHandler.ChainParameters>>> ChainParametersResponse => GetTypeInfo<ApiResponse3<ApiResult4<NetworkInfoApiHandler.ChainParameters>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<PendingClaimsApiHandler.ClaimEdgeList>>> ClaimEdgeListResponse => GetTypeInfo<ApiResponse3<ApiResult4<PendingClaimsApiHandler.ClaimEdgeList>>>();
 
@@ -47,8 +43,6 @@ internal sealed partial class JsonTypeRegistry
     public JsonTypeInfo<ApiResponse3<ContractSet<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs>>> StakingResponse => GetTypeInfo<ApiResponse3<ContractSet<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<CoinRewardsProvider.StakingSnapshot>>> StakingSnapshotResponse => GetTypeInfo<ApiResponse3<ApiResult4<CoinRewardsProvider.StakingSnapshot>>>();
-
-    public JsonTypeInfo<ApiResponse3<ApiResult4<SyncStateApiProvider.SyncRecord[]>>> SyncRecordArrayResponse => GetTypeInfo<ApiResponse3<ApiResult4<SyncStateApiProvider.SyncRecord[]>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<TokenProviderComponent.TokenDescriptor>>> TokenDescriptorResponse => GetTypeInfo<ApiResponse3<ApiResult4<TokenProviderComponent.TokenDescriptor>>>();
 
