@@ -28,8 +28,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<PoolApiProvider.PoolIdDto>> JsonContainerPoolIdDto => GetTypeInfo<JsonContainer<PoolApiProvider.PoolIdDto>>();
 
-    public JsonTypeInfo<JsonContainer<ProjectConfigApiHandler.ProjectInfo>> JsonContainerProjectInfo => GetTypeInfo<JsonContainer<ProjectConfigApiHandler.ProjectInfo>>();
-
     public JsonTypeInfo<JsonContainer<TransactionApiComponent.QuoteRequestInfo>> JsonContainerQuoteRequestInfo => GetTypeInfo<JsonContainer<TransactionApiComponent.QuoteRequestInfo>>();
 
     public JsonTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>> JsonContainerStakingPoolsRequestData => GetTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>>();
