@@ -75,6 +75,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApplicationNetworkMonitor())
             .WithComponent(new ApplicationFileAccess())
             .WithComponent(new ApplicationEnvironment())
+            .WithComponent(new DeeplinkRewriteDecorator())
+            .WithComponent(new DeepLinkApiHandler())
             .ServiceConfiguration<IViewModelManager>()
             .WithComponent(new ShellViewModelApiHandler());
     }
@@ -292,6 +294,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new UtxoProvider())
             .WithComponent(new BalanceMigrationHandler())
             .WithComponent(new NetworkInfoApiHandler())
+            .WithComponent(new TokenProviderComponent())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 
