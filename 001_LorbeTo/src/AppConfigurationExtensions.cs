@@ -281,6 +281,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new SessionHandler())
             .WithComponent(new AddressApiProvider())
             .WithComponent(new WalletHeaderHandler())
+            .WithComponent(new WalletsApiHandler())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())

@@ -1,7 +1,8 @@
 using VelvoTix;
 using VelvoTix.Api.Interfaces;
 
-internal sealed partial class CodeRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase
+internal sealed partial class CodeRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase,
+    IApiRequestBase<ApiOwner, CodeRequest, ValueTask<VelvoTix.Collections.PooledReadOnlyList<Network2>>>
 {
     /// <summary>
     /// A null code is rejected at construction.

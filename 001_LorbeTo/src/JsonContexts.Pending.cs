@@ -34,8 +34,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>> JsonContainerStakingPoolsRequestData => GetTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>>();
 
-    public JsonTypeInfo<JsonContainer<WalletsApiHandler.WalletCodeResponse>> JsonContainerWalletCodeResponse => GetTypeInfo<JsonContainer<WalletsApiHandler.WalletCodeResponse>>();
-
     public JsonTypeInfo<JsonContainer<PoolApiHandler.PoolAddresses>> NominatedPool => GetTypeInfo<JsonContainer<PoolApiHandler.PoolAddresses>>();
 
     public JsonTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>> PoolOfferPayloadContainer => GetTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>>();

@@ -11,9 +11,21 @@ using System.Text.Json.Serialization.Metadata;
 /// Resolves a wallet code into the networks it supports; failures are always thrown.
 /// </summary>
 internal sealed class WalletsApiHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent,
-    ISupportRequestComponent<ApiOwner>, IComponent<ApiOwner>
+    ISupportRequestComponent<ApiOwner>, IComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, CodeRequest, ValueTask<PooledReadOnlyList<Network2>>>,
+    ISupportApiHandlerComponent<ApiOwner, CodeRequest>
 {
     #region Methods
+
+    /// <summary>
+    /// Asks the wallet API for the networks of the wallet code and resolves them.
+    /// </summary>
+    public ValueTask<PooledReadOnlyList<Network2>> TryInvoke(CodeRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = BuildRequestInfo(request, out var providerId, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, providerId, body, requestTypeInfo, responseTypeInfo, flags,
+            response => GetWalletsAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
 
     public ApiStatus? GetApiStatus(CodeRequest request, ref string? key) => ApiStatus.Throw;
 

@@ -182,6 +182,45 @@ public sealed class ApiBR3Tests : IDisposable
     }
 
     [Fact]
+    public async Task WalletCodeIsResolvedIntoTheNetworksTheAppKnows()
+    {
+        // A wallet-code server on this machine: one code it knows, any other is an error.
+        using var listener = new HttpListener();
+        var port = Random.Shared.Next(20000, 60000);
+        var prefix = $"http://127.0.0.1:{port}/";
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        var server = Task.Run(async () =>
+        {
+            for (var i = 0; i < 2; i++)
+            {
+                var context = await listener.GetContextAsync();
+                using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
+                object answer = body.RootElement.GetProperty("params").GetProperty("walletCode").GetString() == "KNOWN"
+                    ? new { result = new { data = new[] { "eth", "no-such-chain", "kusama" } } }
+                    : new { result = new { data = (string[]?)null }, errors = new[] { new { message = "unknown code" } } };
+                await context.Response.OutputStream.WriteAsync(System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(answer));
+                context.Response.Close();
+            }
+        });
+        var contextService = new DataServiceOwner();
+        contextService.Components.TryAdd(new NetworkInfoHandler());
+        IDordelixService<ApiContext>.Initialize(contextService);
+        var eth = new ApiNetwork("eth", "Ethereum", "", 0);
+        var service = new ApiServiceOwner();
+        service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
+        service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
+        service.Components.TryAdd(new WalletsApiHandler());
+
+        using (var networks = await service.TryInvoke(new CodeRequest("KNOWN")))
+            Assert.Equal(new[] { "eth", "kusama" }, networks.Select(network => network.Id).ToArray());
+        // An answer with errors resolves nothing.
+        using (var none = await service.TryInvoke(new CodeRequest("OTHER")))
+            Assert.Empty(none);
+        await server;
+    }
+
+    [Fact]
     public async Task SessionIdIsCheckedByTheWalletApiAndARefusedOneIsFalse()
     {
         // A session server on this machine: it knows one session id.
