@@ -221,6 +221,35 @@ public sealed class ApiBR3Tests : IDisposable
     }
 
     [Fact]
+    public async Task AddressNonceIsAskedOfTheWalletApi()
+    {
+        // A nonce server on this machine: it answers 7.
+        using var listener = new HttpListener();
+        var port = Random.Shared.Next(20000, 60000);
+        var prefix = $"http://127.0.0.1:{port}/";
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        string? asked = null;
+        var server = Task.Run(async () =>
+        {
+            var context = await listener.GetContextAsync();
+            using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
+            asked = context.Request.Url!.AbsolutePath + " " + body.RootElement.GetProperty("params").GetProperty("address").GetString();
+            await context.Response.OutputStream.WriteAsync(System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(new { result = new { data = new { nonce = 7 } } }));
+            context.Response.Close();
+        });
+        var service = new ApiServiceOwner();
+        service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
+        service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
+        service.Components.TryAdd(new AddressApiProvider());
+        var address = EvmAddress("0x52908400098527886e0f7030069857d2e4169ee7");
+
+        Assert.Equal(7u, await service.TryInvoke(new AddressRequest12(address)));
+        await server;
+        Assert.Equal("/d3f5c05d-c58f-40b3-9e66-e7473d87fb83 " + address.Value, asked);
+    }
+
+    [Fact]
     public async Task SessionIdIsCheckedByTheWalletApiAndARefusedOneIsFalse()
     {
         // A session server on this machine: it knows one session id.
