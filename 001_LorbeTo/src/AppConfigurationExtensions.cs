@@ -282,6 +282,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new AddressApiProvider())
             .WithComponent(new WalletHeaderHandler())
             .WithComponent(new WalletsApiHandler())
+            .WithComponent(new SessionApiProvider2())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())

@@ -10,4 +10,9 @@ internal sealed partial class JsonTypeRegistry
     public JsonTypeInfo<ApiResponse3<ApiResult4<AddressApiProvider.NonceResponse>>> NonceResponseResult => GetTypeInfo<ApiResponse3<ApiResult4<AddressApiProvider.NonceResponse>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<SyncStateApiProvider.SyncRecord[]>>> SyncRecordArrayResponse => GetTypeInfo<ApiResponse3<ApiResult4<SyncStateApiProvider.SyncRecord[]>>>();
+
+    public JsonTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider2.RequestItemBody[]>>> RequestItemBodiesResponse => GetTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider2.RequestItemBody[]>>>();
+
+    /// <summary>GetDefault under the name the session provider calls it.</summary>
+    public static JsonTypeRegistry GetInstance() => GetDefault();
 }

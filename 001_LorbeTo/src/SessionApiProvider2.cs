@@ -5,9 +5,22 @@ using VelvoTix.Collections;
 using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 
-internal sealed class SessionApiProvider2 : IApiHandlerComponent<ApiOwner>
+internal sealed class SessionApiProvider2 : IApiHandlerComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, TextApiRequest2, ValueTask<PooledReadOnlyList<RequestInfo>>>,
+    ISupportApiHandlerComponent<ApiOwner, TextApiRequest2>
 {
     #region Methods
+
+    /// <summary>
+    /// Asks the wallet API for the requests waiting in the session and reads them.
+    /// </summary>
+    public ValueTask<PooledReadOnlyList<RequestInfo>> TryInvoke(TextApiRequest2 request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = CreateSessionBody(request, out var id, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, id, body, requestTypeInfo, responseTypeInfo, flags,
+            response => GetRequestItems(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public ApiStatus GetStatus(TextApiRequest2 request, ref string message) => ApiStatus.Ok;
 
     /// <summary>

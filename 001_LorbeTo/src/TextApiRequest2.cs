@@ -1,7 +1,7 @@
 /// <summary>
 /// Request that carries only a single string value.
 /// </summary>
-internal sealed class TextApiRequest2 : ApiRequestBase2
+internal sealed class TextApiRequest2 : ApiRequestBase2, VelvoTix.Api.Interfaces.IApiRequestBase<ApiOwner, TextApiRequest2, ValueTask<VelvoTix.Collections.PooledReadOnlyList<RequestInfo>>>
 {
     #region Fields
 

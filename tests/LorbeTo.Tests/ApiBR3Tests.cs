@@ -250,6 +250,44 @@ public sealed class ApiBR3Tests : IDisposable
     }
 
     [Fact]
+    public async Task SessionsWaitingRequestsAreReadInTheirOrder()
+    {
+        using var listener = new HttpListener();
+        var port = Random.Shared.Next(20000, 60000);
+        var prefix = $"http://127.0.0.1:{port}/";
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        var server = Task.Run(async () =>
+        {
+            var context = await listener.GetContextAsync();
+            using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
+            var session = body.RootElement.GetProperty("params").GetProperty("sessionId").GetString();
+            var answer = new
+            {
+                result = new
+                {
+                    data = new[]
+                    {
+                        new { requestId = session + "-1", address = "0xaa", payload = "sign:1" },
+                        new { requestId = session + "-2", address = "0xbb", payload = "sign:2" }
+                    }
+                }
+            };
+            await context.Response.OutputStream.WriteAsync(System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(answer));
+            context.Response.Close();
+        });
+        var service = new ApiServiceOwner();
+        service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
+        service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
+        service.Components.TryAdd(new SessionApiProvider2());
+
+        using var requests = await service.TryInvoke(new TextApiRequest2("s9"));
+        await server;
+
+        Assert.Equal(new[] { ("s9-1", "0xaa", "sign:1"), ("s9-2", "0xbb", "sign:2") }, requests.Select(r => (r.RequestId, r.Address, r.Payload)).ToArray());
+    }
+
+    [Fact]
     public async Task SessionIdIsCheckedByTheWalletApiAndARefusedOneIsFalse()
     {
         // A session server on this machine: it knows one session id.
