@@ -15,8 +15,8 @@ internal sealed class AddressInputModel : BindableModelBase
 {
     private string? _value;
     private Address? _valueRaw;
-    private LocalizedString _addressTitle;
-    private LocalizedString _addressSubTitle;
+    private string? _addressTitle;
+    private string? _addressSubTitle;
     private bool _hasSubTitle;
     private LocalizedString _hint;
     private IconSource _icon;
@@ -46,7 +46,7 @@ internal sealed class AddressInputModel : BindableModelBase
         }
     }
 
-    public LocalizedString AddressTitle
+    public string? AddressTitle
     {
         get => _addressTitle;
         set
@@ -56,7 +56,7 @@ internal sealed class AddressInputModel : BindableModelBase
         }
     }
 
-    public LocalizedString AddressSubTitle
+    public string? AddressSubTitle
     {
         get => _addressSubTitle;
         set

@@ -15,7 +15,7 @@ internal sealed class DataContextParameterBud : BindableModelBase
     private TextAlignmentValue _alignment;
     private bool _animateLayoutChanges;
     private int? _borderColor;
-    private float _cornerRadius;
+    private int _cornerRadius;
     private ICompositeCommand? _command;
     private object? _parameter;
 
@@ -69,7 +69,7 @@ internal sealed class DataContextParameterBud : BindableModelBase
         }
     }
 
-    public float CornerRadius
+    public int CornerRadius
     {
         get => _cornerRadius;
         set

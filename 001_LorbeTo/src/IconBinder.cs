@@ -52,7 +52,7 @@ internal static partial class IconBinder
     /// </summary>
     public static void SetVisible(View view, bool visible) => view.Visibility = visible ? ViewStates.Visible : ViewStates.Gone;
 
-    public static void SetEnabled(View view, bool enabled) => view.AttachedValues().Set("Enabled", enabled);
+    public static void SetEnabled(View view, bool enabled) => view.Enabled = enabled;
 
     /// <summary>
     /// The error text shown under an input ("@$this.SetErrorText($GetError(Value))").
@@ -117,4 +117,24 @@ internal static partial class IconBinder
     /// The object a source stands for: its value, or what the value wraps when unwrap is set.
     /// </summary>
     public static object? ResolveTarget(ObjectSource source, bool unwrap) => unwrap ? source.Value.UnwrapRaw() : source.Value;
+
+    /// <summary>
+    /// Shows the view, or makes it gone.
+    /// </summary>
+    public static void SetVisibility(View view, bool visible) => SetVisible(view, visible);
+
+    /// <summary>
+    /// Whether a text view redraws when its text changes.
+    /// </summary>
+    public static void SetInvalidateOnTextChanged(View view, bool invalidate) => view.AttachedValues().Set("InvalidateOnTextChanged", invalidate);
+
+    /// <summary>
+    /// The smallest text size a text view shrinks its text to, with the style the size is taken in.
+    /// </summary>
+    public static void SetMinTextSize(View view, int? size, CountStyle style)
+    {
+        var values = view.AttachedValues();
+        values.Set("MinTextSize", size);
+        values.Set("MinTextSizeStyle", style);
+    }
 }

@@ -44,13 +44,13 @@ public static class BindingBuilderExtensions
 
     public static BindingResult<T> To<T, TValue, TSource, TTo>(this BindingSyntax<T, TValue> syntax, TSource source, Expression<Func<TSource, TTo>> path,
         Action<IBindingBuilderContext>? configuration = null, IReadOnlyMetadataContext? metadata = null) where T : class =>
-        syntax.To(source, path, null, configuration, false, metadata);
+        syntax.To<T, TValue, TSource, TTo, TTo>(source, path, null, configuration, false, metadata);
 
     /// <summary>
     /// As To, with the source value passed through converter first.
     /// </summary>
-    public static BindingResult<T> To<T, TValue, TSource, TTo>(this BindingSyntax<T, TValue> syntax, TSource source, Expression<Func<TSource, TTo>> path, Func<TTo, TValue>? converter,
-        Action<IBindingBuilderContext>? configuration, bool hasConverter, IReadOnlyMetadataContext? metadata = null) where T : class
+    public static BindingResult<T> To<T, TValue, TSource, TTo, TResult>(this BindingSyntax<T, TValue> syntax, TSource source, Expression<Func<TSource, TTo>> path,
+        Func<TTo, TResult>? converter, Action<IBindingBuilderContext>? configuration, bool hasConverter, IReadOnlyMetadataContext? metadata = null) where T : class
     {
         var context = Configure(configuration);
         var member = GetTargetMember(syntax.Expression);
@@ -79,8 +79,8 @@ public static class BindingBuilderExtensions
     /// A binding of two source paths: the target member is what converter makes of both values,
     /// again each time either changes.
     /// </summary>
-    public static BindingResult<T> To<T, TValue, TSource1, TSource2, TTo1, TTo2>(this BindingSyntax<T, TValue> syntax, TSource1 source1, Expression<Func<TSource1, TTo1>> path1,
-        TSource2 source2, Expression<Func<TSource2, TTo2>> path2, Func<TTo1, TTo2, TValue> converter, Action<IBindingBuilderContext>? configuration = null, bool hasConverter = true,
+    public static BindingResult<T> To<T, TValue, TSource1, TSource2, TTo1, TTo2, TResult>(this BindingSyntax<T, TValue> syntax, TSource1 source1,
+        Expression<Func<TSource1, TTo1>> path1, TSource2 source2, Expression<Func<TSource2, TTo2>> path2, Func<TTo1, TTo2, TResult> converter, Action<IBindingBuilderContext>? configuration = null, bool hasConverter = true,
         IReadOnlyMetadataContext? metadata = null) where T : class
     {
         Should.NotBeNull(converter, nameof(converter));
@@ -199,7 +199,7 @@ public static class BindingBuilderExtensions
         return new BindingResult<T>(syntax.Target, binding);
     }
 
-    public static IBindingBuilderContext Weak(this IBindingBuilderContext context, bool value)
+    public static IBindingBuilderContext Weak(this IBindingBuilderContext context, bool value = true)
     {
         context.SetRaw(WeakKey, value);
         return context;

@@ -22,5 +22,7 @@ namespace Android.Views
         public event EventHandler? Click;
 
         public ViewStates Visibility { get; set; }
+
+        public bool Enabled { get; set; } = true;
     }
 }
