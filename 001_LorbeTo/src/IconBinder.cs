@@ -137,4 +137,23 @@ internal static partial class IconBinder
         values.Set("MinTextSize", size);
         values.Set("MinTextSizeStyle", style);
     }
+
+    /// <summary>
+    /// The status icon of an activity ("@$this.SetStatusIcon(Status)").
+    /// </summary>
+    public static void SetStatusIcon(View view, StatusKind? status) => view.AttachedValues().Set("StatusIcon", status?.Icon);
+
+    /// <summary>
+    /// The status indicator of a staking activity.
+    /// </summary>
+    public static void UpdateStatusIndicator(View view, StatusKind? status) => view.AttachedValues().Set("StatusIndicator", status?.Icon);
+
+    /// <summary>
+    /// The icon the view shows blurred, drawn with the load options; flag is kept with it.
+    /// </summary>
+    public static void BlurredImage(View view, IconSource? icon, IconLoadOptions? options, bool flag)
+    {
+        SetIcon(view, icon, options, flag);
+        view.AttachedValues().Set("IconBlurred", true);
+    }
 }

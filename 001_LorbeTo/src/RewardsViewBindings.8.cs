@@ -5,7 +5,6 @@ using VelvoTix.Bindings.Interfaces;
 using VelvoTix.Commands.Interfaces;
 using VelvoTix.Extensions;
 
-[System.CodeDom.Compiler.GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
 internal sealed partial class RewardsViewBindings {
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
     private VelvoTix.Bindings.Interfaces.IBinding CreateHashTextBinding(object source) {

@@ -1,6 +1,13 @@
 /// <summary>
-/// The unit status of a quote (IQuoteKey.GetUnit) that the rewards view shows as an icon.
+/// The status of an activity, or the unit status of a quote (IQuoteKey.GetUnit), as the rows show
+/// it: the icon drawn for it ("Visible Status.Icon", "@$this.SetStatusIcon(Status)").
 /// </summary>
-internal enum StatusKind
+internal sealed class StatusKind
 {
+    public StatusKind(IconSource icon)
+    {
+        Icon = icon;
+    }
+
+    public IconSource Icon { get; }
 }
