@@ -156,4 +156,11 @@ internal static partial class IconBinder
         SetIcon(view, icon, options, flag);
         view.AttachedValues().Set("IconBlurred", true);
     }
+
+    public static void SetIcon(View view, IconSource? icon) => SetIcon(view, icon, null, false);
+
+    /// <summary>
+    /// The style of a button action ("@$this.SetButtonActionStyle(Style)").
+    /// </summary>
+    public static void SetButtonActionStyle(View view, StyleValue style) => view.AttachedValues().Set("ButtonActionStyle", style);
 }
