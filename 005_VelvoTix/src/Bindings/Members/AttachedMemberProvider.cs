@@ -21,9 +21,13 @@ public sealed class AttachedMemberProvider : IApiHandlerComponent<IReflectionMan
     public void Register(IMemberInfo member, string? name = null)
     {
         Should.NotBeNull(member, nameof(member));
+        name ??= member.Name;
         lock (_members)
         {
-            _members.Add((name ?? member.Name, member));
+            // A member registered again for the same type (the platform configured once more)
+            // takes the place of the first, so that lookups of it stay unambiguous.
+            _members.RemoveAll(m => m.Name == name && m.Member.DeclaringType == member.DeclaringType);
+            _members.Add((name, member));
         }
     }
 
