@@ -1,6 +1,7 @@
 using Android.Views;
 using Android.Widget;
 using LorbeTo.Localization;
+using VelvoTix.Enums;
 using VelvoTix.Extensions;
 
 /// <summary>
@@ -163,4 +164,57 @@ internal static partial class IconBinder
     /// The style of a button action ("@$this.SetButtonActionStyle(Style)").
     /// </summary>
     public static void SetButtonActionStyle(View view, StyleValue style) => view.AttachedValues().Set("ButtonActionStyle", style);
+
+    /// <summary>
+    /// The visibility of a view as Android numbers it: visible for true, gone otherwise.
+    /// </summary>
+    public static int ToVisibility(bool? visible) => (int)(visible == true ? ViewStates.Visible : ViewStates.Gone);
+
+    /// <summary>
+    /// The data a chart view draws ("@$this.SetLineChartDataSource(…)"); flag is kept with it.
+    /// </summary>
+    public static void SetSource(View view, BindingDataSource? source, bool flag)
+    {
+        var values = view.AttachedValues();
+        values.Set("LineChartDataSource", source);
+        values.Set("LineChartDataSourceFlag", flag);
+    }
+
+    /// <summary>
+    /// The pool whose rewards a chart view draws ("@$this.SetLineChartDataSource(PoolInfo)").
+    /// </summary>
+    public static void SetSource(View view, PoolInfo? pool) => view.AttachedValues().Set("LineChartDataSource", pool);
+
+    /// <summary>
+    /// The pool whose bonus a view shows ("@$this.SetBonusDataSource(PoolInfo)").
+    /// </summary>
+    public static void SetValueKind(View view, PoolInfo? pool) => view.AttachedValues().Set("BonusDataSource", pool);
+
+    public static void SetNullableFlag(View view, bool? value) => view.AttachedValues().Set("NullableFlag", value);
+
+    public static void SetNullableState(View view, bool? value) => view.AttachedValues().Set("NullableState", value);
+
+    /// <summary>
+    /// The text colour of an active or inactive item ("@$this.SetActiveTextColor(IsActive)").
+    /// </summary>
+    public static void SetBooleanFlag(View view, bool isActive) => view.AttachedValues().Set("ActiveTextColor", isActive);
+
+    public static void SetBooleanValue(View view, bool value) => view.AttachedValues().Set("BooleanValue", value);
+
+    public static void SetFlag(View view, bool value) => view.AttachedValues().Set("Flag", value);
+
+    /// <summary>
+    /// The icon at the end of an input ("@$this.SetEndIcon(EndIcon)").
+    /// </summary>
+    public static void SetMemberValue(View view, IconSource icon) => view.AttachedValues().Set("EndIcon", icon);
+
+    /// <summary>
+    /// The input type of an input view ("@$this.SetInputType(Flags)").
+    /// </summary>
+    public static void SetFlags(View view, EnumFlags<ViewFlag> flags) => view.AttachedValues().Set("InputType", flags);
+
+    /// <summary>
+    /// The status of a staking pool the view shows.
+    /// </summary>
+    public static void SetStatus(View view, PoolStatusValue status) => view.AttachedValues().Set("PoolStatus", status);
 }
