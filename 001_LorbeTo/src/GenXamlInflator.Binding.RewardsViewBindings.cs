@@ -8,7 +8,6 @@ using VelvoTix.Bindings;
 using VelvoTix.Bindings.Interfaces;
 using VelvoTix.Extensions;
 
-[GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
 internal sealed partial class RewardsViewBindings
 {
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]

@@ -217,4 +217,29 @@ internal static partial class IconBinder
     /// The status of a staking pool the view shows.
     /// </summary>
     public static void SetStatus(View view, PoolStatusValue status) => view.AttachedValues().Set("PoolStatus", status);
+
+    /// <summary>
+    /// Sets a chart view up as the staking line chart ("@$this.ConfigureStakingLinearChart(true)").
+    /// </summary>
+    public static void Setup(View view, bool flag)
+    {
+        var values = view.AttachedValues();
+        values.Set("Chart", "StakingLinearChart");
+        values.Set("ChartFlag", flag);
+    }
+
+    /// <summary>
+    /// Sets a chart view up as the staking pool bar chart ("@$this.ConfigureStakingPoolBarChart()").
+    /// </summary>
+    public static void Release(View view) => view.AttachedValues().Set("Chart", "StakingPoolBarChart");
+
+    /// <summary>
+    /// The data a bar chart view draws ("@$this.SetBarChartDataSource(SelectedDailyData)").
+    /// </summary>
+    public static void ApplySelectedData(View view, BindingDataSource? data) => view.AttachedValues().Set("BarChartDataSource", data);
+
+    /// <summary>
+    /// The background of an offer that is the best one or not ("@$this.SetOfferBackground(IsBestOffer)").
+    /// </summary>
+    public static void SetBestOffer(View view, bool isBestOffer) => view.AttachedValues().Set("OfferBackground", isBestOffer);
 }
