@@ -242,4 +242,9 @@ internal static partial class IconBinder
     /// The background of an offer that is the best one or not ("@$this.SetOfferBackground(IsBestOffer)").
     /// </summary>
     public static void SetBestOffer(View view, bool isBestOffer) => view.AttachedValues().Set("OfferBackground", isBestOffer);
+
+    /// <summary>
+    /// The text of a text view ("@$this.SetText(Description)").
+    /// </summary>
+    public static void Bind(View view, LocalizedString text) => SetCommandTarget(view, text);
 }

@@ -41,6 +41,30 @@ internal sealed partial class RewardsViewBindings
 
         internal void ViewMemberBinding129(View view, IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
 
+        internal void ViewValueBinding166(View view, PoolStatusValue status) => IconBinder.SetStatus(view, status);
+
+        internal bool NegateFlag169(bool value) => !value;
+
+        internal void OptionalWeakBinding130(IBindingBuilderContext context)
+        {
+            context.Weak(true).Optional();
+        }
+
+        internal void OptionalWeakBinding131(IBindingBuilderContext context)
+        {
+            context.Weak(true).Optional();
+        }
+
+        internal void OptionalWeakBinding133(IBindingBuilderContext context)
+        {
+            context.Weak(true).Optional();
+        }
+
+        internal void OptionalWeakBinding134(IBindingBuilderContext context)
+        {
+            context.Weak(true).Optional();
+        }
+
         internal void ToggleEnabledWeak052(IBindingBuilderContext context)
         {
             context.Weak(true).ToggleEnabled();
@@ -92,6 +116,121 @@ internal sealed partial class RewardsViewBindings
         }
 
         internal void WeakBindingStep058(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1092(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1102(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1112(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1122(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1142(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1152(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1172(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1192(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1202(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1212(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1222(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1242(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep126(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1272(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1322(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1382(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1402(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep1432(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep165(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep167(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep168(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep170(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep171(IBindingBuilderContext context)
         {
             context.Weak(true);
         }
