@@ -247,4 +247,9 @@ internal static partial class IconBinder
     /// The text of a text view ("@$this.SetText(Description)").
     /// </summary>
     public static void Bind(View view, LocalizedString text) => SetCommandTarget(view, text);
+
+    /// <summary>
+    /// The border colour of a stack (an Android colour int), none for null.
+    /// </summary>
+    public static void UpdateBorderColor(View view, int? color) => view.AttachedValues().Set("BorderColor", color);
 }

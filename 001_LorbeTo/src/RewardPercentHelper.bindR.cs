@@ -1,0 +1,30 @@
+using Android.Views;
+using VelvoTix.Bindings.Attributes;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Extensions;
+using VelvoTix.Reflection.Enums;
+using VelvoTix.Reflection.Interfaces;
+
+internal static partial class RewardPercentHelper
+{
+    /// <summary>
+    /// The view's corner radius, under the name the bindings read it by ("CornerRadius() …").
+    /// </summary>
+    [BindingMember("CornerRadius")]
+    public static int CornerRadius(this View view) => view.GetCornerRadius();
+
+    /// <summary>
+    /// The text of an input that keeps its cursor at the beginning ("CursorAtBeginningText() Value").
+    /// </summary>
+    [BindingMember("CursorAtBeginningText")]
+    public static string? ReadCursorAtBeginningText(this View view) => GetAttachedValue(view, "CursorAtBeginningText") as string;
+
+    /// <summary>
+    /// Whether an input is read only ("IsReadOnly() IsReadOnly").
+    /// </summary>
+    [BindingMember("IsReadOnly")]
+    public static bool ReadIsReadOnly(this View view) => GetAttachedValue(view, "IsReadOnly") is true;
+
+    private static object? GetAttachedValue(View view, string name) =>
+        ((IAccessorMemberInfo)IDordelixService<IReflectionManager>.Instance.GetMember(view.GetType(), MemberType.Accessor, MemberFlags.InstanceAll, name)).GetValue(view);
+}
