@@ -1,6 +1,7 @@
 using Android.Views;
 using Android.Widget;
 using LorbeTo.Localization;
+using VelvoTix.Enums;
 using VelvoTix.Extensions;
 
 /// <summary>
@@ -52,7 +53,7 @@ internal static partial class IconBinder
     /// </summary>
     public static void SetVisible(View view, bool visible) => view.Visibility = visible ? ViewStates.Visible : ViewStates.Gone;
 
-    public static void SetEnabled(View view, bool enabled) => view.AttachedValues().Set("Enabled", enabled);
+    public static void SetEnabled(View view, bool enabled) => view.Enabled = enabled;
 
     /// <summary>
     /// The error text shown under an input ("@$this.SetErrorText($GetError(Value))").
@@ -117,4 +118,138 @@ internal static partial class IconBinder
     /// The object a source stands for: its value, or what the value wraps when unwrap is set.
     /// </summary>
     public static object? ResolveTarget(ObjectSource source, bool unwrap) => unwrap ? source.Value.UnwrapRaw() : source.Value;
+
+    /// <summary>
+    /// Shows the view, or makes it gone.
+    /// </summary>
+    public static void SetVisibility(View view, bool visible) => SetVisible(view, visible);
+
+    /// <summary>
+    /// Whether a text view redraws when its text changes.
+    /// </summary>
+    public static void SetInvalidateOnTextChanged(View view, bool invalidate) => view.AttachedValues().Set("InvalidateOnTextChanged", invalidate);
+
+    /// <summary>
+    /// The smallest text size a text view shrinks its text to, with the style the size is taken in.
+    /// </summary>
+    public static void SetMinTextSize(View view, int? size, CountStyle style)
+    {
+        var values = view.AttachedValues();
+        values.Set("MinTextSize", size);
+        values.Set("MinTextSizeStyle", style);
+    }
+
+    /// <summary>
+    /// The status icon of an activity ("@$this.SetStatusIcon(Status)").
+    /// </summary>
+    public static void SetStatusIcon(View view, StatusKind? status) => view.AttachedValues().Set("StatusIcon", status?.Icon);
+
+    /// <summary>
+    /// The status indicator of a staking activity.
+    /// </summary>
+    public static void UpdateStatusIndicator(View view, StatusKind? status) => view.AttachedValues().Set("StatusIndicator", status?.Icon);
+
+    /// <summary>
+    /// The icon the view shows blurred, drawn with the load options; flag is kept with it.
+    /// </summary>
+    public static void BlurredImage(View view, IconSource? icon, IconLoadOptions? options, bool flag)
+    {
+        SetIcon(view, icon, options, flag);
+        view.AttachedValues().Set("IconBlurred", true);
+    }
+
+    public static void SetIcon(View view, IconSource? icon) => SetIcon(view, icon, null, false);
+
+    /// <summary>
+    /// The style of a button action ("@$this.SetButtonActionStyle(Style)").
+    /// </summary>
+    public static void SetButtonActionStyle(View view, StyleValue style) => view.AttachedValues().Set("ButtonActionStyle", style);
+
+    /// <summary>
+    /// The visibility of a view as Android numbers it: visible for true, gone otherwise.
+    /// </summary>
+    public static int ToVisibility(bool? visible) => (int)(visible == true ? ViewStates.Visible : ViewStates.Gone);
+
+    /// <summary>
+    /// The data a chart view draws ("@$this.SetLineChartDataSource(…)"); flag is kept with it.
+    /// </summary>
+    public static void SetSource(View view, BindingDataSource? source, bool flag)
+    {
+        var values = view.AttachedValues();
+        values.Set("LineChartDataSource", source);
+        values.Set("LineChartDataSourceFlag", flag);
+    }
+
+    /// <summary>
+    /// The pool whose rewards a chart view draws ("@$this.SetLineChartDataSource(PoolInfo)").
+    /// </summary>
+    public static void SetSource(View view, PoolInfo? pool) => view.AttachedValues().Set("LineChartDataSource", pool);
+
+    /// <summary>
+    /// The pool whose bonus a view shows ("@$this.SetBonusDataSource(PoolInfo)").
+    /// </summary>
+    public static void SetValueKind(View view, PoolInfo? pool) => view.AttachedValues().Set("BonusDataSource", pool);
+
+    public static void SetNullableFlag(View view, bool? value) => view.AttachedValues().Set("NullableFlag", value);
+
+    public static void SetNullableState(View view, bool? value) => view.AttachedValues().Set("NullableState", value);
+
+    /// <summary>
+    /// The text colour of an active or inactive item ("@$this.SetActiveTextColor(IsActive)").
+    /// </summary>
+    public static void SetBooleanFlag(View view, bool isActive) => view.AttachedValues().Set("ActiveTextColor", isActive);
+
+    public static void SetBooleanValue(View view, bool value) => view.AttachedValues().Set("BooleanValue", value);
+
+    public static void SetFlag(View view, bool value) => view.AttachedValues().Set("Flag", value);
+
+    /// <summary>
+    /// The icon at the end of an input ("@$this.SetEndIcon(EndIcon)").
+    /// </summary>
+    public static void SetMemberValue(View view, IconSource icon) => view.AttachedValues().Set("EndIcon", icon);
+
+    /// <summary>
+    /// The input type of an input view ("@$this.SetInputType(Flags)").
+    /// </summary>
+    public static void SetFlags(View view, EnumFlags<ViewFlag> flags) => view.AttachedValues().Set("InputType", flags);
+
+    /// <summary>
+    /// The status of a staking pool the view shows.
+    /// </summary>
+    public static void SetStatus(View view, PoolStatusValue status) => view.AttachedValues().Set("PoolStatus", status);
+
+    /// <summary>
+    /// Sets a chart view up as the staking line chart ("@$this.ConfigureStakingLinearChart(true)").
+    /// </summary>
+    public static void Setup(View view, bool flag)
+    {
+        var values = view.AttachedValues();
+        values.Set("Chart", "StakingLinearChart");
+        values.Set("ChartFlag", flag);
+    }
+
+    /// <summary>
+    /// Sets a chart view up as the staking pool bar chart ("@$this.ConfigureStakingPoolBarChart()").
+    /// </summary>
+    public static void Release(View view) => view.AttachedValues().Set("Chart", "StakingPoolBarChart");
+
+    /// <summary>
+    /// The data a bar chart view draws ("@$this.SetBarChartDataSource(SelectedDailyData)").
+    /// </summary>
+    public static void ApplySelectedData(View view, BindingDataSource? data) => view.AttachedValues().Set("BarChartDataSource", data);
+
+    /// <summary>
+    /// The background of an offer that is the best one or not ("@$this.SetOfferBackground(IsBestOffer)").
+    /// </summary>
+    public static void SetBestOffer(View view, bool isBestOffer) => view.AttachedValues().Set("OfferBackground", isBestOffer);
+
+    /// <summary>
+    /// The text of a text view ("@$this.SetText(Description)").
+    /// </summary>
+    public static void Bind(View view, LocalizedString text) => SetCommandTarget(view, text);
+
+    /// <summary>
+    /// The border colour of a stack (an Android colour int), none for null.
+    /// </summary>
+    public static void UpdateBorderColor(View view, int? color) => view.AttachedValues().Set("BorderColor", color);
 }
