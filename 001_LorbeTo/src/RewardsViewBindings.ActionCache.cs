@@ -235,5 +235,64 @@ internal sealed partial class RewardsViewBindings
             context.Weak(true);
         }
 
+
+        /// <summary>
+        /// The configuration steps and setters some bindings take by name: each weak (and optional
+        /// where the binding says so), the setters drawing the icon as the binding's expression says.
+        /// </summary>
+        internal static class ActionHandlers
+        {
+            internal static void ConfigureCountVisibility(IBindingBuilderContext context) => context.Weak(true).Optional();
+
+            internal static void SetOnSaleIcon(View view, IconSource icon) => IconBinder.SetIcon(view, icon, null, true);
+
+            internal static void ConfigureOnSaleIconVisibility(IBindingBuilderContext context) => context.Weak(true).Optional();
+
+            internal static void ConfigurePreviousCommand(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigurePreviousVisibility(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureNextVisibility(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigurePlayVideoCommand(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void SetPlayIcon(View view, IconSource icon) => IconBinder.SetIcon(view, icon, null, true);
+
+            internal static void ConfigurePlayIcon(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigurePlayVideoVisibility(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void SetProjectNetworkIcon(View view, IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
+
+            internal static void ConfigureProjectNetworkIcon(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureProjectNameText(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void SetSaleIcon(View view, IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
+
+            internal static void ConfigureSaleIcon(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void SetSaleNetworkIcon(View view, IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
+
+            internal static void ConfigureSaleNetworkIcon(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureSaleNameText(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureSaleCountText(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ApplyVisibleToSetup(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ApplyTextToSetup(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ApplyVisibleExpandedSetup(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ApplyClickCommandSetup(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ApplyDateDisplayTextSetup(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ApplyDotTextSetup(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ApplyTextSourceSetup(IBindingBuilderContext context) => context.Weak(true);
+        }
     }
 }

@@ -1,13 +1,19 @@
-using VelvoTix.Bindings.Interfaces;
-using VelvoTix.Metadata.Interfaces;
-
 namespace VelvoTix.Bindings;
 
 /// <summary>
-/// Command parameters of generated bindings: DataContext passes the data context of the view that
-/// raised the event.
+/// A command parameter of generated bindings read from the view that raised the event:
+/// DataContext passes the view's data context.
 /// </summary>
-public static class BindingParameterValue
+public sealed class BindingParameterValue
 {
-    public static readonly Func<IBinding, object, object, IReadOnlyMetadataContext?, object?> DataContext = static (_, target, _, _) => Bind.GetDataContext(target);
+    public static readonly BindingParameterValue DataContext = new(static target => Bind.GetDataContext(target));
+
+    private readonly Func<object, object?> _getValue;
+
+    private BindingParameterValue(Func<object, object?> getValue)
+    {
+        _getValue = getValue;
+    }
+
+    public object? GetValue(object target) => _getValue(target);
 }

@@ -143,7 +143,7 @@ public static class BindingBuilderExtensions
 
     public static BindingResult<T> ToCommand<T, TSource>(this BindingSyntax<T, BindingSyntaxEvent> syntax, TSource source, Expression<Func<TSource, object?>> path,
         Action<IBindingBuilderContext>? configuration = null, IReadOnlyMetadataContext? metadata = null) where T : class =>
-        syntax.ToCommand(source, path, null, null, configuration, metadata);
+        syntax.ToCommand(source, path, (Func<IBinding, T, TSource, IReadOnlyMetadataContext?, object?>?)null, null, configuration, metadata);
 
     /// <summary>
     /// Runs the command at the source path, with the parameter that parameter gives, each time the
@@ -197,6 +197,17 @@ public static class BindingBuilderExtensions
                 command.Execute(value);
         }));
         return new BindingResult<T>(syntax.Target, binding);
+    }
+
+    /// <summary>
+    /// As ToCommand, with the parameter read from the view that raised the event.
+    /// </summary>
+    public static BindingResult<T> ToCommand<T, TSource>(this BindingSyntax<T, BindingSyntaxEvent> syntax, TSource source, Expression<Func<TSource, object?>> path,
+        BindingParameterValue parameter, Action<IBinding, T, TSource, bool, IReadOnlyMetadataContext?>? canExecuteChanged, Action<IBindingBuilderContext>? configuration,
+        IReadOnlyMetadataContext? metadata = null) where T : class
+    {
+        Should.NotBeNull(parameter, nameof(parameter));
+        return syntax.ToCommand(source, path, (_, target, _, _) => parameter.GetValue(target), canExecuteChanged, configuration, metadata);
     }
 
     public static IBindingBuilderContext Weak(this IBindingBuilderContext context, bool value = true)
