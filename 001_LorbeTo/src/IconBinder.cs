@@ -252,4 +252,33 @@ internal static partial class IconBinder
     /// The border colour of a stack (an Android colour int), none for null.
     /// </summary>
     public static void UpdateBorderColor(View view, int? color) => view.AttachedValues().Set("BorderColor", color);
+
+    /// <summary>
+    /// Loads the icon into the view ("@$this.SetIcon(NetworkIcon)").
+    /// </summary>
+    public static void LoadIcon(this View view, IconSource? icon) => SetIcon(view, icon, null, false);
+
+    /// <summary>
+    /// Loads an asset's icon, of whichever chain, into the view ("@$this.SetIcon(Icon)").
+    /// </summary>
+    public static void LoadAssetMultiChain(this View view, IconSource? icon, IconLoadOptions? options, bool flag) => SetIcon(view, icon, options, flag);
+
+    public static void LoadAssetMultiChain(this View view, IconSource? icon, bool flag) => SetIcon(view, icon, null, flag);
+
+    public static void LoadAssetMultiChain(this View view, IconSource? icon) => SetIcon(view, icon, null, false);
+
+    /// <summary>
+    /// Loads the icon of a video into the view ("@$this.SetIcon(PlayVideoIcon, true)").
+    /// </summary>
+    public static void LoadVideo(this View view, IconSource? icon) => SetIcon(view, icon, null, true);
+
+    /// <summary>
+    /// Loads the image into the view ("@$this.SetIcon(Image)").
+    /// </summary>
+    public static void LoadImage(this View view, IconSource? image) => SetIcon(view, image, null, false);
+
+    /// <summary>
+    /// The model the view shows, by its uri ("@$this.Model(ModelUri)").
+    /// </summary>
+    public static void LoadImageWithItem(this View view, string? modelUri) => view.AttachedValues().Set("Model", modelUri);
 }
