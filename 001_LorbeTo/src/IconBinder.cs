@@ -281,4 +281,9 @@ internal static partial class IconBinder
     /// The model the view shows, by its uri ("@$this.Model(ModelUri)").
     /// </summary>
     public static void LoadImageWithItem(this View view, string? modelUri) => view.AttachedValues().Set("Model", modelUri);
+
+    /// <summary>
+    /// Another name of SetIcon the bindings call.
+    /// </summary>
+    public static void Apply(View view, IconSource? icon, IconLoadOptions? options, bool flag) => SetIcon(view, icon, options, flag);
 }

@@ -45,6 +45,14 @@ internal sealed partial class RewardsViewBindings
 
         internal bool NegateFlag169(bool value) => !value;
 
+        internal void ConfigureAccountName(IBindingBuilderContext context) => context.Weak(true);
+
+        internal void ConfigureAccountAddress(IBindingBuilderContext context) => context.Weak(true);
+
+        internal void ConfigureDismissable(IBindingBuilderContext context) => context.Weak(true);
+
+        internal void ApplyMessage(View view, CommandTarget message) => IconBinder.SetCommandTarget(view, message);
+
         internal void OptionalWeakBinding130(IBindingBuilderContext context)
         {
             context.Weak(true).Optional();

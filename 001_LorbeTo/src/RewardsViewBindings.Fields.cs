@@ -12,12 +12,17 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, global::Android.Views.View?>>? ChangeIconViewIdentityExpression;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataContextParameterBud>, int?>>? ContextAgb1114;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ValidatorItemViewModel>, global::IconLoadOptions>>? ContextAgbBinding907;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletSection>, global::Singulink.Numerics.BigDecimal?>>? ContextAmount1363;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MessageItemViewModel>, global::LorbeTo.Localization.LocalizedString>>? ContextBvo1350;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataContextParameterBud>, global::TextAlignmentValue>>? ContextCdk1112;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataContextParameterChx>, global::TextAlignmentValue>>? ContextCdk1138;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::FilterListViewModel>, global::System.Collections.IEnumerable?>>? ContextCollection1104;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataContextParameterBud>, global::System.Collections.IEnumerable?>>? ContextCollection1106;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::VelvoTix.CompositeUI.Sections.TabCompositeSection>, global::VelvoTix.Collections.Interfaces.IReadOnlyObservableCollection<object>>>? ContextCollection1122;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MessageListViewModel>, global::VelvoTix.Collections.Interfaces.IReadOnlyObservableCollection<global::MessageItemViewModel>>>? ContextCollection1339;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressInputModel>, global::VelvoTix.Commands.Interfaces.ICompositeCommand>>? ContextCommand1202;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletSection>, object?>>? ContextCommand1367;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletSection>, global::ApiItemKey>>? ContextCurrency1362;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ActionItemViewModel>, decimal>>? ContextDecimalBinding733;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataContextParameterChx>, global::CountStyle>>? ContextDks1136;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataContextParameterChx>, global::CountStyle>>? ContextDks1144;
@@ -35,6 +40,10 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ClaimViewModel>, bool>>? ContextFlag1154;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressInputModel>, bool>>? ContextFlag1180;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressInputModel>, bool>>? ContextFlag1199;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MessageListViewModel>, bool>>? ContextFlag1343;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MessageItemViewModel>, bool>>? ContextFlag1353;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletSection>, bool>>? ContextFlag1365;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletSection>, bool>>? ContextFlag1368;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, bool>>? ContextFlagBinding026;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, bool>>? ContextFlagBinding027;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, bool>>? ContextFlagBinding029;
@@ -73,6 +82,11 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletViewModel>, global::IconSource>>? ContextItem1163;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletViewModel>, global::IconSource>>? ContextItem1165;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressInputModel>, global::IconSource>>? ContextItem1193;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AccountViewModel>, global::IconSource>>? ContextItem1330;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MessageItemViewModel>, global::IconSource>>? ContextItem1346;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MessageItemViewModel>, global::IconSource>>? ContextItem1348;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletSection>, global::IconSource>>? ContextItem1356;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletSection>, global::IconSource>>? ContextItem1358;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::SelectionItem>, global::IconSource>>? ContextItemBinding091;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, global::IconSource>>? ContextItemBinding178;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinItem>, global::IconSource>>? ContextItemBinding398;
@@ -131,6 +145,7 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataContextParameterBud>, int>>? ContextNumber1116;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataContextParameterChx>, int>>? ContextNumber1140;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataContextParameterChx>, int?>>? ContextNumber1145;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MessageListViewModel>, int>>? ContextNumber1341;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::VelvoTix.CompositeUI.Sections.TabCompositeSection>, global::VelvoTix.CompositeUI.Interfaces.ITabSectionApiRequest?>>? ContextTabRequest1124;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataContextParameterChx>, global::LorbeTo.Localization.LocalizedString>>? ContextTarget1133;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ClaimViewModel>, string>>? ContextText1149;
@@ -139,6 +154,10 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressInputModel>, string>>? ContextText1185;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressInputModel>, string>>? ContextText1195;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressInputModel>, string>>? ContextText1197;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::NetworkDataContext>, string>>? ContextText1327;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AccountViewModel>, string>>? ContextText1332;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AccountViewModel>, string>>? ContextText1334;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletSection>, global::LorbeTo.Localization.LocalizedString>>? ContextText1360;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemViewModel>, string>>? ContextTextBinding011;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, string>>? ContextTextBinding014;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, string>>? ContextTextBinding016;
@@ -263,6 +282,7 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, global::System.Collections.IEnumerable?>>? ViewEnumerable1105;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, global::System.Collections.IEnumerable?>>? ViewEnumerable1107;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, global::System.Collections.IEnumerable?>>? ViewEnumerable1123;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::System.Collections.IEnumerable>>? ViewEnumerable1340;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, bool>>? ViewFlag1102;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, bool>>? ViewFlag1121;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1155;
@@ -272,6 +292,12 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1192;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1200;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1203;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1344;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1349;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1354;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1359;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1366;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1369;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding004;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding007;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding009;
@@ -314,6 +340,7 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewIdentityExpression;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, int>>? ViewNumber1117;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, int>>? ViewNumber1141;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, int>>? ViewNumber1342;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, object?>>? ViewObject1125;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewPassthroughExpression;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewSelfBinding515;
@@ -333,6 +360,10 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1175;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1181;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1194;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1331;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1347;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1351;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1357;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTargetBinding023;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTargetBinding028;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTargetBinding043;
@@ -369,6 +400,11 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1188;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1196;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1198;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1328;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1333;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1335;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1361;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1364;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewTextBinding010;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewTextBinding012;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewTextBinding015;
@@ -542,6 +578,8 @@ internal sealed partial class RewardsViewBindings
 
     private sealed partial class ActionCache
     {
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? AccountAddressStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? AccountNameStep;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep003;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep004;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep006;
@@ -658,9 +696,11 @@ internal sealed partial class RewardsViewBindings
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep523;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep524;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep527;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep742;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? CountVisibilityBuilder;
         internal static global::System.Func<global::IconSource, bool>? IsKeyPresentBFunc;
         internal static global::System.Func<global::IconSource, bool>? IsNullConverter;
+        internal static global::System.Action<global::Android.Views.View, global::LorbeTo.Localization.LocalizedString>? MessageViewStep;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? NextVisibilityBuilder;
         internal static global::System.Action<global::Android.Views.View, global::IconSource>? OnSaleIconSetter;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? OnSaleIconVisibilityBuilder;
