@@ -75,6 +75,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApplicationNetworkMonitor())
             .WithComponent(new ApplicationFileAccess())
             .WithComponent(new ApplicationEnvironment())
+            .WithComponent(new DeeplinkRewriteDecorator())
+            .WithComponent(new DeepLinkApiHandler())
             .ServiceConfiguration<IViewModelManager>()
             .WithComponent(new ShellViewModelApiHandler());
     }
@@ -132,6 +134,7 @@ internal static partial class AppConfigurationExtensions
             .WithService<ApiContext>(new DataServiceOwner())
             .WithComponent(new ObservableApiComponent())
             .WithComponent(new CachedApiHandlerDecorator())
+            .WithComponent(new NetworkInfoHandler())
             .WithComponent(new AddressApiHandlerComponent())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
@@ -277,8 +280,12 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0))
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
+            .WithComponent(new ProjectConfigApiHandler())
             .WithComponent(new SessionHandler())
             .WithComponent(new AddressApiProvider())
+            .WithComponent(new WalletHeaderHandler())
+            .WithComponent(new WalletsApiHandler())
+            .WithComponent(new SessionApiProvider2())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())
@@ -287,6 +294,9 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new CoinApiProvider())
             .WithComponent(new AmountApiHandler())
             .WithComponent(new UtxoProvider())
+            .WithComponent(new BalanceMigrationHandler())
+            .WithComponent(new NetworkInfoApiHandler())
+            .WithComponent(new TokenProviderComponent())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 

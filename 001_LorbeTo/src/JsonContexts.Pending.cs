@@ -12,8 +12,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>> BeamQueryContainer => GetTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>>();
 
-    public JsonTypeInfo<JsonContainer<BalanceMigrationHandler.ChainAddressesCollection>> ChainAddressesRequest => GetTypeInfo<JsonContainer<BalanceMigrationHandler.ChainAddressesCollection>>();
-
     public JsonTypeInfo<JsonContainer<BeamClaimComponent.ClaimBeamArguments>> ClaimBeamQuery => GetTypeInfo<JsonContainer<BeamClaimComponent.ClaimBeamArguments>>();
 
     public JsonTypeInfo<JsonContainer<PendingClaimsApiHandler.ClaimsQueryParameters>> ClaimsQueryParametersContainer => GetTypeInfo<JsonContainer<PendingClaimsApiHandler.ClaimsQueryParameters>>();
@@ -30,13 +28,9 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<PoolApiProvider.PoolIdDto>> JsonContainerPoolIdDto => GetTypeInfo<JsonContainer<PoolApiProvider.PoolIdDto>>();
 
-    public JsonTypeInfo<JsonContainer<ProjectConfigApiHandler.ProjectInfo>> JsonContainerProjectInfo => GetTypeInfo<JsonContainer<ProjectConfigApiHandler.ProjectInfo>>();
-
     public JsonTypeInfo<JsonContainer<TransactionApiComponent.QuoteRequestInfo>> JsonContainerQuoteRequestInfo => GetTypeInfo<JsonContainer<TransactionApiComponent.QuoteRequestInfo>>();
 
     public JsonTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>> JsonContainerStakingPoolsRequestData => GetTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>>();
-
-    public JsonTypeInfo<JsonContainer<WalletsApiHandler.WalletCodeResponse>> JsonContainerWalletCodeResponse => GetTypeInfo<JsonContainer<WalletsApiHandler.WalletCodeResponse>>();
 
     public JsonTypeInfo<JsonContainer<PoolApiHandler.PoolAddresses>> NominatedPool => GetTypeInfo<JsonContainer<PoolApiHandler.PoolAddresses>>();
 
@@ -48,11 +42,7 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>> RewardsQueryContainer => GetTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>>();
 
-    public JsonTypeInfo<JsonContainer<SessionApiProvider2.SessionBody>> SessionBodyContainer => GetTypeInfo<JsonContainer<SessionApiProvider2.SessionBody>>();
-
     public JsonTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>> SessionRequestContainer => GetTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>>();
-
-    public JsonTypeInfo<JsonContainer<SyncStateApiProvider.SyncRequest>> SyncRequestContainer => GetTypeInfo<JsonContainer<SyncStateApiProvider.SyncRequest>>();
 
     public JsonTypeInfo<JsonContainer<TokenListHandler.TokenListRequest>> TokenListRequestContainer => GetTypeInfo<JsonContainer<TokenListHandler.TokenListRequest>>();
 
