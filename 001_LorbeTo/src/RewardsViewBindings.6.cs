@@ -22,7 +22,7 @@ internal sealed partial class RewardsViewBindings
     }
 
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    private IBinding BindIcon(object target)
+    private IBinding BindListItemIcon(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
         var dataContext = Bind.DataContext<ListItemViewModel>();

@@ -301,6 +301,43 @@ internal sealed partial class RewardsViewBindings
             internal static void ApplyDotTextSetup(IBindingBuilderContext context) => context.Weak(true);
 
             internal static void ApplyTextSourceSetup(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureAmountVisibility(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureAmountText(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureAmountCurrencyText(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureReceivedAmountTitle(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureReceivedAmountVisibility(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureReceivedAmountVisibilityAlternate(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureReceivedAmountText(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureReceivedAmountCurrencyText(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureActivityDetailsVisibility(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureActivityHashVisibility(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureWalletTitle(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureWalletAddressText(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static object? GetCopyWalletAddressParameter(IBinding binding, View view, IDataContextBindingExtension<ListItemModel> extension, IReadOnlyMetadataContext? metadata) =>
+                view.DataContext<ListItemModel>().AddressRaw;
+
+            internal static void ConfigureCopyWalletAddressCommand(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureWalletAddressVisibility(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ApplyIcon(View view, IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
+
+            internal static void ConfigureIcon(IBindingBuilderContext context) => context.Weak(true);
+
+            internal static void ConfigureSymbolText(IBindingBuilderContext context) => context.Weak(true);
         }
     }
 }

@@ -488,6 +488,16 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? ViewTextBinding957;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewVisibleBinding528;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewVisibleBinding534;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TransactionViewModel>, bool>>? activityDetailsSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, bool>>? activityDetailsVisibilityTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TransactionViewModel>, bool>>? activityHashSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, bool>>? activityHashVisibilityTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TransactionViewModel>, string?>>? amountCurrencySource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? amountCurrencyTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TransactionViewModel>, string?>>? amountSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TransactionViewModel>, string?>>? amountTextSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? amountTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, bool>>? amountVisibilityTarget;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TitleViewModel>, bool>>? azxh;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TitleViewModel>, string?>>? azxj;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TitleViewModel>, global::LorbeTo.Localization.LocalizedString>>? azxl;
@@ -533,6 +543,7 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? bavy;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? bawa;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, bool>>? bawd;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, object?>>? copyAddressCommandSource;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ImageItemModel>, string>>? countTextSource;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? countTextTarget;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ImageItemModel>, string>>? countVisibilitySource;
@@ -540,6 +551,9 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? dateDisplayTextGetter;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? dotTextGetter;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, bool>>? expandedVisibleGetter;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TokenViewModel>, global::IconSource>>? iconSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, global::Android.Views.View?>>? iconViewIdentityTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, global::Android.Views.View?>>? iconViewTarget;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ProjectItemModel>, string>>? nameTextSource;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? nameTextTarget;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ImageItemModel>, object?>>? nextCommandSource;
@@ -563,6 +577,17 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? projectNameTextTarget;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ProjectItemModel>, global::IconSource>>? projectNetworkIconSource;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? projectNetworkIconTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TransactionViewModel>, string?>>? receivedAmountShownSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, bool>>? receivedAmountShownTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TransactionViewModel>, string?>>? receivedAmountSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TransactionViewModel>, string?>>? receivedAmountTextSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? receivedAmountTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TransactionViewModel>, global::LorbeTo.Localization.LocalizedString>>? receivedAmountTitleSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? receivedAmountTitleTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, bool>>? receivedAmountVisibilityTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TransactionViewModel>, string?>>? receivedCurrencySource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? receivedCurrencyTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TransactionViewModel>, global::IconSource>>? receivedIconSource;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::SaleItemModel>, string>>? saleCountTextSource;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? saleCountTextTarget;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::SaleItemModel>, global::IconSource>>? saleIconSource;
@@ -573,8 +598,18 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? saleNetworkIconTarget;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? sourceTextGetter;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, bool>>? sourceVisibleGetter;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TokenViewModel>, string?>>? symbolSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? symbolTextTarget;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? titleTextGetter;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, bool>>? titleVisibleGetter;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, string?>>? walletAddressTextSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? walletAddressTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, string?>>? walletAddressVisibilitySource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, bool>>? walletAddressVisibilityTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, string?>>? walletAddressWeakSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, bool>>? walletAddressWeakVisibilityTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, global::LorbeTo.Localization.LocalizedString>>? walletTitleSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? walletTitleTarget;
 
     private sealed partial class ActionCache
     {

@@ -1,0 +1,31 @@
+using System.ComponentModel;
+using VelvoTix.ViewModels;
+
+/// <summary>
+/// A coin balance of an address as its views bind it: the coin's symbol and icon.
+/// </summary>
+internal sealed class TokenViewModel : BindableModelBase
+{
+    private string? _symbol;
+    private IconSource _icon;
+
+    public string? Symbol
+    {
+        get => _symbol;
+        set
+        {
+            _symbol = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(Symbol)));
+        }
+    }
+
+    public IconSource Icon
+    {
+        get => _icon;
+        set
+        {
+            _icon = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(Icon)));
+        }
+    }
+}
