@@ -67,10 +67,27 @@ public class ScreensR3Tests
         Assert.Equal(VelvoTix.CompositeUI.Enums.SectionVisibility.Hidden, stake.Visibility);
     }
 
+    /// <summary>The application's tooltip sections: it records the text of each one it is asked to open.</summary>
+    private sealed class Tooltips : IApiHandlerComponent<IDordelixApplication, CompositeCommandRequest, ValueTask<VelvoTix.Common.Optional<VelvoTix.Common.Unit>>>
+    {
+        public readonly List<string> Opened = new();
+
+        public ValueTask<VelvoTix.Common.Optional<VelvoTix.Common.Unit>> TryInvoke(CompositeCommandRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken)
+        {
+            Opened.Add(request.GetText().ToString());
+            return new(VelvoTix.Common.Optional.Get(VelvoTix.Common.Unit.Value));
+        }
+    }
+
     [Fact]
-    public void TheWalletListShowsEachWalletLoadingOnlyWhileItsOwnWorkRuns()
+    public async Task TheWalletListShowsEachWalletLoadingOnlyWhileItsOwnWorkRuns()
     {
         var application = new DordelixApplication();
+        application.AddComponent(new CommandProvider());
+        application.Components.TryAdd(new EnglishStringProvider());
+        var tooltips = new Tooltips();
+        application.Components.TryAdd(tooltips);
         IDordelixService<IDordelixApplication>.Initialize(application);
         var main = new Wallet("1");
         main.Metadata.Set(AppMetadataKeys.WalletName, "Main", null);
@@ -94,6 +111,9 @@ public class ScreensR3Tests
         mainDescriptor.Coins.Add(new CoinSource(new Currency("DOT", "Polkadot", 2, "DOT"), true));
         Assert.True(sections[0].HasErrors);
         Assert.False(sections[1].HasErrors);
+        // Its error mark opens the tooltip that tells the balance could not be loaded.
+        Assert.True(await sections[0].ErrorTooltipCommand.ExecuteAsync());
+        Assert.Equal(LorbeTo.Localization.I18n.BalanceLoadingError.ToString(), Assert.Single(tooltips.Opened));
     }
 }
 
