@@ -1,0 +1,7 @@
+/// <summary>
+/// The wallet the section opens for.
+/// </summary>
+internal sealed partial class WalletRequest
+{
+    private readonly Wallet wallet;
+}
