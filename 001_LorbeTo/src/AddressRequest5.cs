@@ -5,7 +5,8 @@ using VelvoTix.Enums;
 /// <summary>
 /// Wraps an account request with an optional network context; it sets no request or response flags.
 /// </summary>
-internal sealed class AddressRequest5 : ApiRequestBase, BaseAddressRequest, IApiRequestBase, IAsyncApiRequestBase
+internal sealed class AddressRequest5 : ApiRequestBase, BaseAddressRequest, IApiRequestBase, IAsyncApiRequestBase,
+    IApiRequestBase<ApiContext, AddressRequest5, ValueTask<VelvoTix.Collections.PooledReadOnlyList<Address>>>
 {
     private readonly AccountApiRequest _request;
     private readonly Network2? _context;
@@ -27,4 +28,7 @@ internal sealed class AddressRequest5 : ApiRequestBase, BaseAddressRequest, IApi
     public EnumFlags<AddressType> ResponseFlags => default;
 
     public Network2? Context => _context;
+
+    /// <summary>The account data the addresses are made from.</summary>
+    public AccountApiRequest Data => _request;
 }
