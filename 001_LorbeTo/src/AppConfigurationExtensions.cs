@@ -75,6 +75,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApplicationNetworkMonitor())
             .WithComponent(new ApplicationFileAccess())
             .WithComponent(new ApplicationEnvironment())
+            .WithComponent(new DeeplinkRewriteDecorator())
+            .WithComponent(new DeepLinkApiHandler())
             .ServiceConfiguration<IViewModelManager>()
             .WithComponent(new ShellViewModelApiHandler());
     }
@@ -87,6 +89,7 @@ internal static partial class AppConfigurationExtensions
     private static DordelixApplicationConfiguration ConfigureSecurity(this DordelixApplicationConfiguration configuration)
     {
         return configuration.WithService<CommandHost>(new SecurityServiceOwner())
+            .WithComponent(new ApiProviderDecorator())
             .WithComponent(new SecurityProviderComponent())
             .WithComponent(new LorbeTo.Crypto.BiometricManager())
             .WithComponent(new SecurityKeyStore())
@@ -292,6 +295,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new AmountApiHandler())
             .WithComponent(new UtxoProvider())
             .WithComponent(new BalanceMigrationHandler())
+            .WithComponent(new NetworkInfoApiHandler())
+            .WithComponent(new TokenProviderComponent())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 
