@@ -1,4 +1,5 @@
 using System.Collections.Immutable;
+using VelvoTix.Collections.Interfaces;
 using VelvoTix.Extensions;
 
 /// <summary>
@@ -11,7 +12,13 @@ internal sealed partial class AddressApiHandlerComponent
     {
         var addresses = ImmutableList.CreateBuilder<Address>();
         foreach (var wallet in await ApiClient.GetWalletsAsync(context, null, default).ConfigureAwait(false))
-            addresses.AddRange(await ApiClient.GetAddressesAsync(wallet, null, default).ConfigureAwait(false));
+        {
+            // A wallet that keeps no address list (none of its components answers) adds nothing.
+            var walletAddresses = await wallet.TryInvoke<Wallet, GetAddressesRequest, ValueTask<IReadOnlyObservableCollection<Address>>>(new GetAddressesRequest())
+                .ConfigureAwait(false);
+            if (walletAddresses != null)
+                addresses.AddRange(walletAddresses);
+        }
         _addresses = addresses.ToImmutable();
     }
 }
