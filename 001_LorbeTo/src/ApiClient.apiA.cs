@@ -1,3 +1,4 @@
+using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
@@ -23,4 +24,9 @@ internal static partial class ApiClient
     public static ValueTask<PooledReadOnlyList<Address>> GetContractAddressesAsync(ApiContext context, TokenContract contract, bool forceRefresh, IReadOnlyMetadataContext? metadata,
         CancellationToken cancellationToken) =>
         context.TryInvoke<ApiContext, AddressRequest7, ValueTask<PooledReadOnlyList<Address>>>(new AddressRequest7(contract, forceRefresh), metadata, cancellationToken);
+
+    /// <summary>Hands the application new exchange rates of the base currency (ExchangeRatesApiRequest).</summary>
+    public static Task fhx(IDordelixApplication application, ApiItemKey baseCurrency, IReadOnlyDictionary<ApiItemKey, decimal> rates, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken) =>
+        application.TryInvoke<IDordelixApplication, ExchangeRatesApiRequest, Task>(new ExchangeRatesApiRequest(baseCurrency, rates), metadata, cancellationToken) ?? Task.CompletedTask;
 }

@@ -5,7 +5,7 @@ using VelvoTix.Collections;
 /// <summary>
 /// Reads every stored pair of a key-value table.
 /// </summary>
-internal interface ApiRegistry : IStoreComponent
+internal partial interface ApiRegistry : IStoreComponent
 {
     ValueTask<PooledDictionarySlim<string, string>> GetAllAsync(CancellationToken cancellationToken = default);
 

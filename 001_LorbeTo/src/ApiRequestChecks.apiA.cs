@@ -65,4 +65,7 @@ internal static partial class ApiRequestChecks
 
     /// <summary>Whether the request's address is on an EVM network (so may be a token contract).</summary>
     public static bool IsEvmAddress(INetworkRequest request) => IsEvmNetwork(request.Network);
+
+    /// <summary>Whether the network has the feature; the only one the app tells is Testnet, its second substrate network.</summary>
+    public static bool HasFlags(Network2? network, NetworkFeature feature) => feature == NetworkFeature.Testnet && IsTestNetwork(network);
 }

@@ -75,6 +75,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApplicationNetworkMonitor())
             .WithComponent(new ApplicationFileAccess())
             .WithComponent(new ApplicationEnvironment())
+            .WithComponent(new ExchangeRateHandler())
             .WithComponent(new DeeplinkRewriteDecorator())
             .WithComponent(new DeepLinkApiHandler())
             .ServiceConfiguration<IViewModelManager>()

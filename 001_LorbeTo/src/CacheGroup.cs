@@ -3,7 +3,7 @@ using VelvoTix.Collections;
 /// <summary>
 /// A group of text pairs kept in the app's storage (a key-value table).
 /// </summary>
-internal interface CacheGroup : IStoreComponent
+internal partial interface CacheGroup : IStoreComponent
 {
     PooledDictionarySlim<string, string> GetAll();
 

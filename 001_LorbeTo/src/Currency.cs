@@ -4,7 +4,7 @@ using VelvoTix.Common.Interfaces;
 
 internal sealed class Currency : CurrencyBase, IDecorable<CurrencyBase>, IWrapper<object>, ApiItemKey, IHasName, IHasDisplayInfo, IDisplayable, IHasId<string>, IEquatable<CurrencyBase>, IHasPriority
 {
-    private static readonly Currency usDollar;
+    internal static readonly Currency usDollar;
     private static readonly Currency[] currencies;
 
     private readonly string icon;

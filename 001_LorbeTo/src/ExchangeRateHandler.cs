@@ -8,13 +8,13 @@ using System.Reactive.Linq;
 using System.Reactive.Subjects;
 
 internal sealed partial class ExchangeRateHandler : IApiHandlerComponent<IDordelixApplication>, IApiProviderComponent<IDordelixApplication>,
-    IApiHandlerComponent<IDordelixApplication, ExchangeRatesApiRequest, Task>
+    IApiHandlerComponent<IDordelixApplication, ExchangeRatesApiRequest, Task>, IApiHandlerComponent<IDordelixApplication, CurrencyConversionRequest, IObservable<decimal?>>
 {
     #region Fields
 
     private readonly ApiResultCache<string, decimal> _priceCache;
-    private readonly DictionarySlim<(string baseId, string targetId), BehaviorSubject<decimal?>> _subjects;
-    private readonly DictionarySlim<string, decimal> _values;
+    private DictionarySlim<(string baseId, string targetId), BehaviorSubject<decimal?>> _subjects;
+    private DictionarySlim<string, decimal> _values;
     private Task? _task;
 
     #endregion

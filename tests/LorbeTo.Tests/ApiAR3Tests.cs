@@ -3,9 +3,13 @@ using System.Collections.Generic;
 using System.Net;
 using System.Text.Json;
 using System.Linq;
+using System.Reactive.Linq;
+using System.Reactive.Threading.Tasks;
 using System.Threading;
 using System.Threading.Tasks;
 using VelvoTix.Api.Interfaces;
+using VelvoTix.App;
+using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Metadata.Interfaces;
@@ -161,6 +165,49 @@ public sealed class ApiAR3Tests
         finally
         {
             IDordelixService<ApiContext>.Initialize(previous);
+        }
+    }
+
+    [Fact]
+    public async Task ExchangeRatesHandedToTheApplicationConvertCoinsToDollarsAndAcross()
+    {
+        // The application as ConfigureApplicationServices holds the rate handler; its rates are
+        // kept in the storage service (HandlerTarget) of ConfigureStorage.
+        if (IDordelixService<IDordelixApplication>.Optional == null)
+            IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+        var folder = System.IO.Directory.CreateTempSubdirectory("lorbeto-rates-").FullName;
+        var previous = IDordelixService<HandlerTarget>.Optional;
+        var storage = new StorageServiceOwner();
+        var sqlite = new SqliteApiHandler(folder);
+        Assert.True(storage.Components.TryAdd(sqlite));
+        IDordelixService<HandlerTarget>.Initialize(storage);
+        try
+        {
+            var application = new DordelixApplication();
+            Assert.True(application.Components.TryAdd(new ExchangeRateHandler()));
+            var network = new ApiNetwork("ethereum", "Ethereum", "", 0);
+            var eth = new CryptoCurrency(network, "ethereum", "ETH", "Ether", 18, "", 0, default);
+            var usdc = new CryptoCurrency(network, "usd-coin", "USDC", "USD Coin", 6, "", 0, default);
+            // Rates against the dollar: units of each coin one dollar buys.
+            var rates = new Dictionary<ApiItemKey, decimal> { [eth] = 0.0004m, [usdc] = 1.25m };
+
+            await ApiClient.fhx(application, Currency.usDollar, rates, null, default);
+            var ethInDollars = await application.TryInvoke<IDordelixApplication, CurrencyConversionRequest, IObservable<decimal?>>(new CurrencyConversionRequest(eth, Currency.usDollar))
+                .FirstAsync().ToTask();
+            var dollarsInUsdc = await application.TryInvoke<IDordelixApplication, CurrencyConversionRequest, IObservable<decimal?>>(new CurrencyConversionRequest(Currency.usDollar, usdc))
+                .FirstAsync().ToTask();
+            var ethInUsdc = await application.TryInvoke<IDordelixApplication, CurrencyConversionRequest, IObservable<decimal?>>(new CurrencyConversionRequest(eth, usdc))
+                .FirstAsync().ToTask();
+
+            Assert.Equal(2500m, ethInDollars);
+            Assert.Equal(1.25m, dollarsInUsdc);
+            Assert.Equal(3125m, ethInUsdc);
+        }
+        finally
+        {
+            IDordelixService<HandlerTarget>.Initialize(previous);
+            await sqlite.DisposeAsync();
+            System.IO.Directory.Delete(folder, true);
         }
     }
 
