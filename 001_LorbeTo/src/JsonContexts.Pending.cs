@@ -18,8 +18,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<ContactUploadHandler.ContactsBody>> ContactsBody => GetTypeInfo<JsonContainer<ContactUploadHandler.ContactsBody>>();
 
-    public JsonTypeInfo<JsonContainer<ChainAddressApiHandler.DomainQuery>> DomainQueryContainer => GetTypeInfo<JsonContainer<ChainAddressApiHandler.DomainQuery>>();
-
     public JsonTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>> JsonContainerChainRequest => GetTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>>();
 
     public JsonTypeInfo<JsonContainer<DAppFeatureProvider.HostQuery>> JsonContainerHostQuery => GetTypeInfo<JsonContainer<DAppFeatureProvider.HostQuery>>();

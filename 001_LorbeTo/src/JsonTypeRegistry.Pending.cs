@@ -16,8 +16,6 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<BeamQueryHandler.BeamItem>>> BeamItemResponse => GetTypeInfo<ApiResponse3<ApiResult4<BeamQueryHandler.BeamItem>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<ChainAddressApiHandler.ChainAddressEntry[]>>> ChainAddressResponse => GetTypeInfo<ApiResponse3<ApiResult4<ChainAddressApiHandler.ChainAddressEntry[]>>>();
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<PendingClaimsApiHandler.ClaimEdgeList>>> ClaimEdgeListResponse => GetTypeInfo<ApiResponse3<ApiResult4<PendingClaimsApiHandler.ClaimEdgeList>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<AssetBalanceHandler.FeeEstimateInfo>>> FeeEstimateInfoResponse => GetTypeInfo<ApiResponse3<ApiResult4<AssetBalanceHandler.FeeEstimateInfo>>>();
