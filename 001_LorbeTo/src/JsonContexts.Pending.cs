@@ -38,8 +38,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>> PoolOfferPayloadContainer => GetTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>>();
 
-    public JsonTypeInfo<JsonContainer<ProjectAssetsApiHandler.ProjectSubmission>> ProjectSubmission => GetTypeInfo<JsonContainer<ProjectAssetsApiHandler.ProjectSubmission>>();
-
     public JsonTypeInfo<JsonContainer<NetworkApiComponent.ProviderInfo>> ProviderInfoContainer => GetTypeInfo<JsonContainer<NetworkApiComponent.ProviderInfo>>();
 
     public JsonTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>> RewardsQueryContainer => GetTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>>();

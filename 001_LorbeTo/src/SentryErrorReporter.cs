@@ -264,6 +264,12 @@ internal sealed class NetworkApiRequest4 : ApiRequestBase2, IAsyncApiRequestBase
 
     public Network2 Network => network;
 
+    public long ProjectId => timeout;
+
+    public string[] AssetIds => hosts;
+
+    public ClaimConditionDto[] Conditions => pinnedCertificates;
+
     public void SetNetwork(Network2 value)
     {
         network = value;
