@@ -63,6 +63,24 @@ public class ModelsR3Tests
         Assert.Equal((false, "not found"), (failed.Value, failed.Error));
     }
 
+    [Fact]
+    public async Task ProjectSubmissionCarriesTheRequestAndAnErrorAnswerGivesAnEmptyAssetMap()
+    {
+        var handler = new ProjectAssetsApiHandler();
+        var request = new NetworkApiRequest4(AssetKinds.Primary, 42, ["a1", "a2"], [new ClaimConditionDto("follow", "@x", true)]);
+
+        var flags = default(VelvoTix.Enums.EnumFlags<ApiFlags>);
+        var submission = handler.BuildSubmission(request, out _, out _, out _, ref flags);
+        Assert.Equal(42, submission.ProjectId);
+        Assert.Equal(["a1", "a2"], submission.AssetIds);
+        Assert.Equal(("follow", "@x", true), (submission.Conditions[0].Type, submission.Conditions[0].Value, submission.Conditions[0].IsCompleted));
+
+        var failed = await handler.TryInvokeAsync(null!, request, new ApiResponse3<ApiResult4<ProjectAssetsApiHandler.ProjectDetails>>(null!, [new ApiError("no project")]), null!, default);
+        Assert.Equal("no project", failed.Error);
+        Assert.Null(failed.Model);
+        Assert.Empty(failed.Mappings);
+    }
+
     private sealed class ConfirmPresenter : IApiHandlerComponent<IDordelixApplication, ShowConfirmRequest, ValueTask<bool?>>
     {
         public bool? Answer;
