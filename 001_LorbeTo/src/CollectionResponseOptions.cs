@@ -5,7 +5,7 @@ using System.Text;
 using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
 
-internal sealed class CollectionResponseOptions : IWrapper<object>
+internal sealed partial class CollectionResponseOptions : IWrapper<object>
 {
     private readonly object? filterGroups;
     private readonly object? sorting;
