@@ -126,4 +126,31 @@ public sealed class InfraBR3Tests
         Assert.False(Assert.IsType<OpenBrowserApiRequest>(await OpenLinkAsync(application, "https://evilexample.com/")).ShouldOpen());
         Assert.True(Assert.IsType<OpenBrowserApiRequest>(await OpenLinkAsync(application, "https://evilexample.com/", ApiRequestFlags.Trusted)).ShouldOpen());
     }
+
+    /// <summary>
+    /// Answers the count of an address on the data service: the count asked plus one.
+    /// </summary>
+    private sealed class CountAnswer : VelvoTix.Api.Interfaces.IApiHandlerComponent<ApiContext, CounterRequest, ValueTask<int?>>
+    {
+        public async ValueTask<int?> TryInvoke(CounterRequest request, ApiContext owner, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata,
+            System.Threading.CancellationToken cancellationToken)
+        {
+            await Task.Yield();
+            return request.Count + 1;
+        }
+    }
+
+    [Fact]
+    public async Task GeneratedCountRequestAwaitsTheServicesAnswerAndNeedsAComponent()
+    {
+        var network = new ApiNetwork("eth", "Ethereum", "", 0);
+        var address = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", network, null!, null!, null!);
+        var context = new DataServiceOwner();
+
+        // Invoke (not TryInvoke): a service without a component for the request refuses it.
+        await Assert.ThrowsAnyAsync<Exception>(async () => await context.InvokeIntAsync(address, 2, null!, default));
+
+        Assert.True(context.Components.TryAdd(new CountAnswer()));
+        Assert.Equal(3, await context.InvokeIntAsync(address, 2, null!, default));
+    }
 }
