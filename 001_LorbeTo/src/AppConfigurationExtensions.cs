@@ -284,6 +284,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new SessionHandler())
             .WithComponent(new AddressApiProvider())
             .WithComponent(new WalletHeaderHandler())
+            .WithComponent(new WalletsApiHandler())
+            .WithComponent(new SessionApiProvider2())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())
@@ -294,6 +296,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new UtxoProvider())
             .WithComponent(new BalanceMigrationHandler())
             .WithComponent(new NetworkInfoApiHandler())
+            .WithComponent(new TokenProviderComponent())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 

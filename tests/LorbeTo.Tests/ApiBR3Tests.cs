@@ -182,6 +182,112 @@ public sealed class ApiBR3Tests : IDisposable
     }
 
     [Fact]
+    public async Task WalletCodeIsResolvedIntoTheNetworksTheAppKnows()
+    {
+        // A wallet-code server on this machine: one code it knows, any other is an error.
+        using var listener = new HttpListener();
+        var port = Random.Shared.Next(20000, 60000);
+        var prefix = $"http://127.0.0.1:{port}/";
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        var server = Task.Run(async () =>
+        {
+            for (var i = 0; i < 2; i++)
+            {
+                var context = await listener.GetContextAsync();
+                using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
+                object answer = body.RootElement.GetProperty("params").GetProperty("walletCode").GetString() == "KNOWN"
+                    ? new { result = new { data = new[] { "eth", "no-such-chain", "kusama" } } }
+                    : new { result = new { data = (string[]?)null }, errors = new[] { new { message = "unknown code" } } };
+                await context.Response.OutputStream.WriteAsync(System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(answer));
+                context.Response.Close();
+            }
+        });
+        var contextService = new DataServiceOwner();
+        contextService.Components.TryAdd(new NetworkInfoHandler());
+        IDordelixService<ApiContext>.Initialize(contextService);
+        var eth = new ApiNetwork("eth", "Ethereum", "", 0);
+        var service = new ApiServiceOwner();
+        service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
+        service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
+        service.Components.TryAdd(new WalletsApiHandler());
+
+        using (var networks = await service.TryInvoke(new CodeRequest("KNOWN")))
+            Assert.Equal(new[] { "eth", "kusama" }, networks.Select(network => network.Id).ToArray());
+        // An answer with errors resolves nothing.
+        using (var none = await service.TryInvoke(new CodeRequest("OTHER")))
+            Assert.Empty(none);
+        await server;
+    }
+
+    [Fact]
+    public async Task AddressNonceIsAskedOfTheWalletApi()
+    {
+        // A nonce server on this machine: it answers 7.
+        using var listener = new HttpListener();
+        var port = Random.Shared.Next(20000, 60000);
+        var prefix = $"http://127.0.0.1:{port}/";
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        string? asked = null;
+        var server = Task.Run(async () =>
+        {
+            var context = await listener.GetContextAsync();
+            using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
+            asked = context.Request.Url!.AbsolutePath + " " + body.RootElement.GetProperty("params").GetProperty("address").GetString();
+            await context.Response.OutputStream.WriteAsync(System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(new { result = new { data = new { nonce = 7 } } }));
+            context.Response.Close();
+        });
+        var service = new ApiServiceOwner();
+        service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
+        service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
+        service.Components.TryAdd(new AddressApiProvider());
+        var address = EvmAddress("0x52908400098527886e0f7030069857d2e4169ee7");
+
+        Assert.Equal(7u, await service.TryInvoke(new AddressRequest12(address)));
+        await server;
+        Assert.Equal("/d3f5c05d-c58f-40b3-9e66-e7473d87fb83 " + address.Value, asked);
+    }
+
+    [Fact]
+    public async Task SessionsWaitingRequestsAreReadInTheirOrder()
+    {
+        using var listener = new HttpListener();
+        var port = Random.Shared.Next(20000, 60000);
+        var prefix = $"http://127.0.0.1:{port}/";
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        var server = Task.Run(async () =>
+        {
+            var context = await listener.GetContextAsync();
+            using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
+            var session = body.RootElement.GetProperty("params").GetProperty("sessionId").GetString();
+            var answer = new
+            {
+                result = new
+                {
+                    data = new[]
+                    {
+                        new { requestId = session + "-1", address = "0xaa", payload = "sign:1" },
+                        new { requestId = session + "-2", address = "0xbb", payload = "sign:2" }
+                    }
+                }
+            };
+            await context.Response.OutputStream.WriteAsync(System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(answer));
+            context.Response.Close();
+        });
+        var service = new ApiServiceOwner();
+        service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
+        service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
+        service.Components.TryAdd(new SessionApiProvider2());
+
+        using var requests = await service.TryInvoke(new TextApiRequest2("s9"));
+        await server;
+
+        Assert.Equal(new[] { ("s9-1", "0xaa", "sign:1"), ("s9-2", "0xbb", "sign:2") }, requests.Select(r => (r.RequestId, r.Address, r.Payload)).ToArray());
+    }
+
+    [Fact]
     public async Task SessionIdIsCheckedByTheWalletApiAndARefusedOneIsFalse()
     {
         // A session server on this machine: it knows one session id.
