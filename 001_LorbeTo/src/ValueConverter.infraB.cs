@@ -16,4 +16,9 @@ internal static partial class ValueConverter
         var text = url.ToString();
         return Uri.TryCreate(text, UriKind.Absolute, out var uri) && uri.Host.Length != 0 ? uri.Host : text;
     }
+
+    /// <summary>
+    /// A time as the diagnostics report keeps it: in UTC (a time of unspecified kind is taken as local).
+    /// </summary>
+    public static DateTime awqf(DateTime value) => value.ToUniversalTime();
 }
