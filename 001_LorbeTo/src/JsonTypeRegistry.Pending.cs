@@ -28,8 +28,6 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<PoolOffersApiComponent.RateListResponse>>> RateListResponse => GetTypeInfo<ApiResponse3<ApiResult4<PoolOffersApiComponent.RateListResponse>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider2.RequestItemBody[]>>> RequestItemBodiesResponse => GetTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider2.RequestItemBody[]>>>();
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>> RewardsResponse => GetTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider.SessionResponse>>> SessionResponseResult => GetTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider.SessionResponse>>>();
@@ -39,8 +37,6 @@ internal sealed partial class JsonTypeRegistry
     public JsonTypeInfo<ApiResponse3<ContractSet<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs>>> StakingResponse => GetTypeInfo<ApiResponse3<ContractSet<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<CoinRewardsProvider.StakingSnapshot>>> StakingSnapshotResponse => GetTypeInfo<ApiResponse3<ApiResult4<CoinRewardsProvider.StakingSnapshot>>>();
-
-    public JsonTypeInfo<ApiResponse3<ApiResult4<TokenProviderComponent.TokenDescriptor>>> TokenDescriptorResponse => GetTypeInfo<ApiResponse3<ApiResult4<TokenProviderComponent.TokenDescriptor>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<TokenListHandler.TokenInfo[]>>> TokenInfoArrayResponse => GetTypeInfo<ApiResponse3<ApiResult4<TokenListHandler.TokenInfo[]>>>();
 
