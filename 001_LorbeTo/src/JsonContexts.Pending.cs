@@ -18,8 +18,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<ContactUploadHandler.ContactsBody>> ContactsBody => GetTypeInfo<JsonContainer<ContactUploadHandler.ContactsBody>>();
 
-    public JsonTypeInfo<JsonContainer<ChainAddressApiHandler.DomainQuery>> DomainQueryContainer => GetTypeInfo<JsonContainer<ChainAddressApiHandler.DomainQuery>>();
-
     public JsonTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>> JsonContainerChainRequest => GetTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>>();
 
     public JsonTypeInfo<JsonContainer<DAppFeatureProvider.HostQuery>> JsonContainerHostQuery => GetTypeInfo<JsonContainer<DAppFeatureProvider.HostQuery>>();
@@ -35,8 +33,6 @@ internal sealed partial class JsonContexts
     public JsonTypeInfo<JsonContainer<PoolApiHandler.PoolAddresses>> NominatedPool => GetTypeInfo<JsonContainer<PoolApiHandler.PoolAddresses>>();
 
     public JsonTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>> PoolOfferPayloadContainer => GetTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>>();
-
-    public JsonTypeInfo<JsonContainer<ProjectAssetsApiHandler.ProjectSubmission>> ProjectSubmission => GetTypeInfo<JsonContainer<ProjectAssetsApiHandler.ProjectSubmission>>();
 
     public JsonTypeInfo<JsonContainer<NetworkApiComponent.ProviderInfo>> ProviderInfoContainer => GetTypeInfo<JsonContainer<NetworkApiComponent.ProviderInfo>>();
 
