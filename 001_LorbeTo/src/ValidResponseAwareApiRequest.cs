@@ -23,11 +23,12 @@ internal static class ApiRequestExtensions
 {
     /// <summary>
     /// Thin wrapper that fixes TryInvoke's type arguments, so callers send an HttpRequestData
-    /// without spelling them out.
+    /// without spelling them out. The API service answers the HTTP calls (ApiRequest5); other
+    /// HTTP request data gets no answer.
     /// </summary>
     public static ValueTask<HttpResponseData> SendAsync(this BalanceService service, HttpRequestData request, IReadOnlyMetadataContext? metadata,
         CancellationToken cancellationToken)
     {
-        return service.TryInvoke<BalanceService, HttpRequestData, ValueTask<HttpResponseData>>(request, metadata, cancellationToken);
+        return request is ApiRequest5 call ? service.TryInvoke<BalanceService, ApiRequest5, ValueTask<HttpResponseData>>(call, metadata, cancellationToken) : default;
     }
 }
