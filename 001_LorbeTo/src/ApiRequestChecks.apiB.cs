@@ -23,4 +23,11 @@ internal static partial class ApiRequestChecks
 
     /// <summary>IsMatch under the name the web3 and staking code call it.</summary>
     public static bool IsSameAddress(Address address, string networkId, string text) => IsMatch(address, networkId, text.AsSpan());
+
+    /// <summary>
+    /// Whether the request's network is one of the app's two substrate networks (the main one or
+    /// the one it is tried out on), whose claims go to their own GraphQL API rather than the
+    /// wallet API.
+    /// </summary>
+    public static bool awih(INetworkRequest request) => IsMainNetwork(request.Network) || IsTestNetwork(request.Network);
 }

@@ -15,4 +15,7 @@ internal sealed partial class JsonContexts
 
     /// <summary>GetDefault under the name the session provider calls it.</summary>
     public static JsonContexts GetInstance() => GetDefault();
+
+    /// <summary>JsonContainerWalletAddressResult under the name the wallet-address handler reads it by.</summary>
+    public JsonTypeInfo<JsonContainer<WalletAddressResult>> blxu => JsonContainerWalletAddressResult;
 }

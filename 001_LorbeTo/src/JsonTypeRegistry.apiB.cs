@@ -15,4 +15,7 @@ internal sealed partial class JsonTypeRegistry
 
     /// <summary>GetDefault under the name the session provider calls it.</summary>
     public static JsonTypeRegistry GetInstance() => GetDefault();
+
+    /// <summary>WalletAddressDataResponse under the name the wallet-address handler reads it by.</summary>
+    public JsonTypeInfo<ApiResponse3<ApiResult4<WalletAddressData>>> blip => WalletAddressDataResponse;
 }
