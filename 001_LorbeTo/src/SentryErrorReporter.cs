@@ -264,6 +264,12 @@ internal sealed class NetworkApiRequest4 : ApiRequestBase2, IAsyncApiRequestBase
 
     public Network2 Network => network;
 
+    public long ProjectId => timeout;
+
+    public string[] AssetIds => hosts;
+
+    public ClaimConditionDto[] Conditions => pinnedCertificates;
+
     public void SetNetwork(Network2 value)
     {
         network = value;
@@ -400,28 +406,4 @@ internal sealed class ChainAddressApiHandler : IApiHandlerComponent<ApiOwner>, I
     }
 
     #endregion
-}
-
-internal sealed class WalletSyncApiRequest : ApiRequestBase2, IAsyncApiRequestBase
-{
-    private readonly ItemOrIReadOnlyList<AccountRecord> accounts;
-    private readonly ItemOrIReadOnlyList<TokenRecord> tokens;
-    private readonly ItemOrIReadOnlyList<ErrorRecord> outputs;
-    private readonly string walletId;
-    private readonly bool includePending;
-    private readonly string startCursor;
-    private readonly string endCursor;
-    private readonly string label;
-
-    public WalletSyncApiRequest(ItemOrIReadOnlyList<AccountRecord> accounts, ItemOrIReadOnlyList<TokenRecord> tokens, ItemOrIReadOnlyList<ErrorRecord> outputs, string walletId, bool includePending, string startCursor, string endCursor, string label)
-    {
-        this.accounts = accounts;
-        this.tokens = tokens;
-        this.outputs = outputs;
-        this.includePending = includePending;
-        this.walletId = walletId;
-        this.startCursor = startCursor;
-        this.endCursor = endCursor;
-        this.label = label;
-    }
 }
