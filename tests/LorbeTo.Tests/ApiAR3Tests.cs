@@ -211,6 +211,62 @@ public sealed class ApiAR3Tests
         }
     }
 
+    [Fact]
+    public async Task DerivationPathsOfAnAddressAreAskedWithItsOptionsAndMappedByAddress()
+    {
+        JsonElement asked = default;
+        var (prefix, server, listener) = StartWalletApi(1, (_, body) =>
+        {
+            asked = body.Clone();
+            return new[] { new { address = "0xa", path = "m/44'/60'/0'/0/0" }, new { address = "0xb", path = "m/44'/60'/0'/0/1" } };
+        });
+        using var _ = listener;
+        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new DerivationPathHandler());
+        var address = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", new ApiNetwork("ethereum", "Ethereum", "", 0), null!, null!, null!);
+
+        using var paths = await ApiClient.fjc(service, address, true, false, 2, null, default);
+        await server;
+
+        Assert.Equal("0x52908400098527886E0F7030069857D2E4169EE7 True False 2",
+            $"{asked.GetProperty("address").GetString()} {asked.GetProperty("onlyUnused").GetBoolean()} {asked.GetProperty("isChange").GetBoolean()} {asked.GetProperty("limit").GetInt32()}");
+        Assert.Equal("m/44'/60'/0'/0/1", paths["0xb"]);
+        Assert.Equal(2, paths.Count);
+    }
+
+    [Fact]
+    public async Task TokenAllowanceIsReadInTheFeeCoinsUnit()
+    {
+        var network = new ApiNetwork("ethereum", "Ethereum", "", 0);
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new CachedApiHandlerDecorator()));
+        Assert.True(data.Components.TryAdd(new CoinList(new CryptoCurrency(network, "ethereum", "ETH", "Ether", 18, "", 0, default))));
+        var previous = IDordelixService<ApiContext>.Optional;
+        IDordelixService<ApiContext>.Initialize(data);
+        try
+        {
+            string? query = null;
+            var (prefix, server, listener) = StartWalletApi(1, (_, body) =>
+            {
+                query = $"{body.GetProperty("contractAddress").GetString()} {body.GetProperty("owner").GetString()} {body.GetProperty("spender").GetString()}";
+                return "2500000000000000000";
+            });
+            using var _ = listener;
+            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new AllowanceHandler());
+            Address Parse(string text) => NetworkAddress2.Parse(text, network, null!, null!, null!)!;
+
+            var allowance = await service.TryInvoke<BalanceService, AllowanceRequest, ValueTask<Singulink.Numerics.BigDecimal>>(new AllowanceRequest(
+                Parse("0xa0b86991c6218b36c1d19d4a2e9eb0ce3606eb48"), Parse("0x52908400098527886e0f7030069857d2e4169ee7"), Parse("0x8617e340b3d01fa5f11f306f4090fd50e238070d")));
+            await server;
+
+            Assert.Equal("0xA0b86991c6218b36c1d19D4a2e9Eb0cE3606eB48 0x52908400098527886E0F7030069857D2E4169EE7 0x8617E340B3D01FA5F11F306F4090FD50E238070D", query);
+            Assert.Equal(2.5m, (decimal)allowance);
+        }
+        finally
+        {
+            IDordelixService<ApiContext>.Initialize(previous);
+        }
+    }
+
     /// <summary>The coin list the data service reads from storage, here held in memory.</summary>
     private sealed class CoinList(params Coin[] coins) : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
     {
