@@ -7,7 +7,9 @@ using VelvoTix.ViewModels;
 /// <summary>
 /// The staking analytics as their views bind them: the total, daily and cumulative rewards and the
 /// average rate with their titles, the change icon, the intervals to choose from, and the chart
-/// data of the interval selected.
+/// data of the interval selected; the global statistics: pools, staked and total allocation with
+/// their titles, the allocation by pools or by wallets with its chart data and list, and the
+/// command that switches between them.
 /// </summary>
 internal sealed class AllocationStatsViewModel : BindableModelBase
 {
@@ -24,6 +26,19 @@ internal sealed class AllocationStatsViewModel : BindableModelBase
     private string? _totalRewards;
     private string? _totalRewardsRate;
     private LocalizedString _totalRewardsTitle;
+    private LocalizedString _globalStatisticsTitle;
+    private LocalizedString _poolsTitle;
+    private string? _poolsCount;
+    private LocalizedString _stakedTitle;
+    private string? _totalStaked;
+    private string? _totalAllocation;
+    private LocalizedString _totalAllocationTitle;
+    private BindingDataSource? _totalAllocationData;
+    private bool? _isTotalAllocationByWallets;
+    private ICompositeCommand? _switchTotalAllocationCommand;
+    private LocalizedString _byPoolsTitle;
+    private LocalizedString _byWalletsTitle;
+    private IEnumerable? _allocationInfo;
 
     public string? AvgRewardsRate
     {
@@ -152,6 +167,136 @@ internal sealed class AllocationStatsViewModel : BindableModelBase
         {
             _totalRewardsTitle = value;
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(TotalRewardsTitle)));
+        }
+    }
+
+    public LocalizedString GlobalStatisticsTitle
+    {
+        get => _globalStatisticsTitle;
+        set
+        {
+            _globalStatisticsTitle = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(GlobalStatisticsTitle)));
+        }
+    }
+
+    public LocalizedString PoolsTitle
+    {
+        get => _poolsTitle;
+        set
+        {
+            _poolsTitle = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(PoolsTitle)));
+        }
+    }
+
+    public string? PoolsCount
+    {
+        get => _poolsCount;
+        set
+        {
+            _poolsCount = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(PoolsCount)));
+        }
+    }
+
+    public LocalizedString StakedTitle
+    {
+        get => _stakedTitle;
+        set
+        {
+            _stakedTitle = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(StakedTitle)));
+        }
+    }
+
+    public string? TotalStaked
+    {
+        get => _totalStaked;
+        set
+        {
+            _totalStaked = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(TotalStaked)));
+        }
+    }
+
+    public string? TotalAllocation
+    {
+        get => _totalAllocation;
+        set
+        {
+            _totalAllocation = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(TotalAllocation)));
+        }
+    }
+
+    public LocalizedString TotalAllocationTitle
+    {
+        get => _totalAllocationTitle;
+        set
+        {
+            _totalAllocationTitle = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(TotalAllocationTitle)));
+        }
+    }
+
+    public BindingDataSource? TotalAllocationData
+    {
+        get => _totalAllocationData;
+        set
+        {
+            _totalAllocationData = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(TotalAllocationData)));
+        }
+    }
+
+    public bool? IsTotalAllocationByWallets
+    {
+        get => _isTotalAllocationByWallets;
+        set
+        {
+            _isTotalAllocationByWallets = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(IsTotalAllocationByWallets)));
+        }
+    }
+
+    public ICompositeCommand? SwitchTotalAllocationCommand
+    {
+        get => _switchTotalAllocationCommand;
+        set
+        {
+            _switchTotalAllocationCommand = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(SwitchTotalAllocationCommand)));
+        }
+    }
+
+    public LocalizedString ByPoolsTitle
+    {
+        get => _byPoolsTitle;
+        set
+        {
+            _byPoolsTitle = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(ByPoolsTitle)));
+        }
+    }
+
+    public LocalizedString ByWalletsTitle
+    {
+        get => _byWalletsTitle;
+        set
+        {
+            _byWalletsTitle = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(ByWalletsTitle)));
+        }
+    }
+
+    public IEnumerable? AllocationInfo
+    {
+        get => _allocationInfo;
+        set
+        {
+            _allocationInfo = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(AllocationInfo)));
         }
     }
 }

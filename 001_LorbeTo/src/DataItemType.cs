@@ -5,8 +5,8 @@ using VelvoTix.ViewModels;
 
 /// <summary>
 /// A staking position of a pool as its views bind it: the pool's name and status, the amount staked
-/// and the last rewards, whether it is active, the change and error icons, the error the tooltip
-/// command shows and the command itself.
+/// and the last rewards, whether it is active, its icon, the change and error icons, the error the
+/// tooltip command shows and the command itself.
 /// </summary>
 internal sealed class DataItemType : BindableModelBase
 {
@@ -15,6 +15,7 @@ internal sealed class DataItemType : BindableModelBase
     private string? _stakedAmount;
     private string? _lastRewards;
     private bool _isActive;
+    private IconSource _icon;
     private IconSource _changeIcon;
     private IconSource _errorIcon;
     private object? _error;
@@ -67,6 +68,16 @@ internal sealed class DataItemType : BindableModelBase
         {
             _isActive = value;
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(IsActive)));
+        }
+    }
+
+    public IconSource Icon
+    {
+        get => _icon;
+        set
+        {
+            _icon = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(Icon)));
         }
     }
 

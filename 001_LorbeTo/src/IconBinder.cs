@@ -190,9 +190,15 @@ internal static partial class IconBinder
     /// </summary>
     public static void SetValueKind(View view, PoolInfo? pool) => view.AttachedValues().Set("BonusDataSource", pool);
 
-    public static void SetNullableFlag(View view, bool? value) => view.AttachedValues().Set("NullableFlag", value);
+    /// <summary>
+    /// The background of a tab ("@$this.SetTabBackground(IsTotalAllocationByWallets)").
+    /// </summary>
+    public static void SetNullableFlag(View view, bool? selected) => SetFlag(view, selected);
 
-    public static void SetNullableState(View view, bool? value) => view.AttachedValues().Set("NullableState", value);
+    /// <summary>
+    /// The text colour of a tab ("@$this.SetTabTextColor(IsTotalAllocationByWallets)").
+    /// </summary>
+    public static void SetNullableState(View view, bool? selected) => SetState(view, selected);
 
     /// <summary>
     /// The text colour of an active or inactive item ("@$this.SetActiveTextColor(IsActive)").
@@ -201,7 +207,10 @@ internal static partial class IconBinder
 
     public static void SetBooleanValue(View view, bool value) => view.AttachedValues().Set("BooleanValue", value);
 
-    public static void SetFlag(View view, bool value) => view.AttachedValues().Set("Flag", value);
+    /// <summary>
+    /// The background of a tab that is the selected one or not ("@$this.SetTabBackground(…)").
+    /// </summary>
+    public static void SetFlag(View view, bool? selected) => view.AttachedValues().Set("TabBackground", selected);
 
     /// <summary>
     /// The icon at the end of an input ("@$this.SetEndIcon(EndIcon)").
@@ -286,4 +295,19 @@ internal static partial class IconBinder
     /// Another name of SetIcon the bindings call.
     /// </summary>
     public static void Apply(View view, IconSource? icon, IconLoadOptions? options, bool flag) => SetIcon(view, icon, options, flag);
+
+    /// <summary>
+    /// The text colour of a tab that is the selected one or not ("@$this.SetTabTextColor(…)").
+    /// </summary>
+    public static void SetState(View view, bool? selected) => view.AttachedValues().Set("TabTextColor", selected);
+
+    /// <summary>
+    /// The data a pie chart view draws ("@$this.SetPieChartDataSource(TotalAllocationData)").
+    /// </summary>
+    public static void SetAllocationData(View view, BindingDataSource? data) => view.AttachedValues().Set("PieChartDataSource", data);
+
+    /// <summary>
+    /// Sets a chart view up as the staking pie chart ("@$this.ConfigureStakingPieChart()").
+    /// </summary>
+    public static void Initialize(View view) => view.AttachedValues().Set("Chart", "StakingPieChart");
 }
