@@ -25,6 +25,12 @@ internal static partial class RewardPercentHelper
     [BindingMember("IsReadOnly")]
     public static bool ReadIsReadOnly(this View view) => GetAttachedValue(view, "IsReadOnly") is true;
 
+    /// <summary>
+    /// The text an input shows after its value ("SuffixText() Suffix").
+    /// </summary>
+    [BindingMember("SuffixText")]
+    public static string? ReadSuffixText(this View view) => GetAttachedValue(view, "SuffixText") as string;
+
     private static object? GetAttachedValue(View view, string name) =>
         ((IAccessorMemberInfo)IDordelixService<IReflectionManager>.Instance.GetMember(view.GetType(), MemberType.Accessor, MemberFlags.InstanceAll, name)).GetValue(view);
 }
