@@ -310,4 +310,9 @@ internal static partial class IconBinder
     /// Sets a chart view up as the staking pie chart ("@$this.ConfigureStakingPieChart()").
     /// </summary>
     public static void Initialize(View view) => view.AttachedValues().Set("Chart", "StakingPieChart");
+
+    /// <summary>
+    /// The icon the view shows, tinted by the load options ("@$this.SetIcon(Icon)").
+    /// </summary>
+    public static void SetIconColorFilter(View view, IconSource? icon, IconLoadOptions? options, bool flag) => SetIcon(view, icon, options, flag);
 }

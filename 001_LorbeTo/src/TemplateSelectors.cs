@@ -36,6 +36,12 @@ internal static class TemplateSelectors
     /// <summary>$$selectors.WalletCreation</summary>
     public static object GetItemTemplateSelector() => Get("WalletCreation");
 
+    /// <summary>$$selectors.WalletCreation</summary>
+    public static object GetWordSelector() => Get("WalletCreation");
+
+    /// <summary>$$selectors.Tabs</summary>
+    public static object GetSectionSelector() => Get("Tabs");
+
     /// <summary>
     /// The selector of the view's own content template ("$this.GetContentTemplate()").
     /// </summary>
