@@ -8,7 +8,7 @@ using VelvoTix.ViewModels;
 
 /// <summary>
 /// An amount input as its views bind it: the value typed, the coin selected with its symbol and
-/// icon, the balance and max titles, whether it loads, is read only, was changed from outside and
+/// icon, the value in the currency, the balance and max titles, whether the max is available, it loads, is read only, was changed from outside and
 /// can be cleared, the commands, and whether a member of it has errors.
 /// </summary>
 internal sealed class AmountInputModel : BindableModelBase
@@ -29,6 +29,8 @@ internal sealed class AmountInputModel : BindableModelBase
     private string? _symbol;
     private string? _value;
     private IValidator? _validator;
+    private bool _isMaxAvailable;
+    private string? _valueCurrency;
 
     public string? Balance
     {
@@ -187,6 +189,26 @@ internal sealed class AmountInputModel : BindableModelBase
         {
             _validator = value;
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(Validator)));
+        }
+    }
+
+    public bool IsMaxAvailable
+    {
+        get => _isMaxAvailable;
+        set
+        {
+            _isMaxAvailable = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(IsMaxAvailable)));
+        }
+    }
+
+    public string? ValueCurrency
+    {
+        get => _valueCurrency;
+        set
+        {
+            _valueCurrency = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(ValueCurrency)));
         }
     }
 

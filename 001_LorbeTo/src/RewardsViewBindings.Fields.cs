@@ -20,6 +20,7 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletSection>, global::Singulink.Numerics.BigDecimal?>>? ContextAmount1363;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WordEntryViewModel>, string>>? ContextBuffer1059;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MessageItemViewModel>, global::LorbeTo.Localization.LocalizedString>>? ContextBvo1350;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, global::Coin?>>? ContextBzq1259;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataContextParameterBud>, global::TextAlignmentValue>>? ContextCdk1112;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataContextParameterChx>, global::TextAlignmentValue>>? ContextCdk1138;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::VelvoTix.CompositeUI.Sections.TabCompositeSection>, global::VelvoTix.Collections.Interfaces.IReadOnlyObservableCollection<object>>>? ContextCollection1039;
@@ -51,6 +52,15 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ClaimViewModel>, bool>>? ContextFlag1154;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressInputModel>, bool>>? ContextFlag1180;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressInputModel>, bool>>? ContextFlag1199;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AmountInputModel>, bool>>? ContextFlag1239;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AmountInputModel>, bool>>? ContextFlag1240;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AmountInputModel>, bool>>? ContextFlag1244;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, bool>>? ContextFlag1246;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, bool>>? ContextFlag1254;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, bool>>? ContextFlag1260;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, bool>>? ContextFlag1262;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, bool>>? ContextFlag1264;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, bool>>? ContextFlag1269;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MessageListViewModel>, bool>>? ContextFlag1343;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MessageItemViewModel>, bool>>? ContextFlag1353;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletSection>, bool>>? ContextFlag1365;
@@ -95,6 +105,7 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletViewModel>, global::IconSource>>? ContextItem1163;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletViewModel>, global::IconSource>>? ContextItem1165;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressInputModel>, global::IconSource>>? ContextItem1193;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, global::IconSource>>? ContextItem1248;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AccountViewModel>, global::IconSource>>? ContextItem1330;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MessageItemViewModel>, global::IconSource>>? ContextItem1346;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MessageItemViewModel>, global::IconSource>>? ContextItem1348;
@@ -124,6 +135,7 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ClaimViewModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalized1152;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::IValidatable>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalized1170;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressInputModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalized1187;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalized1271;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalizedBinding024;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalizedBinding040;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::SelectionItem>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalizedBinding087;
@@ -172,6 +184,10 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressInputModel>, string>>? ContextText1185;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressInputModel>, string>>? ContextText1195;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressInputModel>, string>>? ContextText1197;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AmountInputModel>, string?>>? ContextText1242;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, string?>>? ContextText1251;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, string?>>? ContextText1257;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, string?>>? ContextText1267;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::NetworkDataContext>, string>>? ContextText1327;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AccountViewModel>, string>>? ContextText1332;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AccountViewModel>, string>>? ContextText1334;
@@ -244,6 +260,10 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressInputModel>, object?>>? ContextValue1182;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressInputModel>, object?>>? ContextValue1201;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AmountInputModel>, object?>>? ContextValue1204;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, object?>>? ContextValue1250;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, object?>>? ContextValue1253;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, object?>>? ContextValue1256;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, object?>>? ContextValue1266;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, object>>? ContextValueBinding013;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, object>>? ContextValueBinding031;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::VelvoTix.CompositeUI.ViewModels.ShellViewModel>, object>>? ContextValueBinding540;
@@ -351,6 +371,13 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1192;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1200;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1203;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1241;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1245;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1255;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1261;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1263;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1265;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1270;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1344;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1349;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1354;
@@ -422,6 +449,8 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1175;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1181;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1194;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1247;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1249;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1331;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1347;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1351;
@@ -466,6 +495,11 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1188;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1196;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1198;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1243;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1252;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1258;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1268;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1272;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1328;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1333;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewText1335;
@@ -828,6 +862,12 @@ internal sealed partial class RewardsViewBindings
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep588;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep590;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep591;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep682;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep687;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep688;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep693;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep698;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep699;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep742;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? CountVisibilityBuilder;
         internal static global::System.Func<global::IconSource, bool>? IsKeyPresentBFunc;
@@ -859,6 +899,7 @@ internal sealed partial class RewardsViewBindings
         internal static global::System.Func<global::VelvoTix.Bindings.Interfaces.IBinding, global::Android.Views.View?, global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataItemType>, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext?, object?>? ValueFunc040;
         internal static global::System.Func<bool, bool>? ValueFunc047;
         internal static global::System.Func<bool, bool>? ValueFunc048;
+        internal static global::System.Func<bool, global::Coin?, bool>? ValueFunc072;
         internal static global::System.Action<global::Android.Views.View, global::LorbeTo.Localization.LocalizedString>? ViewItemsSourceSetterAction;
         internal static global::System.Action<global::Android.Views.View, global::IconSource>? ViewKeySetterGAction;
         internal static global::System.Action<global::Android.Views.View, global::IconSource>? ViewKeySetterHAction;
@@ -880,6 +921,7 @@ internal sealed partial class RewardsViewBindings
         internal static global::System.Action<global::Android.Views.View, bool>? ViewStep091;
         internal static global::System.Action<global::Android.Views.View?, global::IconSource>? ViewStep093;
         internal static global::System.Action<global::Android.Views.View?, global::IconSource>? ViewStep094;
+        internal static global::System.Action<global::Android.Views.View, bool>? ViewStep129;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? WeakBindingSetup060Action;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? WeakBindingSetup061Action;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? WeakBindingSetup062Action;
