@@ -56,7 +56,7 @@ internal sealed partial class RewardsViewBindings
     {
         var @this = @as as Android.Views.View ?? ((IJavaObject)@as).JavaCast<Android.Views.View>();
         var source = VelvoTix.Bindings.Bind.DataContext<RewardsViewModel>();
-        var sourcePath1 = bbam ??= m => RewardPercentHelper.dje_zC36UGJUF_ejd(m);
+        var sourcePath1 = bbam ??= m => RewardPercentHelper.GetProgress(m);
         var sourcePath2 = bbal ??= m => m.DataContext.NextRewardsPercent;
         return @this.Bind(sourcePath1).To(source, sourcePath2, ActionCache.bdvi ??= ActionCache.ActionHandlers.bfgr, null).Binding;
     }

@@ -1,0 +1,94 @@
+// The caches and steps of the staking pool bindings (StakingFragment.Compiled.cs): each target and
+// source expression and delegate is built once and kept for every later binding; each step is weak,
+// the setters draw the pool's icons and status colour as the registered expressions say.
+internal sealed partial class RewardsViewBindings
+{
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::RewardsViewModel>,object?>>? bbac;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbae;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::RewardsViewModel>,string?>>? bbad;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbag;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::RewardsViewModel>,string?>>? bbaf;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbai;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::RewardsViewModel>,global::LorbeTo.Localization.LocalizedString>>? bbah;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbak;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::RewardsViewModel>,string?>>? bbaj;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,int>>? bbam;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::RewardsViewModel>,int?>>? bbal;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,global::Android.Views.View>>? bbap;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,global::IconSource>>? bbao;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbar;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,string?>>? bbaq;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,global::Android.Views.View>>? bbat;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,global::IconSource?>>? bbas;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,object?>>? bbau;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,bool>>? bbaw;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,global::IconSource?>>? bbav;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbay;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,string?>>? bbax;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbba;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,global::LorbeTo.Localization.LocalizedString>>? bbaz;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,global::Android.Views.View>>? bbbc;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,global::PoolStatusValue>>? bbbb;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbbe;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,global::LorbeTo.Localization.LocalizedString>>? bbbd;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakeViewModel>,object?>>? bbbf;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbbh;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakeViewModel>,string?>>? bbbg;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,global::Android.Views.View>>? bbbj;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakeViewModel>,global::IconSource>>? bbbi;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbbl;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakeViewModel>,string?>>? bbbk;
+
+    private sealed partial class ActionCache
+    {
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvd;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdve;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvf;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvg;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvh;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvi;
+        internal static global::System.Action<global::Android.Views.View, global::IconSource>? bdvk;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvl;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvm;
+        internal static global::System.Action<global::Android.Views.View, global::IconSource?>? bdvn;
+        internal static global::System.Func<global::VelvoTix.Bindings.Interfaces.IBinding, global::Android.Views.View, global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext?, object?>? bdvp;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvq;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvs;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvt;
+        internal static global::System.Action<global::Android.Views.View, global::PoolStatusValue>? bdvu;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvv;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvw;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvx;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvy;
+        internal static global::System.Action<global::Android.Views.View, global::IconSource>? bdvz;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdwa;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdwb;
+
+        internal static partial class ActionHandlers
+        {
+            internal static void bfgm(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfgn(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfgo(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfgp(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfgq(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfgr(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfgt(global::Android.Views.View view, global::IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
+            internal static void bfgu(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfgv(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfgw(global::Android.Views.View view, global::IconSource? icon) => IconBinder.SetIcon(view, icon, false);
+            internal static object? bfgy(global::VelvoTix.Bindings.Interfaces.IBinding binding, global::Android.Views.View view, global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel> extension, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata) =>
+                global::VelvoTix.Android.Members.ObjectBaseBindableMembers.DataContext<global::PoolViewModel>(view).Error;
+            internal static void bfgz(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfhb(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfhc(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfhd(global::Android.Views.View view, global::PoolStatusValue status) => IconBinder.SetStatus(view, status);
+            internal static void bfhe(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfhf(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfhg(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfhh(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfhi(global::Android.Views.View view, global::IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
+            internal static void bfhj(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfhk(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+        }
+    }
+}
