@@ -17,7 +17,7 @@ using VelvoTix.Bindings.Interfaces;
 using Android.Views;
 using System.Runtime.CompilerServices;
 using System.Collections.Immutable;
-using VelvoTix.CompositeUI.ViewModels.Dialog;
+using Android.Runtime;
 
 sealed partial class RewardsViewBindings
 {
@@ -74,7 +74,7 @@ sealed partial class RewardsViewBindings
     IBinding BindIconAction2(object target)
     {
         var m = target is Android.Views.View view ? view : ((Android.Runtime.IJavaObject)target).JavaCast<Android.Views.View>();
-        return m.Bind(v => v).ToAction(Bind.DataContext<TitleViewModel>(), static m => m.DataContext.Icon, static (m, t) => m.SetImageSource(t), static ctx => ctx.Weak(true), true).Binding;
+        return m.Bind(v => v).ToAction(Bind.DataContext<TitleViewModel>(), static m => m.DataContext.Icon, static (m, t) => IconBinder.SetIcon(m, t, true), static ctx => ctx.Weak(true), true).Binding;
     }
 
     [System.CodeDom.Compiler.GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]

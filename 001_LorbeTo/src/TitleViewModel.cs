@@ -6,7 +6,8 @@ using VelvoTix.ViewModels;
 /// <summary>
 /// A row of a collectible marketplace activity as its views bind it: the amount, the from and to
 /// addresses and the price with their titles, and whether it has actions, addresses and a price and
-/// is expanded.
+/// is expanded; its date, dot, source, amount title, type and icon, and the command its click selects
+/// it with.
 /// </summary>
 internal sealed class TitleViewModel : BindableModelBase
 {
@@ -21,6 +22,13 @@ internal sealed class TitleViewModel : BindableModelBase
     private LocalizedString _priceTitle;
     private string? _to;
     private LocalizedString _toTitle;
+    private ICompositeCommand? _selectCommand;
+    private string? _dateDisplay;
+    private string? _dot;
+    private string? _source;
+    private LocalizedString _amountTitle;
+    private IconSource _icon;
+    private LocalizedString _type;
 
     public string? Amount
     {
@@ -129,6 +137,76 @@ internal sealed class TitleViewModel : BindableModelBase
         {
             _toTitle = value;
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(ToTitle)));
+        }
+    }
+
+    public ICompositeCommand? SelectCommand
+    {
+        get => _selectCommand;
+        set
+        {
+            _selectCommand = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(SelectCommand)));
+        }
+    }
+
+    public string? DateDisplay
+    {
+        get => _dateDisplay;
+        set
+        {
+            _dateDisplay = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(DateDisplay)));
+        }
+    }
+
+    public string? Dot
+    {
+        get => _dot;
+        set
+        {
+            _dot = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(Dot)));
+        }
+    }
+
+    public string? Source
+    {
+        get => _source;
+        set
+        {
+            _source = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(Source)));
+        }
+    }
+
+    public LocalizedString AmountTitle
+    {
+        get => _amountTitle;
+        set
+        {
+            _amountTitle = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(AmountTitle)));
+        }
+    }
+
+    public IconSource Icon
+    {
+        get => _icon;
+        set
+        {
+            _icon = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(Icon)));
+        }
+    }
+
+    public LocalizedString Type
+    {
+        get => _type;
+        set
+        {
+            _type = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(Type)));
         }
     }
 }
