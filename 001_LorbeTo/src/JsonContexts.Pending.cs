@@ -22,8 +22,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>> JsonContainerChainRequest => GetTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>>();
 
-    public JsonTypeInfo<JsonContainer<DAppFeatureProvider.HostQuery>> JsonContainerHostQuery => GetTypeInfo<JsonContainer<DAppFeatureProvider.HostQuery>>();
-
     public JsonTypeInfo<JsonContainer<OfferIdApiHandler.OfferRequestData>> JsonContainerOfferRequestData => GetTypeInfo<JsonContainer<OfferIdApiHandler.OfferRequestData>>();
 
     public JsonTypeInfo<JsonContainer<PoolApiProvider.PoolIdDto>> JsonContainerPoolIdDto => GetTypeInfo<JsonContainer<PoolApiProvider.PoolIdDto>>();

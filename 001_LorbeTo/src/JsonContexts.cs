@@ -44,6 +44,8 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<SwapQuoteHandler.SwapRouteKey>> SwapRouteKeyContainer => GetTypeInfo<JsonContainer<SwapQuoteHandler.SwapRouteKey>>();
 
+    public JsonTypeInfo<JsonContainer<DAppFeatureProvider.HostQuery>> JsonContainerHostQuery => GetTypeInfo<JsonContainer<DAppFeatureProvider.HostQuery>>();
+
     /// <summary>
     /// The options cache each type's metadata, so every type is described once.
     /// </summary>

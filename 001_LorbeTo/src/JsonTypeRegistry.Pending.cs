@@ -6,8 +6,6 @@ using System.Text.Json.Serialization.Metadata;
 /// </summary>
 internal sealed partial class JsonTypeRegistry
 {
-    public JsonTypeInfo<ApiResponse3<ApiResult4<DAppFeatureProvider.DAppConfig>>> ApiResponse3ApiResult4DAppConfig => GetTypeInfo<ApiResponse3<ApiResult4<DAppFeatureProvider.DAppConfig>>>();
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<PoolApiProvider.RatePoolDto>>> ApiResponse3ApiResult4RatePoolDto => GetTypeInfo<ApiResponse3<ApiResult4<PoolApiProvider.RatePoolDto>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<StakingPoolsProvider.StakingPoolsResponse>>> ApiResponseStakingPoolsResponse => GetTypeInfo<ApiResponse3<ApiResult4<StakingPoolsProvider.StakingPoolsResponse>>>();
