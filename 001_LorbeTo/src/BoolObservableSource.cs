@@ -7,4 +7,7 @@ internal sealed class BoolObservableSource
     public static readonly BoolObservableSource StakingStakeEnabled = new();
     public static readonly BoolObservableSource StakingOfferEnabled = new();
     public static readonly BoolObservableSource StakingWithdrawEnabled = new();
+
+    /// <summary>The remote flag that lets the staking overview offer teleporting the coin.</summary>
+    public static readonly BoolObservableSource StakingTeleportEnabled = new();
 }

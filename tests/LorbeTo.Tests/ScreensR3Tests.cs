@@ -67,6 +67,53 @@ public class ScreensR3Tests
         Assert.Equal(VelvoTix.CompositeUI.Enums.SectionVisibility.Hidden, stake.Visibility);
     }
 
+    /// <summary>The application's main sections: it records each one it is asked to open.</summary>
+    private sealed class MainSections : IApiHandlerComponent<IDordelixApplication, SectionRequests.NamedSection, ValueTask<VelvoTix.Common.Optional<VelvoTix.Common.Unit>>>
+    {
+        public readonly List<string> Opened = new();
+
+        public ValueTask<VelvoTix.Common.Optional<VelvoTix.Common.Unit>> TryInvoke(SectionRequests.NamedSection request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken)
+        {
+            Opened.Add(request.Id);
+            return new(VelvoTix.Common.Optional.Get(VelvoTix.Common.Unit.Value));
+        }
+    }
+
+    [Fact]
+    public async Task TheStakingOverviewStakesNowOnlyWithAnAmountAndShowsThePoolsRewards()
+    {
+        var application = new DordelixApplication();
+        application.AddComponent(new CommandProvider());
+        application.Components.TryAdd(new EnglishStringProvider());
+        application.Components.TryAdd(new RemoteFlags { Values = { [BoolObservableSource.StakingStakeEnabled] = true } });
+        var sections = new MainSections();
+        application.Components.TryAdd(sections);
+        IDordelixService<IDordelixApplication>.Initialize(application);
+        var token = new Currency("DOT", "Polkadot", 2, "DOT");
+        var pool = new ObservableValue<PoolInfo?>(null);
+        var available = new ObservableValue<BigDecimal?>(null);
+        var staking = new StakingViewModel(pool, available);
+        Assert.False(staking.IsActive);
+        Assert.Null(staking.LastRewards);
+
+        pool.Value = new PoolInfo(token, BigDecimal.Parse("12.5"), 7.25m, 700, 1440) { PoolId = "12", StakedAmount = BigDecimal.Parse("3") };
+        Assert.True(staking.IsActive);
+        Assert.Equal("Polkadot", staking.Name);
+        Assert.Contains("3.00", staking.Staked);
+        Assert.Contains("12.50", staking.LastRewards);
+        Assert.Equal(50, staking.NextRewardsPercent);
+        Assert.False(staking.CanStakeNow);
+
+        available.Value = BigDecimal.Parse("4");
+        Assert.Contains("4.00", staking.AvailableToStake);
+        Assert.True(staking.CanStakeNow);
+        Assert.False(staking.TeleportingEnabled);
+
+        Assert.True(await staking.ViewPoolsCommand.ExecuteAsync());
+        Assert.Equal("staking", Assert.Single(sections.Opened));
+    }
+
     /// <summary>The application's tooltip sections: it records the text of each one it is asked to open.</summary>
     private sealed class Tooltips : IApiHandlerComponent<IDordelixApplication, CompositeCommandRequest, ValueTask<VelvoTix.Common.Optional<VelvoTix.Common.Unit>>>
     {
