@@ -7,13 +7,14 @@ using VelvoTix.Validation.Interfaces;
 using VelvoTix.ViewModels;
 
 /// <summary>
-/// A staking offer's input as its views bind it: the value typed with its prefix, suffix, symbol,
+/// A staking offer's input as its views bind it: its name, the value typed with its prefix, suffix, symbol,
 /// hint and icon, the end icon and its command, the input type, whether it is enabled or read only,
 /// the rate, suggested rate and amount to receive with their titles, the match command, and the
 /// validator that holds the value's errors.
 /// </summary>
 internal sealed class ItemViewModel : BindableModelBase, IHasService<IValidator>
 {
+    private string? _name;
     private string? _value;
     private string? _prefix;
     private string? _suffix;
@@ -32,6 +33,16 @@ internal sealed class ItemViewModel : BindableModelBase, IHasService<IValidator>
     private LocalizedString _matchTitle;
     private ICompositeCommand? _matchCommand;
     private IValidator _validator = null!;
+
+    public string? Name
+    {
+        get => _name;
+        set
+        {
+            _name = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(Name)));
+        }
+    }
 
     public string? Value
     {

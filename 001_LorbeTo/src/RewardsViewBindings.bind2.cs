@@ -39,6 +39,41 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbbl;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakeViewModel>,string?>>? bbbk;
 
+
+    // StakingListFragment.BindingGenerator.cs (the staking overview header)
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ItemViewModel>, string>>? nameSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? isActiveViewTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, bool>>? isActiveSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? stakedTitleTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, string>>? stakedTitleSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? stakedTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, string>>? stakedSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, object>>? rewardRateCommandSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? rewardRateTitleTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, global::LorbeTo.Localization.LocalizedString>>? rewardRateTitleSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? rewardRateTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, string>>? rewardRateSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, object>>? lastRewardsClickCommandSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? lastRewardsTitleTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, string>>? lastRewardsTitleSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, object>>? lastRewardsCommandSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? lastRewardsTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, string>>? lastRewardsSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? nextRewardsTitleTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, global::LorbeTo.Localization.LocalizedString>>? nextRewardsTitleSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? nextRewardsTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, string>>? nextRewardsSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, int>>? nextRewardsPercentTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, int>>? nextRewardsPercentSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? isActiveVisibilityTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, bool>>? isActiveVisibilitySource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? availableToStakeTitleTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, global::LorbeTo.Localization.LocalizedString>>? availableToStakeTitleSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, object>>? availableToStakeCommandSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? teleportingEnabledVisibilityTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, bool>>? teleportingEnabledSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? availableToStakeTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, string>>? availableToStakeSource;
     private sealed partial class ActionCache
     {
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvd;
@@ -63,6 +98,17 @@ internal sealed partial class RewardsViewBindings
         internal static global::System.Action<global::Android.Views.View, global::IconSource>? bdvz;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdwa;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdwb;
+
+        internal static global::System.Action<global::Android.Views.View, bool>? SetIsActiveAction;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? StakedTitleBuilder;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? StakedBuilder;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? RewardRateClickBuilder;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? RewardRateBuilder;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? LastRewardsTitleBuilder;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? NextRewardsPercentBuilder;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? AvailableToStakeClickBuilder;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? TeleportingEnabledBuilder;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? AvailableToStakeBuilder;
 
         internal static partial class ActionHandlers
         {
@@ -89,6 +135,16 @@ internal sealed partial class RewardsViewBindings
             internal static void bfhi(global::Android.Views.View view, global::IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
             internal static void bfhj(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
             internal static void bfhk(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void SetIsActive(global::Android.Views.View view, bool isActive) => IconBinder.SetActiveStakingProgress(view, isActive);
+            internal static void ConfigureStakedTitle(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void ConfigureStaked(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void ConfigureRewardRateClick(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void ConfigureRewardRate(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void ConfigureLastRewardsTitle(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void ConfigureNextRewardsPercent(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void ConfigureAvailableToStakeClick(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void ConfigureTeleportingEnabled(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void ConfigureAvailableToStake(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
         }
     }
 }
