@@ -31,6 +31,11 @@ internal static class RequestBuilder
 
     public static CollectionRequest<T> CreateNamedCollectionRequest<T>(IReadOnlyCollection<T> items, IHasReadOnlyValue<T> selected, LocalizedString name) => new(name, items, selected);
 
+    /// <summary>
+    /// The picker of one of the items, the selected one marked.
+    /// </summary>
+    public static ModalItemsRequest<T> GetOrCreate<T>(IReadOnlyCollection<T> items, IHasReadOnlyValue<T?> selected) where T : class => new(default, items, selected!);
+
     public static CollectionRequest<T> CreateFlagCollectionRequest<T>(IReadOnlyCollection<T> items, IHasReadOnlyValue<T> selected, bool flag) =>
         new(null, items, selected) { Flag = flag };
 }

@@ -67,6 +67,40 @@ public class ScreensR3Tests
         Assert.Equal(VelvoTix.CompositeUI.Enums.SectionVisibility.Hidden, stake.Visibility);
     }
 
+    private sealed class RateObserver : IFuelRateObserver
+    {
+    }
+
+    [Fact]
+    public void TheFeeSectionListsTheFuelTanksBestFirstAndPicksTheBestUnlessTheNoTankOptionIsChosen()
+    {
+        var application = new DordelixApplication();
+        application.AddComponent(new CommandProvider());
+        application.Components.TryAdd(new EnglishStringProvider());
+        IDordelixService<IDordelixApplication>.Initialize(application);
+        var section = new FuelTankSection(new RateObserver());
+        var fee = new FuelTankFee(BigDecimal.Parse("2"), new Currency("ENJ", "Enjin", 2, "ENJ"));
+        var rates = new Result { FeeSpeeds = [new FeeSpeed(1, "Half", 0.5m), new FeeSpeed(2, "Full", 1m)], FuelTank = fee };
+
+        section.UpdateFuelTankRates(rates);
+        Assert.True(section.Visibility);
+        Assert.Equal(new[] { "Transaction Fee", "Full", "Half" }, section.Items.Select(i => i.Name));
+        Assert.Equal("Full", section.Value!.Name);
+        Assert.True(section.HasFuelTank);
+        Assert.Contains("0.00", section.Value.Fee);
+        Assert.Contains("2.00", section.Value.OriginalFee);
+
+        // The no-tank option, once chosen, stays chosen when the rates come again.
+        section.Value = section.Items[0];
+        Assert.False(section.HasFuelTank);
+        section.UpdateFuelTankRates(rates);
+        Assert.True(section.Value!.IsEmpty);
+
+        section.UpdateFuelTankRates(new Result());
+        Assert.False(section.Visibility);
+        Assert.Null(section.Value);
+    }
+
     /// <summary>The application's main sections: it records each one it is asked to open.</summary>
     private sealed class MainSections : IApiHandlerComponent<IDordelixApplication, SectionRequests.NamedSection, ValueTask<VelvoTix.Common.Optional<VelvoTix.Common.Unit>>>
     {
