@@ -99,7 +99,7 @@ internal sealed partial class StakingViewModel : DisposableBindableModelBase, IS
     /// <summary>True while something is staked in the pool.</summary>
     public bool IsActive => PoolInfo?.StakedAmount > BigDecimal.Zero;
 
-    public LocalizedString StakedTitle => I18n.Staked;
+    public string StakedTitle => I18n.StakedRaw;
 
     public string? Staked => PoolInfo == null ? null : FormatRewards(PoolInfo.Token, PoolInfo.StakedAmount);
 
@@ -118,7 +118,8 @@ internal sealed partial class StakingViewModel : DisposableBindableModelBase, IS
 
     public string? NextRewards => _rewards.NextRewards;
 
-    public int? NextRewardsPercent => _rewards.NextRewardsPercent;
+    /// <summary>How far the epoch has come, in percent; 0 without a pool.</summary>
+    public int NextRewardsPercent => _rewards.NextRewardsPercent ?? 0;
 
     public LocalizedString NextRewardsTitle => _rewards.NextRewardsTitle;
 
