@@ -13,4 +13,17 @@ internal static partial class IconBinder
     /// ("@$this.ConfigureStakingLinearChart(value)").
     /// </summary>
     public static void DefaultImpl(View view, bool rewards) => view.AttachedValues().Set("StakingLinearChart", rewards);
+
+    /// <summary>Shows the view, and hands it on.</summary>
+    public static View AsVisible(this View view)
+    {
+        view.Visibility = ViewStates.Visible;
+        return view;
+    }
+
+    /// <summary>The colour the view's theme gives the colour attribute.</summary>
+    public static int ColorFromContext(this View view, int attribute) => Google.Android.Material.Color.MaterialColors.GetColor(view, attribute);
+
+    /// <summary>Draws an asset's icon on the image ("@$this.SetAssetIcon(icon, animate)").</summary>
+    public static void SetAssetIcon(this Google.Android.Material.ImageView.ShapeableImageView view, IconSource? icon, bool animate) => SetIcon(view, icon, null, animate);
 }

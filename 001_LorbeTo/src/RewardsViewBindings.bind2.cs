@@ -74,6 +74,43 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, bool>>? teleportingEnabledSource;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? availableToStakeTextTarget;
     private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, string>>? availableToStakeSource;
+    // view_transaction_bitcoinfamily.designer.g.cs (a bitcoin-family transaction row)
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding045;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalizedBinding044;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTargetBinding048;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, bool>>? ContextFlagBinding047;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, bool>>? ContextFlagBinding046;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTargetBinding050;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::IconSource>>? ContextItemBinding049;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding052;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::IconSource>>? ContextItemBinding051;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, object?>>? ContextValueBinding053;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding055;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, bool>>? ContextFlagBinding054;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding057;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, string>>? ContextTextBinding056;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding059;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, string>>? ContextTextBinding058;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding061;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalizedBinding060;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTargetBinding063;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::IconSource?>>? ContextNullableItemBinding062;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding065;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, string>>? ContextTextBinding064;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding067;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, string>>? ContextTextBinding066;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding069;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalizedBinding068;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTargetBinding071;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::IconSource?>>? ContextNullableItemBinding070;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding073;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, string>>? ContextTextBinding072;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding075;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, string>>? ContextTextBinding074;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding077;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, bool>>? ContextFlagBinding076;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::SelectionItem>, object?>>? ContextValueBinding078;
+
     private sealed partial class ActionCache
     {
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvd;

@@ -6,7 +6,8 @@ using VelvoTix.ViewModels;
 /// <summary>
 /// A row of a wallet's transfer activity as its views bind it: the address with its name, the
 /// amount with its currency and title, the type, date, source and recipient texts, the icon and
-/// status, whether it is pending or a warning, has actions and is expanded.
+/// status, whether it is pending or a warning, has actions and is expanded, and the command that
+/// selects it.
 /// </summary>
 internal sealed class SelectionItem : BindableModelBase
 {
@@ -26,6 +27,7 @@ internal sealed class SelectionItem : BindableModelBase
     private StatusKind? _status;
     private LocalizedString _toTitle;
     private string? _type;
+    private ICompositeCommand? _selectCommand;
 
     public string? Address
     {
@@ -184,6 +186,16 @@ internal sealed class SelectionItem : BindableModelBase
         {
             _type = value;
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(Type)));
+        }
+    }
+
+    public ICompositeCommand? SelectCommand
+    {
+        get => _selectCommand;
+        set
+        {
+            _selectCommand = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(SelectCommand)));
         }
     }
 }

@@ -1,3 +1,4 @@
+using VelvoTix.Extensions;
 internal sealed partial class RewardsViewBindings
 {
   [System.CodeDom.Compiler.GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
