@@ -1,4 +1,5 @@
 using System.Reflection;
+using Android.Views;
 using Android.Widget;
 using VelvoTix.Android.Members;
 using VelvoTix.App;
@@ -31,5 +32,19 @@ public class BindR3Tests
         Assert.Equal("12 Dec", view.Text);
         row.DateDisplay = "13 Dec";
         Assert.Equal("13 Dec", view.Text);
+    }
+
+    [Fact]
+    public void GeneratedBindingSetsAnAttachedViewMemberFromTheRow()
+    {
+        DordelixApplicationConfiguration.Configure(IDordelixService<IDordelixApplication>.Optional).ConfigurePlatform().ConfigurePlatformViews();
+        var view = new TextView(null);
+        var row = new ListItemModel { HasActions = false };
+        view.SetDataContext(row);
+
+        using var binding = CreateBinding("BindHasActionsVisibility", view);
+        Assert.Equal(ViewStates.Gone, view.Visibility);
+        row.HasActions = true;
+        Assert.Equal(ViewStates.Visible, view.Visibility);
     }
 }
