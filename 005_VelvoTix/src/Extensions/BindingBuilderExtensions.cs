@@ -59,7 +59,7 @@ public static class BindingBuilderExtensions
         var optional = IsSet(context, OptionalKey);
         var mode = GetMode(context);
         var disposables = new List<IDisposable>();
-        if (boundSource is IDisposable sourceToken)
+        if (!ReferenceEquals(boundSource, source) && boundSource is IDisposable sourceToken)
             disposables.Add(sourceToken);
         if (mode != "OneWayToSource")
         {
@@ -112,7 +112,7 @@ public static class BindingBuilderExtensions
         var optional = IsSet(context, OptionalKey);
         var boundSource = BindSource(source!, syntax.Target);
         var disposables = new List<IDisposable>();
-        if (boundSource is IDisposable sourceToken)
+        if (!ReferenceEquals(boundSource, source) && boundSource is IDisposable sourceToken)
             disposables.Add(sourceToken);
         disposables.Add(new ExpressionBinding(boundSource, path, value =>
         {
@@ -161,7 +161,7 @@ public static class BindingBuilderExtensions
         var boundSource = (TSource)BindSource(source!, syntax.Target);
         var disposables = new List<IDisposable>();
         var binding = new CodeBinding(disposables);
-        if (boundSource is IDisposable sourceToken)
+        if (!ReferenceEquals(boundSource, source) && boundSource is IDisposable sourceToken)
             disposables.Add(sourceToken);
 
         ICommand? command = null;
@@ -292,11 +292,11 @@ public static class BindingBuilderExtensions
         var bound1 = BindSource(source1, target);
         var bound2 = ReferenceEquals(source1, source2) ? bound1 : BindSource(source2, target);
         var disposables = new List<IDisposable>();
-        foreach (var bound in ReferenceEquals(bound1, bound2) ? [bound1] : new[] { bound1, bound2 })
-        {
-            if (bound is IDisposable token)
-                disposables.Add(token);
-        }
+        // Only the sources made for this target end with the binding, not the ones handed in.
+        if (!ReferenceEquals(bound1, source1) && bound1 is IDisposable token1)
+            disposables.Add(token1);
+        if (!ReferenceEquals(bound2, bound1) && !ReferenceEquals(bound2, source2) && bound2 is IDisposable token2)
+            disposables.Add(token2);
 
         disposables.Add(new ExpressionBinding(bound1, path1, value =>
         {
