@@ -5,7 +5,6 @@ using VelvoTix.Components.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 
-[GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
 internal sealed partial class RewardsViewBindings
 {
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]

@@ -248,7 +248,7 @@ internal sealed partial class RewardsViewBindings
         /// The configuration steps and setters some bindings take by name: each weak (and optional
         /// where the binding says so), the setters drawing the icon as the binding's expression says.
         /// </summary>
-        internal static class ActionHandlers
+        internal static partial class ActionHandlers
         {
             internal static void ConfigureCountVisibility(IBindingBuilderContext context) => context.Weak(true).Optional();
 
