@@ -3,9 +3,13 @@ using System.Collections.Generic;
 using System.Net;
 using System.Text.Json;
 using System.Linq;
+using System.Reactive.Linq;
+using System.Reactive.Threading.Tasks;
 using System.Threading;
 using System.Threading.Tasks;
 using VelvoTix.Api.Interfaces;
+using VelvoTix.App;
+using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Metadata.Interfaces;
@@ -157,6 +161,105 @@ public sealed class ApiAR3Tests
             var taprootBalance = Assert.Single(second);
             Assert.Same(taproot, taprootBalance.Address);
             Assert.Equal(0.000025m, (decimal)taprootBalance.Amount);
+        }
+        finally
+        {
+            IDordelixService<ApiContext>.Initialize(previous);
+        }
+    }
+
+    [Fact]
+    public async Task ExchangeRatesHandedToTheApplicationConvertCoinsToDollarsAndAcross()
+    {
+        // The application as ConfigureApplicationServices holds the rate handler; its rates are
+        // kept in the storage service (HandlerTarget) of ConfigureStorage.
+        if (IDordelixService<IDordelixApplication>.Optional == null)
+            IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+        var folder = System.IO.Directory.CreateTempSubdirectory("lorbeto-rates-").FullName;
+        var previous = IDordelixService<HandlerTarget>.Optional;
+        var storage = new StorageServiceOwner();
+        var sqlite = new SqliteApiHandler(folder);
+        Assert.True(storage.Components.TryAdd(sqlite));
+        IDordelixService<HandlerTarget>.Initialize(storage);
+        try
+        {
+            var application = new DordelixApplication();
+            Assert.True(application.Components.TryAdd(new ExchangeRateHandler()));
+            var network = new ApiNetwork("ethereum", "Ethereum", "", 0);
+            var eth = new CryptoCurrency(network, "ethereum", "ETH", "Ether", 18, "", 0, default);
+            var usdc = new CryptoCurrency(network, "usd-coin", "USDC", "USD Coin", 6, "", 0, default);
+            // Rates against the dollar: units of each coin one dollar buys.
+            var rates = new Dictionary<ApiItemKey, decimal> { [eth] = 0.0004m, [usdc] = 1.25m };
+
+            await ApiClient.fhx(application, Currency.usDollar, rates, null, default);
+            var ethInDollars = await application.TryInvoke<IDordelixApplication, CurrencyConversionRequest, IObservable<decimal?>>(new CurrencyConversionRequest(eth, Currency.usDollar))
+                .FirstAsync().ToTask();
+            var dollarsInUsdc = await application.TryInvoke<IDordelixApplication, CurrencyConversionRequest, IObservable<decimal?>>(new CurrencyConversionRequest(Currency.usDollar, usdc))
+                .FirstAsync().ToTask();
+            var ethInUsdc = await application.TryInvoke<IDordelixApplication, CurrencyConversionRequest, IObservable<decimal?>>(new CurrencyConversionRequest(eth, usdc))
+                .FirstAsync().ToTask();
+
+            Assert.Equal(2500m, ethInDollars);
+            Assert.Equal(1.25m, dollarsInUsdc);
+            Assert.Equal(3125m, ethInUsdc);
+        }
+        finally
+        {
+            IDordelixService<HandlerTarget>.Initialize(previous);
+            await sqlite.DisposeAsync();
+            System.IO.Directory.Delete(folder, true);
+        }
+    }
+
+    [Fact]
+    public async Task DerivationPathsOfAnAddressAreAskedWithItsOptionsAndMappedByAddress()
+    {
+        JsonElement asked = default;
+        var (prefix, server, listener) = StartWalletApi(1, (_, body) =>
+        {
+            asked = body.Clone();
+            return new[] { new { address = "0xa", path = "m/44'/60'/0'/0/0" }, new { address = "0xb", path = "m/44'/60'/0'/0/1" } };
+        });
+        using var _ = listener;
+        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new DerivationPathHandler());
+        var address = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", new ApiNetwork("ethereum", "Ethereum", "", 0), null!, null!, null!);
+
+        using var paths = await ApiClient.fjc(service, address, true, false, 2, null, default);
+        await server;
+
+        Assert.Equal("0x52908400098527886E0F7030069857D2E4169EE7 True False 2",
+            $"{asked.GetProperty("address").GetString()} {asked.GetProperty("onlyUnused").GetBoolean()} {asked.GetProperty("isChange").GetBoolean()} {asked.GetProperty("limit").GetInt32()}");
+        Assert.Equal("m/44'/60'/0'/0/1", paths["0xb"]);
+        Assert.Equal(2, paths.Count);
+    }
+
+    [Fact]
+    public async Task TokenAllowanceIsReadInTheFeeCoinsUnit()
+    {
+        var network = new ApiNetwork("ethereum", "Ethereum", "", 0);
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new CachedApiHandlerDecorator()));
+        Assert.True(data.Components.TryAdd(new CoinList(new CryptoCurrency(network, "ethereum", "ETH", "Ether", 18, "", 0, default))));
+        var previous = IDordelixService<ApiContext>.Optional;
+        IDordelixService<ApiContext>.Initialize(data);
+        try
+        {
+            string? query = null;
+            var (prefix, server, listener) = StartWalletApi(1, (_, body) =>
+            {
+                query = $"{body.GetProperty("contractAddress").GetString()} {body.GetProperty("owner").GetString()} {body.GetProperty("spender").GetString()}";
+                return "2500000000000000000";
+            });
+            using var _ = listener;
+            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new AllowanceHandler());
+            Address Parse(string text) => NetworkAddress2.Parse(text, network, null!, null!, null!)!;
+
+            var allowance = await service.TryInvoke<BalanceService, AllowanceRequest, ValueTask<Singulink.Numerics.BigDecimal>>(new AllowanceRequest(
+                Parse("0xa0b86991c6218b36c1d19d4a2e9eb0ce3606eb48"), Parse("0x52908400098527886e0f7030069857d2e4169ee7"), Parse("0x8617e340b3d01fa5f11f306f4090fd50e238070d")));
+            await server;
+
+            Assert.Equal("0xA0b86991c6218b36c1d19D4a2e9Eb0cE3606eB48 0x52908400098527886E0F7030069857D2E4169EE7 0x8617E340B3D01FA5F11F306F4090FD50E238070D", query);
+            Assert.Equal(2.5m, (decimal)allowance);
         }
         finally
         {
