@@ -5,8 +5,10 @@ using VelvoTix.Android.Members;
 using VelvoTix.App;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Bindings.Interfaces;
+using VelvoTix.Commands;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;
+using VelvoTix.Metadata.Interfaces;
 using Xunit;
 
 namespace LorbeTo.Tests;
@@ -46,5 +48,22 @@ public class BindR3Tests
         Assert.Equal(ViewStates.Gone, view.Visibility);
         row.HasActions = true;
         Assert.Equal(ViewStates.Visible, view.Visibility);
+    }
+
+    [Fact]
+    public void GeneratedClickBindingRunsTheRowsCommandWithTheRowAsParameter()
+    {
+        DordelixApplicationConfiguration.Configure(IDordelixService<IDordelixApplication>.Optional).ConfigurePlatform();
+        object? received = null;
+        var command = new CompositeCommand();
+        command.AddComponent(new DelegateCommandExecutor<object?>(new Action<object?, IReadOnlyMetadataContext>((parameter, _) => received = parameter), null, true));
+        var view = new View(null);
+        var row = new ListItemModel { SelectCommand = command };
+        view.SetDataContext(row);
+
+        using var binding = CreateBinding("BindItemClickCommand", view);
+        var click = (EventHandler?)typeof(View).GetField("Click", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(view);
+        click!.Invoke(view, EventArgs.Empty);
+        Assert.Same(row, received);
     }
 }
