@@ -407,25 +407,3 @@ internal sealed class PoolSectionRequest2 : IHasNestedSectionApiRequest<PoolSect
     public ISectionApiRequest<bool>? TryGetWorkflowSectionRequest(IReadOnlyMetadataContext? context) => new WorkflowSectionRequest(GetCoin(), long.Parse(GetPoolId()));
 }
 
-internal sealed class NetworkIdRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>
-{
-    private readonly string _poolId;
-    private readonly Network2 _network;
-
-    /// <summary>
-    /// Takes the network and the key's pool part from the asset.
-    /// </summary>
-    public NetworkIdRequest(ApiAsset asset) : this(((INetworkRequest)asset).Network, ((IHasId<ItemKey>)asset).Id.hjs)
-    {
-    }
-
-    public NetworkIdRequest(Network2 network, string poolId)
-    {
-        _network = network;
-        _poolId = poolId;
-    }
-
-    public string GetPoolId() => _poolId;
-
-    public Network2 Network => _network;
-}

@@ -34,4 +34,7 @@ internal static partial class ValueConverter
     /// <summary>A count of the smallest unit as text in the coin's unit (ToBigDecimal under the name some handlers call it by).</summary>
     public static BigDecimal awqx(string? value, int decimals, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
         ToBigDecimal(value, decimals, allowHex, allowFraction, throwOnInvalid);
+
+    /// <summary>The value as invariant text (awqj under the name some handlers call it by).</summary>
+    public static string ToInvariantString<T>(T value) where T : IFormattable => awqj(value);
 }

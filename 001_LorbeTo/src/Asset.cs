@@ -1,0 +1,8 @@
+/// <summary>
+/// The asset an API answer names (a staking pool's, an activity's), as the answer carries it.
+/// </summary>
+internal sealed partial class Asset
+{
+    /// <summary>The asset's name.</summary>
+    public string? Name { get; init; }
+}
