@@ -298,6 +298,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new BalanceMigrationHandler())
             .WithComponent(new NetworkInfoApiHandler())
             .WithComponent(new TokenProviderComponent())
+            .WithComponent(new TokenBalanceComponent())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 

@@ -8,8 +8,6 @@ internal sealed partial class JsonContexts
 {
     public JsonTypeInfo<JsonContainer<CoinRewardsProvider.AddressesResponse>> AddressesContainer => GetTypeInfo<JsonContainer<CoinRewardsProvider.AddressesResponse>>();
 
-    public JsonTypeInfo<JsonContainer<TokenBalanceComponent.AssetKey>> AssetKeyContainer => GetTypeInfo<JsonContainer<TokenBalanceComponent.AssetKey>>();
-
     public JsonTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>> BeamQueryContainer => GetTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>>();
 
     public JsonTypeInfo<JsonContainer<BeamClaimComponent.ClaimBeamArguments>> ClaimBeamQuery => GetTypeInfo<JsonContainer<BeamClaimComponent.ClaimBeamArguments>>();

@@ -16,4 +16,6 @@ internal sealed partial class JsonContexts
     public JsonTypeInfo<JsonContainer<BalanceMigrationHandler.ChainAddressesCollection>> ChainAddressesRequest => GetTypeInfo<JsonContainer<BalanceMigrationHandler.ChainAddressesCollection>>();
 
     public JsonTypeInfo<JsonContainer<AccountResult>> blxp => AccountResultContainer;
+
+    public JsonTypeInfo<JsonContainer<TokenBalanceComponent.AssetKey>> AssetKeyContainer => GetTypeInfo<JsonContainer<TokenBalanceComponent.AssetKey>>();
 }

@@ -32,8 +32,6 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider.SessionResponse>>> SessionResponseResult => GetTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider.SessionResponse>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<TokenBalanceComponent.StakingInfo>>> StakingInfoResponse => GetTypeInfo<ApiResponse3<ApiResult4<TokenBalanceComponent.StakingInfo>>>();
-
     public JsonTypeInfo<ApiResponse3<ContractSet<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs>>> StakingResponse => GetTypeInfo<ApiResponse3<ContractSet<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<CoinRewardsProvider.StakingSnapshot>>> StakingSnapshotResponse => GetTypeInfo<ApiResponse3<ApiResult4<CoinRewardsProvider.StakingSnapshot>>>();

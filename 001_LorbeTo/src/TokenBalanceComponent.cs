@@ -8,8 +8,23 @@ using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 using Singulink.Numerics;
 
-internal sealed class TokenBalanceComponent : IApiHandlerComponent<ApiOwner>
+internal sealed class TokenBalanceComponent : IApiHandlerComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, NetworkIdRequest, ValueTask<Balance>>,
+    ISupportApiHandlerComponent<ApiOwner, NetworkIdRequest>
 {
+    /// <summary>
+    /// Asks the wallet API for the staking pool of the request and its balance in the network's
+    /// own coin.
+    /// </summary>
+    public ValueTask<Balance> TryInvoke(NetworkIdRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var endpoint = string.Empty;
+        GetStatus(request, ref endpoint);
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = CreateAssetKey(request, out var queryId, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, queryId, body, requestTypeInfo, responseTypeInfo, flags,
+            response => TryGetBalanceAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public ApiStatus GetStatus(NetworkIdRequest request, ref string endpoint) => ApiStatus.Supported;
 
     /// <summary>
