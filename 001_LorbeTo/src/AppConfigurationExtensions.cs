@@ -287,6 +287,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletHeaderHandler())
             .WithComponent(new WalletsApiHandler())
             .WithComponent(new SessionApiProvider2())
+            .WithComponent(new PoolApiProvider())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())

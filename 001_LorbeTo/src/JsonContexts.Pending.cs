@@ -24,8 +24,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<OfferIdApiHandler.OfferRequestData>> JsonContainerOfferRequestData => GetTypeInfo<JsonContainer<OfferIdApiHandler.OfferRequestData>>();
 
-    public JsonTypeInfo<JsonContainer<PoolApiProvider.PoolIdDto>> JsonContainerPoolIdDto => GetTypeInfo<JsonContainer<PoolApiProvider.PoolIdDto>>();
-
     public JsonTypeInfo<JsonContainer<TransactionApiComponent.QuoteRequestInfo>> JsonContainerQuoteRequestInfo => GetTypeInfo<JsonContainer<TransactionApiComponent.QuoteRequestInfo>>();
 
     public JsonTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>> JsonContainerStakingPoolsRequestData => GetTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>>();

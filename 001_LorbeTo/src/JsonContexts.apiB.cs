@@ -18,4 +18,6 @@ internal sealed partial class JsonContexts
 
     /// <summary>JsonContainerWalletAddressResult under the name the wallet-address handler reads it by.</summary>
     public JsonTypeInfo<JsonContainer<WalletAddressResult>> blxu => JsonContainerWalletAddressResult;
+
+    public JsonTypeInfo<JsonContainer<PoolApiProvider.PoolIdDto>> JsonContainerPoolIdDto => GetTypeInfo<JsonContainer<PoolApiProvider.PoolIdDto>>();
 }

@@ -18,4 +18,6 @@ internal sealed partial class JsonTypeRegistry
 
     /// <summary>WalletAddressDataResponse under the name the wallet-address handler reads it by.</summary>
     public JsonTypeInfo<ApiResponse3<ApiResult4<WalletAddressData>>> blip => WalletAddressDataResponse;
+
+    public JsonTypeInfo<ApiResponse3<ApiResult4<PoolApiProvider.RatePoolDto>>> ApiResponse3ApiResult4RatePoolDto => GetTypeInfo<ApiResponse3<ApiResult4<PoolApiProvider.RatePoolDto>>>();
 }

@@ -3,7 +3,8 @@ using VelvoTix.Common.Interfaces;
 /// <summary>
 /// Pairs a coin with an amount; the network is always taken from the coin.
 /// </summary>
-internal sealed class NetworkIdRequest2 : ApiRequestBase2, INetworkRequest, IWrapper<Network2>
+internal sealed class NetworkIdRequest2 : ApiRequestBase2, INetworkRequest, IWrapper<Network2>,
+    VelvoTix.Api.Interfaces.IApiRequestBase<ApiOwner, NetworkIdRequest2, ValueTask<StakingPoolInfo>>
 {
     private readonly Coin _coin;
     private readonly long _amount;

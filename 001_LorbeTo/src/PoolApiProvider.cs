@@ -7,9 +7,21 @@ using VelvoTix.Metadata.Interfaces;
 /// <summary>
 /// Maps a network-id request to a pool rate call and builds StakingPoolInfo from the reply.
 /// </summary>
-internal sealed class PoolApiProvider : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>
+internal sealed class PoolApiProvider : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, NetworkIdRequest2, ValueTask<StakingPoolInfo>>, ISupportApiHandlerComponent<ApiOwner, NetworkIdRequest2>
 {
     #region Methods
+
+    /// <summary>
+    /// Asks the wallet API for the pool rate the request describes and reads it.
+    /// </summary>
+    public ValueTask<StakingPoolInfo> TryInvoke(NetworkIdRequest2 request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetApiInfo(request, out var id, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, id, body, requestTypeInfo, responseTypeInfo, flags,
+            response => HandleAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
 
     /// <summary>
     /// Always reports Supported, regardless of the request.

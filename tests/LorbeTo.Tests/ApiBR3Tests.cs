@@ -288,6 +288,38 @@ public sealed class ApiBR3Tests : IDisposable
     }
 
     [Fact]
+    public async Task PoolRateIsAskedOfTheWalletApiForThePool()
+    {
+        using var listener = new HttpListener();
+        var port = Random.Shared.Next(20000, 60000);
+        var prefix = $"http://127.0.0.1:{port}/";
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        string? asked = null;
+        var server = Task.Run(async () =>
+        {
+            var context = await listener.GetContextAsync();
+            using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
+            asked = context.Request.Url!.AbsolutePath + " " + body.RootElement.GetProperty("params").GetProperty("poolId").GetInt64();
+            var answer = new { result = new { data = new { rate = 0.12m, pool = new { id = "p7", rate = 0.15m, asset = new { collectionId = 42L, tokenId = "9" } } } } };
+            await context.Response.OutputStream.WriteAsync(System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(answer));
+            context.Response.Close();
+        });
+        var service = new ApiServiceOwner();
+        service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
+        service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
+        service.Components.TryAdd(new PoolApiProvider());
+        var coin = new CryptoCurrency(AssetKinds.Primary, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
+
+        var pool = await service.TryInvoke(new NetworkIdRequest2(coin, 7));
+        await server;
+
+        Assert.Equal("/81b26aec-82b2-4d0d-8991-4d138ab36af2 7", asked);
+        Assert.Equal((7L, 0.12m, 42L, "9", 0.15m), (pool.Amount, pool.Rate, pool.CollectionId, pool.TokenId, pool.PoolRate));
+        Assert.Same(coin, pool.Coin);
+    }
+
+    [Fact]
     public async Task SessionIdIsCheckedByTheWalletApiAndARefusedOneIsFalse()
     {
         // A session server on this machine: it knows one session id.
