@@ -108,6 +108,32 @@ public sealed class ApiBR3Tests : IDisposable
     }
 
     [Fact]
+    public async Task WalletAddressesAreReadBackAtTheNextStart()
+    {
+        var (_, _, sqlite) = await StartServicesAsync("w4");
+        await using var _ = sqlite;
+        var eth = new ApiNetwork("eth", "Ethereum", "", 0);
+        var wallet = Assert.Single(await ApiClient.GetWalletsAsync(IDordelixService<ApiContext>.Instance, null, default));
+        var address = EvmAddress("0x8617e340b3d01fa5f11f306f4090fd50e238070d");
+        address.Flags = AddressFlags.Imported;
+        await ApiClient.AddAddressesAsync(wallet, PooledReadOnlyList.Get(address), null, default);
+
+        // The next start: a new API context loads the stored wallet again, with new components.
+        var context = new DataServiceOwner();
+        context.Components.TryAdd(new ObservableApiComponent());
+        context.Components.TryAdd(new AddressListComponents());
+        context.Components.TryAdd(new AnyTextParser());
+        IDordelixService<ApiContext>.Initialize(context);
+        var reloaded = Assert.Single(await ApiClient.GetWalletsAsync(context, null, default));
+
+        var read = Assert.Single(await ApiClient.GetAddressesAsync(reloaded, null, default));
+        Assert.NotSame(address, read);
+        Assert.Equal(address, read);
+        Assert.Equal(eth, ((INetworkRequest)read).Network);
+        Assert.Equal(address.Flags, read.Flags);
+    }
+
+    [Fact]
     public async Task WalletNetworksAreTheSupportedOnesWithoutAnAddressYet()
     {
         var (_, _, sqlite) = await StartServicesAsync("w2");
