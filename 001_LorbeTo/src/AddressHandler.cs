@@ -10,7 +10,10 @@ using VelvoTix.Metadata.Interfaces;
 /// Derives and parses standard addresses for supported networks; priority 0 places it in handler
 /// ordering.
 /// </summary>
-internal sealed class AddressHandler : IApiHandlerComponent<ApiContext>, IHasPriority
+internal sealed class AddressHandler : IApiHandlerComponent<ApiContext>, IHasPriority,
+    IApiHandlerComponent<ApiContext, KeyedApiRequest, ValueTask<PooledReadOnlyList<Address>>>,
+    IApiHandlerComponent<ApiContext, ParseRequest, ValueTask<PooledReadOnlyList<Address>>>,
+    IApiHandlerComponent<ApiContext, NetworkRequest5, ValueTask<PooledReadOnlyList<AddressType>>>
 {
     public int Priority => 0;
 

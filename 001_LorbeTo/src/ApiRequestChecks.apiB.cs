@@ -1,3 +1,5 @@
+using VelvoTix.Collections;
+
 /// <summary>
 /// The checks of the wallet's address list.
 /// </summary>
@@ -30,4 +32,18 @@ internal static partial class ApiRequestChecks
     /// wallet API.
     /// </summary>
     public static bool awih(INetworkRequest request) => IsMainNetwork(request.Network) || IsTestNetwork(request.Network);
+
+    /// <summary>
+    /// Whether a handler of the address type takes the request: the request names no address
+    /// types, or names that one.
+    /// </summary>
+    public static bool CanHandle(BaseAddressRequest request, AddressType type)
+    {
+        var kinds = request.__ne04995c1e497dc476e326e57();
+        return kinds.IsEmpty || kinds.HasFlag(type);
+    }
+
+    /// <summary>The address as a handler's answer: a list of it, or no answer when there is none.</summary>
+    public static ValueTask<PooledReadOnlyList<Address>> AsResult(Address? address) =>
+        address == null ? default : new ValueTask<PooledReadOnlyList<Address>>(PooledReadOnlyList.Get(address));
 }

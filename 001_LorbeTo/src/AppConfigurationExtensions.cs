@@ -137,6 +137,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new CachedApiHandlerDecorator())
             .WithComponent(new NetworkInfoHandler())
             .WithComponent(new AddressApiHandlerComponent())
+            .WithComponent(new AddressHandler())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
             .WithComponent(new DataRepositoryComponent())

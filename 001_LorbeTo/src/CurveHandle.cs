@@ -48,6 +48,8 @@ sealed class CurveHandle : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasDisposed
 
     public KeyValue Curve => _curve;
 
+    public KeyValue KeyKind => _curve;
+
     public ApiHandle CreateView()
     {
         ThrowIfDisposed();

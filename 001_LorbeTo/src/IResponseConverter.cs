@@ -4,4 +4,7 @@
 internal interface IResponseConverter : ApiRequestHolder
 {
     ApiHandle Convert(ContextStatus status);
+
+    /// <summary>The curve of the key.</summary>
+    KeyValue KeyKind { get; }
 }

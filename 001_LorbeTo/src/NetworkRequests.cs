@@ -71,6 +71,12 @@ internal sealed class KeyedApiRequest : BaseAddressRequest, IApiRequestBase, IAs
     public EnumFlags<RequestFlags> Flags { get; }
 
     public EnumFlags<AddressType> Options { get; }
+
+    public ApiKey Key => _key;
+
+    public Network2? Network => _network;
+
+    EnumFlags<AddressType> BaseAddressRequest.__ne04995c1e497dc476e326e57() => Options;
 }
 
 internal sealed class AddressListRequest5 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>

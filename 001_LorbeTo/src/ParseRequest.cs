@@ -29,6 +29,8 @@ internal sealed class ParseRequest : ApiRequestBase, BaseAddressRequest, VelvoTi
 
     public EnumFlags<AddressType> Kind { get; }
 
+    EnumFlags<AddressType> BaseAddressRequest.__ne04995c1e497dc476e326e57() => Kind;
+
     /// <summary>The text under the name the name resolver reads.</summary>
     public ReadOnlyMemory<char> AddressOrCollection => Text;
 

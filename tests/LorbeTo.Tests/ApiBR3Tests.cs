@@ -122,7 +122,7 @@ public sealed class ApiBR3Tests : IDisposable
         var context = new DataServiceOwner();
         context.Components.TryAdd(new ObservableApiComponent());
         context.Components.TryAdd(new AddressListComponents());
-        context.Components.TryAdd(new AnyTextParser());
+        context.Components.TryAdd(new AddressHandler());
         IDordelixService<ApiContext>.Initialize(context);
         var reloaded = Assert.Single(await ApiClient.GetWalletsAsync(context, null, default));
 
@@ -343,6 +343,23 @@ public sealed class ApiBR3Tests : IDisposable
         Assert.Equal("/81b26aec-82b2-4d0d-8991-4d138ab36af2 7", asked);
         Assert.Equal((7L, 0.12m, 42L, "9", 0.15m), (pool.Amount, pool.Rate, pool.CollectionId, pool.TokenId, pool.PoolRate));
         Assert.Same(coin, pool.Coin);
+    }
+
+    [Fact]
+    public async Task EvmAddressIsParsedWithItsChecksumAndAWrongChecksumIsRefused()
+    {
+        // ConfigureData adds the address handler to the API context.
+        var context = new DataServiceOwner();
+        context.Components.TryAdd(new AddressHandler());
+        var eth = new ApiNetwork("eth", "Ethereum", "", 0);
+
+        using (var parsed = await ApiClient.ParseAsync(context, "0x52908400098527886e0f7030069857d2e4169ee7", eth, default, null, default, null, default))
+            Assert.Equal("0x52908400098527886E0F7030069857D2E4169EE7", Assert.Single(parsed).Value);
+        // Mixed case that is not the checksum casing, or a substrate network, gives no address.
+        using (var wrong = await ApiClient.ParseAsync(context, "0x52908400098527886e0F7030069857D2E4169EE7", eth, default, null, default, null, default))
+            Assert.Empty(wrong);
+        using (var other = await ApiClient.ParseAsync(context, "0x52908400098527886e0f7030069857d2e4169ee7", AssetKinds.Primary, default, null, default, null, default))
+            Assert.Empty(other);
     }
 
     [Fact]

@@ -1,0 +1,27 @@
+using System;
+
+/// <summary>
+/// The key members the address handler reads under names the key classes give otherwise: every
+/// key object is a KeyCodecBase, every public key a TypedBuffer.
+/// </summary>
+internal static class KeyExtensions
+{
+    extension(ManagedType)
+    {
+        /// <summary>The secp256k1 key kind of EVM networks (ManagedType.Default).</summary>
+        public static ManagedType Secp256k1 => ManagedType.Default;
+    }
+
+    extension(ApiKey key)
+    {
+        /// <summary>Writes the key's public key in the form of the kind (WriteMessage); the count of bytes written.</summary>
+        public int WritePublicKey(ManagedType type, Span<byte> destination) =>
+            key is KeyCodecBase codec ? codec.WriteMessage(type, destination) : throw new NotSupportedException(key.GetType().Name);
+    }
+
+    extension(ApiResult3 publicKey)
+    {
+        /// <summary>The kind of the public key (its ObjectType); no kind for another key object.</summary>
+        public ManagedType KeyType => publicKey is TypedBuffer buffer ? buffer.ObjectType : ManagedType.avib;
+    }
+}
