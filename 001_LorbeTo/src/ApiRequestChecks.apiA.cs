@@ -68,4 +68,10 @@ internal static partial class ApiRequestChecks
 
     /// <summary>Whether the network has the feature; the only one the app tells is Testnet, its second substrate network.</summary>
     public static bool HasFlags(Network2? network, NetworkFeature feature) => feature == NetworkFeature.Testnet && IsTestNetwork(network);
+
+    /// <summary>Whether a handler of the address type takes the request (CanHandle under the name some handlers call it by).</summary>
+    public static bool awhn(BaseAddressRequest request, AddressType type) => CanHandle(request, type);
+
+    /// <summary>The address as a handler's answer (AsResult under the name some handlers call it by).</summary>
+    public static ValueTask<PooledReadOnlyList<Address>> awhl(Address? address) => AsResult(address);
 }

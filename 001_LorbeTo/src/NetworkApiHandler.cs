@@ -10,7 +10,8 @@ using VelvoTix.Metadata.Interfaces;
 /// Handles parsing and type listing for AddressNetwork only. Every other request gets an empty
 /// default result.
 /// </summary>
-internal sealed class NetworkApiHandler : IApiHandlerComponent<ApiContext>, IApiProviderComponent<ApiContext>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiContext>, IComponent<ApiContext>, IHasPriority
+internal sealed class NetworkApiHandler : IApiHandlerComponent<ApiContext>, IApiProviderComponent<ApiContext>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiContext>, IComponent<ApiContext>, IHasPriority,
+    IApiHandlerComponent<ApiContext, ParseRequest, ValueTask<PooledReadOnlyList<Address>>>, IApiHandlerComponent<ApiContext, NetworkRequest5, ValueTask<PooledReadOnlyList<AddressType>>>
 {
     private static readonly AddressType[] SupportedTypes;
 

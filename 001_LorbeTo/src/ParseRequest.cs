@@ -1,7 +1,7 @@
 using VelvoTix.Enums;
 using System;
 
-internal sealed class ParseRequest : ApiRequestBase, BaseAddressRequest, VelvoTix.Api.Interfaces.IApiRequestBase<ApiContext, ParseRequest, System.Threading.Tasks.ValueTask<VelvoTix.Collections.PooledReadOnlyList<Address>>>,
+internal sealed partial class ParseRequest : ApiRequestBase, BaseAddressRequest, VelvoTix.Api.Interfaces.IApiRequestBase<ApiContext, ParseRequest, System.Threading.Tasks.ValueTask<VelvoTix.Collections.PooledReadOnlyList<Address>>>,
     VelvoTix.Api.Interfaces.IApiRequestBase<BalanceService, ParseRequest, System.Threading.Tasks.ValueTask<VelvoTix.Collections.ItemOrIReadOnlyCollection<(string, ComponentTarget)>>>
 {
     internal readonly ReadOnlyMemory<char> Text;

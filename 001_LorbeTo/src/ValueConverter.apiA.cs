@@ -37,4 +37,7 @@ internal static partial class ValueConverter
 
     /// <summary>The value as invariant text (awqj under the name some handlers call it by).</summary>
     public static string ToInvariantString<T>(T value) where T : IFormattable => awqj(value);
+
+    /// <summary>The address text as the parsers keep it (DetectEncoding under the name some handlers call it by).</summary>
+    public static string awqi(ReadOnlyMemory<char> value) => DetectEncoding(value);
 }

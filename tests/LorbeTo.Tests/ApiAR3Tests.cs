@@ -267,6 +267,23 @@ public sealed class ApiAR3Tests
         }
     }
 
+    [Fact]
+    public async Task SubstrateAddressTextIsParsedOnItsNetworkAndLeftToOthersElsewhere()
+    {
+        // ConfigureData holds the substrate parser on the data service (ApiContext).
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new NetworkApiHandler()));
+        var substrate = new AddressNetwork("substrate", "Substrate", "", 0, 42);
+        const string text = "5GrwvaEF5zXb26Fz9rcQpDWS57CtERHpNehXCPcNoHGKutQY";
+
+        using var parsed = await ApiClient.ParseAsync(data, text, substrate, default, null, default, null, default);
+        using var onEvm = await ApiClient.ParseAsync(data, text, new ApiNetwork("ethereum", "Ethereum", "", 0), default, null, default, null, default);
+
+        Assert.Equal(text, Assert.Single(parsed).bksg);
+        Assert.Same(substrate, ((INetworkRequest)parsed[0]).Network);
+        Assert.Empty(onEvm);
+    }
+
     /// <summary>The coin list the data service reads from storage, here held in memory.</summary>
     private sealed class CoinList(params Coin[] coins) : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
     {
