@@ -153,4 +153,28 @@ public sealed class InfraBR3Tests
         Assert.True(context.Components.TryAdd(new CountAnswer()));
         Assert.Equal(3, await context.InvokeIntAsync(address, 2, null!, default));
     }
+
+    [Fact]
+    public async Task RemoteConfigBecomesTheChainInfoWithItsEraTrustedHostsAndKnownFeatures()
+    {
+        var urls = new ConfigApiHandler.SupportUrls("support", "migration", "staking-tc", "migration-tc", "collectibles", "pools", "offers", "auto-change", "degens", "infusion");
+        var config = new ConfigApiHandler.ConfigData(["example.com"], new ConfigApiHandler.PusherSettings("key", "eu", "updates"), 300, 5,
+            [new ConfigApiHandler.TokenMigrationItem(new CoinRef("old"), new CoinRef("new"), new AddressRef("a1", "0xabc", "eth"), true, 60, 1.5m)],
+            new ConfigApiHandler.StakingConfig(new CoinRef("sel"), "0.5", 360, 16, 0.1m), new ConfigApiHandler.ChainConfig("selnerex"));
+        var answer = new ConfigApiHandler.ConfigResponse(["HidePrice", "NotKnownHere"], urls, config, new ConfigValues<string>(["https://rpc.example"]), null, null);
+
+        var chainInfo = await new ConfigApiHandler().GetConfigAsync(null!, null!, new ApiResponse3<ApiResult4<ConfigApiHandler.ConfigResponse>>(new(answer), null), null, default);
+
+        Assert.Equal("selnerex", chainInfo.NetworkId);
+        Assert.Equal(["example.com"], chainInfo.Settings.TrustedHosts);
+        Assert.Equal(300, chainInfo.Settings.ClearTime);
+        // An era unit lasts 28 minutes: 360 units are 7 days, or 100800 blocks of 6 seconds.
+        Assert.Equal((7, 100800), (chainInfo.Staking.EraDays, chainInfo.Staking.EraBlocks));
+        // Feature names the app does not know are skipped.
+        Assert.True(chainInfo.SupportedFlags.HasFlag(NetworkFlags.HidePrice));
+        Assert.False(chainInfo.SupportedFlags.HasFlag(NetworkFlags.npk));
+        Assert.Equal(("old", "new", "a1"), (chainInfo.Transfers[0].CoinFrom, chainInfo.Transfers[0].CoinTo, chainInfo.Transfers[0].AddressId));
+        Assert.Null(chainInfo.Announcements);
+        Assert.Null(chainInfo.Socials);
+    }
 }

@@ -12,6 +12,12 @@ public abstract class EnumBase<TEnum, TValue> : IEnum<TEnum>, IEquatable<TEnum?>
 {
     private static readonly Dictionary<TValue, TEnum> Values = new();
 
+    /// <summary>
+    /// Members register when TEnum's static fields are set, which a lookup through this base type
+    /// (TEnum.GetByName…) would not start by itself: the lookups run them first.
+    /// </summary>
+    static EnumBase() => System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TEnum).TypeHandle);
+
     protected EnumBase(TValue value, string? name = null, bool register = true)
     {
         Value = value;
