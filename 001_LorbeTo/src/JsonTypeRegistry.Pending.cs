@@ -16,8 +16,6 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<BeamQueryHandler.BeamItem>>> BeamItemResponse => GetTypeInfo<ApiResponse3<ApiResult4<BeamQueryHandler.BeamItem>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<ChainAddressApiHandler.ChainAddressEntry[]>>> ChainAddressResponse => GetTypeInfo<ApiResponse3<ApiResult4<ChainAddressApiHandler.ChainAddressEntry[]>>>();
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<PendingClaimsApiHandler.ClaimEdgeList>>> ClaimEdgeListResponse => GetTypeInfo<ApiResponse3<ApiResult4<PendingClaimsApiHandler.ClaimEdgeList>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<AssetBalanceHandler.FeeEstimateInfo>>> FeeEstimateInfoResponse => GetTypeInfo<ApiResponse3<ApiResult4<AssetBalanceHandler.FeeEstimateInfo>>>();
@@ -27,8 +25,6 @@ internal sealed partial class JsonTypeRegistry
     public JsonTypeInfo<ApiResponse3<DataPair<PoolApiHandler.PoolInfo, StakingArgs>>> NominatedPools => GetTypeInfo<ApiResponse3<DataPair<PoolApiHandler.PoolInfo, StakingArgs>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<PoolsApiProvider.PoolOptions>>> PoolsResponse => GetTypeInfo<ApiResponse3<ApiResult4<PoolsApiProvider.PoolOptions>>>();
-
-    public JsonTypeInfo<ApiResponse3<ApiResult4<ProjectAssetsApiHandler.ProjectDetails>>> ProjectDetailsResponse => GetTypeInfo<ApiResponse3<ApiResult4<ProjectAssetsApiHandler.ProjectDetails>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<PoolOffersApiComponent.RateListResponse>>> RateListResponse => GetTypeInfo<ApiResponse3<ApiResult4<PoolOffersApiComponent.RateListResponse>>>();
 
