@@ -284,6 +284,57 @@ public sealed class ApiAR3Tests
         Assert.Empty(onEvm);
     }
 
+    [Fact]
+    public async Task MigrationBalancesOfTwoAddressesAreSortedByTheirStateOnTheChainsNetwork()
+    {
+        // The chain info names the app's main network; the data service (ApiContext) knows it.
+        if (IDordelixService<IDordelixApplication>.Optional == null)
+            IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+        var application = IDordelixService<IDordelixApplication>.Instance;
+        application.Metadata.Set(AppMetadataKeys.ChainInfo, new ChainInfo(default, null!, new ChainInfo.ConfigSettings(0, 0, []), "polkadot", null!, [], null, null, null!), null);
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new NetworkInfoHandler()));
+        var previous = IDordelixService<ApiContext>.Optional;
+        IDordelixService<ApiContext>.Initialize(data);
+        try
+        {
+            var polkadot = (AddressNetwork)AssetKinds.Primary;
+            Address first = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), polkadot, null!, null)!;
+            Address second = NetworkAddress.FromPublicKey(Convert.FromHexString("8eaf04151687736326c9fea17e25fc5287613693c912909cb226aa4794f26a48"), polkadot, null!, null)!;
+            string? chains = null;
+            var (prefix, server, listener) = StartWalletApi(1, (_, body) =>
+            {
+                chains = body.GetRawText();
+                return new object[]
+                {
+                    new { address = first.bksg, assetBalance = 3, projectBalance = 2, projectMigrationStatus = "unmigrated", assetMigrationStatus = "Unmigrated" },
+                    new { address = second.bksg.ToLowerInvariant(), assetBalance = 5, projectBalance = 4, projectMigrationStatus = "migrated", assetMigrationStatus = "unknown" }
+                };
+            });
+            using var _ = listener;
+            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new BalanceMigrationHandler());
+
+            var result = await ApiClient.GetMigrationsAsync(service, [first, second, first], null, default);
+            await server;
+
+            Assert.Equal($"{{\"addresses\":[{{\"chain\":\"polkadot\",\"addresses\":[\"{first.bksg}\",\"{second.bksg}\"]}}]}}", chains);
+            var toMigrate = Assert.Single(result.Migrations);
+            Assert.Same(first, toMigrate.Key);
+            Assert.Equal(5, toMigrate.Value.GetCount());
+            Assert.Same(polkadot, toMigrate.Value.Network);
+            // The second address's assets are of unknown state and its projects migrated: only the
+            // assets are pending; the address matched in another letter case.
+            var pending = Assert.Single(result.Pending);
+            Assert.Same(second, pending.Key);
+            Assert.Equal(5, pending.Value.GetCount());
+        }
+        finally
+        {
+            IDordelixService<ApiContext>.Initialize(previous);
+            application.Metadata.Remove(AppMetadataKeys.ChainInfo, out _);
+        }
+    }
+
     /// <summary>The coin list the data service reads from storage, here held in memory.</summary>
     private sealed class CoinList(params Coin[] coins) : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
     {
