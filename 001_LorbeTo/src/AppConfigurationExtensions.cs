@@ -137,6 +137,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new CachedApiHandlerDecorator())
             .WithComponent(new NetworkInfoHandler())
             .WithComponent(new AddressApiHandlerComponent())
+            .WithComponent(new AddressHandler())
+            .WithComponent(new NetworkApiHandler())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
             .WithComponent(new DataRepositoryComponent())
@@ -287,6 +289,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletHeaderHandler())
             .WithComponent(new WalletsApiHandler())
             .WithComponent(new SessionApiProvider2())
+            .WithComponent(new PoolApiProvider())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())
@@ -298,6 +301,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new BalanceMigrationHandler())
             .WithComponent(new NetworkInfoApiHandler())
             .WithComponent(new TokenProviderComponent())
+            .WithComponent(new TokenBalanceComponent())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 

@@ -108,6 +108,32 @@ public sealed class ApiBR3Tests : IDisposable
     }
 
     [Fact]
+    public async Task WalletAddressesAreReadBackAtTheNextStart()
+    {
+        var (_, _, sqlite) = await StartServicesAsync("w4");
+        await using var _ = sqlite;
+        var eth = new ApiNetwork("eth", "Ethereum", "", 0);
+        var wallet = Assert.Single(await ApiClient.GetWalletsAsync(IDordelixService<ApiContext>.Instance, null, default));
+        var address = EvmAddress("0x8617e340b3d01fa5f11f306f4090fd50e238070d");
+        address.Flags = AddressFlags.Imported;
+        await ApiClient.AddAddressesAsync(wallet, PooledReadOnlyList.Get(address), null, default);
+
+        // The next start: a new API context loads the stored wallet again, with new components.
+        var context = new DataServiceOwner();
+        context.Components.TryAdd(new ObservableApiComponent());
+        context.Components.TryAdd(new AddressListComponents());
+        context.Components.TryAdd(new AddressHandler());
+        IDordelixService<ApiContext>.Initialize(context);
+        var reloaded = Assert.Single(await ApiClient.GetWalletsAsync(context, null, default));
+
+        var read = Assert.Single(await ApiClient.GetAddressesAsync(reloaded, null, default));
+        Assert.NotSame(address, read);
+        Assert.Equal(address, read);
+        Assert.Equal(eth, ((INetworkRequest)read).Network);
+        Assert.Equal(address.Flags, read.Flags);
+    }
+
+    [Fact]
     public async Task WalletNetworksAreTheSupportedOnesWithoutAnAddressYet()
     {
         var (_, _, sqlite) = await StartServicesAsync("w2");
@@ -285,6 +311,55 @@ public sealed class ApiBR3Tests : IDisposable
         await server;
 
         Assert.Equal(new[] { ("s9-1", "0xaa", "sign:1"), ("s9-2", "0xbb", "sign:2") }, requests.Select(r => (r.RequestId, r.Address, r.Payload)).ToArray());
+    }
+
+    [Fact]
+    public async Task PoolRateIsAskedOfTheWalletApiForThePool()
+    {
+        using var listener = new HttpListener();
+        var port = Random.Shared.Next(20000, 60000);
+        var prefix = $"http://127.0.0.1:{port}/";
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        string? asked = null;
+        var server = Task.Run(async () =>
+        {
+            var context = await listener.GetContextAsync();
+            using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
+            asked = context.Request.Url!.AbsolutePath + " " + body.RootElement.GetProperty("params").GetProperty("poolId").GetInt64();
+            var answer = new { result = new { data = new { rate = 0.12m, pool = new { id = "p7", rate = 0.15m, asset = new { collectionId = 42L, tokenId = "9" } } } } };
+            await context.Response.OutputStream.WriteAsync(System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(answer));
+            context.Response.Close();
+        });
+        var service = new ApiServiceOwner();
+        service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
+        service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
+        service.Components.TryAdd(new PoolApiProvider());
+        var coin = new CryptoCurrency(AssetKinds.Primary, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
+
+        var pool = await service.TryInvoke(new NetworkIdRequest2(coin, 7));
+        await server;
+
+        Assert.Equal("/81b26aec-82b2-4d0d-8991-4d138ab36af2 7", asked);
+        Assert.Equal((7L, 0.12m, 42L, "9", 0.15m), (pool.Amount, pool.Rate, pool.CollectionId, pool.TokenId, pool.PoolRate));
+        Assert.Same(coin, pool.Coin);
+    }
+
+    [Fact]
+    public async Task EvmAddressIsParsedWithItsChecksumAndAWrongChecksumIsRefused()
+    {
+        // ConfigureData adds the address handler to the API context.
+        var context = new DataServiceOwner();
+        context.Components.TryAdd(new AddressHandler());
+        var eth = new ApiNetwork("eth", "Ethereum", "", 0);
+
+        using (var parsed = await ApiClient.ParseAsync(context, "0x52908400098527886e0f7030069857d2e4169ee7", eth, default, null, default, null, default))
+            Assert.Equal("0x52908400098527886E0F7030069857D2E4169EE7", Assert.Single(parsed).Value);
+        // Mixed case that is not the checksum casing, or a substrate network, gives no address.
+        using (var wrong = await ApiClient.ParseAsync(context, "0x52908400098527886e0F7030069857D2E4169EE7", eth, default, null, default, null, default))
+            Assert.Empty(wrong);
+        using (var other = await ApiClient.ParseAsync(context, "0x52908400098527886e0f7030069857d2e4169ee7", AssetKinds.Primary, default, null, default, null, default))
+            Assert.Empty(other);
     }
 
     [Fact]
