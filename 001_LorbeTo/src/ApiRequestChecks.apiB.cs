@@ -46,4 +46,10 @@ internal static partial class ApiRequestChecks
     /// <summary>The address as a handler's answer: a list of it, or no answer when there is none.</summary>
     public static ValueTask<PooledReadOnlyList<Address>> AsResult(Address? address) =>
         address == null ? default : new ValueTask<PooledReadOnlyList<Address>>(PooledReadOnlyList.Get(address));
+
+    /// <summary>CanHandle under the name the bech32 handler calls it.</summary>
+    public static bool IsAllowed(BaseAddressRequest request, AddressType type) => CanHandle(request, type);
+
+    /// <summary>AsResult under the name the bech32 handler calls it.</summary>
+    public static ValueTask<PooledReadOnlyList<Address>> ToResult(Address? address) => AsResult(address);
 }

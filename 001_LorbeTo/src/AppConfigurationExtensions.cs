@@ -138,6 +138,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new NetworkInfoHandler())
             .WithComponent(new AddressApiHandlerComponent())
             .WithComponent(new AddressHandler())
+            .WithComponent(new WalletApiHandlerComponent())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
             .WithComponent(new DataRepositoryComponent())

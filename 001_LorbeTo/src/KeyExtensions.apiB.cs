@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// The key members the address handler reads under names the key classes give otherwise: every
-/// key object is a KeyCodecBase, every public key a TypedBuffer.
+/// The key and network members the address handlers read under names the key and network
+/// classes give otherwise: every key object is a KeyCodecBase, every public key a TypedBuffer.
 /// </summary>
 internal static class KeyExtensions
 {
@@ -23,5 +23,14 @@ internal static class KeyExtensions
     {
         /// <summary>The kind of the public key (its ObjectType); no kind for another key object.</summary>
         public ManagedType KeyType => publicKey is TypedBuffer buffer ? buffer.ObjectType : ManagedType.avib;
+    }
+
+    extension(clm network)
+    {
+        /// <summary>The human-readable part of the network's bech32 addresses (blpu).</summary>
+        public string? AddressPrefix => network.blpu;
+
+        /// <summary>The witness version of the addresses the network makes.</summary>
+        public byte? GetAddressVersion() => network.__nb0259d48d526ba2d6fd69576();
     }
 }

@@ -363,6 +363,26 @@ public sealed class ApiBR3Tests : IDisposable
     }
 
     [Fact]
+    public async Task Bech32AddressIsParsedOnlyWhenTheRequestAllowsItsType()
+    {
+        // ConfigureData adds the bech32 handler to the API context: a segwit (version 0) network.
+        var context = new DataServiceOwner();
+        context.Components.TryAdd(new WalletApiHandlerComponent());
+        var bitcoin = new clm("bitcoin", "Bitcoin", "", 0, "bc", CipherAlgorithm.Hash160, 0);
+        const string text = "bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4";
+
+        using (var parsed = await ApiClient.ParseAsync(context, text, bitcoin, default, null, default, null, default))
+            Assert.Equal(text, ((Address)Assert.IsType<EncodedAddress>(Assert.Single(parsed))).Value);
+        using (var types = await context.TryInvoke(new NetworkRequest5(bitcoin)))
+            Assert.Equal(AddressType.Standard, Assert.Single(types));
+        // A request for another address type, or a broken checksum, gives no address.
+        using (var other = await ApiClient.ParseAsync(context, text, bitcoin, AddressType.Alternative, null, default, null, default))
+            Assert.Empty(other);
+        using (var broken = await ApiClient.ParseAsync(context, text[..^1] + "5", bitcoin, default, null, default, null, default))
+            Assert.Empty(broken);
+    }
+
+    [Fact]
     public async Task SessionIdIsCheckedByTheWalletApiAndARefusedOneIsFalse()
     {
         // A session server on this machine: it knows one session id.
