@@ -139,6 +139,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new AddressApiHandlerComponent())
             .WithComponent(new AddressHandler())
             .WithComponent(new WalletApiHandlerComponent())
+            .WithComponent(new NetworkApiHandler())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
             .WithComponent(new DataRepositoryComponent())
@@ -301,6 +302,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new BalanceMigrationHandler())
             .WithComponent(new NetworkInfoApiHandler())
             .WithComponent(new TokenProviderComponent())
+            .WithComponent(new TokenBalanceComponent())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 
