@@ -72,6 +72,20 @@ public sealed class ApiBR3Tests : IDisposable
         return (app, storage, sqlite);
     }
 
+    /// <summary>A wallet API on this machine, on a port the system says is free.</summary>
+    private static HttpListener StartListener(out string prefix)
+    {
+        var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        prefix = $"http://127.0.0.1:{port}/";
+        var listener = new HttpListener();
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        return listener;
+    }
+
     private static Address EvmAddress(string text) =>
         NetworkAddress2.Parse(text, new ApiNetwork("eth", "Ethereum", "", 0), null!, null!, null!);
 
@@ -211,11 +225,7 @@ public sealed class ApiBR3Tests : IDisposable
     public async Task WalletCodeIsResolvedIntoTheNetworksTheAppKnows()
     {
         // A wallet-code server on this machine: one code it knows, any other is an error.
-        using var listener = new HttpListener();
-        var port = Random.Shared.Next(20000, 60000);
-        var prefix = $"http://127.0.0.1:{port}/";
-        listener.Prefixes.Add(prefix);
-        listener.Start();
+        using var listener = StartListener(out var prefix);
         var server = Task.Run(async () =>
         {
             for (var i = 0; i < 2; i++)
@@ -250,11 +260,7 @@ public sealed class ApiBR3Tests : IDisposable
     public async Task AddressNonceIsAskedOfTheWalletApi()
     {
         // A nonce server on this machine: it answers 7.
-        using var listener = new HttpListener();
-        var port = Random.Shared.Next(20000, 60000);
-        var prefix = $"http://127.0.0.1:{port}/";
-        listener.Prefixes.Add(prefix);
-        listener.Start();
+        using var listener = StartListener(out var prefix);
         string? asked = null;
         var server = Task.Run(async () =>
         {
@@ -278,11 +284,7 @@ public sealed class ApiBR3Tests : IDisposable
     [Fact]
     public async Task SessionsWaitingRequestsAreReadInTheirOrder()
     {
-        using var listener = new HttpListener();
-        var port = Random.Shared.Next(20000, 60000);
-        var prefix = $"http://127.0.0.1:{port}/";
-        listener.Prefixes.Add(prefix);
-        listener.Start();
+        using var listener = StartListener(out var prefix);
         var server = Task.Run(async () =>
         {
             var context = await listener.GetContextAsync();
@@ -316,11 +318,7 @@ public sealed class ApiBR3Tests : IDisposable
     [Fact]
     public async Task PoolRateIsAskedOfTheWalletApiForThePool()
     {
-        using var listener = new HttpListener();
-        var port = Random.Shared.Next(20000, 60000);
-        var prefix = $"http://127.0.0.1:{port}/";
-        listener.Prefixes.Add(prefix);
-        listener.Start();
+        using var listener = StartListener(out var prefix);
         string? asked = null;
         var server = Task.Run(async () =>
         {
@@ -386,11 +384,7 @@ public sealed class ApiBR3Tests : IDisposable
     public async Task SessionIdIsCheckedByTheWalletApiAndARefusedOneIsFalse()
     {
         // A session server on this machine: it knows one session id.
-        using var listener = new HttpListener();
-        var port = Random.Shared.Next(20000, 60000);
-        var prefix = $"http://127.0.0.1:{port}/";
-        listener.Prefixes.Add(prefix);
-        listener.Start();
+        using var listener = StartListener(out var prefix);
         string? headers = null;
         var server = Task.Run(async () =>
         {
