@@ -31,24 +31,13 @@ internal sealed partial class AccountApiHandler
         if (entries.Count == 0)
             return addresses;
 
-        using var networks = AssetKinds.GetNetworks();
         foreach (var entry in entries)
         {
             var separator = entry.Key.IndexOf(':');
             if (separator <= 0)
                 continue;
 
-            var networkId = entry.Key.Substring(0, separator);
-            Network2? network = null;
-            foreach (var item in networks)
-            {
-                if (((IHasId<string>)item).Id == networkId)
-                {
-                    network = item;
-                    break;
-                }
-            }
-
+            var network = AssetKinds.GetNetwork(entry.Key.Substring(0, separator));
             if (network == null)
                 continue;
 
