@@ -72,6 +72,20 @@ public sealed class ApiBR3Tests : IDisposable
         return (app, storage, sqlite);
     }
 
+    /// <summary>A wallet API on this machine, on a port the system says is free.</summary>
+    private static HttpListener StartListener(out string prefix)
+    {
+        var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        prefix = $"http://127.0.0.1:{port}/";
+        var listener = new HttpListener();
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        return listener;
+    }
+
     private static Address EvmAddress(string text) =>
         NetworkAddress2.Parse(text, new ApiNetwork("eth", "Ethereum", "", 0), null!, null!, null!);
 
@@ -105,6 +119,32 @@ public sealed class ApiBR3Tests : IDisposable
         Assert.Empty(await ApiClient.GetAddressesAsync(wallet, null, default));
         using (var stored = await table.GetAllAsync())
             Assert.Empty(stored);
+    }
+
+    [Fact]
+    public async Task WalletAddressesAreReadBackAtTheNextStart()
+    {
+        var (_, _, sqlite) = await StartServicesAsync("w4");
+        await using var _ = sqlite;
+        var eth = new ApiNetwork("eth", "Ethereum", "", 0);
+        var wallet = Assert.Single(await ApiClient.GetWalletsAsync(IDordelixService<ApiContext>.Instance, null, default));
+        var address = EvmAddress("0x8617e340b3d01fa5f11f306f4090fd50e238070d");
+        address.Flags = AddressFlags.Imported;
+        await ApiClient.AddAddressesAsync(wallet, PooledReadOnlyList.Get(address), null, default);
+
+        // The next start: a new API context loads the stored wallet again, with new components.
+        var context = new DataServiceOwner();
+        context.Components.TryAdd(new ObservableApiComponent());
+        context.Components.TryAdd(new AddressListComponents());
+        context.Components.TryAdd(new AddressHandler());
+        IDordelixService<ApiContext>.Initialize(context);
+        var reloaded = Assert.Single(await ApiClient.GetWalletsAsync(context, null, default));
+
+        var read = Assert.Single(await ApiClient.GetAddressesAsync(reloaded, null, default));
+        Assert.NotSame(address, read);
+        Assert.Equal(address, read);
+        Assert.Equal(eth, ((INetworkRequest)read).Network);
+        Assert.Equal(address.Flags, read.Flags);
     }
 
     [Fact]
@@ -185,11 +225,7 @@ public sealed class ApiBR3Tests : IDisposable
     public async Task WalletCodeIsResolvedIntoTheNetworksTheAppKnows()
     {
         // A wallet-code server on this machine: one code it knows, any other is an error.
-        using var listener = new HttpListener();
-        var port = Random.Shared.Next(20000, 60000);
-        var prefix = $"http://127.0.0.1:{port}/";
-        listener.Prefixes.Add(prefix);
-        listener.Start();
+        using var listener = StartListener(out var prefix);
         var server = Task.Run(async () =>
         {
             for (var i = 0; i < 2; i++)
@@ -224,11 +260,7 @@ public sealed class ApiBR3Tests : IDisposable
     public async Task AddressNonceIsAskedOfTheWalletApi()
     {
         // A nonce server on this machine: it answers 7.
-        using var listener = new HttpListener();
-        var port = Random.Shared.Next(20000, 60000);
-        var prefix = $"http://127.0.0.1:{port}/";
-        listener.Prefixes.Add(prefix);
-        listener.Start();
+        using var listener = StartListener(out var prefix);
         string? asked = null;
         var server = Task.Run(async () =>
         {
@@ -252,11 +284,7 @@ public sealed class ApiBR3Tests : IDisposable
     [Fact]
     public async Task SessionsWaitingRequestsAreReadInTheirOrder()
     {
-        using var listener = new HttpListener();
-        var port = Random.Shared.Next(20000, 60000);
-        var prefix = $"http://127.0.0.1:{port}/";
-        listener.Prefixes.Add(prefix);
-        listener.Start();
+        using var listener = StartListener(out var prefix);
         var server = Task.Run(async () =>
         {
             var context = await listener.GetContextAsync();
@@ -288,14 +316,75 @@ public sealed class ApiBR3Tests : IDisposable
     }
 
     [Fact]
+    public async Task PoolRateIsAskedOfTheWalletApiForThePool()
+    {
+        using var listener = StartListener(out var prefix);
+        string? asked = null;
+        var server = Task.Run(async () =>
+        {
+            var context = await listener.GetContextAsync();
+            using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
+            asked = context.Request.Url!.AbsolutePath + " " + body.RootElement.GetProperty("params").GetProperty("poolId").GetInt64();
+            var answer = new { result = new { data = new { rate = 0.12m, pool = new { id = "p7", rate = 0.15m, asset = new { collectionId = 42L, tokenId = "9" } } } } };
+            await context.Response.OutputStream.WriteAsync(System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(answer));
+            context.Response.Close();
+        });
+        var service = new ApiServiceOwner();
+        service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
+        service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
+        service.Components.TryAdd(new PoolApiProvider());
+        var coin = new CryptoCurrency(AssetKinds.Primary, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
+
+        var pool = await service.TryInvoke(new NetworkIdRequest2(coin, 7));
+        await server;
+
+        Assert.Equal("/81b26aec-82b2-4d0d-8991-4d138ab36af2 7", asked);
+        Assert.Equal((7L, 0.12m, 42L, "9", 0.15m), (pool.Amount, pool.Rate, pool.CollectionId, pool.TokenId, pool.PoolRate));
+        Assert.Same(coin, pool.Coin);
+    }
+
+    [Fact]
+    public async Task EvmAddressIsParsedWithItsChecksumAndAWrongChecksumIsRefused()
+    {
+        // ConfigureData adds the address handler to the API context.
+        var context = new DataServiceOwner();
+        context.Components.TryAdd(new AddressHandler());
+        var eth = new ApiNetwork("eth", "Ethereum", "", 0);
+
+        using (var parsed = await ApiClient.ParseAsync(context, "0x52908400098527886e0f7030069857d2e4169ee7", eth, default, null, default, null, default))
+            Assert.Equal("0x52908400098527886E0F7030069857D2E4169EE7", Assert.Single(parsed).Value);
+        // Mixed case that is not the checksum casing, or a substrate network, gives no address.
+        using (var wrong = await ApiClient.ParseAsync(context, "0x52908400098527886e0F7030069857D2E4169EE7", eth, default, null, default, null, default))
+            Assert.Empty(wrong);
+        using (var other = await ApiClient.ParseAsync(context, "0x52908400098527886e0f7030069857d2e4169ee7", AssetKinds.Primary, default, null, default, null, default))
+            Assert.Empty(other);
+    }
+
+    [Fact]
+    public async Task Bech32AddressIsParsedOnlyWhenTheRequestAllowsItsType()
+    {
+        // ConfigureData adds the bech32 handler to the API context: a segwit (version 0) network.
+        var context = new DataServiceOwner();
+        context.Components.TryAdd(new WalletApiHandlerComponent());
+        var bitcoin = new clm("bitcoin", "Bitcoin", "", 0, "bc", CipherAlgorithm.Hash160, 0);
+        const string text = "bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4";
+
+        using (var parsed = await ApiClient.ParseAsync(context, text, bitcoin, default, null, default, null, default))
+            Assert.Equal(text, ((Address)Assert.IsType<EncodedAddress>(Assert.Single(parsed))).Value);
+        using (var types = await context.TryInvoke(new NetworkRequest5(bitcoin)))
+            Assert.Equal(AddressType.Standard, Assert.Single(types));
+        // A request for another address type, or a broken checksum, gives no address.
+        using (var other = await ApiClient.ParseAsync(context, text, bitcoin, AddressType.Alternative, null, default, null, default))
+            Assert.Empty(other);
+        using (var broken = await ApiClient.ParseAsync(context, text[..^1] + "5", bitcoin, default, null, default, null, default))
+            Assert.Empty(broken);
+    }
+
+    [Fact]
     public async Task SessionIdIsCheckedByTheWalletApiAndARefusedOneIsFalse()
     {
         // A session server on this machine: it knows one session id.
-        using var listener = new HttpListener();
-        var port = Random.Shared.Next(20000, 60000);
-        var prefix = $"http://127.0.0.1:{port}/";
-        listener.Prefixes.Add(prefix);
-        listener.Start();
+        using var listener = StartListener(out var prefix);
         string? headers = null;
         var server = Task.Run(async () =>
         {
