@@ -1,6 +1,7 @@
 /// <summary>
-/// The configuration value the application gives back.
+/// The configuration value the application gives back; a DApp bookmark shows its name.
 /// </summary>
 internal sealed class ConfigValue
 {
+    public string? Name { get; init; }
 }

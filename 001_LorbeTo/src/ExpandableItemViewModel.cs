@@ -6,7 +6,9 @@ using VelvoTix.ViewModels;
 /// <summary>
 /// A staking pool of a list, expandable, as its views bind it: the totals staked and earned, the
 /// average reward rate, commission and size limit with their titles, the status, whether a pool is
-/// linked and its status, and the commands that open the pool or explain a missing one.
+/// linked and its status, and the commands that open the pool or explain a missing one; its title,
+/// pool title and name, whether it is expanded with the icon and command that expand it, and the
+/// info command.
 /// </summary>
 internal sealed class ExpandableItemViewModel : BindableModelBase
 {
@@ -25,6 +27,13 @@ internal sealed class ExpandableItemViewModel : BindableModelBase
     private LocalizedString _totalEarnedTitle;
     private string? _totalStaked;
     private LocalizedString _totalStakedTitle;
+    private ICompositeCommand? _expandCommand;
+    private LocalizedString _title;
+    private ICompositeCommand? _infoCommand;
+    private IconSource _expandIcon;
+    private bool _isExpanded;
+    private LocalizedString _poolTitle;
+    private string? _poolName;
 
     public string? AvgRewardRate
     {
@@ -173,6 +182,76 @@ internal sealed class ExpandableItemViewModel : BindableModelBase
         {
             _totalStakedTitle = value;
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(TotalStakedTitle)));
+        }
+    }
+
+    public ICompositeCommand? ExpandCommand
+    {
+        get => _expandCommand;
+        set
+        {
+            _expandCommand = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(ExpandCommand)));
+        }
+    }
+
+    public LocalizedString Title
+    {
+        get => _title;
+        set
+        {
+            _title = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(Title)));
+        }
+    }
+
+    public ICompositeCommand? InfoCommand
+    {
+        get => _infoCommand;
+        set
+        {
+            _infoCommand = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(InfoCommand)));
+        }
+    }
+
+    public IconSource ExpandIcon
+    {
+        get => _expandIcon;
+        set
+        {
+            _expandIcon = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(ExpandIcon)));
+        }
+    }
+
+    public bool IsExpanded
+    {
+        get => _isExpanded;
+        set
+        {
+            _isExpanded = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(IsExpanded)));
+        }
+    }
+
+    public LocalizedString PoolTitle
+    {
+        get => _poolTitle;
+        set
+        {
+            _poolTitle = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(PoolTitle)));
+        }
+    }
+
+    public string? PoolName
+    {
+        get => _poolName;
+        set
+        {
+            _poolName = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(PoolName)));
         }
     }
 }

@@ -25,7 +25,7 @@ internal sealed partial class RewardsViewBindings
     IBinding BindContentTemplateSelector(object target)
     {
         var bindingObj = target as Android.Views.View ?? Android.Runtime.Extensions.JavaCast<Android.Views.View>((Android.Runtime.IJavaObject)target);
-        ViewBaseBindableMembers.SetContentTemplateSelector(bindingObj, TemplateSelectors.GetContentTemplateSelector(bindingObj));
+        ViewBaseBindableMembers.SetContentTemplateSelector(bindingObj, TemplateSelectors.MainItemTemplateSelectorInstance(bindingObj));
         return null;
     }
     

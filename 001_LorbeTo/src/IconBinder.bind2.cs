@@ -26,4 +26,16 @@ internal static partial class IconBinder
 
     /// <summary>Draws an asset's icon on the image ("@$this.SetAssetIcon(icon, animate)").</summary>
     public static void SetAssetIcon(this Google.Android.Material.ImageView.ShapeableImageView view, IconSource? icon, bool animate) => SetIcon(view, icon, null, animate);
+
+    /// <summary>The shell whose items a list view shows ("@$this.InitializeRv($context)").</summary>
+    public static void InitializeRv(View view, VelvoTix.CompositeUI.ViewModels.ShellViewModel shell) => view.AttachedValues().Set("RecyclerViewShell", shell);
+
+    /// <summary>
+    /// The text a field shows while it is not focused, and whether it is so ("@$this.FocusText(Host, !IsEditing)").
+    /// </summary>
+    public static void FocusText(View view, string? text, bool unfocused)
+    {
+        view.AttachedValues().Set("FocusText", text);
+        view.AttachedValues().Set("FocusTextShown", unfocused);
+    }
 }

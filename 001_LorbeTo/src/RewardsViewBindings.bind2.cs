@@ -1,6 +1,9 @@
-// The caches and steps of the staking pool bindings (StakingFragment.Compiled.cs): each target and
-// source expression and delegate is built once and kept for every later binding; each step is weak,
-// the setters draw the pool's icons and status colour as the registered expressions say.
+using VelvoTix.Extensions;
+
+// The caches and steps of the bindings of StakingFragment.Compiled.cs, StakingListFragment.BindingGenerator.cs,
+// view_transaction_bitcoinfamily.designer.g.cs and ExpandedAccountView.axaml.cs: each target and source
+// expression and delegate is built once and kept for every later binding; each step is weak (two-way
+// where the registered expression says so), the setters do what the registered expressions say.
 internal sealed partial class RewardsViewBindings
 {
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::RewardsViewModel>,object?>>? bbac;
@@ -111,6 +114,40 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, bool>>? ContextFlagBinding076;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::SelectionItem>, object?>>? ContextValueBinding078;
 
+
+    // ExpandedAccountView.axaml.cs (the shell, a DApp bookmark, the DApp browser and its editor, a pool's info)
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewSelfBinding550;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::VelvoTix.CompositeUI.ViewModels.ShellViewModel>, global::VelvoTix.CompositeUI.ViewModels.ShellViewModel>>? ContextItemBinding549;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding557;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ConfigValue>, string?>>? ContextTextBinding556;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding562;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::EditorViewModel>, string?>>? ContextTextBinding561;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding564;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::EditorViewModel>, bool>>? ContextFlagBinding563;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::EditorViewModel>, object?>>? ContextCommandBinding565;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewSelfBinding568;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::EditorViewModel>, string?>>? ContextTextBinding567;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::EditorViewModel>, bool>>? ContextFlagBinding566;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::EditorViewModel>, object?>>? ContextCommandBinding569;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewSelfBinding571;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::EditorViewModel>, global::IconSource>>? ContextItemBinding570;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Web3ViewModel?>>? ViewItemBinding573;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MediatorViewModel>, global::Web3ViewModel?>>? ContextItemBinding572;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, object?>>? ContextCommandBinding574;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding576;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalizedBinding575;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, object?>>? ContextCommandBinding577;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewSelfBinding579;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, global::IconSource>>? ContextItemBinding578;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, object?>>? ContextCommandBinding580;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding582;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, bool>>? ContextFlagBinding581;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding584;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalizedBinding583;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding586;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, string?>>? ContextTextBinding585;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding588;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, bool>>? ContextFlagBinding587;
     private sealed partial class ActionCache
     {
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvd;
@@ -146,6 +183,38 @@ internal sealed partial class RewardsViewBindings
         internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? AvailableToStakeClickBuilder;
         internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? TeleportingEnabledBuilder;
         internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? AvailableToStakeBuilder;
+
+        internal static global::System.Action<global::Android.Views.View, global::VelvoTix.CompositeUI.ViewModels.ShellViewModel>? ViewStep059;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep309;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep313;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep317;
+        internal static global::System.Action<global::Android.Views.View, string?, bool>? ViewStep060;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? HostBuilderStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? ClickBuilderStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep323;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep324;
+        internal static global::System.Action<global::Android.Views.View, global::IconSource>? ExpandIconViewStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? ExpandIconBuilderStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? ExpandBuilderStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? PoolTitleBuilderStep;
+        internal static global::System.Func<bool, bool>? ValueFunc035;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? HasPoolBuilderStep;
+
+        internal void ViewShellBinding144(global::Android.Views.View view, global::VelvoTix.CompositeUI.ViewModels.ShellViewModel shell) => IconBinder.InitializeRv(view, shell);
+        internal void TwoWayWeakBinding153(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true).TwoWay();
+        internal void ViewFlagAssignment154(global::Android.Views.View view, string? host, bool isEditing) => IconBinder.FocusText(view, host, !isEditing);
+        internal void ViewMemberUnflagBinding159(global::Android.Views.View view, global::IconSource icon) => IconBinder.SetIcon(view, icon, false);
+        internal bool NegateFlag163(bool value) => !value;
+        internal void WeakBindingStep1452(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep1502(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep155(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep1562(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep157(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep158(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep1602(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep161(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep162(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep1642(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
 
         internal static partial class ActionHandlers
         {

@@ -24,5 +24,8 @@ namespace Android.Views
         public ViewStates Visibility { get; set; }
 
         public bool Enabled { get; set; } = true;
+
+        // Whether the view has the focus: set here as requestFocus/clearFocus would.
+        public bool IsFocused { get; set; }
     }
 }
