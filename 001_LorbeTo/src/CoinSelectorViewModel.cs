@@ -6,7 +6,8 @@ using VelvoTix.ViewModels;
 /// <summary>
 /// A coin entry as its views bind it: the value typed, the coin selected with its symbol and icon,
 /// the max value and its title, whether coins can be chosen, the max is available, the entry can be
-/// cleared, is read only or was changed from outside, and the select and clear commands.
+/// cleared, is read only or was changed from outside, the select and clear commands, the command
+/// that enters the max value, and the currency the value is shown in.
 /// </summary>
 internal sealed class CoinSelectorViewModel : BindableModelBase
 {
@@ -23,6 +24,8 @@ internal sealed class CoinSelectorViewModel : BindableModelBase
     private bool _isExternallyChanged;
     private ICompositeCommand? _selectCoinCommand;
     private ICompositeCommand? _clearCommand;
+    private ICompositeCommand? _setMaxCommand;
+    private string? _valueCurrency;
 
     public string? Value
     {
@@ -151,6 +154,26 @@ internal sealed class CoinSelectorViewModel : BindableModelBase
         {
             _clearCommand = value;
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(ClearCommand)));
+        }
+    }
+
+    public ICompositeCommand? SetMaxCommand
+    {
+        get => _setMaxCommand;
+        set
+        {
+            _setMaxCommand = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(SetMaxCommand)));
+        }
+    }
+
+    public string? ValueCurrency
+    {
+        get => _valueCurrency;
+        set
+        {
+            _valueCurrency = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(ValueCurrency)));
         }
     }
 }

@@ -38,4 +38,18 @@ internal static partial class IconBinder
         view.AttachedValues().Set("FocusText", text);
         view.AttachedValues().Set("FocusTextShown", unfocused);
     }
+
+    /// <summary>The video a view plays, with the data context it reports its loading to ("@$this.SetVideo($context, Media)").</summary>
+    public static void SetVideo(View view, MediaDataContext context, string? media)
+    {
+        view.AttachedValues().Set("VideoContext", context);
+        view.AttachedValues().Set("Video", media);
+    }
+
+    /// <summary>The info text of an agreement, made with its value ("@$this.SetInfoText(Agreement, Value)").</summary>
+    public static void SetInfoText(View view, int agreement, object? value)
+    {
+        view.AttachedValues().Set("InfoTextAgreement", agreement);
+        view.AttachedValues().Set("InfoTextValue", value);
+    }
 }

@@ -1,7 +1,8 @@
 using VelvoTix.Extensions;
 
 // The caches and steps of the bindings of StakingFragment.Compiled.cs, StakingListFragment.BindingGenerator.cs,
-// view_transaction_bitcoinfamily.designer.g.cs and ExpandedAccountView.axaml.cs: each target and source
+// view_transaction_bitcoinfamily.designer.g.cs, ExpandedAccountView.axaml.cs and
+// VelvoTixGenerator.HomeFragment.cs: each target and source
 // expression and delegate is built once and kept for every later binding; each step is weak (two-way
 // where the registered expression says so), the setters do what the registered expressions say.
 internal sealed partial class RewardsViewBindings
@@ -148,6 +149,41 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, string?>>? ContextTextBinding585;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding588;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, bool>>? ContextFlagBinding587;
+
+    // VelvoTixGenerator.HomeFragment.cs (coin amount, password, string and video inputs, an agreement, a WalletConnect mediator)
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, object?>>? ContextValue1273;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewText1275;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, string?>>? ContextText1274;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1277;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, string?>>? ContextText1276;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1279;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PasswordInputModel>, bool>>? ContextFlag1278;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::ITextBuffer>>? ViewDln1281;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PasswordInputModel>, global::ITextBuffer?>>? ContextDln1280;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewText1283;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PasswordInputModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalized1282;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1285;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::IValidatedValue>, bool>>? ContextFlag1284;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewText1294;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::IValidatedValue>, string>>? ContextText1293;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewText1296;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::IValidatedValue>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalized1295;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1312;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MediaDataContext>, global::MediaDataContext>>? ContextSelf1311;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MediaDataContext>, string?>>? ContextBvq1310;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1314;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MediaDataContext>, bool>>? ContextFlag1313;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1317;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AgreementDataContext>, int>>? ContextNumber1316;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AgreementDataContext>, object?>>? ContextItem1315;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1320;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::NetworkDataContext>, global::IconSource>>? ContextItem1319;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewText1322;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::NetworkDataContext>, string?>>? ContextText1321;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewText1324;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::NetworkDataContext>, string?>>? ContextText1323;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1326;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::NetworkDataContext>, string?>>? ContextText1325;
     private sealed partial class ActionCache
     {
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvd;
@@ -215,6 +251,38 @@ internal sealed partial class RewardsViewBindings
         internal void WeakBindingStep161(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
         internal void WeakBindingStep162(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
         internal void WeakBindingStep1642(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep701;
+        internal static global::System.Func<string?, bool>? StringPresentCheck;
+        internal static global::System.Action<global::Android.Views.View, bool>? ViewStep131;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? ErrorsBuilderStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? SecureTextBuilderStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep705;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep706;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep711;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? ValidatedHintBuilderStep;
+        internal static global::System.Action<global::Android.Views.View, global::MediaDataContext, string?>? MediaViewStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? LoadingBuilderStep;
+        internal static global::System.Action<global::Android.Views.View, int, object?>? AgreementViewStep;
+        internal static global::System.Action<global::Android.Views.View, global::IconSource>? IconViewStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? IconBuilderStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? NetworkNameBuilderStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep727;
+
+        internal void ApplyErrorState(global::Android.Views.View view, bool hasErrors) => IconBinder.SetVisible(view, !hasErrors);
+        internal void SetupErrorsBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void SetupSecureTextBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true).OneWayToSource();
+        internal void SetupPasswordHintBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void SetupValidatedErrorsBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void SetupValidatedTextBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true).TwoWay();
+        internal void SetupValidatedHintBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void ApplyMedia(global::Android.Views.View view, global::MediaDataContext context, string? media) => IconBinder.SetVideo(view, context, media);
+        internal void SetupLoadingBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true).OneWayToSource();
+        internal void ApplyAgreement(global::Android.Views.View view, int agreement, object? value) => IconBinder.SetInfoText(view, agreement, value);
+        internal void ApplyIcon(global::Android.Views.View view, global::IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
+        internal void SetupIconBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void SetupNetworkNameBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void SetupNotificationCountBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
 
         internal static partial class ActionHandlers
         {

@@ -61,4 +61,6 @@ internal interface IPaddedSection : ISection, IWrapper<object>, IDisposable
 internal interface IValidatedValue : IValidatable, IDescribed, ISection, IWrapper<object>, IDisposable, IHasService<IValidator>, IHasOptionalService<IValidator>
 {
     string Value { get; set; }
+
+    global::LorbeTo.Localization.LocalizedString Hint { get; }
 }

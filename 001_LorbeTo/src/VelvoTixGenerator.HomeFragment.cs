@@ -88,7 +88,7 @@ internal sealed partial class RewardsViewBindings
         var dataContext = Bind.DataContext<IValidatedValue>();
         return arg
             .Bind(ViewTarget1285 ??= v => v)
-            .ToAction(dataContext, ContextFlag1284 ??= m => m.DataContext.HasErrors("Value"), (view, hasErrors) => IconBinder.SetVisibilityGone(view, !hasErrors),
+            .ToAction(dataContext, ContextFlag1284 ??= m => m.DataContext.HasErrors("Value"), (view, hasErrors) => IconBinder.SetVisible(view, !hasErrors),
                 ActionCache.BuilderStep706 ??= ActionCache.Instance.SetupValidatedErrorsBinding, true)
             .Binding;
     }

@@ -20,6 +20,6 @@ public static class BindingMacrosMethodExtensions
     /// Whether the validator of target ($HasErrors(Member)) holds errors of the member; a target
     /// without one has none.
     /// </summary>
-    public static bool HasErrors(object? target, string member) =>
+    public static bool HasErrors(this object? target, string member) =>
         target.TryUnwrap<IHasService<IValidator>>()?.Service.HasErrors(new PooledReadOnlyList<string>([member])) == true;
 }
