@@ -14,7 +14,7 @@ using VelvoTix.Extensions;
 internal sealed partial class RewardsViewBindings
 {
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    IBinding Createx82(object sender)
+    IBinding BindSetMaxClick(object sender)
     {
         var arg = sender as View ?? ((IJavaObject) sender).JavaCast<View>();
 
@@ -25,7 +25,7 @@ internal sealed partial class RewardsViewBindings
             .Binding;
     }
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    IBinding Createx83(object sender)
+    IBinding BindValueCurrencyText(object sender)
     {
         var arg = sender as View ?? ((IJavaObject) sender).JavaCast<View>();
 
@@ -36,7 +36,7 @@ internal sealed partial class RewardsViewBindings
             .Binding;
     }
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    IBinding Createx84(object sender)
+    IBinding BindValueCurrencyVisibility(object sender)
     {
         var arg = sender as View ?? ((IJavaObject) sender).JavaCast<View>();
 
@@ -47,7 +47,7 @@ internal sealed partial class RewardsViewBindings
             .Binding;
     }
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    IBinding Createx86(object sender)
+    IBinding BindPasswordValidationBorder(object sender)
     {
         var arg = sender as View ?? ((IJavaObject) sender).JavaCast<View>();
 
@@ -59,7 +59,7 @@ internal sealed partial class RewardsViewBindings
             .Binding;
     }
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    IBinding Createx87(object sender)
+    IBinding BindPasswordValue(object sender)
     {
         var arg = sender as View ?? ((IJavaObject) sender).JavaCast<View>();
 
@@ -70,7 +70,7 @@ internal sealed partial class RewardsViewBindings
             .Binding;
     }
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    IBinding Createx88(object sender)
+    IBinding BindPasswordHint(object sender)
     {
         var arg = sender as View ?? ((IJavaObject) sender).JavaCast<View>();
 
@@ -81,7 +81,7 @@ internal sealed partial class RewardsViewBindings
             .Binding;
     }
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    IBinding Createx92(object sender)
+    IBinding BindStringInputValidationBorder(object sender)
     {
         var arg = sender as View ?? ((IJavaObject) sender).JavaCast<View>();
 
@@ -93,7 +93,7 @@ internal sealed partial class RewardsViewBindings
             .Binding;
     }
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    IBinding Createx93(object sender)
+    IBinding BindStringInputValueText(object sender)
     {
         var arg = sender as View ?? ((IJavaObject) sender).JavaCast<View>();
 
@@ -104,7 +104,7 @@ internal sealed partial class RewardsViewBindings
             .Binding;
     }
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    IBinding Createx94(object sender)
+    IBinding BindStringInputHint(object sender)
     {
         var arg = sender as View ?? ((IJavaObject) sender).JavaCast<View>();
 
@@ -115,7 +115,7 @@ internal sealed partial class RewardsViewBindings
             .Binding;
     }
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    IBinding Createx100(object sender)
+    IBinding BindVideoSource(object sender)
     {
         var arg = sender as View ?? ((IJavaObject) sender).JavaCast<View>();
 
@@ -127,7 +127,7 @@ internal sealed partial class RewardsViewBindings
             .Binding;
     }
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    IBinding Createx101(object sender)
+    IBinding BindVideoLoading(object sender)
     {
         var arg = sender as View ?? ((IJavaObject) sender).JavaCast<View>();
 
@@ -138,7 +138,7 @@ internal sealed partial class RewardsViewBindings
             .Binding;
     }
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    IBinding Createx102(object sender)
+    IBinding BindAgreementInfoText(object sender)
     {
         var arg = sender as View ?? ((IJavaObject) sender).JavaCast<View>();
 
@@ -150,7 +150,7 @@ internal sealed partial class RewardsViewBindings
             .Binding;
     }
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    IBinding Createx104(object sender)
+    IBinding BindMediatorIcon(object sender)
     {
         var arg = sender as View ?? ((IJavaObject) sender).JavaCast<View>();
 
@@ -162,7 +162,7 @@ internal sealed partial class RewardsViewBindings
             .Binding;
     }
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    IBinding Createx105(object sender)
+    IBinding BindMediatorNameText(object sender)
     {
         var arg = sender as View ?? ((IJavaObject) sender).JavaCast<View>();
 
@@ -173,7 +173,7 @@ internal sealed partial class RewardsViewBindings
             .Binding;
     }
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    IBinding Createx106(object sender)
+    IBinding BindMediatorNetworksText(object sender)
     {
         var arg = sender as View ?? ((IJavaObject) sender).JavaCast<View>();
 
@@ -184,7 +184,7 @@ internal sealed partial class RewardsViewBindings
             .Binding;
     }
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    IBinding Createx107(object sender)
+    IBinding BindNotificationCountVisibility(object sender)
     {
         var arg = sender as View ?? ((IJavaObject) sender).JavaCast<View>();
 
