@@ -315,4 +315,9 @@ internal static partial class IconBinder
     /// The icon the view shows, tinted by the load options ("@$this.SetIcon(Icon)").
     /// </summary>
     public static void SetIconColorFilter(View view, IconSource? icon, IconLoadOptions? options, bool flag) => SetIcon(view, icon, options, flag);
+
+    /// <summary>
+    /// Shows the view, or makes it gone.
+    /// </summary>
+    public static void SetComponentVisibility(View view, bool visible) => SetVisible(view, visible);
 }

@@ -14,6 +14,12 @@ internal static partial class RewardPercentHelper
     public static int CornerRadius(this View view) => view.GetCornerRadius();
 
     /// <summary>
+    /// The view's corner radius under another name the bindings read it by.
+    /// </summary>
+    [BindingMember("CornerRadius")]
+    public static int GetCornerRadiusValue(this View view) => view.GetCornerRadius();
+
+    /// <summary>
     /// The text of an input that keeps its cursor at the beginning ("CursorAtBeginningText() Value").
     /// </summary>
     [BindingMember("CursorAtBeginningText")]
