@@ -320,4 +320,9 @@ internal static partial class IconBinder
     /// Shows the view, or makes it gone.
     /// </summary>
     public static void SetComponentVisibility(View view, bool visible) => SetVisible(view, visible);
+
+    /// <summary>
+    /// The colour of a probability text by its level ("@$this.SetProbabilityTextColor(ProbabilityLevel)").
+    /// </summary>
+    public static void ApplyProbabilityLevel(View view, ProbabilityLevel level) => view.AttachedValues().Set("ProbabilityTextColor", level);
 }

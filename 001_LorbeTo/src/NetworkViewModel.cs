@@ -13,6 +13,7 @@ internal sealed class NetworkViewModel : BindableModelBase
     private IconSource _networkIcon;
     private string? _probability;
     private string? _quantity;
+    private ProbabilityLevel _probabilityLevel;
 
     public IconSource Icon
     {
@@ -61,6 +62,16 @@ internal sealed class NetworkViewModel : BindableModelBase
         {
             _quantity = value;
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(Quantity)));
+        }
+    }
+
+    public ProbabilityLevel ProbabilityLevel
+    {
+        get => _probabilityLevel;
+        set
+        {
+            _probabilityLevel = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(ProbabilityLevel)));
         }
     }
 }

@@ -1,6 +1,7 @@
 using Android.Views;
 using Singulink.Numerics;
 using VelvoTix.Android.Members;
+using VelvoTix.Bindings;
 using VelvoTix.Bindings.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
@@ -53,6 +54,24 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyMessage(View view, CommandTarget message) => IconBinder.SetCommandTarget(view, message);
 
+        internal string? FormatNullableDecimal008(BigDecimal? value, CoinInfo coin) =>
+            value.HasValue ? DecimalFormatter.FormatAmount((CurrencyCode)coin, value.GetValueOrDefault(), 2) : null;
+
+        internal string? FormatNullableDecimal010(BigDecimal? value, CurrencyCode currency) =>
+            value.HasValue ? DecimalFormatter.FormatAmount(currency, value.GetValueOrDefault(), 2) : null;
+
+        internal string? FormatNullableDecimal012(BigDecimal? value, CurrencyCode currency) =>
+            value.HasValue ? DecimalFormatter.ajke(value.GetValueOrDefault(), currency, default, default) : null;
+
+        internal bool NegateFlag014(bool value) => !value;
+
+        internal object? ResolveEventArgsText030(IBinding binding, View view, IDataContextBindingExtension<BarcodeScannerView> extension, IReadOnlyMetadataContext? metadata) =>
+            metadata.Get(BindingMetadata.EventArgs)?.ToString();
+
+        internal void ViewMemberBinding035(View view, IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
+
+        internal void ViewMemberBinding037(View view, IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
+
         internal void OptionalWeakBinding130(IBindingBuilderContext context)
         {
             context.Weak(true).Optional();
@@ -76,6 +95,66 @@ internal sealed partial class RewardsViewBindings
         internal void ToggleEnabledWeak052(IBindingBuilderContext context)
         {
             context.Weak(true).ToggleEnabled();
+        }
+
+        internal void WeakBindingStep009(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep011(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep013(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep015(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep017(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep018(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep031(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep032(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep033(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep036(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep038(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep039(IBindingBuilderContext context)
+        {
+            context.Weak(true);
         }
 
         internal void WeakBindingStep040(IBindingBuilderContext context)

@@ -188,11 +188,15 @@ public static class BindingBuilderExtensions
             if (command != null)
                 command.CanExecuteChanged -= onCanExecuteChanged;
         }));
-        disposables.Add(SubscribeEvent(syntax.Target, eventName, () =>
+        disposables.Add(SubscribeEvent(syntax.Target, eventName, args =>
         {
             if (target() is not { } t || command == null)
                 return;
-            var value = parameter?.Invoke(binding, t, boundSource, metadata);
+            // The parameter may read the view and the arguments of the event ($args).
+            var eventMetadata = new MetadataContext(metadata);
+            eventMetadata.SetRaw(BindingMetadata.EventSource, t);
+            eventMetadata.SetRaw(BindingMetadata.EventArgs, args);
+            var value = parameter?.Invoke(binding, t, boundSource, eventMetadata);
             if (command.CanExecute(value))
                 command.Execute(value);
         }));
@@ -393,7 +397,7 @@ public static class BindingBuilderExtensions
             property.SetValue(owner, ConvertValue(value, property.PropertyType));
     }
 
-    private static IDisposable SubscribeEvent(object target, string eventName, Action onRaised)
+    private static IDisposable SubscribeEvent(object target, string eventName, Action<object?> onRaised)
     {
         if (target.GetType().GetEvent(eventName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) is { EventHandlerType: { } handlerType } info)
         {
@@ -445,30 +449,34 @@ public static class BindingBuilderExtensions
 
     private sealed class Listener : IEventListener
     {
-        private readonly Action _onRaised;
+        private readonly Action<object?> _onRaised;
 
-        public Listener(Action onRaised)
+        public Listener(Action onRaised) : this(_ => onRaised())
+        {
+        }
+
+        public Listener(Action<object?> onRaised)
         {
             _onRaised = onRaised;
         }
 
         public bool TryHandle(object? sender, object? message, IReadOnlyMetadataContext? metadata)
         {
-            _onRaised();
+            _onRaised(message);
             return true;
         }
     }
 
     private sealed class EventRelay
     {
-        private readonly Action _onRaised;
+        private readonly Action<object?> _onRaised;
 
-        public EventRelay(Action onRaised)
+        public EventRelay(Action<object?> onRaised)
         {
             _onRaised = onRaised;
         }
 
-        public void Raise(object? sender, EventArgs args) => _onRaised();
+        public void Raise(object? sender, EventArgs args) => _onRaised(args);
     }
 
     private sealed class CodeBinding : IBinding
