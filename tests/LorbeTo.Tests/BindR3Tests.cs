@@ -13,6 +13,14 @@ using Xunit;
 
 namespace LorbeTo.Tests;
 
+// The bindings configure the platform's shared services (reflection manager, attached members):
+// run alone, not beside other tests doing the same.
+[CollectionDefinition(nameof(BindR3Tests), DisableParallelization = true)]
+public class BindR3TestsCollection
+{
+}
+
+[Collection(nameof(BindR3Tests))]
 public class BindR3Tests
 {
     private static IBinding CreateBinding(string name, object view)
