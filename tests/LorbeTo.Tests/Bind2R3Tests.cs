@@ -16,10 +16,10 @@ using Xunit;
 namespace LorbeTo.Tests;
 
 /// <summary>
-/// The generated view bindings of the staking screens. They share the application service with the
-/// screen tests, so they run one at a time with them.
+/// The generated view bindings of the staking screens. They set the application service and configure
+/// the platform's shared services, so they run alone, with the other generated-binding tests.
 /// </summary>
-[Collection(nameof(ModelsLocalizationTests))]
+[Collection(nameof(BindR3Tests))]
 public class Bind2R3Tests
 {
     private sealed class NoRemoteFlags : IApiHandlerComponent<IDordelixApplication, BoolObservableArgs, IObservable<bool>>
