@@ -23,7 +23,7 @@ internal sealed class FeeViewModel
     /// <summary>The option without a fuel tank.</summary>
     public bool IsEmpty => FuelTankInfo == default;
 
-    public string Name => IsEmpty ? I18n.TransactionFee.ToString() : FuelTankInfo.Name ?? "";
+    public string Name => IsEmpty ? I18n.DoNotUseFuelTankRaw : FuelTankInfo.Name ?? "";
 
     public IconSource Icon => _fee.Coin?.Icon ?? default(IconSource);
 

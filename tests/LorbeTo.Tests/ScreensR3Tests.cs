@@ -84,7 +84,7 @@ public class ScreensR3Tests
 
         section.UpdateFuelTankRates(rates);
         Assert.True(section.Visibility);
-        Assert.Equal(new[] { "Transaction Fee", "Full", "Half" }, section.Items.Select(i => i.Name));
+        Assert.Equal(new[] { "Do not use Fuel Tank", "Full", "Half" }, section.Items.Select(i => i.Name));
         Assert.Equal("Full", section.Value!.Name);
         Assert.True(section.HasFuelTank);
         Assert.Contains("0.00", section.Value.Fee);
