@@ -335,6 +335,42 @@ public sealed class ApiAR3Tests
         }
     }
 
+    [Fact]
+    public async Task ChainParametersOfAnAddressComeWithItsBalanceAndDepositsInTheNativeCoin()
+    {
+        var polkadot = (AddressNetwork)AssetKinds.Primary;
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new CachedApiHandlerDecorator()));
+        Assert.True(data.Components.TryAdd(new CoinList(new CryptoCurrency(polkadot, "polkadot", "DOT", "Polkadot", 10, "", 0, default))));
+        var previous = IDordelixService<ApiContext>.Optional;
+        IDordelixService<ApiContext>.Initialize(data);
+        try
+        {
+            Address address = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), polkadot, null!, null)!;
+            string? asked = null;
+            var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
+            {
+                asked = $"{path} {body.GetProperty("address").GetString()}";
+                return new { specVersion = 1003000, txnVersion = 26, genesisHash = "0x91b1", blockHash = "0xab", balance = "25000000000", nonce = 7, deposit = "10000000000",
+                    blockNumber = 21000000, listingDeposit = (string?)null };
+            });
+            using var _ = listener;
+            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new NetworkInfoApiHandler());
+
+            var info = await service.TryInvoke<BalanceService, AddressApiRequest8, ValueTask<NetworkInfo>>(new AddressApiRequest8(address));
+            await server;
+
+            Assert.Equal($"/polkadot/chain-parameters {address.bksg}", asked);
+            Assert.Equal((1003000u, 26u, 7u, 21000000ul), (info.SpecVersion, info.TxnVersion, info.Nonce, info.BlockNumber));
+            Assert.Equal((2.5m, 1m), ((decimal)info.Balance, (decimal)info.Deposit));
+            Assert.Null(info.ListingDeposit);
+        }
+        finally
+        {
+            IDordelixService<ApiContext>.Initialize(previous);
+        }
+    }
+
     /// <summary>The coin list the data service reads from storage, here held in memory.</summary>
     private sealed class CoinList(params Coin[] coins) : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
     {
