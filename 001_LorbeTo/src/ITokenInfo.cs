@@ -1,5 +1,6 @@
 // The app's files also name ITokenInfo IAssetItem: one type under two names.
 global using IAssetItem = ITokenInfo;
+global using IHasItemId = ITokenInfo;
 
 /// <summary>
 /// A token listed in sections, of an item (a collection) of its project.
