@@ -303,6 +303,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new NetworkInfoApiHandler())
             .WithComponent(new TokenProviderComponent())
             .WithComponent(new TokenBalanceComponent())
+            .WithComponent(new PriceApiHandler())
+            .WithComponent(new PriceQuoteHandler())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 

@@ -1,12 +1,13 @@
 using System.Diagnostics.CodeAnalysis;
 using VelvoTix;
+using VelvoTix.Api.Interfaces;
 
 /// <summary>
 /// Wraps one coin so it can be passed on as a network request.
 /// </summary>
 [SuppressMessage("ReSharper", "CheckNamespace")]
 [SuppressMessage("ReSharper", "ClassNeverInstantiated.Global")]
-internal sealed class CoinApiRequest2 : ApiRequestBase2, INetworkRequest
+internal sealed class CoinApiRequest2 : ApiRequestBase2, INetworkRequest, IApiRequestBase<ApiOwner, CoinApiRequest2, ValueTask<MarketResult>>
 {
     private readonly Coin Coin;
 

@@ -18,8 +18,6 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<AssetBalanceHandler.FeeEstimateInfo>>> FeeEstimateInfoResponse => GetTypeInfo<ApiResponse3<ApiResult4<AssetBalanceHandler.FeeEstimateInfo>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<PriceQuoteHandler.MarketInfo>>> MarketInfoResponse => GetTypeInfo<ApiResponse3<ApiResult4<PriceQuoteHandler.MarketInfo>>>();
-
     public JsonTypeInfo<ApiResponse3<DataPair<PoolApiHandler.PoolInfo, StakingArgs>>> NominatedPools => GetTypeInfo<ApiResponse3<DataPair<PoolApiHandler.PoolInfo, StakingArgs>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<PoolsApiProvider.PoolOptions>>> PoolsResponse => GetTypeInfo<ApiResponse3<ApiResult4<PoolsApiProvider.PoolOptions>>>();
@@ -39,8 +37,6 @@ internal sealed partial class JsonTypeRegistry
     public JsonTypeInfo<ApiResponse3<ApiResult4<TransactionHashesHandler.TransactionHash[]>>> TransactionHashArrayResponse => GetTypeInfo<ApiResponse3<ApiResult4<TransactionHashesHandler.TransactionHash[]>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<TransactionApiComponent.TransactionRequest2[]>>> TransactionRequestsResponse => GetTypeInfo<ApiResponse3<ApiResult4<TransactionApiComponent.TransactionRequest2[]>>>();
-
-    public JsonTypeInfo<ApiResponse3<ApiResult4<PriceApiHandler.PriceResponse>>> ApiResponse3ApiResult4PriceResponse => GetTypeInfo<ApiResponse3<ApiResult4<PriceApiHandler.PriceResponse>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<BalanceHandler.TransferItem[]>>> ApiResponse3ApiResult4TransferItemArray => GetTypeInfo<ApiResponse3<ApiResult4<BalanceHandler.TransferItem[]>>>();
 }

@@ -11,9 +11,25 @@ using System.Text.Json.Serialization.Metadata;
 /// price from the response.
 /// </summary>
 internal sealed class PriceApiHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent,
-    ISupportRequestComponent<ApiOwner>, IComponent<ApiOwner>
+    ISupportRequestComponent<ApiOwner>, IComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, CoinRequest, ValueTask<decimal?>>,
+    ISupportApiHandlerComponent<ApiOwner, CoinRequest>
 {
     #region Methods
+
+    /// <summary>
+    /// Asks the wallet API for the coin's price; a coin this handler does not take (a test
+    /// network's, or one of a network the price feed doesn't know) gets none, without a call.
+    /// </summary>
+    public ValueTask<decimal?> TryInvoke(CoinRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string? key = null;
+        if (GetApiStatus(request, ref key) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = BuildRequestInfo(request, out var providerId, out var requestType, out var responseType, ref flags);
+        return ApiCall.InvokeAsync(owner, providerId, body, requestType, responseType, flags,
+            response => GetPriceAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
 
     public ValueTask<decimal?> GetPriceAsync(ApiOwner owner, CoinRequest request, ApiResponse3<ApiResult4<PriceResponse>> response,
         IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>

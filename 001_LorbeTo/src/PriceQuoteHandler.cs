@@ -6,8 +6,24 @@ using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 using Singulink.Numerics;
 
-internal sealed class PriceQuoteHandler : IApiHandlerComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>
+internal sealed class PriceQuoteHandler : IApiHandlerComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, CoinApiRequest2, ValueTask<MarketResult>>, ISupportApiHandlerComponent<ApiOwner, CoinApiRequest2>
 {
+    /// <summary>
+    /// Asks the wallet API for the coin's market data (market cap, rank, change); a coin this
+    /// handler does not take gets none, without a call.
+    /// </summary>
+    public ValueTask<MarketResult> TryInvoke(CoinApiRequest2 request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string? relative = null;
+        if (GetRequestMethod(request, ref relative) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = BuildRequestKey(request, out var hash, out var requestType, out var responseType, ref flags);
+        return ApiCall.InvokeAsync(owner, hash, body, requestType, responseType, flags,
+            response => GetMarketData(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public ValueTask<MarketResult> GetMarketData(ApiOwner provider, CoinApiRequest2 request,
         ApiResponse3<ApiResult4<MarketInfo>> response, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
