@@ -1,3 +1,6 @@
+// The option lists (wallet options…) also name it IThemeItem: one type under two names.
+global using IThemeItem = IHasLocalizedName;
+
 using LorbeTo.Localization;
 using VelvoTix.Common.Interfaces;
 
