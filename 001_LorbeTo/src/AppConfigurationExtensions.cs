@@ -140,6 +140,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new AddressHandler())
             .WithComponent(new WalletApiHandlerComponent())
             .WithComponent(new NetworkApiHandler())
+            .WithComponent(new BalanceApiHandler2())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
             .WithComponent(new DataRepositoryComponent())

@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Net;
+using System.Text;
 using System.Text.Json;
 using System.Threading.Tasks;
 using VelvoTix.Api.Interfaces;
@@ -86,5 +88,37 @@ public sealed class ApiA2R3Tests
         Assert.Equal(1, market.Rank);
         Assert.Equal(-2.5m, market.Change);
         Assert.Null(market.MarketCap);
+    }
+
+    [Fact]
+    public async Task SignedMessageRecoversTheSignersPublicKeyAndAMalformedSignatureNone()
+    {
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new BalanceApiHandler2()));
+        var privateKey = new byte[32];
+        privateKey[31] = 7;
+        var handle = new ApiHandle(privateKey, ApiTargetKind.anoa);
+        var message = Encoding.UTF8.GetBytes("hello");
+        // The signed-message hash, made here with the library's own Keccak.
+        var keccak = new Org.BouncyCastle.Crypto.Digests.KeccakDigest(256);
+        var prefixed = Encoding.ASCII.GetBytes("\u0019Ethereum Signed Message:\n5").Concat(message).ToArray();
+        keccak.BlockUpdate(prefixed, 0, prefixed.Length);
+        var hash = new byte[32];
+        keccak.DoFinal(hash, 0);
+        var signature = new byte[65];
+        KeyCodecBase.fxl(handle, ApiConstants.Ecdsa, hash, signature);
+        var expected = KeyCodecBase.fxk(handle, ManagedType.Default).ToArray();
+
+        var recovered = new byte[2][];
+        for (byte v = 27; v <= 28; v++)
+        {
+            signature[64] = v;
+            var key = await data.TryInvoke<ApiContext, BalanceRequest, ValueTask<ApiResult3>>(new BalanceRequest(signature.ToArray(), message));
+            recovered[v - 27] = ((TypedBuffer)key).Data.ToArray();
+        }
+
+        // One of the two recovery ids gives the signer's key, the other another point.
+        Assert.Single(recovered, k => k.SequenceEqual(expected));
+        Assert.Null(await data.TryInvoke<ApiContext, BalanceRequest, ValueTask<ApiResult3>>(new BalanceRequest(signature.AsMemory(0, 64), message)));
     }
 }
