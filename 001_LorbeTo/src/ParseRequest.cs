@@ -1,7 +1,7 @@
 using VelvoTix.Enums;
 using System;
 
-internal sealed class ParseRequest : ApiRequestBase, BaseAddressRequest, VelvoTix.Api.Interfaces.IApiRequestBase<ApiContext, ParseRequest, System.Threading.Tasks.ValueTask<VelvoTix.Collections.PooledReadOnlyList<Address>>>,
+internal sealed partial class ParseRequest : ApiRequestBase, BaseAddressRequest, VelvoTix.Api.Interfaces.IApiRequestBase<ApiContext, ParseRequest, System.Threading.Tasks.ValueTask<VelvoTix.Collections.PooledReadOnlyList<Address>>>,
     VelvoTix.Api.Interfaces.IApiRequestBase<BalanceService, ParseRequest, System.Threading.Tasks.ValueTask<VelvoTix.Collections.ItemOrIReadOnlyCollection<(string, ComponentTarget)>>>
 {
     internal readonly ReadOnlyMemory<char> Text;
@@ -28,6 +28,8 @@ internal sealed class ParseRequest : ApiRequestBase, BaseAddressRequest, VelvoTi
     public EnumFlags<RequestFlags> Options { get; }
 
     public EnumFlags<AddressType> Kind { get; }
+
+    EnumFlags<AddressType> BaseAddressRequest.__ne04995c1e497dc476e326e57() => Kind;
 
     /// <summary>The text under the name the name resolver reads.</summary>
     public ReadOnlyMemory<char> AddressOrCollection => Text;

@@ -14,6 +14,12 @@ internal static partial class RewardPercentHelper
     public static int CornerRadius(this View view) => view.GetCornerRadius();
 
     /// <summary>
+    /// The view's corner radius under another name the bindings read it by.
+    /// </summary>
+    [BindingMember("CornerRadius")]
+    public static int GetCornerRadiusValue(this View view) => view.GetCornerRadius();
+
+    /// <summary>
     /// The text of an input that keeps its cursor at the beginning ("CursorAtBeginningText() Value").
     /// </summary>
     [BindingMember("CursorAtBeginningText")]
@@ -24,6 +30,12 @@ internal static partial class RewardPercentHelper
     /// </summary>
     [BindingMember("IsReadOnly")]
     public static bool ReadIsReadOnly(this View view) => GetAttachedValue(view, "IsReadOnly") is true;
+
+    /// <summary>
+    /// The text an input shows after its value ("SuffixText() Suffix").
+    /// </summary>
+    [BindingMember("SuffixText")]
+    public static string? ReadSuffixText(this View view) => GetAttachedValue(view, "SuffixText") as string;
 
     private static object? GetAttachedValue(View view, string name) =>
         ((IAccessorMemberInfo)IDordelixService<IReflectionManager>.Instance.GetMember(view.GetType(), MemberType.Accessor, MemberFlags.InstanceAll, name)).GetValue(view);

@@ -267,6 +267,110 @@ public sealed class ApiAR3Tests
         }
     }
 
+    [Fact]
+    public async Task SubstrateAddressTextIsParsedOnItsNetworkAndLeftToOthersElsewhere()
+    {
+        // ConfigureData holds the substrate parser on the data service (ApiContext).
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new NetworkApiHandler()));
+        var substrate = new AddressNetwork("substrate", "Substrate", "", 0, 42);
+        const string text = "5GrwvaEF5zXb26Fz9rcQpDWS57CtERHpNehXCPcNoHGKutQY";
+
+        using var parsed = await ApiClient.ParseAsync(data, text, substrate, default, null, default, null, default);
+        using var onEvm = await ApiClient.ParseAsync(data, text, new ApiNetwork("ethereum", "Ethereum", "", 0), default, null, default, null, default);
+
+        Assert.Equal(text, Assert.Single(parsed).bksg);
+        Assert.Same(substrate, ((INetworkRequest)parsed[0]).Network);
+        Assert.Empty(onEvm);
+    }
+
+    [Fact]
+    public async Task MigrationBalancesOfTwoAddressesAreSortedByTheirStateOnTheChainsNetwork()
+    {
+        // The chain info names the app's main network; the data service (ApiContext) knows it.
+        if (IDordelixService<IDordelixApplication>.Optional == null)
+            IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+        var application = IDordelixService<IDordelixApplication>.Instance;
+        application.Metadata.Set(AppMetadataKeys.ChainInfo, new ChainInfo(default, null!, new ChainInfo.ConfigSettings(0, 0, []), "polkadot", null!, [], null, null, null!), null);
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new NetworkInfoHandler()));
+        var previous = IDordelixService<ApiContext>.Optional;
+        IDordelixService<ApiContext>.Initialize(data);
+        try
+        {
+            var polkadot = (AddressNetwork)AssetKinds.Primary;
+            Address first = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), polkadot, null!, null)!;
+            Address second = NetworkAddress.FromPublicKey(Convert.FromHexString("8eaf04151687736326c9fea17e25fc5287613693c912909cb226aa4794f26a48"), polkadot, null!, null)!;
+            string? chains = null;
+            var (prefix, server, listener) = StartWalletApi(1, (_, body) =>
+            {
+                chains = body.GetRawText();
+                return new object[]
+                {
+                    new { address = first.bksg, assetBalance = 3, projectBalance = 2, projectMigrationStatus = "unmigrated", assetMigrationStatus = "Unmigrated" },
+                    new { address = second.bksg.ToLowerInvariant(), assetBalance = 5, projectBalance = 4, projectMigrationStatus = "migrated", assetMigrationStatus = "unknown" }
+                };
+            });
+            using var _ = listener;
+            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new BalanceMigrationHandler());
+
+            var result = await ApiClient.GetMigrationsAsync(service, [first, second, first], null, default);
+            await server;
+
+            Assert.Equal($"{{\"addresses\":[{{\"chain\":\"polkadot\",\"addresses\":[\"{first.bksg}\",\"{second.bksg}\"]}}]}}", chains);
+            var toMigrate = Assert.Single(result.Migrations);
+            Assert.Same(first, toMigrate.Key);
+            Assert.Equal(5, toMigrate.Value.GetCount());
+            Assert.Same(polkadot, toMigrate.Value.Network);
+            // The second address's assets are of unknown state and its projects migrated: only the
+            // assets are pending; the address matched in another letter case.
+            var pending = Assert.Single(result.Pending);
+            Assert.Same(second, pending.Key);
+            Assert.Equal(5, pending.Value.GetCount());
+        }
+        finally
+        {
+            IDordelixService<ApiContext>.Initialize(previous);
+            application.Metadata.Remove(AppMetadataKeys.ChainInfo, out _);
+        }
+    }
+
+    [Fact]
+    public async Task ChainParametersOfAnAddressComeWithItsBalanceAndDepositsInTheNativeCoin()
+    {
+        var polkadot = (AddressNetwork)AssetKinds.Primary;
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new CachedApiHandlerDecorator()));
+        Assert.True(data.Components.TryAdd(new CoinList(new CryptoCurrency(polkadot, "polkadot", "DOT", "Polkadot", 10, "", 0, default))));
+        var previous = IDordelixService<ApiContext>.Optional;
+        IDordelixService<ApiContext>.Initialize(data);
+        try
+        {
+            Address address = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), polkadot, null!, null)!;
+            string? asked = null;
+            var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
+            {
+                asked = $"{path} {body.GetProperty("address").GetString()}";
+                return new { specVersion = 1003000, txnVersion = 26, genesisHash = "0x91b1", blockHash = "0xab", balance = "25000000000", nonce = 7, deposit = "10000000000",
+                    blockNumber = 21000000, listingDeposit = (string?)null };
+            });
+            using var _ = listener;
+            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new NetworkInfoApiHandler());
+
+            var info = await service.TryInvoke<BalanceService, AddressApiRequest8, ValueTask<NetworkInfo>>(new AddressApiRequest8(address));
+            await server;
+
+            Assert.Equal($"/polkadot/chain-parameters {address.bksg}", asked);
+            Assert.Equal((1003000u, 26u, 7u, 21000000ul), (info.SpecVersion, info.TxnVersion, info.Nonce, info.BlockNumber));
+            Assert.Equal((2.5m, 1m), ((decimal)info.Balance, (decimal)info.Deposit));
+            Assert.Null(info.ListingDeposit);
+        }
+        finally
+        {
+            IDordelixService<ApiContext>.Initialize(previous);
+        }
+    }
+
     /// <summary>The coin list the data service reads from storage, here held in memory.</summary>
     private sealed class CoinList(params Coin[] coins) : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
     {

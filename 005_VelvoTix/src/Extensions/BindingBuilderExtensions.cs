@@ -59,7 +59,7 @@ public static class BindingBuilderExtensions
         var optional = IsSet(context, OptionalKey);
         var mode = GetMode(context);
         var disposables = new List<IDisposable>();
-        if (boundSource is IDisposable sourceToken)
+        if (!ReferenceEquals(boundSource, source) && boundSource is IDisposable sourceToken)
             disposables.Add(sourceToken);
         if (mode != "OneWayToSource")
         {
@@ -112,7 +112,7 @@ public static class BindingBuilderExtensions
         var optional = IsSet(context, OptionalKey);
         var boundSource = BindSource(source!, syntax.Target);
         var disposables = new List<IDisposable>();
-        if (boundSource is IDisposable sourceToken)
+        if (!ReferenceEquals(boundSource, source) && boundSource is IDisposable sourceToken)
             disposables.Add(sourceToken);
         disposables.Add(new ExpressionBinding(boundSource, path, value =>
         {
@@ -161,7 +161,7 @@ public static class BindingBuilderExtensions
         var boundSource = (TSource)BindSource(source!, syntax.Target);
         var disposables = new List<IDisposable>();
         var binding = new CodeBinding(disposables);
-        if (boundSource is IDisposable sourceToken)
+        if (!ReferenceEquals(boundSource, source) && boundSource is IDisposable sourceToken)
             disposables.Add(sourceToken);
 
         ICommand? command = null;
@@ -188,11 +188,15 @@ public static class BindingBuilderExtensions
             if (command != null)
                 command.CanExecuteChanged -= onCanExecuteChanged;
         }));
-        disposables.Add(SubscribeEvent(syntax.Target, eventName, () =>
+        disposables.Add(SubscribeEvent(syntax.Target, eventName, args =>
         {
             if (target() is not { } t || command == null)
                 return;
-            var value = parameter?.Invoke(binding, t, boundSource, metadata);
+            // The parameter may read the view and the arguments of the event ($args).
+            var eventMetadata = new MetadataContext(metadata);
+            eventMetadata.SetRaw(BindingMetadata.EventSource, t);
+            eventMetadata.SetRaw(BindingMetadata.EventArgs, args);
+            var value = parameter?.Invoke(binding, t, boundSource, eventMetadata);
             if (command.CanExecute(value))
                 command.Execute(value);
         }));
@@ -292,11 +296,11 @@ public static class BindingBuilderExtensions
         var bound1 = BindSource(source1, target);
         var bound2 = ReferenceEquals(source1, source2) ? bound1 : BindSource(source2, target);
         var disposables = new List<IDisposable>();
-        foreach (var bound in ReferenceEquals(bound1, bound2) ? [bound1] : new[] { bound1, bound2 })
-        {
-            if (bound is IDisposable token)
-                disposables.Add(token);
-        }
+        // Only the sources made for this target end with the binding, not the ones handed in.
+        if (!ReferenceEquals(bound1, source1) && bound1 is IDisposable token1)
+            disposables.Add(token1);
+        if (!ReferenceEquals(bound2, bound1) && !ReferenceEquals(bound2, source2) && bound2 is IDisposable token2)
+            disposables.Add(token2);
 
         disposables.Add(new ExpressionBinding(bound1, path1, value =>
         {
@@ -393,7 +397,7 @@ public static class BindingBuilderExtensions
             property.SetValue(owner, ConvertValue(value, property.PropertyType));
     }
 
-    private static IDisposable SubscribeEvent(object target, string eventName, Action onRaised)
+    private static IDisposable SubscribeEvent(object target, string eventName, Action<object?> onRaised)
     {
         if (target.GetType().GetEvent(eventName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) is { EventHandlerType: { } handlerType } info)
         {
@@ -445,30 +449,34 @@ public static class BindingBuilderExtensions
 
     private sealed class Listener : IEventListener
     {
-        private readonly Action _onRaised;
+        private readonly Action<object?> _onRaised;
 
-        public Listener(Action onRaised)
+        public Listener(Action onRaised) : this(_ => onRaised())
+        {
+        }
+
+        public Listener(Action<object?> onRaised)
         {
             _onRaised = onRaised;
         }
 
         public bool TryHandle(object? sender, object? message, IReadOnlyMetadataContext? metadata)
         {
-            _onRaised();
+            _onRaised(message);
             return true;
         }
     }
 
     private sealed class EventRelay
     {
-        private readonly Action _onRaised;
+        private readonly Action<object?> _onRaised;
 
-        public EventRelay(Action onRaised)
+        public EventRelay(Action<object?> onRaised)
         {
             _onRaised = onRaised;
         }
 
-        public void Raise(object? sender, EventArgs args) => _onRaised();
+        public void Raise(object? sender, EventArgs args) => _onRaised(args);
     }
 
     private sealed class CodeBinding : IBinding

@@ -1,0 +1,324 @@
+using VelvoTix.Extensions;
+
+// The caches and steps of the bindings of StakingFragment.Compiled.cs, StakingListFragment.BindingGenerator.cs,
+// view_transaction_bitcoinfamily.designer.g.cs, ExpandedAccountView.axaml.cs and
+// VelvoTixGenerator.HomeFragment.cs: each target and source
+// expression and delegate is built once and kept for every later binding; each step is weak (two-way
+// where the registered expression says so), the setters do what the registered expressions say.
+internal sealed partial class RewardsViewBindings
+{
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::RewardsViewModel>,object?>>? bbac;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbae;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::RewardsViewModel>,string?>>? bbad;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbag;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::RewardsViewModel>,string?>>? bbaf;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbai;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::RewardsViewModel>,global::LorbeTo.Localization.LocalizedString>>? bbah;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbak;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::RewardsViewModel>,string?>>? bbaj;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,int>>? bbam;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::RewardsViewModel>,int?>>? bbal;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,global::Android.Views.View>>? bbap;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,global::IconSource>>? bbao;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbar;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,string?>>? bbaq;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,global::Android.Views.View>>? bbat;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,global::IconSource?>>? bbas;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,object?>>? bbau;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,bool>>? bbaw;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,global::IconSource?>>? bbav;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbay;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,string?>>? bbax;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbba;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,global::LorbeTo.Localization.LocalizedString>>? bbaz;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,global::Android.Views.View>>? bbbc;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,global::PoolStatusValue>>? bbbb;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbbe;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>,global::LorbeTo.Localization.LocalizedString>>? bbbd;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakeViewModel>,object?>>? bbbf;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbbh;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakeViewModel>,string?>>? bbbg;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,global::Android.Views.View>>? bbbj;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakeViewModel>,global::IconSource>>? bbbi;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View,string?>>? bbbl;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakeViewModel>,string?>>? bbbk;
+
+
+    // StakingListFragment.BindingGenerator.cs (the staking overview header)
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ItemViewModel>, string>>? nameSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? isActiveViewTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, bool>>? isActiveSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? stakedTitleTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, string>>? stakedTitleSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? stakedTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, string>>? stakedSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, object>>? rewardRateCommandSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? rewardRateTitleTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, global::LorbeTo.Localization.LocalizedString>>? rewardRateTitleSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? rewardRateTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, string>>? rewardRateSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, object>>? lastRewardsClickCommandSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? lastRewardsTitleTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, string>>? lastRewardsTitleSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, object>>? lastRewardsCommandSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? lastRewardsTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, string>>? lastRewardsSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? nextRewardsTitleTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, global::LorbeTo.Localization.LocalizedString>>? nextRewardsTitleSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? nextRewardsTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, string>>? nextRewardsSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, int>>? nextRewardsPercentTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, int>>? nextRewardsPercentSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? isActiveVisibilityTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, bool>>? isActiveVisibilitySource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? availableToStakeTitleTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, global::LorbeTo.Localization.LocalizedString>>? availableToStakeTitleSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, object>>? availableToStakeCommandSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? teleportingEnabledVisibilityTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, bool>>? teleportingEnabledSource;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? availableToStakeTextTarget;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::StakingViewModel>, string>>? availableToStakeSource;
+    // view_transaction_bitcoinfamily.designer.g.cs (a bitcoin-family transaction row)
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding045;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalizedBinding044;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTargetBinding048;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, bool>>? ContextFlagBinding047;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, bool>>? ContextFlagBinding046;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTargetBinding050;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::IconSource>>? ContextItemBinding049;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding052;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::IconSource>>? ContextItemBinding051;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, object?>>? ContextValueBinding053;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding055;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, bool>>? ContextFlagBinding054;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding057;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, string>>? ContextTextBinding056;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding059;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, string>>? ContextTextBinding058;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding061;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalizedBinding060;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTargetBinding063;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::IconSource?>>? ContextNullableItemBinding062;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding065;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, string>>? ContextTextBinding064;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding067;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, string>>? ContextTextBinding066;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding069;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalizedBinding068;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTargetBinding071;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::IconSource?>>? ContextNullableItemBinding070;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding073;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, string>>? ContextTextBinding072;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding075;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, string>>? ContextTextBinding074;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding077;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, bool>>? ContextFlagBinding076;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::SelectionItem>, object?>>? ContextValueBinding078;
+
+
+    // ExpandedAccountView.axaml.cs (the shell, a DApp bookmark, the DApp browser and its editor, a pool's info)
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewSelfBinding550;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::VelvoTix.CompositeUI.ViewModels.ShellViewModel>, global::VelvoTix.CompositeUI.ViewModels.ShellViewModel>>? ContextItemBinding549;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding557;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ConfigValue>, string?>>? ContextTextBinding556;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding562;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::EditorViewModel>, string?>>? ContextTextBinding561;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding564;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::EditorViewModel>, bool>>? ContextFlagBinding563;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::EditorViewModel>, object?>>? ContextCommandBinding565;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewSelfBinding568;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::EditorViewModel>, string?>>? ContextTextBinding567;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::EditorViewModel>, bool>>? ContextFlagBinding566;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::EditorViewModel>, object?>>? ContextCommandBinding569;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewSelfBinding571;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::EditorViewModel>, global::IconSource>>? ContextItemBinding570;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Web3ViewModel?>>? ViewItemBinding573;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MediatorViewModel>, global::Web3ViewModel?>>? ContextItemBinding572;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, object?>>? ContextCommandBinding574;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding576;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalizedBinding575;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, object?>>? ContextCommandBinding577;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewSelfBinding579;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, global::IconSource>>? ContextItemBinding578;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, object?>>? ContextCommandBinding580;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding582;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, bool>>? ContextFlagBinding581;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding584;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalizedBinding583;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewTextBinding586;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, string?>>? ContextTextBinding585;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding588;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ExpandableItemViewModel>, bool>>? ContextFlagBinding587;
+
+    // VelvoTixGenerator.HomeFragment.cs (coin amount, password, string and video inputs, an agreement, a WalletConnect mediator)
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, object?>>? ContextValue1273;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewText1275;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, string?>>? ContextText1274;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1277;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::CoinSelectorViewModel>, string?>>? ContextText1276;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1279;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PasswordInputModel>, bool>>? ContextFlag1278;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::ITextBuffer>>? ViewDln1281;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PasswordInputModel>, global::ITextBuffer?>>? ContextDln1280;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewText1283;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PasswordInputModel>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalized1282;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1285;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::IValidatedValue>, bool>>? ContextFlag1284;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewText1294;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::IValidatedValue>, string>>? ContextText1293;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewText1296;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::IValidatedValue>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalized1295;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1312;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MediaDataContext>, global::MediaDataContext>>? ContextSelf1311;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MediaDataContext>, string?>>? ContextBvq1310;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1314;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::MediaDataContext>, bool>>? ContextFlag1313;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1317;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AgreementDataContext>, int>>? ContextNumber1316;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AgreementDataContext>, object?>>? ContextItem1315;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTarget1320;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::NetworkDataContext>, global::IconSource>>? ContextItem1319;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewText1322;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::NetworkDataContext>, string?>>? ContextText1321;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string?>>? ViewText1324;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::NetworkDataContext>, string?>>? ContextText1323;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlag1326;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::NetworkDataContext>, string?>>? ContextText1325;
+    private sealed partial class ActionCache
+    {
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvd;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdve;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvf;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvg;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvh;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvi;
+        internal static global::System.Action<global::Android.Views.View, global::IconSource>? bdvk;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvl;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvm;
+        internal static global::System.Action<global::Android.Views.View, global::IconSource?>? bdvn;
+        internal static global::System.Func<global::VelvoTix.Bindings.Interfaces.IBinding, global::Android.Views.View, global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel>, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext?, object?>? bdvp;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvq;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvs;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvt;
+        internal static global::System.Action<global::Android.Views.View, global::PoolStatusValue>? bdvu;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvv;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvw;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvx;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdvy;
+        internal static global::System.Action<global::Android.Views.View, global::IconSource>? bdvz;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdwa;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdwb;
+
+        internal static global::System.Action<global::Android.Views.View, bool>? SetIsActiveAction;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? StakedTitleBuilder;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? StakedBuilder;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? RewardRateClickBuilder;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? RewardRateBuilder;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? LastRewardsTitleBuilder;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? NextRewardsPercentBuilder;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? AvailableToStakeClickBuilder;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? TeleportingEnabledBuilder;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? AvailableToStakeBuilder;
+
+        internal static global::System.Action<global::Android.Views.View, global::VelvoTix.CompositeUI.ViewModels.ShellViewModel>? ViewStep059;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep309;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep313;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep317;
+        internal static global::System.Action<global::Android.Views.View, string?, bool>? ViewStep060;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? HostBuilderStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? ClickBuilderStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep323;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep324;
+        internal static global::System.Action<global::Android.Views.View, global::IconSource>? ExpandIconViewStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? ExpandIconBuilderStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? ExpandBuilderStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? PoolTitleBuilderStep;
+        internal static global::System.Func<bool, bool>? ValueFunc035;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? HasPoolBuilderStep;
+
+        internal void ViewShellBinding144(global::Android.Views.View view, global::VelvoTix.CompositeUI.ViewModels.ShellViewModel shell) => IconBinder.InitializeRv(view, shell);
+        internal void TwoWayWeakBinding153(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true).TwoWay();
+        internal void ViewFlagAssignment154(global::Android.Views.View view, string? host, bool isEditing) => IconBinder.FocusText(view, host, !isEditing);
+        internal void ViewMemberUnflagBinding159(global::Android.Views.View view, global::IconSource icon) => IconBinder.SetIcon(view, icon, false);
+        internal bool NegateFlag163(bool value) => !value;
+        internal void WeakBindingStep1452(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep1502(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep155(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep1562(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep157(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep158(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep1602(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep161(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep162(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void WeakBindingStep1642(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep701;
+        internal static global::System.Func<string?, bool>? StringPresentCheck;
+        internal static global::System.Action<global::Android.Views.View, bool>? ViewStep131;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? ErrorsBuilderStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? SecureTextBuilderStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep705;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep706;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep711;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? ValidatedHintBuilderStep;
+        internal static global::System.Action<global::Android.Views.View, global::MediaDataContext, string?>? MediaViewStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? LoadingBuilderStep;
+        internal static global::System.Action<global::Android.Views.View, int, object?>? AgreementViewStep;
+        internal static global::System.Action<global::Android.Views.View, global::IconSource>? IconViewStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? IconBuilderStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? NetworkNameBuilderStep;
+        internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep727;
+
+        internal void ApplyErrorState(global::Android.Views.View view, bool hasErrors) => IconBinder.SetVisible(view, !hasErrors);
+        internal void SetupErrorsBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void SetupSecureTextBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true).OneWayToSource();
+        internal void SetupPasswordHintBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void SetupValidatedErrorsBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void SetupValidatedTextBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true).TwoWay();
+        internal void SetupValidatedHintBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void ApplyMedia(global::Android.Views.View view, global::MediaDataContext context, string? media) => IconBinder.SetVideo(view, context, media);
+        internal void SetupLoadingBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true).OneWayToSource();
+        internal void ApplyAgreement(global::Android.Views.View view, int agreement, object? value) => IconBinder.SetInfoText(view, agreement, value);
+        internal void ApplyIcon(global::Android.Views.View view, global::IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
+        internal void SetupIconBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void SetupNetworkNameBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+        internal void SetupNotificationCountBinding(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => context.Weak(true);
+
+        internal static partial class ActionHandlers
+        {
+            internal static void bfgm(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfgn(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfgo(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfgp(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfgq(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfgr(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfgt(global::Android.Views.View view, global::IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
+            internal static void bfgu(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfgv(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfgw(global::Android.Views.View view, global::IconSource? icon) => IconBinder.SetIcon(view, icon, false);
+            internal static object? bfgy(global::VelvoTix.Bindings.Interfaces.IBinding binding, global::Android.Views.View view, global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::PoolViewModel> extension, global::VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata) =>
+                global::VelvoTix.Android.Members.ObjectBaseBindableMembers.DataContext<global::PoolViewModel>(view).Error;
+            internal static void bfgz(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfhb(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfhc(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfhd(global::Android.Views.View view, global::PoolStatusValue status) => IconBinder.SetStatus(view, status);
+            internal static void bfhe(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfhf(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfhg(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfhh(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfhi(global::Android.Views.View view, global::IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
+            internal static void bfhj(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void bfhk(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void SetIsActive(global::Android.Views.View view, bool isActive) => IconBinder.SetActiveStakingProgress(view, isActive);
+            internal static void ConfigureStakedTitle(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void ConfigureStaked(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void ConfigureRewardRateClick(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void ConfigureRewardRate(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void ConfigureLastRewardsTitle(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void ConfigureNextRewardsPercent(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void ConfigureAvailableToStakeClick(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void ConfigureTeleportingEnabled(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+            internal static void ConfigureAvailableToStake(global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext context) => global::VelvoTix.Extensions.BindingBuilderExtensions.Weak(context, true);
+        }
+    }
+}
