@@ -140,6 +140,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new AddressHandler())
             .WithComponent(new WalletApiHandlerComponent())
             .WithComponent(new NetworkApiHandler())
+            .WithComponent(new BalanceApiHandler2())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
             .WithComponent(new DataRepositoryComponent())
@@ -303,6 +304,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new NetworkInfoApiHandler())
             .WithComponent(new TokenProviderComponent())
             .WithComponent(new TokenBalanceComponent())
+            .WithComponent(new PriceApiHandler())
+            .WithComponent(new PriceQuoteHandler())
             .WithComponent(new ApiExceptionHandlerComponent());
     }
 
