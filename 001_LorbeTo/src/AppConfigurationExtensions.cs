@@ -291,6 +291,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletsApiHandler())
             .WithComponent(new SessionApiProvider2())
             .WithComponent(new PoolApiProvider())
+            .WithComponent(new OfferIdApiHandler())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())

@@ -301,23 +301,6 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
     }
 }
 
-internal sealed class CoinApiRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase
-{
-    private readonly Coin _coin;
-    private readonly CoinRequestContext _context;
-
-    public CoinApiRequest(Coin coin, CoinRequestContext context)
-    {
-        Should.NotBeNull(coin, nameof(coin));
-        _coin = coin;
-        _context = context;
-    }
-
-    public Coin GetCoin() => _coin;
-
-    public CoinRequestContext GetRequestContext() => _context;
-}
-
 internal sealed class TransactionHashesHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiOwner>,
     IComponent<ApiOwner>
 {

@@ -18,8 +18,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>> JsonContainerChainRequest => GetTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>>();
 
-    public JsonTypeInfo<JsonContainer<OfferIdApiHandler.OfferRequestData>> JsonContainerOfferRequestData => GetTypeInfo<JsonContainer<OfferIdApiHandler.OfferRequestData>>();
-
     public JsonTypeInfo<JsonContainer<TransactionApiComponent.QuoteRequestInfo>> JsonContainerQuoteRequestInfo => GetTypeInfo<JsonContainer<TransactionApiComponent.QuoteRequestInfo>>();
 
     public JsonTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>> JsonContainerStakingPoolsRequestData => GetTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>>();

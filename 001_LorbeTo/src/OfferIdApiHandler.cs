@@ -6,13 +6,29 @@ using VelvoTix.Api.Interfaces;
 using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 
-internal sealed partial class OfferIdApiHandler : IApiHandlerComponent<ApiOwner>
+internal sealed partial class OfferIdApiHandler : IApiHandlerComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, CoinApiRequest, ValueTask<bool>>, ISupportApiHandlerComponent<ApiOwner, CoinApiRequest>
 {
     /// <summary>
-    /// Returns null, meaning no objection, for main or test networks; any other network is reported
-    /// as not supported.
+    /// Asks the wallet API whether the request's offer is still available; a coin of another network
+    /// than the main or test one gets no status, no call and false.
     /// </summary>
-    public ApiStatus ValidateRequest(CoinApiRequest request, ref string message)
+    public ValueTask<bool> TryInvoke(CoinApiRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string message = null!;
+        if (ValidateRequest(request, ref message) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetOfferRequestInfo(request, out var id, out var requestType, out var responseType, ref flags);
+        return ApiCall.InvokeAsync(owner, id, body, requestType, responseType, flags,
+            response => IsAvailableAsync(owner, request, response, metadata!, cancellationToken), metadata, cancellationToken);
+    }
+
+    /// <summary>
+    /// Returns null, no status, for a coin of neither the main nor the test network; a coin of
+    /// either gets a status.
+    /// </summary>
+    public ApiStatus? ValidateRequest(CoinApiRequest request, ref string message)
     {
         if (!ApiRequestChecks.IsMainNetwork(((INetworkRequest)request.GetCoin()).Network) && !ApiRequestChecks.IsTestNetwork(((INetworkRequest)request.GetCoin()).Network))
             return null;

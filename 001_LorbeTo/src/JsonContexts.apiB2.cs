@@ -1,0 +1,9 @@
+using System.Text.Json.Serialization.Metadata;
+
+/// <summary>
+/// The JsonContexts entries of the staking and offer handlers brought in on apiB2 (moved from JsonContexts.Pending.cs).
+/// </summary>
+internal sealed partial class JsonContexts
+{
+    public JsonTypeInfo<JsonContainer<OfferIdApiHandler.OfferRequestData>> JsonContainerOfferRequestData => GetTypeInfo<JsonContainer<OfferIdApiHandler.OfferRequestData>>();
+}
