@@ -292,6 +292,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new SessionApiProvider2())
             .WithComponent(new PoolApiProvider())
             .WithComponent(new OfferIdApiHandler())
+            .WithComponent(new PoolOffersApiComponent())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())

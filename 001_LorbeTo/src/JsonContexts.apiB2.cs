@@ -6,4 +6,9 @@ using System.Text.Json.Serialization.Metadata;
 internal sealed partial class JsonContexts
 {
     public JsonTypeInfo<JsonContainer<OfferIdApiHandler.OfferRequestData>> JsonContainerOfferRequestData => GetTypeInfo<JsonContainer<OfferIdApiHandler.OfferRequestData>>();
+
+    public JsonTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>> PoolOfferPayloadContainer => GetTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>>();
+
+    /// <summary>PoolOfferPayloadContainer under the name the pool offers component reads it by.</summary>
+    public JsonTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>> blzd => PoolOfferPayloadContainer;
 }

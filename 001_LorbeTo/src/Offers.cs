@@ -96,7 +96,8 @@ internal sealed class WatchOnlyOpenCondition : ISectionApiRequest<WatchOnlyOpenC
 /// Request for pool offers on a coin's network, holding the amount to offer and an optional source
 /// address.
 /// </summary>
-internal sealed class PoolOfferRequest : ApiRequestBase2, INetworkRequest, IWrapper<Network2>
+internal sealed class PoolOfferRequest : ApiRequestBase2, INetworkRequest, IWrapper<Network2>,
+    VelvoTix.Api.Interfaces.IApiRequestBase<ApiOwner, PoolOfferRequest, ValueTask<PooledReadOnlyList<PoolOffer2>>>
 {
     private readonly bool allowPartialOffers;
     private readonly Coin coin;

@@ -7,8 +7,24 @@ using VelvoTix.Components.Interfaces;
 using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 
-internal sealed class PoolOffersApiComponent : IApiHandlerComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>
+internal sealed class PoolOffersApiComponent : IApiHandlerComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, PoolOfferRequest, ValueTask<PooledReadOnlyList<PoolOffer2>>>, ISupportApiHandlerComponent<ApiOwner, PoolOfferRequest>
 {
+    /// <summary>
+    /// Asks the wallet API for the pool's offers that cover the request's amount; a request on
+    /// neither substrate network gets no status, no call and no offers.
+    /// </summary>
+    public ValueTask<PooledReadOnlyList<PoolOffer2>> TryInvoke(PoolOfferRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string? message = null;
+        if (GetStatus(request, ref message) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = CreateRequestData(request, out var requestId, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, requestId, body, requestTypeInfo, responseTypeInfo, flags,
+            response => GetOffersAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public ApiStatus? GetStatus(PoolOfferRequest request, ref string? message)
     {
         // No status is reported unless one of the two checks matches; otherwise the fixed status
@@ -79,13 +95,14 @@ internal sealed class PoolOffersApiComponent : IApiHandlerComponent<ApiOwner>, I
     public sealed class RateEntry
     {
         [JsonConstructor]
-        public RateEntry(BigInteger id, decimal? rate, string totalAmount)
+        public RateEntry(BigInteger id2, decimal? rate, string totalAmount)
         {
-            Id2 = id;
+            Id2 = id2;
             Rate = rate;
             TotalAmount = totalAmount;
         }
 
+        [JsonPropertyName("id")]
         public BigInteger Id2 { get; }
 
         public decimal? Rate { get; }

@@ -71,4 +71,25 @@ public sealed class ApiB2R3Tests
         // No call is made for a coin of another network: the server took its one call already.
         Assert.False(await service.TryInvoke(new CoinApiRequest(eth, offer)));
     }
+
+    [Fact]
+    public async Task PoolOffersForAnAmountAreReadInTheCoinsUnitsSkippingThoseWithoutARate()
+    {
+        string? asked = null;
+        var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
+        {
+            asked = $"{path} {body.GetProperty("poolId").GetInt32()} {body.GetProperty("amount").GetRawText()} {body.GetProperty("allowPartialOffers").GetBoolean()}";
+            return new { rates = new object[] { new { id = 5, rate = 0.12m, totalAmount = "15000000000" }, new { id = 6, rate = (decimal?)null, totalAmount = "1" } } };
+        });
+        using var _ = listener;
+        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new PoolOffersApiComponent());
+        var dot = new CryptoCurrency(AssetKinds.Primary, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
+
+        var offers = await service.TryInvoke(new PoolOfferRequest(dot, "7", BigDecimal.Parse("2.5"), true));
+        await server;
+
+        Assert.Equal("/4e68442a-2e2f-4578-907d-1361c8896cf0 7 25000000000 True", asked);
+        var offer = Assert.Single(offers);
+        Assert.Equal((5, 0.12m, BigDecimal.Parse("1.5")), ((int)offer.Id, offer.Rate, offer.Amount));
+    }
 }

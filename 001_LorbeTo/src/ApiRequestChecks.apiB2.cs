@@ -1,0 +1,11 @@
+/// <summary>
+/// The network checks of the staking, pool and reward handlers.
+/// </summary>
+internal static partial class ApiRequestChecks
+{
+    /// <summary>Whether the request is on the main substrate network (IsMainNetwork of its network).</summary>
+    public static bool awii(INetworkRequest request) => IsMainNetwork(request.Network);
+
+    /// <summary>Whether the request is on the test substrate network (IsTestNetwork of its network).</summary>
+    public static bool awij(INetworkRequest request) => IsTestNetwork(request.Network);
+}

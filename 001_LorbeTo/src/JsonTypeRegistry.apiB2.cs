@@ -1,0 +1,12 @@
+using System.Text.Json.Serialization.Metadata;
+
+/// <summary>
+/// The JsonTypeRegistry entries of the staking and offer handlers brought in on apiB2 (moved from JsonTypeRegistry.Pending.cs).
+/// </summary>
+internal sealed partial class JsonTypeRegistry
+{
+    public JsonTypeInfo<ApiResponse3<ApiResult4<PoolOffersApiComponent.RateListResponse>>> RateListResponse => GetTypeInfo<ApiResponse3<ApiResult4<PoolOffersApiComponent.RateListResponse>>>();
+
+    /// <summary>RateListResponse under the name the pool offers component reads it by.</summary>
+    public JsonTypeInfo<ApiResponse3<ApiResult4<PoolOffersApiComponent.RateListResponse>>> bljs => RateListResponse;
+}
