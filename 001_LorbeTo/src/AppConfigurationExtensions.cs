@@ -293,6 +293,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new PoolApiProvider())
             .WithComponent(new OfferIdApiHandler())
             .WithComponent(new PoolOffersApiComponent())
+            .WithComponent(new CoinRewardsProvider())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())

@@ -13,8 +13,20 @@ using Singulink.Numerics;
 
 [SuppressMessage("ReSharper", "CheckNamespace")]
 [SuppressMessage("ReSharper", "ClassNeverInstantiated.Global")]
-internal sealed class CoinRewardsProvider : IApiHandlerComponent<ApiOwner>
+internal sealed class CoinRewardsProvider : IApiHandlerComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, CoinRewardsRequest, ValueTask<StakingRewardsInfo>>, ISupportApiHandlerComponent<ApiOwner, CoinRewardsRequest>
 {
+    /// <summary>
+    /// Asks the wallet API for the staking analytics of the request's addresses and reads them.
+    /// </summary>
+    public ValueTask<StakingRewardsInfo> TryInvoke(CoinRewardsRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetAddressesRequest(request, out var id, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, id, body, requestTypeInfo, responseTypeInfo, flags,
+            response => LoadRewardsAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     /// <summary>
     /// The status is fixed, so this request never waits for a signed-in user.
     /// </summary>
@@ -162,26 +174,29 @@ internal sealed class CoinRewardsProvider : IApiHandlerComponent<ApiOwner>
     public sealed class TimeframeEntry
     {
         [JsonConstructor]
-        public TimeframeEntry(string id, string name)
+        public TimeframeEntry(string key, string label)
         {
-            Key = id;
-            Label = name;
+            Key = key;
+            Label = label;
         }
 
+        [JsonPropertyName("id")]
         public string Key { get; }
 
+        [JsonPropertyName("name")]
         public string Label { get; }
     }
 
     public sealed class AddressAmount
     {
         [JsonConstructor]
-        public AddressAmount(string id, string amount)
+        public AddressAmount(string address, string amount)
         {
-            Address = id;
+            Address = address;
             Amount = amount;
         }
 
+        [JsonPropertyName("id")]
         public string Address { get; }
 
         public string Amount { get; }
@@ -225,20 +240,20 @@ internal sealed class CoinRewardsProvider : IApiHandlerComponent<ApiOwner>
     public sealed class StakingSnapshot
     {
         /// <summary>
-        /// The JSON names allocationData and rewardsData map onto Allocations and Rewards; renaming
-        /// the parameters changes what is read.
+        /// The JSON names allocationData and rewardsData map onto Allocations and Rewards (their
+        /// JsonPropertyName); each parameter binds to the property of its name.
         /// </summary>
         [JsonConstructor]
-        public StakingSnapshot(string totalRewards, float avgRewardRate, float rewardStakeRatio, string totalStake, AllocationData allocationData,
-            GlobalStatistics globalStatistics, RewardsData rewardsData)
+        public StakingSnapshot(string totalRewards, float avgRewardRate, float rewardStakeRatio, string totalStake, AllocationData allocations,
+            GlobalStatistics globalStatistics, RewardsData rewards)
         {
             TotalRewards = totalRewards;
             AvgRewardRate = avgRewardRate;
             RewardStakeRatio = rewardStakeRatio;
             TotalStake = totalStake;
             GlobalStatistics = globalStatistics;
-            Allocations = allocationData;
-            Rewards = rewardsData;
+            Allocations = allocations;
+            Rewards = rewards;
         }
 
         public string TotalRewards { get; }
@@ -251,8 +266,10 @@ internal sealed class CoinRewardsProvider : IApiHandlerComponent<ApiOwner>
 
         public GlobalStatistics GlobalStatistics { get; }
 
+        [JsonPropertyName("rewardsData")]
         public RewardsData Rewards { get; }
 
+        [JsonPropertyName("allocationData")]
         public AllocationData Allocations { get; }
     }
 

@@ -11,4 +11,6 @@ internal sealed partial class JsonContexts
 
     /// <summary>PoolOfferPayloadContainer under the name the pool offers component reads it by.</summary>
     public JsonTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>> blzd => PoolOfferPayloadContainer;
+
+    public JsonTypeInfo<JsonContainer<CoinRewardsProvider.AddressesResponse>> AddressesContainer => GetTypeInfo<JsonContainer<CoinRewardsProvider.AddressesResponse>>();
 }

@@ -9,4 +9,6 @@ internal sealed partial class JsonTypeRegistry
 
     /// <summary>RateListResponse under the name the pool offers component reads it by.</summary>
     public JsonTypeInfo<ApiResponse3<ApiResult4<PoolOffersApiComponent.RateListResponse>>> bljs => RateListResponse;
+
+    public JsonTypeInfo<ApiResponse3<ApiResult4<CoinRewardsProvider.StakingSnapshot>>> StakingSnapshotResponse => GetTypeInfo<ApiResponse3<ApiResult4<CoinRewardsProvider.StakingSnapshot>>>();
 }

@@ -1,8 +1,12 @@
 using System;
 using System.Net;
 using System.Text.Json;
+using System.Threading;
 using System.Threading.Tasks;
 using VelvoTix.Api.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Extensions;
 using Singulink.Numerics;
 using Xunit;
@@ -91,5 +95,75 @@ public sealed class ApiB2R3Tests
         Assert.Equal("/4e68442a-2e2f-4578-907d-1361c8896cf0 7 25000000000 True", asked);
         var offer = Assert.Single(offers);
         Assert.Equal((5, 0.12m, BigDecimal.Parse("1.5")), ((int)offer.Id, offer.Rate, offer.Amount));
+    }
+
+    [Fact]
+    public async Task StakingAnalyticsOfTheAddressesAreReadInTheCoinsUnitsWithTheAddressesNames()
+    {
+        var polkadot = (AddressNetwork)AssetKinds.Primary;
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new CachedApiHandlerDecorator()));
+        Assert.True(data.Components.TryAdd(new CoinList(new CryptoCurrency(polkadot, "polkadot", "DOT", "Polkadot", 10, "", 0, default))));
+        var previous = IDordelixService<ApiContext>.Optional;
+        IDordelixService<ApiContext>.Initialize(data);
+        try
+        {
+            Address mine = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), polkadot, null!, null)!;
+            mine.Metadata.Set(AppMetadataKeys.AddressName, "Savings", null);
+            string? asked = null;
+            var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
+            {
+                asked = path + " " + body.GetProperty("addresses")[0].GetString();
+                return new
+                {
+                    totalRewards = "25000000000", avgRewardRate = 0.14f, rewardStakeRatio = 0.02f, totalStake = "0",
+                    allocationData = new
+                    {
+                        byPools = new[] { new { id = "pool-1", amount = "30000000000" }, new { id = "pool-2", amount = "10000000000" } },
+                        byAddresses = new[] { new { id = mine.Value, amount = "40000000000" } }
+                    },
+                    globalStatistics = new { totalPools = 12, totalStake = "1000000000000", totalMembers = (int?)null },
+                    rewardsData = new
+                    {
+                        totalDailyRewards = "5000000000", totalCumulativeRewards = "25000000000",
+                        cumulativeRewards = new[] { new { timestamp = 1700000000L, value = "20000000000" }, new { timestamp = 1700086400L, value = "25000000000" } },
+                        dailyRewards = new[] { new { timestamp = 1700086400L, value = "5000000000" } },
+                        timeframes = new[] { new { id = "7d", name = "Week" } }
+                    }
+                };
+            });
+            using var _ = listener;
+            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new CoinRewardsProvider());
+
+            var info = await service.TryInvoke(new CoinRewardsRequest([mine]));
+            await server;
+
+            Assert.Equal("/498ed92a-dd3f-4fd5-99d4-e188c6705d08 " + mine.Value, asked);
+            Assert.Equal((2.5m, 100m, 12, (int?)null), ((decimal)info.TotalRewards, (decimal)info.TotalStake, info.TotalPools, info.TotalMembers));
+            Assert.Equal([2f, 2.5f], info.CumulativeRewards.Values);
+            Assert.Equal([1700086400L], info.DailyRewards.Timestamps);
+            Assert.Equal(4m, (decimal)info.PoolAllocations.Total);
+            Assert.Equal(["pool-1", "pool-2"], info.PoolAllocations.Names);
+            Assert.Equal([3f, 1f], info.PoolAllocations.Amounts);
+            Assert.Equal(["Savings"], info.AddressAllocations.Names);
+            Assert.Equal("Week", info.Timeframes["7d"]);
+        }
+        finally
+        {
+            IDordelixService<ApiContext>.Initialize(previous);
+        }
+    }
+
+    /// <summary>The coin list the data service reads from storage, here held in memory.</summary>
+    private sealed class CoinList(params Coin[] coins) : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
+    {
+        public ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>> TryInvoke(ApiProviderRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken)
+        {
+            var result = new DictionarySlim<ItemKey, Coin>();
+            foreach (var coin in coins)
+                result.GetOrAddValueRef(coin.Id) = coin;
+            return new ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>(result);
+        }
     }
 }
