@@ -294,6 +294,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new OfferIdApiHandler())
             .WithComponent(new PoolOffersApiComponent())
             .WithComponent(new CoinRewardsProvider())
+            .WithComponent(new RewardsHandler())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())

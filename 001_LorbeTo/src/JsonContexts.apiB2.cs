@@ -13,4 +13,9 @@ internal sealed partial class JsonContexts
     public JsonTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>> blzd => PoolOfferPayloadContainer;
 
     public JsonTypeInfo<JsonContainer<CoinRewardsProvider.AddressesResponse>> AddressesContainer => GetTypeInfo<JsonContainer<CoinRewardsProvider.AddressesResponse>>();
+
+    public JsonTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>> RewardsQueryContainer => GetTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>>();
+
+    /// <summary>RewardsQueryContainer under the name the rewards handler reads it by.</summary>
+    public JsonTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>> blyv => RewardsQueryContainer;
 }

@@ -11,4 +11,9 @@ internal sealed partial class JsonTypeRegistry
     public JsonTypeInfo<ApiResponse3<ApiResult4<PoolOffersApiComponent.RateListResponse>>> bljs => RateListResponse;
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<CoinRewardsProvider.StakingSnapshot>>> StakingSnapshotResponse => GetTypeInfo<ApiResponse3<ApiResult4<CoinRewardsProvider.StakingSnapshot>>>();
+
+    public JsonTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>> RewardsResponse => GetTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>>();
+
+    /// <summary>RewardsResponse under the name the rewards handler reads it by.</summary>
+    public JsonTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>> bljk => RewardsResponse;
 }

@@ -2,10 +2,26 @@
 /// Handles the rewards request for a list of addresses and builds the cumulative and daily
 /// summaries from the response.
 /// </summary>
-internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerComponent<ApiOwner>, VelvoTix.Api.Interfaces.IApiProviderComponent<ApiOwner>, VelvoTix.Api.Interfaces.IApiProviderComponent, VelvoTix.Components.Interfaces.IComponent, VelvoTix.Components.Interfaces.ISupportRequestComponent<ApiOwner>, VelvoTix.Components.Interfaces.IComponent<ApiOwner>
+internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerComponent<ApiOwner>, VelvoTix.Api.Interfaces.IApiProviderComponent<ApiOwner>, VelvoTix.Api.Interfaces.IApiProviderComponent, VelvoTix.Components.Interfaces.IComponent, VelvoTix.Components.Interfaces.ISupportRequestComponent<ApiOwner>, VelvoTix.Components.Interfaces.IComponent<ApiOwner>,
+    VelvoTix.Api.Interfaces.IApiHandlerComponent<ApiOwner, AddressListRequest4, System.Threading.Tasks.ValueTask<RewardsSummary>>, VelvoTix.Api.Interfaces.ISupportApiHandlerComponent<ApiOwner, AddressListRequest4>
 {
     public RewardsHandler()
     {
+    }
+
+    /// <summary>
+    /// Asks the wallet API for the rewards of the request's addresses over its time frame; a
+    /// request on neither substrate network gets no status, no call and no summary.
+    /// </summary>
+    public System.Threading.Tasks.ValueTask<RewardsSummary> TryInvoke(AddressListRequest4 request, ApiOwner owner, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)
+    {
+        string? path = null;
+        if (GetRequestStatus(request, ref path) == null)
+            return default;
+        var flags = default(VelvoTix.Enums.EnumFlags<ApiFlags>);
+        var body = CreateRewardsQuery(request, out var id, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, id, body, requestTypeInfo, responseTypeInfo, flags,
+            response => GetRewardsAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
     }
 
     public async System.Threading.Tasks.ValueTask<RewardsSummary> GetRewardsAsync(ApiOwner request, AddressListRequest4 context, ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>> response, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata, System.Threading.CancellationToken cancellationToken)

@@ -508,34 +508,6 @@ internal sealed class BeamAssetRequest : ISectionApiRequest<BeamAssetRequest, Un
     }
 }
 
-internal sealed class AddressListRequest4 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>
-{
-    private readonly IReadOnlyList<Address> _addresses;
-    private readonly string _label;
-
-    public AddressListRequest4(IReadOnlyList<Address> addresses, string label)
-    {
-        Should.NotBeNull(addresses, nameof(addresses));
-        _addresses = addresses;
-        _label = label;
-    }
-
-    public IReadOnlyList<Address> GetAddresses()
-    {
-        return _addresses;
-    }
-
-    /// <summary>
-    /// This reads the first address, so the list must not be empty when Network is read.
-    /// </summary>
-    public Network2 Network => ((INetworkRequest)GetAddresses()[0]).Network;
-
-    public string GetLabel()
-    {
-        return _label;
-    }
-}
-
 internal sealed partial class LocalizedSectionRequest : ISectionApiRequest<LocalizedSectionRequest, bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IBottomSheetRequest
 {
     private readonly LocalizedString _title;

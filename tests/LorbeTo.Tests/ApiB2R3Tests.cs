@@ -154,6 +154,48 @@ public sealed class ApiB2R3Tests
         }
     }
 
+    [Fact]
+    public async Task RewardsOfTheAddressesOverATimeFrameAreReadInTheCoinsUnits()
+    {
+        var polkadot = (AddressNetwork)AssetKinds.Primary;
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new CachedApiHandlerDecorator()));
+        Assert.True(data.Components.TryAdd(new CoinList(new CryptoCurrency(polkadot, "polkadot", "DOT", "Polkadot", 10, "", 0, default))));
+        var previous = IDordelixService<ApiContext>.Optional;
+        IDordelixService<ApiContext>.Initialize(data);
+        try
+        {
+            Address mine = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), polkadot, null!, null)!;
+            string? asked = null;
+            var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
+            {
+                asked = $"{path} {body.GetProperty("addresses")[0].GetString()} {body.GetProperty("timeFrame").GetString()}";
+                return new
+                {
+                    cumulativeRewards = new[] { new { timestamp = 1700000000L, value = "10000000000" }, new { timestamp = 1700086400L, value = "30000000000" } },
+                    totalCumulativeRewards = "30000000000",
+                    dailyRewards = new[] { new { timestamp = 1700086400L, value = "20000000000" } },
+                    totalDailyRewards = "20000000000"
+                };
+            });
+            using var _ = listener;
+            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new RewardsHandler());
+
+            var rewards = await service.TryInvoke(new AddressListRequest4([mine], "7d"));
+            await server;
+
+            Assert.Equal("/fd15e32f-d45a-43b5-9ffc-dea314b40b04 " + mine.Value + " 7d", asked);
+            Assert.Equal((3m, 2m), ((decimal)rewards.Cumulative.Total, (decimal)rewards.Daily.Total));
+            Assert.Equal([1700000000L, 1700086400L], rewards.Cumulative.Timestamps);
+            Assert.Equal([1f, 3f], rewards.Cumulative.Values);
+            Assert.Equal([2f], rewards.Daily.Values);
+        }
+        finally
+        {
+            IDordelixService<ApiContext>.Initialize(previous);
+        }
+    }
+
     /// <summary>The coin list the data service reads from storage, here held in memory.</summary>
     private sealed class CoinList(params Coin[] coins) : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
     {
