@@ -295,6 +295,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new PoolOffersApiComponent())
             .WithComponent(new CoinRewardsProvider())
             .WithComponent(new RewardsHandler())
+            .WithComponent(new StakingPoolsProvider())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())

@@ -1,12 +1,16 @@
 using VelvoTix.Enums;
 
 /// <summary>
-/// A staking pool's status, as the API names it ("active"…). The app names no status of its own
-/// yet, so none is listed: a status is read with TryGetByName, which gives null for a name that
-/// is not listed.
+/// A staking pool's status, as the API names it: the two the staking screens tell apart
+/// (PoolStatusValue), an open pool that takes stakes and a blocked one that takes offers only.
+/// TryGetByName gives null for a name that is not listed; GetByName throws for it.
 /// </summary>
 internal sealed class AssetType2 : EnumBase<AssetType2, string>
 {
+    public static readonly AssetType2 Open = new("open");
+
+    public static readonly AssetType2 Blocked = new("blocked");
+
     private AssetType2(string value) : base(value, value)
     {
     }

@@ -18,8 +18,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<TransactionApiComponent.QuoteRequestInfo>> JsonContainerQuoteRequestInfo => GetTypeInfo<JsonContainer<TransactionApiComponent.QuoteRequestInfo>>();
 
-    public JsonTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>> JsonContainerStakingPoolsRequestData => GetTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>>();
-
     public JsonTypeInfo<JsonContainer<PoolApiHandler.PoolAddresses>> NominatedPool => GetTypeInfo<JsonContainer<PoolApiHandler.PoolAddresses>>();
 
     public JsonTypeInfo<JsonContainer<NetworkApiComponent.ProviderInfo>> ProviderInfoContainer => GetTypeInfo<JsonContainer<NetworkApiComponent.ProviderInfo>>();

@@ -18,4 +18,6 @@ internal sealed partial class JsonContexts
 
     /// <summary>RewardsQueryContainer under the name the rewards handler reads it by.</summary>
     public JsonTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>> blyv => RewardsQueryContainer;
+
+    public JsonTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>> JsonContainerStakingPoolsRequestData => GetTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>>();
 }

@@ -8,8 +8,6 @@ internal sealed partial class JsonTypeRegistry
 {
     public JsonTypeInfo<ApiResponse3<ApiResult4<PoolApiProvider.RatePoolDto>>> ApiResponse3ApiResult4RatePoolDto => GetTypeInfo<ApiResponse3<ApiResult4<PoolApiProvider.RatePoolDto>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<StakingPoolsProvider.StakingPoolsResponse>>> ApiResponseStakingPoolsResponse => GetTypeInfo<ApiResponse3<ApiResult4<StakingPoolsProvider.StakingPoolsResponse>>>();
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<NetworkApiComponent.ApiSpec>>> ApiSpecResponse => GetTypeInfo<ApiResponse3<ApiResult4<NetworkApiComponent.ApiSpec>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<BeamQueryHandler.BeamItem>>> BeamItemResponse => GetTypeInfo<ApiResponse3<ApiResult4<BeamQueryHandler.BeamItem>>>();

@@ -16,4 +16,6 @@ internal sealed partial class JsonTypeRegistry
 
     /// <summary>RewardsResponse under the name the rewards handler reads it by.</summary>
     public JsonTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>> bljk => RewardsResponse;
+
+    public JsonTypeInfo<ApiResponse3<ApiResult4<StakingPoolsProvider.StakingPoolsResponse>>> ApiResponseStakingPoolsResponse => GetTypeInfo<ApiResponse3<ApiResult4<StakingPoolsProvider.StakingPoolsResponse>>>();
 }

@@ -9,9 +9,25 @@ using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 using Singulink.Numerics;
 
-internal sealed partial class StakingPoolsProvider : IApiHandlerComponent<ApiOwner>
+internal sealed partial class StakingPoolsProvider : IApiHandlerComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, CoinAddressRequest, ValueTask<StakingPool>>, ISupportApiHandlerComponent<ApiOwner, CoinAddressRequest>
 {
-    public ApiStatus ValidateRequest(CoinAddressRequest request, ref string message)
+    /// <summary>
+    /// Asks the wallet API for the pool that best matches the request's address; a request without
+    /// a memo is refused without a call and gets no pool.
+    /// </summary>
+    public ValueTask<StakingPool> TryInvoke(CoinAddressRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string message = null!;
+        if (ValidateRequest(request, ref message) != null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetPoolsRequestInfo(request, out var id, out var requestType, out var responseType, ref flags);
+        return ApiCall.InvokeAsync(owner, id, body, requestType, responseType, flags,
+            response => GetStakingInfoAsync(owner, request, response, metadata!, cancellationToken), metadata, cancellationToken);
+    }
+
+    public ApiStatus? ValidateRequest(CoinAddressRequest request, ref string message)
     {
         // Only requests that carry a memo are handled; others are not supported.
         if (request.Memo != null)

@@ -189,39 +189,6 @@ internal sealed class NonceHandler : IApiHandlerComponent<ApiContext, bjl, Value
     }
 }
 
-internal sealed class CoinAddressRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>
-{
-    private readonly Coin _coin;
-    private readonly Address _address;
-    private readonly string _memo;
-
-    public CoinAddressRequest(Coin coin, Address address, string memo)
-    {
-        Should.NotBeNull(coin, nameof(coin));
-        Should.NotBeNull(address, nameof(address));
-        _coin = coin;
-        _address = address;
-        _memo = memo;
-    }
-
-    public Coin GetCoin()
-    {
-        return _coin;
-    }
-
-    public Address GetAddress()
-    {
-        return _address;
-    }
-
-    public string Memo => _memo;
-
-    /// <summary>
-    /// The network always comes from the coin, not from the address.
-    /// </summary>
-    public Network2 Network => ((INetworkRequest)GetCoin()).Network;
-}
-
 internal sealed class NavigationSection : BaseSection, IHasSectionPriority
 {
     private static readonly NavigationSection _hidden;

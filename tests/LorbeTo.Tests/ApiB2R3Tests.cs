@@ -196,6 +196,52 @@ public sealed class ApiB2R3Tests
         }
     }
 
+    [Fact]
+    public async Task StakingPoolOfAnAddressIsTheBestMatchWithItsFreeCapacityAndARequestWithoutMemoIsRefused()
+    {
+        var polkadot = (AddressNetwork)AssetKinds.Primary;
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new NetworkApiHandler()));
+        var previous = IDordelixService<ApiContext>.Optional;
+        IDordelixService<ApiContext>.Initialize(data);
+        try
+        {
+            Address mine = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), polkadot, null!, null)!;
+            Address nominator = NetworkAddress.FromPublicKey(Convert.FromHexString("8eaf04151687736326c9fea17e25fc5287613693c912909cb226aa4794f26a48"), polkadot, null!, null)!;
+            string? asked = null;
+            var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
+            {
+                asked = $"{path} {body.GetProperty("addresses")[0].GetString()} {body.GetProperty("bestMatch").GetBoolean()}";
+                return new
+                {
+                    pools = new object[]
+                    {
+                        new { id = 7, status = "open", nominator = new { id = nominator.Value }, rewardRate = (decimal?)null, capacity = "50000000000", totalStake = "35000000000",
+                            error = (string?)null, asset = new { collectionId = 42L, tokenId = "9" } },
+                        new { id = 8, status = "open", nominator = new { id = nominator.Value }, rewardRate = 0.2m, capacity = "1", totalStake = "0", error = (string?)null,
+                            asset = new { collectionId = 1L, tokenId = "1" } }
+                    }
+                };
+            });
+            using var _ = listener;
+            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new StakingPoolsProvider());
+            var dot = new CryptoCurrency(polkadot, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
+
+            Assert.Null(await service.TryInvoke(new CoinAddressRequest(dot, mine, null!)));
+            var pool = await service.TryInvoke(new CoinAddressRequest(dot, mine, "memo"));
+            await server;
+
+            Assert.Equal("/54c050a4-9928-4a2a-aa83-208545787394 " + mine.Value + " True", asked);
+            Assert.Equal(("7", nominator.Value, 0m, 1.5m, 42L, "9"), (pool.Id, pool.Address!.Value, pool.RewardRate, (decimal)pool.Available, pool.CollectionId, pool.TokenId));
+            Assert.Same(dot, pool.Coin);
+            Assert.Same(AssetType2.Open, pool.Status);
+        }
+        finally
+        {
+            IDordelixService<ApiContext>.Initialize(previous);
+        }
+    }
+
     /// <summary>The coin list the data service reads from storage, here held in memory.</summary>
     private sealed class CoinList(params Coin[] coins) : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
     {

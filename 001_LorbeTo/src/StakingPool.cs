@@ -1,0 +1,41 @@
+using Singulink.Numerics;
+
+/// <summary>
+/// A staking pool found for an address: its id, its nominator's address, its status, the coin it
+/// stakes, the collection and token of its asset, its reward rate, the amount it can still take,
+/// and the error the API reports for it.
+/// </summary>
+internal sealed class StakingPool
+{
+    public StakingPool(string id, Address? address, AssetType2? status, Coin coin, long collectionId, string? tokenId, decimal rewardRate, BigDecimal available, string? error)
+    {
+        Id = id;
+        Address = address;
+        Status = status;
+        Coin = coin;
+        CollectionId = collectionId;
+        TokenId = tokenId;
+        RewardRate = rewardRate;
+        Available = available;
+        Error = error;
+    }
+
+    public string Id { get; }
+
+    public Address? Address { get; }
+
+    public AssetType2? Status { get; }
+
+    public Coin Coin { get; }
+
+    public long CollectionId { get; }
+
+    public string? TokenId { get; }
+
+    public decimal RewardRate { get; }
+
+    /// <summary>What the pool can still take: its capacity less its stake, never below zero.</summary>
+    public BigDecimal Available { get; }
+
+    public string? Error { get; }
+}
