@@ -1,16 +1,17 @@
 using Singulink.Numerics;
 
 /// <summary>
-/// A staking pool found for an address: its id, its nominator's address, its status, the coin it
-/// stakes, the collection and token of its asset, its reward rate, the amount it can still take,
-/// and the error the API reports for it.
+/// A staking pool of a coin, as the wallet API lists it for an address (StakingPoolsProvider): its
+/// id, its nominator's address, its status, the collection and token of its asset, its reward
+/// rate, the amount it can still take, and the error the API reports for it.
 /// </summary>
 internal sealed class StakingPool
 {
-    public StakingPool(string id, Address? address, AssetType2? status, Coin coin, long collectionId, string? tokenId, decimal rewardRate, BigDecimal available, string? error)
+    public StakingPool(string id, Address? nominator, AssetType2 status, Coin coin, long collectionId, string? tokenId, decimal rewardRate, BigDecimal available,
+        string? error)
     {
         Id = id;
-        Address = address;
+        Nominator = nominator;
         Status = status;
         Coin = coin;
         CollectionId = collectionId;
@@ -22,9 +23,9 @@ internal sealed class StakingPool
 
     public string Id { get; }
 
-    public Address? Address { get; }
+    public Address? Nominator { get; }
 
-    public AssetType2? Status { get; }
+    public AssetType2 Status { get; }
 
     public Coin Coin { get; }
 
@@ -34,7 +35,7 @@ internal sealed class StakingPool
 
     public decimal RewardRate { get; }
 
-    /// <summary>What the pool can still take: its capacity less its stake, never below zero.</summary>
+    /// <summary>The amount the pool can still take: its capacity less its total stake, never below zero.</summary>
     public BigDecimal Available { get; }
 
     public string? Error { get; }

@@ -232,7 +232,7 @@ public sealed class ApiB2R3Tests
             await server;
 
             Assert.Equal("/54c050a4-9928-4a2a-aa83-208545787394 " + mine.Value + " True", asked);
-            Assert.Equal(("7", nominator.Value, 0m, 1.5m, 42L, "9"), (pool.Id, pool.Address!.Value, pool.RewardRate, (decimal)pool.Available, pool.CollectionId, pool.TokenId));
+            Assert.Equal(("7", nominator.Value, 0m, 1.5m, 42L, "9"), (pool.Id, pool.Nominator!.Value, pool.RewardRate, (decimal)pool.Available, pool.CollectionId, pool.TokenId));
             Assert.Same(dot, pool.Coin);
             Assert.Same(AssetType2.Open, pool.Status);
         }
