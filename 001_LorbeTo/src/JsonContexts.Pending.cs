@@ -6,8 +6,6 @@ using System.Text.Json.Serialization.Metadata;
 /// </summary>
 internal sealed partial class JsonContexts
 {
-    public JsonTypeInfo<JsonContainer<CoinRewardsProvider.AddressesResponse>> AddressesContainer => GetTypeInfo<JsonContainer<CoinRewardsProvider.AddressesResponse>>();
-
     public JsonTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>> BeamQueryContainer => GetTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>>();
 
     public JsonTypeInfo<JsonContainer<BeamClaimComponent.ClaimBeamArguments>> ClaimBeamQuery => GetTypeInfo<JsonContainer<BeamClaimComponent.ClaimBeamArguments>>();
@@ -18,19 +16,11 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>> JsonContainerChainRequest => GetTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>>();
 
-    public JsonTypeInfo<JsonContainer<OfferIdApiHandler.OfferRequestData>> JsonContainerOfferRequestData => GetTypeInfo<JsonContainer<OfferIdApiHandler.OfferRequestData>>();
-
     public JsonTypeInfo<JsonContainer<TransactionApiComponent.QuoteRequestInfo>> JsonContainerQuoteRequestInfo => GetTypeInfo<JsonContainer<TransactionApiComponent.QuoteRequestInfo>>();
-
-    public JsonTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>> JsonContainerStakingPoolsRequestData => GetTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>>();
 
     public JsonTypeInfo<JsonContainer<PoolApiHandler.PoolAddresses>> NominatedPool => GetTypeInfo<JsonContainer<PoolApiHandler.PoolAddresses>>();
 
-    public JsonTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>> PoolOfferPayloadContainer => GetTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>>();
-
     public JsonTypeInfo<JsonContainer<NetworkApiComponent.ProviderInfo>> ProviderInfoContainer => GetTypeInfo<JsonContainer<NetworkApiComponent.ProviderInfo>>();
-
-    public JsonTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>> RewardsQueryContainer => GetTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>>();
 
     public JsonTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>> SessionRequestContainer => GetTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>>();
 

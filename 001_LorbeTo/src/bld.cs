@@ -189,39 +189,6 @@ internal sealed class NonceHandler : IApiHandlerComponent<ApiContext, bjl, Value
     }
 }
 
-internal sealed class CoinAddressRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>
-{
-    private readonly Coin _coin;
-    private readonly Address _address;
-    private readonly string _memo;
-
-    public CoinAddressRequest(Coin coin, Address address, string memo)
-    {
-        Should.NotBeNull(coin, nameof(coin));
-        Should.NotBeNull(address, nameof(address));
-        _coin = coin;
-        _address = address;
-        _memo = memo;
-    }
-
-    public Coin GetCoin()
-    {
-        return _coin;
-    }
-
-    public Address GetAddress()
-    {
-        return _address;
-    }
-
-    public string Memo => _memo;
-
-    /// <summary>
-    /// The network always comes from the coin, not from the address.
-    /// </summary>
-    public Network2 Network => ((INetworkRequest)GetCoin()).Network;
-}
-
 internal sealed class NavigationSection : BaseSection, IHasSectionPriority
 {
     private static readonly NavigationSection _hidden;
@@ -505,34 +472,6 @@ internal sealed class BeamAssetRequest : ISectionApiRequest<BeamAssetRequest, Un
     public bool IsLocked()
     {
         return _isLocked;
-    }
-}
-
-internal sealed class AddressListRequest4 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>
-{
-    private readonly IReadOnlyList<Address> _addresses;
-    private readonly string _label;
-
-    public AddressListRequest4(IReadOnlyList<Address> addresses, string label)
-    {
-        Should.NotBeNull(addresses, nameof(addresses));
-        _addresses = addresses;
-        _label = label;
-    }
-
-    public IReadOnlyList<Address> GetAddresses()
-    {
-        return _addresses;
-    }
-
-    /// <summary>
-    /// This reads the first address, so the list must not be empty when Network is read.
-    /// </summary>
-    public Network2 Network => ((INetworkRequest)GetAddresses()[0]).Network;
-
-    public string GetLabel()
-    {
-        return _label;
     }
 }
 
