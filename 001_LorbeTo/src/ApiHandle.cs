@@ -14,6 +14,12 @@ internal readonly struct ApiHandle : IDisposable
         Kind = kind;
     }
 
+    /// <summary>A handle of its own copy of the secret of a key.</summary>
+    public ApiHandle(ISecretKeySource source, ApiTargetKind kind) : this(new byte[source.GetKeyLength()], kind)
+    {
+        source.CopySecret(_data, 0, _data!.Length);
+    }
+
     public ApiTargetKind Kind { get; }
 
     public bool IsEmpty => _data == null;

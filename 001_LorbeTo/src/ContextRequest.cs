@@ -1,3 +1,5 @@
+// The app's files also name ContextStatus HandleKind: one type under two names.
+global using HandleKind = ContextStatus;
 using VelvoTix.Api.Interfaces;
 using VelvoTix.Serialization.Interfaces;
 

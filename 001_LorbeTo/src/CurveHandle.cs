@@ -135,6 +135,12 @@ sealed class CurveHandle : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasDisposed
 
     private HdNode GetNode() => _node;
 
+    bool Cipher.IsSupportedFormat(ApiConstants format) => IsSet(format);
+
+    int Cipher.Encode(ApiConstants format, ReadOnlySpan<byte> message, Span<byte> signature) => WriteTransformed(format, message, signature);
+
+    ApiHandle IResponseConverter.Convert(ContextStatus status) => CreateView();
+
     ErrorRequest ApiRequestHolder.Convert(ManagedType type) => (ErrorRequest)(object)this.EncodeRequest(type);
 
     SecretBuffer ISecretKeySource.ExportSecret(ApiTargetKind format, int offset, int length)

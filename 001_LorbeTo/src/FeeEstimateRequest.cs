@@ -38,6 +38,10 @@ internal sealed class FeeEstimateRequest : TypedBuffer, ApiResult3, ApiKey, IKey
         return (ErrorRequest)(object)ConvertCore(type);
     }
 
+    ApiHandle IResponseConverter.Convert(ContextStatus status) => CreateHandler(status);
+
+    KeyValue IResponseConverter.KeyKind => RequestContext;
+
     protected override ApiResult3 ConvertCore(ManagedType type)
     {
         var data = GetRequestData();

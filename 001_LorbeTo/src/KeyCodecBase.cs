@@ -37,15 +37,21 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
 
     public virtual bool IsSupported(ManagedType type) => CanAccept(type);
 
-    public virtual bool CanAccept(ManagedType type) => IsSupported(type);
+    public virtual bool CanAccept(ManagedType type) => IsValid(type);
+
+    public virtual bool IsValid(ManagedType type) => IsSupported(type);
 
     public virtual ApiResult3 CreateMessage(ManagedType type) => Convert(type);
 
-    public virtual ApiResult3 Convert(ManagedType type) => CreateMessage(type);
+    public virtual ApiResult3 Convert(ManagedType type) => CreateSigningContext(type);
+
+    public virtual ApiResult3 CreateSigningContext(ManagedType type) => CreateMessage(type);
 
     public virtual int WriteMessage(ManagedType type, Span<byte> key) => ConvertInto(type, key);
 
-    public virtual int ConvertInto(ManagedType type, Span<byte> destination) => WriteMessage(type, destination);
+    public virtual int ConvertInto(ManagedType type, Span<byte> destination) => WriteSignature(type, destination);
+
+    public virtual int WriteSignature(ManagedType type, Span<byte> destination) => WriteMessage(type, destination);
 
     public abstract ApiKey Clone();
 
@@ -123,6 +129,8 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
         return result.AsMemory(0, ConvertBytes(data, from, to, result));
     }
 
+    public static ReadOnlyMemory<byte> Convert(ReadOnlySpan<byte> data, ManagedType from, ManagedType to) => ConvertBytes(data, from, to);
+
     public static int ConvertBytes(ReadOnlySpan<byte> data, ManagedType from, ManagedType to, Span<byte> destination)
     {
         if (!IsConvertible(from, to))
@@ -168,9 +176,51 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
 
     protected virtual AddressInfo CreateEntry() => GetHandle();
 
-    protected virtual AddressInfo GetHandle() => CreateEntry();
+    protected virtual AddressInfo GetHandle() => CreateMetadata();
 
-    protected virtual void OnDisposed()
+    protected virtual AddressInfo CreateMetadata() => CreateEntry();
+
+    protected virtual void OnDisposed() => ReleaseHandle();
+
+    protected virtual void ReleaseHandle() => ReleaseState();
+
+    protected virtual void ReleaseState()
     {
+    }
+
+    /// <summary>
+    /// The bytes to store for a key node: its private key when it holds one (Success), else its
+    /// compressed public key.
+    /// </summary>
+    public static ApiHandle CreateHandle(in HdNode node, ContextStatus kind, KeyValue curve)
+    {
+        if (kind == ContextStatus.Success && node.PrivateKey != 0)
+            return new ApiHandle(KeyUtils.AsSpan(node.PrivateKey, 32).ToArray(), ApiTargetKind.anoa);
+        var publicKey = new byte[33];
+        publicKey[0] = (byte)node.HasPublicKey;
+        KeyUtils.AsSpan(node.PublicKey, 32).CopyTo(publicKey.AsSpan(1));
+        return new ApiHandle(publicKey, ApiTargetKind.Binary);
+    }
+
+    protected void ThrowIfDisposed() => axgh();
+
+    protected string ComputeId() => fxq();
+
+    protected static void TrackDerived(KeyCodecBase source, KeyCodecBase derived) => fxp(source, derived);
+
+    /// <summary>The public key of the kind made from a private key (fxk).</summary>
+    protected static ReadOnlyMemory<byte> Encode(ApiHandle privateKey, ManagedType type) => fxk(privateKey, type);
+
+    protected static int Encode(ApiHandle privateKey, ManagedType type, Span<byte> destination) => fxk(privateKey, type, destination);
+
+    /// <summary>The signature of a message hash made with a private key (fxl).</summary>
+    protected static int Transform(ApiHandle privateKey, ApiConstants format, ReadOnlySpan<byte> message, Span<byte> signature) =>
+        fxl(privateKey, format, message, signature);
+
+    /// <summary>A handle of its own copy of the private key or chain code of a node.</summary>
+    protected static ApiHandle CreateNodeView(in HdNode node, ViewFilter filter, KeyValue curve)
+    {
+        var pointer = filter == ViewFilter.ChainCode ? node.ChainCode : node.PrivateKey;
+        return new ApiHandle(KeyUtils.AsSpan(pointer, 32).ToArray(), ApiTargetKind.anoa);
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 /// <summary>
 /// Reads and copies the bytes of key handles.
 /// </summary>
@@ -30,4 +32,18 @@ internal static class KeyUtils
             buffer.Release();
         }
     }
+
+    /// <summary>The size bytes of a native block.</summary>
+    public static unsafe Span<byte> AsSpan(nint pointer, int size) => new((void*)pointer, size);
+
+    /// <summary>Throws when a native call returned a failure code (not 0).</summary>
+    public static void ThrowIfFailed(int result, string? message)
+    {
+        if (result != 0)
+            throw new InvalidOperationException(message ?? $"The native call failed ({result}).");
+    }
+
+    /// <summary>The pointer a native call returned; throws for 0.</summary>
+    public static nint ThrowIfZero(nint pointer, string? message) =>
+        pointer != 0 ? pointer : throw new InvalidOperationException(message ?? "The native call returned no memory.");
 }

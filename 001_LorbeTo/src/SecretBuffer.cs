@@ -10,6 +10,11 @@ internal readonly struct SecretBuffer
         Memory = memory;
     }
 
+    /// <summary>A buffer of its own copy of the secret bytes of a key.</summary>
+    public SecretBuffer(ReadOnlySpan<byte> secret, ApiTargetKind kind, object owner) : this(secret.ToArray())
+    {
+    }
+
     public ReadOnlyMemory<byte> Memory { get; }
 
     public ReadOnlySpan<byte> eci => Memory.Span;

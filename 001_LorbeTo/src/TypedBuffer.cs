@@ -31,6 +31,10 @@ internal class TypedBuffer : KeyCodecBase, ApiResult3, ApiKey, IKeyOwner, IHasDi
 
     public ReadOnlyMemory<byte> GetBytes() => Data;
 
+    protected ReadOnlyMemory<byte> GetBuffer() => Data;
+
+    protected ClientInfo ClientInfo => _clientInfo;
+
     public override bool CanAccept(ManagedType type)
     {
         EnsureNotDisposed();
