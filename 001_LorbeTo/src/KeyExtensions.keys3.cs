@@ -12,6 +12,9 @@ internal static class KeyExtensionsKeys3
     extension(ApiTargetKind)
     {
         public static ApiTargetKind Secret => ApiTargetKind.anoa;
+
+        /// <summary>The kind of the buffers CipherHelper makes: plain bytes.</summary>
+        public static ApiTargetKind ahap => ApiTargetKind.Binary;
     }
 
     extension(KeyCodecBase key)

@@ -1,10 +1,17 @@
 // A plain stand-in for the entry points of the app's native crypto library (a device library
 // that ships inside the Android package): native blocks come from the process heap, and the HD
 // key work (BIP32 derivation, secp256k1 public keys, extended key serialization) is done by
-// NBitcoin. Named in the README.
+// NBitcoin, hashing and AES-CTR by BouncyCastle. BLAKE2b tree hashing (fanout, depth), which no
+// served package offers, answers failure. Named in the README.
+// CipherHelper names the native library NativeBindings: one type under two names.
+global using NativeBindings = NativeMemory;
 using System;
 using System.Runtime.CompilerServices;
 using NBitcoin;
+using Org.BouncyCastle.Crypto.Digests;
+using Org.BouncyCastle.Crypto.Engines;
+using Org.BouncyCastle.Crypto.Modes;
+using Org.BouncyCastle.Crypto.Parameters;
 using Interop = System.Runtime.InteropServices.NativeMemory;
 
 internal static class NativeMemory
@@ -19,6 +26,60 @@ internal static class NativeMemory
             return;
         Interop.Clear((void*)pointer, (nuint)size);
         Interop.Free((void*)pointer);
+    }
+
+    public static nint dje_zEHC97S86VDKHL6A_ejd(int size) => Allocate(size);
+
+    public static void dje_zCNGF48QP6CPYUVQ_ejd(nint pointer, int size) => Free(pointer, size);
+
+    /// <summary>Zeroes the first length bytes of destination.</summary>
+    public static void aywg(Span<byte> destination, int length) => destination.Slice(0, length).Clear();
+
+    /// <summary>The hash of the first length bytes of data by the algorithm of that id; 0 on success.</summary>
+    public static int aywf(byte algorithm, ReadOnlySpan<byte> data, int length, Span<byte> destination)
+    {
+        if (!VelvoTix.Enums.EnumBase<CipherAlgorithm, int>.TryGet(algorithm, out var kind) || destination.Length < kind.GetHashSize())
+            return -1;
+        CipherHelper.Compute(kind, data.Slice(0, length), destination);
+        return 0;
+    }
+
+    /// <summary>The keyed BLAKE2b hash of outputSize bytes of the input; 0 on success.</summary>
+    public static int aywj(ReadOnlySpan<byte> input, int inputLength, ReadOnlySpan<byte> key, int keyLength, uint outputSize, Span<byte> output, int outputLength)
+    {
+        if (outputSize == 0 || outputSize > 64 || outputLength < outputSize || keyLength > 64)
+            return -1;
+        var digest = new Blake2bDigest(keyLength == 0 ? null : key.Slice(0, keyLength).ToArray(), (int)outputSize, null, null);
+        digest.BlockUpdate(input.Slice(0, inputLength));
+        digest.DoFinal(output);
+        return 0;
+    }
+
+    /// <summary>BLAKE2b tree hashing (node offset, fanout, depth): not done by this stand-in.</summary>
+    public static int aywi(ReadOnlySpan<byte> input, int inputLength, ReadOnlySpan<byte> key, int keyLength, ulong nodeOffset, uint fanout, uint depth, Span<byte> output, int outputLength) => -1;
+
+    /// <summary>
+    /// AES in counter mode over the first length bytes of data into output (the same operation
+    /// encrypts and decrypts); iv is the 16-byte initial counter. 0 on success.
+    /// </summary>
+    public static int aywk(ReadOnlySpan<byte> key, int keyLength, Span<byte> iv, ReadOnlySpan<byte> data, int length, Span<byte> output, bool encrypt)
+    {
+        if (keyLength is not (16 or 24 or 32) || iv.Length != 16)
+            return -1;
+        var cipher = new SicBlockCipher(new AesEngine());
+        cipher.Init(true, new ParametersWithIV(new KeyParameter(key.Slice(0, keyLength)), iv));
+        var block = new byte[16];
+        var stream = new byte[16];
+        for (var offset = 0; offset < length; offset += 16)
+        {
+            cipher.ProcessBlock(block, 0, stream, 0);
+            var count = Math.Min(16, length - offset);
+            for (var i = 0; i < count; i++)
+                output[offset + i] = (byte)(data[offset + i] ^ stream[i]);
+        }
+
+        Array.Clear(stream);
+        return 0;
     }
 
     /// <summary>A new block holding a copy of the first size bytes of source; 0 for 0.</summary>

@@ -1,0 +1,10 @@
+using System;
+
+/// <summary>
+/// Text forms of bytes.
+/// </summary>
+internal static partial class ByteStringConverter
+{
+    /// <summary>The hex text of the bytes, in lower or upper case.</summary>
+    public static string ajdo(ReadOnlySpan<byte> bytes, bool lower) => lower ? Convert.ToHexStringLower(bytes) : Convert.ToHexString(bytes);
+}

@@ -1,0 +1,16 @@
+using System;
+
+/// <summary>
+/// Checks of the native library's results and access to its memory.
+/// </summary>
+internal static partial class NativeInterop
+{
+    /// <summary>Throws when a native call returned a failure code (KeyUtils.ThrowIfFailed).</summary>
+    public static void nxp(int result, string? message) => KeyUtils.ThrowIfFailed(result, message);
+
+    /// <summary>The pointer a native call returned; throws for 0 (KeyUtils.ThrowIfZero).</summary>
+    public static nint nxo(nint pointer, string? message) => KeyUtils.ThrowIfZero(pointer, message);
+
+    /// <summary>The size bytes of a native block (KeyUtils.AsSpan).</summary>
+    public static Span<byte> nxh(nint pointer, int size) => KeyUtils.AsSpan(pointer, size);
+}
