@@ -5,5 +5,6 @@ internal enum ApiConstants
 {
     bgvn,
     None = bgvn,
-    Ecdsa
+    Ecdsa,
+    Sr25519
 }

@@ -29,6 +29,17 @@ internal readonly struct ApiHandle : IDisposable
 
     public ApiTargetKind auwt() => Kind;
 
+    public ApiTargetKind GetKind() => Kind;
+
+    public int GetLength() => Length;
+
+    /// <summary>A handle of its own copy of length bytes from offset.</summary>
+    public ApiHandle Slice(int offset, int length) => new((_data ?? []).AsSpan(offset, length).ToArray(), Kind);
+
+    public ApiHandle Slice(int offset) => Slice(offset, Length - offset);
+
+    public void CopyTo(Span<byte> destination) => (_data ?? []).CopyTo(destination);
+
     public int auws() => Length;
 
     public int fmz() => Length;

@@ -6,5 +6,8 @@ internal enum ApiTargetKind
     Binary,
 
     /// <summary>The raw bytes of a private key.</summary>
-    anoa
+    anoa,
+
+    /// <summary>An sr25519 key: 64 bytes of secret key, then the 32-byte public key.</summary>
+    Sr25519
 }

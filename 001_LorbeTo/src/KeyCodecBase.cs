@@ -39,19 +39,25 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
 
     public virtual bool CanAccept(ManagedType type) => IsValid(type);
 
-    public virtual bool IsValid(ManagedType type) => IsSupported(type);
+    public virtual bool IsValid(ManagedType type) => IsSupportedType(type);
+
+    public virtual bool IsSupportedType(ManagedType type) => IsSupported(type);
 
     public virtual ApiResult3 CreateMessage(ManagedType type) => Convert(type);
 
     public virtual ApiResult3 Convert(ManagedType type) => CreateSigningContext(type);
 
-    public virtual ApiResult3 CreateSigningContext(ManagedType type) => CreateMessage(type);
+    public virtual ApiResult3 CreateSigningContext(ManagedType type) => GetSignature(type);
+
+    public virtual ApiResult3 GetSignature(ManagedType type) => CreateMessage(type);
 
     public virtual int WriteMessage(ManagedType type, Span<byte> key) => ConvertInto(type, key);
 
     public virtual int ConvertInto(ManagedType type, Span<byte> destination) => WriteSignature(type, destination);
 
-    public virtual int WriteSignature(ManagedType type, Span<byte> destination) => WriteMessage(type, destination);
+    public virtual int WriteSignature(ManagedType type, Span<byte> destination) => GetSignature(type, destination);
+
+    public virtual int GetSignature(ManagedType type, Span<byte> destination) => WriteMessage(type, destination);
 
     public abstract ApiKey Clone();
 
@@ -178,15 +184,29 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
 
     protected virtual AddressInfo GetHandle() => CreateMetadata();
 
-    protected virtual AddressInfo CreateMetadata() => CreateEntry();
+    protected virtual AddressInfo CreateMetadata() => CreateKeyInfo();
+
+    protected virtual AddressInfo CreateKeyInfo() => CreateEntry();
 
     protected virtual void OnDisposed() => ReleaseHandle();
 
     protected virtual void ReleaseHandle() => ReleaseState();
 
-    protected virtual void ReleaseState()
+    protected virtual void ReleaseState() => ReleaseResources();
+
+    protected virtual void ReleaseResources()
     {
     }
+
+    protected bool HasMetadataValues() => fxb();
+
+    /// <summary>
+    /// The signature of a message made with a private key: ECDSA on secp256k1 (fxl). sr25519
+    /// (schnorrkel), which no served package offers, is not done here: a plain stand-in that
+    /// refuses it (named in the README).
+    /// </summary>
+    protected static int Sign(ApiHandle privateKey, ApiConstants format, ReadOnlySpan<byte> message, Span<byte> signature) =>
+        format == ApiConstants.Sr25519 ? throw new NotSupportedException("sr25519 signing is not available in this build.") : fxl(privateKey, format, message, signature);
 
     /// <summary>
     /// The bytes to store for a key node: its private key when it holds one (Success), else its

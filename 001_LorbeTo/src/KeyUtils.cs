@@ -33,6 +33,8 @@ internal static class KeyUtils
         }
     }
 
+    public static ApiHandle Copy(ApiHandle handle) => eet(handle);
+
     /// <summary>The size bytes of a native block.</summary>
     public static unsafe Span<byte> AsSpan(nint pointer, int size) => new((void*)pointer, size);
 

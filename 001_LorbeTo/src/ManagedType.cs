@@ -11,6 +11,9 @@ internal sealed class ManagedType : EnumBase<ManagedType, int>
     /// <summary>No key kind: nothing is made for it.</summary>
     public static readonly ManagedType avib = new(0);
 
+    /// <summary>A raw 32-byte public key (sr25519).</summary>
+    public static readonly ManagedType PublicKey = new(2);
+
     private ManagedType(int value, string? name = null) : base(value, name)
     {
     }

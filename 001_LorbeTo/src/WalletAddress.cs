@@ -91,6 +91,10 @@ internal sealed class WalletAddress : KeyCodecBase, Cipher, ApiKey, IKeyOwner, I
         return Sign(_key, signatureType, data, destination);
     }
 
+    bool Cipher.IsSupportedFormat(ApiConstants format) => IsSignatureTypeSupported(format);
+
+    int Cipher.Encode(ApiConstants format, ReadOnlySpan<byte> message, Span<byte> signature) => ComputeSignature(format, message, signature);
+
     protected override AddressInfo CreateKeyInfo() => GetAddress().ToAddressInfo();
 
     protected override void ReleaseResources()
