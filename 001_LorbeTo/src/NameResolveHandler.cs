@@ -15,7 +15,7 @@ internal sealed class NameResolveHandler : IDecoratorComponentBase, IHasComponen
     IApiProviderComponent<ApiContext>, IApiProviderComponent, ISupportRequestComponent<ApiContext>
 {
     private readonly Lock syncGate = new();
-    private readonly DictionarySlim<string, Task<ItemOrIReadOnlyCollection<(string Address, Network2 Network)>>> pendingRequests = new(4);
+    private DictionarySlim<string, Task<ItemOrIReadOnlyCollection<(string Address, Network2 Network)>>> pendingRequests = new(4);
     private ApiProviderDecoratedComponents<ApiContext, ParseRequest, ValueTask<PooledReadOnlyList<Address>>> decoratedComponents;
     private ApiContext owner = null!;
 

@@ -32,7 +32,7 @@ internal sealed class SentryErrorReporter : IApiHandlerComponent<IDordelixApplic
     #region Fields
 
     private static readonly Lock stackTraceLock = new();
-    private static readonly DictionarySlim<string, int> stackTraceCounts = new(3, null);
+    private static DictionarySlim<string, int> stackTraceCounts = new(3, null);
 
     #endregion
 
