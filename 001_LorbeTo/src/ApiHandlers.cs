@@ -239,29 +239,6 @@ internal sealed class AddressListRequest6 : ISectionApiRequest<AddressListReques
     public IDecorable<ApiAsset> GetAsset() => _asset;
 }
 
-internal sealed class WalletConfirmationRequest : ApiRequestBase2, IAsyncApiRequestBase, INetworkRequest
-{
-    private readonly Address _address;
-    private readonly string _walletCode;
-    private readonly string _confirmationCode;
-
-    public WalletConfirmationRequest(Address address, string walletCode, string confirmationCode)
-    {
-        Should.NotBeNull(address, nameof(address));
-        Should.NotBeNull(walletCode, nameof(walletCode));
-        Should.NotBeNull(confirmationCode, nameof(confirmationCode));
-        _address = address;
-        _walletCode = walletCode;
-        _confirmationCode = confirmationCode;
-    }
-
-    /// <summary>
-    /// The address has to implement INetworkRequest, or reading Network throws
-    /// InvalidCastException.
-    /// </summary>
-    public Network2 Network => ((INetworkRequest)_address).Network;
-}
-
 internal readonly struct AddressCoinRequest2 : IApiRequestBase, IApiAddress
 {
     private readonly Address _address;

@@ -297,6 +297,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new CoinRewardsProvider())
             .WithComponent(new RewardsHandler())
             .WithComponent(new StakingPoolsProvider())
+            .WithComponent(new WalletRequestHandler())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())

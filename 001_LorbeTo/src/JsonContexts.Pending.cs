@@ -32,8 +32,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<VerifyAccountHandler.VerifyAccountBody>> VerifyAccountBody => GetTypeInfo<JsonContainer<VerifyAccountHandler.VerifyAccountBody>>();
 
-    public JsonTypeInfo<JsonContainer<WalletRequestHandler.WalletConfirmation>> WalletConfirmationContainer => GetTypeInfo<JsonContainer<WalletRequestHandler.WalletConfirmation>>();
-
     public JsonTypeInfo<JsonContainer<BalanceHandler.TokenTransferInfo>> JsonContainerTokenTransferInfo => GetTypeInfo<JsonContainer<BalanceHandler.TokenTransferInfo>>();
 
 }

@@ -20,4 +20,6 @@ internal sealed partial class JsonContexts
     public JsonTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>> blyv => RewardsQueryContainer;
 
     public JsonTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>> JsonContainerStakingPoolsRequestData => GetTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>>();
+
+    public JsonTypeInfo<JsonContainer<WalletRequestHandler.WalletConfirmation>> WalletConfirmationContainer => GetTypeInfo<JsonContainer<WalletRequestHandler.WalletConfirmation>>();
 }

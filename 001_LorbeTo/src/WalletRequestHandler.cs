@@ -10,8 +10,24 @@ using VelvoTix.Metadata.Interfaces;
 
 [SuppressMessage("ReSharper", "CheckNamespace")]
 [SuppressMessage("ReSharper", "ClassNeverInstantiated.Global")]
-internal sealed class WalletRequestHandler : IApiHandlerComponent<ApiOwner>
+internal sealed class WalletRequestHandler : IApiHandlerComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, WalletConfirmationRequest, ValueTask<bool>>, ISupportApiHandlerComponent<ApiOwner, WalletConfirmationRequest>
 {
+    /// <summary>
+    /// Asks the wallet API to confirm the request's address with its codes; a request with neither
+    /// code is not taken: no call, and false.
+    /// </summary>
+    public ValueTask<bool> TryInvoke(WalletConfirmationRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string message = null!;
+        if (GetStatus(request, ref message) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetConfirmationRequest(request, out var id, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, id, body, requestTypeInfo, responseTypeInfo, flags,
+            response => IsConfirmedAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     /// <summary>
     /// A null result means neither code is present, so this handler does not take the request.
     /// </summary>

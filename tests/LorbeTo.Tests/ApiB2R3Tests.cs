@@ -242,6 +242,27 @@ public sealed class ApiB2R3Tests
         }
     }
 
+    [Fact]
+    public async Task WalletCodesAreConfirmedByTheWalletApiAndARequestWithoutCodesIsNotSent()
+    {
+        var polkadot = (AddressNetwork)AssetKinds.Primary;
+        var address = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), polkadot, null!, null)!;
+        string? asked = null;
+        var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
+        {
+            asked = $"{path} {Convert.ToHexString(body.GetProperty("address").GetBytesFromBase64())} {body.GetProperty("walletCode").GetString()} {body.GetProperty("confirmationCode").GetString()}";
+            return true;
+        });
+        using var _ = listener;
+        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new WalletRequestHandler());
+
+        Assert.False(await service.TryInvoke(new WalletConfirmationRequest(address, "", "")));
+        Assert.True(await service.TryInvoke(new WalletConfirmationRequest(address, "W-1", "C-2")));
+        await server;
+
+        Assert.Equal("/6da3b42a-e372-4e52-8534-772cf7b177de D43593C715FDD31C61141ABD04A99FD6822C8558854CCDE39A5684E7A56DA27D W-1 C-2", asked);
+    }
+
     /// <summary>The coin list the data service reads from storage, here held in memory.</summary>
     private sealed class CoinList(params Coin[] coins) : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
     {
