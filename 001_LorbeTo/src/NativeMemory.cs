@@ -1,8 +1,7 @@
 // A plain stand-in for the entry points of the app's native crypto library (a device library
 // that ships inside the Android package): native blocks come from the process heap, and the HD
 // key work (BIP32 derivation, secp256k1 public keys, extended key serialization) is done by
-// NBitcoin, hashing and AES-CTR by BouncyCastle. BLAKE2b tree hashing (fanout, depth), which no
-// served package offers, answers failure. Named in the README.
+// NBitcoin, hashing, keyed BLAKE2b, scrypt and AES-CTR by BouncyCastle. Named in the README.
 // CipherHelper names the native library NativeBindings: one type under two names.
 global using NativeBindings = NativeMemory;
 using System;
@@ -55,8 +54,20 @@ internal static class NativeMemory
         return 0;
     }
 
-    /// <summary>BLAKE2b tree hashing (node offset, fanout, depth): not done by this stand-in.</summary>
-    public static int aywi(ReadOnlySpan<byte> input, int inputLength, ReadOnlySpan<byte> key, int keyLength, ulong nodeOffset, uint fanout, uint depth, Span<byte> output, int outputLength) => -1;
+    /// <summary>
+    /// The scrypt key of outputLength bytes from the input (password) and key (salt) with cost
+    /// (N), block size (r) and parallelism (p); 0 on success.
+    /// </summary>
+    public static int aywi(ReadOnlySpan<byte> input, int inputLength, ReadOnlySpan<byte> key, int keyLength, ulong cost, uint blockSize, uint parallelism, Span<byte> output, int outputLength)
+    {
+        if (cost < 2 || cost > int.MaxValue || (cost & (cost - 1)) != 0 || blockSize == 0 || parallelism == 0 || outputLength <= 0)
+            return -1;
+        var derived = Org.BouncyCastle.Crypto.Generators.SCrypt.Generate(input.Slice(0, inputLength).ToArray(), key.Slice(0, keyLength).ToArray(),
+            (int)cost, (int)blockSize, (int)parallelism, outputLength);
+        derived.CopyTo(output);
+        Array.Clear(derived);
+        return 0;
+    }
 
     /// <summary>
     /// AES in counter mode over the first length bytes of data into output (the same operation
