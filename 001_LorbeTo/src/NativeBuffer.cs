@@ -35,7 +35,7 @@ internal readonly struct NativeBuffer
         return new NativeBuffer(_handle!, Format, _offset + offset, length);
     }
 
-    public static explicit operator ApiHandle(NativeBuffer buffer)
+    public static implicit operator ApiHandle(NativeBuffer buffer)
     {
         if (buffer._handle == null)
             return default;
