@@ -15,6 +15,10 @@ using Interop = System.Runtime.InteropServices.NativeMemory;
 
 internal static class NativeMemory
 {
+    // The version prefixes of BIP32 extended keys (xprv, xpub).
+    private const uint PrivateVersion = 0x0488ADE4;
+    private const uint PublicVersion = 0x0488B21E;
+
     /// <summary>A native block of size bytes, zeroed; 0 when size is not positive.</summary>
     public static unsafe nint Allocate(int size) => size <= 0 ? 0 : (nint)Interop.AllocZeroed((nuint)size);
 
@@ -149,19 +153,20 @@ internal static class NativeMemory
         if (privateKey && node.PrivateKey == 0)
             return -2;
         var key = ToExtKey(in node);
-        (privateKey ? key.ToBytes() : key.Neuter().ToBytes()).CopyTo(buffer);
+        System.Buffers.Binary.BinaryPrimitives.WriteUInt32BigEndian(buffer, privateKey ? PrivateVersion : PublicVersion);
+        (privateKey ? key.ToBytes() : key.Neuter().ToBytes()).CopyTo(buffer.Slice(4));
         return 0;
     }
 
     /// <summary>Fills node with new native blocks from an extended key that Serialize wrote; 0 on success.</summary>
     public static int Deserialize(in HdNode node, ReadOnlySpan<byte> buffer, bool privateKey)
     {
-        if (!privateKey || buffer.Length < 78)
+        if (!privateKey || buffer.Length < 78 || System.Buffers.Binary.BinaryPrimitives.ReadUInt32BigEndian(buffer) != PrivateVersion)
             return -1;
         ExtKey key;
         try
         {
-            key = ExtKey.CreateFromBytes(buffer.Slice(0, 78).ToArray());
+            key = ExtKey.CreateFromBytes(buffer.Slice(4, 74).ToArray());
         }
         catch (FormatException)
         {
