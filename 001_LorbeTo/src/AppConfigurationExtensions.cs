@@ -56,7 +56,8 @@ internal static partial class AppConfigurationExtensions
     /// </summary>
     private static DordelixApplicationConfiguration ConfigureApplicationServices(this DordelixApplicationConfiguration configuration)
     {
-        return configuration.WithComponent(new ApplicationStateStore())
+        return configuration.WithComponent(new AppShellHandlerProvider())
+            .WithComponent(new ApplicationStateStore())
             .WithComponent(new LifecycleChangedHandler())
             .WithComponent(new ApplicationNavigationService())
             .WithComponent(new EnglishStringProvider())

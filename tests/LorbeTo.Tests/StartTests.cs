@@ -5,6 +5,7 @@ using VelvoTix.App.Interfaces;
 using VelvoTix.Bindings.Parsing.Expressions;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.CompositeUI.Api;
+using VelvoTix.CompositeUI.Sections;
 using VelvoTix.CompositeUI.ViewModels;
 using VelvoTix.Extensions;
 using VelvoTix.Reflection.Interfaces;
@@ -33,6 +34,8 @@ public class StartTests
             Assert.True(IDordelixService<IDordelixApplication>.Instance.IsInState(ApplicationLifecycleState.Initialized));
             var shell = IDordelixService<IViewModelManager>.Instance.TryInvoke(new GetShellViewModelRequest(MainSectionRequest.Instance));
             Assert.IsType<MainViewModel>(shell);
+            // The app's shell handlers give the main shell its sections, the reloading one among them.
+            Assert.Contains(shell!.Sections, section => section is ShellSectionHandler);
         }
         finally
         {
