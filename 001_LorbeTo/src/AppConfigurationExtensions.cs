@@ -65,6 +65,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApplicationSettingsProvider())
             .WithComponent(new ApplicationLogWriter())
             .WithComponent(new AppErrorHandler())
+            .WithComponent(new ModalAlertHandler())
             .WithComponent(new ApplicationMessageBus())
             .WithComponent(new ApplicationCommandRouter())
             .WithComponent(new ApplicationPermissionChecker())
