@@ -11,7 +11,7 @@ using VelvoTix.Metadata.Interfaces;
 /// Coalesces identical requests arriving within a short window into one batched call, keeping one
 /// pending handler per request type.
 /// </summary>
-internal sealed class ApiRequestDecorator
+internal sealed partial class ApiRequestDecorator
     : IHasPriority,
         ISingleAttachableComponent<ApiOwner>,
         IApiHandlerComponent<ApiOwner>,
@@ -25,7 +25,7 @@ internal sealed class ApiRequestDecorator
     /// <summary>
     /// Maps each request type to its in-flight batching handler; guarded by locking this instance.
     /// </summary>
-    private readonly DictionarySlim<Type, object> pendingByRequestType;
+    private DictionarySlim<Type, object> pendingByRequestType;
     private ApiOwner? owner;
 
     public ApiRequestDecorator(int order)
@@ -163,7 +163,7 @@ internal sealed class ApiRequestDecorator
     {
         private readonly int batchWindowMs;
         private readonly PeriodicTimer timer;
-        private readonly PooledDictionarySlim<TRequest, CoinState<TResponse>> pendingRequests;
+        private PooledDictionarySlim<TRequest, CoinState<TResponse>> pendingRequests;
 
         public BatchingRequestHandler(int batchWindowMs)
         {

@@ -236,6 +236,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApiErrorMapperComponent())
             .WithComponent(new ApiRateLimiterComponent())
             .WithComponent(new ApiBatchComponent())
+            .WithComponent(new ApiRequestDecorator(50))
             .WithComponent(new ApiCacheKeyComponent())
             .WithComponent(new ApiAuthTokenComponent())
             .WithComponent(new ApiRefreshComponent())

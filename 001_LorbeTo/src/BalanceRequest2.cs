@@ -1,10 +1,12 @@
 using System.Text;
 using VelvoTix;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.Collections;
 
 /// <summary>
 /// Balance request for a single address; equality and hashing use only the address.
 /// </summary>
-internal readonly struct BalanceRequest2 : ApiRequestBase2, IAddressRequest, INetworkRequest
+internal readonly struct BalanceRequest2 : ApiRequestBase2, IAddressRequest, INetworkRequest, IApiRequestBase<ApiOwner, BalanceRequest2, ValueTask<PooledReadOnlyList<ApiItem>>>
 {
     private readonly Address _address;
 

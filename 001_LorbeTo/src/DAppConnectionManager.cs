@@ -76,16 +76,3 @@ internal sealed class ChainRequestHandler : IApiHandlerComponent<ApiOwner>, IApi
 
     #endregion
 }
-
-/// <summary>
-/// By default the base class returns an empty dictionary; subclasses override it to supply results.
-/// </summary>
-internal class BatchApiRequest<TRequest, TResult> : IApiRequestBase, IAsyncApiRequestBase
-    where TRequest : IApiRequestBase<ApiOwner, TRequest, ValueTask<TResult>>
-{
-    #region Properties
-
-    public virtual PooledReadOnlyDictionarySlim<TRequest, CoinState<TResult>> ResultsByKey => default;
-
-    #endregion
-}

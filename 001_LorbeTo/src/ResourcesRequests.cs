@@ -2,12 +2,13 @@
 
 using LorbeTo.Localization;
 using VelvoTix;
+using VelvoTix.Api.Interfaces;
 using VelvoTix.Common;
 using VelvoTix.CompositeUI.Interfaces;
 
 #endregion
 
-internal sealed class RequestWrapper : ApiRequestBase2, INetworkRequest
+internal sealed class RequestWrapper : ApiRequestBase2, INetworkRequest, IApiRequestBase<ApiOwner, RequestWrapper, ValueTask<bool>>
 {
     private readonly Coin _coin;
 

@@ -64,7 +64,7 @@ public struct DictionarySlimEnumerator<TKey, TValue> : IEnumerator<KeyValuePair<
     private readonly DictionarySlimEntry<TKey, TValue>[] GetEntries() =>
         _version > 0
             ? ((PooledArrayStorage)_entries!).Get<DictionarySlimEntry<TKey, TValue>>(_version)
-            : (DictionarySlimEntry<TKey, TValue>[])_entries!;
+            : System.Runtime.CompilerServices.Unsafe.As<DictionarySlimEntry<TKey, TValue>[]>(_entries!);
 
     public void Reset()
     {
