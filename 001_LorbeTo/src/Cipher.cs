@@ -8,4 +8,10 @@ internal interface Cipher : ApiKey
     bool IsSupportedFormat(ApiConstants format);
 
     int Encode(ApiConstants format, ReadOnlySpan<byte> message, Span<byte> signature);
+
+    /// <summary>IsSupportedFormat under the name the signing handlers call.</summary>
+    bool Supports(ApiConstants format) => IsSupportedFormat(format);
+
+    /// <summary>Encode under the name the signing handlers call: the length written.</summary>
+    int Sign(ApiConstants format, ReadOnlySpan<byte> message, Span<byte> signature) => Encode(format, message, signature);
 }

@@ -103,7 +103,7 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
 
     /// <summary>
     /// Signs a message hash with a private key: deterministic ECDSA (RFC 6979), r then s, with s
-    /// in its low form. Returns the length written.
+    /// in its low form, then the recovery id when the destination has room. Returns the length written.
     /// </summary>
     public static int fxl(ApiHandle privateKey, ApiConstants format, ReadOnlySpan<byte> message, Span<byte> signature)
     {
@@ -117,7 +117,18 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
             s = Curve.N.Subtract(s);
         WriteUnsigned(rs[0], signature.Slice(0, 32));
         WriteUnsigned(s, signature.Slice(32, 32));
-        return 64;
+        if (signature.Length < 65 || message.Length != 32)
+            return 64;
+        // Room for the recovery id (EVM, substrate ECDSA): the one of 0 and 1 that recovers this key.
+        var publicKey = Curve.G.Multiply(GetPrivateKeyValue(privateKey)).Normalize().GetEncoded(false);
+        for (byte v = 0; v < 2; v++)
+        {
+            signature[64] = v;
+            if (KeyCodecBase.Decode(signature, message) is TypedBuffer recovered && recovered.Data.Span.SequenceEqual(publicKey))
+                return 65;
+        }
+
+        throw new InvalidOperationException("The signature recovers no key.");
     }
 
     private static void WriteUnsigned(BigInteger value, Span<byte> destination)
