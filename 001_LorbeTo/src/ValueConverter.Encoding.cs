@@ -37,7 +37,7 @@ internal static partial class ValueConverter
             hex = hex[2..];
         try
         {
-            return Convert.FromHexString(hex);
+            return System.Convert.FromHexString(hex);
         }
         catch (FormatException) when (!throwOnInvalid)
         {
@@ -55,7 +55,7 @@ internal static partial class ValueConverter
     /// <summary>Base64 of the bytes; without withPadding the trailing '=' are left off.</summary>
     public static string ToBase64String(ReadOnlySpan<byte> bytes, bool withPadding)
     {
-        var text = Convert.ToBase64String(bytes);
+        var text = System.Convert.ToBase64String(bytes);
         return withPadding ? text : text.TrimEnd('=');
     }
 
