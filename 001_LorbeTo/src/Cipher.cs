@@ -3,7 +3,7 @@ using System;
 /// <summary>
 /// A key that signs: Encode writes the signature of a message in a format it supports.
 /// </summary>
-internal interface Cipher : ApiKey
+internal interface Cipher : ApiKey, VelvoTix.Common.Interfaces.IHasId<string>
 {
     bool IsSupportedFormat(ApiConstants format);
 
