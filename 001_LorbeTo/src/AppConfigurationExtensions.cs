@@ -78,6 +78,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApplicationFileAccess())
             .WithComponent(new ApplicationEnvironment())
             .WithComponent(new ExchangeRateHandler())
+            .WithComponent(new ApplicationDecoratorsApiHandler())
             .WithComponent(new DeeplinkRewriteDecorator())
             .WithComponent(new DeepLinkApiHandler())
             .ServiceConfiguration<IViewModelManager>()

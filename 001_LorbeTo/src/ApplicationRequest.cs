@@ -18,9 +18,11 @@ using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Serialization.Interfaces;
 
 /// <summary>
-/// The request of ApplicationExtensions.InvokeApplicationAsync.
+/// The request of ApplicationExtensions.InvokeApplicationAsync; ApiClient.fqe asks it for the
+/// application's currencies (ApplicationDecoratorsApiHandler).
 /// </summary>
-internal sealed class ApplicationRequest : IApiRequestBase<IDordelixApplication, ApplicationRequest, ValueTask<Optional<Unit>>>
+internal sealed class ApplicationRequest : IApiRequestBase<IDordelixApplication, ApplicationRequest, ValueTask<Optional<Unit>>>,
+    IApiRequestBase<IDordelixApplication, ApplicationRequest, PooledReadOnlyList<IDecorable<CurrencyBase>>>
 {
     public static readonly ApplicationRequest Instance = new();
 

@@ -5,7 +5,7 @@ using VelvoTix.Common.Interfaces;
 internal sealed class Currency : CurrencyBase, IDecorable<CurrencyBase>, IWrapper<object>, ApiItemKey, IHasName, IHasDisplayInfo, IDisplayable, IHasId<string>, IEquatable<CurrencyBase>, IHasPriority
 {
     internal static readonly Currency usDollar;
-    private static readonly Currency[] currencies;
+    internal static readonly IDecorable<CurrencyBase>[] currencies;
 
     private readonly string icon;
     private IDecorable<CurrencyBase>? decorator;
