@@ -1,4 +1,7 @@
+using VelvoTix.App.Interfaces;
 using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Enums;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 
@@ -10,4 +13,43 @@ internal static partial class ApiClient
     /// </summary>
     public static ValueTask<Disposable<Cipher>> GetCipherAsync(Wallet wallet, Address address, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         wallet.TryInvoke<Wallet, AddressRequest11, ValueTask<Disposable<Cipher>>>(new AddressRequest11(address), metadata, cancellationToken);
+
+    /// <summary>The secret stored under the name on the security service (SecretReadRequest); empty when none is.</summary>
+    public static ValueTask<Disposable<ApiHandle>> ReadAsync(ApiCallContext context, string name, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        context.TryInvoke<ApiCallContext, SecretReadRequest, ValueTask<Disposable<ApiHandle>>>(new SecretReadRequest(name), metadata, cancellationToken);
+
+    /// <summary>ReadAsync under the name the sign-in handler calls.</summary>
+    public static ValueTask<Disposable<ApiHandle>> TryGetAsync(ApiCallContext context, string name, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        ReadAsync(context, name, metadata, cancellationToken);
+
+    /// <summary>Stores the secret under the name on the security service (SecretWriteRequest).</summary>
+    public static ValueTask<bool?> WriteAsync(ApiCallContext context, string name, EnumFlags<AccountType> accountType, Disposable<ApiHandle> secret,
+        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        context.TryInvoke<ApiCallContext, SecretWriteRequest, ValueTask<bool?>>(new SecretWriteRequest(name, accountType, secret), metadata, cancellationToken);
+
+    /// <summary>WriteAsync under the name the sign-in handler calls.</summary>
+    public static ValueTask<bool?> TrySetAsync(ApiCallContext context, string name, EnumFlags<AccountType> accountType, Disposable<ApiHandle> secret,
+        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        WriteAsync(context, name, accountType, secret, metadata, cancellationToken);
+
+    /// <summary>Drops the secret stored under the name on the security service (SecretDeleteRequest).</summary>
+    public static ValueTask<bool?> DeleteAsync(ApiCallContext context, string name, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        context.TryInvoke<ApiCallContext, SecretDeleteRequest, ValueTask<bool?>>(new SecretDeleteRequest(name), metadata, cancellationToken);
+
+    /// <summary>
+    /// Has what the security service keeps under the old secret taken over by the new one
+    /// (PairRequest2, answered by the components that keep such data); done when none does.
+    /// </summary>
+    public static Task MigrateAsync(ApiCallContext context, ApiHandle oldSecret, ApiHandle newSecret, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        context.TryInvoke<ApiCallContext, PairRequest2, Task>(new PairRequest2(oldSecret, newSecret), metadata, cancellationToken) ?? Task.CompletedTask;
+
+    /// <summary>Tells the application that a secret of the security service changed (ApiCompletedMessage).</summary>
+    public static Task NotifyChangedAsync(ApiCallContext context, ApiHandle oldSecret, ApiHandle newSecret, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        IDordelixService<IDordelixApplication>.Instance.Publish(ApiCompletedMessage.Instance, metadata, cancellationToken);
+        return Task.CompletedTask;
+    }
+
+    /// <summary>GetSessionProvider under the name the password store calls.</summary>
+    public static IApiSessionComponent GetStorage(HandlerTarget target, IReadOnlyMetadataContext? metadata) => GetSessionProvider(target, metadata);
 }

@@ -4,7 +4,7 @@ using System;
 /// Secret bytes with their kind. Rent gives access to them until the buffer is released; Dispose
 /// clears them. The default value is empty.
 /// </summary>
-internal readonly struct ApiHandle : IDisposable
+internal readonly struct ApiHandle : IDisposable, IEquatable<ApiHandle>
 {
     private readonly byte[]? _data;
 
@@ -18,6 +18,13 @@ internal readonly struct ApiHandle : IDisposable
     public ApiHandle(ISecretKeySource source, ApiTargetKind kind) : this(new byte[source.GetKeyLength()], kind)
     {
         source.CopySecret(_data, 0, _data!.Length);
+    }
+
+    /// <summary>A handle of its own copy of length bytes from offset of the owner's memory; the owner is returned.</summary>
+    public ApiHandle(System.Buffers.IMemoryOwner<byte> owner, int length, ApiTargetKind kind, int offset) : this(owner.Memory.Slice(offset, length).ToArray(), kind)
+    {
+        owner.Memory.Span.Clear();
+        owner.Dispose();
     }
 
     public ApiTargetKind Kind { get; }
@@ -47,6 +54,15 @@ internal readonly struct ApiHandle : IDisposable
     public SecretBuffer fnd() => Rent();
 
     public SecretBuffer Rent() => new(_data ?? []);
+
+    public SecretBuffer Open() => Rent();
+
+    /// <summary>Two handles are equal when they hold the same secret bytes (or are both empty).</summary>
+    public bool Equals(ApiHandle other) => _data == null ? other._data == null : other._data != null && _data.AsSpan().SequenceEqual(other._data);
+
+    public override bool Equals(object? obj) => obj is ApiHandle other && Equals(other);
+
+    public override int GetHashCode() => _data == null ? 0 : _data.Length;
 
     public void Dispose()
     {

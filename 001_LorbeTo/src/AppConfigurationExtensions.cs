@@ -105,6 +105,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new SecuritySessionTracker())
             .WithComponent(new SecurityEncryptionProvider())
             .WithComponent(new SecurityFallbackHandler(17))
+            .WithComponent(new EncryptedStorageHandler(17)) // the password store of ApiRequest/ApiEventRequest, which ApiProviderDecorator above decorates; 17 is its scrypt cost as in the (17) of the two lines of this chain no class of the app has
             .WithComponent(new DefaultApiHandler())
             .WithComponent(new ApiRequestFlagDecorator());
     }

@@ -13,9 +13,10 @@ using LorbeTo.Localization;
 using Singulink.Numerics;
 
 /// <summary>
-/// The request of ApplicationExtensions.TryGetFlag.
+/// The request of ApplicationExtensions.TryGetFlag. On the security service (CommandHost) the same
+/// request asks whether the secrets of the given features are available (Features, read as nxs).
 /// </summary>
-internal sealed class FlagRequest : IAsyncApiRequest<BalanceService, FlagRequest, bool>
+internal sealed class FlagRequest : IAsyncApiRequest<BalanceService, FlagRequest, bool>, IBoolAsyncApiRequest<CommandHost, FlagRequest>
 {
     public FlagRequest(ComponentTarget target, string key, bool flag)
     {
@@ -23,6 +24,17 @@ internal sealed class FlagRequest : IAsyncApiRequest<BalanceService, FlagRequest
         Key = key;
         Flag = flag;
     }
+
+    public FlagRequest(EnumFlags<ApiFeature2> features)
+    {
+        Features = features;
+        Target = null!;
+        Key = null!;
+    }
+
+    public EnumFlags<ApiFeature2> Features { get; }
+
+    public EnumFlags<ApiFeature2> nxs => Features;
 
     public ComponentTarget Target { get; }
 

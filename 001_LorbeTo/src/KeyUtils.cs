@@ -3,7 +3,7 @@ using System;
 /// <summary>
 /// Reads and copies the bytes of key handles.
 /// </summary>
-internal static class KeyUtils
+internal static partial class KeyUtils
 {
     /// <summary>The byte at index of the handle.</summary>
     public static byte efc(ApiHandle handle, int index)

@@ -19,6 +19,8 @@ internal readonly struct SecretBuffer
 
     public ReadOnlySpan<byte> eci => Memory.Span;
 
+    public ReadOnlySpan<byte> Data => Memory.Span;
+
     /// <summary>
     /// Ends the use of the bytes; they stay owned (and cleared) by their handle.
     /// </summary>

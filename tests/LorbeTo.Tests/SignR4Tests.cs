@@ -1,12 +1,16 @@
 using System;
 using System.Linq;
 using System.Numerics;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using VelvoTix.Api.Interfaces;
+using VelvoTix.App;
+using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 using Xunit;
@@ -17,6 +21,7 @@ namespace LorbeTo.Tests;
 /// The wallet's signing chain: requests sent to a wallet (ApiRequest3) and answered by its signing
 /// handlers with the key the wallet gives for the address (AddressRequest11).
 /// </summary>
+[Collection(nameof(CompositeUiTests))]
 public sealed class SignR4Tests
 {
     // The private key of the EIP-155 example (0x46 repeated) and its address.
@@ -96,5 +101,51 @@ public sealed class SignR4Tests
         // The signed transaction of the EIP-155 example.
         Assert.Equal("f86c098504a817c800825208943535353535353535353535353535353535353535880de0b6b3a76400008025a028ef61340bd939bc2195fe537567866003e1a15d3c71ff63e1590620aa636276a067cbe9d8997f761aecb703304b3800ccf555c9f3dc64214b297fb1966a3b6d83",
             Convert.ToHexStringLower(signed.ReadOnlySpan));
+    }
+
+    private static Disposable<ApiHandle> Password(string text) => Disposable.ToDisposable(new ApiHandle(MemoryMarshal.AsBytes(text.AsSpan()).ToArray(), ApiTargetKind.Binary));
+
+    [Fact]
+    public async Task PasswordIsStoredAsItsHashAndOnlyTheRightOneChangesIt()
+    {
+        // The security service as ConfigureSecurity makes it (its decorator, key store and password
+        // store), its named secrets kept by the storage service of ConfigureStorage.
+        if (IDordelixService<IDordelixApplication>.Optional == null)
+            IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+        var folder = System.IO.Directory.CreateTempSubdirectory("lorbeto-secrets-").FullName;
+        var previousStorage = IDordelixService<HandlerTarget>.Optional;
+        var previousSecurity = IDordelixService<CommandHost>.Optional;
+        var storage = new StorageServiceOwner();
+        Assert.True(storage.Components.TryAdd(new SqliteApiHandler(folder)));
+        IDordelixService<HandlerTarget>.Initialize(storage);
+        var security = new SecurityServiceOwner();
+        Assert.True(security.Components.TryAdd(new ApiProviderDecorator()));
+        Assert.True(security.Components.TryAdd(new SecurityKeyStore()));
+        Assert.True(security.Components.TryAdd(new EncryptedStorageHandler(17)));
+        IDordelixService<CommandHost>.Initialize(security);
+        try
+        {
+            var password = (VelvoTix.Enums.EnumFlags<ApiFeature2>)ApiFeature2.Password;
+            Assert.False(await security.TryInvoke<CommandHost, FlagRequest, ValueTask<bool?>>(new FlagRequest(password)));
+
+            Assert.True(await security.TryInvoke(new ApiEventRequest(ApiFeature2.Password, Password("first secret"))));
+            using (var stored = await ApiClient.ReadAsync(security, "z", null, default))
+            {
+                // The cost, 16 salt bytes and the 32-byte scrypt hash; the password itself is not kept.
+                Assert.Equal(49, stored.Target.Length);
+                Assert.Equal(17, KeyUtils.efc(stored.Target, 0));
+            }
+
+            Assert.True(await security.TryInvoke<CommandHost, FlagRequest, ValueTask<bool?>>(new FlagRequest(password)));
+            Assert.False(await security.TryInvoke(new ApiRequest(Password("wrong"), Password("second secret"))));
+            Assert.True(await security.TryInvoke(new ApiRequest(Password("first secret"), Password("second secret"))));
+            Assert.False(await security.TryInvoke(new ApiRequest(Password("first secret"), Password("third secret"))));
+            Assert.True(await security.TryInvoke(new ApiRequest(Password("second secret"), Password("third secret"))));
+        }
+        finally
+        {
+            IDordelixService<CommandHost>.Initialize(previousSecurity);
+            IDordelixService<HandlerTarget>.Initialize(previousStorage);
+        }
     }
 }
