@@ -103,6 +103,29 @@ public sealed class SignR4Tests
             Convert.ToHexStringLower(signed.ReadOnlySpan));
     }
 
+    [Fact]
+    public async Task SubstratePayloadIsSignedThroughItsBlake2bHashAndAnEvmAddressIsLeftToTheEvmSigner()
+    {
+        var wallet = CreateWallet(WalletRequestHandler2.Instance2);
+        var substrate = new AddressNetwork("substrate", "Substrate", "", 0, 42);
+        var address = NetworkAddress.Parse("5GrwvaEF5zXb26Fz9rcQpDWS57CtERHpNehXCPcNoHGKutQY", substrate, null!, null)!;
+        var payload = Encoding.UTF8.GetBytes("transfer 1 DOT");
+
+        using var signature = await wallet.TryInvoke<Wallet, ApiRequest3<PooledArray<byte>>, ValueTask<PooledArray<byte>>>(
+            new ApiRequest3<PooledArray<byte>>(address, new BytesPayload(payload)));
+        var onEvm = await wallet.TryInvoke<Wallet, ApiRequest3<ApiResponse4>, ValueTask<ApiResponse4>>(
+            new ApiRequest3<ApiResponse4>(EvmAddress("0x9d8A62f656a8d1615C1294fd71e9CFb3E4855A4F"), new ApiContext3(payload, ApiMessageType.Hashed)));
+
+        // An ECDSA key signs the payload's BLAKE2b-256 hash (r, s and the recovery id).
+        var digest = new Org.BouncyCastle.Crypto.Digests.Blake2bDigest(256);
+        digest.BlockUpdate(payload, 0, payload.Length);
+        var hash = new byte[32];
+        digest.DoFinal(hash, 0);
+        Assert.Equal(65, signature.Count);
+        Assert.Equal(SignerPublicKey(), ((TypedBuffer)KeyCodecBase.Decode(signature.ReadOnlySpan, hash)).Data.ToArray());
+        Assert.Null(onEvm);
+    }
+
     private static Disposable<ApiHandle> Password(string text) => Disposable.ToDisposable(new ApiHandle(MemoryMarshal.AsBytes(text.AsSpan()).ToArray(), ApiTargetKind.Binary));
 
     [Fact]
