@@ -18,7 +18,7 @@ internal sealed class ActiveInstanceApiHandler : IApiHandlerComponent<ApiCallCon
     {
         if (!request.Features.HasFlag(ApiFeature2.NewInstance) && metadata != null)
         {
-            if (metadata.TryGet(ApiMetadataKeys.ActiveHandle, out ApiHandle? handle) && !handle!.IsDisposed)
+            if (metadata.TryGet(ApiMetadataKeys.ActiveHandle, out ApiHandle handle) && !handle.IsDisposed)
                 return new ValueTask<Disposable<ApiHandle>>(Disposable.ToDisposable(handle, false));
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 
 /// <summary>
 /// Secret bytes with their kind. Rent gives access to them until the buffer is released; Dispose
@@ -7,10 +8,12 @@ using System;
 internal readonly struct ApiHandle : IDisposable
 {
     private readonly byte[]? _data;
+    private readonly StrongBox<bool>? _disposed;
 
     public ApiHandle(byte[] data, ApiTargetKind kind)
     {
         _data = data;
+        _disposed = new StrongBox<bool>();
         Kind = kind;
     }
 
@@ -23,6 +26,9 @@ internal readonly struct ApiHandle : IDisposable
     public ApiTargetKind Kind { get; }
 
     public bool IsEmpty => _data == null;
+
+    /// <summary>Whether the handle, or a copy of it, was disposed (its bytes are cleared).</summary>
+    public bool IsDisposed => _disposed?.Value ?? false;
 
     /// <summary>The number of bytes held.</summary>
     public int Length => _data?.Length ?? 0;
@@ -52,5 +58,7 @@ internal readonly struct ApiHandle : IDisposable
     {
         if (_data != null)
             Array.Clear(_data);
+        if (_disposed != null)
+            _disposed.Value = true;
     }
 }

@@ -106,7 +106,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new SecurityEncryptionProvider())
             .WithComponent(new SecurityFallbackHandler(17))
             .WithComponent(new DefaultApiHandler())
-            .WithComponent(new ApiRequestFlagDecorator());
+            .WithComponent(new ApiRequestFlagDecorator())
+            .WithComponent(new ActiveInstanceApiHandler());
     }
 
     /// <summary>

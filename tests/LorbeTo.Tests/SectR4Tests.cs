@@ -1,6 +1,9 @@
 using VelvoTix.App.Interfaces;
+using VelvoTix.Common;
 using VelvoTix.Common.Interfaces;
+using VelvoTix.Enums;
 using VelvoTix.Extensions;
+using VelvoTix.Metadata;
 using VelvoTix.Metadata.Interfaces;
 using Xunit;
 
@@ -8,7 +11,9 @@ namespace LorbeTo.Tests;
 
 /// <summary>
 /// The application's currencies, as ApplicationDecoratorsApiHandler answers them on the
-/// application that AppConfigurationExtensions.ConfigureApplicationServices gives it to.
+/// application that AppConfigurationExtensions.ConfigureApplicationServices gives it to, and the
+/// secured handles of the security service (CommandHost) that ConfigureSecurity gives
+/// ActiveInstanceApiHandler to.
 /// </summary>
 [Collection(nameof(CompositeUiTests))]
 public sealed class SectR4Tests
@@ -48,5 +53,30 @@ public sealed class SectR4Tests
         ((IMetadataOwner<ICompositeMetadataContext>)application).Metadata.Set(AppMetadataKeys.DisplayCurrency, (ApiItemKey)euro.Model(), null);
 
         Assert.Same(euro, application.TryInvoke<IDordelixApplication, DecoratorRequest, IDecorable<CurrencyBase>>(DecoratorRequest.Instance));
+    }
+
+    private static ValueTask<Disposable<ApiHandle>> OpenAsync(CommandHost service, EnumFlags<ApiFeature2> features, IReadOnlyMetadataContext metadata) =>
+        service.TryInvoke<CommandHost, ApiRequest4, ValueTask<Disposable<ApiHandle>>>(new ApiRequest4(features), metadata);
+
+    [Fact]
+    public async Task SecuredRequestReusesTheCallsOpenHandleUnlessDisposedOrANewOneIsAsked()
+    {
+        CommandHost service = new SecurityServiceOwner();
+        Assert.True(service.Components.TryAdd(new ActiveInstanceApiHandler()));
+        var handle = new ApiHandle(new byte[] { 1, 2, 3 }, ApiTargetKind.Binary);
+        var metadata = new MetadataContext();
+        metadata.Set(ApiMetadataKeys.ActiveHandle, handle, null);
+
+        using (var reused = await OpenAsync(service, ApiFeature2.Device, metadata))
+        {
+            Assert.Equal(3, reused.Target.Length);
+            Assert.False(reused.IsDisposable);
+        }
+
+        // The caller does not own the reused handle: it stays open for the rest of the call.
+        Assert.False(handle.IsDisposed);
+        Assert.True((await OpenAsync(service, ApiFeature2.Device | ApiFeature2.NewInstance, metadata)).IsEmpty);
+        handle.Dispose();
+        Assert.True((await OpenAsync(service, ApiFeature2.Device, metadata)).IsEmpty);
     }
 }

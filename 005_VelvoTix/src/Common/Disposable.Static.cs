@@ -8,6 +8,11 @@ public static class Disposable
     public static Disposable<T> ToDisposable<T>(this T target) where T : IDisposable => new(target, true);
 
     /// <summary>
+    /// Wraps target; disposing the wrapper disposes it only when isDisposable is true (as Get).
+    /// </summary>
+    public static Disposable<T> ToDisposable<T>(this T target, bool isDisposable) where T : IDisposable => new(target, isDisposable);
+
+    /// <summary>
     /// Wraps target; disposing the wrapper disposes it only when isDisposable is true.
     /// </summary>
     public static Disposable<T> Get<T>(T target, bool isDisposable) where T : IDisposable => new(target, isDisposable);
