@@ -6,7 +6,7 @@ using VelvoTix.Enums;
 /// support links, settings, realtime channel, token migrations, announcements, socials and
 /// staking. ConfigApiHandler builds it; the application keeps it in AppMetadataKeys.ChainInfo.
 /// </summary>
-internal sealed class ChainInfo
+internal sealed partial class ChainInfo
 {
     public ChainInfo(EnumFlags<NetworkFlags> supportedFlags, SupportLinks links, ConfigSettings settings, string networkId, PusherInfo pusher,
         TransferOptions[] transfers, Announcement[]? announcements, ConditionDescriptor[]? socials, StakingInfo staking)
