@@ -1,0 +1,15 @@
+using VelvoTix.Common.Interfaces;
+
+internal static partial class ApiRequestChecks
+{
+    /// <summary>
+    /// The address a swap's target stands for: the address that a wrapper (a named or dated wallet
+    /// address) holds, else the address itself.
+    /// </summary>
+    public static Address NormalizeAddress(Address address)
+    {
+        while (address is IWrapper<Address> wrapper && !ReferenceEquals(wrapper.Target, address))
+            address = wrapper.Target;
+        return address;
+    }
+}
