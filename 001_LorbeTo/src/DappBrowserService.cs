@@ -13,41 +13,6 @@ using VelvoTix.Extensions;
 using VelvoTix.Metadata.Api;
 using VelvoTix.Metadata.Interfaces;
 
-internal sealed class SectionCommandsRequest : ISectionApiRequest<SectionCommandsRequest, Unit>
-{
-    #region Constructors and destructors
-
-    public SectionCommandsRequest(ICompositeCommand command, ICompositeCommand? secondaryCommand)
-    {
-        Should.NotBeNull(command);
-        PrimaryCommand = command;
-        SecondaryCommand = secondaryCommand;
-    }
-
-    #endregion
-
-    #region Properties
-
-    public ICompositeCommand PrimaryCommand { get; }
-
-    public ICompositeCommand? SecondaryCommand { get; }
-
-    #endregion
-}
-
-internal sealed class EmptySectionRequest3 : ISectionApiRequest<EmptySectionRequest3, Unit>
-{
-    public static readonly EmptySectionRequest3 Instance = new();
-
-    #region Constructors and destructors
-
-    private EmptySectionRequest3()
-    {
-    }
-
-    #endregion
-}
-
 internal sealed partial class PagedLoadComponent : IApiHandlerComponent<ApiOwner>
 {
     private readonly int _pageSize;
