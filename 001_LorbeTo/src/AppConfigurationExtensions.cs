@@ -294,6 +294,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletHeaderHandler())
             .WithComponent(new WalletsApiHandler())
             .WithComponent(new SessionApiProvider2())
+            .WithComponent(new SessionApiProvider())
             .WithComponent(new PoolApiProvider())
             .WithComponent(new OfferIdApiHandler())
             .WithComponent(new PoolOffersApiComponent())

@@ -10,9 +10,21 @@ using VelvoTix.Metadata.Interfaces;
 /// Reports the result of a signing session to the server and maps the server's reply to a
 /// SessionResult.
 /// </summary>
-internal sealed class SessionApiProvider : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent
+internal sealed class SessionApiProvider : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent,
+    IApiHandlerComponent<ApiOwner, TextApiRequest, ValueTask<SessionResult>>, ISupportApiHandlerComponent<ApiOwner, TextApiRequest>
 {
     #region Methods
+
+    /// <summary>
+    /// Sends the session's report to the wallet API and reads the server's answer.
+    /// </summary>
+    public ValueTask<SessionResult> TryInvoke(TextApiRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = CreateRequestBody(request, out var id, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, id, body, requestTypeInfo, responseTypeInfo, flags,
+            response => GetResultAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
 
     public ApiStatus TryGetMethod(TextApiRequest request, ref string requestId)
     {
