@@ -13,16 +13,18 @@ internal sealed class BaseUrlApiHandler : IApiHandlerComponent<ApiOwner, GraphQl
     #region Fields
 
     private readonly string _baseUrl;
+    private readonly ApiStatus _status;
 
     #endregion
 
     #region Constructors
 
-    public BaseUrlApiHandler(string baseUrl, int priority = 0)
+    public BaseUrlApiHandler(string baseUrl, int priority = 0, ApiStatus status = ApiStatus.Default)
     {
         Should.NotBeNull(baseUrl, nameof(baseUrl));
         _baseUrl = baseUrl;
         Priority = priority;
+        _status = status;
     }
     #endregion
 
@@ -40,12 +42,12 @@ internal sealed class BaseUrlApiHandler : IApiHandlerComponent<ApiOwner, GraphQl
     }
 
     /// <summary>
-    /// Handles only requests with Default status; for any other status it returns a default
-    /// ValueTask, whose value is null.
+    /// Handles only requests of the status it serves (Default, the wallet API, unless another is
+    /// given); for any other status it returns a default ValueTask, whose value is null.
     /// </summary>
     public ValueTask<string> TryInvoke(GraphQlRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
-        if (request.Status != ApiStatus.Default)
+        if (request.Status != _status)
             return default;
         // A base URL set on the request takes precedence over the one given to the constructor.
         return new ValueTask<string>(request.BaseUrl ?? GetBaseUrl());

@@ -12,7 +12,8 @@ using VelvoTix.Metadata.Interfaces;
 /// Handles the claim-giveaway mutation: it decides whether a request can be served, builds its
 /// GraphQL arguments and polls for the matching result.
 /// </summary>
-internal sealed class BeamClaimComponent : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>
+internal sealed class BeamClaimComponent : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, SignedBeamRequest, ValueTask<ApiResponse2?>>, ISupportApiHandlerComponent<ApiOwner, SignedBeamRequest>
 {
     #region Fields
 
@@ -22,11 +23,26 @@ internal sealed class BeamClaimComponent : IApiHandlerComponent<ApiOwner>, IApiP
 
     #region Methods
 
+    /// <summary>
+    /// Sends the signed claim to the request's GraphQL API, then waits for the claimed asset; a
+    /// request this component does not take gets no answer.
+    /// </summary>
+    public ValueTask<ApiResponse2?> TryInvoke(SignedBeamRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var url = "";
+        if (GetRequestStatus(request, ref url) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var arguments = CreateClaimBeamArguments(request, out var query, out var requestType, out var responseType, ref flags);
+        return GraphQlCall.InvokeAsync(owner, url, query, arguments, requestType, responseType, flags,
+            response => ClaimBeamAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public ApiStatus? GetRequestStatus(SignedBeamRequest? request, ref string url)
     {
-        // A request missing an address of type NetworkAddress, a base URL text or a context is
-        // refused with null, meaning this component does not handle it.
-        if (request is null || request.Address is not NetworkAddress || request.GetOptionalText() is null || request.GetContext() is null)
+        // A request missing an address of type NetworkAddress, a base URL text or a signature
+        // type is refused with null, meaning this component does not handle it.
+        if (request is null || request.Address is not NetworkAddress || request.GetOptionalText() is null || request.GetContext() == ApiConstants.None)
         {
             return null;
         }

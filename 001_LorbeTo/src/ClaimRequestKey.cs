@@ -1,7 +1,7 @@
 /// <summary>
 /// JSON-RPC error codes of server answers.
 /// </summary>
-internal static class ClaimRequestKey
+internal static partial class ClaimRequestKey
 {
     /// <summary>A server error; its message is meant for the user.</summary>
     public const int ServerError = -32000;

@@ -7,10 +7,11 @@ using VelvoTix.Api.Interfaces;
 /// </summary>
 internal sealed class GraphQlRequest : IApiRequestBase<ApiOwner, GraphQlRequest, ValueTask<string>>
 {
-    public GraphQlRequest(ApiStatus status, string? baseUrl = null)
+    public GraphQlRequest(ApiStatus status, string? baseUrl = null, GraphQlAuthConfiguration authConfiguration = default)
     {
         Status = status;
         BaseUrl = baseUrl;
+        AuthConfiguration = authConfiguration;
     }
 
     public ApiStatus Status { get; }
@@ -19,6 +20,15 @@ internal sealed class GraphQlRequest : IApiRequestBase<ApiOwner, GraphQlRequest,
     /// A base address that the caller already has; it takes precedence over the configured one.
     /// </summary>
     public string? BaseUrl { get; }
+
+    /// <summary>BaseUrl under the name the GraphQL endpoint handler reads it by.</summary>
+    public string? Endpoint => BaseUrl;
+
+    /// <summary>
+    /// The app whose GraphQL endpoint is asked (GraphQlEndpointHandler); none for a plain base
+    /// address.
+    /// </summary>
+    public GraphQlAuthConfiguration AuthConfiguration { get; }
 }
 
 /// <summary>

@@ -8,10 +8,6 @@ internal sealed partial class JsonContexts
 {
     public JsonTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>> BeamQueryContainer => GetTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>>();
 
-    public JsonTypeInfo<JsonContainer<BeamClaimComponent.ClaimBeamArguments>> ClaimBeamQuery => GetTypeInfo<JsonContainer<BeamClaimComponent.ClaimBeamArguments>>();
-
-    public JsonTypeInfo<JsonContainer<PendingClaimsApiHandler.ClaimsQueryParameters>> ClaimsQueryParametersContainer => GetTypeInfo<JsonContainer<PendingClaimsApiHandler.ClaimsQueryParameters>>();
-
     public JsonTypeInfo<JsonContainer<ContactUploadHandler.ContactsBody>> ContactsBody => GetTypeInfo<JsonContainer<ContactUploadHandler.ContactsBody>>();
 
     public JsonTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>> JsonContainerChainRequest => GetTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>>();

@@ -45,7 +45,8 @@ internal sealed class AddressApiRequest3 : ApiRequestBase2, IApiRequestBase, IAs
     public bool IsForced() => isForced;
 }
 
-internal sealed class NetworkApiRequest2 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>
+internal sealed class NetworkApiRequest2 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>,
+    IApiRequestBase<ApiOwner, NetworkApiRequest2, ValueTask<ClaimResult>>
 {
     private readonly string text;
     private readonly Address address;

@@ -8,8 +8,24 @@ using VelvoTix.Metadata.Interfaces;
 /// Builds a pending-claims GraphQL request for a network and reads back whether the requested
 /// collection has a claimable token.
 /// </summary>
-internal sealed class PendingClaimsApiHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>
+internal sealed class PendingClaimsApiHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, NetworkApiRequest2, ValueTask<ClaimResult>>, ISupportApiHandlerComponent<ApiOwner, NetworkApiRequest2>
 {
+    /// <summary>
+    /// Asks the request's GraphQL API for the account's pending claims; a request this handler
+    /// does not take gets no answer.
+    /// </summary>
+    public ValueTask<ClaimResult> TryInvoke(NetworkApiRequest2 request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string? uri = null;
+        if (TryGetRequestUri(request, ref uri) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var variables = GetPendingClaimsQuery(request, out var query, out var requestType, out var responseType, ref flags);
+        return GraphQlCall.InvokeAsync(owner, uri!, query, variables, requestType, responseType, flags,
+            response => GetClaimStatusAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public ApiStatus? TryGetRequestUri(NetworkApiRequest2 request, ref string? uri)
     {
         // Returning null instead of a failure status lets another provider handle requests this

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using VelvoTix;
+using VelvoTix.Api.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.CompositeUI.Interfaces;
 
@@ -28,7 +29,7 @@ internal sealed class AddressListRequest3 : ISectionApiRequest<AddressListReques
     #endregion
 }
 
-internal sealed class SignedBeamRequest : ApiRequestBase2, IAddressRequest, INetworkRequest
+internal sealed class SignedBeamRequest : ApiRequestBase2, IAddressRequest, INetworkRequest, IApiRequestBase<ApiOwner, SignedBeamRequest, ValueTask<ApiResponse2?>>
 {
     private readonly ApiConstants _context;
     private readonly string _label;
