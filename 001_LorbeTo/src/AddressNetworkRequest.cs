@@ -5,7 +5,8 @@ using VelvoTix.Common.Interfaces;
 /// <summary>
 /// Addresses, pool id and network must all be non-null, and each is returned unchanged.
 /// </summary>
-internal sealed class AddressNetworkRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>
+internal sealed class AddressNetworkRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>,
+    IApiRequestBase<ApiOwner, AddressNetworkRequest, ValueTask<NominatingStakingValue>>
 {
     private readonly IReadOnlyList<Address> _addresses;
     private readonly string _poolId;

@@ -300,6 +300,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new CoinRewardsProvider())
             .WithComponent(new RewardsHandler())
             .WithComponent(new StakingPoolsProvider())
+            .WithComponent(new PoolApiHandler())
             .WithComponent(new WalletRequestHandler())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())

@@ -18,8 +18,24 @@ using Singulink.Numerics;
 /// nominating view, CoinAddressRequest a short pool summary. Both send PoolAddresses and read the
 /// same response shape.
 /// </summary>
-internal sealed class PoolApiHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>
+internal sealed class PoolApiHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, AddressNetworkRequest, ValueTask<NominatingStakingValue>>
 {
+    /// <summary>
+    /// Asks the wallet API for the pool of the request and builds its full view; a request the
+    /// handler declines gets no view, without a call.
+    /// </summary>
+    public ValueTask<NominatingStakingValue> TryInvoke(AddressNetworkRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string? resourceId = null;
+        if (TryGetResponseType(request, ref resourceId) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = CreateRequestInfo(request, out var id, out var requestType, out var responseType, ref flags);
+        return ApiCall.InvokeAsync(owner, id, body, requestType, responseType, flags,
+            response => HandleAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public ApiStatus? TryGetResponseType(AddressNetworkRequest request, ref string? resourceId) => ApiStatus.Asset;
 
     /// <summary>
@@ -112,7 +128,7 @@ internal sealed class PoolApiHandler : IApiHandlerComponent<ApiOwner>, IApiProvi
         responseType = JsonTypeRegistry.GetDefault().NominatedPools;
         // The pool id string must parse as an Int32; otherwise Convert throws and no request is
         // sent.
-        return new PoolAddresses(Convert.ToInt32(request.GetPoolId()), request.GetAddresses().ToArray(x => x.Id));
+        return new PoolAddresses(Convert.ToInt32(request.GetPoolId()), request.GetAddresses().ToArray(x => x.Value));
     }
 
     public async ValueTask<PoolStakingValue> HandleAsync(ApiOwner owner, CoinAddressRequest request, ApiResponse3<DataPair<PoolInfo, StakingArgs>> response, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
@@ -144,7 +160,7 @@ internal sealed class PoolApiHandler : IApiHandlerComponent<ApiOwner>, IApiProvi
         requestType = JsonContexts.GetDefault().NominatedPool;
         responseType = JsonTypeRegistry.GetDefault().NominatedPools;
         // The Memo carries the pool id here; only the single request address is sent.
-        return new PoolAddresses(Convert.ToInt32(request.Memo), new[] { request.GetAddress().Id });
+        return new PoolAddresses(Convert.ToInt32(request.Memo), new[] { request.GetAddress().Value });
     }
 
     public sealed class ValidatorInfo
@@ -201,7 +217,7 @@ internal sealed class PoolApiHandler : IApiHandlerComponent<ApiOwner>, IApiProvi
             var flags = default(EnumFlags<AssetFlags>);
             foreach (var name in Flags)
             {
-                if (EnumBase<AssetFlags, int>.TryGetByName(name, out var flag, true))
+                if (EnumBase<AssetFlags, long>.TryGetByName(name, out var flag, true))
                     flags |= flag;
             }
 
@@ -319,7 +335,7 @@ internal sealed class PoolApiHandler : IApiHandlerComponent<ApiOwner>, IApiProvi
             {
                 for (var j = 0; j < Members.Length; j++)
                 {
-                    if (addresses[i].Id == Members[j].Id)
+                    if (addresses[i].Value == Members[j].Id)
                         return true;
                 }
             }
