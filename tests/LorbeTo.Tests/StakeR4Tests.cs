@@ -160,6 +160,17 @@ public sealed class StakeR4Tests
         Assert.Equal(10m, (decimal)pool.Capacity);
     }
 
+    [Fact]
+    public async Task NominatingPoolWhoseIdIsNoNumberIsRefusedWithoutACall()
+    {
+        // Nothing listens on the wallet API's address: a call would fail with an HTTP error.
+        var service = CreateService(new BaseUrlApiHandler($"http://127.0.0.1:{Random.Shared.Next(20000, 60000)}/", 0), new LorbeTo.Net.HttpRequestHandler(10000),
+            new PoolApiHandler());
+        var mine = CreateAddress("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d");
+
+        await Assert.ThrowsAsync<FormatException>(async () => await service.TryInvoke(new AddressNetworkRequest([mine], "pool-7", Polkadot)));
+    }
+
     /// <summary>The coin list the data service reads from storage, here held in memory.</summary>
     private sealed class CoinList(params Coin[] coins) : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
     {
