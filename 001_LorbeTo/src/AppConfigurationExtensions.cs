@@ -107,7 +107,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new SecurityFallbackHandler(17))
             .WithComponent(new EncryptedStorageHandler(17)) // the password store of ApiRequest/ApiEventRequest, which ApiProviderDecorator above decorates; 17 is its scrypt cost as in the (17) of the two lines of this chain no class of the app has
             .WithComponent(new DefaultApiHandler())
-            .WithComponent(new ApiRequestFlagDecorator());
+            .WithComponent(new ApiRequestFlagDecorator())
+            .WithComponent(new ActiveInstanceApiHandler());
     }
 
     /// <summary>
@@ -139,6 +140,7 @@ internal static partial class AppConfigurationExtensions
             .WithService<ApiContext>(new DataServiceOwner())
             .WithComponent(new ObservableApiComponent())
             .WithComponent(new CachedApiHandlerDecorator())
+            .WithComponent(new CryptoCurrencyApiComponent()) // answers ApiProviderRequest on ApiContext (WalletApiProviders.cs): the built-in coins
             .WithComponent(new NetworkInfoHandler())
             .WithComponent(new AddressApiHandlerComponent())
             .WithComponent(new AddressHandler())
@@ -288,6 +290,10 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApiResultCacheComponent(10))
             .WithComponent(new ApiHealthCheckComponent())
             .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0))
+            .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0, ApiStatus.Get))
+            .WithComponent(new GraphQlEndpointHandler())
+            .WithComponent(new PendingClaimsApiHandler())
+            .WithComponent(new BeamClaimComponent())
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
             .WithComponent(new ProjectConfigApiHandler())
@@ -296,12 +302,14 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletHeaderHandler())
             .WithComponent(new WalletsApiHandler())
             .WithComponent(new SessionApiProvider2())
+            .WithComponent(new SessionApiProvider())
             .WithComponent(new PoolApiProvider())
             .WithComponent(new OfferIdApiHandler())
             .WithComponent(new PoolOffersApiComponent())
             .WithComponent(new CoinRewardsProvider())
             .WithComponent(new RewardsHandler())
             .WithComponent(new StakingPoolsProvider())
+            .WithComponent(new PoolApiHandler())
             .WithComponent(new WalletRequestHandler())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
