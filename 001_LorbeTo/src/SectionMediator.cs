@@ -2,7 +2,8 @@ using VelvoTix.Common.Interfaces;
 
 /// <summary>
 /// A connected DApp session as the app tracks it: its id and name, whether it is still connected,
-/// and the event raised, with the reason, when it disconnects.
+/// and the event raised, with the reason, when it disconnects; the wallet's connect service hands it
+/// its requests, their cancels and its disconnect (HandleRequestAsync).
 /// </summary>
 internal interface SectionMediator : IHasName
 {
@@ -11,4 +12,6 @@ internal interface SectionMediator : IHasName
     bool IsConnected { get; }
 
     event Action<SectionMediator, object>? Disconnected;
+
+    Task HandleRequestAsync(SessionRequestType type, string? address, string? requestId, string? payload, CancellationToken cancellationToken);
 }

@@ -51,6 +51,11 @@ internal class SourceAddressRequest : IWeb3Request, INetworkRequest, IWrapper<Ne
         return _payload;
     }
 
+    /// <summary>
+    /// GetPayload under the name DAppConnectRequest reads it by.
+    /// </summary>
+    public string GetMetadata() => _payload;
+
     public string GetTitle()
     {
         return _title;

@@ -7,7 +7,7 @@ using VelvoTix.Api.Interfaces;
 /// </summary>
 internal sealed partial class TextApiRequest : IApiRequestBase<ApiOwner, TextApiRequest, ValueTask<SessionResult>>
 {
-    public TextApiRequest(string sessionId, string requestId, string address, string service, string signed, string error, bool isExpired)
+    public TextApiRequest(string sessionId, string requestId, string address, string service, string signed, string? error, bool isExpired)
     {
         SessionId = sessionId;
         RequestId = requestId;
