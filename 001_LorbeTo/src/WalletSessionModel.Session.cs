@@ -85,7 +85,7 @@ internal sealed partial class WalletSessionModel
             Request?.Invoke(this, request);
     }
 
-    public async Task HandleRequestAsync(SessionRequestType type, string? address, string? requestId, string? payload, CancellationToken cancellationToken)
+    public Task HandleRequestAsync(SessionRequestType type, string? address, string? requestId, string? payload, CancellationToken cancellationToken)
     {
         switch (type)
         {
@@ -93,7 +93,7 @@ internal sealed partial class WalletSessionModel
                 // A request for an address the session doesn't hold is not the session's.
                 var from = FindAddress(address);
                 if (from == null || requestId == null || payload == null)
-                    return;
+                    return Task.CompletedTask;
 
                 var network = ((INetworkRequest)from).Network;
                 var addresses = _addresses.Where(a => Equals(((INetworkRequest)a).Network, network)).ToList();
@@ -112,7 +112,7 @@ internal sealed partial class WalletSessionModel
                 break;
         }
 
-        await Task.CompletedTask.ConfigureAwait(false);
+        return Task.CompletedTask;
     }
 
     /// <summary>
