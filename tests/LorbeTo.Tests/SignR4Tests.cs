@@ -87,6 +87,21 @@ public sealed class SignR4Tests
     }
 
     [Fact]
+    public async Task GivenHashIsSignedAsItIsAndOneOfAnotherLengthIsRefused()
+    {
+        var wallet = CreateWallet(CryptoApiHandler.Instance);
+        var address = EvmAddress("0x9d8A62f656a8d1615C1294fd71e9CFb3E4855A4F");
+        const string hash = "0x1c8aff950685c2ed4bc3174f3472287b56d9517b9c948127319a09a7a36deac8";
+
+        using var response = await wallet.TryInvoke<Wallet, ApiRequest3<ApiResponse4>, ValueTask<ApiResponse4>>(
+            new ApiRequest3<ApiResponse4>(address, new ApiContext3(Encoding.UTF8.GetBytes(hash), ApiMessageType.Signed)));
+
+        Assert.Equal(SignerPublicKey(), ((TypedBuffer)KeyCodecBase.Decode(response.Signature.ReadOnlySpan, Convert.FromHexString(hash[2..]))).Data.ToArray());
+        await Assert.ThrowsAsync<ArgumentException>(async () => await wallet.TryInvoke<Wallet, ApiRequest3<ApiResponse4>, ValueTask<ApiResponse4>>(
+            new ApiRequest3<ApiResponse4>(address, new ApiContext3(Encoding.UTF8.GetBytes(hash[..^2]), ApiMessageType.Signed))));
+    }
+
+    [Fact]
     public async Task TransactionIsSignedForItsChainAsEip155Gives()
     {
         var wallet = CreateWallet(CryptoApiHandler.Instance);
