@@ -77,6 +77,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApplicationNetworkMonitor())
             .WithComponent(new ApplicationFileAccess())
             .WithComponent(new ApplicationEnvironment())
+            .WithComponent(new ApplicationApiDecorator2())
             .WithComponent(new ExchangeRateHandler())
             .WithComponent(new ApplicationDecoratorsApiHandler())
             .WithComponent(new DeeplinkRewriteDecorator())

@@ -13,7 +13,8 @@ using VelvoTix.Metadata.Interfaces;
 /// per-coin price lookups before passing the request on.
 /// </summary>
 internal sealed class ApplicationApiDecorator2 : IDecoratorComponentBase, IHasComponentCollectionHandlerComponent, IHasPriority,
-    ISingleAttachableComponent<IDordelixApplication>, IApiHandlerComponent<IDordelixApplication>
+    ISingleAttachableComponent<IDordelixApplication>, IApiHandlerComponent<IDordelixApplication>,
+    IApiHandlerDecorator<IDordelixApplication, CurrencyConversionRequest, IObservable<decimal?>>
 {
     readonly DictionarySlim<Coin, DateTime> _lastQueryTime = new();
     readonly ApiResultCache<Coin, Coin> _actions;
@@ -48,10 +49,10 @@ internal sealed class ApplicationApiDecorator2 : IDecoratorComponentBase, IHasCo
         // Starts the shared timer on the first request; later calls return at once.
         Loop(owner);
 
-        if (request.bidg is Coin bid)
+        if (request.From is Coin bid)
             _actions.awfb(bid, bid, false);
 
-        if (request.bidh is Coin ask)
+        if (request.To is Coin ask)
             _actions.awfb(ask, ask, false);
 
         // Lookups queued above are not awaited, so this result may use rates from before they
