@@ -12,7 +12,8 @@ using VelvoTix.Metadata.Interfaces;
 /// </summary>
 internal sealed class NameResolveHandler : IDecoratorComponentBase, IHasComponentCollectionHandlerComponent, IAttachableComponentBase, IHasPriority,
     ISingleAttachableComponent<ApiContext>, IAttachableComponent<ApiContext>, IComponent<ApiContext>, IComponent, IApiHandlerComponent<ApiContext>,
-    IApiProviderComponent<ApiContext>, IApiProviderComponent, ISupportRequestComponent<ApiContext>
+    IApiProviderComponent<ApiContext>, IApiProviderComponent, ISupportRequestComponent<ApiContext>,
+    IApiHandlerDecorator<ApiContext, ParseRequest, ValueTask<PooledReadOnlyList<Address>>>
 {
     private readonly Lock syncGate = new();
     private DictionarySlim<string, Task<ItemOrIReadOnlyCollection<(string Address, Network2 Network)>>> pendingRequests = new(4);

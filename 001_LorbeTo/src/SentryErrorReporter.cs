@@ -349,8 +349,22 @@ internal sealed class PasswordChangeSectionApiRequest : IHasNestedSectionApiRequ
     }
 }
 
-internal sealed class ChainAddressApiHandler : IApiHandlerComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>
+internal sealed class ChainAddressApiHandler : IApiHandlerComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, MemoryRequest, ValueTask<ItemOrIReadOnlyCollection<(string Address, Network2 Network)>>>
 {
+    /// <summary>
+    /// Asks the wallet API for the addresses a name (a domain such as "alice.dot") stands for, with
+    /// the chain of each (ApiClient.ResolveAsync).
+    /// </summary>
+    public ValueTask<ItemOrIReadOnlyCollection<(string Address, Network2 Network)>> TryInvoke(MemoryRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken)
+    {
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = CreateDomainQuery(request, out var uri, out var requestType, out var responseType, ref flags);
+        return ApiCall.InvokeAsync(owner, uri, body, requestType, responseType, flags,
+            response => GetAddressEntries(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     /// <summary>
     /// Resolves the network for each returned entry one at a time, awaiting each lookup in turn.
     /// The order of the entries is kept.

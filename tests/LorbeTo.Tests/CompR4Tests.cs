@@ -4,6 +4,7 @@ using System.Net;
 using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
 using System.Text.Json;
+using System.Threading;
 using System.Threading.Tasks;
 using VelvoTix.App;
 using VelvoTix.App.Interfaces;
@@ -24,12 +25,14 @@ public sealed class CompR4Tests : IDisposable
     private readonly IDordelixApplication? _application = IDordelixService<IDordelixApplication>.Optional;
     private readonly HandlerTarget? _storage = IDordelixService<HandlerTarget>.Optional;
     private readonly BalanceService? _api = IDordelixService<BalanceService>.Optional;
+    private readonly ApiContext? _context = IDordelixService<ApiContext>.Optional;
 
     public void Dispose()
     {
         IDordelixService<IDordelixApplication>.Initialize(_application);
         IDordelixService<HandlerTarget>.Initialize(_storage);
         IDordelixService<BalanceService>.Initialize(_api);
+        IDordelixService<ApiContext>.Initialize(_context);
         try
         {
             Directory.Delete(_folder, true);
@@ -39,8 +42,10 @@ public sealed class CompR4Tests : IDisposable
         }
     }
 
-    /// <summary>A wallet API on this machine answering every call by its path, until disposed.</summary>
-    private static HttpListener StartWalletApi(Func<string, object?> answer, out string prefix)
+    /// <summary>A wallet API on this machine answering every call by its path and body, until disposed.</summary>
+    private static HttpListener StartWalletApi(Func<string, object?> answer, out string prefix) => StartWalletApi((path, _) => answer(path), out prefix);
+
+    private static HttpListener StartWalletApi(Func<string, JsonElement, object?> answer, out string prefix)
     {
         var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
         probe.Start();
@@ -64,7 +69,8 @@ public sealed class CompR4Tests : IDisposable
                     return;
                 }
 
-                var data = answer(context.Request.Url!.AbsolutePath);
+                using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
+                var data = answer(context.Request.Url!.AbsolutePath, body.RootElement.GetProperty("params"));
                 await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(new { result = new { data } }));
                 context.Response.Close();
             }
@@ -109,5 +115,44 @@ public sealed class CompR4Tests : IDisposable
 
         Assert.Equal(2500m, ethInDollars);
         Assert.Equal(0.9m, dollarInEuro);
+    }
+
+    [Fact]
+    public async Task DottedNameIsResolvedThroughTheWalletApiOnceAndParsedOnItsChain()
+    {
+        // ConfigureBalanceService holds the name lookup on the API service, ConfigureData the
+        // resolving decorator, the network list and the substrate parser on the data service.
+        var asked = 0;
+        string? domain = null;
+        var alice = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), (AddressNetwork)AssetKinds.Primary, null!, null)!.bksg;
+        using var listener = StartWalletApi((path, body) =>
+        {
+            Interlocked.Increment(ref asked);
+            domain = body.GetProperty("domain").GetString();
+            return path == "/cbbcd9b7-a1bc-4c10-b02d-1d1fd3d61044" ? new[] { new { chain = "polkadot", address = alice } } : null;
+        }, out var prefix);
+        var api = new ApiServiceOwner();
+        foreach (var component in new object[] { new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new ChainAddressApiHandler() })
+            Assert.True(api.Components.TryAdd(component));
+        IDordelixService<BalanceService>.Initialize(api);
+        var data = new DataServiceOwner();
+        foreach (var component in new object[] { new NetworkInfoHandler(), new NetworkApiHandler(), new NameResolveHandler() })
+            Assert.True(data.Components.TryAdd(component));
+        IDordelixService<ApiContext>.Initialize(data);
+
+        using (var resolved = await ApiClient.ParseAsync(data, "alice.dot", null, default, null, default, null, default))
+        {
+            var address = Assert.Single(resolved);
+            Assert.Equal(alice, address.bksg);
+            Assert.Same(AssetKinds.Primary, ((INetworkRequest)address).Network);
+        }
+
+        Assert.Equal("alice.dot", domain);
+        // The same name again is answered from the first lookup; a plain address is not looked up.
+        using (var again = await ApiClient.ParseAsync(data, "alice.dot", null, default, null, default, null, default))
+            Assert.Equal(alice, Assert.Single(again).bksg);
+        using (var plain = await ApiClient.ParseAsync(data, alice, AssetKinds.Primary, default, null, default, null, default))
+            Assert.Equal(alice, Assert.Single(plain).bksg);
+        Assert.Equal(1, asked);
     }
 }
