@@ -211,6 +211,7 @@ internal static partial class AppConfigurationExtensions
         return configuration.WithService<BalanceService>(new ApiServiceOwner())
             .WithComponent(new ApiHandlerDecorator2())
             .WithComponent(new LorbeTo.Net.HttpRequestHandler(60000L))
+            .WithComponent(new HttpLoggingDecorator())
             .WithComponent(new WebSocketComponent())
             .WithComponent(new HttpCookieComponent())
             .WithComponent(new HttpRetryComponent())

@@ -120,7 +120,7 @@ public sealed class CompR4Tests : IDisposable
     [Fact]
     public async Task DottedNameIsResolvedThroughTheWalletApiOnceAndParsedOnItsChain()
     {
-        // ConfigureBalanceService holds the name lookup on the API service, ConfigureData the
+        // ConfigureBalanceService holds the name lookup (and the HTTP logging decorator) on the API service, ConfigureData the
         // resolving decorator, the network list and the substrate parser on the data service.
         var asked = 0;
         string? domain = null;
@@ -132,7 +132,7 @@ public sealed class CompR4Tests : IDisposable
             return path == "/cbbcd9b7-a1bc-4c10-b02d-1d1fd3d61044" ? new[] { new { chain = "polkadot", address = alice } } : null;
         }, out var prefix);
         var api = new ApiServiceOwner();
-        foreach (var component in new object[] { new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new ChainAddressApiHandler() })
+        foreach (var component in new object[] { new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new HttpLoggingDecorator(), new ChainAddressApiHandler() })
             Assert.True(api.Components.TryAdd(component));
         IDordelixService<BalanceService>.Initialize(api);
         var data = new DataServiceOwner();
