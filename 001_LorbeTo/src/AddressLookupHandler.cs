@@ -9,7 +9,8 @@ using VelvoTix.Components.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 
-internal sealed class AddressLookupHandler : IApiHandlerComponent<ApiContext>, IApiProviderComponent<ApiContext>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiContext>, IComponent<ApiContext>, IHasPriority
+internal sealed class AddressLookupHandler : IApiHandlerComponent<ApiContext>, IApiProviderComponent<ApiContext>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiContext>, IComponent<ApiContext>, IHasPriority,
+    IApiHandlerComponent<ApiContext, AddressRequest7, ValueTask<PooledReadOnlyList<Address>>>
 {
     public int Priority => 0;
 

@@ -13,3 +13,12 @@ internal static partial class ApiRequestChecks
         return address;
     }
 }
+
+internal static partial class ApiRequestChecks
+{
+    /// <summary>
+    /// The network of an account whose addresses are looked up by derivation path: a bitcoin-like
+    /// network, where an account (an extended key) makes a new address per path; null for others.
+    /// </summary>
+    public static Network2? awhp(TokenContract contract) => ((INetworkRequest)contract).Network as clm;
+}

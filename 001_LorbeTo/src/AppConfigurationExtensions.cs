@@ -139,6 +139,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ObservableApiComponent())
             .WithComponent(new CachedApiHandlerDecorator())
             .WithComponent(new CryptoCurrencyApiComponent()) // answers ApiProviderRequest on ApiContext (WalletApiProviders.cs): the built-in coins
+            .WithComponent(new AddressLookupHandler()) // answers AddressRequest7 on ApiContext (ApiClient.GetContractAddressesAsync, sent by TokenApiHandler)
             .WithComponent(new NetworkInfoHandler())
             .WithComponent(new AddressApiHandlerComponent())
             .WithComponent(new AddressHandler())
