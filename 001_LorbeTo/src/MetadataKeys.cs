@@ -4,7 +4,7 @@ using System.Collections.Generic;
 /// <summary>
 /// The app's storable metadata keys by id, so that a value read back from storage finds its key.
 /// </summary>
-internal static class MetadataKeys
+internal static partial class MetadataKeys
 {
     private static readonly Dictionary<string, MetadataKey> Keys = new(StringComparer.Ordinal);
 
