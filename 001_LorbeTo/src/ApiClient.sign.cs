@@ -53,20 +53,7 @@ internal static partial class ApiClient
     /// <summary>GetSessionProvider under the name the password store calls.</summary>
     public static IApiSessionComponent GetStorage(HandlerTarget target, IReadOnlyMetadataContext? metadata) => GetSessionProvider(target, metadata);
 
-    /// <summary>Keeps a wallet's secret (a key, a mnemonic) under its id on the security service (WriteAsync).</summary>
-    public static ValueTask<bool?> RegisterAsync(ApiCallContext context, string id, EnumFlags<AccountType> accountType, Disposable<ApiHandle> secret,
-        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        WriteAsync(context, id, accountType, secret, metadata, cancellationToken);
-
-    /// <summary>The wallet's secret kept under its id (ReadAsync); the caller owns the handle.</summary>
-    public static ValueTask<Disposable<ApiHandle>> AcquireHandleAsync(ApiCallContext context, string id, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        ReadAsync(context, id, metadata, cancellationToken);
-
-    /// <summary>AcquireHandleAsync under the name the mnemonic handler calls.</summary>
+    /// <summary>The wallet's secret kept under its id (ReadAsync), under the name the mnemonic handler calls; the caller owns the handle.</summary>
     public static ValueTask<Disposable<ApiHandle>> LoadAsync(ApiCallContext context, string id, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         ReadAsync(context, id, metadata, cancellationToken);
-
-    /// <summary>Drops the wallet's secret kept under its id (DeleteAsync).</summary>
-    public static ValueTask<bool?> UnregisterAsync(ApiCallContext context, string id, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        DeleteAsync(context, id, metadata, cancellationToken);
 }
