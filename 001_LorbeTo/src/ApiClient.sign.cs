@@ -4,6 +4,7 @@ using VelvoTix.Common.Interfaces;
 using VelvoTix.Enums;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
+using VelvoTix.Serialization.Interfaces;
 
 internal static partial class ApiClient
 {
@@ -56,4 +57,8 @@ internal static partial class ApiClient
     /// <summary>The wallet's secret kept under its id (ReadAsync), under the name the mnemonic handler calls; the caller owns the handle.</summary>
     public static ValueTask<Disposable<ApiHandle>> LoadAsync(ApiCallContext context, string id, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         ReadAsync(context, id, metadata, cancellationToken);
+
+    /// <summary>The bytes to keep for a signing key (AccountRequest on the serializer service).</summary>
+    public static ApiHandle CreateHandle(ISerializer serializer, Cipher key, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        serializer.TryInvoke<ISerializer, AccountRequest, ApiHandle>(new AccountRequest(key), metadata, cancellationToken);
 }

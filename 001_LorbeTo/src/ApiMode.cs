@@ -19,5 +19,14 @@ internal enum ApiMode
     List,
 
     /// <summary>Only watched: the wallet holds no keys.</summary>
-    WatchOnly
+    WatchOnly,
+
+    /// <summary>Keys kept on this device (an imported private key).</summary>
+    Local,
+
+    /// <summary>Asking whether the wallet's keys can answer a request that needs them (a seed can).</summary>
+    CanHandleRequest,
+
+    /// <summary>Answering a request with the wallet's keys (a seed can).</summary>
+    HandleRequest
 }
