@@ -10,8 +10,8 @@ using VelvoTix.Metadata.Interfaces;
 /// <summary>
 /// Component of the CommandHost service; AppConfigurationExtensions.ConfigureSecurity adds it
 /// there. It keeps the security service's named secrets (the password hash, the device key,
-/// tokens): each in the "secrets" table of the storage service's accounts database, with the kinds
-/// of account that may use it. On a device the platform's keystore holds them; here the storage
+/// tokens): each in the "secrets" table of the storage service's accounts database, with its kind
+/// and the kinds of account that may use it. On a device the platform's keystore holds them; here the storage
 /// service does.
 /// </summary>
 internal sealed class SecurityKeyStore : IComponent<CommandHost>,
@@ -28,9 +28,9 @@ internal sealed class SecurityKeyStore : IComponent<CommandHost>,
         if (!values.TryGetValue(request.Name, out var value))
             return default;
 
-        // The value is the account kinds, ':' and the secret in base64.
-        var separator = value.IndexOf(':');
-        return Disposable.ToDisposable(new ApiHandle(Convert.FromBase64String(value.Substring(separator + 1)), ApiTargetKind.Binary));
+        // The value is the account kinds, the kind of the secret and the secret in base64, ':' between.
+        var parts = value.Split(':');
+        return Disposable.ToDisposable(new ApiHandle(Convert.FromBase64String(parts[2]), (ApiTargetKind)int.Parse(parts[1], CultureInfo.InvariantCulture)));
     }
 
     public async ValueTask<bool?> TryInvoke(SecretWriteRequest request, CommandHost owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
@@ -42,7 +42,8 @@ internal sealed class SecurityKeyStore : IComponent<CommandHost>,
         string value;
         try
         {
-            value = request.AccountType.Flags.ToString(CultureInfo.InvariantCulture) + ":" + Convert.ToBase64String(buffer.Data);
+            value = request.AccountType.Flags.ToString(CultureInfo.InvariantCulture) + ":" + ((int)request.Secret.Target.Kind).ToString(CultureInfo.InvariantCulture) + ":" +
+                Convert.ToBase64String(buffer.Data);
         }
         finally
         {

@@ -28,30 +28,69 @@ public sealed class SignR4Tests
     private static readonly byte[] PrivateKey = Enumerable.Repeat((byte)0x46, 32).ToArray();
     private static readonly ApiNetwork Ethereum = new("ethereum", "Ethereum", "", 0);
 
-    /// <summary>The wallet's key, as the wallet's key component gives it for any of its addresses.</summary>
-    private sealed class KeyHolder : IApiHandlerComponent<Wallet, AddressRequest11, ValueTask<Disposable<Cipher>>>
+    /// <summary>
+    /// The services a wallet's key needs, as the configuration makes them: the storage service, the
+    /// security service with its key store and the serializer service; the earlier ones come back
+    /// on Dispose.
+    /// </summary>
+    private sealed class KeyServices : IDisposable
     {
-        public ValueTask<Disposable<Cipher>> TryInvoke(AddressRequest11 request, Wallet owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-            new(Disposable.ToDisposable<Cipher>(new PublicKey(new ApiHandle(PrivateKey.ToArray(), ApiTargetKind.anoa))));
+        private readonly HandlerTarget? _storage = IDordelixService<HandlerTarget>.Optional;
+        private readonly CommandHost? _security = IDordelixService<CommandHost>.Optional;
+        private readonly VelvoTix.Serialization.Interfaces.ISerializer? _serializer = IDordelixService<VelvoTix.Serialization.Interfaces.ISerializer>.Optional;
+
+        public KeyServices()
+        {
+            if (IDordelixService<IDordelixApplication>.Optional == null)
+                IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+            var storage = new StorageServiceOwner();
+            Assert.True(storage.Components.TryAdd(new SqliteApiHandler(System.IO.Directory.CreateTempSubdirectory("lorbeto-keys-").FullName)));
+            IDordelixService<HandlerTarget>.Initialize(storage);
+            Security = new SecurityServiceOwner();
+            Assert.True(Security.Components.TryAdd(new ApiProviderDecorator()));
+            Assert.True(Security.Components.TryAdd(new SecurityKeyStore()));
+            Assert.True(Security.Components.TryAdd(new EncryptedStorageHandler(17)));
+            IDordelixService<CommandHost>.Initialize(Security);
+            var serializer = new VelvoTix.Serialization.Serializer();
+            Assert.True(serializer.Components.TryAdd(new ProtobufSerializerComponent()));
+            IDordelixService<VelvoTix.Serialization.Interfaces.ISerializer>.Initialize(serializer);
+        }
+
+        public SecurityServiceOwner Security { get; }
+
+        public void Dispose()
+        {
+            IDordelixService<HandlerTarget>.Initialize(_storage);
+            IDordelixService<CommandHost>.Initialize(_security);
+            IDordelixService<VelvoTix.Serialization.Interfaces.ISerializer>.Initialize(_serializer);
+        }
     }
 
-    private static Wallet CreateWallet(params object[] handlers)
+    private static PublicKey CreateKey() => new(new ApiHandle(PrivateKey.ToArray(), ApiTargetKind.anoa));
+
+    /// <summary>
+    /// A wallet with the key component and the signing handlers of its component list
+    /// (ComponentListApiHandler), given the key as a new imported key is given (ApiRequest6).
+    /// </summary>
+    private static async Task<Wallet> CreateWalletAsync(params object[] handlers)
     {
         var wallet = new Wallet("signer");
-        Assert.True(wallet.Components.TryAdd(new KeyHolder()));
+        Assert.True(wallet.Components.TryAdd(SerializationApiHandler.Instance2));
         foreach (var handler in handlers)
             Assert.True(wallet.Components.TryAdd(handler));
+        Assert.True(await wallet.TryInvoke(new ApiRequest6(CreateKey())));
         return wallet;
     }
 
-    private static Address EvmAddress(string text) => NetworkAddress2.Parse(text, Ethereum, null!, null!, null!);
+    private static Address EvmAddress(string text) => NetworkAddress2.Parse(text, Ethereum, null!, CreateKey().GetAddressInfo(), null!);
 
     private static byte[] SignerPublicKey() => KeyCodecBase.fxk(new ApiHandle(PrivateKey.ToArray(), ApiTargetKind.anoa), ManagedType.Default).ToArray();
 
     [Fact]
     public async Task SignedMessageOfAnEvmAddressRecoversTheWalletsKey()
     {
-        var wallet = CreateWallet(WalletRequestHandler2.Instance2, CryptoApiHandler.Instance);
+        using var services = new KeyServices();
+        var wallet = await CreateWalletAsync(WalletRequestHandler2.Instance2, CryptoApiHandler.Instance);
         var message = Encoding.UTF8.GetBytes("hello");
 
         using var response = await wallet.TryInvoke<Wallet, ApiRequest3<ApiResponse4>, ValueTask<ApiResponse4>>(
@@ -68,7 +107,8 @@ public sealed class SignR4Tests
     [Fact]
     public async Task TypedDataIsSignedOverItsEip712Digest()
     {
-        var wallet = CreateWallet(CryptoApiHandler.Instance);
+        using var services = new KeyServices();
+        var wallet = await CreateWalletAsync(CryptoApiHandler.Instance);
         const string json = """
             {"types":{"EIP712Domain":[{"name":"name","type":"string"},{"name":"version","type":"string"},{"name":"chainId","type":"uint256"},{"name":"verifyingContract","type":"address"}],
             "Person":[{"name":"name","type":"string"},{"name":"wallet","type":"address"}],
@@ -89,7 +129,8 @@ public sealed class SignR4Tests
     [Fact]
     public async Task GivenHashIsSignedAsItIsAndOneOfAnotherLengthIsRefused()
     {
-        var wallet = CreateWallet(CryptoApiHandler.Instance);
+        using var services = new KeyServices();
+        var wallet = await CreateWalletAsync(CryptoApiHandler.Instance);
         var address = EvmAddress("0x9d8A62f656a8d1615C1294fd71e9CFb3E4855A4F");
         const string hash = "0x1c8aff950685c2ed4bc3174f3472287b56d9517b9c948127319a09a7a36deac8";
 
@@ -104,7 +145,8 @@ public sealed class SignR4Tests
     [Fact]
     public async Task TransactionIsSignedForItsChainAsEip155Gives()
     {
-        var wallet = CreateWallet(CryptoApiHandler.Instance);
+        using var services = new KeyServices();
+        var wallet = await CreateWalletAsync(CryptoApiHandler.Instance);
         var data = new DataServiceOwner();
         Assert.True(data.Components.TryAdd(new AddressHandler()));
         var transaction = new ApiRequestWrapper(data, Ethereum, "0x3535353535353535353535353535353535353535", 1, 9, 20_000_000_000, 21000,
@@ -121,9 +163,10 @@ public sealed class SignR4Tests
     [Fact]
     public async Task SubstratePayloadIsSignedThroughItsBlake2bHashAndAnEvmAddressIsLeftToTheEvmSigner()
     {
-        var wallet = CreateWallet(WalletRequestHandler2.Instance2);
+        using var services = new KeyServices();
+        var wallet = await CreateWalletAsync(WalletRequestHandler2.Instance2);
         var substrate = new AddressNetwork("substrate", "Substrate", "", 0, 42);
-        var address = NetworkAddress.Parse("5GrwvaEF5zXb26Fz9rcQpDWS57CtERHpNehXCPcNoHGKutQY", substrate, null!, null)!;
+        var address = NetworkAddress.Parse("5GrwvaEF5zXb26Fz9rcQpDWS57CtERHpNehXCPcNoHGKutQY", substrate, CreateKey().GetAddressInfo(), null)!;
         var payload = Encoding.UTF8.GetBytes("transfer 1 DOT");
 
         using var signature = await wallet.TryInvoke<Wallet, ApiRequest3<PooledArray<byte>>, ValueTask<PooledArray<byte>>>(
@@ -148,42 +191,23 @@ public sealed class SignR4Tests
     {
         // The security service as ConfigureSecurity makes it (its decorator, key store and password
         // store), its named secrets kept by the storage service of ConfigureStorage.
-        if (IDordelixService<IDordelixApplication>.Optional == null)
-            IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
-        var folder = System.IO.Directory.CreateTempSubdirectory("lorbeto-secrets-").FullName;
-        var previousStorage = IDordelixService<HandlerTarget>.Optional;
-        var previousSecurity = IDordelixService<CommandHost>.Optional;
-        var storage = new StorageServiceOwner();
-        Assert.True(storage.Components.TryAdd(new SqliteApiHandler(folder)));
-        IDordelixService<HandlerTarget>.Initialize(storage);
-        var security = new SecurityServiceOwner();
-        Assert.True(security.Components.TryAdd(new ApiProviderDecorator()));
-        Assert.True(security.Components.TryAdd(new SecurityKeyStore()));
-        Assert.True(security.Components.TryAdd(new EncryptedStorageHandler(17)));
-        IDordelixService<CommandHost>.Initialize(security);
-        try
-        {
-            var password = (VelvoTix.Enums.EnumFlags<ApiFeature2>)ApiFeature2.Password;
-            Assert.False(await security.TryInvoke<CommandHost, FlagRequest, ValueTask<bool?>>(new FlagRequest(password)));
+        using var services = new KeyServices();
+        var security = services.Security;
+        var password = (VelvoTix.Enums.EnumFlags<ApiFeature2>)ApiFeature2.Password;
+        Assert.False(await security.TryInvoke<CommandHost, FlagRequest, ValueTask<bool?>>(new FlagRequest(password)));
 
-            Assert.True(await security.TryInvoke(new ApiEventRequest(ApiFeature2.Password, Password("first secret"))));
-            using (var stored = await ApiClient.ReadAsync(security, "z", null, default))
-            {
-                // The cost, 16 salt bytes and the 32-byte scrypt hash; the password itself is not kept.
-                Assert.Equal(49, stored.Target.Length);
-                Assert.Equal(17, KeyUtils.efc(stored.Target, 0));
-            }
-
-            Assert.True(await security.TryInvoke<CommandHost, FlagRequest, ValueTask<bool?>>(new FlagRequest(password)));
-            Assert.False(await security.TryInvoke(new ApiRequest(Password("wrong"), Password("second secret"))));
-            Assert.True(await security.TryInvoke(new ApiRequest(Password("first secret"), Password("second secret"))));
-            Assert.False(await security.TryInvoke(new ApiRequest(Password("first secret"), Password("third secret"))));
-            Assert.True(await security.TryInvoke(new ApiRequest(Password("second secret"), Password("third secret"))));
-        }
-        finally
+        Assert.True(await security.TryInvoke(new ApiEventRequest(ApiFeature2.Password, Password("first secret"))));
+        using (var stored = await ApiClient.ReadAsync(security, "z", null, default))
         {
-            IDordelixService<CommandHost>.Initialize(previousSecurity);
-            IDordelixService<HandlerTarget>.Initialize(previousStorage);
+            // The cost, 16 salt bytes and the 32-byte scrypt hash; the password itself is not kept.
+            Assert.Equal(49, stored.Target.Length);
+            Assert.Equal(17, KeyUtils.efc(stored.Target, 0));
         }
+
+        Assert.True(await security.TryInvoke<CommandHost, FlagRequest, ValueTask<bool?>>(new FlagRequest(password)));
+        Assert.False(await security.TryInvoke(new ApiRequest(Password("wrong"), Password("second secret"))));
+        Assert.True(await security.TryInvoke(new ApiRequest(Password("first secret"), Password("second secret"))));
+        Assert.False(await security.TryInvoke(new ApiRequest(Password("first secret"), Password("third secret"))));
+        Assert.True(await security.TryInvoke(new ApiRequest(Password("second secret"), Password("third secret"))));
     }
 }
