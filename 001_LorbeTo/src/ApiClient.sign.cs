@@ -61,4 +61,18 @@ internal static partial class ApiClient
     /// <summary>The bytes to keep for a signing key (AccountRequest on the serializer service).</summary>
     public static ApiHandle CreateHandle(ISerializer serializer, Cipher key, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         serializer.TryInvoke<ISerializer, AccountRequest, ApiHandle>(new AccountRequest(key), metadata, cancellationToken);
+
+    /// <summary>
+    /// The mnemonic of the kept words (MnemonicRequest on the security service); the words' handle
+    /// is disposed once read.
+    /// </summary>
+    public static async ValueTask<Disposable<Mnemonic>> RestoreAsync(ApiCallContext context, MnemonicType type, Disposable<ApiHandle> words, Language language,
+        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        using (words)
+        {
+            return await context.TryInvoke<ApiCallContext, MnemonicRequest, ValueTask<Disposable<Mnemonic>>>(new MnemonicRequest(type, [words.Target], language), metadata,
+                cancellationToken).ConfigureAwait(false);
+        }
+    }
 }

@@ -9,5 +9,8 @@ internal enum ApiTargetKind
     anoa,
 
     /// <summary>An sr25519 key: 64 bytes of secret key, then the 32-byte public key.</summary>
-    Sr25519
+    Sr25519,
+
+    /// <summary>A wallet's secret record kept by the security service (a mnemonic: its type, language and words).</summary>
+    Secure
 }

@@ -72,7 +72,7 @@ internal sealed class Bip39Mnemonic : Mnemonic
     public static string GetWord(int index) => Wordlist.English.GetWordAtIndex(index);
 
     /// <summary>The 64-byte BIP-39 seed of the phrase and its passphrase.</summary>
-    public byte[] GetSeed()
+    public override byte[] GetSeed()
     {
         var buffer = GetSource().Rent();
         try

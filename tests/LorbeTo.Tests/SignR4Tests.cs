@@ -50,6 +50,7 @@ public sealed class SignR4Tests
             Assert.True(Security.Components.TryAdd(new ApiProviderDecorator()));
             Assert.True(Security.Components.TryAdd(new SecurityKeyStore()));
             Assert.True(Security.Components.TryAdd(new EncryptedStorageHandler(17)));
+            Assert.True(Security.Components.TryAdd(new DefaultApiHandler()));
             IDordelixService<CommandHost>.Initialize(Security);
             var serializer = new VelvoTix.Serialization.Serializer();
             Assert.True(serializer.Components.TryAdd(new ProtobufSerializerComponent()));
@@ -102,6 +103,33 @@ public sealed class SignR4Tests
         var signer = await data.TryInvoke<ApiContext, BalanceRequest, ValueTask<ApiResult3>>(new BalanceRequest(response.Signature.ToArray(), message));
         Assert.Equal(65, response.Signature.Count);
         Assert.Equal(SignerPublicKey(), ((TypedBuffer)signer).Data.ToArray());
+    }
+
+    [Fact]
+    public async Task MnemonicWalletSignsWithTheKeyAtItsAddressesDerivationPath()
+    {
+        using var services = new KeyServices();
+        var wallet = new Wallet("seed");
+        Assert.True(wallet.Components.TryAdd(TokenPoolApiHandler.Instance));
+        Assert.True(wallet.Components.TryAdd(CryptoApiHandler.Instance));
+        const string phrase = "abandon abandon abandon abandon abandon abandon abandon abandon abandon abandon abandon about";
+        var mnemonic = Bip39Mnemonic.FromPhrase(new ApiHandle(Encoding.UTF8.GetBytes(phrase), ApiTargetKind.Binary), null, null);
+        var seedId = mnemonic.Id;
+        Assert.True(await wallet.TryInvoke(new ApiRequest6(mnemonic)));
+        // The first address of the BIP-44 Ethereum path of this phrase.
+        var address = NetworkAddress2.Parse("0x9858EfFD232B4033E47d90003D41EC34EcaEda94", Ethereum, null!,
+            new DataPayload(seedId, "m/44'/60'/0'/0/0", KeyValue.Secp256k1), null!);
+        var message = Encoding.UTF8.GetBytes("hello");
+
+        using var response = await wallet.TryInvoke<Wallet, ApiRequest3<ApiResponse4>, ValueTask<ApiResponse4>>(
+            new ApiRequest3<ApiResponse4>(address, new ApiContext3(message, ApiMessageType.Sealed)));
+
+        var hash = new byte[32];
+        HashHelper.ComputeHash(message, true, hash);
+        var signer = ((TypedBuffer)KeyCodecBase.Decode(response.Signature.ReadOnlySpan, hash)).Data.ToArray();
+        var keyHash = new byte[32];
+        CipherHelper.Compute(CipherAlgorithm.Keccak256, signer.AsSpan(1), keyHash);
+        Assert.Equal("9858effd232b4033e47d90003d41ec34ecaeda94", Convert.ToHexStringLower(keyHash.AsSpan(12)));
     }
 
     [Fact]
