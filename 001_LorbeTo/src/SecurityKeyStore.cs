@@ -29,7 +29,10 @@ internal sealed class SecurityKeyStore : IComponent<CommandHost>,
             return default;
 
         // The value is the account kinds, the kind of the secret and the secret in base64, ':' between.
+        // A value kept without its kind (account kinds and secret only) is read as Binary.
         var parts = value.Split(':');
+        if (parts.Length == 2)
+            return Disposable.ToDisposable(new ApiHandle(Convert.FromBase64String(parts[1]), ApiTargetKind.Binary));
         return Disposable.ToDisposable(new ApiHandle(Convert.FromBase64String(parts[2]), (ApiTargetKind)int.Parse(parts[1], CultureInfo.InvariantCulture)));
     }
 
