@@ -9,7 +9,7 @@ using VelvoTix.Common.Interfaces;
 /// GetDecimalDigits, Decimals); an implementation writes one of the three methods and the others
 /// answer through it.
 /// </summary>
-internal interface ApiItemKey : IHasName, IHasDisplayInfo, IDisplayable, IHasId<string>
+internal interface ApiItemKey : IHasName, IHasDisplayInfo, IDisplayable, IHasId<string>, IDecorable<ApiItemKey>
 {
     string Symbol { get; }
 

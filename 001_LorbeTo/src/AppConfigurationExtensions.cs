@@ -290,6 +290,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new GraphQlEndpointHandler())
             .WithComponent(new PendingClaimsApiHandler())
             .WithComponent(new BeamClaimComponent())
+            .WithComponent(new BeamQueryHandler())
+            .WithComponent(new TransactionHashesHandler())
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
             .WithComponent(new ProjectConfigApiHandler())

@@ -17,8 +17,29 @@ using VelvoTix.Metadata;
 using VelvoTix.Metadata.Interfaces;
 
 internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiOwner>,
-    IComponent<ApiOwner>
+    IComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, PoolRequest, ValueTask<ClaimResult>>, ISupportApiHandlerComponent<ApiOwner, PoolRequest>
 {
+    /// <summary>
+    /// Asks the request's GraphQL API for the beam of the code, as the accounts see it; a request
+    /// this handler does not take gets no answer.
+    /// </summary>
+    public ValueTask<ClaimResult> TryInvoke(PoolRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var path = "";
+        if (GetHandler(request, ref path) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var query = GetQueryInfo(request, out var text, out var requestType, out var responseType, ref flags);
+        return InvokeAsync();
+
+        async ValueTask<ClaimResult> InvokeAsync()
+        {
+            using (query)
+                return await GraphQlCall.InvokeAsync(owner, path, text, query, requestType, responseType, flags,
+                    response => HandleAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken).ConfigureAwait(false);
+        }
+    }
+
     public sealed class BeamItem
     {
         [JsonConstructor]
@@ -63,8 +84,10 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
 
         public string? Error { get; }
 
+        [JsonPropertyName("claimConditions")]
         public ClaimCondition[] Conditions { get; }
 
+        [JsonPropertyName("isClaimLimit")]
         public bool IsOutOfLimit { get; }
 
         public ClaimProbabilities Probabilities { get; }
@@ -77,12 +100,12 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
         /// </summary>
         public string? GetClaimError(string? challenge) =>
             Error ?? (challenge == null
-                ? I18n.InsecureChallenge
+                ? (string?)I18n.InsecureChallenge
                 : IsOutOfLimit
-                    ? I18n.ExceedClaimLimit
+                    ? (string?)I18n.ExceedClaimLimit
                     : IsClaimable
                         ? null
-                        : I18n.AssetCannotBeClaimed);
+                        : (string?)I18n.AssetCannotBeClaimed);
 
         /// <summary>
         /// Copies each server condition into a DTO one to one and keeps the order. An empty
@@ -211,7 +234,7 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
         {
             var data = new TransactionData(request.Network, "", "", "", "", "", "", 0, 0, coin, null, default, 0, null, default, default, null, null, null, 0, null, 0L, null);
             var entry = new WalletItemEntry(string.Empty, data, null, null, default);
-            return new ClaimResult(request.Network, request.GetPayload(), 0L, (ApiResponse2)entry,
+            return new ClaimResult(request.Network, request.GetPayload(), 0L, new ItemOrIReadOnlyCollection<ApiResponse2>(entry, true),
                 "", (LocalizedString)(string?)null, null, "",
                 token.erf,
                 Array.Empty<ClaimConditionDto>(),
@@ -241,8 +264,8 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
     {
         // These flags are added to the ones the caller supplied; none are cleared.
         flags |= ApiFlags.ydd | ApiFlags.yda;
-        // The field names in this query must match the JSON constructor parameters of BeamItem.
-        // "isClaimLimit" is selected where the constructor expects isOutOfLimit.
+        // The field names in this query must match the JSON names of BeamItem's members
+        // ("claimConditions" is Conditions, "isClaimLimit" IsOutOfLimit).
         query =
             "query GetBeam($code: String!, $accounts: [String!]) { result: GetBeam(code: $code, accounts: $accounts) { id image description name message { message } isClaimable collection { collectionId } claimConditions { type value isCompleted } probabilities isClaimLimit error claimsRemaining } }";
         requestTypeInfo = JsonContexts.baac().blyp;
@@ -302,8 +325,23 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
 }
 
 internal sealed class TransactionHashesHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiOwner>,
-    IComponent<ApiOwner>
+    IComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, PayloadRequest, ValueTask<HashesResult>>, ISupportApiHandlerComponent<ApiOwner, PayloadRequest>
 {
+    /// <summary>
+    /// Asks the wallet API for the transaction hashes of the request's accounts; a request on a
+    /// network this handler does not take gets no answer.
+    /// </summary>
+    public ValueTask<HashesResult> TryInvoke(PayloadRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var path = "";
+        if (GetHandler(request, ref path) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetQueryInfo(request, out var endpoint, out var requestType, out var responseType, ref flags);
+        return ApiCall.InvokeAsync(owner, endpoint, body, requestType, responseType, flags,
+            response => HandleAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
+
     public sealed class TransactionsResponse
     {
         [JsonConstructor]
@@ -365,28 +403,3 @@ internal readonly struct WalletApiRequest2 : IApiRequestBase, IApiAddress
         _wallet = wallet;
     }
 }
-
-internal sealed class PoolSectionRequest2 : IHasNestedSectionApiRequest<PoolSectionRequest2, bool>, ISectionApiRequest, IApiRequestBase, IAsyncApiRequestBase, IHasOpenHandlerSectionApiRequest<bool>
-{
-    private readonly Coin _coin;
-    private readonly string _poolId;
-
-    public PoolSectionRequest2(Coin coin, string poolId)
-    {
-        Should.NotBeNull(coin, nameof(coin));
-        Should.NotBeNull(poolId, nameof(poolId));
-        _coin = coin;
-        _poolId = poolId;
-    }
-
-    public Coin GetCoin() => _coin;
-
-    public string GetPoolId() => _poolId;
-
-    /// <summary>
-    /// The pool id must parse as a long, otherwise long.Parse throws FormatException or
-    /// OverflowException.
-    /// </summary>
-    public ISectionApiRequest<bool>? TryGetWorkflowSectionRequest(IReadOnlyMetadataContext? context) => new WorkflowSectionRequest(GetCoin(), long.Parse(GetPoolId()));
-}
-

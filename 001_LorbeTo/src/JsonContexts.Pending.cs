@@ -6,7 +6,6 @@ using System.Text.Json.Serialization.Metadata;
 /// </summary>
 internal sealed partial class JsonContexts
 {
-    public JsonTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>> BeamQueryContainer => GetTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>>();
 
     public JsonTypeInfo<JsonContainer<ContactUploadHandler.ContactsBody>> ContactsBody => GetTypeInfo<JsonContainer<ContactUploadHandler.ContactsBody>>();
 
@@ -23,8 +22,6 @@ internal sealed partial class JsonContexts
     public JsonTypeInfo<JsonContainer<TokenListHandler.TokenListRequest>> TokenListRequestContainer => GetTypeInfo<JsonContainer<TokenListHandler.TokenListRequest>>();
 
     public JsonTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>> TokenQueryContainer => GetTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>>();
-
-    public JsonTypeInfo<JsonContainer<TransactionHashesHandler.TransactionsResponse>> TransactionsResponseContainer => GetTypeInfo<JsonContainer<TransactionHashesHandler.TransactionsResponse>>();
 
     public JsonTypeInfo<JsonContainer<VerifyAccountHandler.VerifyAccountBody>> VerifyAccountBody => GetTypeInfo<JsonContainer<VerifyAccountHandler.VerifyAccountBody>>();
 

@@ -12,4 +12,10 @@ internal sealed partial class JsonTypeRegistry
     /// The answer of TokenApiComponent's token query: a nullable flag.
     /// </summary>
     public JsonTypeInfo<ApiResponse3<ApiResult4<bool?>>> blho => NullableBooleanResponse;
+
+    /// <summary>The answer of BeamQueryHandler's GetBeam query: the beam.</summary>
+    public JsonTypeInfo<ApiResponse3<ApiResult4<BeamQueryHandler.BeamItem>>> blje => BeamItemResponse;
+
+    /// <summary>The answer of TransactionHashesHandler's query: the hashes.</summary>
+    public JsonTypeInfo<ApiResponse3<ApiResult4<TransactionHashesHandler.TransactionHash[]>>> blie => TransactionHashArrayResponse;
 }

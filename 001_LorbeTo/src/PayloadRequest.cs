@@ -7,7 +7,8 @@ using VelvoTix.Common.Interfaces;
 /// <summary>
 /// Request that carries a network and its public key payloads.
 /// </summary>
-internal sealed class PayloadRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>
+internal sealed class PayloadRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>,
+    IApiRequestBase<ApiOwner, PayloadRequest, ValueTask<HashesResult>>
 {
     private readonly Network2 _network;
     private readonly PooledReadOnlyList<ReadOnlyMemory<byte>> _publicKeys;

@@ -7,7 +7,8 @@ using VelvoTix.Common.Interfaces;
 /// each back unchanged.
 /// </summary>
 internal sealed class PoolRequest(ReadOnlyMemory<char> hex, Network2 network, string poolId,
-    PooledReadOnlyList<Address> addresses) : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>
+    PooledReadOnlyList<Address> addresses) : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>,
+    IApiRequestBase<ApiOwner, PoolRequest, ValueTask<ClaimResult>>
 {
     public ReadOnlyMemory<char> GetPayload()
     {

@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
+using System.Threading;
 using System.Text.Json;
 using System.Threading.Tasks;
 using LorbeTo.Localization;
+using VelvoTix.Api.Interfaces;
 using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;
+using VelvoTix.Metadata.Interfaces;
 using Xunit;
 
 namespace LorbeTo.Tests;
@@ -127,6 +131,64 @@ public sealed class BeamR4Tests
         Assert.Equal($"{{\"code\":\"SPRING\",\"account\":\"{Convert.ToBase64String(PublicKey)}\",\"signature\":\"0xsig\",\"cryptoSignatureType\":\"SR25519\",\"extraSignatures\":null}}",
             claimVariables);
         Assert.Equal("12-8", Assert.IsAssignableFrom<ApiResponse2>(claimed).Id);
+    }
+
+    [Fact]
+    public async Task BeamOfACodeGivesItsAssetsFungibleFirstEachWithItsChance()
+    {
+        var polkadot = (AddressNetwork)AssetKinds.Primary;
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new CachedApiHandlerDecorator()));
+        Assert.True(data.Components.TryAdd(new CoinList(new CryptoCurrency(polkadot, "polkadot", "DOT", "Polkadot", 10, "", 0, default))));
+        var previous = IDordelixService<ApiContext>.Optional;
+        IDordelixService<ApiContext>.Initialize(data);
+        try
+        {
+            string? path = null, query = null, variables = null;
+            var (baseUrl, server, listener) = StartGraphQl(1, (p, q, v) =>
+            {
+                (path, query, variables) = (p, q, v.GetRawText());
+                return (new
+                {
+                    id = 3, image = "spring.png", description = "Spring drop", name = "Spring", message = new { message = "epsr:42" }, isClaimable = true,
+                    collection = new { collectionId = 12 }, claimConditions = new[] { new { type = "follow", value = "x", isCompleted = true } },
+                    probabilities = new { fts = new Dictionary<string, decimal> { ["gold"] = 0.25m }, nfts = new Dictionary<string, decimal> { ["7"] = 1m }, nftProbability = 0.05m },
+                    isClaimLimit = false, error = (string?)null, claimsRemaining = 9
+                }, null);
+            });
+            using var _ = listener;
+            var service = CreateService(new LorbeTo.Net.HttpRequestHandler(10000), new BeamQueryHandler());
+
+            var beam = await service.TryInvoke(new PoolRequest("SPRING".AsMemory(), polkadot, baseUrl, new PooledReadOnlyList<Address>(Account())), null, default);
+            await server;
+
+            Assert.Equal("/graphql/beam", path);
+            Assert.StartsWith("query GetBeam", query);
+            Assert.Equal($"{{\"code\":\"SPRING\",\"accounts\":[\"{Convert.ToBase64String(PublicKey)}\"]}}", variables);
+            Assert.Equal("SPRING", beam.Code.ToString());
+            Assert.Equal(12, beam.GetCryptoSignatureType());
+            var products = new List<(string, decimal?)>();
+            foreach (var input in beam.Inputs)
+                products.Add((input.Id, ((WalletItemEntry)input).GetRate()));
+            Assert.Equal([("12-gold", 0.25m), ("12-7", 0.05m)], products);
+        }
+        finally
+        {
+            IDordelixService<ApiContext>.Initialize(previous);
+        }
+    }
+
+    /// <summary>The coin list the data service reads from storage, here held in memory.</summary>
+    private sealed class CoinList(params Coin[] coins) : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
+    {
+        public ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>> TryInvoke(ApiProviderRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken)
+        {
+            var result = new DictionarySlim<ItemKey, Coin>();
+            foreach (var coin in coins)
+                result.GetOrAddValueRef(coin.Id) = coin;
+            return new ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>(result);
+        }
     }
 
     [Fact]

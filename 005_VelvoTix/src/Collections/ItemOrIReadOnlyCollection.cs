@@ -64,6 +64,8 @@ public readonly struct ItemOrIReadOnlyCollection<T>
 
     public static implicit operator ItemOrIReadOnlyCollection<T>(List<T>? items) => new(items);
 
+    public static implicit operator ItemOrIReadOnlyCollection<T>(ItemOrArray<T> items) => items.HasItem ? new(items.Item, true) : new(items.List);
+
     public void CopyTo(T[] array, int arrayIndex = 0)
     {
         if (List is ICollection<T> collection)
