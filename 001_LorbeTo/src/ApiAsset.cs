@@ -15,4 +15,10 @@ internal interface ApiAsset : IDecorable<ApiAsset>, IWrapper<object>, ITokenInfo
 
     /// <summary>The amount the action moves from the address.</summary>
     BigDecimal CalculateAmount(Address address, ActionType action, IReadOnlyMetadataContext? metadata);
+
+    /// <summary>Gives the asset the name and icon its project shows for it (a claim's products).</summary>
+    void SetNameAndIcons(string name, string icon);
+
+    /// <summary>SetNameAndIcons under the name the claim section request calls it by.</summary>
+    void Update(string name, string icon) => SetNameAndIcons(name, icon);
 }

@@ -9,4 +9,7 @@ internal interface ApiResponse2 : IDecorable<ApiResponse2>, IWrapper<object>, IH
     IDecorable<ApiResponse2> IDecorable<ApiResponse2>.Model => this;
 
     object IWrapper<object>.Target => this;
+
+    /// <summary>What the entry shows: the item it lists (a claim's product asset).</summary>
+    object GetContent();
 }

@@ -31,6 +31,9 @@ internal sealed class ClaimResult
     /// <summary>The assets the beam may give, each known by its asset key.</summary>
     public ItemOrIReadOnlyCollection<ApiResponse2> Inputs { get; }
 
+    /// <summary>Inputs under the name the claim section request reads them by: each shows its asset.</summary>
+    public ItemOrIReadOnlyCollection<ApiResponse2> Sections => Inputs;
+
     /// <summary>Whether an asset of the collection is claimed and waits for the account.</summary>
     public bool HasData { get; }
 

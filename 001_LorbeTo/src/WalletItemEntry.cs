@@ -55,6 +55,9 @@ internal sealed class WalletItemEntry : ApiResponse2, IDecorable<ApiResponse2>, 
         return _item;
     }
 
+    /// <summary>GetItem under the name the claim section request reads it by.</summary>
+    public object GetContent() => GetItem();
+
     public decimal? GetRate()
     {
         return _rate;

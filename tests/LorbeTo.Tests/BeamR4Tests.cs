@@ -80,6 +80,8 @@ public sealed class BeamR4Tests
         public string Name => id;
 
         public IconSource Icon => default!;
+
+        public object GetContent() => this;
     }
 
     [Fact]
