@@ -1,5 +1,6 @@
 using LorbeTo.Localization;
 using VelvoTix.App.Interfaces;
+using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 
 internal static partial class ApiClient
@@ -23,4 +24,16 @@ internal static partial class ApiClient
         if (request != null)
             await request.OpenAsync(application, metadata, cancellationToken).ConfigureAwait(false);
     }
+}
+
+internal static partial class ApiClient
+{
+    /// <summary>GetBaseUrlAsync under the name the balance job handlers call it: the address of the API they use.</summary>
+    public static ValueTask<string> GetTokenAsync(ApiOwner owner, ApiStatus status, string? baseUrl, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        GetBaseUrlAsync(owner, status, baseUrl, metadata, cancellationToken);
+
+    /// <summary>Follows a realtime channel's event (ChannelSubscriptionRequest on the API service).</summary>
+    public static ValueTask<VelvoTix.Common.ActionToken> SubscribeAsync(ApiOwner owner, string channel, string eventName, Action<string, string> handler,
+        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        owner.TryInvoke(new ChannelSubscriptionRequest(channel, eventName, handler), metadata, cancellationToken);
 }

@@ -22,3 +22,9 @@ internal static partial class ApiRequestChecks
     /// </summary>
     public static Network2? awhp(TokenContract contract) => ((INetworkRequest)contract).Network as clm;
 }
+
+internal static partial class ApiRequestChecks
+{
+    /// <summary>Whether the network needs the chain feature (NetworkCoinExtensions.Flags).</summary>
+    public static bool HasFlag(Network2 network, NetworkFlags flag) => Equals(network.Flags, flag);
+}

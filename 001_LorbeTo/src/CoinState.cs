@@ -19,7 +19,7 @@ internal interface CoinState<T>
     bool TryCancel();
 }
 
-internal static class CoinStateExtensions
+internal static partial class CoinStateExtensions
 {
     /// <summary>
     /// A settled state (result, failure or cancellation) needs no more fetching.

@@ -122,4 +122,67 @@ public sealed class NetR4Tests
             IDordelixService<BalanceService>.Initialize(previous);
         }
     }
+
+    [Fact]
+    public async Task BalancesOfTwoAddressesOnTwoChainsComeFromOneBalancesJobInTheirCoinsUnits()
+    {
+        // The balances API on this machine: one job call that answers both chains at once.
+        var listener = new HttpListener();
+        var prefix = $"http://127.0.0.1:{Random.Shared.Next(20000, 60000)}/";
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        using var _ = listener;
+        string? asked = null;
+        const string btc = "bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4";
+        const string eth = "0x52908400098527886E0F7030069857D2E4169EE7";
+        var server = Task.Run(async () =>
+        {
+            var context = await listener.GetContextAsync();
+            using (var reader = new System.IO.StreamReader(context.Request.InputStream))
+                asked = await reader.ReadToEndAsync();
+            var answer = new
+            {
+                job = new { id = "j-1" },
+                chains = new object[]
+                {
+                    new { type = "updated", chain = "bitcoin", addresses = new[] { new { address = btc, balances = new[] { new { id = "bitcoin", balance = "150000000", price = 40000m } } } } },
+                    new { type = "updated", chain = "ethereum", addresses = new[] { new { address = eth, balances = new[] { new { id = "ethereum", balance = "2500000000000000000", price = 2000m } } } } }
+                }
+            };
+            await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(answer));
+            context.Response.Close();
+        });
+        // ConfigureData gives the API context the built-in coins; ConfigureBalanceService the API
+        // service its batching decorator and the balances job handler.
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new CachedApiHandlerDecorator()));
+        Assert.True(data.Components.TryAdd(new CryptoCurrencyApiComponent()));
+        var api = new ApiServiceOwner();
+        Assert.True(api.Components.TryAdd(new BaseUrlApiHandler(prefix, 0, ApiStatus.Balances)));
+        Assert.True(api.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000)));
+        Assert.True(api.Components.TryAdd(new ApiRequestDecorator(50)));
+        Assert.True(api.Components.TryAdd(new BalanceApiProvider()));
+        var previous = IDordelixService<ApiContext>.Optional;
+        IDordelixService<ApiContext>.Initialize(data);
+        try
+        {
+            Address bitcoin = EncodedAddress.Parse(btc, (clm)AssetKinds.bjgd, "", null!, null)!;
+            Address ethereum = NetworkAddress2.Parse(eth, AssetKinds.bjgg, null!, null!, null!)!;
+
+            var a = api.TryInvoke<BalanceService, BalanceRequest2, ValueTask<PooledReadOnlyList<ApiItem>>>(new BalanceRequest2(bitcoin)).AsTask();
+            var b = api.TryInvoke<BalanceService, BalanceRequest2, ValueTask<PooledReadOnlyList<ApiItem>>>(new BalanceRequest2(ethereum)).AsTask();
+            var results = await Task.WhenAll(a, b).WaitAsync(TimeSpan.FromSeconds(10));
+            await server;
+
+            Assert.Equal("{\"addresses\":[{\"chain\":\"bitcoin\",\"addresses\":[\"" + btc + "\"]},{\"chain\":\"ethereum\",\"addresses\":[\"" + eth + "\"]}],\"jobId\":null}", asked);
+            var btcBalance = Assert.Single(results[0]);
+            Assert.Equal(("BTC", 1.5m, (decimal?)40000m), (((CryptoCurrency)btcBalance.Coin).Symbol, (decimal)btcBalance.Balance, btcBalance.FiatValue));
+            var ethBalance = Assert.Single(results[1]);
+            Assert.Equal(("ETH", 2.5m), (((CryptoCurrency)ethBalance.Coin).Symbol, (decimal)ethBalance.Balance));
+        }
+        finally
+        {
+            IDordelixService<ApiContext>.Initialize(previous);
+        }
+    }
 }
