@@ -130,4 +130,49 @@ public sealed class DappR4Tests : IDisposable
         Assert.False(session.IsConnected);
         Assert.Equal(SessionRequestType.Disconnect, reason);
     }
+
+    [Fact]
+    public async Task SessionRefusalWithoutErrorIsExpiredAConnectErrorIsNotReportedAgainAndAServiceErrorIsThrown()
+    {
+        using var listener = StartListener(out var prefix);
+        var reports = new List<string>();
+        var server = Task.Run(async () =>
+        {
+            for (var i = 0; i < 2; i++)
+            {
+                var context = await listener.GetContextAsync();
+                using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
+                var report = body.RootElement.GetProperty("params");
+                reports.Add($"{report.GetProperty("requestId").GetString()} {report.GetProperty("status").GetInt32()}");
+                // The service refuses the second report.
+                var answer = new { result = new { data = new { success = i == 0, error = i == 0 ? null : "session closed" } } };
+                await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(answer));
+                context.Response.Close();
+            }
+        });
+        IDordelixService<BalanceService>.Initialize(CreateApi(prefix));
+        var wallets = new ObservableList<Address> { NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", new ApiNetwork("ethereum", "Ethereum", "", 0), null!, null!, null!)! };
+        var session = new WalletSessionModel("s2", wallets, "app7", false, null, "Dex", null, DateTime.UtcNow);
+        var raised = new List<DAppConnectRequest>();
+        var handled = new List<string>();
+        ((IWeb3Sender)session).SetRequestHandler((_, request) => raised.Add((DAppConnectRequest)request));
+        session.RequestHandled += (_, id) => handled.Add(id);
+        foreach (var id in new[] { "r1", "r2", "r3" })
+            await session.HandleRequestAsync(SessionRequestType.Sign, wallets[0].Value, id, "{}", default);
+
+        await session.CancelResponseAsync(raised[0], 1, null, null, default);
+        await session.CancelResponseAsync(raised[1], 2, null, new LorbeTo.DApps.Exceptions.SelnerexConnectException("relay down"), default);
+        var error = await Assert.ThrowsAsync<LorbeTo.DApps.Exceptions.SelnerexConnectException>(() => session.SendResponseAsync(raised[2], 3, null, "0x1", default));
+        await server;
+
+        // r2 failed at the connect service itself: it is not reported back to it.
+        Assert.Equal(new[] { "r1 1", "r3 0" }, reports);
+        Assert.Equal("session closed", error.Message);
+        Assert.Equal(new[] { "r1" }, handled);
+
+        // The DApp withdraws a request: its work is stopped and nothing is reported.
+        await session.HandleRequestAsync(SessionRequestType.Sign, wallets[0].Value, "r4", "{}", default);
+        await session.HandleRequestAsync(SessionRequestType.Cancel, null, "r4", null, default);
+        Assert.True(raised[3].GetCancellationToken().IsCancellationRequested);
+    }
 }
