@@ -161,6 +161,11 @@ internal static partial class IconBinder
     public static void SetIcon(View view, IconSource? icon) => SetIcon(view, icon, null, false);
 
     /// <summary>
+    /// Whether the view's content sits at the top centre ("@$this.SetTopCenterGravity(IsSingleCoin)").
+    /// </summary>
+    public static void ufs(View view, bool topCenter) => view.AttachedValues().Set("TopCenterGravity", topCenter);
+
+    /// <summary>
     /// The style of a button action ("@$this.SetButtonActionStyle(Style)").
     /// </summary>
     public static void SetButtonActionStyle(View view, StyleValue style) => view.AttachedValues().Set("ButtonActionStyle", style);

@@ -6,4 +6,9 @@ internal static partial class NameResolver
     /// The identity an account is known by in the wallet list: the wallet's own id.
     /// </summary>
     public static IHasId<string> GetName(Wallet account) => account;
+
+    /// <summary>
+    /// The name the user gave the address, else defaultValue ("Address.GetNameOrDefault()").
+    /// </summary>
+    public static LorbeTo.Localization.LocalizedString GetNameOrDefault(Address address, string? defaultValue) => ApiRequestChecks.GetNameOrDefault(address, defaultValue);
 }

@@ -16,6 +16,8 @@ internal sealed partial class RewardsViewBindings
     /// </summary>
     private sealed partial class ActionCache
     {
+        internal void ViewMemberBinding002(View view, IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
+
         internal void ViewMemberBinding048(View view, IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
 
         internal void ViewMemberBinding053(View view, IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
@@ -95,6 +97,31 @@ internal sealed partial class RewardsViewBindings
         internal void ToggleEnabledWeak052(IBindingBuilderContext context)
         {
             context.Weak(true).ToggleEnabled();
+        }
+
+        internal void WeakBindingStep003(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep004(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep005(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep006(IBindingBuilderContext context)
+        {
+            context.Weak(true);
+        }
+
+        internal void WeakBindingStep007(IBindingBuilderContext context)
+        {
+            context.Weak(true);
         }
 
         internal void WeakBindingStep009(IBindingBuilderContext context)

@@ -841,6 +841,42 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, global::LorbeTo.Localization.LocalizedString>>? walletTitleSource;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? walletTitleTarget;
 
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ItemContext>, global::IconSource>>? ContextItemBinding284;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletContext>, global::LorbeTo.Localization.LocalizedString>>? ContextLocalizedBinding302;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ItemContext>, string>>? ContextTextBinding290;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletContext>, string>>? ContextTextBinding300;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? ViewFlagBinding310;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTargetBinding285;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? ViewTargetBinding308;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewTextBinding276;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewTextBinding289;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewTextBinding291;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? ViewTextBinding303;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TokenViewModel>, CoinInfo>>? badr;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TokenViewModel>, global::System.Nullable<global::Singulink.Numerics.BigDecimal>>>? bads;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? badt;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TokenViewModel>, CurrencyCode>>? badu;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::TokenViewModel>, global::System.Nullable<global::Singulink.Numerics.BigDecimal>>>? badv;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? badw;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressCoinBalance>, global::IconSource>>? bady;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? badz;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressCoinBalance>, global::Address>>? baea;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressCoinBalance>, CoinInfo>>? baec;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::AddressCoinBalance>, global::System.Nullable<global::Singulink.Numerics.BigDecimal>>>? baed;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? baee;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ItemContext>, global::IconSource>>? bael;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? baem;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ItemContext>, global::LorbeTo.Localization.LocalizedString>>? baen;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ItemContext>, string>>? baer;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? baes;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletContext>, global::IconSource>>? baex;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>? baey;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, string>>? bafa;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletContext>, object>>? bafd;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletContext>, bool>>? bafe;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, bool>>? baff;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletContext>, bool>>? bafg;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::WalletContext>, bool>>? bafi;
     private sealed partial class ActionCache
     {
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? AccountAddressStep;
@@ -1128,5 +1164,21 @@ internal sealed partial class RewardsViewBindings
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? WeakBindingSetup073Action;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? WeakBindingSetup074Action;
         internal static global::System.Action<global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? WeakBindingSetup076Action;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep160;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep162;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep168;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep170;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep171;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep174;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep175;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep176;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep177;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? BuilderStep178;
+        internal static global::System.Func<global::System.Nullable<global::Singulink.Numerics.BigDecimal>, CoinInfo, string>? ValueFunc011;
+        internal static global::System.Func<global::System.Nullable<global::Singulink.Numerics.BigDecimal>, CurrencyCode, string>? ValueFunc012;
+        internal static global::System.Func<global::System.Nullable<global::Singulink.Numerics.BigDecimal>, CoinInfo, string>? ValueFunc014;
+        internal static global::System.Action<global::Android.Views.View, global::IconSource>? ViewStep024;
+        internal static global::System.Action<global::Android.Views.View, global::IconSource>? ViewStep026;
+        internal static global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>? bdge;
     }
 }

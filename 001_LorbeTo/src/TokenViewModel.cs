@@ -2,12 +2,14 @@ using System.ComponentModel;
 using VelvoTix.ViewModels;
 
 /// <summary>
-/// A coin balance of an address as its views bind it: the coin's symbol and icon.
+/// A coin balance of an address as its views bind it: the coin's symbol and icon, and
+/// the coin's balance.
 /// </summary>
 internal sealed class TokenViewModel : BindableModelBase
 {
     private string? _symbol;
     private IconSource _icon;
+    private CoinBalance? _coinBalance;
 
     public string? Symbol
     {
@@ -26,6 +28,16 @@ internal sealed class TokenViewModel : BindableModelBase
         {
             _icon = value;
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(Icon)));
+        }
+    }
+
+    public CoinBalance? CoinBalance
+    {
+        get => _coinBalance;
+        set
+        {
+            _coinBalance = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(CoinBalance)));
         }
     }
 }
