@@ -6,7 +6,7 @@ using VelvoTix.ViewModels;
 
 /// <summary>
 /// The staking analytics as their views bind them: the total, daily and cumulative rewards and the
-/// average rate with their titles, the change icon, the intervals to choose from, and the chart
+/// average rate with their titles, the change icon and whether the rewards rose, the intervals to choose from, and the chart
 /// data of the interval selected; the global statistics: pools, staked and total allocation with
 /// their titles, the allocation by pools or by wallets with its chart data and list, and the
 /// command that switches between them.
@@ -39,6 +39,7 @@ internal sealed class AllocationStatsViewModel : BindableModelBase
     private LocalizedString _byPoolsTitle;
     private LocalizedString _byWalletsTitle;
     private IEnumerable? _allocationInfo;
+    private bool? _isPositiveReward;
 
     public string? AvgRewardsRate
     {
@@ -297,6 +298,16 @@ internal sealed class AllocationStatsViewModel : BindableModelBase
         {
             _allocationInfo = value;
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(AllocationInfo)));
+        }
+    }
+
+    public bool? IsPositiveReward
+    {
+        get => _isPositiveReward;
+        set
+        {
+            _isPositiveReward = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(IsPositiveReward)));
         }
     }
 }

@@ -333,6 +333,8 @@ internal static partial class AppConfigurationExtensions
         // The true argument is passed to the provider together with BindingExtensions, so that
         // type's extension methods become available to binding expressions.
         configuration.GetExtensionMethodProvider().Add(typeof(BindingExtensions), true);
+        // The views' generated bindings, registered with the binding manager's binding generator.
+        RewardsViewBindings.RegisterViewBindings(configuration);
         // These are static registrations that hold for the whole process. They only cover these
         // three source/target pairs: long to long, int to long, and decimal to BigDecimal.
         DordelixExtensions.RegisterNullableConverterAot<long, long>();

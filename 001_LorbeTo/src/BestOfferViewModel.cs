@@ -5,7 +5,7 @@ using VelvoTix.ViewModels;
 
 /// <summary>
 /// An offer of a bid release as its views bind it: the amount and the amount to receive, the rate
-/// and symbol with their titles, the pool icon, whether it is the best offer and whether it is
+/// and symbol with their titles, whether the rate rose, the pool icon, whether it is the best offer and whether it is
 /// selected.
 /// </summary>
 internal sealed class BestOfferViewModel : BindableModelBase
@@ -19,6 +19,7 @@ internal sealed class BestOfferViewModel : BindableModelBase
     private string? _rate;
     private LocalizedString _rateTitle;
     private string? _symbol;
+    private bool? _isPositiveRate;
 
     public string? Amount
     {
@@ -107,6 +108,16 @@ internal sealed class BestOfferViewModel : BindableModelBase
         {
             _symbol = value;
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(Symbol)));
+        }
+    }
+
+    public bool? IsPositiveRate
+    {
+        get => _isPositiveRate;
+        set
+        {
+            _isPositiveRate = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(IsPositiveRate)));
         }
     }
 }

@@ -5,8 +5,8 @@ using VelvoTix.ViewModels;
 
 /// <summary>
 /// A staking position of a pool as its views bind it: the pool's name and status, the amount staked
-/// and the last rewards, whether it is active, its icon, the change and error icons, the error the
-/// tooltip command shows and the command itself.
+/// and the last rewards and whether they rose, whether it is active, its icon, the change and error
+/// icons, the error the tooltip command shows and the command itself.
 /// </summary>
 internal sealed class DataItemType : BindableModelBase
 {
@@ -20,6 +20,7 @@ internal sealed class DataItemType : BindableModelBase
     private IconSource _errorIcon;
     private object? _error;
     private ICompositeCommand? _showTooltipCommand;
+    private bool? _isPositiveReward;
 
     public string? Name
     {
@@ -118,6 +119,16 @@ internal sealed class DataItemType : BindableModelBase
         {
             _showTooltipCommand = value;
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(ShowTooltipCommand)));
+        }
+    }
+
+    public bool? IsPositiveReward
+    {
+        get => _isPositiveReward;
+        set
+        {
+            _isPositiveReward = value;
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(IsPositiveReward)));
         }
     }
 }

@@ -14,4 +14,9 @@ internal sealed class FlagValue : IHasLocalizedName
     /// The icon the flag is shown with.
     /// </summary>
     public IconSource Icon { get; init; }
+
+    /// <summary>
+    /// The line shown under the name, if any.
+    /// </summary>
+    public string? Subtitle { get; init; }
 }

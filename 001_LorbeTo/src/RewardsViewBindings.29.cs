@@ -816,7 +816,7 @@ internal sealed partial class RewardsViewBindings
             return DecimalFormatter.ajke(value.GetValueOrDefault(), (CurrencyCode)coin, default(ReadOnlySpan<char>), default(ReadOnlySpan<char>));
         }
 
-        internal bool IsSectionSelected158(ISelectorSection section, Coin coin)
+        internal bool IsSectionSelected158(ISelectorSection section, AddressCoinBalance coin)
         {
             return section.IsSelected(coin);
         }

@@ -63,4 +63,8 @@ internal interface IValidatedValue : IValidatable, IDescribed, ISection, IWrappe
     string Value { get; set; }
 
     global::LorbeTo.Localization.LocalizedString Hint { get; }
+
+    VelvoTix.Enums.EnumFlags<ViewFlag> Flags { get; }
+
+    bool HideStroke { get; }
 }
