@@ -245,6 +245,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApiRateLimiterComponent())
             .WithComponent(new ApiBatchComponent())
             .WithComponent(new ApiRequestDecorator(50))
+            .WithComponent(new BalanceApiProvider()) // answers ApiRequestDecorator's balance batches (BatchApiRequest<BalanceRequest2, …>) on the API service
             .WithComponent(new ApiCacheKeyComponent())
             .WithComponent(new ApiAuthTokenComponent())
             .WithComponent(new ApiRefreshComponent())
@@ -298,6 +299,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new GraphQlEndpointHandler())
             .WithComponent(new PendingClaimsApiHandler())
             .WithComponent(new BeamClaimComponent())
+            .WithComponent(new BeamQueryHandler())
+            .WithComponent(new TransactionHashesHandler())
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
             .WithComponent(new ProjectConfigApiHandler())
@@ -348,6 +351,8 @@ internal static partial class AppConfigurationExtensions
         // The true argument is passed to the provider together with BindingExtensions, so that
         // type's extension methods become available to binding expressions.
         configuration.GetExtensionMethodProvider().Add(typeof(BindingExtensions), true);
+        // The views' generated bindings, registered with the binding manager's binding generator.
+        RewardsViewBindings.RegisterViewBindings(configuration);
         // These are static registrations that hold for the whole process. They only cover these
         // three source/target pairs: long to long, int to long, and decimal to BigDecimal.
         DordelixExtensions.RegisterNullableConverterAot<long, long>();
