@@ -222,9 +222,20 @@ public sealed class SignR4Tests
         using var services = new KeyServices();
         var security = services.Security;
         var password = (VelvoTix.Enums.EnumFlags<ApiFeature2>)ApiFeature2.Password;
+        var device = (VelvoTix.Enums.EnumFlags<ApiFeature2>)ApiFeature2.Device;
         Assert.False(await security.TryInvoke<CommandHost, FlagRequest, ValueTask<bool?>>(new FlagRequest(password)));
+        // While no password is set, a device key is made and kept ("g").
+        using (var deviceKey = await security.TryInvoke<CommandHost, ApiRequest4, ValueTask<Disposable<ApiHandle>>>(new ApiRequest4(device)))
+        using (var kept = await ApiClient.ReadAsync(security, "g", null, default))
+        {
+            Assert.Equal(32, deviceKey.Target.Length);
+            Assert.Equal(deviceKey.Target, kept.Target);
+        }
 
         Assert.True(await security.TryInvoke(new ApiEventRequest(ApiFeature2.Password, Password("first secret"))));
+        // A password replaces the device key.
+        Assert.True((await ApiClient.ReadAsync(security, "g", null, default)).IsEmpty);
+        Assert.True((await security.TryInvoke<CommandHost, ApiRequest4, ValueTask<Disposable<ApiHandle>>>(new ApiRequest4(device))).IsEmpty);
         using (var stored = await ApiClient.ReadAsync(security, "z", null, default))
         {
             // The cost, 16 salt bytes and the 32-byte scrypt hash; the password itself is not kept.
