@@ -1,4 +1,5 @@
 using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
 using VelvoTix.Common;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Enums;
@@ -74,5 +75,18 @@ internal static partial class ApiClient
             return await context.TryInvoke<ApiCallContext, MnemonicRequest, ValueTask<Disposable<Mnemonic>>>(new MnemonicRequest(type, [words.Target], language), metadata,
                 cancellationToken).ConfigureAwait(false);
         }
+    }
+
+    /// <summary>
+    /// The signing keys of private keys opened from a keystore file, each read as the serializer
+    /// service reads a kept key (LookupRequest); the security service keeps none of them.
+    /// </summary>
+    public static ValueTask<PooledReadOnlyList<Cipher>> DecryptAsync(ApiCallContext context, PooledArray<ApiHandle> items, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken)
+    {
+        var ciphers = new Cipher[items.Count];
+        for (var i = 0; i < ciphers.Length; i++)
+            ciphers[i] = IDordelixService<ISerializer>.Instance.Invoke<ISerializer, LookupRequest, Cipher>(new LookupRequest(items[i]), metadata, cancellationToken);
+        return new ValueTask<PooledReadOnlyList<Cipher>>(new PooledReadOnlyList<Cipher>(ciphers));
     }
 }

@@ -1,7 +1,8 @@
 /// <summary>
 /// The method name passed in is stored as _responseKey and returned by GetMethod.
 /// </summary>
-internal sealed class JsonApiRequest : global::VelvoTix.Api.Interfaces.IAsyncApiRequest<ApiContext, JsonApiRequest, string>
+internal sealed class JsonApiRequest : global::VelvoTix.Api.Interfaces.IAsyncApiRequest<ApiContext, JsonApiRequest, string>,
+    global::VelvoTix.Api.Interfaces.IAsyncApiRequest<ApiContext, JsonApiRequest, KeystoreBase?>
 {
     private readonly global::System.Text.Json.JsonElement _params;
     private readonly ApiEndpoint _request;
@@ -17,6 +18,17 @@ internal sealed class JsonApiRequest : global::VelvoTix.Api.Interfaces.IAsyncApi
         // as given.
         _params = @params;
     }
+
+    /// <summary>The same request asking what pasted text is: a keystore file (Json), answered with the keystore.</summary>
+    public JsonApiRequest(string json)
+    {
+        VelvoTix.Should.NotBeNull(json, "json");
+        Json = json;
+        _request = null!;
+        _responseKey = null!;
+    }
+
+    public string Json { get; } = null!;
 
     public global::System.Text.Json.JsonElement GetPayload() => _params;
 

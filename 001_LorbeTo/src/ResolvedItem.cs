@@ -1,6 +1,6 @@
 /// <summary>
-/// An item resolved from its guid.
+/// An item resolved from its guid (or from a keystore file: ItemHolder).
 /// </summary>
-internal sealed class ResolvedItem
+internal class ResolvedItem
 {
 }

@@ -15,4 +15,7 @@ internal static partial class ValueConverter
         bytes.CopyTo(destination);
         return bytes.Length;
     }
+
+    /// <summary>The count of bytes hex text ("0x" optional) stands for; 0 for text that is none.</summary>
+    public static int GetHexByteLength(string? text) => string.IsNullOrEmpty(text) ? 0 : FromHex(text, false).Length;
 }

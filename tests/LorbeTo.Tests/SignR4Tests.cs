@@ -212,6 +212,44 @@ public sealed class SignR4Tests
         Assert.Null(onEvm);
     }
 
+    [Fact]
+    public async Task KeystoreFileIsWrittenForAKeyAndOpensOnlyWithItsPassword()
+    {
+        using var services = new KeyServices();
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new KeystoreApiHandler()));
+        var keyPassword = Password("keystore password").Target;
+
+        var json = await data.TryInvoke<ApiContext, AddressApiRequest, ValueTask<string>>(
+            new AddressApiRequest(null, new ApiHandle(PrivateKey.ToArray(), ApiTargetKind.anoa), keyPassword));
+        var keystore = await data.TryInvoke<ApiContext, JsonApiRequest, ValueTask<KeystoreBase?>>(new JsonApiRequest(json.Replace('"', '“')));
+
+        Assert.Contains("\"n\":131072", json);
+        var opened = (ItemHolder)(await keystore!.ResolveItemsAsync(Password("keystore password"), null, default))!;
+        Assert.Equal(PrivateKey, ((PublicKey)Assert.Single(opened.Items)).GetPrivateKey().Rent().Memory.ToArray());
+        Assert.Null(await keystore.ResolveItemsAsync(Password("another password"), null, default));
+        Assert.Null(await data.TryInvoke<ApiContext, JsonApiRequest, ValueTask<KeystoreBase?>>(new JsonApiRequest(json.Replace("\"n\":131072", "\"n\":0"))));
+    }
+
+    [Fact]
+    public async Task KeystoreFileOfTheSecretStorageFormatOpensWithPbkdf2()
+    {
+        // The PBKDF2 example file of the format (Web3 secret storage, version 3), password "testpassword".
+        using var services = new KeyServices();
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new KeystoreApiHandler()));
+        const string pbkdf2 = """
+            {"crypto":{"cipher":"aes-128-ctr","cipherparams":{"iv":"6087dab2f9fdbbfaddc31a909735c1e6"},"ciphertext":"5318b4d5bcd28de64ee5559e671353e16f075ecae9f99c7a79a38af5f869aa46",
+            "kdf":"pbkdf2","kdfparams":{"c":262144,"dklen":32,"prf":"hmac-sha256","salt":"ae3cd4e7013836a3df6bd7241b12db061dbe2c6785853cce422d148a624ce0bd"},
+            "mac":"517ead924a9d0dc3124507e3393d175ce3ff7c1e96529c6c555ce9e51205e9b2"},"id":"3198bc9c-6672-5ab3-d995-4942343ae5b6","version":3}
+            """;
+
+        var keystore = await data.TryInvoke<ApiContext, JsonApiRequest, ValueTask<KeystoreBase?>>(new JsonApiRequest(pbkdf2));
+        var opened = (ItemHolder)(await keystore!.ResolveItemsAsync(Password("testpassword"), null, default))!;
+        Assert.Equal("7a28b5ba57c53603b0b07b56bba752f7784bf506fa95edc395f5cf6c7514fe9d",
+            Convert.ToHexStringLower(((PublicKey)Assert.Single(opened.Items)).GetPrivateKey().Rent().Memory.Span));
+    }
+
     private static Disposable<ApiHandle> Password(string text) => Disposable.ToDisposable(new ApiHandle(MemoryMarshal.AsBytes(text.AsSpan()).ToArray(), ApiTargetKind.Binary));
 
     [Fact]
