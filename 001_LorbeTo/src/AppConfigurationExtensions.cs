@@ -168,6 +168,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new DataBackupManager())
             .WithComponent(cache)
             .WithComponent(new DataRestoreManager())
+            .WithComponent(new KeystoreApiHandler()) // a key's backup file written and a pasted one read back (AddressApiRequest, JsonApiRequest of ApiContext): the data service's backup/restore, which the empty DataBackupManager/DataRestoreManager of this chain name
             .WithComponent(new DataIndexBuilder())
             .WithComponent(new DataSearchProvider())
             .WithComponent(new DataFilterBuilder())
