@@ -146,12 +146,22 @@ public sealed class SignR4Tests
             "message":{"from":{"name":"Cow","wallet":"0xCD2a3d9F938E13CD947Ec05AbC7FE734Df8DD826"},"to":{"name":"Bob","wallet":"0xbBbBBBBbbBBBbbbBbbBbbbbBBbBbbbbBbBbbBBbB"},"contents":"Hello, Bob!"}}
             """;
 
+        var address = EvmAddress("0x9d8A62f656a8d1615C1294fd71e9CFb3E4855A4F");
         using var response = await wallet.TryInvoke<Wallet, ApiRequest3<ApiResponse4>, ValueTask<ApiResponse4>>(
-            new ApiRequest3<ApiResponse4>(EvmAddress("0x9d8A62f656a8d1615C1294fd71e9CFb3E4855A4F"), new ApiContext3(Encoding.UTF8.GetBytes(json), ApiMessageType.Encrypted)));
+            new ApiRequest3<ApiResponse4>(address, new ApiContext3(Encoding.UTF8.GetBytes(json), ApiMessageType.Encrypted)));
 
         // The digest of this typed data given in EIP-712.
         var digest = Convert.FromHexString("be609aee343fb3c4b28e1df9e632fca64fcfaede20f02e86244efddf30957bd2");
         Assert.Equal(SignerPublicKey(), ((TypedBuffer)KeyCodecBase.Decode(response.Signature.ReadOnlySpan, digest)).Data.ToArray());
+
+        // Typed data with an array member is signed only as Encrypted (typed data v4).
+        var withArray = json.Replace("{\"name\":\"contents\",\"type\":\"string\"}", "{\"name\":\"contents\",\"type\":\"string[]\"}")
+            .Replace("\"contents\":\"Hello, Bob!\"", "\"contents\":[\"Hello, Bob!\"]");
+        await Assert.ThrowsAsync<NotSupportedException>(async () => await wallet.TryInvoke<Wallet, ApiRequest3<ApiResponse4>, ValueTask<ApiResponse4>>(
+            new ApiRequest3<ApiResponse4>(address, new ApiContext3(Encoding.UTF8.GetBytes(withArray), ApiMessageType.Envelope))));
+        using var v4 = await wallet.TryInvoke<Wallet, ApiRequest3<ApiResponse4>, ValueTask<ApiResponse4>>(
+            new ApiRequest3<ApiResponse4>(address, new ApiContext3(Encoding.UTF8.GetBytes(withArray), ApiMessageType.Encrypted)));
+        Assert.Equal(65, v4.Signature.Count);
     }
 
     [Fact]
