@@ -9,7 +9,13 @@ using System.Threading.Tasks;
 using VelvoTix.App;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Common.Interfaces;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.Common;
 using VelvoTix.Extensions;
+using VelvoTix.Logging;
+using VelvoTix.Logging.Api;
+using VelvoTix.Logging.Interfaces;
+using VelvoTix.Metadata.Interfaces;
 using Xunit;
 
 namespace LorbeTo.Tests;
@@ -154,5 +160,50 @@ public sealed class CompR4Tests : IDisposable
         using (var plain = await ApiClient.ParseAsync(data, alice, AssetKinds.Primary, default, null, default, null, default))
             Assert.Equal(alice, Assert.Single(plain).bksg);
         Assert.Equal(1, asked);
+    }
+
+    /// <summary>The log the app writes to, kept in memory.</summary>
+    private sealed class LogLines : IApiHandlerComponent<ILogger, IsLogEnabledRequest, bool?>, IApiHandlerComponent<ILogger, LogRequest, Unit>
+    {
+        public readonly System.Collections.Concurrent.ConcurrentQueue<string> Lines = new();
+
+        public bool? TryInvoke(IsLogEnabledRequest request, ILogger owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) => true;
+
+        public Unit TryInvoke(LogRequest request, ILogger owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Lines.Enqueue(request.Message);
+            return default;
+        }
+    }
+
+    [Fact]
+    public async Task HttpCallOfTheApiServiceIsLoggedWithItsSecretHeadersMasked()
+    {
+        using var listener = StartWalletApi(_ => new { ok = true }, out var prefix);
+        var api = new ApiServiceOwner();
+        foreach (var component in new object[] { new LorbeTo.Net.HttpRequestHandler(10000), new HttpLoggingDecorator() })
+            Assert.True(api.Components.TryAdd(component));
+        var previous = IDordelixService<ILogger>.Optional;
+        var logger = new Logger();
+        var log = new LogLines();
+        Assert.True(logger.Components.TryAdd(log));
+        IDordelixService<ILogger>.Initialize(logger);
+        try
+        {
+            var request = new ApiRequest5(prefix + "x", RequestMethod.Post, "{\"params\":{\"a\":1}}", default);
+            request.SetHeader("Authorization", "Bearer s3cret");
+            request.SetHeader("X-Wallet", "w1");
+            using var response = await api.TryInvoke<BalanceService, ApiRequest5, ValueTask<ApiResponse>>(request);
+
+            var lines = log.Lines.ToArray();
+            Assert.Contains(lines, line => line.Contains("Authorization - ***") && line.Contains("X-Wallet - w1"));
+            Assert.DoesNotContain(lines, line => line.Contains("s3cret"));
+            Assert.Contains(lines, line => line == $"HTTP:{request.Id} - {{\"params\":{{\"a\":1}}}}");
+            Assert.Contains(lines, line => line.Contains("\"ok\":true"));
+        }
+        finally
+        {
+            IDordelixService<ILogger>.Initialize(previous);
+        }
     }
 }
