@@ -16,6 +16,8 @@ using VelvoTix.Logging;
 using VelvoTix.Logging.Api;
 using VelvoTix.Logging.Interfaces;
 using VelvoTix.Metadata.Interfaces;
+using VelvoTix.Serialization;
+using VelvoTix.Serialization.Interfaces;
 using Xunit;
 
 namespace LorbeTo.Tests;
@@ -32,6 +34,8 @@ public sealed class CompR4Tests : IDisposable
     private readonly HandlerTarget? _storage = IDordelixService<HandlerTarget>.Optional;
     private readonly BalanceService? _api = IDordelixService<BalanceService>.Optional;
     private readonly ApiContext? _context = IDordelixService<ApiContext>.Optional;
+    private readonly CommandHost? _security = IDordelixService<CommandHost>.Optional;
+    private readonly ISerializer? _serializer = IDordelixService<ISerializer>.Optional;
 
     public void Dispose()
     {
@@ -39,6 +43,8 @@ public sealed class CompR4Tests : IDisposable
         IDordelixService<HandlerTarget>.Initialize(_storage);
         IDordelixService<BalanceService>.Initialize(_api);
         IDordelixService<ApiContext>.Initialize(_context);
+        IDordelixService<CommandHost>.Initialize(_security);
+        IDordelixService<ISerializer>.Initialize(_serializer);
         try
         {
             Directory.Delete(_folder, true);
@@ -205,5 +211,46 @@ public sealed class CompR4Tests : IDisposable
         {
             IDordelixService<ILogger>.Initialize(previous);
         }
+    }
+
+    [Fact]
+    public async Task ImportedKeyIsKeptForTheWalletsAddressesUntilItsLastUseIsDropped()
+    {
+        // The wallet's key handler (SerializationApiHandler, on ApiHandlerComponentBase) keeps the
+        // key in the security service's secrets and its use count in the storage service.
+        IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+        var storage = new StorageServiceOwner();
+        await using var sqlite = new SqliteApiHandler(_folder);
+        Assert.True(storage.Components.TryAdd(sqlite));
+        IDordelixService<HandlerTarget>.Initialize(storage);
+        var security = new SecurityServiceOwner();
+        Assert.True(security.Components.TryAdd(new SecurityKeyStore()));
+        IDordelixService<CommandHost>.Initialize(security);
+        var serializer = new Serializer();
+        Assert.True(serializer.Components.TryAdd(new ProtobufSerializerComponent()));
+        IDordelixService<ISerializer>.Initialize(serializer);
+        var wallet = new Wallet("w1");
+        Assert.True(wallet.Components.TryAdd(SerializationApiHandler.Instance2));
+        var privateKey = new byte[32];
+        privateKey[31] = 7;
+        using var key = serializer.TryInvoke<ISerializer, LookupRequest, Cipher>(new LookupRequest(new ApiHandle(privateKey, ApiTargetKind.anoa)), null, default)!;
+        var id = ((IHasId<string>)key).Id;
+        Address address = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", new ApiNetwork("eth", "Ethereum", "", 0), null!,
+            ((IKeyOwner)key).GetAddressInfo(), null!);
+
+        Assert.Null((await ApiClient.GetCipherAsync(wallet, address, null, default)).Target);
+        Assert.True(await wallet.TryInvoke<Wallet, ApiRequest6, ValueTask<bool?>>(new ApiRequest6(key)));
+        Assert.True(await wallet.TryInvoke<Wallet, ApiRequest6, ValueTask<bool?>>(new ApiRequest6(key)));
+        using (var cipher = await ApiClient.GetCipherAsync(wallet, address, null, default))
+            Assert.Equal(id, ((IHasId<string>)cipher.Target!).Id);
+
+        // Two uses: the first drop keeps the key, the second drops it from the secrets.
+        await wallet.TryInvoke<Wallet, InvalidateRequest2, Task>(InvalidateRequest2.Instance)!;
+        using (var kept = await ApiClient.ReadAsync(security, id, null, default))
+            Assert.False(kept.IsEmpty);
+        await wallet.TryInvoke<Wallet, InvalidateRequest2, Task>(InvalidateRequest2.Instance)!;
+        using (var dropped = await ApiClient.ReadAsync(security, id, null, default))
+            Assert.True(dropped.IsEmpty);
+        Assert.Null((await ApiClient.GetCipherAsync(wallet, address, null, default)).Target);
     }
 }
