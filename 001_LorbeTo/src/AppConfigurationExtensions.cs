@@ -77,7 +77,9 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApplicationNetworkMonitor())
             .WithComponent(new ApplicationFileAccess())
             .WithComponent(new ApplicationEnvironment())
+            .WithComponent(new ApplicationApiDecorator2())
             .WithComponent(new ExchangeRateHandler())
+            .WithComponent(new ApplicationDecoratorsApiHandler())
             .WithComponent(new DeeplinkRewriteDecorator())
             .WithComponent(new DeepLinkApiHandler())
             .ServiceConfiguration<IViewModelManager>()
@@ -104,8 +106,10 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new SecuritySessionTracker())
             .WithComponent(new SecurityEncryptionProvider())
             .WithComponent(new SecurityFallbackHandler(17))
+            .WithComponent(new EncryptedStorageHandler(17)) // the password store of ApiRequest/ApiEventRequest, which ApiProviderDecorator above decorates; 17 is its scrypt cost as in the (17) of the two lines of this chain no class of the app has
             .WithComponent(new DefaultApiHandler())
-            .WithComponent(new ApiRequestFlagDecorator());
+            .WithComponent(new ApiRequestFlagDecorator())
+            .WithComponent(new ActiveInstanceApiHandler());
     }
 
     /// <summary>
@@ -137,11 +141,14 @@ internal static partial class AppConfigurationExtensions
             .WithService<ApiContext>(new DataServiceOwner())
             .WithComponent(new ObservableApiComponent())
             .WithComponent(new CachedApiHandlerDecorator())
+            .WithComponent(new CryptoCurrencyApiComponent()) // answers ApiProviderRequest on ApiContext (WalletApiProviders.cs): the built-in coins
+            .WithComponent(new AddressLookupHandler()) // answers AddressRequest7 on ApiContext (ApiClient.GetContractAddressesAsync, sent by TokenApiHandler)
             .WithComponent(new NetworkInfoHandler())
             .WithComponent(new AddressApiHandlerComponent())
             .WithComponent(new AddressHandler())
             .WithComponent(new WalletApiHandlerComponent())
             .WithComponent(new NetworkApiHandler())
+            .WithComponent(new NameResolveHandler())
             .WithComponent(new BalanceApiHandler2())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
@@ -208,6 +215,7 @@ internal static partial class AppConfigurationExtensions
         return configuration.WithService<BalanceService>(new ApiServiceOwner())
             .WithComponent(new ApiHandlerDecorator2())
             .WithComponent(new LorbeTo.Net.HttpRequestHandler(60000L))
+            .WithComponent(new HttpLoggingDecorator())
             .WithComponent(new WebSocketComponent())
             .WithComponent(new HttpCookieComponent())
             .WithComponent(new HttpRetryComponent())
@@ -237,6 +245,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApiRateLimiterComponent())
             .WithComponent(new ApiBatchComponent())
             .WithComponent(new ApiRequestDecorator(50))
+            .WithComponent(new BalanceApiProvider()) // answers ApiRequestDecorator's balance batches (BatchApiRequest<BalanceRequest2, …>) on the API service
             .WithComponent(new ApiCacheKeyComponent())
             .WithComponent(new ApiAuthTokenComponent())
             .WithComponent(new ApiRefreshComponent())
@@ -300,16 +309,19 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletHeaderHandler())
             .WithComponent(new WalletsApiHandler())
             .WithComponent(new SessionApiProvider2())
+            .WithComponent(new SessionApiProvider())
             .WithComponent(new PoolApiProvider())
             .WithComponent(new OfferIdApiHandler())
             .WithComponent(new PoolOffersApiComponent())
             .WithComponent(new CoinRewardsProvider())
             .WithComponent(new RewardsHandler())
             .WithComponent(new StakingPoolsProvider())
+            .WithComponent(new PoolApiHandler())
             .WithComponent(new WalletRequestHandler())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())
+            .WithComponent(new ChainAddressApiHandler())
             .WithComponent(new DerivationPathHandler())
             .WithComponent(new AllowanceHandler())
             .WithComponent(new CoinApiProvider())
@@ -339,6 +351,8 @@ internal static partial class AppConfigurationExtensions
         // The true argument is passed to the provider together with BindingExtensions, so that
         // type's extension methods become available to binding expressions.
         configuration.GetExtensionMethodProvider().Add(typeof(BindingExtensions), true);
+        // The views' generated bindings, registered with the binding manager's binding generator.
+        RewardsViewBindings.RegisterViewBindings(configuration);
         // These are static registrations that hold for the whole process. They only cover these
         // three source/target pairs: long to long, int to long, and decimal to BigDecimal.
         DordelixExtensions.RegisterNullableConverterAot<long, long>();
