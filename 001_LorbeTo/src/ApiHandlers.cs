@@ -131,7 +131,8 @@ internal readonly struct AddressCoinRequest2 : IApiRequestBase, IApiAddress
     }
 }
 
-internal sealed class CoinAddressesRequest : ApiRequestBase2, IAsyncApiRequestBase, INetworkRequest
+internal sealed class CoinAddressesRequest : ApiRequestBase2, IAsyncApiRequestBase, INetworkRequest,
+    IApiRequestBase<ApiOwner, CoinAddressesRequest, ValueTask<IReadOnlyDictionary<Address, IReadOnlyList<AssetBalance>>>>
 {
     private readonly IReadOnlyList<Address> _addresses;
     private readonly Coin _coin;

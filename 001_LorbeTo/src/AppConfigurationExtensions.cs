@@ -301,6 +301,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new BeamClaimComponent())
             .WithComponent(new BeamQueryHandler())
             .WithComponent(new TransactionHashesHandler())
+            .WithComponent(new PoolsApiProvider())
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
             .WithComponent(new ProjectConfigApiHandler())

@@ -14,8 +14,6 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<DataPair<PoolApiHandler.PoolInfo, StakingArgs>>> NominatedPools => GetTypeInfo<ApiResponse3<DataPair<PoolApiHandler.PoolInfo, StakingArgs>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<PoolsApiProvider.PoolOptions>>> PoolsResponse => GetTypeInfo<ApiResponse3<ApiResult4<PoolsApiProvider.PoolOptions>>>();
-
     public JsonTypeInfo<ApiResponse3<ContractSet<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs>>> StakingResponse => GetTypeInfo<ApiResponse3<ContractSet<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<TokenListHandler.TokenInfo[]>>> TokenInfoArrayResponse => GetTypeInfo<ApiResponse3<ApiResult4<TokenListHandler.TokenInfo[]>>>();

@@ -20,10 +20,26 @@ using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 using Singulink.Numerics;
 
-internal sealed class PoolsApiProvider : IApiHandlerComponent<ApiOwner>
+internal sealed partial class PoolsApiProvider : IApiHandlerComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, CoinAddressesRequest, ValueTask<IReadOnlyDictionary<Address, IReadOnlyList<AssetBalance>>>>, ISupportApiHandlerComponent<ApiOwner, CoinAddressesRequest>
 {
     public PoolsApiProvider()
     {
+    }
+
+    /// <summary>
+    /// Asks the wallet API for the mining pools of the request's addresses and their balances in
+    /// the request's coin.
+    /// </summary>
+    public ValueTask<IReadOnlyDictionary<Address, IReadOnlyList<AssetBalance>>> TryInvoke(CoinAddressesRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken)
+    {
+        var key = "";
+        GetStatus(request, ref key);
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetDescriptor(request, out var url, out var requestType, out var responseType, ref flags);
+        return ApiCall.InvokeAsync(owner, url, body, requestType, responseType, flags,
+            response => GetPagesByKeyAsync(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
     }
 
     public async ValueTask<IReadOnlyDictionary<Address, IReadOnlyList<AssetBalance>>> GetPagesByKeyAsync(ApiOwner owner, CoinAddressesRequest request, ApiResponse3<ApiResult4<PoolOptions>> response, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)

@@ -15,9 +15,9 @@ using Xunit;
 namespace LorbeTo.Tests;
 
 /// <summary>
-/// Beam claims invoked on the app's API service (ApiOwner = BalanceService) with the components
-/// AppConfigurationExtensions.ConfigureBalanceService adds for them; the claims' GraphQL API is a
-/// small server on 127.0.0.1.
+/// Beam claims and mining pool balances invoked on the app's API service (ApiOwner = BalanceService)
+/// with the components AppConfigurationExtensions.ConfigureBalanceService adds for them; the
+/// claims' GraphQL API and the wallet API are small servers on 127.0.0.1.
 /// </summary>
 [Collection(nameof(CompositeUiTests))]
 public sealed class BeamR4Tests
@@ -33,10 +33,10 @@ public sealed class BeamR4Tests
     }
 
     /// <summary>
-    /// A GraphQL API on this machine: each call's path, query and variables go to answer, which
-    /// gives the aliased "result" of the reply, or the message of an error.
+    /// A server on this machine: each call's path and JSON body go to reply, which gives the
+    /// JSON answer.
     /// </summary>
-    private static (string Base, Task Server, HttpListener Listener) StartGraphQl(int calls, Func<string, string, JsonElement, (object? Result, string? Error)> answer)
+    private static (string Base, Task Server, HttpListener Listener) StartServer(int calls, Func<string, JsonElement, object> reply)
     {
         var listener = new HttpListener();
         var baseUrl = $"http://127.0.0.1:{Random.Shared.Next(20000, 60000)}";
@@ -48,15 +48,23 @@ public sealed class BeamR4Tests
             {
                 var context = await listener.GetContextAsync();
                 using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
-                var (result, error) = answer(context.Request.Url!.AbsolutePath, body.RootElement.GetProperty("query").GetString()!,
-                    body.RootElement.GetProperty("variables"));
-                object reply = error == null ? new { data = new { result } } : new { data = (object?)null, errors = new[] { new { message = error } } };
-                await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(reply));
+                await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(reply(context.Request.Url!.AbsolutePath, body.RootElement)));
                 context.Response.Close();
             }
         });
         return (baseUrl, server, listener);
     }
+
+    /// <summary>
+    /// The claims' GraphQL API: each call's path, query and variables go to answer, which gives
+    /// the aliased "result" of the reply, or the message of an error.
+    /// </summary>
+    private static (string Base, Task Server, HttpListener Listener) StartGraphQl(int calls, Func<string, string, JsonElement, (object? Result, string? Error)> answer) =>
+        StartServer(calls, (path, body) =>
+        {
+            var (result, error) = answer(path, body.GetProperty("query").GetString()!, body.GetProperty("variables"));
+            return error == null ? new { data = new { result } } : new { data = (object?)null, errors = new[] { new { message = error } } };
+        });
 
     private static Address Account() => NetworkAddress.FromPublicKey(PublicKey, (AddressNetwork)AssetKinds.Primary, null!, null)!;
 
@@ -190,6 +198,60 @@ public sealed class BeamR4Tests
             foreach (var coin in coins)
                 result.GetOrAddValueRef(coin.Id) = coin;
             return new ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>(result);
+        }
+    }
+
+    [Fact]
+    public async Task MiningPoolBalancesOfTwoAddressesAreGivenOnlyForTheAddressWithAnAccount()
+    {
+        var polkadot = (AddressNetwork)AssetKinds.Primary;
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new NetworkApiHandler()));
+        var previous = IDordelixService<ApiContext>.Optional;
+        IDordelixService<ApiContext>.Initialize(data);
+        try
+        {
+            var mine = Account();
+            Address other = NetworkAddress.FromPublicKey(Convert.FromHexString("8eaf04151687736326c9fea17e25fc5287613693c912909cb226aa4794f26a48"), polkadot, null!, null)!;
+            string? asked = null;
+            var (baseUrl, server, listener) = StartServer(1, (path, body) =>
+            {
+                asked = $"{path} {body.GetProperty("params").GetRawText()}";
+                return new
+                {
+                    result = new
+                    {
+                        data = new
+                        {
+                            pools = new[]
+                            {
+                                new
+                                {
+                                    owner = 3, wallet = new { id = other.Value }, stats = new { hashrate = "12.5", hashrate1h = "11.0" }, coin = "open", inactiveThreshold = "600",
+                                    accounts = new[] { new { address = mine.Value, balance = "15000000000", lastShare = "2500000000" } }
+                                }
+                            }
+                        }
+                    }
+                };
+            });
+            using var _ = listener;
+            var service = CreateService(new BaseUrlApiHandler(baseUrl, 0), new LorbeTo.Net.HttpRequestHandler(10000), new PoolsApiProvider());
+            var dot = new CryptoCurrency(polkadot, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
+
+            var balances = await service.TryInvoke(new CoinAddressesRequest([mine, other], dot), null, default);
+            await server;
+
+            Assert.Equal($"/b93268d4-0f7c-4682-b022-7b02d9872a91 {{\"addresses\":[\"{mine.Value}\",\"{other.Value}\"]}}", asked);
+            var (address, held) = Assert.Single(balances);
+            Assert.Same(mine, address);
+            var balance = Assert.Single(held);
+            Assert.Equal(("3", other.Value, "12.5", 1.5m, 0.25m, "600"), (balance.Id, balance.Address.Value, balance.Name, (decimal)balance.Balance, (decimal)balance.LastShare, balance.Status));
+            Assert.Same(AssetType2.Open, balance.Type);
+        }
+        finally
+        {
+            IDordelixService<ApiContext>.Initialize(previous);
         }
     }
 
