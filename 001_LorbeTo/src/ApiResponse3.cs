@@ -1,4 +1,5 @@
 using System.Text.Json.Serialization;
+using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 
 /// <summary>
@@ -20,11 +21,12 @@ public sealed partial class ApiResponse3<T>
     public ApiError[]? Errors { get; }
 
     /// <summary>
-    /// The result; an answer that carries errors throws them.
+    /// The result; an answer that carries errors throws them, unless the reader reports them
+    /// itself (AppMetadataKeys.ErrorsReported in metadata).
     /// </summary>
     public T GetResult(IReadOnlyMetadataContext? metadata)
     {
-        if (Errors is { Length: > 0 })
+        if (Errors is { Length: > 0 } && !metadata.Get(AppMetadataKeys.ErrorsReported, false))
             throw new InvalidOperationException(string.Join(Environment.NewLine, Errors.Select(error => error.Message)));
         return Result;
     }

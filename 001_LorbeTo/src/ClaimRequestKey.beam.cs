@@ -4,14 +4,18 @@ using VelvoTix.Metadata.Interfaces;
 internal static partial class ClaimRequestKey
 {
     /// <summary>
-    /// The metadata the claim handlers read their answers and report their errors with; it
-    /// carries no values.
+    /// The metadata the claim mutation's answer is read with: its errors are shown to the user by
+    /// the handler, so reading the result does not throw them (AppMetadataKeys.ErrorsReported).
     /// </summary>
-    public static readonly IReadOnlyMetadataContext Instance = EmptyMetadataContext.Instance;
+    public static readonly IReadOnlyMetadataContext Instance =
+        new MetadataContext(new[] { new KeyValuePair<IMetadataContextKey, object?>(AppMetadataKeys.ErrorsReported, true) });
 
-    /// <summary>Instance under the name the pending-claims handler reads it by.</summary>
-    public static IReadOnlyMetadataContext Default => Instance;
+    /// <summary>
+    /// The metadata the other claim answers are read with: none, so an answer's errors are
+    /// thrown when its result is read.
+    /// </summary>
+    public static IReadOnlyMetadataContext Default => EmptyMetadataContext.Instance;
 
-    /// <summary>Instance under the name the beam query handler reads it by.</summary>
-    public static IReadOnlyMetadataContext gdb => Instance;
+    /// <summary>Default under the name the beam query handler reads it by.</summary>
+    public static IReadOnlyMetadataContext gdb => Default;
 }

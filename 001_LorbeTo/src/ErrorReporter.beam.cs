@@ -12,6 +12,7 @@ internal static partial class ErrorReporter
     public static void Show(IReadOnlyMetadataContext? metadata, ErrorSeverity severity, string message)
     {
         var error = new SuppressibleException(ClaimRequestKey.ServerError, message) { Severity = severity };
-        _ = IDordelixService<IDordelixApplication>.Instance.OnAppErrorAsync(null, error, null, null, metadata);
+        // No section raised it, so the error is its own source.
+        _ = IDordelixService<IDordelixApplication>.Instance.OnAppErrorAsync(error, error, null, null, metadata);
     }
 }

@@ -30,7 +30,8 @@ internal static class GraphQlCall
         data?.Remove("result");
         var errors = answer["errors"];
         answer.Remove("errors");
-        var walletAnswer = new JsonObject { ["result"] = data == null ? null : new JsonObject { ["data"] = result }, ["errors"] = errors };
+        // An answer without data (a refused call) reads as a result without data.
+        var walletAnswer = new JsonObject { ["result"] = new JsonObject { ["data"] = result }, ["errors"] = errors };
         return await read(walletAnswer.Deserialize(responseType)!).ConfigureAwait(false);
     }
 }

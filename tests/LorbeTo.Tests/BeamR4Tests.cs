@@ -6,8 +6,12 @@ using System.Text.Json;
 using System.Threading.Tasks;
 using LorbeTo.Localization;
 using VelvoTix.Api.Interfaces;
+using VelvoTix.App;
+using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI.Api;
+using VelvoTix.CompositeUI.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 using Xunit;
@@ -252,6 +256,47 @@ public sealed class BeamR4Tests
         finally
         {
             IDordelixService<ApiContext>.Initialize(previous);
+        }
+    }
+
+    [Fact]
+    public async Task RefusedClaimShowsTheServersMessageAndAnswersNoAsset()
+    {
+        if (IDordelixService<IDordelixApplication>.Optional == null)
+            IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+        var application = IDordelixService<IDordelixApplication>.Instance;
+        var errors = new AppErrors();
+        Assert.True(application.Components.TryAdd(errors));
+        try
+        {
+            var (baseUrl, server, listener) = StartGraphQl(1, (_, _, _) => (null, "already claimed"));
+            using var _ = listener;
+            var service = CreateService(new LorbeTo.Net.HttpRequestHandler(10000), new PendingClaimsApiHandler(), new BeamClaimComponent());
+
+            var claimed = await service.TryInvoke(new SignedBeamRequest(Account(), Beam(), "0xsig", ApiConstants.Sr25519, "Spring", baseUrl), null, default);
+            await server;
+
+            Assert.Null(claimed);
+            var shown = Assert.IsType<SuppressibleException>(Assert.Single(errors.Shown));
+            Assert.Equal((ClaimRequestKey.ServerError, "already claimed"), (shown.GetCode(), shown.ErrorMessage));
+        }
+        finally
+        {
+            application.Components.Remove(errors);
+        }
+    }
+
+    /// <summary>The application's error handling, here only keeping the errors it is given.</summary>
+    private sealed class AppErrors : IApiHandlerComponent<IDordelixApplication, OnAppErrorRequest, ValueTask<IAppErrorInfo?>>, IHasPriority
+    {
+        public List<Exception> Shown { get; } = new();
+
+        public int Priority => int.MaxValue;
+
+        public ValueTask<IAppErrorInfo?> TryInvoke(OnAppErrorRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Shown.Add(request.Exception);
+            return new ValueTask<IAppErrorInfo?>((IAppErrorInfo?)null);
         }
     }
 
