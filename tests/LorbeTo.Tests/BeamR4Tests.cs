@@ -301,6 +301,25 @@ public sealed class BeamR4Tests
     }
 
     [Fact]
+    public async Task TransactionHashesOfAccountsComeInTheWalletApisOrder()
+    {
+        string? asked = null;
+        var (baseUrl, server, listener) = StartServer(1, (path, body) =>
+        {
+            asked = $"{path} {body.GetProperty("params").GetRawText()}";
+            return new { result = new { data = new[] { new { hash = "0xb2" }, new { hash = "0xa1" } } } };
+        });
+        using var _ = listener;
+        var service = CreateService(new BaseUrlApiHandler(baseUrl, 0), new LorbeTo.Net.HttpRequestHandler(10000), new TransactionHashesHandler());
+
+        var hashes = await service.TryInvoke(new PayloadRequest(AssetKinds.Primary, new PooledReadOnlyList<ReadOnlyMemory<byte>>(PublicKey.AsMemory())), null, default);
+        await server;
+
+        Assert.Equal($"/2b1a2007-2284-45c9-9fd5-bb731ba86bbf {{\"transactions\":[\"{Convert.ToBase64String(PublicKey)}\"]}}", asked);
+        Assert.Equal(["0xb2", "0xa1"], hashes.Hashes);
+    }
+
+    [Fact]
     public async Task ClaimWithoutASignatureTypeIsRefusedWithoutACall()
     {
         var service = CreateService(new LorbeTo.Net.HttpRequestHandler(10000), new PendingClaimsApiHandler(), new BeamClaimComponent());
