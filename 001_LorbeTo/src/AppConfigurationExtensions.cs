@@ -302,6 +302,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new BeamClaimComponent())
             .WithComponent(new BeamQueryHandler())
             .WithComponent(new TransactionHashesHandler())
+            .WithComponent(new PoolsApiProvider())
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
             .WithComponent(new ProjectConfigApiHandler())
