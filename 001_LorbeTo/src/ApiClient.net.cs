@@ -32,6 +32,10 @@ internal static partial class ApiClient
     public static ValueTask<string> GetTokenAsync(ApiOwner owner, ApiStatus status, string? baseUrl, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         GetBaseUrlAsync(owner, status, baseUrl, metadata, cancellationToken);
 
+    /// <summary>GetBaseUrlAsync under the name the collectible balances job calls it.</summary>
+    public static ValueTask<string> GetTopicAsync(ApiOwner owner, ApiStatus status, string? baseUrl, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        GetBaseUrlAsync(owner, status, baseUrl, metadata, cancellationToken);
+
     /// <summary>Follows a realtime channel's event (ChannelSubscriptionRequest on the API service).</summary>
     public static ValueTask<VelvoTix.Common.ActionToken> SubscribeAsync(ApiOwner owner, string channel, string eventName, Action<string, string> handler,
         IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>

@@ -241,6 +241,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApiBatchComponent())
             .WithComponent(new ApiRequestDecorator(50))
             .WithComponent(new BalanceApiProvider()) // answers ApiRequestDecorator's balance batches (BatchApiRequest<BalanceRequest2, …>) on the API service
+            .WithComponent(new AssetBalanceApiHandler()) // answers ApiRequestDecorator's collectible batches (BatchApiRequest<CollectibleBalanceRequest, ApiValue>) on the API service
             .WithComponent(new ApiCacheKeyComponent())
             .WithComponent(new ApiAuthTokenComponent())
             .WithComponent(new ApiRefreshComponent())

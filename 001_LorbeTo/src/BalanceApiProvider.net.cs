@@ -16,7 +16,15 @@ internal sealed partial class BalanceApiProvider : VelvoTix.Api.Interfaces.IApiH
     /// <summary>
     /// Sends the batch, which it disposes; null for an empty batch.
     /// </summary>
-    public static async Task<JobChains?> FetchJobAsync(ApiOwner provider, SubscriptionBatch batch, string url, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static Task<JobChains?> FetchJobAsync(ApiOwner provider, SubscriptionBatch batch, string url, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        SendJobAsync<JobChains>(provider, batch, url, metadata, cancellationToken);
+
+    /// <summary>
+    /// The job call of the balance jobs: the batch, which it disposes, goes to url as JSON and the
+    /// answer is read as TJob; null for an empty batch.
+    /// </summary>
+    public static async Task<TJob?> SendJobAsync<TJob>(ApiOwner provider, SubscriptionBatch batch, string url, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        where TJob : class
     {
         using (batch)
         {
@@ -26,7 +34,7 @@ internal sealed partial class BalanceApiProvider : VelvoTix.Api.Interfaces.IApiH
             var options = JsonTypeRegistry.GetDefault().Options;
             var content = JsonSerializer.Serialize(batch, options);
             using var response = await provider.TryInvoke(new ApiRequest5(url, RequestMethod.Post, content, default), metadata, cancellationToken).ConfigureAwait(false);
-            return JsonSerializer.Deserialize<JobChains>(response.Body, options);
+            return JsonSerializer.Deserialize<TJob>(response.Body, options);
         }
     }
 

@@ -123,62 +123,119 @@ public sealed class NetR4Tests
         }
     }
 
-    [Fact]
-    public async Task BalancesOfTwoAddressesOnTwoChainsComeFromOneBalancesJobInTheirCoinsUnits()
+    /// <summary>
+    /// A server on this machine that answers one call: the body asked goes to the returned task,
+    /// answer gives the JSON of the reply.
+    /// </summary>
+    private static (string Prefix, Task<string> Asked, HttpListener Listener) StartServer(object answer)
     {
-        // The balances API on this machine: one job call that answers both chains at once.
         var listener = new HttpListener();
         var prefix = $"http://127.0.0.1:{Random.Shared.Next(20000, 60000)}/";
         listener.Prefixes.Add(prefix);
         listener.Start();
-        using var _ = listener;
-        string? asked = null;
-        const string btc = "bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4";
-        const string eth = "0x52908400098527886E0F7030069857D2E4169EE7";
-        var server = Task.Run(async () =>
+        var asked = Task.Run(async () =>
         {
             var context = await listener.GetContextAsync();
+            string body;
             using (var reader = new System.IO.StreamReader(context.Request.InputStream))
-                asked = await reader.ReadToEndAsync();
-            var answer = new
-            {
-                job = new { id = "j-1" },
-                chains = new object[]
-                {
-                    new { type = "updated", chain = "bitcoin", addresses = new[] { new { address = btc, balances = new[] { new { id = "bitcoin", balance = "150000000", price = 40000m } } } } },
-                    new { type = "updated", chain = "ethereum", addresses = new[] { new { address = eth, balances = new[] { new { id = "ethereum", balance = "2500000000000000000", price = 2000m } } } } }
-                }
-            };
+                body = await reader.ReadToEndAsync();
             await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(answer));
             context.Response.Close();
+            return body;
         });
-        // ConfigureData gives the API context the built-in coins; ConfigureBalanceService the API
-        // service its batching decorator and the balances job handler.
+        return (prefix, asked, listener);
+    }
+
+    /// <summary>
+    /// The API context with the built-in coins (ConfigureData) and the API service with the
+    /// batching decorator and the balance jobs' handlers (ConfigureBalanceService), the balances API
+    /// at prefix.
+    /// </summary>
+    private static (DataServiceOwner Data, ApiServiceOwner Api) CreateBalanceServices(string prefix, ApiStatus api)
+    {
         var data = new DataServiceOwner();
         Assert.True(data.Components.TryAdd(new CachedApiHandlerDecorator()));
         Assert.True(data.Components.TryAdd(new CryptoCurrencyApiComponent()));
-        var api = new ApiServiceOwner();
-        Assert.True(api.Components.TryAdd(new BaseUrlApiHandler(prefix, 0, ApiStatus.Balances)));
-        Assert.True(api.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000)));
-        Assert.True(api.Components.TryAdd(new ApiRequestDecorator(50)));
-        Assert.True(api.Components.TryAdd(new BalanceApiProvider()));
+        var service = new ApiServiceOwner();
+        Assert.True(service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0, api)));
+        Assert.True(service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000)));
+        Assert.True(service.Components.TryAdd(new ApiRequestDecorator(50)));
+        Assert.True(service.Components.TryAdd(new BalanceApiProvider()));
+        Assert.True(service.Components.TryAdd(new AssetBalanceApiHandler()));
+        return (data, service);
+    }
+
+    private const string Btc = "bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4";
+    private const string Eth = "0x52908400098527886E0F7030069857D2E4169EE7";
+
+    [Fact]
+    public async Task BalancesOfTwoAddressesOnTwoChainsComeFromOneBalancesJobInTheirCoinsUnits()
+    {
+        // One job call that answers both chains at once.
+        var (prefix, asked, listener) = StartServer(new
+        {
+            job = new { id = "j-1" },
+            chains = new object[]
+            {
+                new { type = "updated", chain = "bitcoin", addresses = new[] { new { address = Btc, balances = new[] { new { id = "bitcoin", balance = "150000000", price = 40000m } } } } },
+                new { type = "updated", chain = "ethereum", addresses = new[] { new { address = Eth, balances = new[] { new { id = "ethereum", balance = "2500000000000000000", price = 2000m } } } } }
+            }
+        });
+        using var _ = listener;
+        var (data, api) = CreateBalanceServices(prefix, ApiStatus.Balances);
         var previous = IDordelixService<ApiContext>.Optional;
         IDordelixService<ApiContext>.Initialize(data);
         try
         {
-            Address bitcoin = EncodedAddress.Parse(btc, (clm)AssetKinds.bjgd, "", null!, null)!;
-            Address ethereum = NetworkAddress2.Parse(eth, AssetKinds.bjgg, null!, null!, null!)!;
+            Address bitcoin = EncodedAddress.Parse(Btc, (clm)AssetKinds.bjgd, "", null!, null)!;
+            Address ethereum = NetworkAddress2.Parse(Eth, AssetKinds.bjgg, null!, null!, null!)!;
 
             var a = api.TryInvoke<BalanceService, BalanceRequest2, ValueTask<PooledReadOnlyList<ApiItem>>>(new BalanceRequest2(bitcoin)).AsTask();
             var b = api.TryInvoke<BalanceService, BalanceRequest2, ValueTask<PooledReadOnlyList<ApiItem>>>(new BalanceRequest2(ethereum)).AsTask();
             var results = await Task.WhenAll(a, b).WaitAsync(TimeSpan.FromSeconds(10));
-            await server;
 
-            Assert.Equal("{\"addresses\":[{\"chain\":\"bitcoin\",\"addresses\":[\"" + btc + "\"]},{\"chain\":\"ethereum\",\"addresses\":[\"" + eth + "\"]}],\"jobId\":null}", asked);
+            Assert.Equal("{\"addresses\":[{\"chain\":\"bitcoin\",\"addresses\":[\"" + Btc + "\"]},{\"chain\":\"ethereum\",\"addresses\":[\"" + Eth + "\"]}],\"jobId\":null}",
+                await asked);
             var btcBalance = Assert.Single(results[0]);
             Assert.Equal(("BTC", 1.5m, (decimal?)40000m), (((CryptoCurrency)btcBalance.Coin).Symbol, (decimal)btcBalance.Balance, btcBalance.FiatValue));
             var ethBalance = Assert.Single(results[1]);
             Assert.Equal(("ETH", 2.5m), (((CryptoCurrency)ethBalance.Coin).Symbol, (decimal)ethBalance.Balance));
+        }
+        finally
+        {
+            IDordelixService<ApiContext>.Initialize(previous);
+        }
+    }
+
+    [Fact]
+    public async Task CollectiblesOfTwoAddressesAreCountedWithTheFloorPriceInTheCoinAndAnUnpricedOneWithout()
+    {
+        // The collectibles job answers an asset count per address; only the priced one names a coin.
+        var (prefix, asked, listener) = StartServer(new
+        {
+            job = new { id = "j-2" },
+            chains = new object[]
+            {
+                new { type = "updated", chain = "bitcoin", addresses = new object[] { new { address = Btc, totalAssets = 3 } } },
+                new { type = "updated", chain = "ethereum", addresses = new object[] { new { address = Eth, totalAssets = 7, floorPrice = "50000000000000000", coinId = "ethereum" } } }
+            }
+        });
+        using var _ = listener;
+        var (data, api) = CreateBalanceServices(prefix, ApiStatus.FetchAssetBalances);
+        var previous = IDordelixService<ApiContext>.Optional;
+        IDordelixService<ApiContext>.Initialize(data);
+        try
+        {
+            Address bitcoin = EncodedAddress.Parse(Btc, (clm)AssetKinds.bjgd, "", null!, null)!;
+            Address ethereum = NetworkAddress2.Parse(Eth, AssetKinds.bjgg, null!, null!, null!)!;
+
+            var a = api.TryInvoke<BalanceService, CollectibleBalanceRequest, ValueTask<ApiValue>>(new CollectibleBalanceRequest(bitcoin)).AsTask();
+            var b = api.TryInvoke<BalanceService, CollectibleBalanceRequest, ValueTask<ApiValue>>(new CollectibleBalanceRequest(ethereum)).AsTask();
+            var results = await Task.WhenAll(a, b).WaitAsync(TimeSpan.FromSeconds(10));
+
+            Assert.Contains("\"chain\":\"ethereum\"", await asked);
+            Assert.Equal((3, (Coin?)null, (decimal?)null), (results[0].Count, results[0].Coin, results[0].FloorPrice));
+            Assert.Equal((7, "ETH", (decimal?)0.05m), (results[1].Count, ((CryptoCurrency)results[1].Coin!).Symbol, results[1].FloorPrice));
         }
         finally
         {

@@ -1,0 +1,2 @@
+// The collectible balances job names RequestThrottle AsyncThrottle: one type under two names.
+global using AsyncThrottle = RequestThrottle;
