@@ -77,6 +77,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApplicationNetworkMonitor())
             .WithComponent(new ApplicationFileAccess())
             .WithComponent(new ApplicationEnvironment())
+            .WithComponent(new ApplicationApiDecorator2())
             .WithComponent(new ExchangeRateHandler())
             .WithComponent(new ApplicationDecoratorsApiHandler())
             .WithComponent(new DeeplinkRewriteDecorator())
@@ -105,8 +106,10 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new SecuritySessionTracker())
             .WithComponent(new SecurityEncryptionProvider())
             .WithComponent(new SecurityFallbackHandler(17))
+            .WithComponent(new EncryptedStorageHandler(17)) // the password store of ApiRequest/ApiEventRequest, which ApiProviderDecorator above decorates; 17 is its scrypt cost as in the (17) of the two lines of this chain no class of the app has
             .WithComponent(new DefaultApiHandler())
-            .WithComponent(new ApiRequestFlagDecorator());
+            .WithComponent(new ApiRequestFlagDecorator())
+            .WithComponent(new ActiveInstanceApiHandler());
     }
 
     /// <summary>
@@ -145,6 +148,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new AddressHandler())
             .WithComponent(new WalletApiHandlerComponent())
             .WithComponent(new NetworkApiHandler())
+            .WithComponent(new NameResolveHandler())
             .WithComponent(new BalanceApiHandler2())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
@@ -211,6 +215,7 @@ internal static partial class AppConfigurationExtensions
         return configuration.WithService<BalanceService>(new ApiServiceOwner())
             .WithComponent(new ApiHandlerDecorator2())
             .WithComponent(new LorbeTo.Net.HttpRequestHandler(60000L))
+            .WithComponent(new HttpLoggingDecorator())
             .WithComponent(new WebSocketComponent())
             .WithComponent(new HttpCookieComponent())
             .WithComponent(new HttpRetryComponent())
@@ -295,6 +300,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new GraphQlEndpointHandler())
             .WithComponent(new PendingClaimsApiHandler())
             .WithComponent(new BeamClaimComponent())
+            .WithComponent(new BeamQueryHandler())
+            .WithComponent(new TransactionHashesHandler())
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
             .WithComponent(new ProjectConfigApiHandler())
@@ -315,6 +322,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
             .WithComponent(new ChainNameHandler())
+            .WithComponent(new ChainAddressApiHandler())
             .WithComponent(new DerivationPathHandler())
             .WithComponent(new AllowanceHandler())
             .WithComponent(new CoinApiProvider())
@@ -344,6 +352,8 @@ internal static partial class AppConfigurationExtensions
         // The true argument is passed to the provider together with BindingExtensions, so that
         // type's extension methods become available to binding expressions.
         configuration.GetExtensionMethodProvider().Add(typeof(BindingExtensions), true);
+        // The views' generated bindings, registered with the binding manager's binding generator.
+        RewardsViewBindings.RegisterViewBindings(configuration);
         // These are static registrations that hold for the whole process. They only cover these
         // three source/target pairs: long to long, int to long, and decimal to BigDecimal.
         DordelixExtensions.RegisterNullableConverterAot<long, long>();
