@@ -1,10 +1,13 @@
 using System;
 using System.Net;
 using System.Text.Json;
+using System.Threading;
 using System.Threading.Tasks;
+using VelvoTix.Api.Interfaces;
 using VelvoTix.App;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
@@ -241,5 +244,49 @@ public sealed class NetR4Tests
         {
             IDordelixService<ApiContext>.Initialize(previous);
         }
+    }
+
+    /// <summary>
+    /// Stands for the wallet's other components: its address list (AccountApiHandler) and a key
+    /// handler that lets the wallet be listed without showing it.
+    /// </summary>
+    private sealed class WalletAddresses : IApiHandlerComponent<Wallet, GetAddressesRequest, ValueTask<IReadOnlyObservableCollection<Address>>>,
+        IApiHandlerComponent<Wallet, CurrencyRequest, ValueTask<bool?>>
+    {
+        public readonly ObservableList<Address> Addresses = new();
+
+        public ValueTask<IReadOnlyObservableCollection<Address>> TryInvoke(GetAddressesRequest request, Wallet owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken) => new(Addresses);
+
+        public ValueTask<bool?> TryInvoke(CurrencyRequest request, Wallet owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+            new(request.Mode == ApiMode.List ? true : null);
+    }
+
+    [Fact]
+    public async Task AddressBookNamesTheWalletsAddressesAndFollowsThemWhenSynced()
+    {
+        // ComponentListApiHandler gives every wallet the address book.
+        var wallet = new Wallet("w-book");
+        wallet.Metadata.Set(AppMetadataKeys.WalletName, "Main", null);
+        var others = new WalletAddresses();
+        Assert.True(wallet.Components.TryAdd(new AddressBookApiProvider()));
+        Assert.True(wallet.Components.TryAdd(others));
+        var eth = AssetKinds.bjgg;
+        Address first = NetworkAddress2.Parse(Eth, eth, null!, null!, null!)!;
+        Address second = NetworkAddress2.Parse("0x8617E340B3D01FA5F11F306F4090FD50E238070D", eth, null!, null!, null!)!;
+        first.Metadata.Set(AppMetadataKeys.AddressName, "Savings", null);
+        others.Addresses.Add(first);
+
+        var book = await wallet.TryInvoke<Wallet, WalletsRequest, ValueTask<IReadOnlyObservableCollection<AddressItem>>>(WalletsRequest.Instance);
+        var item = Assert.Single(book);
+        Assert.Equal(("Savings", first), (((VelvoTix.Common.Interfaces.IHasName)item).Name, ((IAddressRequest)item).Address));
+        Assert.Same(wallet, item.GetWallet());
+
+        // The wallet's list changed: synced, the book follows, a new address named after the wallet.
+        others.Addresses.Add(second);
+        others.Addresses.Remove(first);
+        await wallet.TryInvoke<Wallet, ClearAddressesRequest, Task>(ClearAddressesRequest.Instance);
+        item = Assert.Single(book);
+        Assert.Equal(("Main", second), (((VelvoTix.Common.Interfaces.IHasName)item).Name, ((IAddressRequest)item).Address));
     }
 }
