@@ -71,10 +71,7 @@ public sealed class NetR4Tests
     public async Task AccountsNextUnusedAddressIsDerivedFromThePathTheWalletApiNames()
     {
         // The wallet API on this machine names the account's first unused address and its path.
-        var listener = new HttpListener();
-        var prefix = $"http://127.0.0.1:{Random.Shared.Next(20000, 60000)}/";
-        listener.Prefixes.Add(prefix);
-        listener.Start();
+        var listener = StartListener(out var prefix);
         using var _ = listener;
         string? asked = null;
         var server = Task.Run(async () =>
@@ -126,16 +123,27 @@ public sealed class NetR4Tests
         }
     }
 
+    /// <summary>A listener on this machine, on a port the system says is free.</summary>
+    private static HttpListener StartListener(out string prefix)
+    {
+        var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        prefix = $"http://127.0.0.1:{port}/";
+        var listener = new HttpListener();
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        return listener;
+    }
+
     /// <summary>
     /// A server on this machine that answers one call: the body asked goes to the returned task,
     /// answer gives the JSON of the reply.
     /// </summary>
     private static (string Prefix, Task<string> Asked, HttpListener Listener) StartServer(object answer)
     {
-        var listener = new HttpListener();
-        var prefix = $"http://127.0.0.1:{Random.Shared.Next(20000, 60000)}/";
-        listener.Prefixes.Add(prefix);
-        listener.Start();
+        var listener = StartListener(out var prefix);
         var asked = Task.Run(async () =>
         {
             var context = await listener.GetContextAsync();
