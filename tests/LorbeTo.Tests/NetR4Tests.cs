@@ -297,4 +297,24 @@ public sealed class NetR4Tests
         item = Assert.Single(book);
         Assert.Equal(("Main", second), (((VelvoTix.Common.Interfaces.IHasName)item).Name, ((IAddressRequest)item).Address));
     }
+
+    [Fact]
+    public async Task PastedPayloadIsParsedIntoTheSectionRequestItsLinkOpens()
+    {
+        // ConfigureApplicationServices gives the application its deep-link handlers.
+        var application = CompositeUiTests.ConfigureApplication();
+        Assert.True(application.Components.TryAdd(new DeeplinkRewriteDecorator()));
+        Assert.True(application.Components.TryAdd(new DeepLinkApiHandler()));
+        application.Components.TryAdd(new VelvoTix.Commands.CommandProvider());
+        var workflow = Assert.IsType<SectionCommandsRequest>(WalletCommandRequest.Instance.TryGetWorkflowSectionRequest(null!));
+
+        // The parse step keeps the request the pasted link stands for, for the open step.
+        var metadata = new VelvoTix.Metadata.MetadataContext();
+        await workflow.PrimaryCommand.ExecuteAsync("lorbeto://staking", metadata);
+        Assert.Same(SectionRequests.Staking, metadata.Get<object>(AppMetadataKeys.PendingSectionRequest, null));
+        // A payload no handler knows leaves nothing to open.
+        var unknown = new VelvoTix.Metadata.MetadataContext();
+        await workflow.PrimaryCommand.ExecuteAsync("lorbeto://unknown", unknown);
+        Assert.Null(unknown.Get<object>(AppMetadataKeys.PendingSectionRequest, null));
+    }
 }
