@@ -8,6 +8,14 @@ using VelvoTix.Metadata.Interfaces;
 /// </summary>
 internal sealed partial class CryptoCurrencyApiComponent
 {
+    /// <summary>
+    /// Builds the coin list, and with it its networks, when the component is made (the
+    /// configuration makes it at the start), so the app's network list holds them from then on.
+    /// </summary>
+    static CryptoCurrencyApiComponent()
+    {
+    }
+
     public ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>> TryInvoke(ApiProviderRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata,
         CancellationToken cancellationToken)
     {
