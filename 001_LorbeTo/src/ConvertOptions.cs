@@ -1,6 +1,6 @@
 /// <summary>
 /// A derivation path option of a network: an owned descriptor's location, a versioned key's version.
 /// </summary>
-internal sealed class ConvertOptions
+internal sealed partial class ConvertOptions
 {
 }

@@ -8,7 +8,7 @@ using VelvoTix.Metadata.Interfaces;
 /// Key bytes tagged with their format; converting always produces new bytes or a new buffer and
 /// never alters this one.
 /// </summary>
-internal class TypedBuffer : KeyCodecBase, ApiResult3, ApiKey, IKeyOwner, IHasDisposedState, IDisposable, ILazyMetadataOwner<IMetadataContext>,
+internal class TypedBuffer : KeyCodecBase, ApiResult3, ApiKey, ErrorRequest, IKeyOwner, IHasDisposedState, IDisposable, ILazyMetadataOwner<IMetadataContext>,
     IMetadataOwner<IMetadataContext>
 {
     private readonly ClientInfo _clientInfo;

@@ -317,4 +317,55 @@ public sealed class NetR4Tests
         await workflow.PrimaryCommand.ExecuteAsync("lorbeto://unknown", unknown);
         Assert.Null(unknown.Get<object>(AppMetadataKeys.PendingSectionRequest, null));
     }
+
+    [Fact]
+    public void BitcoinAddressesOfEachKindAreMadeFromOneKeyWithTheirScriptsAndAMalformedPayloadIsRefused()
+    {
+        // Legacy (base58, version 0), nested segwit (base58, version 5) and native segwit (bech32 "bc").
+        var bitcoin = new NetworkAddressProvider
+        {
+            Id = "bitcoin", Name = "Bitcoin", Caption = "bc", CoinType = 0, AddressPrefix = 0, AddressPrefixes = new byte[] { 5 },
+            ChildPaths = new[] { new ConvertOptions(44), new ConvertOptions(49), new ConvertOptions(84), new ConvertOptions(84) }
+        };
+        var publicKey = Convert.FromHexString("0279BE667EF9DCBBAC55A06295CE870B07029BFCDB2DCE28D959F2815B16F81798");
+        using var key = new TypedBuffer(publicKey, ManagedType.Default, default);
+
+        var legacy = bitcoin.CreateAddress(key, new ConvertOptions(44));
+        var nested = bitcoin.CreateAddress(key, new ConvertOptions(49));
+        var native = bitcoin.CreateAddress(key, new ConvertOptions(84));
+
+        Assert.Equal(["1BgGZ9tcN4rm9KBzDn7KprQz87SZ26SAMH", "3JvL6Ymt8MVWiCNHC7oWU6nLeHNJKLZGLN", "bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4"],
+            new[] { legacy.Value, nested.Value, native.Value });
+        // Each address's output script: pay to key hash, to the nested witness's script hash, to the witness program.
+        var script = new byte[34];
+        string Script(Address address)
+        {
+            Assert.True(bitcoin.TryGetLimit(null, address, false, out var size));
+            var written = bitcoin.WriteTo(null, address, false, script).Length;
+            Assert.Equal(size, written);
+            return Convert.ToHexString(script, 0, written).ToLowerInvariant();
+        }
+        Assert.Equal("76a914751e76e8199196d454941c45d1b3a323f1433bd688ac", Script(legacy));
+        Assert.Equal("a914" + Convert.ToHexString(nested.GetRawBytes().Span[1..]).ToLowerInvariant() + "87", Script(nested));
+        Assert.Equal("0014751e76e8199196d454941c45d1b3a323f1433bd6", Script(native));
+        Assert.True(bitcoin.TryMatchAddress(nested, publicKey));
+        Assert.True(bitcoin.TryMatchAddress(legacy, publicKey));
+        // The paths it derives keys by: one per purpose; segwit only on asking for segwit paths.
+        static string Paths(ItemOrIReadOnlyList<DerivationPath> paths)
+        {
+            var text = new System.Collections.Generic.List<string>();
+            foreach (var path in paths)
+                text.Add(path.Path + (path.Flags.HasFlag(AddressFlags.SegwitOnly) ? " segwit" : ""));
+            return string.Join(", ", text);
+        }
+        Assert.Equal("44'/0'/0', 49'/0'/0' segwit, 84'/0'/0' segwit", Paths(bitcoin.GetDerivedKeys(true, null)));
+        Assert.Equal("49'/0'/0' segwit, 84'/0'/0' segwit", Paths(bitcoin.GetDerivedKeys(false, null)));
+        // A decoded payload of another version byte, or of another length, is no address of the network.
+        Assert.True(bitcoin.TryGetDataRange(nested.GetRawBytes().Span, out _, out var overflow));
+        Assert.Equal(21, overflow);
+        var testnet = nested.GetRawBytes().ToArray();
+        testnet[0] = 0xc4;
+        Assert.False(bitcoin.TryGetDataRange(testnet, out _, out _));
+        Assert.False(bitcoin.TryGetDataRange(testnet.AsSpan(1), out _, out _));
+    }
 }
