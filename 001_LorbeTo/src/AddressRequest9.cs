@@ -6,7 +6,8 @@ using VelvoTix.Common.Interfaces;
 /// <summary>
 /// Holds an address with its text and byte forms, options and a label.
 /// </summary>
-internal sealed class AddressRequest9 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, IAddressRequest, IWrapper<Address>, INetworkRequest, IWrapper<Network2>
+internal sealed class AddressRequest9 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, IAddressRequest, IWrapper<Address>, INetworkRequest, IWrapper<Network2>,
+    IApiRequestBase<ApiOwner, AddressRequest9, ValueTask<bool>>
 {
     private readonly ReadOnlyMemory<char> _addressText;
     private readonly ReadOnlyMemory<byte> _addressBytes;

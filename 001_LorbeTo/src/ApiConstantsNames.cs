@@ -1,16 +1,10 @@
 /// <summary>
-/// The name of a signature format, as the claim API's CryptoSignatureType names it once
-/// upper-cased (ECDSA, SR25519).
+/// A signature type's name, as the account verification (VerifyAccountHandler) sends it.
 /// </summary>
 internal static class ApiConstantsNames
 {
-    extension(ApiConstants format)
+    extension(ApiConstants constants)
     {
-        public string Name => format switch
-        {
-            ApiConstants.Ecdsa => nameof(ApiConstants.Ecdsa),
-            ApiConstants.Sr25519 => nameof(ApiConstants.Sr25519),
-            _ => nameof(ApiConstants.None)
-        };
+        public string Name => constants.ToString();
     }
 }

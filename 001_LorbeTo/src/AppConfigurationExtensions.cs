@@ -311,6 +311,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletsApiHandler())
             .WithComponent(new SessionApiProvider2())
             .WithComponent(new SessionApiProvider())
+            .WithComponent(new VerifyAccountHandler())
             .WithComponent(new PoolApiProvider())
             .WithComponent(new OfferIdApiHandler())
             .WithComponent(new PoolOffersApiComponent())

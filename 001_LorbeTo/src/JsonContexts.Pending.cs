@@ -21,8 +21,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>> TokenQueryContainer => GetTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>>();
 
-    public JsonTypeInfo<JsonContainer<VerifyAccountHandler.VerifyAccountBody>> VerifyAccountBody => GetTypeInfo<JsonContainer<VerifyAccountHandler.VerifyAccountBody>>();
-
     public JsonTypeInfo<JsonContainer<BalanceHandler.TokenTransferInfo>> JsonContainerTokenTransferInfo => GetTypeInfo<JsonContainer<BalanceHandler.TokenTransferInfo>>();
 
 }

@@ -7,9 +7,22 @@ using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 
 internal sealed class VerifyAccountHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent,
-    ISupportRequestComponent<ApiOwner>, IComponent<ApiOwner>
+    ISupportRequestComponent<ApiOwner>, IComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, AddressRequest9, ValueTask<bool>>, ISupportApiHandlerComponent<ApiOwner, AddressRequest9>
 {
     #region Methods
+
+    /// <summary>
+    /// Sends the verification to the GraphQL endpoint of the request's API and reads the answer.
+    /// </summary>
+    public ValueTask<bool> TryInvoke(AddressRequest9 request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var url = "";
+        GetEndpoint(request, ref url);
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = CreateVerifyAccountBody(request, out var query, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return GraphQlCall.InvokeAsync(owner, url, query, body, requestTypeInfo, responseTypeInfo, flags,
+            response => ValidateRequest(owner, request, response, metadata, cancellationToken), metadata, cancellationToken);
+    }
 
     public ApiStatus GetEndpoint(AddressRequest9 request, ref string url)
     {

@@ -4,7 +4,13 @@ using System.Net;
 using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App;
+using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
+using VelvoTix.CompositeUI.Api;
+using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;
 using Xunit;
@@ -174,5 +180,65 @@ public sealed class DappR4Tests : IDisposable
         await session.HandleRequestAsync(SessionRequestType.Sign, wallets[0].Value, "r4", "{}", default);
         await session.HandleRequestAsync(SessionRequestType.Cancel, null, "r4", null, default);
         Assert.True(raised[3].GetCancellationToken().IsCancellationRequested);
+    }
+
+    /// <summary>The application's error handling, here only keeping the errors it is given.</summary>
+    private sealed class AppErrors : IApiHandlerComponent<IDordelixApplication, OnAppErrorRequest, ValueTask<IAppErrorInfo?>>, IHasPriority
+    {
+        public List<Exception> Shown { get; } = new();
+
+        public int Priority => int.MaxValue;
+
+        public ValueTask<IAppErrorInfo?> TryInvoke(OnAppErrorRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Shown.Add(request.Exception);
+            return new ValueTask<IAppErrorInfo?>((IAppErrorInfo?)null);
+        }
+    }
+
+    [Fact]
+    public async Task AccountVerificationIsSentToTheRequestsGraphQlApiAndARefusalShowsTheServersMessage()
+    {
+        if (IDordelixService<IDordelixApplication>.Optional == null)
+            IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+        var application = IDordelixService<IDordelixApplication>.Instance;
+        var errors = new AppErrors();
+        Assert.True(application.Components.TryAdd(errors));
+        try
+        {
+            using var listener = StartListener(out var prefix);
+            var asked = new List<string>();
+            var server = Task.Run(async () =>
+            {
+                for (var i = 0; i < 2; i++)
+                {
+                    var context = await listener.GetContextAsync();
+                    using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
+                    var variables = body.RootElement.GetProperty("variables");
+                    asked.Add($"{context.Request.Url!.AbsolutePath} {body.RootElement.GetProperty("query").GetString()!.StartsWith("mutation VerifyAccount(")} " +
+                              $"{variables.GetProperty("verificationId").GetString()} {variables.GetProperty("type").GetString()}");
+                    object answer = i == 0 ? new { data = new { result = true } } : new { data = new { result = (bool?)null }, errors = new[] { new { message = "signature mismatch" } } };
+                    await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(answer));
+                    context.Response.Close();
+                }
+            });
+            var service = new ApiServiceOwner();
+            service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
+            service.Components.TryAdd(new VerifyAccountHandler());
+            var address = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", new ApiNetwork("ethereum", "Ethereum", "", 0), null!, null!, null!)!;
+            var api = prefix.TrimEnd('/');
+
+            Assert.True(await service.TryInvoke(new AddressRequest9(address, "v-1".AsMemory(), new byte[] { 1, 2 }, ApiConstants.Ecdsa, api)));
+            Assert.False(await service.TryInvoke(new AddressRequest9(address, "v-2".AsMemory(), new byte[] { 3 }, ApiConstants.Sr25519, api)));
+            await server;
+
+            Assert.Equal(new[] { "/graphql True v-1 ECDSA", "/graphql True v-2 SR25519" }, asked);
+            var shown = Assert.IsType<SuppressibleException>(Assert.Single(errors.Shown));
+            Assert.Equal("signature mismatch", shown.ErrorMessage);
+        }
+        finally
+        {
+            application.Components.Remove(errors);
+        }
     }
 }
