@@ -374,6 +374,24 @@ internal static partial class AppConfigurationExtensions
             .Observable(accessor)
             .Build(manager);
 
+        // The app's own view members its generated bindings set ("TextColor() …", "Hint() …"), each
+        // kept for its view.
+        RewardPercentHelper.CreateTextColorProperty().Build(manager);
+        RewardPercentHelper.CreateImageTintProperty().Build(manager);
+        RewardPercentHelper.CreateSecureEditTextProperty().Build(manager);
+        RewardPercentHelper.HintPropertyBuilder().Build(manager);
+        RewardPercentHelper.PrefixTextPropertyBuilder().Build(manager);
+        RewardPercentHelper.StrikethroughTextPropertyBuilder().Build(manager);
+        RewardPercentHelper.StyleProperty().Build(manager);
+        RewardPercentHelper.FontStyleProperty().Build(manager);
+        RewardPercentHelper.TextAlignmentExProperty().Build(manager);
+        RewardPercentHelper.SecureTextBuilder().Build(manager);
+        RewardPercentHelper.SetCursorAtBeginningBuilder().Build(manager);
+        RewardPercentHelper.IsLoadingBuilder().Build(manager);
+        // The platform's view members the main shell's bindings set ("Content …", "Refreshing …").
+        ViewBaseBindableMembers.ContentPropertyBuilder().Build(manager);
+        ViewBaseBindableMembers.RefreshingPropertyBuilder().Build(manager);
+
         // The lambda reads IDordelixService<IDordelixApplication>.Instance each time the member is
         // evaluated, not when it is registered. The application instance must therefore be
         // available before any binding reads Name.

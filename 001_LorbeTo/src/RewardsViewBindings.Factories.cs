@@ -2,6 +2,7 @@ using System.CodeDom.Compiler;
 using Android.Runtime;
 using Android.Views;
 using LorbeTo.Extensions;
+using LorbeTo.Localization;
 using VelvoTix.Android.Members;
 using VelvoTix.Bindings;
 using VelvoTix.Bindings.Interfaces;
@@ -559,8 +560,8 @@ internal sealed partial class RewardsViewBindings
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
         var dataContext = Bind.DataContext<AvatarViewModel>();
-        return view.Bind(static v => v).ToAction(dataContext, static m => m.DataContext.Title, dataContext, static m => m.DataContext.Title2,
-            static (v, title, title2) => IconBinder.SetAnimatedText(v, title, title2), static context => context.Weak(true), true).Binding;
+        return view.Bind(static v => v).ToAction(dataContext, static m => (LocalizedString?)m.DataContext.Title, dataContext, static m => (LocalizedString?)m.DataContext.Title2,
+            static (v, title, title2) => IconBinder.SetAnimatedText(v, title.GetValueOrDefault(), title2.GetValueOrDefault()), static context => context.Weak(true), true).Binding;
     }
 
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
@@ -653,9 +654,8 @@ internal sealed partial class RewardsViewBindings
     private IBinding CreateTitleOrErrorVisibilityBinding(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        var dataContext = Bind.DataContext<IValidatable>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(dataContext, static m => m.DataContext.Title, dataContext, static m => m.DataContext.GetError("Value") != null,
-            ActionCache.Instance.LocalizedNotNullOrFlag, static context => context.Weak(true)).Binding;
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(Bind.DataContext<IValidatable>(),
+            static m => ActionCache.Instance.LocalizedNotNullOrFlag(m.DataContext.Title, m.DataContext.GetError("Value") != null), static context => context.Weak(true)).Binding;
     }
 
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
@@ -670,9 +670,8 @@ internal sealed partial class RewardsViewBindings
     private IBinding CreateTitleOrErrorVisibilityBinding2(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        var dataContext = Bind.DataContext<IValidatable>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(dataContext, static m => m.DataContext.Title, dataContext, static m => m.DataContext.GetError("Value") != null,
-            ActionCache.Instance.LocalizedNotNullOrFlagB, static context => context.Weak(true)).Binding;
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(Bind.DataContext<IValidatable>(),
+            static m => ActionCache.Instance.LocalizedNotNullOrFlagB(m.DataContext.Title, m.DataContext.GetError("Value") != null), static context => context.Weak(true)).Binding;
     }
 
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]

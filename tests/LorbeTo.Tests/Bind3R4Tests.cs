@@ -1,4 +1,5 @@
 using Android.Widget;
+using LorbeTo.Extensions;
 using LorbeTo.Shell.Platforms.Android;
 using VelvoTix.Android.Members;
 using VelvoTix.Bindings.Interfaces;
@@ -50,6 +51,24 @@ public class Bind3R4Tests
             Assert.Equal("m/44'/60'/0'/0/0", view.Text);
             derivation.Path = "m/44'/60'/0'/0/1";
             Assert.Equal("m/44'/60'/0'/0/1", view.Text);
+        });
+    }
+
+    [Fact]
+    public void RegisteredBindingColoursARateByItsChange()
+    {
+        WithStartedApp(() =>
+        {
+            var view = new TextView(null);
+            var offer = new BestOfferViewModel { IsPositiveRate = false };
+            view.SetDataContext(offer);
+
+            using var bindings = IDordelixService<IBindingManager>.Instance.BuildBindings(view, "TextColor() IsPositiveRate.GetChangeColor()".AsMemory());
+
+            Assert.Equal(((bool?)false).GetChangeColor(), RewardPercentHelper.GetTextColor(view));
+            offer.IsPositiveRate = true;
+            Assert.Equal(((bool?)true).GetChangeColor(), RewardPercentHelper.GetTextColor(view));
+            Assert.NotEqual(((bool?)false).GetChangeColor(), ((bool?)true).GetChangeColor());
         });
     }
 }
