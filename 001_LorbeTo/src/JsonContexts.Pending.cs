@@ -6,11 +6,6 @@ using System.Text.Json.Serialization.Metadata;
 /// </summary>
 internal sealed partial class JsonContexts
 {
-    public JsonTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>> BeamQueryContainer => GetTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>>();
-
-    public JsonTypeInfo<JsonContainer<BeamClaimComponent.ClaimBeamArguments>> ClaimBeamQuery => GetTypeInfo<JsonContainer<BeamClaimComponent.ClaimBeamArguments>>();
-
-    public JsonTypeInfo<JsonContainer<PendingClaimsApiHandler.ClaimsQueryParameters>> ClaimsQueryParametersContainer => GetTypeInfo<JsonContainer<PendingClaimsApiHandler.ClaimsQueryParameters>>();
 
     public JsonTypeInfo<JsonContainer<ContactUploadHandler.ContactsBody>> ContactsBody => GetTypeInfo<JsonContainer<ContactUploadHandler.ContactsBody>>();
 
@@ -22,13 +17,9 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<NetworkApiComponent.ProviderInfo>> ProviderInfoContainer => GetTypeInfo<JsonContainer<NetworkApiComponent.ProviderInfo>>();
 
-    public JsonTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>> SessionRequestContainer => GetTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>>();
-
     public JsonTypeInfo<JsonContainer<TokenListHandler.TokenListRequest>> TokenListRequestContainer => GetTypeInfo<JsonContainer<TokenListHandler.TokenListRequest>>();
 
     public JsonTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>> TokenQueryContainer => GetTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>>();
-
-    public JsonTypeInfo<JsonContainer<TransactionHashesHandler.TransactionsResponse>> TransactionsResponseContainer => GetTypeInfo<JsonContainer<TransactionHashesHandler.TransactionsResponse>>();
 
     public JsonTypeInfo<JsonContainer<VerifyAccountHandler.VerifyAccountBody>> VerifyAccountBody => GetTypeInfo<JsonContainer<VerifyAccountHandler.VerifyAccountBody>>();
 
