@@ -1,3 +1,4 @@
+using Android.Views;
 using Android.Widget;
 using LorbeTo.Extensions;
 using LorbeTo.Shell.Platforms.Android;
@@ -69,6 +70,23 @@ public class Bind3R4Tests
             offer.IsPositiveRate = true;
             Assert.Equal(((bool?)true).GetChangeColor(), RewardPercentHelper.GetTextColor(view));
             Assert.NotEqual(((bool?)false).GetChangeColor(), ((bool?)true).GetChangeColor());
+        });
+    }
+
+    [Fact]
+    public void RegisteredBindingOfTwoValuesMadeBeforeItsModelWaitsForIt()
+    {
+        WithStartedApp(() =>
+        {
+            // As a layout binds its views before it is given its model.
+            var view = new TextView(null);
+            using var bindings = IDordelixService<IBindingManager>.Instance.BuildBindings(view, "Visible IsExpanded and HasPrice".AsMemory());
+
+            var sale = new TitleViewModel { IsExpanded = true, HasPrice = false };
+            view.SetDataContext(sale);
+            Assert.Equal(ViewStates.Gone, view.Visibility);
+            sale.HasPrice = true;
+            Assert.Equal(ViewStates.Visible, view.Visibility);
         });
     }
 }

@@ -96,13 +96,14 @@ public sealed class ExpressionBinding : IBinding, IEventListener
                 return;
             Unsubscribe();
             Subscribe(_path.Body);
-            // A null met on the way to the last member leaves the value as it was; the path is
-            // followed all the same, so the value comes once the members are set.
+            // A null met on the way to the last member (or handed to a member accessor, which
+            // refuses it) leaves the value as it was; the path is followed all the same, so the
+            // value comes once the members are set.
             try
             {
                 value = _getValue.DynamicInvoke(_source);
             }
-            catch (TargetInvocationException e) when (e.InnerException is NullReferenceException)
+            catch (TargetInvocationException e) when (e.InnerException is NullReferenceException or ArgumentNullException)
             {
                 return;
             }
@@ -166,7 +167,7 @@ public sealed class ExpressionBinding : IBinding, IEventListener
         {
             return Expression.Lambda(expression, _path.Parameters).Compile().DynamicInvoke(_source);
         }
-        catch (TargetInvocationException e) when (e.InnerException is NullReferenceException)
+        catch (TargetInvocationException e) when (e.InnerException is NullReferenceException or ArgumentNullException)
         {
             return null;
         }

@@ -292,6 +292,8 @@ public static class BindingBuilderExtensions
     private static CodeBinding BindPaths(object target, object source1, LambdaExpression path1, object source2, LambdaExpression path2, Action<object?[]> onChanged)
     {
         var values = new object?[2];
+        // A path that met a null on the way has no value yet: the callback waits for both.
+        var hasValues = new bool[2];
         var isReady = false;
         var bound1 = BindSource(source1, target);
         var bound2 = ReferenceEquals(source1, source2) ? bound1 : BindSource(source2, target);
@@ -305,17 +307,20 @@ public static class BindingBuilderExtensions
         disposables.Add(new ExpressionBinding(bound1, path1, value =>
         {
             values[0] = value;
-            if (isReady)
+            hasValues[0] = true;
+            if (isReady && hasValues[1])
                 onChanged(values);
         }));
         disposables.Add(new ExpressionBinding(bound2, path2, value =>
         {
             values[1] = value;
-            if (isReady)
+            hasValues[1] = true;
+            if (isReady && hasValues[0])
                 onChanged(values);
         }));
         isReady = true;
-        onChanged(values);
+        if (hasValues[0] && hasValues[1])
+            onChanged(values);
         return new CodeBinding(disposables);
     }
 
