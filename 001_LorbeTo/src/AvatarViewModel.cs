@@ -3,8 +3,8 @@ using System.ComponentModel;
 using VelvoTix.ViewModels;
 
 /// <summary>
-/// An avatar as its view binds it: its icon, the two lines of its animated title and its
-/// description.
+/// An avatar as its view binds it: its icon, its title and the second one shown while the first is
+/// empty ("SetAnimatedText(Title, Title2)"), and its description.
 /// </summary>
 internal sealed class AvatarViewModel : BindableModelBase
 {

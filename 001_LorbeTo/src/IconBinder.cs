@@ -166,16 +166,6 @@ internal static partial class IconBinder
     public static void ufs(View view, bool topCenter) => view.AttachedValues().Set("TopCenterGravity", topCenter);
 
     /// <summary>
-    /// The two lines a text view shows in turn ("@$this.SetAnimatedText(Title, Title2)").
-    /// </summary>
-    public static void SetAnimatedText(View view, LocalizedString title, LocalizedString title2)
-    {
-        var values = view.AttachedValues();
-        values.Set("AnimatedText", title);
-        values.Set("AnimatedText2", title2);
-    }
-
-    /// <summary>
     /// Whether an input view draws no outline ("@$this.HideStroke(HideStroke)").
     /// </summary>
     public static void HideStroke(View view, bool hide) => view.AttachedValues().Set("HideStroke", hide);

@@ -561,7 +561,7 @@ internal sealed partial class RewardsViewBindings
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
         var dataContext = Bind.DataContext<AvatarViewModel>();
         return view.Bind(static v => v).ToAction(dataContext, static m => (LocalizedString?)m.DataContext.Title, dataContext, static m => (LocalizedString?)m.DataContext.Title2,
-            static (v, title, title2) => IconBinder.SetAnimatedText(v, title.GetValueOrDefault(), title2.GetValueOrDefault()), static context => context.Weak(true), true).Binding;
+            static (v, title, title2) => ActionCache.Instance.ViewLocalizedText(v, title.GetValueOrDefault(), title2.GetValueOrDefault()), static context => context.Weak(true), true).Binding;
     }
 
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
