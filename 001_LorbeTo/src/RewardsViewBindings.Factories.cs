@@ -1,4 +1,6 @@
 using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
 using Android.Runtime;
 using Android.Views;
 using LorbeTo.Extensions;
@@ -60,6 +62,32 @@ internal sealed partial class RewardsViewBindings
     private static ISelectorSection? SelectorSectionOf(IShellAware? shell) => shell == null ? null : shell.SelectorSection();
 
     private static bool IsSelected(ISelectorSection? section, object? item) => section != null && item != null && section.IsSelected(item);
+
+    /// <summary>
+    /// "ObservableMethod('IsSelected')": the section with its selection followed. Its observer tells
+    /// its Section again each time the section's selection changes, so a path through it is read
+    /// again; a missing section has an observer with none.
+    /// </summary>
+    private static SelectionObserver ObserveSelection(ISelectorSection? section) =>
+        section == null ? SelectionObserver.None : SelectionObservers.GetValue(section, static s => new SelectionObserver(s));
+
+    private static readonly ConditionalWeakTable<ISelectorSection, SelectionObserver> SelectionObservers = new();
+
+    private sealed class SelectionObserver : INotifyPropertyChanged
+    {
+        public static readonly SelectionObserver None = new(null);
+
+        public SelectionObserver(ISelectorSection? section)
+        {
+            Section = section;
+            if (section != null)
+                section.IsSelectedChanged += (_, _) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Section)));
+        }
+
+        public event PropertyChangedEventHandler? PropertyChanged;
+
+        public ISelectorSection? Section { get; }
+    }
 
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
     private IBinding BindAddressTitleText(object target)
@@ -168,7 +196,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindAddressCoinSelectedVisibility(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<AddressCoinBalance>(),
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<AddressCoinBalance>(),
             static m => m.DataContext, static (section, item) => section != null && ActionCache.Instance.IsSectionSelected158(section, item), static context => context.Weak(true)).Binding;
     }
 
@@ -184,7 +212,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindDerivationSelectedVisibility(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<ItemContext>(),
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<ItemContext>(),
             static m => m.DataContext, static (section, item) => section != null && ActionCache.Instance.IsSectionSelectedAlt165(section, item), static context => context.Weak(true)).Binding;
     }
 
@@ -225,7 +253,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindAddressImportSelectedVisibility(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<ItemViewModel4>(),
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<ItemViewModel4>(),
             static m => m.DataContext, static (section, item) => IsSelected(section, item), static context => context.Weak(true)).Binding;
     }
 
@@ -255,7 +283,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindNetworkSelectorSelectedVisibility(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<FlagValue>(),
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<FlagValue>(),
             static m => m.DataContext, static (section, item) => IsSelected(section, item), static context => context.Weak(true)).Binding;
     }
 
@@ -316,7 +344,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindAssetEditorSelectedVisibility(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<object>(),
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<object>(),
             static m => m.DataContext, static (section, item) => IsSelected(section, item), static context => context.Weak(true)).Binding;
     }
 
@@ -364,7 +392,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindCommonItemSelectedVisibility(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<CardItemViewModel>(),
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<CardItemViewModel>(),
             static m => m.DataContext, static (section, item) => IsSelected(section, item), static context => context.Weak(true)).Binding;
     }
 
@@ -630,7 +658,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindTabSelectedBackground(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static v => v).ToAction(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<object>(), static m => m.DataContext,
+        return view.Bind(static v => v).ToAction(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<object>(), static m => m.DataContext,
             static (v, section, item) => IconBinder.SetFlag(v, IsSelected(section, item)), static context => context.Weak(true), true).Binding;
     }
 
@@ -638,7 +666,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindTabSelectedTextColor(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static v => v).ToAction(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<object>(), static m => m.DataContext,
+        return view.Bind(static v => v).ToAction(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<object>(), static m => m.DataContext,
             static (v, section, item) => IconBinder.SetState(v, IsSelected(section, item)), static context => context.Weak(true), true).Binding;
     }
 
@@ -774,7 +802,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindContactSelectedVisibility(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<AccountViewModel>(),
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<AccountViewModel>(),
             static m => m.DataContext, static (section, item) => IsSelected(section, item), static context => context.Weak(true)).Binding;
     }
 
@@ -806,7 +834,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindWalletSelectorSelectedVisibility(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<WalletSection>(),
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<WalletSection>(),
             static m => m.DataContext, static (section, item) => IsSelected(section, item), static context => context.Weak(true)).Binding;
     }
 }

@@ -3,10 +3,17 @@ using Android.Widget;
 using LorbeTo.Extensions;
 using LorbeTo.Shell.Platforms.Android;
 using VelvoTix.Android.Members;
+using VelvoTix.App;
+using VelvoTix.App.Interfaces;
 using VelvoTix.Bindings.Interfaces;
+using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI.Api;
+using VelvoTix.CompositeUI.Interfaces;
 using VelvoTix.Extensions;
+using VelvoTix.Metadata;
 using VelvoTix.Reflection.Interfaces;
+using VelvoTix.ViewModels.Interfaces;
 using Xunit;
 
 namespace LorbeTo.Tests;
@@ -88,5 +95,45 @@ public class Bind3R4Tests
             sale.HasPrice = true;
             Assert.Equal(ViewStates.Visible, view.Visibility);
         });
+    }
+
+    [Fact]
+    public void RegisteredTabMarkFollowsTheSelectionOfItsListsShell()
+    {
+        WithStartedApp(() =>
+        {
+            // Android gives each view its parent ("Parent"); here the tab is put in its list by hand.
+            var members = DordelixApplicationConfiguration.Configure(IDordelixService<IDordelixApplication>.Instance).GetAttachedMemberProvider();
+            var parent = (IAccessorMemberInfo)ViewBaseBindableMembers.ParentPropertyBuilder().Build(members);
+            var shell = (IShell)IDordelixService<IViewModelManager>.Instance.TryInvoke(new GetShellViewModelRequest(MainSectionRequest.Instance))!;
+            var tabs = new SelectableSection<string>(item => (string)item, null, null);
+            shell.UpdateSectionsAsync(SynchronousAsyncEnumerable<object>.GetEnumerator(tabs), new MetadataContext(), default).AsTask().GetAwaiter().GetResult();
+            var list = new RecyclerView();
+            list.SetDataContext(shell);
+            var tab = new TextView(null);
+            parent.SetValue(tab, list);
+
+            using var bindings = IDordelixService<IBindingManager>.Instance.BuildBindings(tab,
+                "@$this.SetTabBackground($Rel(RecyclerView).As(View).DataContext().As(IShell).SelectorSection().ObservableMethod('IsSelected').IsSelected($context)), !Distinct".AsMemory());
+            tab.SetDataContext("Staked");
+
+            try
+            {
+                Assert.True(tab.AttachedValues().TryGet<bool?>("TabBackground", out var selected) && selected == false);
+                tabs.SelectedItem = "Staked";
+                Assert.True(tab.AttachedValues().TryGet("TabBackground", out selected) && selected == true);
+            }
+            finally
+            {
+                shell.RemoveSection(tabs);
+            }
+        });
+    }
+
+    private sealed class RecyclerView : View
+    {
+        public RecyclerView() : base(null)
+        {
+        }
     }
 }
