@@ -1,7 +1,10 @@
 using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
 using Android.Runtime;
 using Android.Views;
 using LorbeTo.Extensions;
+using LorbeTo.Localization;
 using VelvoTix.Android.Members;
 using VelvoTix.Bindings;
 using VelvoTix.Bindings.Interfaces;
@@ -59,6 +62,32 @@ internal sealed partial class RewardsViewBindings
     private static ISelectorSection? SelectorSectionOf(IShellAware? shell) => shell == null ? null : shell.SelectorSection();
 
     private static bool IsSelected(ISelectorSection? section, object? item) => section != null && item != null && section.IsSelected(item);
+
+    /// <summary>
+    /// "ObservableMethod('IsSelected')": the section with its selection followed. Its observer tells
+    /// its Section again each time the section's selection changes, so a path through it is read
+    /// again; a missing section has an observer with none.
+    /// </summary>
+    private static SelectionObserver ObserveSelection(ISelectorSection? section) =>
+        section == null ? SelectionObserver.None : SelectionObservers.GetValue(section, static s => new SelectionObserver(s));
+
+    private static readonly ConditionalWeakTable<ISelectorSection, SelectionObserver> SelectionObservers = new();
+
+    private sealed class SelectionObserver : INotifyPropertyChanged
+    {
+        public static readonly SelectionObserver None = new(null);
+
+        public SelectionObserver(ISelectorSection? section)
+        {
+            Section = section;
+            if (section != null)
+                section.IsSelectedChanged += (_, _) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Section)));
+        }
+
+        public event PropertyChangedEventHandler? PropertyChanged;
+
+        public ISelectorSection? Section { get; }
+    }
 
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
     private IBinding BindAddressTitleText(object target)
@@ -167,7 +196,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindAddressCoinSelectedVisibility(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<AddressCoinBalance>(),
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<AddressCoinBalance>(),
             static m => m.DataContext, static (section, item) => section != null && ActionCache.Instance.IsSectionSelected158(section, item), static context => context.Weak(true)).Binding;
     }
 
@@ -183,7 +212,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindDerivationSelectedVisibility(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<ItemContext>(),
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<ItemContext>(),
             static m => m.DataContext, static (section, item) => section != null && ActionCache.Instance.IsSectionSelectedAlt165(section, item), static context => context.Weak(true)).Binding;
     }
 
@@ -224,7 +253,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindAddressImportSelectedVisibility(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<ItemViewModel4>(),
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<ItemViewModel4>(),
             static m => m.DataContext, static (section, item) => IsSelected(section, item), static context => context.Weak(true)).Binding;
     }
 
@@ -254,7 +283,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindNetworkSelectorSelectedVisibility(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<FlagValue>(),
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<FlagValue>(),
             static m => m.DataContext, static (section, item) => IsSelected(section, item), static context => context.Weak(true)).Binding;
     }
 
@@ -315,7 +344,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindAssetEditorSelectedVisibility(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<object>(),
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<object>(),
             static m => m.DataContext, static (section, item) => IsSelected(section, item), static context => context.Weak(true)).Binding;
     }
 
@@ -363,7 +392,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindCommonItemSelectedVisibility(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<CardItemViewModel>(),
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<CardItemViewModel>(),
             static m => m.DataContext, static (section, item) => IsSelected(section, item), static context => context.Weak(true)).Binding;
     }
 
@@ -559,8 +588,8 @@ internal sealed partial class RewardsViewBindings
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
         var dataContext = Bind.DataContext<AvatarViewModel>();
-        return view.Bind(static v => v).ToAction(dataContext, static m => m.DataContext.Title, dataContext, static m => m.DataContext.Title2,
-            static (v, title, title2) => IconBinder.SetAnimatedText(v, title, title2), static context => context.Weak(true), true).Binding;
+        return view.Bind(static v => v).ToAction(dataContext, static m => (LocalizedString?)m.DataContext.Title, dataContext, static m => (LocalizedString?)m.DataContext.Title2,
+            static (v, title, title2) => ActionCache.Instance.ViewLocalizedText(v, title.GetValueOrDefault(), title2.GetValueOrDefault()), static context => context.Weak(true), true).Binding;
     }
 
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
@@ -629,7 +658,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindTabSelectedBackground(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static v => v).ToAction(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<object>(), static m => m.DataContext,
+        return view.Bind(static v => v).ToAction(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<object>(), static m => m.DataContext,
             static (v, section, item) => IconBinder.SetFlag(v, IsSelected(section, item)), static context => context.Weak(true), true).Binding;
     }
 
@@ -637,7 +666,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindTabSelectedTextColor(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static v => v).ToAction(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<object>(), static m => m.DataContext,
+        return view.Bind(static v => v).ToAction(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<object>(), static m => m.DataContext,
             static (v, section, item) => IconBinder.SetState(v, IsSelected(section, item)), static context => context.Weak(true), true).Binding;
     }
 
@@ -653,9 +682,8 @@ internal sealed partial class RewardsViewBindings
     private IBinding CreateTitleOrErrorVisibilityBinding(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        var dataContext = Bind.DataContext<IValidatable>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(dataContext, static m => m.DataContext.Title, dataContext, static m => m.DataContext.GetError("Value") != null,
-            ActionCache.Instance.LocalizedNotNullOrFlag, static context => context.Weak(true)).Binding;
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(Bind.DataContext<IValidatable>(),
+            static m => ActionCache.Instance.LocalizedNotNullOrFlag(m.DataContext.Title, m.DataContext.GetError("Value") != null), static context => context.Weak(true)).Binding;
     }
 
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
@@ -670,9 +698,8 @@ internal sealed partial class RewardsViewBindings
     private IBinding CreateTitleOrErrorVisibilityBinding2(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        var dataContext = Bind.DataContext<IValidatable>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(dataContext, static m => m.DataContext.Title, dataContext, static m => m.DataContext.GetError("Value") != null,
-            ActionCache.Instance.LocalizedNotNullOrFlagB, static context => context.Weak(true)).Binding;
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(Bind.DataContext<IValidatable>(),
+            static m => ActionCache.Instance.LocalizedNotNullOrFlagB(m.DataContext.Title, m.DataContext.GetError("Value") != null), static context => context.Weak(true)).Binding;
     }
 
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
@@ -775,7 +802,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindContactSelectedVisibility(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<AccountViewModel>(),
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<AccountViewModel>(),
             static m => m.DataContext, static (section, item) => IsSelected(section, item), static context => context.Weak(true)).Binding;
     }
 
@@ -807,7 +834,7 @@ internal sealed partial class RewardsViewBindings
     private IBinding BindWalletSelectorSelectedVisibility(object target)
     {
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
-        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext())), Bind.DataContext<WalletSection>(),
+        return view.Bind(static m => ViewBaseBindableMembers.Visible(m)).To(view, static v => ObserveSelection(SelectorSectionOf(RelativeDataContext<IShell>(v, "RecyclerView", v.DataContext()))).Section, Bind.DataContext<WalletSection>(),
             static m => m.DataContext, static (section, item) => IsSelected(section, item), static context => context.Weak(true)).Binding;
     }
 }
