@@ -7,6 +7,7 @@ using VelvoTix.Common;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
+using VelvoTix.Observation;
 using VelvoTix.Observation.Interfaces;
 using VelvoTix.Reflection.Enums;
 using VelvoTix.Reflection.Interfaces;
@@ -14,12 +15,12 @@ using VelvoTix.Reflection.Interfaces;
 namespace VelvoTix.Bindings;
 
 /// <summary>
-/// A one-way binding written in code: it reads a path of a source, calls back with its value at
-/// once and again whenever a member along the path reports a change (PropertyChanged, or the
-/// listener of an attached member), until it is disposed. While a member on the way is null there
-/// is no call.
+/// The observer of a code binding's source path: it reads the path of a source, calls back with its
+/// value at once and again whenever a member along the path reports a change (PropertyChanged, or
+/// the listener of an attached member), and tells its listeners that the last member changed, until
+/// it is disposed. While a member on the way is null there is no call.
 /// </summary>
-public sealed class ExpressionBinding : IBinding, IEventListener
+public sealed class ExpressionBinding : IMemberPathObserver, IEventListener
 {
     private readonly object _source;
     private readonly LambdaExpression _path;
@@ -27,6 +28,7 @@ public sealed class ExpressionBinding : IBinding, IEventListener
     private readonly Action<object?> _onChanged;
     private readonly List<(INotifyPropertyChanged Notifier, string? Member)> _notifiers = new();
     private readonly PropertyChangedEventHandler _handler;
+    private readonly List<IMemberPathObserverListener> _listeners = new();
     private ActionToken _tokens;
     private bool _isDisposed;
 
@@ -47,8 +49,49 @@ public sealed class ExpressionBinding : IBinding, IEventListener
         lock (this)
         {
             _isDisposed = true;
+            _listeners.Clear();
             Unsubscribe();
         }
+    }
+
+    public void AddListener(IMemberPathObserverListener listener, IReadOnlyMetadataContext? metadata = null)
+    {
+        Should.NotBeNull(listener, nameof(listener));
+        lock (this)
+        {
+            _listeners.Add(listener);
+        }
+    }
+
+    public object? GetLastMemberValue(IReadOnlyMetadataContext? metadata = null)
+    {
+        try
+        {
+            return _getValue.DynamicInvoke(_source);
+        }
+        catch (TargetInvocationException e) when (e.InnerException is NullReferenceException)
+        {
+            return null;
+        }
+    }
+
+    /// <summary>
+    /// The last member of the path (a property, or the attached member a binding-member method
+    /// stands for) as the reflection manager finds it on the object before it.
+    /// </summary>
+    public MemberPathLastMember GetLastMember(IReadOnlyMetadataContext? metadata = null)
+    {
+        var (owner, name) = _path.Body switch
+        {
+            MemberExpression { Expression: { } expression } member => (expression, member.Member.Name),
+            MethodCallExpression call when call.Method.GetCustomAttribute<BindingMemberAttribute>() is { } attribute =>
+                (call.Object ?? (call.Arguments.Count == 0 ? null : call.Arguments[0]), attribute.Name),
+            _ => (null, null)
+        };
+        if (owner == null || name == null || Evaluate(owner) is not { } target)
+            return default;
+        return new MemberPathLastMember(IDordelixService<IReflectionManager>.Optional?.TryGetMember(target.GetType(), MemberType.Accessor | MemberType.Event,
+            MemberFlags.InstanceAll, name, metadata));
     }
 
     bool IEventListener.TryHandle(object? sender, object? message, IReadOnlyMetadataContext? metadata)
@@ -109,6 +152,14 @@ public sealed class ExpressionBinding : IBinding, IEventListener
         }
 
         _onChanged(value);
+        IMemberPathObserverListener[] listeners;
+        lock (this)
+        {
+            listeners = _listeners.ToArray();
+        }
+
+        foreach (var listener in listeners)
+            listener.OnLastMemberChanged(this, null);
     }
 
     private void OnPropertyChanged(object? sender, PropertyChangedEventArgs e)

@@ -12,6 +12,7 @@ public struct ItemOrList<T>
     internal T? _item;
     internal List<T>? _list;
     private bool _hasItem;
+    private int _defaultCapacity;
 
     public ItemOrList(T? item, bool hasItem)
     {
@@ -27,6 +28,15 @@ public struct ItemOrList<T>
         _list = list;
     }
 
+    /// <summary>
+    /// The capacity of the list made when a second item arrives (at least 2).
+    /// </summary>
+    public int DefaultCapacity
+    {
+        readonly get => _defaultCapacity;
+        set => _defaultCapacity = value;
+    }
+
     public readonly int Count => _list?.Count ?? (_hasItem ? 1 : 0);
 
     public readonly bool IsEmpty => Count == 0;
@@ -38,13 +48,22 @@ public struct ItemOrList<T>
     public readonly ReadOnlySpan<T> Span => _list != null ? CollectionsMarshal.AsSpan(_list) : _hasItem ? new[] { _item! } : default;
 
     [System.Runtime.CompilerServices.IndexerName("ItemAt")]
-    public readonly T this[int index]
+    public T this[int index]
     {
-        get
+        readonly get
         {
             if ((uint)index >= (uint)Count)
                 ExceptionManager.ThrowIndexOutOfRangeCollection(nameof(index));
             return _list != null ? _list[index] : _item!;
+        }
+        set
+        {
+            if ((uint)index >= (uint)Count)
+                ExceptionManager.ThrowIndexOutOfRangeCollection(nameof(index));
+            if (_list != null)
+                _list[index] = value;
+            else
+                _item = value;
         }
     }
 
@@ -67,7 +86,7 @@ public struct ItemOrList<T>
             _list.Add(item);
         else if (_hasItem)
         {
-            _list = new List<T>(2) { _item!, item };
+            _list = new List<T>(Math.Max(_defaultCapacity, 2)) { _item!, item };
             _item = default;
             _hasItem = false;
         }
@@ -122,6 +141,20 @@ public struct ItemOrList<T>
 
         RemoveAt(index);
     }
+
+    public bool RemoveUnordered(T item)
+    {
+        var index = IndexOf(item);
+        if (index < 0)
+            return false;
+        RemoveUnorderedAt(index);
+        return true;
+    }
+
+    /// <summary>
+    /// The value to store, which FromRawValue reads back: the list, the single item, or null.
+    /// </summary>
+    public readonly object? GetRawValue() => _list != null ? _list : _hasItem ? _item : null;
 
     public void Clear()
     {

@@ -31,7 +31,7 @@ public readonly struct ActionToken : IDisposable
 
     [MustDisposeResource]
     public static ActionToken FromDisposable(IDisposable? disposable) =>
-        disposable == null ? default : new(new Holder(static (d, _, _) => ((IDisposable)d!).Dispose(), disposable, null, null));
+        disposable == null ? default : new(new Holder(static (_, d, _) => ((IDisposable)d!).Dispose(), null, disposable, null));
 
     /// <summary>
     /// One token for several: tokens holds what WriteTo wrote, and disposing the result disposes
@@ -77,6 +77,17 @@ public readonly struct ActionToken : IDisposable
 
     public void Dispose() => _holder?.Invoke();
 
+    /// <summary>
+    /// What the token holds: its delegate (none for a disposable), its first state (the disposable
+    /// of FromDisposable) and its second state.
+    /// </summary>
+    public void Deconstruct(out object? action, out object? state1, out object? state2)
+    {
+        action = _holder?.State0;
+        state1 = _holder?.State1;
+        state2 = _holder?.State2;
+    }
+
     internal static void DisposeAll(IEnumerable<object> holders)
     {
         List<Exception>? errors = null;
@@ -110,6 +121,12 @@ public readonly struct ActionToken : IDisposable
             _state1 = state1;
             _state2 = state2;
         }
+
+        public object? State0 => _state0;
+
+        public object? State1 => _state1;
+
+        public object? State2 => _state2;
 
         public void Invoke() => Interlocked.Exchange(ref _action, null)?.Invoke(_state0, _state1, _state2);
     }

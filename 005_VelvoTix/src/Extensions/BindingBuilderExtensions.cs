@@ -3,8 +3,11 @@ using System.Linq.Expressions;
 using System.Reflection;
 using System.Windows.Input;
 using VelvoTix.Bindings;
+using VelvoTix.Bindings.Api;
 using VelvoTix.Bindings.Attributes;
+using VelvoTix.Bindings.Enums;
 using VelvoTix.Bindings.Interfaces;
+using VelvoTix.Bindings.Observation;
 using VelvoTix.Bindings.Parsing.Expressions;
 using VelvoTix.Common;
 using VelvoTix.Common.Interfaces;
@@ -58,21 +61,21 @@ public static class BindingBuilderExtensions
         var boundSource = BindSource(source!, syntax.Target);
         var optional = IsSet(context, OptionalKey);
         var mode = GetMode(context);
-        var disposables = new List<IDisposable>();
+        var binding = new CodeBinding(syntax.Target, context, member);
         if (!ReferenceEquals(boundSource, source) && boundSource is IDisposable sourceToken)
-            disposables.Add(sourceToken);
+            binding.Disposables.Add(sourceToken);
+        context.Target = binding.AddDisposable(new MemberPathObserver(syntax.Target, new MemberPath(member)));
         if (mode != "OneWayToSource")
-        {
-            disposables.Add(new ExpressionBinding(boundSource, path, value =>
-            {
-                if (target() is { } t)
-                    Apply(optional, () => SetMember(t, member, converter == null ? value : converter((TTo)value!)));
-            }));
-        }
+            context.Sources = binding.AddSource(new ExpressionBinding(boundSource, path, binding.OnSourceChanged));
 
         if (mode is "TwoWay" or "OneWayToSource")
-            disposables.Add(ObserveMember(syntax.Target, member, () => Apply(optional, () => SetPath(boundSource, path, GetMember(syntax.Target, member)))));
-        return new BindingResult<T>(syntax.Target, new CodeBinding(disposables));
+            binding.Disposables.Add(ObserveMember(syntax.Target, member, () => binding.OnTargetChanged(GetMember(syntax.Target, member))));
+        context.Handler = new DelegateBindingHandler(value =>
+        {
+            if (target() is { } t)
+                Apply(optional, () => SetMember(t, member, converter == null ? value : converter((TTo)value!)));
+        }, value => Apply(optional, () => SetPath(boundSource, path, value)));
+        return new BindingResult<T>(syntax.Target, binding.Build());
     }
 
     /// <summary>
@@ -88,7 +91,9 @@ public static class BindingBuilderExtensions
         var member = GetTargetMember(syntax.Expression);
         var target = Hold(syntax.Target, context);
         var optional = IsSet(context, OptionalKey);
-        return new BindingResult<T>(syntax.Target, BindPaths(syntax.Target, source1!, path1, source2!, path2, values =>
+        var binding = new CodeBinding(syntax.Target, context, member);
+        context.Target = binding.AddDisposable(new MemberPathObserver(syntax.Target, new MemberPath(member)));
+        return new BindingResult<T>(syntax.Target, BindPaths(binding, source1!, path1, source2!, path2, values =>
         {
             if (target() is { } t)
                 Apply(optional, () => SetMember(t, member, converter((TTo1)values[0]!, (TTo2)values[1]!)));
@@ -111,15 +116,16 @@ public static class BindingBuilderExtensions
         var getState = GetState<T, TState>(syntax.Expression, isSelfTarget);
         var optional = IsSet(context, OptionalKey);
         var boundSource = BindSource(source!, syntax.Target);
-        var disposables = new List<IDisposable>();
+        var binding = new CodeBinding(syntax.Target, context, null);
         if (!ReferenceEquals(boundSource, source) && boundSource is IDisposable sourceToken)
-            disposables.Add(sourceToken);
-        disposables.Add(new ExpressionBinding(boundSource, path, value =>
+            binding.Disposables.Add(sourceToken);
+        context.Sources = binding.AddSource(new ExpressionBinding(boundSource, path, binding.OnSourceChanged));
+        context.Handler = new DelegateBindingHandler(value =>
         {
             if (target() is { } t)
                 Apply(optional, () => action(getState(t), (TValue)value!));
-        }));
-        return new BindingResult<T>(syntax.Target, new CodeBinding(disposables));
+        }, null);
+        return new BindingResult<T>(syntax.Target, binding.Build());
     }
 
     /// <summary>
@@ -134,7 +140,7 @@ public static class BindingBuilderExtensions
         var target = Hold(syntax.Target, context);
         var getState = GetState<T, TState>(syntax.Expression, isSelfTarget);
         var optional = IsSet(context, OptionalKey);
-        return new BindingResult<T>(syntax.Target, BindPaths(syntax.Target, source1!, path1, source2!, path2, values =>
+        return new BindingResult<T>(syntax.Target, BindPaths(new CodeBinding(syntax.Target, context, null), source1!, path1, source2!, path2, values =>
         {
             if (target() is { } t)
                 Apply(optional, () => action(getState(t), (TValue1)values[0]!, (TValue2)values[1]!));
@@ -159,10 +165,11 @@ public static class BindingBuilderExtensions
         var target = Hold(syntax.Target, context);
         var toggleEnabled = IsSet(context, ToggleEnabledKey);
         var boundSource = (TSource)BindSource(source!, syntax.Target);
-        var disposables = new List<IDisposable>();
-        var binding = new CodeBinding(disposables);
+        var binding = new CodeBinding(syntax.Target, context, eventName);
+        var disposables = binding.Disposables;
         if (!ReferenceEquals(boundSource, source) && boundSource is IDisposable sourceToken)
             disposables.Add(sourceToken);
+        context.Target = binding.AddDisposable(new MemberPathObserver(syntax.Target, new MemberPath(eventName)));
 
         ICommand? command = null;
         var onCanExecuteChanged = new EventHandler((_, _) =>
@@ -174,7 +181,8 @@ public static class BindingBuilderExtensions
             if (toggleEnabled)
                 SetMember(t, "Enabled", canExecute);
         });
-        disposables.Add(new ExpressionBinding(boundSource!, path, value =>
+        context.Sources = binding.AddSource(new ExpressionBinding(boundSource!, path, binding.OnSourceChanged));
+        context.Handler = new DelegateBindingHandler(value =>
         {
             if (command != null)
                 command.CanExecuteChanged -= onCanExecuteChanged;
@@ -182,7 +190,7 @@ public static class BindingBuilderExtensions
             if (command != null)
                 command.CanExecuteChanged += onCanExecuteChanged;
             onCanExecuteChanged(null, EventArgs.Empty);
-        }));
+        }, null);
         disposables.Add(ActionToken.FromDelegate((_, _) =>
         {
             if (command != null)
@@ -200,7 +208,7 @@ public static class BindingBuilderExtensions
             if (command.CanExecute(value))
                 command.Execute(value);
         }));
-        return new BindingResult<T>(syntax.Target, binding);
+        return new BindingResult<T>(syntax.Target, binding.Build());
     }
 
     /// <summary>
@@ -289,34 +297,40 @@ public static class BindingBuilderExtensions
         return ((Expression<Func<T, TState>>)expression).Compile();
     }
 
-    private static CodeBinding BindPaths(object target, object source1, LambdaExpression path1, object source2, LambdaExpression path2, Action<object?[]> onChanged)
+    /// <summary>
+    /// Builds binding on two source paths: its handler gets both values, each time either changes.
+    /// </summary>
+    private static IBinding BindPaths(CodeBinding binding, object source1, LambdaExpression path1, object source2, LambdaExpression path2, Action<object?[]> onChanged)
     {
         var values = new object?[2];
         var isReady = false;
+        var target = binding.Target;
         var bound1 = BindSource(source1, target);
         var bound2 = ReferenceEquals(source1, source2) ? bound1 : BindSource(source2, target);
-        var disposables = new List<IDisposable>();
+        var disposables = binding.Disposables;
         // Only the sources made for this target end with the binding, not the ones handed in.
         if (!ReferenceEquals(bound1, source1) && bound1 is IDisposable token1)
             disposables.Add(token1);
         if (!ReferenceEquals(bound2, bound1) && !ReferenceEquals(bound2, source2) && bound2 is IDisposable token2)
             disposables.Add(token2);
 
-        disposables.Add(new ExpressionBinding(bound1, path1, value =>
+        var observer1 = binding.AddSource(new ExpressionBinding(bound1, path1, value =>
         {
             values[0] = value;
             if (isReady)
-                onChanged(values);
+                binding.OnSourceChanged(values.Clone());
         }));
-        disposables.Add(new ExpressionBinding(bound2, path2, value =>
+        var observer2 = binding.AddSource(new ExpressionBinding(bound2, path2, value =>
         {
             values[1] = value;
             if (isReady)
-                onChanged(values);
+                binding.OnSourceChanged(values.Clone());
         }));
         isReady = true;
-        onChanged(values);
-        return new CodeBinding(disposables);
+        binding.OnSourceChanged(values.Clone());
+        binding.Context.Sources = new object?[] { observer1, observer2 };
+        binding.Context.Handler = new DelegateBindingHandler(value => onChanged((object?[])value!), null);
+        return binding.Build();
     }
 
     private static string GetTargetMember(Expression expression) =>
@@ -479,20 +493,169 @@ public static class BindingBuilderExtensions
         public void Raise(object? sender, EventArgs args) => _onRaised(args);
     }
 
-    private sealed class CodeBinding : IBinding
+    /// <summary>
+    /// Moves a code binding's values with the delegates of its builder.
+    /// </summary>
+    private sealed class DelegateBindingHandler : IBindingHandler
     {
-        private readonly List<IDisposable> _disposables;
+        private readonly Action<object?> _updateTarget;
+        private readonly Action<object?>? _updateSource;
 
-        public CodeBinding(List<IDisposable> disposables)
+        public DelegateBindingHandler(Action<object?> updateTarget, Action<object?>? updateSource)
         {
-            _disposables = disposables;
+            _updateTarget = updateTarget;
+            _updateSource = updateSource;
+        }
+
+        public void UpdateTarget(object? value) => _updateTarget(value);
+
+        public void UpdateSource(object? value) => _updateSource?.Invoke(value);
+    }
+
+    /// <summary>
+    /// A code binding. Built, it hands its context to the binding manager's builder steps (which
+    /// set its mode and may wrap its handler) and tells the manager that it is initialized; from
+    /// then on each source value goes through its handler to the target, and it keeps following its
+    /// sources while its components ("Mode") agree. Disposed, it ends its sources, subscriptions and
+    /// handler and tells the manager. A source value that comes before it is built waits for it.
+    /// The binding is stored under its target member's name; the target is held weakly with Weak.
+    /// </summary>
+    private sealed class CodeBinding : IBindingInternal
+    {
+        private readonly object _targetRaw;
+        private readonly List<IDisposable> _sources = new();
+        private IBindingHandler? _handler;
+        private IBindingManager? _manager;
+        private bool _isBuilt;
+        private bool _isDisposed;
+        private bool _hasValue;
+        private object? _value;
+
+        public CodeBinding(object target, BindingBuilderContext context, string? storageKey)
+        {
+            Target = target;
+            Context = context;
+            StorageKey = storageKey;
+            _targetRaw = IsSet(context, WeakKey) ? target.ToWeakReference() : target;
+        }
+
+        public object Target { get; }
+
+        public BindingBuilderContext Context { get; }
+
+        public List<IDisposable> Disposables { get; } = new();
+
+        public string? StorageKey { get; }
+
+        public object? GetTargetRaw() => _targetRaw;
+
+        public TObserver AddDisposable<TObserver>(TObserver disposable) where TObserver : IDisposable
+        {
+            Disposables.Add(disposable);
+            return disposable;
+        }
+
+        public ExpressionBinding AddSource(ExpressionBinding source)
+        {
+            lock (_sources)
+            {
+                _sources.Add(source);
+            }
+
+            return source;
+        }
+
+        public IBinding Build()
+        {
+            _manager = IDordelixService<IBindingManager>.Optional;
+            if (_manager?.TryInvoke<IBindingManager, OnBuildingBindingRequest, IBindingInternal>(new OnBuildingBindingRequest(Context)) is { } built)
+            {
+                Dispose();
+                return built;
+            }
+
+            object? value;
+            bool hasValue;
+            lock (_sources)
+            {
+                _handler = Context.Handler;
+                _isBuilt = true;
+                hasValue = _hasValue;
+                value = _value;
+                _hasValue = false;
+                _value = null;
+            }
+
+            if (hasValue)
+                OnSourceChanged(value);
+
+            _manager?.OnLifecycleChanged(this, BindingLifecycleState.Initialized);
+            return this;
+        }
+
+        public void OnSourceChanged(object? value)
+        {
+            IBindingHandler? handler;
+            lock (_sources)
+            {
+                if (_isDisposed)
+                    return;
+                if (!_isBuilt)
+                {
+                    _hasValue = true;
+                    _value = value;
+                    return;
+                }
+
+                handler = _handler;
+            }
+
+            handler?.UpdateTarget(value);
+            foreach (var (_, component) in Context.Components)
+            {
+                if (component != null && !component.OnTargetUpdated(this, null))
+                {
+                    StopSources();
+                    break;
+                }
+            }
+        }
+
+        public void OnTargetChanged(object? value)
+        {
+            if (_isBuilt && !_isDisposed)
+                _handler?.UpdateSource(value);
         }
 
         public void Dispose()
         {
-            foreach (var disposable in _disposables)
+            lock (_sources)
+            {
+                if (_isDisposed)
+                    return;
+                _isDisposed = true;
+            }
+
+            StopSources();
+            foreach (var disposable in Disposables)
                 disposable.Dispose();
-            _disposables.Clear();
+            Disposables.Clear();
+            (_handler as IDisposable)?.Dispose();
+            if (_isBuilt)
+                _manager?.OnLifecycleChanged(this, BindingLifecycleState.Disposed);
+        }
+
+        private void StopSources()
+        {
+            IDisposable[] sources;
+            lock (_sources)
+            {
+                sources = _sources.ToArray();
+                _sources.Clear();
+            }
+
+            foreach (var source in sources)
+                source.Dispose();
         }
     }
 }

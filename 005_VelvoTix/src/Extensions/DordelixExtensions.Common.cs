@@ -29,6 +29,12 @@ public static partial class DordelixExtensions
         return WeakReferences.GetValue(target, static t => new WeakReferenceImpl(t));
     }
 
+    /// <summary>
+    /// The object that a raw target stands for (the target of a weak reference, else the value
+    /// itself) when it is a T.
+    /// </summary>
+    public static T? GetTarget<T>(this object? target) where T : class => (target is IWeakReference weakReference ? weakReference.Target : target) as T;
+
     public static T? GetTargetUnsafe<T>(this IWeakReference? weakReference) where T : class => (T?)weakReference?.Target;
 
     /// <summary>

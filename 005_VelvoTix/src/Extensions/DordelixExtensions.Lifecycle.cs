@@ -1,3 +1,5 @@
+using VelvoTix.Bindings.Enums;
+using VelvoTix.Bindings.Interfaces;
 using VelvoTix.Common;
 using VelvoTix.Common.Api;
 using VelvoTix.Metadata.Interfaces;
@@ -15,4 +17,12 @@ public static partial class DordelixExtensions
         IReadOnlyMetadataContext? metadata = null) =>
         viewModelManager.TryInvoke<IViewModelManager, OnLifecycleChangedRequest<IViewModelManager, ViewModelLifecycleState, object>, Unit>(
             new OnLifecycleChangedRequest<IViewModelManager, ViewModelLifecycleState, object>(viewModel, lifecycleState, null), metadata);
+
+    /// <summary>
+    /// Tells the binding manager's components that binding entered a lifecycle state.
+    /// </summary>
+    public static void OnLifecycleChanged(this IBindingManager bindingManager, IBindingInternal binding, BindingLifecycleState lifecycleState,
+        IReadOnlyMetadataContext? metadata = null) =>
+        bindingManager.TryInvoke<IBindingManager, OnLifecycleChangedRequest<IBindingManager, BindingLifecycleState, IBindingInternal>, Unit>(
+            new OnLifecycleChangedRequest<IBindingManager, BindingLifecycleState, IBindingInternal>(binding, lifecycleState, null), metadata);
 }

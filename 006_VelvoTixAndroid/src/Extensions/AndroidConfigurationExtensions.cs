@@ -5,12 +5,14 @@ using Android.Widget;
 using VelvoTix.Android.Members;
 using VelvoTix.App;
 using VelvoTix.Bindings;
+using VelvoTix.Bindings.Building;
 using VelvoTix.Bindings.Interfaces;
 using VelvoTix.Bindings.Members;
 using VelvoTix.Bindings.Observation;
 using VelvoTix.Busy;
 using VelvoTix.Busy.Interfaces;
 using VelvoTix.Commands;
+using VelvoTix.Common;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Components.Interfaces;
 using VelvoTix.Navigation;
@@ -46,6 +48,13 @@ public static class AndroidConfigurationExtensions
         var memberProvider = configuration.GetAttachedMemberProvider();
         AddService<IObservationManager>(static () => new ObservationManager(), new MemberPathObserverProvider());
         AddService<IBindingManager>(static () => new BindingManager());
+        // The builder steps of every binding: its mode, its delays and its storage by target.
+        var bindingManager = IDordelixService<IBindingManager>.Instance;
+        if (bindingManager.TryGetComponent<BindingModeBindingBuilderHandler>() == null)
+            bindingManager.AddComponent(new BindingModeBindingBuilderHandler());
+        bindingManager.GetOrAddComponent<DelayBindingBuilderHandler>();
+        if (bindingManager.TryGetComponent<BindingStorageHandler>() == null)
+            bindingManager.AddComponent(new BindingStorageHandler());
         AddService<IBusyManager>(static () => BusyManager.CreateDefault());
         AddService<INavigationDispatcher>(static () => new NavigationDispatcher(), new NavigationContextProvider(), new NavigationTargetDispatcher(),
             new NavigationCallbackManager(), new OnNavigatingDecorator(), new SuppressNavigationConditionDecorator());
@@ -53,6 +62,7 @@ public static class AndroidConfigurationExtensions
         AddService<IViewModelManager>(static () => new ViewModelManager(), new ViewModelProvider(), new ViewModelServiceProvider());
         AddService<ISerializer>(static () => new Serializer());
         configuration.Application.AddComponent(new CommandProvider());
+        configuration.Application.AddComponent(new DisposeTokenProvider());
         configuration.Application.AddComponent(new ValidatorProvider());
 
         var dataContextRaw = new PropertyBuilder<Java.Lang.Object, object?>("DataContextRaw", ObjectBaseBindableMembers.TargetType).Build(memberProvider);

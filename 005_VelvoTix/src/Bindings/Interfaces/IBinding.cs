@@ -5,4 +5,8 @@ namespace VelvoTix.Bindings.Interfaces;
 /// </summary>
 public interface IBinding : IDisposable
 {
+    /// <summary>
+    /// The target as the binding holds it: the object, or a weak reference to it.
+    /// </summary>
+    object? GetTargetRaw();
 }

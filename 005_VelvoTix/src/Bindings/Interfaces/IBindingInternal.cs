@@ -1,9 +1,10 @@
 namespace VelvoTix.Bindings.Interfaces;
 
 /// <summary>
-/// A binding as the manager's components see it: with the key it is stored under.
+/// A binding as the manager's components see it: with the key it is stored under (none when it
+/// has no target member).
 /// </summary>
 public interface IBindingInternal : IBinding
 {
-    string StorageKey { get; }
+    string? StorageKey { get; }
 }

@@ -1,7 +1,12 @@
 using System.ComponentModel;
 using System.Reflection;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
+using VelvoTix.Observation;
 using VelvoTix.Observation.Interfaces;
+using VelvoTix.Reflection.Enums;
+using VelvoTix.Reflection.Interfaces;
 
 namespace VelvoTix.Bindings.Observation;
 
@@ -49,6 +54,25 @@ public sealed class MemberPathObserver : IMemberPathObserver
         }
 
         return value;
+    }
+
+    /// <summary>
+    /// The last member of the path on the object before it, as the reflection manager finds it
+    /// (an accessor or an event of that name).
+    /// </summary>
+    public MemberPathLastMember GetLastMember(IReadOnlyMetadataContext? metadata = null)
+    {
+        if (_path.Members.Length == 0 || !_target.TryGetTarget(out var value))
+            return default;
+        for (var i = 0; i < _path.Members.Length - 1; i++)
+        {
+            value = GetValue(value, _path.Members[i]);
+            if (value == null)
+                return default;
+        }
+
+        return new MemberPathLastMember(IDordelixService<IReflectionManager>.Optional?.TryGetMember(value.GetType(), MemberType.Accessor | MemberType.Event,
+            MemberFlags.InstanceAll, _path.Members[^1], metadata));
     }
 
     public void Dispose()

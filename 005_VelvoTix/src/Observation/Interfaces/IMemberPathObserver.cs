@@ -13,4 +13,6 @@ public interface IMemberPathObserver : IDisposable
     /// The value of the last member of the path; null while a member of the path is missing.
     /// </summary>
     object? GetLastMemberValue(IReadOnlyMetadataContext? metadata = null);
+
+    MemberPathLastMember GetLastMember(IReadOnlyMetadataContext? metadata = null);
 }

@@ -17,4 +17,9 @@ public interface IMemberInfo
     object? UnderlyingMember { get; }
 
     EnumFlags<MemberFlags> MemberFlags { get; }
+
+    /// <summary>
+    /// An accessor or a method for the members of those kinds, an event for the others.
+    /// </summary>
+    MemberType MemberType => this is IAccessorMemberInfo ? MemberType.Accessor : this is IMethodMemberInfo ? MemberType.Method : MemberType.Event;
 }
