@@ -1,5 +1,6 @@
 using VelvoTix.Api;
 using VelvoTix.App.Interfaces;
+using VelvoTix.Common;
 using VelvoTix.Metadata;
 using VelvoTix.Metadata.Interfaces;
 
@@ -15,6 +16,7 @@ public sealed class DordelixApplication : ApiProviderBase<IDordelixApplication>,
     public DordelixApplication()
     {
         Components.TryAdd(new ApplicationLifecycleTracker());
+        Components.TryAdd(new DisposeTokenProvider());
     }
 
     public ICompositeMetadataContext Metadata

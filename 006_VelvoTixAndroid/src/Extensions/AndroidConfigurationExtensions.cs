@@ -12,7 +12,6 @@ using VelvoTix.Bindings.Observation;
 using VelvoTix.Busy;
 using VelvoTix.Busy.Interfaces;
 using VelvoTix.Commands;
-using VelvoTix.Common;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Components.Interfaces;
 using VelvoTix.Navigation;
@@ -62,7 +61,6 @@ public static class AndroidConfigurationExtensions
         AddService<IViewModelManager>(static () => new ViewModelManager(), new ViewModelProvider(), new ViewModelServiceProvider());
         AddService<ISerializer>(static () => new Serializer());
         configuration.Application.AddComponent(new CommandProvider());
-        configuration.Application.AddComponent(new DisposeTokenProvider());
         configuration.Application.AddComponent(new ValidatorProvider());
 
         var dataContextRaw = new PropertyBuilder<Java.Lang.Object, object?>("DataContextRaw", ObjectBaseBindableMembers.TargetType).Build(memberProvider);
