@@ -298,7 +298,7 @@ public static class BindingBuilderExtensions
     }
 
     /// <summary>
-    /// Builds binding on two source paths: its handler gets both values, each time either changes.
+    /// Builds a binding of two source paths: its handler gets both values, each time either changes.
     /// </summary>
     private static IBinding BindPaths(CodeBinding binding, object source1, LambdaExpression path1, object source2, LambdaExpression path2, Action<object?[]> onChanged)
     {
@@ -549,7 +549,7 @@ public static class BindingBuilderExtensions
 
         public object? GetTargetRaw() => _targetRaw;
 
-        public TObserver AddDisposable<TObserver>(TObserver disposable) where TObserver : IDisposable
+        public TDisposable AddDisposable<TDisposable>(TDisposable disposable) where TDisposable : IDisposable
         {
             Disposables.Add(disposable);
             return disposable;
