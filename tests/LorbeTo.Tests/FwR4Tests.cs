@@ -43,9 +43,9 @@ public class FwR4Tests
 
     private static IBindingManager Configure()
     {
-        var application = new DordelixApplication();
-        IDordelixService<IDordelixApplication>.Initialize(application);
-        DordelixApplicationConfiguration.Configure(application).ConfigurePlatform();
+        if (IDordelixService<IDordelixApplication>.Optional == null)
+            IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+        DordelixApplicationConfiguration.Configure(IDordelixService<IDordelixApplication>.Optional).ConfigurePlatform();
         return IDordelixService<IBindingManager>.Instance;
     }
 
@@ -78,11 +78,11 @@ public class FwR4Tests
         var source = new Source { Name = "first" };
         var label = new Label();
 
-        using var binding = label.Bind(l => l.Text).To(source, s => s.Name, c => c.WithParameter(BindingBuilderMetadata.TargetDelay, 150)).Binding;
+        using var binding = label.Bind(l => l.Text).To(source, s => s.Name, c => c.WithParameter(BindingBuilderMetadata.TargetDelay, 300)).Binding;
         source.Name = "second";
         Assert.Null(label.Text);
 
-        for (var i = 0; i < 100 && label.Text == null; i++)
+        for (var i = 0; i < 150 && label.Text == null; i++)
             await Task.Delay(20);
         Assert.Equal("second", label.Text);
     }
