@@ -5,6 +5,7 @@ using Android.Widget;
 using VelvoTix.Android.Members;
 using VelvoTix.App;
 using VelvoTix.Bindings;
+using VelvoTix.Bindings.Building;
 using VelvoTix.Bindings.Interfaces;
 using VelvoTix.Bindings.Members;
 using VelvoTix.Bindings.Observation;
@@ -46,6 +47,13 @@ public static class AndroidConfigurationExtensions
         var memberProvider = configuration.GetAttachedMemberProvider();
         AddService<IObservationManager>(static () => new ObservationManager(), new MemberPathObserverProvider());
         AddService<IBindingManager>(static () => new BindingManager());
+        // The builder steps of every binding: its mode, its delays and its storage by target.
+        var bindingManager = IDordelixService<IBindingManager>.Instance;
+        if (bindingManager.TryGetComponent<BindingModeBindingBuilderHandler>() == null)
+            bindingManager.AddComponent(new BindingModeBindingBuilderHandler());
+        bindingManager.GetOrAddComponent<DelayBindingBuilderHandler>();
+        if (bindingManager.TryGetComponent<BindingStorageHandler>() == null)
+            bindingManager.AddComponent(new BindingStorageHandler());
         AddService<IBusyManager>(static () => BusyManager.CreateDefault());
         AddService<INavigationDispatcher>(static () => new NavigationDispatcher(), new NavigationContextProvider(), new NavigationTargetDispatcher(),
             new NavigationCallbackManager(), new OnNavigatingDecorator(), new SuppressNavigationConditionDecorator());
