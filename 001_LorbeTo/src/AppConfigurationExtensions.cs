@@ -109,6 +109,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new EncryptedStorageHandler(17)) // the password store of ApiRequest/ApiEventRequest, which ApiProviderDecorator above decorates; 17 is its scrypt cost as in the (17) of the two lines of this chain no class of the app has
             .WithComponent(new DefaultApiHandler())
             .WithComponent(new ApiRequestFlagDecorator())
+            .WithComponent(new FlagGatedApiHandler()) // answers FeatureRequest/FeatureStatusRequest (ApiCallContext), the two chains ApiRequestFlagDecorator above decorates
             .WithComponent(new ActiveInstanceApiHandler());
     }
 
