@@ -46,6 +46,8 @@ internal readonly struct ApiHandle : IDisposable, IEquatable<ApiHandle>
 
     public int GetLength() => Length;
 
+    public int GetSize() => Length;
+
     /// <summary>A handle of its own copy of length bytes from offset.</summary>
     public ApiHandle Slice(int offset, int length) => new((_data ?? []).AsSpan(offset, length).ToArray(), Kind);
 

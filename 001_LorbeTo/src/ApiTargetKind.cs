@@ -12,5 +12,8 @@ internal enum ApiTargetKind
     Sr25519,
 
     /// <summary>A wallet's secret record kept by the security service (a mnemonic: its type, language and words).</summary>
-    Secure
+    Secure,
+
+    /// <summary>A secret sealed with the sections key of the security service (DisposableSectionHandler), or opened from such a seal.</summary>
+    Section
 }

@@ -107,6 +107,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new SecurityEncryptionProvider())
             .WithComponent(new SecurityFallbackHandler(17))
             .WithComponent(new EncryptedStorageHandler(17)) // the password store of ApiRequest/ApiEventRequest, which ApiProviderDecorator above decorates; 17 is its scrypt cost as in the (17) of the two lines of this chain no class of the app has
+            .WithComponent(new DisposableSectionHandler(17)) // seals/opens a standard account's secret with the sections key (SectionRequest3/ActivityRequest/VisibilityRequest of ApiCallContext); its byte is the other (17) of the first commit's two (17) lines of this chain
+            .WithComponent(new StatusApiHandler()) // the same three requests for a local account, with the device key store's key
             .WithComponent(new DefaultApiHandler())
             .WithComponent(new ApiRequestFlagDecorator())
             .WithComponent(new FlagGatedApiHandler()) // answers FeatureRequest/FeatureStatusRequest (ApiCallContext), the two chains ApiRequestFlagDecorator above decorates
