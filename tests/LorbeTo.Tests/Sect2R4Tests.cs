@@ -1,0 +1,88 @@
+using System;
+using System.Security.Cryptography;
+using System.Threading.Tasks;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Enums;
+using VelvoTix.Extensions;
+using VelvoTix.Metadata;
+using Xunit;
+
+namespace LorbeTo.Tests;
+
+/// <summary>
+/// The handlers that AppConfigurationExtensions.ConfigureSecurity gives the security service
+/// (CommandHost): the feature gate of the primary secret (FlagGatedApiHandler) and the sealing of
+/// an account's secret, with the sections key for a standard account (DisposableSectionHandler) and
+/// with the device key store for a local one (StatusApiHandler).
+/// </summary>
+[Collection(nameof(CompositeUiTests))]
+public sealed class Sect2R4Tests
+{
+    /// <summary>The security service with the components of ConfigureSecurity these jobs run through.</summary>
+    private static CommandHost CreateSecurity()
+    {
+        CommandHost service = new SecurityServiceOwner();
+        Assert.True(service.Components.TryAdd(new EncryptedStorageHandler(17)));
+        Assert.True(service.Components.TryAdd(new ApiRequestFlagDecorator()));
+        Assert.True(service.Components.TryAdd(new FlagGatedApiHandler()));
+        Assert.True(service.Components.TryAdd(new DisposableSectionHandler(17)));
+        Assert.True(service.Components.TryAdd(new StatusApiHandler()));
+        Assert.True(service.Components.TryAdd(new ActiveInstanceApiHandler()));
+        return service;
+    }
+
+    private static Disposable<ApiHandle> Secret(params byte[] bytes) => Disposable.ToDisposable(new ApiHandle(bytes, ApiTargetKind.Binary));
+
+    private static MetadataContext WithSectionsKey(params byte[] key)
+    {
+        var metadata = new MetadataContext();
+        metadata.Set(ApiMetadataKeys.ActiveHandle, new ApiHandle(key, ApiTargetKind.Binary), null);
+        return metadata;
+    }
+
+    [Fact]
+    public async Task StandardAccountSecretIsSealedWithTheSectionsKeyAndOnlyThatKeyOpensIt()
+    {
+        var security = CreateSecurity();
+        var secret = new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20 };
+        var key = WithSectionsKey(7, 7, 7);
+
+        var sealedSecret = await security.TryInvoke<CommandHost, SectionRequest3, ValueTask<ApiHandle>>(new SectionRequest3(AccountType.Standard, "w", Secret(secret)), key);
+        Assert.Equal(secret.Length + 50, sealedSecret.Length);
+        Assert.Equal(ApiTargetKind.Section, sealedSecret.Kind);
+        Assert.Equal(17, sealedSecret.Rent().Data[0]);
+        Assert.False(sealedSecret.Rent().Data.Slice(18, secret.Length).SequenceEqual(secret));
+
+        var opened = await security.TryInvoke<CommandHost, ActivityRequest, ValueTask<ApiHandle>>(new ActivityRequest(AccountType.Standard, "w", Disposable.ToDisposable(sealedSecret, false)), key);
+        Assert.Equal(secret, opened.Rent().Data.ToArray());
+
+        await Assert.ThrowsAsync<CryptographicException>(async () =>
+            await security.TryInvoke<CommandHost, ActivityRequest, ValueTask<ApiHandle>>(new ActivityRequest(AccountType.Standard, "w", Disposable.ToDisposable(sealedSecret, false)), WithSectionsKey(8)));
+        // Without a sections key nothing is sealed.
+        Assert.True((await security.TryInvoke<CommandHost, SectionRequest3, ValueTask<ApiHandle>>(new SectionRequest3(AccountType.Standard, "w", Secret(secret)))).IsEmpty);
+    }
+
+    [Fact]
+    public async Task AccountTypeIsSealableForLocalAccountsAndForStandardOnesOnlyWithASectionsSecret()
+    {
+        var security = CreateSecurity();
+        Assert.True(await security.TryInvoke(new VisibilityRequest(AccountType.Local)));
+        // The security service holds no sections secret: the password store answers false for it.
+        Assert.False(await security.TryInvoke(new VisibilityRequest(AccountType.Standard)));
+        Assert.False(await security.TryInvoke(new VisibilityRequest(AccountType.Imported)));
+    }
+
+    [Fact]
+    public async Task PrimaryFeatureGateAnswersOnlyOptedInRequests()
+    {
+        // The flag decorator reads the application's gas-fee mode.
+        CompositeUiTests.ConfigureApplication();
+        var security = CreateSecurity();
+        // Not opted in: left unanswered.
+        Assert.Null(await security.TryInvoke(new FeatureStatusRequest(ApiStatus2.None)));
+        // Opted in: the security service holds no primary secret, so the feature is off and no handle is given.
+        Assert.False(await security.TryInvoke(new FeatureStatusRequest(ApiStatus2.Enabled)));
+        Assert.True((await security.TryInvoke<CommandHost, ApiRequest4, ValueTask<Disposable<ApiHandle>>>(new ApiRequest4((EnumFlags<ApiFeature2>)ApiFeature2.Primary))).IsEmpty);
+    }
+}
