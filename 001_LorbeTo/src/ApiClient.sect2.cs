@@ -1,6 +1,9 @@
 using System.Threading;
 using System.Threading.Tasks;
+using System;
+using VelvoTix.App.Enums;
 using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
 using VelvoTix.Common;
 using VelvoTix.Enums;
 using VelvoTix.Extensions;
@@ -27,4 +30,28 @@ internal static partial class ApiClient
     /// <summary>The handle of the secret of the features (ApiRequest4 on the security service); empty when no component holds it. The caller owns it.</summary>
     public static ValueTask<Disposable<ApiHandle>> GetSectionHandleAsync(ApiCallContext context, EnumFlags<ApiFeature2> features, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         context.TryInvoke<ApiCallContext, ApiRequest4, ValueTask<Disposable<ApiHandle>>>(new ApiRequest4(features), metadata, cancellationToken);
+
+    /// <summary>
+    /// Runs the items' commands one after another, without waiting; a failure goes to the
+    /// application's unhandled exceptions and stops the rest.
+    /// </summary>
+    public static void fhw(IDordelixApplication application, ItemOrIReadOnlyCollection<CommandItem> items, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        _ = RunCommandsAsync(application, items, metadata, cancellationToken);
+
+    private static async Task RunCommandsAsync(IDordelixApplication application, ItemOrIReadOnlyCollection<CommandItem> items, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken)
+    {
+        try
+        {
+            foreach (var item in items)
+                await item.Command.ExecuteAsync(item.Parameter, metadata, cancellationToken).ConfigureAwait(false);
+        }
+        catch (OperationCanceledException) when (cancellationToken.IsCancellationRequested)
+        {
+        }
+        catch (Exception e)
+        {
+            application.OnUnhandledException(e, UnhandledExceptionType.System, null, metadata);
+        }
+    }
 }

@@ -63,6 +63,10 @@ internal sealed class CompositeNetworkSection : DisposableBindableModelBase, IRe
     /// <summary>Gets the validator used to check whether a value is valid.</summary>
     public IValidator Validator { get; }
 
+    IValidator IHasService<IValidator>.Service => Validator;
+
+    IValidator IHasOptionalService<IValidator>.ServiceOptional => Validator;
+
     /// <summary>Gets the command to advance to the next workflow step.</summary>
     public ICompositeCommand GoNextCommand { get; }
 
