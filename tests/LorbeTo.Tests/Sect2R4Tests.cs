@@ -1,4 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Threading;
+using VelvoTix.Collections;
+using VelvoTix.Commands;
+using VelvoTix.Commands.Interfaces;
+using VelvoTix.Metadata.Interfaces;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
 using VelvoTix.Api.Interfaces;
@@ -84,5 +90,37 @@ public sealed class Sect2R4Tests
         // Opted in: the security service holds no primary secret, so the feature is off and no handle is given.
         Assert.False(await security.TryInvoke(new FeatureStatusRequest(ApiStatus2.Enabled)));
         Assert.True((await security.TryInvoke<CommandHost, ApiRequest4, ValueTask<Disposable<ApiHandle>>>(new ApiRequest4((EnumFlags<ApiFeature2>)ApiFeature2.Primary))).IsEmpty);
+    }
+
+    [Fact]
+    public async Task CommandRunsTheCommandsResolvedForItsParameterAndReportsItsFixedResult()
+    {
+        CompositeUiTests.ConfigureApplication();
+        var ran = new List<object?>();
+        var done = new TaskCompletionSource();
+        ICompositeCommand Step(bool last)
+        {
+            var step = new CompositeCommand();
+            step.AddComponent(new DelegateCommandExecutor<object?>(new Action<object?, IReadOnlyMetadataContext>((parameter, _) =>
+            {
+                ran.Add(parameter);
+                if (last)
+                    done.SetResult();
+            }), null, true));
+            return step;
+        }
+
+        var command = new CompositeCommand();
+        command.AddComponent(new CommandExecutionHandler(true, (parameter, _, _) =>
+            new ValueTask<ItemOrIReadOnlyCollection<CommandItem>>(parameter is string text
+                ? new ItemOrIReadOnlyCollection<CommandItem>(new[] { new CommandItem(Step(false), text + "-1"), new CommandItem(Step(true), text + "-2") })
+                : default)));
+
+        Assert.True(await command.ExecuteAsync("x"));
+        await done.Task.WaitAsync(TimeSpan.FromSeconds(5));
+        Assert.Equal(new object?[] { "x-1", "x-2" }, ran);
+        // Nothing resolved: nothing runs, the fixed result is still reported.
+        Assert.True(await command.ExecuteAsync(42));
+        Assert.Equal(2, ran.Count);
     }
 }
