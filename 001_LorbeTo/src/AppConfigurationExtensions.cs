@@ -81,6 +81,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ExchangeRateHandler())
             .WithComponent(new ApplicationDecoratorsApiHandler())
             .WithComponent(new DeeplinkRewriteDecorator())
+            .WithComponent(new ApplicationApiHandler()) // answers ApiRequest2 (a deep link) on the application, as DeepLinkApiHandler below does: a legacy iOS wallet code's link
             .WithComponent(new DeepLinkApiHandler())
             .ServiceConfiguration<IViewModelManager>()
             .WithComponent(new ShellViewModelApiHandler());
