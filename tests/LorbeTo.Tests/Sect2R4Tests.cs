@@ -8,6 +8,8 @@ using VelvoTix.Metadata.Interfaces;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
 using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
 using VelvoTix.Common;
 using VelvoTix.Enums;
 using VelvoTix.Extensions;
@@ -122,5 +124,20 @@ public sealed class Sect2R4Tests
         // Nothing resolved: nothing runs, the fixed result is still reported.
         Assert.True(await command.ExecuteAsync(42));
         Assert.Equal(2, ran.Count);
+    }
+
+    [Fact]
+    public async Task LinkWithALegacyiOSWalletCodeOpensTheClaimConfirmation()
+    {
+        // ConfigureApplicationServices gives the handler to the application.
+        var application = CompositeUiTests.ConfigureApplication();
+        Assert.True(application.Components.TryAdd(new ApplicationApiHandler()));
+        ValueTask<ISectionApiRequest?> Open(string url) =>
+            application.TryInvoke<IDordelixApplication, ApiRequest2, ValueTask<ISectionApiRequest?>>(new ApiRequest2(url.AsMemory()));
+
+        Assert.IsType<ConfirmClaimRequest>(await Open("https://example.org/claim/Ab12cd-34EF56"));
+        Assert.Null(await Open("https://example.org/claim/1b12cd-34ef56"));
+        Assert.Null(await Open("https://example.org/claim/ab12cd-34ef567"));
+        Assert.Null(await Open("lorbeto://claim/ab12cd-34ef56"));
     }
 }
