@@ -27,7 +27,7 @@ internal sealed partial class ApiProviderMetadataDecorator : IDecoratorComponent
     /// Keyed by address plus a flag: true holds a registered provider Address, false holds a stored
     /// name string for a partial item.
     /// </summary>
-    private readonly DictionarySlim<ValueTuple<Address, bool>, object?> _dataStoreApi;
+    private DictionarySlim<ValueTuple<Address, bool>, object?> _dataStoreApi;
 
     #endregion
 
@@ -88,7 +88,8 @@ internal sealed partial class ApiProviderMetadataDecorator : IDecoratorComponent
     #region Methods
 
     private static async ValueTask<IEnumerable<AddressItem>> GetSectionsAsync(Wallet wallet, UnitRef request, CancellationToken cancellationToken) =>
-        await ApiClient.GetAddressesAsync(wallet, null, cancellationToken).ConfigureAwait(false) ?? Enumerable.Empty<AddressItem>();
+        await wallet.TryInvoke<Wallet, WalletsRequest, ValueTask<VelvoTix.Collections.Interfaces.IReadOnlyObservableCollection<AddressItem>>>(WalletsRequest.Instance, null, cancellationToken)
+            .ConfigureAwait(false) ?? Enumerable.Empty<AddressItem>();
 
     private void SetEntry(Address address, bool isProvider, object? value)
     {

@@ -149,6 +149,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletApiHandlerComponent())
             .WithComponent(new NetworkApiHandler())
             .WithComponent(new NameResolveHandler())
+            .WithComponent(new ApiProviderMetadataDecorator())
             .WithComponent(new BalanceApiHandler2())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())

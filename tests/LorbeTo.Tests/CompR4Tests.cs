@@ -10,6 +10,8 @@ using VelvoTix.App;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Api.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
 using VelvoTix.Common;
 using VelvoTix.Extensions;
 using VelvoTix.Logging;
@@ -252,5 +254,58 @@ public sealed class CompR4Tests : IDisposable
         using (var dropped = await ApiClient.ReadAsync(security, id, null, default))
             Assert.True(dropped.IsEmpty);
         Assert.Null((await ApiClient.GetCipherAsync(wallet, address, null, default)).Target);
+    }
+
+    /// <summary>Stands for the wallet list the data service keeps (ObservableApiComponent).</summary>
+    private sealed class WalletList(Wallet wallet) : IApiHandlerComponent<ApiContext, GetWalletsRequest, ValueTask<IReadOnlyObservableCollection<Wallet>>>
+    {
+        private readonly ObservableList<Wallet> _wallets = new() { wallet };
+
+        public ValueTask<IReadOnlyObservableCollection<Wallet>> TryInvoke(GetWalletsRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken) => new(_wallets);
+    }
+
+    /// <summary>Stands for a wallet's address list and for the key handler that lets the wallet be listed.</summary>
+    private sealed class WalletAddresses : IApiHandlerComponent<Wallet, GetAddressesRequest, ValueTask<IReadOnlyObservableCollection<Address>>>,
+        IApiHandlerComponent<Wallet, CurrencyRequest, ValueTask<bool?>>
+    {
+        public readonly ObservableList<Address> Addresses = new();
+
+        public ValueTask<IReadOnlyObservableCollection<Address>> TryInvoke(GetAddressesRequest request, Wallet owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken) => new(Addresses);
+
+        public ValueTask<bool?> TryInvoke(CurrencyRequest request, Wallet owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+            new(request.Mode == ApiMode.List ? true : null);
+    }
+
+    [Fact]
+    public async Task AddressTypedGetsTheNameItHasInTheWalletsOrTheirAddressBooks()
+    {
+        // ConfigureData holds the naming decorator and the EVM parser on the data service; every
+        // wallet has its address book (ComponentListApiHandler).
+        var wallet = new Wallet("w-names");
+        wallet.Metadata.Set(AppMetadataKeys.WalletName, "Main", null);
+        var own = new WalletAddresses();
+        Assert.True(wallet.Components.TryAdd(new AddressBookApiProvider()));
+        Assert.True(wallet.Components.TryAdd(own));
+        var eth = new ApiNetwork("eth", "Ethereum", "", 0);
+        const string text = "0x52908400098527886E0F7030069857D2E4169EE7";
+        Address held = NetworkAddress2.Parse(text, eth, null!, null!, null!)!;
+        own.Addresses.Add(held);
+        var data = new DataServiceOwner();
+        foreach (var component in new object[] { new WalletList(wallet), new AddressHandler(), new ApiProviderMetadataDecorator() })
+            Assert.True(data.Components.TryAdd(component));
+
+        // Not named itself: the address book names it after its wallet.
+        using (var parsed = await ApiClient.ParseAsync(data, text, eth, default, null, default, null, default))
+            Assert.Equal("Main", Assert.Single(parsed).Metadata.Get(AppMetadataKeys.AddressName, null));
+        // Named by the user: that name; not for an exact lookup, nor for another address.
+        held.Metadata.Set(AppMetadataKeys.AddressName, "Savings", null);
+        using (var parsed = await ApiClient.ParseAsync(data, text, eth, default, null, default, null, default))
+            Assert.Equal("Savings", Assert.Single(parsed).Metadata.Get(AppMetadataKeys.AddressName, null));
+        using (var exact = await ApiClient.ParseAsync(data, text, eth, default, null, RequestFlags.Exact, null, default))
+            Assert.Null(Assert.Single(exact).Metadata.Get(AppMetadataKeys.AddressName, null));
+        using (var other = await ApiClient.ParseAsync(data, "0x8617E340B3D01FA5F11F306F4090FD50E238070D", eth, default, null, default, null, default))
+            Assert.Null(Assert.Single(other).Metadata.Get(AppMetadataKeys.AddressName, null));
     }
 }
