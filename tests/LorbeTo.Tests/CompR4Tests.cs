@@ -265,47 +265,57 @@ public sealed class CompR4Tests : IDisposable
             CancellationToken cancellationToken) => new(_wallets);
     }
 
-    /// <summary>Stands for a wallet's address list and for the key handler that lets the wallet be listed.</summary>
-    private sealed class WalletAddresses : IApiHandlerComponent<Wallet, GetAddressesRequest, ValueTask<IReadOnlyObservableCollection<Address>>>,
-        IApiHandlerComponent<Wallet, CurrencyRequest, ValueTask<bool?>>
+    /// <summary>Stands for the wallet's key handler that lets it be listed unseen.</summary>
+    private sealed class ListedWallet : IApiHandlerComponent<Wallet, CurrencyRequest, ValueTask<bool?>>
     {
-        public readonly ObservableList<Address> Addresses = new();
-
-        public ValueTask<IReadOnlyObservableCollection<Address>> TryInvoke(GetAddressesRequest request, Wallet owner, IReadOnlyMetadataContext? metadata,
-            CancellationToken cancellationToken) => new(Addresses);
-
         public ValueTask<bool?> TryInvoke(CurrencyRequest request, Wallet owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
             new(request.Mode == ApiMode.List ? true : null);
+    }
+
+    /// <summary>The name the data service gives the address text, once its naming decorator has read the wallets.</summary>
+    private static async Task<string?> NameAsync(ApiContext data, string text, Network2 network, RequestFlags? flags, string? expected)
+    {
+        for (var i = 0; ; i++)
+        {
+            using var parsed = await ApiClient.ParseAsync(data, text, network, default, null, flags ?? default, null, default);
+            var name = Assert.Single(parsed).Metadata.Get(AppMetadataKeys.AddressName, null);
+            if (name == expected || i == 100)
+                return name;
+            await Task.Delay(20);
+        }
     }
 
     [Fact]
     public async Task AddressTypedGetsTheNameItHasInTheWalletsOrTheirAddressBooks()
     {
         // ConfigureData holds the naming decorator and the EVM parser on the data service; every
-        // wallet has its address book (ComponentListApiHandler).
+        // wallet has its address list and its address book (ComponentListApiHandler). The wallet's
+        // stored address is read back through the same parsers.
+        IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+        var storage = new StorageServiceOwner();
+        await using var sqlite = new SqliteApiHandler(_folder);
+        Assert.True(storage.Components.TryAdd(sqlite));
+        IDordelixService<HandlerTarget>.Initialize(storage);
+        var eth = AssetKinds.bjgg;
+        const string text = "0x52908400098527886E0F7030069857D2E4169EE7";
+        var table = (ApiRegistry)await storage.InvokeAsync<HandlerTarget, TypeRequest, IStoreComponent>(new TypeRequest(typeof(ApiRegistry), ApiFeature.Wallets, "w-names"));
+        await table.SetAsync(((IHasId<string>)eth).Id + ":" + text, "0");
         var wallet = new Wallet("w-names");
         wallet.Metadata.Set(AppMetadataKeys.WalletName, "Main", null);
-        var own = new WalletAddresses();
-        Assert.True(wallet.Components.TryAdd(new AddressBookApiProvider()));
-        Assert.True(wallet.Components.TryAdd(own));
-        var eth = new ApiNetwork("eth", "Ethereum", "", 0);
-        const string text = "0x52908400098527886E0F7030069857D2E4169EE7";
-        Address held = NetworkAddress2.Parse(text, eth, null!, null!, null!)!;
-        own.Addresses.Add(held);
+        foreach (var component in new object[] { new AccountApiHandler(), new AddressBookApiProvider(), new ListedWallet() })
+            Assert.True(wallet.Components.TryAdd(component));
         var data = new DataServiceOwner();
         foreach (var component in new object[] { new WalletList(wallet), new AddressHandler(), new ApiProviderMetadataDecorator() })
             Assert.True(data.Components.TryAdd(component));
+        IDordelixService<ApiContext>.Initialize(data);
 
         // Not named itself: the address book names it after its wallet.
-        using (var parsed = await ApiClient.ParseAsync(data, text, eth, default, null, default, null, default))
-            Assert.Equal("Main", Assert.Single(parsed).Metadata.Get(AppMetadataKeys.AddressName, null));
+        Assert.Equal("Main", await NameAsync(data, text, eth, null, "Main"));
         // Named by the user: that name; not for an exact lookup, nor for another address.
+        var held = Assert.Single(await ApiClient.GetAddressesAsync(wallet, null, default));
         held.Metadata.Set(AppMetadataKeys.AddressName, "Savings", null);
-        using (var parsed = await ApiClient.ParseAsync(data, text, eth, default, null, default, null, default))
-            Assert.Equal("Savings", Assert.Single(parsed).Metadata.Get(AppMetadataKeys.AddressName, null));
-        using (var exact = await ApiClient.ParseAsync(data, text, eth, default, null, RequestFlags.Exact, null, default))
-            Assert.Null(Assert.Single(exact).Metadata.Get(AppMetadataKeys.AddressName, null));
-        using (var other = await ApiClient.ParseAsync(data, "0x8617E340B3D01FA5F11F306F4090FD50E238070D", eth, default, null, default, null, default))
-            Assert.Null(Assert.Single(other).Metadata.Get(AppMetadataKeys.AddressName, null));
+        Assert.Equal("Savings", await NameAsync(data, text, eth, null, "Savings"));
+        Assert.Null(await NameAsync(data, text, eth, RequestFlags.Exact, null));
+        Assert.Null(await NameAsync(data, "0x8617E340B3D01FA5F11F306F4090FD50E238070D", eth, null, null));
     }
 }
