@@ -169,6 +169,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new DataBackupManager())
             .WithComponent(cache)
             .WithComponent(new DataRestoreManager())
+            .WithComponent(new KeystoreApiHandler()) // a key's backup file written and a pasted one read back (AddressApiRequest, JsonApiRequest of ApiContext): the data service's backup/restore, which the empty DataBackupManager/DataRestoreManager of this chain name
             .WithComponent(new DataIndexBuilder())
             .WithComponent(new DataSearchProvider())
             .WithComponent(new DataFilterBuilder())
@@ -303,6 +304,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new BeamClaimComponent())
             .WithComponent(new BeamQueryHandler())
             .WithComponent(new TransactionHashesHandler())
+            .WithComponent(new PoolsApiProvider())
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
             .WithComponent(new ProjectConfigApiHandler())
@@ -312,6 +314,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletsApiHandler())
             .WithComponent(new SessionApiProvider2())
             .WithComponent(new SessionApiProvider())
+            .WithComponent(new VerifyAccountHandler())
             .WithComponent(new PoolApiProvider())
             .WithComponent(new OfferIdApiHandler())
             .WithComponent(new PoolOffersApiComponent())
@@ -393,6 +396,24 @@ internal static partial class AppConfigurationExtensions
                 DordelixExtensions.TryUnwrapDataContext<ISizedSection>(accessor.GetValue(target, metadata)) ?? EmptySection.Instance2)
             .Observable(accessor)
             .Build(manager);
+
+        // The app's own view members its generated bindings set ("TextColor() …", "Hint() …"), each
+        // kept for its view.
+        RewardPercentHelper.CreateTextColorProperty().Build(manager);
+        RewardPercentHelper.CreateImageTintProperty().Build(manager);
+        RewardPercentHelper.CreateSecureEditTextProperty().Build(manager);
+        RewardPercentHelper.HintPropertyBuilder().Build(manager);
+        RewardPercentHelper.PrefixTextPropertyBuilder().Build(manager);
+        RewardPercentHelper.StrikethroughTextPropertyBuilder().Build(manager);
+        RewardPercentHelper.StyleProperty().Build(manager);
+        RewardPercentHelper.FontStyleProperty().Build(manager);
+        RewardPercentHelper.TextAlignmentExProperty().Build(manager);
+        RewardPercentHelper.SecureTextBuilder().Build(manager);
+        RewardPercentHelper.SetCursorAtBeginningBuilder().Build(manager);
+        RewardPercentHelper.IsLoadingBuilder().Build(manager);
+        // The platform's view members the main shell's bindings set ("Content …", "Refreshing …").
+        ViewBaseBindableMembers.ContentPropertyBuilder().Build(manager);
+        ViewBaseBindableMembers.RefreshingPropertyBuilder().Build(manager);
 
         // The lambda reads IDordelixService<IDordelixApplication>.Instance each time the member is
         // evaluated, not when it is registered. The application instance must therefore be
