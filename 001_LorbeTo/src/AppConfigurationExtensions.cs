@@ -410,6 +410,10 @@ internal static partial class AppConfigurationExtensions
         RewardPercentHelper.SecureTextBuilder().Build(manager);
         RewardPercentHelper.SetCursorAtBeginningBuilder().Build(manager);
         RewardPercentHelper.IsLoadingBuilder().Build(manager);
+        // The text field's own events its bindings run commands on ("EndIconClick …", "DeleteKeyClick …", "Scanned …").
+        RewardPercentHelper.CreateEndIconClickEvent().Build(manager);
+        RewardPercentHelper.CreateDeleteKeyClickEvent().Build(manager);
+        RewardPercentHelper.CreateScannedEvent().Build(manager);
         // The platform's view members the main shell's bindings set ("Content …", "Refreshing …").
         ViewBaseBindableMembers.ContentPropertyBuilder().Build(manager);
         ViewBaseBindableMembers.RefreshingPropertyBuilder().Build(manager);

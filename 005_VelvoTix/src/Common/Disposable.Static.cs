@@ -16,4 +16,9 @@ public static class Disposable
     /// Wraps target; disposing the wrapper disposes it only when isDisposable is true.
     /// </summary>
     public static Disposable<T> Get<T>(T target, bool isDisposable) where T : IDisposable => new(target, isDisposable);
+
+    /// <summary>
+    /// Wraps target with the token that disposing the wrapper disposes; a null token disposes nothing.
+    /// </summary>
+    public static Disposable<T, TToken> Get<T, TToken>(T target, TToken token) where TToken : IDisposable => new(target, token);
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using Android.Views;
 using Android.Widget;
+using VelvoTix.Android.Binding;
 using VelvoTix.Android.Members;
 using VelvoTix.App;
 using VelvoTix.Bindings;
@@ -54,6 +55,8 @@ public static class AndroidConfigurationExtensions
         bindingManager.GetOrAddComponent<DelayBindingBuilderHandler>();
         if (bindingManager.TryGetComponent<BindingStorageHandler>() == null)
             bindingManager.AddComponent(new BindingStorageHandler());
+        // The data-context name that picks a generated binding registered for several data contexts.
+        bindingManager.GetOrAddComponent<BindingDataContextProvider>();
         AddService<IBusyManager>(static () => BusyManager.CreateDefault());
         AddService<INavigationDispatcher>(static () => new NavigationDispatcher(), new NavigationContextProvider(), new NavigationTargetDispatcher(),
             new NavigationCallbackManager(), new OnNavigatingDecorator(), new SuppressNavigationConditionDecorator());
@@ -76,7 +79,8 @@ public static class AndroidConfigurationExtensions
     /// Registers the members the app binds on Android views: Visible and Invisible follow the view's
     /// visibility (a view that is not visible is gone), Text is a text view's text, and ItemsSource,
     /// the item and content template selectors, SelectedIndex, SelectedItem and Checked are kept for
-    /// each view.
+    /// each view; Parent is the group that holds the view; ImeAction, LoadMore and Refreshed are
+    /// events the view raises.
     /// </summary>
     public static DordelixApplicationConfiguration ConfigurePlatformViews(this DordelixApplicationConfiguration configuration)
     {
@@ -106,6 +110,12 @@ public static class AndroidConfigurationExtensions
         ViewBaseBindableMembers.SelectedIndexPropertyBuilder().Build(memberProvider);
         ViewBaseBindableMembers.SelectedItemPropertyBuilder().Build(memberProvider);
         ViewBaseBindableMembers.CheckedPropertyBuilder().Build(memberProvider);
+        // The group that holds the view, as Android sets it when the view is added to one.
+        ViewBaseBindableMembers.ParentPropertyBuilder().Getter((_, view, _) => view.Parent).Build(memberProvider);
+        // The views' own events, raised by the view: an editor's action key, a list's end reached, a pull to refresh.
+        ViewBaseBindableMembers.ImeActionEventBuilder().Build(memberProvider);
+        ViewBaseBindableMembers.LoadMoreEventBuilder().Build(memberProvider);
+        ViewBaseBindableMembers.RefreshedEventBuilder().Build(memberProvider);
         return configuration.AddConfigurationId("androidviews");
     }
 

@@ -1,3 +1,5 @@
+using VelvoTix.Reflection.Interfaces;
+
 namespace VelvoTix.Bindings.Members;
 
 /// <summary>
@@ -20,4 +22,16 @@ public readonly struct EventBuilder<TTarget> where TTarget : class
     public Type DeclaringType { get; }
 
     public Type EventType { get; }
+
+    /// <summary>
+    /// Builds the event and registers it with the provider, when one is given; the view raises it
+    /// (ObservationExtensions.Raise) and its listeners hear each raise on that view.
+    /// </summary>
+    public IObservableMemberInfo Build(AttachedMemberProvider? provider = null)
+    {
+        Should.NotBeNull(Name, nameof(Name));
+        var member = new DelegateEventMemberInfo(Name, DeclaringType, EventType);
+        provider?.Register(member);
+        return member;
+    }
 }

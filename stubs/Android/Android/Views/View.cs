@@ -19,6 +19,9 @@ namespace Android.Views
 
         public Context? Context { get; }
 
+        // The group that holds the view: set by ViewGroup.AddView, cleared by RemoveView.
+        public IViewParent? Parent { get; internal set; }
+
         public event EventHandler? Click;
 
         public ViewStates Visibility { get; set; }
