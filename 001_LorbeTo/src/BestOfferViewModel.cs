@@ -8,7 +8,7 @@ using VelvoTix.ViewModels;
 /// and symbol with their titles, whether the rate rose, the pool icon, whether it is the best offer and whether it is
 /// selected.
 /// </summary>
-internal sealed class BestOfferViewModel : BindableModelBase
+internal sealed partial class BestOfferViewModel : BindableModelBase
 {
     private string? _amount;
     private string? _amountToReceive;

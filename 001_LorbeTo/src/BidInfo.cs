@@ -1,6 +1,6 @@
 /// <summary>
 /// The bid a bid model is set to.
 /// </summary>
-internal sealed class BidInfo
+internal sealed partial class BidInfo
 {
 }

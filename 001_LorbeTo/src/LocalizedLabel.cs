@@ -1,6 +1,6 @@
 /// <summary>
 /// The label shown with an update request.
 /// </summary>
-internal sealed class LocalizedLabel
+internal sealed partial class LocalizedLabel
 {
 }
