@@ -5,7 +5,7 @@ using VelvoTix.ViewModels;
 /// <summary>
 /// An address of an import as its views bind it: its title, subtitle and icon.
 /// </summary>
-internal sealed class ItemViewModel4 : BindableModelBase
+internal sealed partial class ItemViewModel4 : BindableModelBase
 {
     private LocalizedString _title;
     private string? _subtitle;

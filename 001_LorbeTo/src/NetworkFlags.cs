@@ -1,3 +1,6 @@
+// The app's files also name NetworkFlags FlagKindTwo (a network's flags, CompositeNetworkSection): one type under two names.
+global using FlagKindTwo = NetworkFlags;
+
 using VelvoTix.Enums;
 
 /// <summary>
@@ -8,6 +11,9 @@ internal sealed class NetworkFlags : FlagsEnumBase<NetworkFlags, long>
     public static readonly NetworkFlags HidePrice = new(nameof(HidePrice));
 
     public static readonly NetworkFlags npk = new(nameof(npk));
+
+    /// <summary>A network whose generated addresses are not kept in a selection on their own.</summary>
+    public static readonly NetworkFlags NonInteroperable = new(nameof(NonInteroperable));
 
     private NetworkFlags(string name) : this(NextFlag(), name)
     {

@@ -1,4 +1,5 @@
 using VelvoTix.Common;
+using VelvoTix.Enums;
 
 namespace VelvoTix.Extensions;
 
@@ -12,4 +13,8 @@ public static partial class DordelixExtensions
         task.IsCompletedSuccessfully ? new ValueTask<T?>(task.Result) : AwaitNullable(task);
 
     private static async ValueTask<T?> AwaitNullable<T>(ValueTask<T> task) where T : struct => await task.ConfigureAwait(false);
+
+    /// <summary>True when the flag value (null: none) holds the flag; HasFlag of a single value.</summary>
+    public static bool HasFlag<TEnum, TValue>(this TEnum? value, TEnum flag) where TEnum : FlagsEnumBase<TEnum, TValue> where TValue : IEquatable<TValue> =>
+        value != null && (value.Flag & flag.Flag) == flag.Flag;
 }
