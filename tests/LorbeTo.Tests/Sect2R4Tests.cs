@@ -94,6 +94,48 @@ public sealed class Sect2R4Tests
         Assert.True((await security.TryInvoke<CommandHost, ApiRequest4, ValueTask<Disposable<ApiHandle>>>(new ApiRequest4((EnumFlags<ApiFeature2>)ApiFeature2.Primary))).IsEmpty);
     }
 
+    /// <summary>The application's answers on the primary secret: available, and its handle.</summary>
+    private sealed class PrimaryOfApplication : IApiHandlerComponent<IDordelixApplication, BoolQuery3, ValueTask<Optional<bool>>>,
+        IApiHandlerComponent<IDordelixApplication, ApplicationHandleRequest, ValueTask<Optional<Disposable<ApiHandle>>>>
+    {
+        public ValueTask<Optional<bool>> TryInvoke(BoolQuery3 request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+            new(new Optional<bool>(true));
+
+        public ValueTask<Optional<Disposable<ApiHandle>>> TryInvoke(ApplicationHandleRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken) => new(new Optional<Disposable<ApiHandle>>(Secret(9, 9)));
+    }
+
+    /// <summary>A security service component that holds the primary secret.</summary>
+    private sealed class PrimaryHeld : IApiHandlerComponent<CommandHost, FlagRequest, ValueTask<bool?>>
+    {
+        public ValueTask<bool?> TryInvoke(FlagRequest request, CommandHost owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+            new(request.Features.HasFlag(ApiFeature2.Primary) ? true : null);
+    }
+
+    [Fact]
+    public async Task PrimaryFeatureGateAsksTheApplicationForItsAvailabilityAndHandle()
+    {
+        var application = CompositeUiTests.ConfigureApplication();
+        var primary = new PrimaryOfApplication();
+        Assert.True(application.Components.TryAdd(primary));
+        try
+        {
+            var security = CreateSecurity();
+            Assert.True(await security.TryInvoke(new FeatureRequest(ApiStatus2.Enabled)));
+            // The handle is asked of the application only while the security service holds the primary secret.
+            Assert.True((await security.TryInvoke<CommandHost, ApiRequest4, ValueTask<Disposable<ApiHandle>>>(new ApiRequest4((EnumFlags<ApiFeature2>)ApiFeature2.Primary))).IsEmpty);
+            Assert.True(security.Components.TryAdd(new PrimaryHeld()));
+            Assert.True(await security.TryInvoke(new FeatureStatusRequest(ApiStatus2.Enabled)));
+            using var handle = await security.TryInvoke<CommandHost, ApiRequest4, ValueTask<Disposable<ApiHandle>>>(new ApiRequest4((EnumFlags<ApiFeature2>)ApiFeature2.Primary));
+            Assert.Equal(new byte[] { 9, 9 }, handle.Target.Rent().Data.ToArray());
+            Assert.True((await security.TryInvoke<CommandHost, ApiRequest4, ValueTask<Disposable<ApiHandle>>>(new ApiRequest4(ApiFeature2.Primary | ApiFeature2.Disabled))).IsEmpty);
+        }
+        finally
+        {
+            application.Components.Remove(primary);
+        }
+    }
+
     [Fact]
     public async Task CommandRunsTheCommandsResolvedForItsParameterAndReportsItsFixedResult()
     {
