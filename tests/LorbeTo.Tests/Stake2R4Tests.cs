@@ -1,0 +1,206 @@
+using System.Net;
+using System.Reactive.Linq;
+using System.Text.Json;
+using Singulink.Numerics;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Commands;
+using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI;
+using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.Extensions;
+using VelvoTix.Metadata.Interfaces;
+using Xunit;
+
+namespace LorbeTo.Tests;
+
+/// <summary>
+/// The unstake screen (opened by the stake card's withdraw command) and the exchange section, with
+/// the application's section presenter and the API service's swap quote handler; the wallet API is a
+/// small server on 127.0.0.1.
+/// </summary>
+[Collection(nameof(CompositeUiTests))]
+public sealed class Stake2R4Tests : IDisposable
+{
+    private readonly IDordelixApplication? _application = IDordelixService<IDordelixApplication>.Optional;
+    private readonly BalanceService? _api = IDordelixService<BalanceService>.Optional;
+
+    public void Dispose()
+    {
+        IDordelixService<IDordelixApplication>.Initialize(_application);
+        IDordelixService<BalanceService>.Initialize(_api);
+    }
+
+    private sealed class RemoteFlags : IApiHandlerComponent<IDordelixApplication, BoolObservableArgs, IObservable<bool>>
+    {
+        public IObservable<bool> TryInvoke(BoolObservableArgs request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+            Observable.Return(true);
+    }
+
+    /// <summary>The unstake screen as the user confirms it: it records the screen and answers true.</summary>
+    private sealed class UnstakeScreen : IApiHandlerComponent<IDordelixApplication, UnstakeRequest, ValueTask<Optional<bool>>>
+    {
+        public UnstakeRequest? Shown;
+
+        public ValueTask<Optional<bool>> TryInvoke(UnstakeRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Shown = request;
+            Assert.False(request.IsDisposed);
+            return new(Optional.Get(true));
+        }
+    }
+
+    /// <summary>The result notices the application is asked to show.</summary>
+    private sealed class Notices : IApiHandlerComponent<IDordelixApplication, SectionRequest, ValueTask<Optional<bool>>>
+    {
+        public readonly List<SectionRequest> Shown = new();
+
+        public ValueTask<Optional<bool>> TryInvoke(SectionRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Shown.Add(request);
+            return new(Optional.Get(true));
+        }
+    }
+
+    private static DordelixApplication CreateApplication(params object[] components)
+    {
+        var application = new DordelixApplication();
+        application.AddComponent(new CommandProvider());
+        application.Components.TryAdd(new EnglishStringProvider());
+        foreach (var component in components)
+            Assert.True(application.Components.TryAdd(component));
+        IDordelixService<IDordelixApplication>.Initialize(application);
+        return application;
+    }
+
+    private static CryptoCurrency Dot() => new(new ApiNetwork("dot", "Polkadot", "", 0), "dot", "DOT", "Polkadot", 10, "", 0, default);
+
+    [Fact]
+    public async Task TheWithdrawCommandOpensTheUnstakeScreenOfThePoolsCoin()
+    {
+        var screen = new UnstakeScreen();
+        CreateApplication(new RemoteFlags(), new ShellSectionPresenter(), screen);
+        var dot = Dot();
+        var pool = new ObservableValue<PoolInfo>(new PoolInfo(dot, null, 7m, 0, 1440) { PoolId = "12", StakedAmount = BigDecimal.Parse("3") });
+        var stake = new StakeViewModel(pool, new ObservableValue<BigDecimal?>(BigDecimal.Parse("5")));
+
+        Assert.True(await stake.WithdrawCommand.ExecuteAsync());
+
+        var unstake = Assert.IsType<UnstakeRequest>(screen.Shown);
+        Assert.Same(dot, unstake.Coin);
+        Assert.Equal("12", unstake.PoolId);
+        Assert.Equal("Unstake", unstake.Title.ToString());
+    }
+
+    [Fact]
+    public async Task AConfirmedUnstakeShowsTheUnbondingNoticeWithTheAmountAndTheRoundedAmountToReceive()
+    {
+        var notices = new Notices();
+        var application = CreateApplication(notices);
+        var unstake = Assert.IsType<UnstakeRequest>(new WithdrawApiRequest(Dot(), "12").TryGetWorkflowSectionRequest(null));
+        unstake.Amount = BigDecimal.Parse("4.57");
+        // Amounts are rounded to the stake's decimals, and received at its swap ratio.
+        unstake.Stake = new StakeGroup(1, 0.5m);
+        Assert.Equal(BigDecimal.Parse("2.25"), unstake.AmountToReceive);
+
+        // A cancelled screen shows nothing.
+        Assert.False((await unstake.HandleAsync(application, null!, Optional.Get(false), null, default)).Value);
+        Assert.Empty(notices.Shown);
+
+        Assert.True((await unstake.HandleAsync(application, null!, Optional.Get(true), null, default)).Value);
+        var notice = Assert.Single(notices.Shown);
+        Assert.Equal("Unbonding In Progress", notice.ReplacementItemName.ToString());
+        Assert.Contains("4.57", notice.ReplacementMessageResourceName.ToString());
+        Assert.IsType<WalletAddressInputLinkHandler>(notice.RefreshRequest);
+    }
+
+    [Fact]
+    public async Task AReleaseWithARemainderAboveOneNamesItAndOpensThePool()
+    {
+        var notices = new Notices();
+        var application = CreateApplication(notices);
+        var dot = Dot();
+        var unstake = new UnstakeRequest(dot, "12")
+        {
+            Amount = BigDecimal.Parse("10"), IsRelease = true,
+            Bids = [new BestOfferViewModel { AmountPool = BigDecimal.Parse("5"), Bid = new BidInfo { Amount = BigDecimal.Parse("4.9") } },
+                new BestOfferViewModel { AmountPool = BigDecimal.Parse("2.5"), Bid = new BidInfo { Amount = BigDecimal.Parse("2.4") } }]
+        };
+        Assert.Equal(BigDecimal.Parse("7.5"), unstake.AmountToSend);
+        Assert.Equal(BigDecimal.Parse("7.3"), unstake.AmountToReceive);
+
+        await unstake.HandleAsync(application, null!, Optional.Get(true), null, default);
+
+        var notice = Assert.Single(notices.Shown);
+        Assert.Equal("Stake Released", notice.ReplacementItemName.ToString());
+        Assert.Contains("7.5", notice.ReplacementMessageResourceName.ToString());
+        Assert.Contains("2.5", notice.ReplacementMessageResourceNamePlural!.Value.ToString());
+        var key = Assert.IsType<StakedCoinPoolKey>(notice.CountRequest);
+        Assert.Equal((dot, "12"), (key.Coin, key.PoolId));
+    }
+
+    [Fact]
+    public async Task TheExchangeSectionShowsTheRateOfItsRequestAndRefreshAsksItAgain()
+    {
+        // A quote server on this machine: each quote receives 2500 USDC per ETH asked.
+        using var listener = new HttpListener();
+        var prefix = $"http://127.0.0.1:{Random.Shared.Next(20000, 60000)}/";
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        var asked = 0;
+        var server = Task.Run(async () =>
+        {
+            for (var i = 0; i < 2; i++)
+            {
+                var context = await listener.GetContextAsync();
+                using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
+                var received = System.Numerics.BigInteger.Parse(body.RootElement.GetProperty("params").GetProperty("amount").GetRawText()) * 2500 /
+                               System.Numerics.BigInteger.Pow(10, 12);
+                Interlocked.Increment(ref asked);
+                var answer = new
+                {
+                    result = new
+                    {
+                        data = new
+                        {
+                            receiveAmount = received.ToString(), minimumReturnAmount = "0", maximumReturnAmount = "0", expectedRate = 2500,
+                            slippage = new { min = 0.1m, max = 5m, inclusive = true, defaultValue = 0.5m, defaultValues = new[] { 0.5m } },
+                            refreshInterval = 30, isApproved = true, messages = (object?)null
+                        }
+                    }
+                };
+                await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(answer));
+                context.Response.Close();
+            }
+        });
+        var api = new ApiServiceOwner();
+        api.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
+        api.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
+        api.Components.TryAdd(new SwapQuoteHandler());
+        IDordelixService<BalanceService>.Initialize(api);
+        CreateApplication();
+        var network = new ApiNetwork("eth", "Ethereum", "", 0);
+        var eth = new CryptoCurrency(network, "eth", "ETH", "Ether", 18, "", 0, default);
+        var usdc = new CryptoCurrency(network, "usdc", "USDC", "USD Coin", 6, "", 0, default);
+        var request = new ExchangeRateRequest(NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", network, null!, null!, null!),
+            NetworkAddress2.Parse("0x8617e340b3d01fa5f11f306f4090fd50e238070d", network, null!, null!, null!),
+            new ApiProvider("dex", "Dex", "", [eth, usdc], new(), new(), null), eth, usdc, BigDecimal.Parse("2"));
+        using var section = new StakingSection();
+
+        await section.SetRateRequestAsync(request, null!, default);
+        Assert.Same(request, section.RateInfo.Request);
+        Assert.Equal(5000m, (decimal)section.RateInfo.Rate!.ReceiveAmount);
+
+        Assert.True(await section.RefreshCommand.ExecuteAsync());
+        await server.WaitAsync(TimeSpan.FromSeconds(10));
+        Assert.Equal(2, asked);
+        Assert.Same(request, section.RateInfo.Request);
+
+        // No rate request: the rate is cleared without a call.
+        await section.SetRateRequestAsync(null, null!, default);
+        Assert.Null(section.RateInfo.Request);
+        Assert.Null(section.RateInfo.Rate);
+    }
+}
