@@ -109,6 +109,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new EncryptedStorageHandler(17)) // the password store of ApiRequest/ApiEventRequest, which ApiProviderDecorator above decorates; 17 is its scrypt cost as in the (17) of the two lines of this chain no class of the app has
             .WithComponent(new DefaultApiHandler())
             .WithComponent(new ApiRequestFlagDecorator())
+            .WithComponent(new FlagGatedApiHandler()) // answers FeatureRequest/FeatureStatusRequest (ApiCallContext), the two chains ApiRequestFlagDecorator above decorates
             .WithComponent(new ActiveInstanceApiHandler());
     }
 
@@ -149,6 +150,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletApiHandlerComponent())
             .WithComponent(new NetworkApiHandler())
             .WithComponent(new NameResolveHandler())
+            .WithComponent(new ApiProviderMetadataDecorator())
             .WithComponent(new BalanceApiHandler2())
             .WithComponent(new DataCacheComponent())
             .WithComponent(new DataQueryExecutor())
@@ -410,6 +412,10 @@ internal static partial class AppConfigurationExtensions
         RewardPercentHelper.SecureTextBuilder().Build(manager);
         RewardPercentHelper.SetCursorAtBeginningBuilder().Build(manager);
         RewardPercentHelper.IsLoadingBuilder().Build(manager);
+        // The text field's own events its bindings run commands on ("EndIconClick …", "DeleteKeyClick …", "Scanned …").
+        RewardPercentHelper.CreateEndIconClickEvent().Build(manager);
+        RewardPercentHelper.CreateDeleteKeyClickEvent().Build(manager);
+        RewardPercentHelper.CreateScannedEvent().Build(manager);
         // The platform's view members the main shell's bindings set ("Content …", "Refreshing …").
         ViewBaseBindableMembers.ContentPropertyBuilder().Build(manager);
         ViewBaseBindableMembers.RefreshingPropertyBuilder().Build(manager);
