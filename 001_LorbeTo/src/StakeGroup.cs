@@ -1,8 +1,8 @@
 using Singulink.Numerics;
 
 /// <summary>
-/// The stake an unstake draws on: amounts are rounded to the stake's decimal places (down, so no
-/// more than was entered is unstaked), and each unit unstaked is received at SwapRatio.
+/// The stake an unstake draws on: amounts are rounded to the stake's decimal places, and each unit
+/// unstaked is received at SwapRatio.
 /// </summary>
 internal sealed class StakeGroup
 {
@@ -16,5 +16,5 @@ internal sealed class StakeGroup
 
     public decimal SwapRatio { get; }
 
-    public BigDecimal RoundAmount(BigDecimal amount) => BigDecimal.Round(amount, Decimals, MidpointRounding.ToZero);
+    public BigDecimal RoundAmount(BigDecimal amount) => BigDecimal.Round(amount, Decimals);
 }

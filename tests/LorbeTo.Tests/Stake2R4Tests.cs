@@ -103,7 +103,7 @@ public sealed class Stake2R4Tests : IDisposable
         unstake.Amount = BigDecimal.Parse("4.57");
         // Amounts are rounded to the stake's decimals, and received at its swap ratio.
         unstake.Stake = new StakeGroup(1, 0.5m);
-        Assert.Equal(BigDecimal.Parse("2.25"), unstake.AmountToReceive);
+        Assert.Equal(BigDecimal.Parse("2.3"), unstake.AmountToReceive);
 
         // A cancelled screen shows nothing.
         Assert.False((await unstake.HandleAsync(application, null!, Optional.Get(false), null, default)).Value);
