@@ -28,5 +28,19 @@ internal enum ApiMode
     CanHandleRequest,
 
     /// <summary>Answering a request with the wallet's keys (a seed can).</summary>
-    HandleRequest
+    HandleRequest,
+
+    /// <summary>
+    /// wiu…wiz: modes a wallet with a device signer answers (EthSigningApiHandler); ApiHandlerDecorator
+    /// keeps a key for a wallet with wiu and without wiv. No file says more of them.
+    /// </summary>
+    wiu,
+
+    wiv,
+
+    wix,
+
+    wiy,
+
+    wiz
 }

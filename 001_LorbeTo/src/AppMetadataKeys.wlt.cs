@@ -1,0 +1,16 @@
+using VelvoTix.Metadata;
+using VelvoTix.Metadata.Interfaces;
+
+internal static partial class AppMetadataKeys
+{
+    /// <summary>
+    /// A wallet's value that ApiHandlerDecorator keeps once the wallet's key is made (read by ald).
+    /// </summary>
+    public static readonly IMetadataContextKey<string?> jia = MetadataContextKey.FromKey<string?>(nameof(jia));
+
+    /// <summary>
+    /// The address of a wallet's signer (the device's signing kit): a wallet that has one, in its own
+    /// metadata or in the call's, gets EthSigningApiHandler (ComponentListApiHandler).
+    /// </summary>
+    public static readonly IMetadataContextKey<string?> SignerAddress = MetadataContextKey.FromKey<string?>(nameof(SignerAddress));
+}
