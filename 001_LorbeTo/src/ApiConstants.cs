@@ -15,5 +15,6 @@ internal enum ApiConstants
     Fallback = Sr25519,
 
     /// <summary>The format of EVM signatures.</summary>
-    Instance = Ecdsa
+    Instance = Ecdsa,
+    bgvk = Ecdsa
 }

@@ -7,7 +7,7 @@ using VelvoTix.Metadata.Interfaces;
 /// a legacy transaction signed for its chain id (EIP-155). Its recipient is text, which its source
 /// (the data service and the transaction's network) resolves to an address.
 /// </summary>
-internal sealed class ApiRequestWrapper
+internal sealed partial class ApiRequestWrapper
 {
     private readonly AddressSource _source;
     private readonly string _to;
@@ -19,6 +19,7 @@ internal sealed class ApiRequestWrapper
         Should.NotBeNull(network, nameof(network));
         Should.NotBeNull(to, nameof(to));
         _source = new AddressSource(context, network);
+        Network = network;
         _to = to;
         ChainId = chainId;
         Nonce = nonce;
@@ -27,6 +28,8 @@ internal sealed class ApiRequestWrapper
         Value = value;
         Data = data;
     }
+
+    public Network2 Network { get; }
 
     public BigInteger ChainId { get; }
 

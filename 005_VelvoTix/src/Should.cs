@@ -25,4 +25,10 @@ public static class Should
         if (!validation)
             throw new ArgumentException("The argument is not valid.", paramName);
     }
+
+    public static void BeSupported([DoesNotReturnIf(false)] bool isSupported, string? message)
+    {
+        if (!isSupported)
+            throw new NotSupportedException(message);
+    }
 }
