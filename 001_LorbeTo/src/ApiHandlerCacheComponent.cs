@@ -9,7 +9,7 @@ using VelvoTix.App.Enums;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Common;
-using VelvoTix.Common.DelayAction;
+using static VelvoTix.Common.DelayAction;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;

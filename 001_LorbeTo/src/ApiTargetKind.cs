@@ -15,5 +15,8 @@ internal enum ApiTargetKind
     Secure,
 
     /// <summary>A secret sealed with the sections key of the security service (DisposableSectionHandler), or opened from such a seal.</summary>
-    Section
+    Section,
+
+    /// <summary>A wallet's data to encrypt with its key, or decrypted with it (ApiHandlerCacheComponent's synced entries).</summary>
+    Data
 }

@@ -13,4 +13,10 @@ internal static partial class AppMetadataKeys
     /// metadata or in the call's, gets EthSigningApiHandler (ComponentListApiHandler).
     /// </summary>
     public static readonly IMetadataContextKey<string?> SignerAddress = MetadataContextKey.FromKey<string?>(nameof(SignerAddress));
+
+    /// <summary>The Unix time of a wallet's last sync of its address book (ApiHandlerCacheComponent).</summary>
+    public static readonly IMetadataContextKey<long> CacheSyncTime = MetadataContextKey.FromKey<long>(nameof(CacheSyncTime));
+
+    /// <summary>The version of a wallet's address book record last saved with the sync API.</summary>
+    public static readonly IMetadataContextKey<long> CacheVersion = MetadataContextKey.FromKey<long>(nameof(CacheVersion));
 }

@@ -2,7 +2,7 @@
 /// A synced record as the sync-state provider hands it on: its id, version, data and the Unix time
 /// of its last update.
 /// </summary>
-internal sealed class CacheItem
+internal sealed partial class CacheItem
 {
     public CacheItem(string id, int version, byte[] data, long updated)
     {
@@ -14,7 +14,7 @@ internal sealed class CacheItem
 
     public string Id { get; }
 
-    public int Version { get; }
+    public long? Version { get; }
 
     public byte[] Data { get; }
 

@@ -18,4 +18,9 @@ public static class PooledReadOnlyList
     public static PooledReadOnlyList<T> Unpooled<T>(T[] items) => new(items);
 
     public static PooledReadOnlyList<T> Unpooled<T>(IReadOnlyList<T> items) => items is T[] array ? new PooledReadOnlyList<T>(array) : new PooledReadOnlyList<T>(new ItemOrIReadOnlyList<T>(items));
+
+    /// <summary>
+    /// A list of the items of a sequence.
+    /// </summary>
+    public static PooledReadOnlyList<T> ToPooledReadOnlyList<T>(IEnumerable<T> items) => VelvoTix.Extensions.DordelixExtensions.ToPooledReadOnlyList(items);
 }
