@@ -83,6 +83,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new DeeplinkRewriteDecorator())
             .WithComponent(new ApplicationApiHandler()) // answers ApiRequest2 (a deep link) on the application, as DeepLinkApiHandler below does: a legacy iOS wallet code's link
             .WithComponent(new DeepLinkApiHandler())
+            .WithComponent(new DiagnosticsApiHandler2()) // IApiHandlerComponent<IDordelixApplication>: answers ApiTextRequest (the Sentry tags) on the application
             .ServiceConfiguration<IViewModelManager>()
             .WithComponent(new ShellViewModelApiHandler());
     }
