@@ -319,6 +319,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletsApiHandler())
             .WithComponent(new SessionApiProvider2())
             .WithComponent(new SessionApiProvider())
+            .WithComponent(new ServiceHandler()) // IApiHandlerComponent<ApiOwner>: answers ExternalRequest (a DApp session connect) on the API service
             .WithComponent(new VerifyAccountHandler())
             .WithComponent(new PoolApiProvider())
             .WithComponent(new OfferIdApiHandler())

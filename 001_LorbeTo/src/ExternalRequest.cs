@@ -4,7 +4,7 @@ using VelvoTix.Collections;
 /// Holds an external action name, its pooled addresses and an opaque payload. No members read them
 /// here.
 /// </summary>
-internal sealed class ExternalRequest : ApiRequestBase2
+internal sealed partial class ExternalRequest : ApiRequestBase2
 {
     private readonly string _action;
     private readonly PooledReadOnlyList<Address> _addresses;

@@ -6,7 +6,7 @@ using VelvoTix.Api.Interfaces;
 using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 
-internal sealed class ServiceHandler : IApiHandlerComponent<ApiOwner>
+internal sealed partial class ServiceHandler : IApiHandlerComponent<ApiOwner>
 {
     /// <summary>
     /// Always reports the default status; this handler never marks requests as unsupported.

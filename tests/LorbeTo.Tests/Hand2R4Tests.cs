@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Text.Json;
 using System.Threading.Tasks;
 using LorbeTo.Native;
 using Sentry;
 using VelvoTix.App;
 using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
 using VelvoTix.Extensions;
 using Xunit;
 
@@ -32,5 +35,46 @@ public sealed class Hand2R4Tests
             Assert.Equal($"{Android.OS.Build.VERSION.SdkInt}/{(int)Android.OS.Build.VERSION.SdkInt}", tags["platform_info"]);
             Assert.Equal(NativeCoreUtils.IsWifiConnected.ToString(), tags["online"]);
         }
+    }
+
+    [Fact]
+    public async Task SessionConnectSendsTheOfferedAddressesAndReadsTheDAppsAnswer()
+    {
+        // A connect service on this machine, at the wallet API's base address.
+        using var listener = new HttpListener();
+        var prefix = $"http://127.0.0.1:{Random.Shared.Next(20000, 60000)}/";
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        string? asked = null;
+        var server = Task.Run(async () =>
+        {
+            var context = await listener.GetContextAsync();
+            using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
+            var p = body.RootElement.GetProperty("params");
+            var addresses = p.GetProperty("addresses");
+            asked = $"{context.Request.Url!.AbsolutePath} {p.GetProperty("sessionId").GetString()} {p.GetProperty("walletUserId").GetString()} " +
+                    $"{addresses[0].GetProperty("name").GetString()}:{addresses[0].GetProperty("address").GetString()} {addresses.GetArrayLength()}";
+            var answer = new { result = new { data = new { status = "Connected", service = "dapp-1", expiresAt = "2030-01-01T00:00:00Z",
+                serviceMetadata = new { title = "Swap", url = "https://dapp.example", iconUrl = "https://dapp.example/logo.png" } } } };
+            await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(answer));
+            context.Response.Close();
+        });
+        // The API service with the components ConfigureBalanceService gives it.
+        var service = new ApiServiceOwner();
+        Assert.True(service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0)));
+        Assert.True(service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000)));
+        Assert.True(service.Components.TryAdd(new ServiceHandler()));
+        var network = new ApiNetwork("ethereum", "Ethereum", "", 0);
+        Address Parse(string text) => NetworkAddress2.Parse(text, network, null!, null!, null!)!;
+        var addresses = PooledReadOnlyList.Unpooled<Address>(new List<Address>
+            { Parse("0x52908400098527886e0f7030069857d2e4169ee7"), Parse("0x8617e340b3d01fa5f11f306f4090fd50e238070d") });
+
+        var status = await service.TryInvoke<BalanceService, ExternalRequest, ValueTask<ServiceStatus>>(new ExternalRequest("abc123", addresses, "wallet-7"));
+        await server;
+
+        Assert.Equal("/session/connect abc123 wallet-7 ethereum:0x52908400098527886E0F7030069857D2E4169EE7 2", asked);
+        Assert.True(status.Status.IsSuccess());
+        Assert.Equal("abc123 dapp-1 Swap https://dapp.example https://dapp.example/logo.png", $"{status.Id} {status.AppId} {status.AppName} {status.Webhook} {status.LogoUri}");
+        Assert.Equal(new DateTime(2030, 1, 1, 0, 0, 0, DateTimeKind.Utc), status.ExpireTimestamp!.Value.ToUniversalTime());
     }
 }
