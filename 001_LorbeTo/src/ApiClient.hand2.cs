@@ -7,3 +7,17 @@ internal static partial class ApiClient
     public static ValueTask<PooledReadOnlyList<Network2>> fjx(ApiContext context, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         GetNetworksAsync(context, metadata, cancellationToken);
 }
+
+internal static partial class ApiClient
+{
+    /// <summary>fly (the alert with a title and message) under the name the sign-in calls it.</summary>
+    public static ValueTask<bool?> ShowDialogAsync(VelvoTix.App.Interfaces.IDordelixApplication application, LorbeTo.Localization.LocalizedString title,
+        LorbeTo.Localization.LocalizedString message, PresentationKind kind, bool isCancelable, LorbeTo.Localization.LocalizedString buttonText,
+        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        fly(application, title, message, kind, isCancelable, buttonText, metadata, cancellationToken);
+
+    /// <summary>fhs (opens a link) under the name the sign-in calls it.</summary>
+    public static Task NavigateAsync(VelvoTix.App.Interfaces.IDordelixApplication application, string url, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken) =>
+        fhs(application, url, metadata, cancellationToken);
+}

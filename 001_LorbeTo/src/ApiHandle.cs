@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 /// Secret bytes with their kind. Rent gives access to them until the buffer is released; Dispose
 /// clears them. The default value is empty.
 /// </summary>
-internal readonly struct ApiHandle : IDisposable, IEquatable<ApiHandle>
+internal readonly partial struct ApiHandle : IDisposable, IEquatable<ApiHandle>
 {
     private readonly byte[]? _data;
     private readonly StrongBox<bool>? _disposed;

@@ -221,6 +221,7 @@ internal static partial class AppConfigurationExtensions
     {
         return configuration.WithService<BalanceService>(new ApiServiceOwner())
             .WithComponent(new ApiHandlerDecorator2())
+            .WithComponent(new AuthApiHandler()) // IApiHandlerDecorator<ApiOwner, ApiRequest5, …>: signs in the API service's calls (before the sender it decorates)
             .WithComponent(new LorbeTo.Net.HttpRequestHandler(60000L))
             .WithComponent(new HttpLoggingDecorator())
             .WithComponent(new WebSocketComponent())

@@ -8,6 +8,8 @@ using Sentry;
 using VelvoTix.App;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Enums;
 using VelvoTix.Extensions;
 using Xunit;
 
@@ -76,5 +78,60 @@ public sealed class Hand2R4Tests
         Assert.True(status.Status.IsSuccess());
         Assert.Equal("abc123 dapp-1 Swap https://dapp.example https://dapp.example/logo.png", $"{status.Id} {status.AppId} {status.AppName} {status.Webhook} {status.LogoUri}");
         Assert.Equal(new DateTime(2030, 1, 1, 0, 0, 0, DateTimeKind.Utc), status.ExpireTimestamp!.Value.ToUniversalTime());
+    }
+
+    [Fact]
+    public async Task WalletApiCallsCarryTheStoredSignInToken()
+    {
+        // The security service as ConfigureSecurity makes it keeps the sign-in's token ("oak"), its
+        // named secrets kept by the storage service of ConfigureStorage.
+        if (IDordelixService<IDordelixApplication>.Optional == null)
+            IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+        var previousStorage = IDordelixService<HandlerTarget>.Optional;
+        var previousSecurity = IDordelixService<CommandHost>.Optional;
+        var previousSerializer = IDordelixService<VelvoTix.Serialization.Interfaces.ISerializer>.Optional;
+        var storage = new StorageServiceOwner();
+        Assert.True(storage.Components.TryAdd(new SqliteApiHandler(System.IO.Directory.CreateTempSubdirectory("lorbeto-auth-").FullName)));
+        var security = new SecurityServiceOwner();
+        Assert.True(security.Components.TryAdd(new ApiProviderDecorator()));
+        Assert.True(security.Components.TryAdd(new SecurityKeyStore()));
+        Assert.True(security.Components.TryAdd(new EncryptedStorageHandler(17)));
+        Assert.True(security.Components.TryAdd(new DefaultApiHandler()));
+        var serializer = new VelvoTix.Serialization.Serializer();
+        Assert.True(serializer.Components.TryAdd(new ProtobufSerializerComponent()));
+        IDordelixService<HandlerTarget>.Initialize(storage);
+        IDordelixService<CommandHost>.Initialize(security);
+        IDordelixService<VelvoTix.Serialization.Interfaces.ISerializer>.Initialize(serializer);
+        try
+        {
+            Assert.True(await ApiClient.TrySetAsync(security, "oak", (EnumFlags<AccountType>)AccountType.Persistent,
+                VelvoTix.Common.Disposable.ToDisposable(new ApiHandle("Bearer token-1", null)), null, default));
+            using var listener = new HttpListener();
+            var prefix = $"http://127.0.0.1:{Random.Shared.Next(20000, 60000)}/";
+            listener.Prefixes.Add(prefix);
+            listener.Start();
+            var server = Task.Run(async () =>
+            {
+                var context = await listener.GetContextAsync();
+                var bytes = System.Text.Encoding.UTF8.GetBytes(context.Request.Headers["Authorization"] ?? "none");
+                await context.Response.OutputStream.WriteAsync(bytes);
+                context.Response.Close();
+            });
+            // The API service with the HTTP sender and the sign-in decorator ConfigureBalanceService gives it.
+            var service = new ApiServiceOwner();
+            Assert.True(service.Components.TryAdd(new AuthApiHandler()));
+            Assert.True(service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000)));
+
+            using var response = await service.TryInvoke(new ApiRequest5(prefix + "balances", RequestMethod.Post, "{}", default(EnumFlags<ApiFlags>)));
+            await server;
+
+            Assert.Equal("Bearer token-1", System.Text.Encoding.UTF8.GetString(response.Body));
+        }
+        finally
+        {
+            IDordelixService<HandlerTarget>.Initialize(previousStorage);
+            IDordelixService<CommandHost>.Initialize(previousSecurity);
+            IDordelixService<VelvoTix.Serialization.Interfaces.ISerializer>.Initialize(previousSerializer);
+        }
     }
 }
