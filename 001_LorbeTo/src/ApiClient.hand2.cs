@@ -21,3 +21,10 @@ internal static partial class ApiClient
         CancellationToken cancellationToken) =>
         fhs(application, url, metadata, cancellationToken);
 }
+
+internal static partial class ApiClient
+{
+    /// <summary>GetBaseUrlAsync under the name the games catalog calls it: the address of the API it uses.</summary>
+    public static ValueTask<string> fre(ApiOwner owner, ApiStatus status, string? baseUrl, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        GetBaseUrlAsync(owner, status, baseUrl, metadata, cancellationToken);
+}

@@ -321,6 +321,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new SessionApiProvider2())
             .WithComponent(new SessionApiProvider())
             .WithComponent(new ServiceHandler()) // IApiHandlerComponent<ApiOwner>: answers ExternalRequest (a DApp session connect) on the API service
+            .WithComponent(new CatalogApiHandler()) // IApiHandlerComponent<ApiOwner>: answers NamedApiRequest (the games catalog, page by page) on the API service
             .WithComponent(new VerifyAccountHandler())
             .WithComponent(new PoolApiProvider())
             .WithComponent(new OfferIdApiHandler())

@@ -7,3 +7,8 @@ internal sealed partial class JsonContexts
 {
     public JsonTypeInfo<JsonContainer<ServiceHandler.WalletSession>> WalletSessionContainer => GetTypeInfo<JsonContainer<ServiceHandler.WalletSession>>();
 }
+
+internal sealed partial class JsonContexts
+{
+    public JsonTypeInfo<JsonContainer<CatalogApiHandler.FilterRequest>> CatalogFilterContainer => GetTypeInfo<JsonContainer<CatalogApiHandler.FilterRequest>>();
+}

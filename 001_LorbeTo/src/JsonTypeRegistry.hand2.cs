@@ -7,3 +7,8 @@ internal sealed partial class JsonTypeRegistry
 {
     public JsonTypeInfo<ApiResponse3<ApiResult4<ServiceHandler.ServiceState>>> ServiceStateResult => GetTypeInfo<ApiResponse3<ApiResult4<ServiceHandler.ServiceState>>>();
 }
+
+internal sealed partial class JsonTypeRegistry
+{
+    public JsonTypeInfo<ApiResponse3<ApiResult4<CatalogApiHandler.PagedResponse>>> CatalogPageResult => GetTypeInfo<ApiResponse3<ApiResult4<CatalogApiHandler.PagedResponse>>>();
+}

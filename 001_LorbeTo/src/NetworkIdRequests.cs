@@ -2,7 +2,7 @@ using VelvoTix;
 using VelvoTix.Api.Interfaces;
 using VelvoTix.Common.Interfaces;
 
-internal sealed class NamedApiRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase
+internal sealed partial class NamedApiRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase
 {
     private readonly RequestOptions target;
     private readonly string name;
