@@ -305,6 +305,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApiHealthCheckComponent())
             .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0))
             .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0, ApiStatus.Get))
+            .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0, ApiStatus.bjuk)) // the games catalog's API (CatalogApiHandler): no file names its own address, so it is the wallet API's
             .WithComponent(new GraphQlEndpointHandler())
             .WithComponent(new PendingClaimsApiHandler())
             .WithComponent(new BeamClaimComponent())
