@@ -83,6 +83,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new DeeplinkRewriteDecorator())
             .WithComponent(new ApplicationApiHandler()) // answers ApiRequest2 (a deep link) on the application, as DeepLinkApiHandler below does: a legacy iOS wallet code's link
             .WithComponent(new DeepLinkApiHandler())
+            .WithComponent(new DiagnosticsApiHandler2()) // IApiHandlerComponent<IDordelixApplication>: answers ApiTextRequest (the Sentry tags) on the application
             .ServiceConfiguration<IViewModelManager>()
             .WithComponent(new ShellViewModelApiHandler());
     }
@@ -220,6 +221,7 @@ internal static partial class AppConfigurationExtensions
     {
         return configuration.WithService<BalanceService>(new ApiServiceOwner())
             .WithComponent(new ApiHandlerDecorator2())
+            .WithComponent(new AuthApiHandler()) // IApiHandlerDecorator<ApiOwner, ApiRequest5, …>: signs in the API service's calls (before the sender it decorates)
             .WithComponent(new LorbeTo.Net.HttpRequestHandler(60000L))
             .WithComponent(new HttpLoggingDecorator())
             .WithComponent(new WebSocketComponent())
@@ -303,6 +305,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApiHealthCheckComponent())
             .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0))
             .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0, ApiStatus.Get))
+            .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0, ApiStatus.bjuk)) // the games catalog's API (CatalogApiHandler): no file names its own address, so it is the wallet API's
             .WithComponent(new GraphQlEndpointHandler())
             .WithComponent(new PendingClaimsApiHandler())
             .WithComponent(new BeamClaimComponent())
@@ -318,6 +321,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletsApiHandler())
             .WithComponent(new SessionApiProvider2())
             .WithComponent(new SessionApiProvider())
+            .WithComponent(new ServiceHandler()) // IApiHandlerComponent<ApiOwner>: answers ExternalRequest (a DApp session connect) on the API service
+            .WithComponent(new CatalogApiHandler()) // IApiHandlerComponent<ApiOwner>: answers NamedApiRequest (the games catalog, page by page) on the API service
             .WithComponent(new VerifyAccountHandler())
             .WithComponent(new PoolApiProvider())
             .WithComponent(new OfferIdApiHandler())
