@@ -333,6 +333,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ChainAddressApiHandler())
             .WithComponent(new DerivationPathHandler())
             .WithComponent(new AllowanceHandler())
+            .WithComponent(new BalanceHandler())
             .WithComponent(new CoinApiProvider())
             .WithComponent(new AmountApiHandler())
             .WithComponent(new UtxoProvider())

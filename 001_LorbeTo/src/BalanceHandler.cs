@@ -13,7 +13,7 @@ using VelvoTix.Metadata.Interfaces;
 /// Totals transfer fees per coin, attaching each coin's balance, from the items returned for a
 /// transfer request.
 /// </summary>
-internal sealed class BalanceHandler : IApiHandlerComponent<ApiOwner>
+internal sealed partial class BalanceHandler : IApiHandlerComponent<ApiOwner>
 {
     public ApiStatus? GetStatus(TransferRequest request, ref string message)
     {

@@ -21,6 +21,4 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>> TokenQueryContainer => GetTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>>();
 
-    public JsonTypeInfo<JsonContainer<BalanceHandler.TokenTransferInfo>> JsonContainerTokenTransferInfo => GetTypeInfo<JsonContainer<BalanceHandler.TokenTransferInfo>>();
-
 }

@@ -19,6 +19,4 @@ internal sealed partial class JsonTypeRegistry
     public JsonTypeInfo<ApiResponse3<ApiResult4<TokenListHandler.TokenInfo[]>>> TokenInfoArrayResponse => GetTypeInfo<ApiResponse3<ApiResult4<TokenListHandler.TokenInfo[]>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<TransactionApiComponent.TransactionRequest2[]>>> TransactionRequestsResponse => GetTypeInfo<ApiResponse3<ApiResult4<TransactionApiComponent.TransactionRequest2[]>>>();
-
-    public JsonTypeInfo<ApiResponse3<ApiResult4<BalanceHandler.TransferItem[]>>> ApiResponse3ApiResult4TransferItemArray => GetTypeInfo<ApiResponse3<ApiResult4<BalanceHandler.TransferItem[]>>>();
 }

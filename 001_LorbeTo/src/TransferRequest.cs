@@ -5,7 +5,7 @@ using VelvoTix.Collections;
 /// <summary>
 /// Transfer of one or more items from one address to another.
 /// </summary>
-internal sealed class TransferRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase
+internal sealed partial class TransferRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase
 {
     private readonly Address _from;
     private readonly Address _to;
