@@ -106,4 +106,19 @@ public sealed class Hand3R4Tests
             IDordelixService<ApiContext>.Initialize(previous);
         }
     }
+    [Fact]
+    public void ASalesCancelBesideAnotherItemsSaleIsRefusedOnlyOnEvmNetworks()
+    {
+        // AssetSale's rule of restricted networks (ApiRequestChecks.IsRestrictedNetwork): one contract call a sale on EVM networks.
+        ValidationResult Cancel(Network2 network)
+        {
+            var coin = new CryptoCurrency(network, "coin", "C", "Coin", 18, "", 0, default);
+            var sale = new AssetSale("asset-1", 1m, network, "7", "Sword", "", "project", "sword.png", "coin", 1, coin, null, default);
+            var other = new AssetSale("asset-2", 1m, network, "8", "Shield", "", "project", "shield.png", "coin", 1, coin, null, default);
+            return sale.GetAvailability(null!, ActionType.Cancel, new IDecorable<ApiAsset>[] { other }, null, out _);
+        }
+
+        Assert.Equal(ValidationResult.Unavailable, Cancel(new ApiNetwork("ethereum", "Ethereum", "", 0)));
+        Assert.Equal(ValidationResult.Available, Cancel(AssetKinds.Primary));
+    }
 }
