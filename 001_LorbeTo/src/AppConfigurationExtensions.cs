@@ -144,6 +144,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(state)
             .WithService<ApiContext>(new DataServiceOwner())
             .WithComponent(new ObservableApiComponent())
+            .WithComponent(new ComponentListApiHandler()) // answers ComponentsApiRequest on ApiContext (sent by ObservableApiComponent for each stored wallet): the wallet's components
             .WithComponent(new CachedApiHandlerDecorator())
             .WithComponent(new CryptoCurrencyApiComponent()) // answers ApiProviderRequest on ApiContext (WalletApiProviders.cs): the built-in coins
             .WithComponent(new AddressLookupHandler()) // answers AddressRequest7 on ApiContext (ApiClient.GetContractAddressesAsync, sent by TokenApiHandler)

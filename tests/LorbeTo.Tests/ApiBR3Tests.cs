@@ -43,17 +43,6 @@ public sealed class ApiBR3Tests : IDisposable
         }
     }
 
-    /// <summary>
-    /// The ApiContext answer of ComponentsApiRequest for the wallet's address list, as
-    /// ComponentListApiHandler gives it once its other components build.
-    /// </summary>
-    private sealed class AddressListComponents : IApiHandlerComponent<ApiContext, ComponentsApiRequest, ValueTask<PooledReadOnlyList<IComponent<Wallet>>>>
-    {
-        public ValueTask<PooledReadOnlyList<IComponent<Wallet>>> TryInvoke(ComponentsApiRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata,
-            CancellationToken cancellationToken) =>
-            new(PooledReadOnlyList.Get<IComponent<Wallet>>(new AccountApiHandler()));
-    }
-
     private async Task<(IDordelixApplication App, HandlerTarget Storage, SqliteApiHandler Sqlite)> StartServicesAsync(params string[] storedWallets)
     {
         var app = new DordelixApplication();
@@ -67,7 +56,7 @@ public sealed class ApiBR3Tests : IDisposable
             await wallets.SetAsync(id, "1");
         var context = new DataServiceOwner();
         context.Components.TryAdd(new ObservableApiComponent());
-        context.Components.TryAdd(new AddressListComponents());
+        context.Components.TryAdd(new ComponentListApiHandler());
         IDordelixService<ApiContext>.Initialize(context);
         return (app, storage, sqlite);
     }
@@ -135,7 +124,7 @@ public sealed class ApiBR3Tests : IDisposable
         // The next start: a new API context loads the stored wallet again, with new components.
         var context = new DataServiceOwner();
         context.Components.TryAdd(new ObservableApiComponent());
-        context.Components.TryAdd(new AddressListComponents());
+        context.Components.TryAdd(new ComponentListApiHandler());
         context.Components.TryAdd(new AddressHandler());
         IDordelixService<ApiContext>.Initialize(context);
         var reloaded = Assert.Single(await ApiClient.GetWalletsAsync(context, null, default));
