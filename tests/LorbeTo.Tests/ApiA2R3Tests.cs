@@ -17,14 +17,6 @@ namespace LorbeTo.Tests;
 [Collection(nameof(CompositeUiTests))]
 public sealed class ApiA2R3Tests
 {
-    private static BalanceService CreateService(params object[] components)
-    {
-        var service = new ApiServiceOwner();
-        foreach (var component in components)
-            Assert.True(service.Components.TryAdd(component));
-        return service;
-    }
-
     /// <summary>A wallet API on this machine answering one call: its path and "params" go to answer, which gives the "data".</summary>
     private static (string Prefix, Task Server, HttpListener Listener) StartWalletApi(Func<string, JsonElement, object?> answer)
     {
@@ -53,7 +45,7 @@ public sealed class ApiA2R3Tests
             return new { price = 3012.5m };
         });
         using var _ = listener;
-        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new PriceApiHandler());
+        var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new PriceApiHandler());
         var usdc = new CryptoCurrency(new ApiNetwork("ethereum", "Ethereum", "", 0), "usd-coin", "USDC", "USD Coin", 6, "", 0, default);
 
         var price = await service.TryInvoke<BalanceService, CoinRequest, ValueTask<decimal?>>(new CoinRequest(usdc));
@@ -78,7 +70,7 @@ public sealed class ApiA2R3Tests
             return new { rank = 1, change = -2.5m, marketCap = (decimal?)null };
         });
         using var _ = listener;
-        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new PriceQuoteHandler());
+        var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new PriceQuoteHandler());
         var dot = new CryptoCurrency(AssetKinds.Primary, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
 
         var market = await service.TryInvoke<BalanceService, CoinApiRequest2, ValueTask<MarketResult>>(new CoinApiRequest2(dot));

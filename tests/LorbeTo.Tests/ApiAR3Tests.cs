@@ -26,19 +26,11 @@ namespace LorbeTo.Tests;
 [Collection(nameof(CompositeUiTests))]
 public sealed class ApiAR3Tests
 {
-    private static BalanceService CreateService(params object[] components)
-    {
-        var service = new ApiServiceOwner();
-        foreach (var component in components)
-            Assert.True(service.Components.TryAdd(component));
-        return service;
-    }
-
     /// <summary>
     /// A wallet API on this machine: each call's path and "params" go to answer, which gives the
     /// "data" of the reply.
     /// </summary>
-    private static (string Prefix, Task Server, HttpListener Listener) StartWalletApi(int calls, Func<string, JsonElement, object?> answer)
+    internal static (string Prefix, Task Server, HttpListener Listener) StartWalletApi(int calls, Func<string, JsonElement, object?> answer)
     {
         var listener = new HttpListener();
         var port = Random.Shared.Next(20000, 60000);
@@ -78,7 +70,7 @@ public sealed class ApiAR3Tests
             };
         });
         using var _ = listener;
-        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new FeeEstimateHandler());
+        var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new FeeEstimateHandler());
 
         var estimate = await service.TryInvoke<BalanceService, NetworkRequest6, ValueTask<GasFeeEstimate>>(new NetworkRequest6(new ApiNetwork("ethereum", "Ethereum", "", 0)));
         await server;
@@ -95,7 +87,7 @@ public sealed class ApiAR3Tests
     public async Task GasFeeEstimateIsRefusedForANetworkWithoutFeeTiersWithoutACall()
     {
         // No endpoint and no HTTP component: a request that got past the check would fail.
-        var service = CreateService(new FeeEstimateHandler());
+        var service = ApiTests.CreateService(new FeeEstimateHandler());
 
         Assert.Null(await service.TryInvoke<BalanceService, NetworkRequest6, ValueTask<GasFeeEstimate>>(new NetworkRequest6(new AddressNetwork("westend", "Westend", "", 0, 42))));
     }
@@ -108,7 +100,7 @@ public sealed class ApiAR3Tests
         var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
             names.GetValueOrDefault($"{path} {System.Text.Encoding.UTF8.GetString(body.GetProperty("payload").GetBytesFromBase64())}"));
         using var _ = listener;
-        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new ChainNameHandler());
+        var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new ChainNameHandler());
 
         var address = await service.TryInvoke<BalanceService, NetworkApiRequest5, ValueTask<string>>(
             new NetworkApiRequest5(new ApiNetwork("ethereum", "Ethereum", "", 0), System.Text.Encoding.UTF8.GetBytes("alice")));
@@ -147,7 +139,7 @@ public sealed class ApiAR3Tests
                 return new[] { utxos[body.GetProperty("address").GetString()!] };
             });
             using var _ = listener;
-            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new UtxoProvider());
+            var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new UtxoProvider());
 
             using var first = await service.TryInvoke<BalanceService, AddressedApiRequest, ValueTask<PooledReadOnlyList<Balance>>>(new AddressedApiRequest(segwit));
             using var second = await service.TryInvoke<BalanceService, AddressedApiRequest, ValueTask<PooledReadOnlyList<Balance>>>(new AddressedApiRequest(taproot));
@@ -221,7 +213,7 @@ public sealed class ApiAR3Tests
             return new[] { new { address = "0xa", path = "m/44'/60'/0'/0/0" }, new { address = "0xb", path = "m/44'/60'/0'/0/1" } };
         });
         using var _ = listener;
-        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new DerivationPathHandler());
+        var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new DerivationPathHandler());
         var address = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", new ApiNetwork("ethereum", "Ethereum", "", 0), null!, null!, null!);
 
         using var paths = await ApiClient.fjc(service, address, true, false, 2, null, default);
@@ -251,7 +243,7 @@ public sealed class ApiAR3Tests
                 return "2500000000000000000";
             });
             using var _ = listener;
-            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new AllowanceHandler());
+            var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new AllowanceHandler());
             Address Parse(string text) => NetworkAddress2.Parse(text, network, null!, null!, null!)!;
 
             var allowance = await service.TryInvoke<BalanceService, AllowanceRequest, ValueTask<Singulink.Numerics.BigDecimal>>(new AllowanceRequest(
@@ -312,7 +304,7 @@ public sealed class ApiAR3Tests
                 };
             });
             using var _ = listener;
-            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new BalanceMigrationHandler());
+            var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new BalanceMigrationHandler());
 
             var result = await ApiClient.GetMigrationsAsync(service, [first, second, first], null, default);
             await server;
@@ -355,7 +347,7 @@ public sealed class ApiAR3Tests
                     blockNumber = 21000000, listingDeposit = (string?)null };
             });
             using var _ = listener;
-            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new NetworkInfoApiHandler());
+            var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new NetworkInfoApiHandler());
 
             var info = await service.TryInvoke<BalanceService, AddressApiRequest8, ValueTask<NetworkInfo>>(new AddressApiRequest8(address));
             await server;

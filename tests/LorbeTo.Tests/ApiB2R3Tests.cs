@@ -21,50 +21,17 @@ namespace LorbeTo.Tests;
 [Collection(nameof(CompositeUiTests))]
 public sealed class ApiB2R3Tests
 {
-    private static BalanceService CreateService(params object[] components)
-    {
-        var service = new ApiServiceOwner();
-        foreach (var component in components)
-            Assert.True(service.Components.TryAdd(component));
-        return service;
-    }
-
-    /// <summary>
-    /// A wallet API on this machine: each call's path and "params" go to answer, which gives the
-    /// "data" of the reply.
-    /// </summary>
-    private static (string Prefix, Task Server, HttpListener Listener) StartWalletApi(int calls, Func<string, JsonElement, object?> answer)
-    {
-        var listener = new HttpListener();
-        var port = Random.Shared.Next(20000, 60000);
-        var prefix = $"http://127.0.0.1:{port}/";
-        listener.Prefixes.Add(prefix);
-        listener.Start();
-        var server = Task.Run(async () =>
-        {
-            for (var i = 0; i < calls; i++)
-            {
-                var context = await listener.GetContextAsync();
-                using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
-                var data = answer(context.Request.Url!.AbsolutePath, body.RootElement.GetProperty("params"));
-                await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(new { result = new { data } }));
-                context.Response.Close();
-            }
-        });
-        return (prefix, server, listener);
-    }
-
     [Fact]
     public async Task StakingOfferAvailabilityIsAskedOfTheWalletApiOnlyForTheSubstrateNetworks()
     {
         string? asked = null;
-        var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
+        var (prefix, server, listener) = ApiAR3Tests.StartWalletApi(1, (path, body) =>
         {
             asked = path + " " + body.GetProperty("offerId").GetString();
             return true;
         });
         using var _ = listener;
-        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new OfferIdApiHandler());
+        var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new OfferIdApiHandler());
         var offer = new CoinRequestContext(12345, null, null, null, null!, 0.1m, BigDecimal.One, BigDecimal.One, false);
         var dot = new CryptoCurrency(AssetKinds.Primary, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
         var eth = new CryptoCurrency(new ApiNetwork("ethereum", "Ethereum", "", 0), "ethereum", "ETH", "Ethereum", 18, "", 0, default);
@@ -80,13 +47,13 @@ public sealed class ApiB2R3Tests
     public async Task PoolOffersForAnAmountAreReadInTheCoinsUnitsSkippingThoseWithoutARate()
     {
         string? asked = null;
-        var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
+        var (prefix, server, listener) = ApiAR3Tests.StartWalletApi(1, (path, body) =>
         {
             asked = $"{path} {body.GetProperty("poolId").GetInt32()} {body.GetProperty("amount").GetRawText()} {body.GetProperty("allowPartialOffers").GetBoolean()}";
             return new { rates = new object[] { new { id = 5, rate = 0.12m, totalAmount = "15000000000" }, new { id = 6, rate = (decimal?)null, totalAmount = "1" } } };
         });
         using var _ = listener;
-        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new PoolOffersApiComponent());
+        var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new PoolOffersApiComponent());
         var dot = new CryptoCurrency(AssetKinds.Primary, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
 
         var offers = await service.TryInvoke(new PoolOfferRequest(dot, "7", BigDecimal.Parse("2.5"), true));
@@ -111,7 +78,7 @@ public sealed class ApiB2R3Tests
             Address mine = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), polkadot, null!, null)!;
             mine.Metadata.Set(AppMetadataKeys.AddressName, "Savings", null);
             string? asked = null;
-            var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
+            var (prefix, server, listener) = ApiAR3Tests.StartWalletApi(1, (path, body) =>
             {
                 asked = path + " " + body.GetProperty("addresses")[0].GetString();
                 return new
@@ -133,7 +100,7 @@ public sealed class ApiB2R3Tests
                 };
             });
             using var _ = listener;
-            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new CoinRewardsProvider());
+            var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new CoinRewardsProvider());
 
             var info = await service.TryInvoke(new CoinRewardsRequest([mine]));
             await server;
@@ -167,7 +134,7 @@ public sealed class ApiB2R3Tests
         {
             Address mine = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), polkadot, null!, null)!;
             string? asked = null;
-            var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
+            var (prefix, server, listener) = ApiAR3Tests.StartWalletApi(1, (path, body) =>
             {
                 asked = $"{path} {body.GetProperty("addresses")[0].GetString()} {body.GetProperty("timeFrame").GetString()}";
                 return new
@@ -179,7 +146,7 @@ public sealed class ApiB2R3Tests
                 };
             });
             using var _ = listener;
-            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new RewardsHandler());
+            var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new RewardsHandler());
 
             var rewards = await service.TryInvoke(new AddressListRequest4([mine], "7d"));
             await server;
@@ -209,7 +176,7 @@ public sealed class ApiB2R3Tests
             Address mine = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), polkadot, null!, null)!;
             Address nominator = NetworkAddress.FromPublicKey(Convert.FromHexString("8eaf04151687736326c9fea17e25fc5287613693c912909cb226aa4794f26a48"), polkadot, null!, null)!;
             string? asked = null;
-            var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
+            var (prefix, server, listener) = ApiAR3Tests.StartWalletApi(1, (path, body) =>
             {
                 asked = $"{path} {body.GetProperty("addresses")[0].GetString()} {body.GetProperty("bestMatch").GetBoolean()}";
                 return new
@@ -224,7 +191,7 @@ public sealed class ApiB2R3Tests
                 };
             });
             using var _ = listener;
-            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new StakingPoolsProvider());
+            var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new StakingPoolsProvider());
             var dot = new CryptoCurrency(polkadot, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
 
             Assert.Null(await service.TryInvoke(new CoinAddressRequest(dot, mine, null!)));
@@ -248,13 +215,13 @@ public sealed class ApiB2R3Tests
         var polkadot = (AddressNetwork)AssetKinds.Primary;
         var address = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), polkadot, null!, null)!;
         string? asked = null;
-        var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
+        var (prefix, server, listener) = ApiAR3Tests.StartWalletApi(1, (path, body) =>
         {
             asked = $"{path} {Convert.ToHexString(body.GetProperty("address").GetBytesFromBase64())} {body.GetProperty("walletCode").GetString()} {body.GetProperty("confirmationCode").GetString()}";
             return true;
         });
         using var _ = listener;
-        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new WalletRequestHandler());
+        var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new WalletRequestHandler());
 
         Assert.False(await service.TryInvoke(new WalletConfirmationRequest(address, "", "")));
         Assert.True(await service.TryInvoke(new WalletConfirmationRequest(address, "W-1", "C-2")));

@@ -14,7 +14,7 @@ namespace LorbeTo.Tests;
 /// </summary>
 public sealed class ApiTests
 {
-    private static BalanceService CreateService(params object[] components)
+    internal static BalanceService CreateService(params object[] components)
     {
         var service = new ApiServiceOwner();
         foreach (var component in components)

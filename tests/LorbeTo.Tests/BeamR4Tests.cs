@@ -28,14 +28,6 @@ public sealed class BeamR4Tests
 {
     private static readonly byte[] PublicKey = Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d");
 
-    private static BalanceService CreateService(params object[] components)
-    {
-        var service = new ApiServiceOwner();
-        foreach (var component in components)
-            Assert.True(service.Components.TryAdd(component));
-        return service;
-    }
-
     /// <summary>
     /// A server on this machine: each call's path and JSON body go to reply, which gives the
     /// JSON answer.
@@ -106,7 +98,7 @@ public sealed class BeamR4Tests
             return (PendingClaims((5, "1"), (12, "7")), null);
         });
         using var _ = listener;
-        var service = CreateService(new LorbeTo.Net.HttpRequestHandler(10000), new PendingClaimsApiHandler());
+        var service = ApiTests.CreateService(new LorbeTo.Net.HttpRequestHandler(10000), new PendingClaimsApiHandler());
 
         var result = await ApiClient.SendAsync(service, baseUrl, "SPRING".AsMemory(), Account(), 12, null, default);
         await server;
@@ -135,7 +127,7 @@ public sealed class BeamR4Tests
             return (PendingClaims((12, "8")), null);
         });
         using var _ = listener;
-        var service = CreateService(new LorbeTo.Net.HttpRequestHandler(10000), new PendingClaimsApiHandler(), new BeamClaimComponent());
+        var service = ApiTests.CreateService(new LorbeTo.Net.HttpRequestHandler(10000), new PendingClaimsApiHandler(), new BeamClaimComponent());
 
         var claimed = await service.TryInvoke(new SignedBeamRequest(Account(), Beam(), "0xsig", ApiConstants.Sr25519, "Spring", baseUrl), null, default);
         await server;
@@ -171,7 +163,7 @@ public sealed class BeamR4Tests
                 }, null);
             });
             using var _ = listener;
-            var service = CreateService(new LorbeTo.Net.HttpRequestHandler(10000), new BeamQueryHandler());
+            var service = ApiTests.CreateService(new LorbeTo.Net.HttpRequestHandler(10000), new BeamQueryHandler());
 
             var beam = await service.TryInvoke(new PoolRequest("SPRING".AsMemory(), polkadot, baseUrl, new PooledReadOnlyList<Address>(Account())), null, default);
             await server;
@@ -240,7 +232,7 @@ public sealed class BeamR4Tests
                 };
             });
             using var _ = listener;
-            var service = CreateService(new BaseUrlApiHandler(baseUrl, 0), new LorbeTo.Net.HttpRequestHandler(10000), new PoolsApiProvider());
+            var service = ApiTests.CreateService(new BaseUrlApiHandler(baseUrl, 0), new LorbeTo.Net.HttpRequestHandler(10000), new PoolsApiProvider());
             var dot = new CryptoCurrency(polkadot, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
 
             var balances = await service.TryInvoke(new CoinAddressesRequest([mine, other], dot), null, default);
@@ -271,7 +263,7 @@ public sealed class BeamR4Tests
         {
             var (baseUrl, server, listener) = StartGraphQl(1, (_, _, _) => (null, "already claimed"));
             using var _ = listener;
-            var service = CreateService(new LorbeTo.Net.HttpRequestHandler(10000), new PendingClaimsApiHandler(), new BeamClaimComponent());
+            var service = ApiTests.CreateService(new LorbeTo.Net.HttpRequestHandler(10000), new PendingClaimsApiHandler(), new BeamClaimComponent());
 
             var claimed = await service.TryInvoke(new SignedBeamRequest(Account(), Beam(), "0xsig", ApiConstants.Sr25519, "Spring", baseUrl), null, default);
             await server;
@@ -310,7 +302,7 @@ public sealed class BeamR4Tests
             return new { result = new { data = new[] { new { hash = "0xb2" }, new { hash = "0xa1" } } } };
         });
         using var _ = listener;
-        var service = CreateService(new BaseUrlApiHandler(baseUrl, 0), new LorbeTo.Net.HttpRequestHandler(10000), new TransactionHashesHandler());
+        var service = ApiTests.CreateService(new BaseUrlApiHandler(baseUrl, 0), new LorbeTo.Net.HttpRequestHandler(10000), new TransactionHashesHandler());
 
         var hashes = await service.TryInvoke(new PayloadRequest(AssetKinds.Primary, new PooledReadOnlyList<ReadOnlyMemory<byte>>(PublicKey.AsMemory())), null, default);
         await server;
@@ -322,7 +314,7 @@ public sealed class BeamR4Tests
     [Fact]
     public async Task ClaimWithoutASignatureTypeIsRefusedWithoutACall()
     {
-        var service = CreateService(new LorbeTo.Net.HttpRequestHandler(10000), new PendingClaimsApiHandler(), new BeamClaimComponent());
+        var service = ApiTests.CreateService(new LorbeTo.Net.HttpRequestHandler(10000), new PendingClaimsApiHandler(), new BeamClaimComponent());
 
         var claimed = await service.TryInvoke(new SignedBeamRequest(Account(), Beam(), "0xsig", ApiConstants.None, "Spring", "http://127.0.0.1:9"), null, default);
 
@@ -332,7 +324,7 @@ public sealed class BeamR4Tests
     [Fact]
     public async Task GraphQlEndpointOfAnAppIsBuiltOnTheGraphQlBaseAddressWithoutHidingTheWalletApis()
     {
-        var service = CreateService(new BaseUrlApiHandler("http://127.0.0.1:8080", 0), new BaseUrlApiHandler("http://127.0.0.1:8081", 0, ApiStatus.Get),
+        var service = ApiTests.CreateService(new BaseUrlApiHandler("http://127.0.0.1:8080", 0), new BaseUrlApiHandler("http://127.0.0.1:8081", 0, ApiStatus.Get),
             new GraphQlEndpointHandler());
 
         var beam = await service.TryInvoke(new GraphQlRequest(ApiStatus.Graphql, null, new GraphQlAuthConfiguration("beam")), null, default);

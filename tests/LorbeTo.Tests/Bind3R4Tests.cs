@@ -25,7 +25,7 @@ public class Bind3R4Tests
     /// Starts the app as Android does, with a reflection manager of its own (see StartTests), and
     /// runs the check against the started app.
     /// </summary>
-    private static void WithStartedApp(Action check)
+    internal static void WithStartedApp(Action check)
     {
         var reflectionManager = IDordelixService<IReflectionManager>.Optional;
         IDordelixService<IReflectionManager>.Initialize(null);

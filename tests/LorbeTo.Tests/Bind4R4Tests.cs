@@ -19,26 +19,7 @@ namespace LorbeTo.Tests;
 [Collection(nameof(CompositeUiTests))]
 public class Bind4R4Tests
 {
-    /// <summary>
-    /// Starts the app as Android does, with a reflection manager of its own (see StartTests), and
-    /// runs the check against the started app.
-    /// </summary>
-    private static void WithStartedApp(Action check)
-    {
-        var reflectionManager = IDordelixService<IReflectionManager>.Optional;
-        IDordelixService<IReflectionManager>.Initialize(null);
-        try
-        {
-            var bootstrapper = new NativeBootstrapper();
-            bootstrapper.Start();
-            bootstrapper.InitializationTask.GetAwaiter().GetResult();
-            check();
-        }
-        finally
-        {
-            IDordelixService<IReflectionManager>.Initialize(reflectionManager);
-        }
-    }
+    private static void WithStartedApp(Action check) => Bind3R4Tests.WithStartedApp(check);
 
     [Fact]
     public void SharedExpressionBindsTheBindingOfTheViewsDataContext()

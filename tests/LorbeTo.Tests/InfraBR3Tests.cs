@@ -15,14 +15,6 @@ namespace LorbeTo.Tests;
 [Collection(nameof(CompositeUiTests))]
 public sealed class InfraBR3Tests
 {
-    private static BalanceService CreateService(params object[] components)
-    {
-        var service = new ApiServiceOwner();
-        foreach (var component in components)
-            Assert.True(service.Components.TryAdd(component));
-        return service;
-    }
-
     /// <summary>
     /// A wallet API on this machine answering one call: the call's path and "params" go to answer,
     /// which gives the "data" of the reply (or null to fail the call with 500).
@@ -58,7 +50,7 @@ public sealed class InfraBR3Tests
             return true;
         });
         using var _ = listener;
-        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new ProjectConfigApiHandler());
+        var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new ProjectConfigApiHandler());
 
         var hidden = await service.TryInvoke<BalanceService, ProviderRequest3, ValueTask<bool>>(new ProviderRequest3(new ApiNetwork("ethereum", "Ethereum", "", 0), "p-42", true));
         await server;
@@ -72,7 +64,7 @@ public sealed class InfraBR3Tests
     {
         var (prefix, server, listener) = StartWalletApi((_, _) => null);
         using var _ = listener;
-        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new ProjectConfigApiHandler());
+        var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new ProjectConfigApiHandler());
 
         var hidden = await service.TryInvoke<BalanceService, ProviderRequest3, ValueTask<bool>>(new ProviderRequest3(new ApiNetwork("ethereum", "Ethereum", "", 0), "p-42", false));
         await server;

@@ -23,14 +23,6 @@ namespace LorbeTo.Tests;
 [Collection(nameof(CompositeUiTests))]
 public sealed class StakeR4Tests
 {
-    private static BalanceService CreateService(params object[] components)
-    {
-        var service = new ApiServiceOwner();
-        foreach (var component in components)
-            Assert.True(service.Components.TryAdd(component));
-        return service;
-    }
-
     /// <summary>
     /// A wallet API on this machine: each call's path and "params" go to answer, which gives the
     /// "result" of the reply.
@@ -102,7 +94,7 @@ public sealed class StakeR4Tests
                 return PoolAnswer(nominator, member);
             });
             using var _ = listener;
-            var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new PoolApiHandler());
+            var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new PoolApiHandler());
 
             var pool = await service.TryInvoke(new AddressNetworkRequest(addresses, "7", Polkadot));
             await server;
@@ -164,7 +156,7 @@ public sealed class StakeR4Tests
     public async Task NominatingPoolWhoseIdIsNoNumberIsRefusedWithoutACall()
     {
         // Nothing listens on the wallet API's address: a call would fail with an HTTP error.
-        var service = CreateService(new BaseUrlApiHandler($"http://127.0.0.1:{Random.Shared.Next(20000, 60000)}/", 0), new LorbeTo.Net.HttpRequestHandler(10000),
+        var service = ApiTests.CreateService(new BaseUrlApiHandler($"http://127.0.0.1:{Random.Shared.Next(20000, 60000)}/", 0), new LorbeTo.Net.HttpRequestHandler(10000),
             new PoolApiHandler());
         var mine = CreateAddress("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d");
 
