@@ -31,12 +31,6 @@ internal sealed partial class StakingSection
         }
     }
 
-    public ValueTask SetRateRequestAsync(ExchangeRateRequest? request, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
-        UpdateRateInfoAsync(request!, metadata, cancellationToken);
-
-    public ValueTask SetTransactionRequestAsync(CreateExchangeTransactionRequest? request, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
-        UpdatePayloadAsync(request!, metadata, cancellationToken);
-
     protected override ValueTask RefreshAsync(object? parameter, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken) =>
         UpdateRateInfoAsync(_exchangeRateRequest!, metadata, cancellationToken);
 }
