@@ -83,6 +83,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new DeeplinkRewriteDecorator())
             .WithComponent(new ApplicationApiHandler()) // answers ApiRequest2 (a deep link) on the application, as DeepLinkApiHandler below does: a legacy iOS wallet code's link
             .WithComponent(new DeepLinkApiHandler())
+            .WithComponent(new SignInService()) // a stand-in for the sign-in service: its sign-in page's link answers as not signed in
             .WithComponent(new DiagnosticsApiHandler2()) // IApiHandlerComponent<IDordelixApplication>: answers ApiTextRequest (the Sentry tags) on the application
             .ServiceConfiguration<IViewModelManager>()
             .WithComponent(new ShellViewModelApiHandler());
@@ -220,6 +221,9 @@ internal static partial class AppConfigurationExtensions
     /// </summary>
     private static DordelixApplicationConfiguration ConfigureBalanceService(this DordelixApplicationConfiguration configuration)
     {
+        // The wallet API's address: the setting LORBETO_WALLET_API points it elsewhere (such as its
+        // replacement on this machine, stubs/WalletApi); unset, it is the service's own.
+        var walletApi = Environment.GetEnvironmentVariable("LORBETO_WALLET_API") is { Length: > 0 } setting ? setting : "https://wallet-api.example";
         return configuration.WithService<BalanceService>(new ApiServiceOwner())
             .WithComponent(new ApiHandlerDecorator2())
             .WithComponent(new AuthApiHandler()) // IApiHandlerDecorator<ApiOwner, ApiRequest5, …>: signs in the API service's calls (before the sender it decorates)
@@ -304,9 +308,11 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApiDiagnosticsComponent())
             .WithComponent(new ApiResultCacheComponent(10))
             .WithComponent(new ApiHealthCheckComponent())
-            .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0))
-            .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0, ApiStatus.Get))
-            .WithComponent(new WalletApiEndpointComponent("https://wallet-api.example", 0, ApiStatus.bjuk)) // the games catalog's API (CatalogApiHandler): no file names its own address, so it is the wallet API's
+            .WithComponent(new WalletApiEndpointComponent(walletApi, 0))
+            .WithComponent(new WalletApiEndpointComponent(walletApi, 0, ApiStatus.Get))
+            .WithComponent(new WalletApiEndpointComponent(walletApi, 0, ApiStatus.bjuk)) // the games catalog's API (CatalogApiHandler): no file names its own address, so it is the wallet API's
+            .WithComponent(new WalletApiEndpointComponent(walletApi, 0, ApiStatus.Balances)) // the balances and collectibles jobs' APIs (BalanceApiProvider, AssetBalanceApiHandler):
+            .WithComponent(new WalletApiEndpointComponent(walletApi, 0, ApiStatus.FetchAssetBalances)) // no file names their own addresses, so they are the wallet API's
             .WithComponent(new GraphQlEndpointHandler())
             .WithComponent(new PendingClaimsApiHandler())
             .WithComponent(new BeamClaimComponent())
