@@ -8,7 +8,7 @@ using System.Text.Json.Nodes;
 /// </summary>
 internal sealed partial class WalletApi
 {
-    private IEnumerable<JsonObject> Pools => Section("pools").AsArray().Select(pool => pool!.AsObject());
+    private IEnumerable<JsonObject> Pools => List("pools").Select(pool => pool!.AsObject());
 
     private JsonObject Pool(string id) => Pools.FirstOrDefault(pool => Text(pool["id"]) == id) ?? throw new NotFoundException($"pool {id} not found");
 
@@ -231,7 +231,7 @@ internal sealed partial class WalletApi
     {
         var list = addresses.ToList();
         var pools = new JsonArray();
-        foreach (var pool in Section("miningPools").AsArray())
+        foreach (var pool in List("miningPools"))
         {
             var accounts = pool!["accounts"]!.AsArray().Where(account => list.Contains(Text(account!["address"]), StringComparer.OrdinalIgnoreCase)).ToList();
             if (accounts.Count == 0)

@@ -53,7 +53,7 @@ internal sealed partial class WalletApi
         "10af16e6-72bd-4b4f-90a8-93f2c1064c5b" => Data(Market(Coin(p!))),
         "61693124-c4af-42bb-a7cb-fc5b33e5d47e" => Data(SwapQuote(p!)),
         "5067bfea-2cf3-48da-8b96-71b783b2fa9d" => Data(Swap(p!)),
-        "6e00970a-e214-4f06-8fe1-1723f2a94acf" => Data(Section("swapProviders").DeepClone()),
+        "6e00970a-e214-4f06-8fe1-1723f2a94acf" => Data(List("swapProviders").DeepClone()),
         "cbbcd9b7-a1bc-4c10-b02d-1d1fd3d61044" => Data(Domain(Text(p!["domain"]))),
         "053b78dd-5cd7-4cdb-a678-948caf5b40ba" => Data(DerivationPaths(p!)),
         "042917e0-3897-4fc4-a766-8f9d21419c93" => Data(Allowance(p!)),
@@ -127,7 +127,7 @@ internal sealed partial class WalletApi
     };
 
     private JsonObject Provider(string id) =>
-        Section("swapProviders").AsArray().FirstOrDefault(provider => Text(provider!["id"]) == id)?.AsObject() ?? throw new NotFoundException($"unknown exchange {id}");
+        List("swapProviders").FirstOrDefault(provider => Text(provider!["id"]) == id)?.AsObject() ?? throw new NotFoundException($"unknown exchange {id}");
 
     /// <summary>A quote of a swap: the amount asked, priced in dollars on both sides, less the provider's fee.</summary>
     private JsonObject SwapQuote(JsonNode p)
@@ -208,7 +208,7 @@ internal sealed partial class WalletApi
     /// <summary>What a spender may take of an owner's token; "0" when nothing was allowed.</summary>
     private string Allowance(JsonNode p)
     {
-        foreach (var allowance in Section("allowances").AsArray())
+        foreach (var allowance in List("allowances"))
         {
             if (Same(allowance!["contract"], p["contractAddress"]) && Same(allowance["owner"], p["owner"]) && Same(allowance["spender"], p["spender"]))
                 return Text(allowance["amount"]);
@@ -350,7 +350,7 @@ internal sealed partial class WalletApi
         var name = Text(filter["name"]);
         var page = Math.Max(1, filter["page"]!.GetValue<int>());
         var limit = Math.Max(1, filter["limit"]!.GetValue<int>());
-        var games = Section("games").AsArray().Where(game => Text(game!["name"]).Contains(name, StringComparison.OrdinalIgnoreCase)).ToList();
+        var games = List("games").Where(game => Text(game!["name"]).Contains(name, StringComparison.OrdinalIgnoreCase)).ToList();
         var lastPage = Math.Max(1, (games.Count + limit - 1) / limit);
         return new JsonObject
         {
@@ -368,6 +368,8 @@ internal sealed partial class WalletApi
     private static JsonObject Data(JsonNode? data) => new() { ["data"] = data };
 
     private JsonObject Section(string name) => _data[name]?.AsObject() ?? new JsonObject();
+
+    private JsonArray List(string name) => _data[name]?.AsArray() ?? new JsonArray();
 
     private static JsonNode? Lookup(JsonObject items, string key) =>
         items.FirstOrDefault(item => string.Equals(item.Key, key, StringComparison.OrdinalIgnoreCase)).Value;
