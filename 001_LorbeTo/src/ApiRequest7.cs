@@ -15,4 +15,9 @@ internal sealed partial class ApiRequest7 : ApiRequestBase2, IApiRequestBase<Api
         _addresses = addresses;
         _isImport = isImport;
     }
+
+    /// <summary>The wallet addresses the remote configuration is asked for (ConfigApiHandler's body).</summary>
+    public PooledReadOnlyList<Address> Addresses => _addresses;
+
+    public bool IsImport => _isImport;
 }

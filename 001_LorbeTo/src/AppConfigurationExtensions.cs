@@ -316,6 +316,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new BalanceListApiHandler())
             .WithComponent(new SwapQuoteHandler())
             .WithComponent(new ProjectConfigApiHandler())
+            .WithComponent(new ConfigApiHandler()) // answers ApiRequest7 (the remote configuration's chain info, which ApiHandlerDecorator2 above loads) on the API service
             .WithComponent(new SessionHandler())
             .WithComponent(new AddressApiProvider())
             .WithComponent(new WalletHeaderHandler())

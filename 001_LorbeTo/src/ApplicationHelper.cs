@@ -1,5 +1,6 @@
 using System.Reactive.Linq;
 using VelvoTix.App.Interfaces;
+using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 
@@ -16,20 +17,22 @@ internal static partial class ApplicationHelper
         collection == null ? source : source.Concat(collection);
 
     /// <summary>
-    /// The chain info of the remote configuration that the application keeps; while none is
-    /// loaded yet it waits for it (the API service's refresh stores it), until cancelled.
+    /// The chain info of the remote configuration that the application keeps. While none is kept,
+    /// the API service loads it first (ApiNotifyRequest, which its ApiHandlerDecorator2 answers,
+    /// sharing a load already running); null when none could be had, which NetworkInfoHandler
+    /// reads as no filtering.
     /// </summary>
-    public static async ValueTask<ChainInfo> GetChainInfoAsync(IDordelixApplication application, CancellationToken cancellationToken)
+    public static async ValueTask<ChainInfo?> GetChainInfoAsync(IDordelixApplication application, CancellationToken cancellationToken)
     {
         var metadata = ((IMetadataOwner<ICompositeMetadataContext>)application).Metadata;
-        while (true)
-        {
-            var chainInfo = metadata.Get(AppMetadataKeys.ChainInfo);
-            if (chainInfo != null)
-                return chainInfo;
-            await Task.Delay(ChainInfoPollDelay, cancellationToken).ConfigureAwait(false);
-        }
-    }
+        var chainInfo = metadata.Get(AppMetadataKeys.ChainInfo);
+        if (chainInfo != null)
+            return chainInfo;
 
-    private static readonly TimeSpan ChainInfoPollDelay = TimeSpan.FromMilliseconds(100);
+        // A service without a component for the request answers no task.
+        var load = IDordelixService<ApiOwner>.Instance.TryInvoke(ApiNotifyRequest.Instance, null, cancellationToken);
+        if (load != null)
+            await load.WaitAsync(cancellationToken).ConfigureAwait(false);
+        return metadata.Get(AppMetadataKeys.ChainInfo);
+    }
 }

@@ -53,6 +53,8 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<ProjectConfigApiHandler.ProjectInfo>> JsonContainerProjectInfo => GetTypeInfo<JsonContainer<ProjectConfigApiHandler.ProjectInfo>>();
 
+    public JsonTypeInfo<JsonContainer<ConfigApiHandler.ConfigQuery>> JsonContainerConfigQuery => GetTypeInfo<JsonContainer<ConfigApiHandler.ConfigQuery>>();
+
     public JsonTypeInfo<JsonContainer<BeamClaimComponent.ClaimBeamArguments>> ClaimBeamQuery => GetTypeInfo<JsonContainer<BeamClaimComponent.ClaimBeamArguments>>();
 
     public JsonTypeInfo<JsonContainer<PendingClaimsApiHandler.ClaimsQueryParameters>> ClaimsQueryParametersContainer => GetTypeInfo<JsonContainer<PendingClaimsApiHandler.ClaimsQueryParameters>>();

@@ -58,6 +58,8 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<DAppFeatureProvider.DAppConfig>>> ApiResponse3ApiResult4DAppConfig => GetTypeInfo<ApiResponse3<ApiResult4<DAppFeatureProvider.DAppConfig>>>();
 
+    public JsonTypeInfo<ApiResponse3<ApiResult4<ConfigApiHandler.ConfigResponse>>> ApiResponse3ApiResult4ConfigResponse => GetTypeInfo<ApiResponse3<ApiResult4<ConfigApiHandler.ConfigResponse>>>();
+
     /// <summary>
     /// The options cache each type's metadata, so every type is described once.
     /// </summary>

@@ -48,7 +48,7 @@ public sealed class StakeR4Tests
     /// The wallet API's answer for pool 7: nominated by nominator, with member as its one member, a
     /// validator without a name, one era reward and one bonus reward (DOT has 10 decimals).
     /// </summary>
-    private static object PoolAnswer(Address nominator, Address member) => new
+    internal static object PoolAnswer(Address nominator, Address member) => new
     {
         value = new
         {
@@ -111,7 +111,7 @@ public sealed class StakeR4Tests
 
     private static readonly Coin Dot = new CryptoCurrency(Polkadot, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
 
-    private static Address CreateAddress(string publicKey) => NetworkAddress.FromPublicKey(Convert.FromHexString(publicKey), Polkadot, null!, null)!;
+    internal static Address CreateAddress(string publicKey) => NetworkAddress.FromPublicKey(Convert.FromHexString(publicKey), Polkadot, null!, null)!;
 
     [Fact]
     public async Task NominatingPoolIsViewedForTheAddressesWithTheMembersStakeValidatorsAndEraRewardsInTheCoinsUnits()
