@@ -33,7 +33,7 @@ public sealed class SignR4Tests
     /// security service with its key store and the serializer service; the earlier ones come back
     /// on Dispose.
     /// </summary>
-    private sealed class KeyServices : IDisposable
+    internal sealed class KeyServices : IDisposable
     {
         private readonly HandlerTarget? _storage = IDordelixService<HandlerTarget>.Optional;
         private readonly CommandHost? _security = IDordelixService<CommandHost>.Optional;
@@ -67,7 +67,7 @@ public sealed class SignR4Tests
         }
     }
 
-    private static PublicKey CreateKey() => new(new ApiHandle(PrivateKey.ToArray(), ApiTargetKind.anoa));
+    internal static PublicKey CreateKey() => new(new ApiHandle(PrivateKey.ToArray(), ApiTargetKind.anoa));
 
     /// <summary>
     /// A wallet with the key component and the signing handlers of its component list
@@ -83,9 +83,9 @@ public sealed class SignR4Tests
         return wallet;
     }
 
-    private static Address EvmAddress(string text) => NetworkAddress2.Parse(text, Ethereum, null!, CreateKey().GetAddressInfo(), null!);
+    internal static Address EvmAddress(string text) => NetworkAddress2.Parse(text, Ethereum, null!, CreateKey().GetAddressInfo(), null!);
 
-    private static byte[] SignerPublicKey() => KeyCodecBase.fxk(new ApiHandle(PrivateKey.ToArray(), ApiTargetKind.anoa), ManagedType.Default).ToArray();
+    internal static byte[] SignerPublicKey() => KeyCodecBase.fxk(new ApiHandle(PrivateKey.ToArray(), ApiTargetKind.anoa), ManagedType.Default).ToArray();
 
     [Fact]
     public async Task SignedMessageOfAnEvmAddressRecoversTheWalletsKey()

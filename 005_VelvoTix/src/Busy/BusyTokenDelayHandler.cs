@@ -63,8 +63,11 @@ public sealed class BusyTokenDelayHandler
         return null;
     }
 
+    /// <summary>
+    /// A token whose delay has ended is listed once, as the busy token it began.
+    /// </summary>
     public PooledReadOnlyList<IBusyToken> TryInvoke(GetBusyTokensRequest request, IBusyManager owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        _tokens.WithLock(static set => set.ToPooledReadOnlyList());
+        _tokens.WithLock(static set => set.Where(static token => ((DelayBusyToken)token).NestedToken == null).ToPooledReadOnlyList());
 
     private void OnDelayCallback(DelayBusyToken token)
     {

@@ -96,6 +96,8 @@ public abstract class ObservableCollectionBase<T> : ApiProviderBase<IReadOnlyObs
     {
         if (oldIndex == newIndex)
             return;
+        if ((uint)newIndex >= (uint)Items.Count)
+            ExceptionManager.ThrowIndexOutOfRangeCollection(nameof(newIndex));
         var item = Items[oldIndex];
         GetComponents<ICollectionChangingListener<T>>().OnMoving(this, item, oldIndex, newIndex);
         Items.RemoveAt(oldIndex);

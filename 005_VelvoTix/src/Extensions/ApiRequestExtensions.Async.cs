@@ -8,7 +8,7 @@ public static partial class ApiRequestExtensions
 {
     /// <summary>
     /// The default answer of an asynchronous request: a single component's task as it is, otherwise
-    /// the first non-null result of the components in their order; a request with InvokeAll asks
+    /// the first valid result (IsValidResponse) of the components in their order; a request with InvokeAll asks
     /// every component and joins the results.
     /// </summary>
     public static ValueTask<TResponse> ApiRequestAsyncImpl<T, TRequest, TResponse>(this ItemOrArray<IApiProviderComponent<T>> components, TRequest request, T owner,

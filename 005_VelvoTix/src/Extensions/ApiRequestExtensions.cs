@@ -204,13 +204,13 @@ public static partial class ApiRequestExtensions
             if (task.IsCompleted)
             {
                 var result = task.Result;
-                if (result != null)
+                if (TRequest.IsValidResponse(result))
                     return result;
             }
             else
             {
                 var result = await task.ConfigureAwait(false);
-                if (result != null)
+                if (TRequest.IsValidResponse(result))
                     return result;
             }
         }
@@ -230,9 +230,9 @@ public static partial class ApiRequestExtensions
             var componentResult = task.IsCompleted
                 ? task.Result
                 : await task.ConfigureAwait(false);
-            if (componentResult != null)
+            if (TRequest.IsValidResponse(componentResult))
             {
-                if (result == null)
+                if (!TRequest.IsValidResponse(result!))
                     result = componentResult;
                 else
                     result.Combine(componentResult);
@@ -255,9 +255,9 @@ public static partial class ApiRequestExtensions
             var componentResult = task.IsCompleted
                 ? task.Result
                 : await task.ConfigureAwait(false);
-            if (componentResult != null)
+            if (TRequest.IsValidResponse(componentResult))
             {
-                if (result == null)
+                if (!TRequest.IsValidResponse(result!))
                     result = componentResult;
                 else
                     result.Combine(componentResult);
@@ -278,7 +278,7 @@ public static partial class ApiRequestExtensions
             var result = task.IsCompleted
                 ? task.Result
                 : await task.ConfigureAwait(false);
-            if (result != null)
+            if (TRequest.IsValidResponse(result))
                 return result;
         }
 

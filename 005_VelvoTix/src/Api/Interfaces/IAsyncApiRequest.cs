@@ -5,7 +5,7 @@ using VelvoTix.Metadata.Interfaces;
 namespace VelvoTix.Api.Interfaces;
 
 /// <summary>
-/// An asynchronous request: the first component whose task ends with a non-null result answers it.
+/// An asynchronous request: the first component whose task ends with a valid result (IsValidResponse) answers it.
 /// </summary>
 public interface IAsyncApiRequest<T, TRequest, TResponse> : IValueTaskAsyncApiRequestBase<T, TRequest, TResponse>, ISupportInvokeAllApiRequest<TRequest>,
     ISupportReverseInvokeApiRequest<TRequest>, IValidatableResponseApiRequest<TRequest, TResponse>, IAsyncCleanableResponseApiRequest<TRequest, TResponse>
