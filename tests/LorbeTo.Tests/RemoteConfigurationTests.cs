@@ -35,9 +35,8 @@ public sealed class RemoteConfigurationTests
     private int _configCalls;
 
     /// <summary>
-    /// Starts the app as Android does (see StartTests) with the wallet API on this machine, whose
-    /// base address goes ahead of the configured one; the configuration is answered on "/config",
-    /// other paths by answer.
+    /// Starts the app as Android does (see StartTests) with the wallet API on this machine, named by
+    /// the setting LORBETO_WALLET_API; the configuration is answered on "/config", other paths by answer.
     /// </summary>
     private async Task WithStartedAppAsync(Func<IDordelixApplication, Task> check, Func<string, object>? answer = null)
     {
@@ -58,17 +57,18 @@ public sealed class RemoteConfigurationTests
         });
         var reflectionManager = IDordelixService<IReflectionManager>.Optional;
         IDordelixService<IReflectionManager>.Initialize(null);
+        Environment.SetEnvironmentVariable("LORBETO_WALLET_API", prefix);
         try
         {
             var bootstrapper = new NativeBootstrapper();
             bootstrapper.Start();
             await bootstrapper.InitializationTask;
-            Assert.True(IDordelixService<BalanceService>.Instance.Components.TryAdd(new BaseUrlApiHandler(prefix, 1)));
             await check(IDordelixService<IDordelixApplication>.Instance).WaitAsync(TimeSpan.FromSeconds(20));
         }
         finally
         {
             IDordelixService<IReflectionManager>.Initialize(reflectionManager);
+            Environment.SetEnvironmentVariable("LORBETO_WALLET_API", null);
             listener.Close();
         }
     }
