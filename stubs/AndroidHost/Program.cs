@@ -1,5 +1,6 @@
 // The start: does the Android host's part. It creates NativeBootstrapper as the Java side does,
-// sets it going, waits for it and prints what the started application reports.
+// sets it going, waits for it and prints what the started application reports; then the host
+// (Host) starts the launcher activity and prints what it shows.
 using System.Reflection;
 using Android.Runtime;
 using VelvoTix.Android.Native;
@@ -8,8 +9,10 @@ using VelvoTix.App.Interfaces;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Components.Interfaces;
 using VelvoTix.CompositeUI.Api;
+using VelvoTix.CompositeUI.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.ViewModels.Interfaces;
+using VelvoTix.Views.Interfaces;
 
 // Android creates the class registered for Java as "com.selnerex.wallet.init" through its
 // parameterless constructor, sets it going and waits for it before the first activity shows.
@@ -27,7 +30,7 @@ bootstrapper.Start();
 bootstrapper.InitializationTask.GetAwaiter().GetResult();
 
 var application = IDordelixService<IDordelixApplication>.Instance;
-Console.WriteLine($"{type.FullName} started {application.GetType().Name}; state: {application.GetLifecycleState()}");
+Console.WriteLine($"{type.FullName} started {application.GetType().Name}; state: {State()}");
 Print("application", application);
 Print("view models", IDordelixService<IViewModelManager>.Instance);
 Print("CommandHost", IDordelixService<CommandHost>.Instance);
@@ -35,19 +38,25 @@ Print("ApiContext", IDordelixService<ApiContext>.Instance);
 Print("BalanceService", IDordelixService<BalanceService>.Instance);
 Print("HandlerTarget", IDordelixService<HandlerTarget>.Instance);
 
-// The launcher activity shows the main shell: the view-model manager gives it for the main
-// section, as the composite UI asks for it.
-var shell = IDordelixService<IViewModelManager>.Instance.TryInvoke(new GetShellViewModelRequest(MainSectionRequest.Instance));
-if (shell == null)
+// Android starts the launcher activity, which shows the main view model; the application is
+// activated once it is shown.
+var host = new AndroidHost.Host(Console.Out);
+var launcher = host.Launch();
+application.WaitStateAsync(ApplicationLifecycleState.Activated).Wait(TimeSpan.FromSeconds(10));
+Console.WriteLine($"state: {State()}");
+using var views = IDordelixService<IViewManager>.Instance.GetViewsByView(launcher);
+if (views.Count == 0 || views[0].ViewModel is not IShell shell)
 {
-    Console.Error.WriteLine("The application gave no main view model.");
+    Console.Error.WriteLine("The launcher activity shows no view model.");
     return 1;
 }
 
-Console.WriteLine($"main view model: {shell.GetType().FullName}, {shell.Sections.Count} section(s)");
+Console.WriteLine($"main view model's view: {views[0]}; {shell.GetType().FullName}, {shell.Sections.Count} section(s)");
 foreach (var section in shell.Sections)
     Console.WriteLine($"  {section.GetType().Name}");
 return 0;
+
+string State() => string.Join(", ", ApplicationLifecycleState.GetAll().Where(s => application.IsInState(s)).Select(s => s.Name));
 
 static void Print(string name, IComponentOwner owner) =>
     Console.WriteLine($"{name}: {owner.GetType().Name}, {owner.Components.Count} component(s)");

@@ -5,6 +5,9 @@ using VelvoTix.Common.Api;
 using VelvoTix.Metadata.Interfaces;
 using VelvoTix.ViewModels.Enums;
 using VelvoTix.ViewModels.Interfaces;
+using VelvoTix.Views;
+using VelvoTix.Views.Enums;
+using VelvoTix.Views.Interfaces;
 
 namespace VelvoTix.Extensions;
 
@@ -25,4 +28,11 @@ public static partial class DordelixExtensions
         IReadOnlyMetadataContext? metadata = null) =>
         bindingManager.TryInvoke<IBindingManager, OnLifecycleChangedRequest<IBindingManager, BindingLifecycleState, IBindingInternal>, Unit>(
             new OnLifecycleChangedRequest<IBindingManager, BindingLifecycleState, IBindingInternal>(binding, lifecycleState, null), metadata);
+
+    /// <summary>
+    /// Tells the view manager's components that the view entered a lifecycle state.
+    /// </summary>
+    public static void OnLifecycleChanged(this IViewManager viewManager, IView view, ViewLifecycleState lifecycleState, IReadOnlyMetadataContext? metadata = null) =>
+        viewManager.TryInvoke<IViewManager, OnLifecycleChangedRequest<IViewManager, ViewLifecycleState, RawViewInfo>, Unit>(
+            new OnLifecycleChangedRequest<IViewManager, ViewLifecycleState, RawViewInfo>(new RawViewInfo(view), lifecycleState, null), metadata);
 }

@@ -9,9 +9,11 @@ namespace VelvoTix.Views;
 
 /// <summary>
 /// Keeps the view mappings and finds those of a view model: a mapping matches the view model's
-/// type exactly, or a base of it when its predicate allows a non-strict match.
+/// type exactly, or a base of it when its predicate allows a non-strict match; those of a view are
+/// the mappings whose view type it is.
 /// </summary>
-public sealed class ViewMappingProvider : IApiHandlerComponent<IViewManager, GetViewMappingByViewModelRequest, PooledReadOnlyList<IViewMapping>>, IHasPriority
+public sealed class ViewMappingProvider : IApiHandlerComponent<IViewManager, GetViewMappingByViewModelRequest, PooledReadOnlyList<IViewMapping>>,
+    IApiHandlerComponent<IViewManager, GetViewMappingByViewRequest, PooledReadOnlyList<IViewMapping>>, IHasPriority
 {
     private readonly List<(IViewMapping Mapping, string? Id, Func<IViewMapping, Type, bool, string?, int, IReadOnlyMetadataContext?, bool>? Predicate)> _mappings = new();
 
@@ -51,5 +53,15 @@ public sealed class ViewMappingProvider : IApiHandlerComponent<IViewManager, Get
         }
 
         return result.Count == 0 ? default : new PooledReadOnlyList<IViewMapping>(result.ToArray());
+    }
+
+    public PooledReadOnlyList<IViewMapping> TryInvoke(GetViewMappingByViewRequest request, IViewManager owner, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken)
+    {
+        lock (_mappings)
+        {
+            var result = _mappings.Select(m => m.Mapping).Where(m => m.ViewType.IsInstanceOfType(request.View)).ToArray();
+            return result.Length == 0 ? default : new PooledReadOnlyList<IViewMapping>(result);
+        }
     }
 }

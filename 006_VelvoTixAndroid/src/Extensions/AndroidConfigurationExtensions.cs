@@ -4,6 +4,7 @@ using Android.Views;
 using Android.Widget;
 using VelvoTix.Android.Binding;
 using VelvoTix.Android.Members;
+using VelvoTix.Android.Views;
 using VelvoTix.App;
 using VelvoTix.Bindings;
 using VelvoTix.Bindings.Building;
@@ -61,6 +62,17 @@ public static class AndroidConfigurationExtensions
         AddService<INavigationDispatcher>(static () => new NavigationDispatcher(), new NavigationContextProvider(), new NavigationTargetDispatcher(),
             new NavigationCallbackManager(), new OnNavigatingDecorator(), new SuppressNavigationConditionDecorator());
         AddService<IViewManager>(static () => new ViewManager());
+        // The presenter of view models, on the navigation dispatcher and on the view manager (it
+        // hears the views close), and the view manager's views: made, joined to their view model,
+        // presented as activities and dialog fragments.
+        var presenter = IDordelixService<INavigationDispatcher>.Instance.GetOrAddComponent<ViewModelPresenter>();
+        var viewManager = IDordelixService<IViewManager>.Instance;
+        if (viewManager.TryGetComponent<ViewModelPresenter>() != presenter)
+            viewManager.AddComponent(presenter);
+        viewManager.GetOrAddComponent<ViewInitializer>();
+        viewManager.GetOrAddComponent<ActivityViewPresenter>();
+        viewManager.GetOrAddComponent<DialogFragmentViewPresenter>();
+        viewManager.GetOrAddComponent<ResourceViewProvider>();
         AddService<IViewModelManager>(static () => new ViewModelManager(), new ViewModelProvider(), new ViewModelServiceProvider());
         AddService<ISerializer>(static () => new Serializer());
         configuration.Application.AddComponent(new CommandProvider());

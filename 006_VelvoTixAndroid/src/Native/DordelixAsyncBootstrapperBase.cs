@@ -8,7 +8,8 @@ namespace VelvoTix.Android.Native;
 /// <summary>
 /// Base of the app's bootstrapper, the Java-registered class the Android host creates first. Start
 /// runs Initialize with Flags off the caller's thread, once; InitializationTask lets the host wait
-/// for its end or be told of it.
+/// for its end or be told of it. Once the application is built, the Java side is handed the
+/// bind-view callback and the lifecycle dispatcher.
 /// </summary>
 [Register("com/dordelix/mvvm/DordelixAsyncBootstrapperBase", DoNotGenerateAcw = true)]
 public abstract class DordelixAsyncBootstrapperBase : Java.Lang.Object
@@ -45,6 +46,8 @@ public abstract class DordelixAsyncBootstrapperBase : Java.Lang.Object
             {
                 DordelixAndroidUtils.InitializeCore(DordelixAndroidUtils.AppContext, Flags);
                 Initialize();
+                // The Java side's views get their bindings and tell their lifecycle through these.
+                DordelixAndroidUtils.Initialize(new BindViewCallback(), new NativeLifecycleDispatcher());
                 _initialization.SetResult();
             }
             catch (Exception e)

@@ -21,5 +21,9 @@ namespace Java.Interop
         public JniArgumentValue (long value) : this () { j = value; }
         public JniArgumentValue (float value) : this () { f = value; }
         public JniArgumentValue (IntPtr value) : this () { l = value; }
+
+        // What the host reads back from a call it does in Java's place.
+        internal int Int32 => i;
+        internal IntPtr Reference => l;
     }
 }

@@ -1,6 +1,7 @@
 // Stands in for the Android host: Java.Interop's per-class cache of Java members. There is no
 // JVM here, so every call and field read made through it returns the default of its type and
-// every write is dropped.
+// every write is dropped, but for the static calls that ask Android to do something, which go to
+// Android.App.HostRequests.
 namespace Java.Interop
 {
     public class JniPeerMembers
@@ -11,7 +12,7 @@ namespace Java.Interop
             ManagedPeerType = managedPeerType;
             JniPeerType = new JniType (jniPeerTypeName);
             InstanceMethods = new JniInstanceMethods ();
-            StaticMethods = new JniStaticMethods ();
+            StaticMethods = new JniStaticMethods (jniPeerTypeName);
             InstanceFields = new JniInstanceFields ();
             StaticFields = new JniStaticFields ();
         }
@@ -58,17 +59,23 @@ namespace Java.Interop
 
         public sealed unsafe class JniStaticMethods
         {
-            internal JniStaticMethods ()
+            readonly string type;
+
+            internal JniStaticMethods (string type)
             {
+                this.type = type;
             }
 
-            public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) { }
-            public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) => default;
+            object? Invoke (string encodedMember, JniArgumentValue* parameters) => Android.App.HostRequests.Invoke (type, encodedMember, parameters);
+
+            public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) => Invoke (encodedMember, parameters);
+            public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) => Invoke (encodedMember, parameters) is true;
             public char InvokeCharMethod (string encodedMember, JniArgumentValue* parameters) => default;
-            public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) => default;
+            public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) => Invoke (encodedMember, parameters) is int i ? i : default;
             public long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) => default;
             public float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) => default;
-            public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) => default;
+            public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) =>
+                Invoke (encodedMember, parameters) is Android.Runtime.IJavaObject value ? new JniObjectReference (value.Handle) : default;
         }
 
         public sealed class JniInstanceFields

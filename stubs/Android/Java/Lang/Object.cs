@@ -1,7 +1,9 @@
 // Stands in for the Android host: Java.Lang.Object of Mono.Android, the managed peer of a Java
 // object. There is no JVM: a peer's handle is what its constructor or SetHandle was given (the
-// stand-in hands out its own non-zero handles for the objects it makes in Java's place), and
-// GetObject finds the managed peer registered under a non-zero handle until it is disposed.
+// stand-in hands out its own non-zero handles for the objects it makes in Java's place, and for
+// the objects managed code creates, as their Java peer), and GetObject finds the managed peer
+// registered under a non-zero handle until it is disposed (one managed code created, while it
+// lives).
 using System.Collections.Concurrent;
 using Android.Runtime;
 using Java.Interop;
@@ -12,10 +14,13 @@ namespace Java.Lang
     {
         static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Object", typeof (Object));
         static readonly ConcurrentDictionary<IntPtr, IJavaObject> Peers = new ();
+        static readonly ConcurrentDictionary<IntPtr, WeakReference<IJavaObject>> ManagedPeers = new ();
         static long lastHandle;
 
         public Object ()
         {
+            Handle = NewStandInHandle ();
+            ManagedPeers [Handle] = new WeakReference<IJavaObject> (this);
         }
 
         public Object (IntPtr handle, JniHandleOwnership transfer)
@@ -37,8 +42,10 @@ namespace Java.Lang
 
         protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
         {
-            if (Handle != IntPtr.Zero)
+            if (Handle != IntPtr.Zero) {
                 Peers.TryRemove (Handle, out _);
+                ManagedPeers.TryRemove (Handle, out _);
+            }
             Handle = value;
             if (value != IntPtr.Zero)
                 Peers [value] = this;
@@ -46,9 +53,11 @@ namespace Java.Lang
 
         public static T? GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
         {
-            if (handle == IntPtr.Zero || !Peers.TryGetValue (handle, out var peer))
+            if (handle == IntPtr.Zero)
                 return null;
-            return peer as T;
+            if (Peers.TryGetValue (handle, out var peer) || ManagedPeers.TryGetValue (handle, out var weak) && weak.TryGetTarget (out peer))
+                return peer as T;
+            return null;
         }
 
         public static T? GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject

@@ -1,0 +1,59 @@
+// Stands in for the Java half of the framework's Android library (com.dordelix.mvvm) where the app
+// asks Android to do something. Without a JVM nothing is done here: DordelixUtils.initialize keeps
+// the bind-view callback and lifecycle dispatcher the app hands over, startActivity and
+// FragmentDordelixExtensions.show are kept in Pending (the activity to start, the dialog to show)
+// for the host (stubs/AndroidHost) to do, getRequestId answers the request id an activity was
+// started with, and ViewDordelixExtensions.getView asks the host's ViewFactory for the view of a
+// layout.
+using System.Collections.Concurrent;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Android.App
+{
+    public static class HostRequests
+    {
+        const string Views = "com/dordelix/mvvm/views/";
+        static readonly ConcurrentDictionary<IntPtr, int> requestIds = new ();
+
+        public static IJavaObject? BindViewCallback { get; private set; }
+
+        public static IJavaObject? LifecycleDispatcher { get; private set; }
+
+        // The activities to start (ActivityStart) and the dialogs to show (DialogShow), in order.
+        public static BlockingCollection<object> Pending { get; } = new ();
+
+        public static Func<IJavaObject?, int, IJavaObject?>? ViewFactory { get; set; }
+
+        // The host created the activity for a start.
+        public static void OnCreated (IJavaObject activity, ActivityStart start) => requestIds [activity.Handle] = start.RequestId;
+
+        internal static unsafe object? Invoke (string type, string encodedMember, JniArgumentValue* args)
+        {
+            switch (type + "." + encodedMember.Substring (0, encodedMember.IndexOf ('.'))) {
+                case "com/dordelix/mvvm/DordelixUtils.initialize":
+                    BindViewCallback = Peer (args [0]);
+                    LifecycleDispatcher = Peer (args [1]);
+                    return null;
+                case Views + "ActivityDordelixExtensions.startActivity":
+                    Pending.Add (new ActivityStart (args [2].Int32, Peer (args [1]) as Java.Lang.Class));
+                    return true;
+                case Views + "ActivityDordelixExtensions.getRequestId":
+                    return requestIds.TryGetValue (args [0].Reference, out var requestId) ? requestId : 0;
+                case Views + "FragmentDordelixExtensions.show":
+                    Pending.Add (new DialogShow (Peer (args [0])!, Peer (args [1])));
+                    return null;
+                case Views + "ViewDordelixExtensions.getView":
+                    return ViewFactory?.Invoke (Peer (args [0]), args [1].Int32);
+                default:
+                    return null;
+            }
+        }
+
+        static IJavaObject? Peer (JniArgumentValue value) => Java.Lang.Object.GetObject<IJavaObject> (value.Reference, JniHandleOwnership.DoNotTransfer);
+    }
+
+    public sealed record ActivityStart (int RequestId, Java.Lang.Class? ActivityType);
+
+    public sealed record DialogShow (IJavaObject Dialog, IJavaObject? Activity);
+}
