@@ -8,10 +8,10 @@ using VelvoTix.Common;
 using VelvoTix.CompositeUI.Interfaces;
 
 /// <summary>
-/// Opens a tooltip or message section: its text, with an optional title and link, and an optional
-/// command offered as its action.
+/// Opens a tooltip or message section, in a popup: its text, with an optional title and link, and an
+/// optional command offered as its action.
 /// </summary>
-internal sealed class CompositeCommandRequest : ISectionApiRequest<CompositeCommandRequest, Unit>
+internal sealed class CompositeCommandRequest : ISectionApiRequest<CompositeCommandRequest, Unit>, IRequestMarker
 {
     private readonly CommandTarget _text;
     private readonly LocalizedString _title;

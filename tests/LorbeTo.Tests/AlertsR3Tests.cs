@@ -75,7 +75,7 @@ public class AlertsR3Tests
         return (app, navigation);
     }
 
-    private static ModalRequest SheetOf(IShell shell) =>
+    internal static ModalRequest SheetOf(IShell shell) =>
         Assert.IsType<ModalRequest>(((IMetadataOwner<IMetadataContext>)shell).Metadata.Get(CompositeUIMetadata.SectionRequest, null));
 
     private sealed class RetryHandler : IAppErrorRetryHandler

@@ -22,13 +22,15 @@ namespace LorbeTo.Tests;
 public class Bind3R4Tests
 {
     /// <summary>
-    /// Starts the app as Android does, with a reflection manager of its own (see StartTests), and
-    /// runs the check against the started app.
+    /// Starts the app as Android does, with a reflection manager, navigation dispatcher and view
+    /// manager of its own (see StartTests), and runs the check against the started app.
     /// </summary>
     internal static void WithStartedApp(Action check)
     {
         var reflectionManager = IDordelixService<IReflectionManager>.Optional;
         IDordelixService<IReflectionManager>.Initialize(null);
+        IDordelixService<VelvoTix.Navigation.Interfaces.INavigationDispatcher>.Initialize(null);
+        IDordelixService<VelvoTix.Views.Interfaces.IViewManager>.Initialize(null);
         try
         {
             var bootstrapper = new NativeBootstrapper();

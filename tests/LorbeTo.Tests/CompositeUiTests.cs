@@ -240,7 +240,7 @@ public class CompositeUiTests
             Closed.Task;
     }
 
-    private sealed class GuardedSection : IHasCloseConditionSection
+    internal sealed class GuardedSection : IHasCloseConditionSection
     {
         public bool CanClose;
         public int Asked;

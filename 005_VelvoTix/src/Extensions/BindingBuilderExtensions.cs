@@ -9,6 +9,7 @@ using VelvoTix.Bindings.Enums;
 using VelvoTix.Bindings.Interfaces;
 using VelvoTix.Bindings.Observation;
 using VelvoTix.Bindings.Parsing.Expressions;
+using VelvoTix.Commands.Interfaces;
 using VelvoTix.Common;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Metadata;
@@ -205,7 +206,13 @@ public static class BindingBuilderExtensions
             eventMetadata.SetRaw(BindingMetadata.EventSource, t);
             eventMetadata.SetRaw(BindingMetadata.EventArgs, args);
             var value = parameter?.Invoke(binding, t, boundSource, eventMetadata);
-            if (command.CanExecute(value))
+            // A composite command runs with the event's metadata: what it opens knows the view that raised it.
+            if (command is ICompositeCommand compositeCommand)
+            {
+                if (compositeCommand.CanExecute(value, false, eventMetadata))
+                    compositeCommand.Execute(value, false, eventMetadata);
+            }
+            else if (command.CanExecute(value))
                 command.Execute(value);
         }));
         return new BindingResult<T>(syntax.Target, binding.Build());

@@ -24,6 +24,13 @@ namespace Android.Views
 
         public event EventHandler? Click;
 
+        // A tap, as Android delivers it to the view.
+        public bool PerformClick ()
+        {
+            Click?.Invoke (this, EventArgs.Empty);
+            return Click != null;
+        }
+
         public ViewStates Visibility { get; set; }
 
         public bool Enabled { get; set; } = true;

@@ -1,0 +1,126 @@
+using Android.Views;
+using AndroidHost;
+using VelvoTix.Android.Members;
+using VelvoTix.App.Enums;
+using VelvoTix.App.Interfaces;
+using VelvoTix.Bindings.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.CompositeUI;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.CompositeUI.Sections;
+using VelvoTix.CompositeUI.ViewModels;
+using VelvoTix.Extensions;
+using VelvoTix.Navigation.Interfaces;
+using VelvoTix.Views.Interfaces;
+using Xunit;
+
+namespace LorbeTo.Tests;
+
+/// <summary>
+/// Showing view models on the started app, with stubs/AndroidHost doing Android's part.
+/// </summary>
+[Collection(nameof(CompositeUiTests))]
+public class NavigationTests
+{
+    private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(10);
+    private static readonly Host Host = new(TextWriter.Null);
+
+    [Fact]
+    public void LauncherActivityShowsTheMainViewModelAndActivatesTheApp() =>
+        Bind3R4Tests.WithStartedApp(() =>
+        {
+            var launcher = Host.Launch();
+
+            Assert.True(IDordelixService<IDordelixApplication>.Instance.IsInState(ApplicationLifecycleState.Activated));
+            using var views = IDordelixService<IViewManager>.Instance.GetViewsByView(launcher);
+            Assert.IsType<MainViewModel>(Assert.Single(views).ViewModel);
+            Assert.IsType<MainViewModel>(launcher.Content!.DataContext());
+        });
+
+    [Fact]
+    public void ErrorAlertIsABottomSheetAnsweredOnceTheUserClosesIt() =>
+        Bind3R4Tests.WithStartedApp(() =>
+        {
+            Host.Launch();
+            var sheet = WhenShown<StandInDialog>(() =>
+                IDordelixService<IDordelixApplication>.Instance.OnAppErrorAsync(new object(), new InvalidOperationException("boom"), null, null).AsTask(), out var answer);
+
+            using (var views = IDordelixService<IViewManager>.Instance.GetViewsByView(sheet))
+                Assert.Equal(SectionType2.Alert, AlertsR3Tests.SheetOf(Assert.IsType<aqk>(Assert.Single(views).ViewModel)).GetKind());
+            Assert.False(answer.IsCompleted);
+            Host.Close(sheet);
+            Assert.True(answer.Wait(Timeout));
+        });
+
+    [Fact]
+    public void TappedRewardRateOpensItsTooltipInAPopupAnchoredToTheTappedView() =>
+        Bind3R4Tests.WithStartedApp(() =>
+        {
+            Host.Launch();
+            var view = new View(null);
+            view.SetDataContext(new RewardsViewModel());
+            using var bindings = IDordelixService<IBindingManager>.Instance.BuildBindings(view, "Click RewardsCommand".AsMemory());
+
+            var popup = WhenShown<StandInPopup>(() => Task.FromResult(view.PerformClick()), out _);
+            Assert.Same(view, popup.Anchor);
+        });
+
+    [Fact]
+    public void ViewModelWithNoMappingIsShownInNoView() =>
+        Bind3R4Tests.WithStartedApp(() =>
+        {
+            using var results = IDordelixService<INavigationDispatcher>.Instance.TryShowViewModel(new object());
+            Assert.Empty(results);
+        });
+
+    [Fact]
+    public void ShownViewModelClosesOnlyOnceItsSectionsLetIt() =>
+        Bind3R4Tests.WithStartedApp(() =>
+        {
+            Host.Launch();
+            var guard = new CompositeUiTests.GuardedSection();
+            var shell = new ShellViewModel(new ISection[] { new CloseConditionSectionHandler() });
+            shell.UpdateSectionsAsync(SynchronousAsyncEnumerable<object>.GetEnumerator(ItemOrIEnumerable.FromItem<object>(guard))).AsTask().Wait(Timeout);
+            var dispatcher = IDordelixService<INavigationDispatcher>.Instance;
+            using var shown = dispatcher.TryShowViewModel(shell);
+            Assert.True(dispatcher.WaitShowNavigationAsync(Assert.Single(shown).NavigationId).Wait(Timeout));
+            StandInActivity activity;
+            using (var views = IDordelixService<IViewManager>.Instance.GetViewsByViewModel(shell))
+                activity = Assert.IsType<StandInActivity>(Assert.Single(views).Target);
+            var closed = shown.WaitCloseAsync();
+
+            // The shell's close condition refuses: the view stays shown.
+            dispatcher.TryCloseViewModel(shell).Dispose();
+            Assert.Equal(1, guard.Asked);
+            Assert.False(closed.IsCompleted);
+            Assert.Contains(activity, Host.Views);
+            guard.CanClose = true;
+            dispatcher.TryCloseViewModel(shell).Dispose();
+            Assert.True(closed.Wait(Timeout));
+            Assert.True(activity.IsFinishing);
+        });
+
+    /// <summary>
+    /// Runs the action and gives the view of type T the host shows while it runs.
+    /// </summary>
+    private static T WhenShown<T>(Func<Task> action, out Task result) where T : StandInView
+    {
+        var shown = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
+        Action<StandInView> onShown = view =>
+        {
+            if (view is T t)
+                shown.TrySetResult(t);
+        };
+        Host.Shown += onShown;
+        try
+        {
+            result = action();
+            return shown.Task.WaitAsync(Timeout).GetAwaiter().GetResult();
+        }
+        finally
+        {
+            Host.Shown -= onShown;
+        }
+    }
+}
