@@ -8,7 +8,6 @@ using VelvoTix.App.Enums;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Components.Interfaces;
-using VelvoTix.CompositeUI.Api;
 using VelvoTix.CompositeUI.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.ViewModels.Interfaces;
@@ -42,7 +41,6 @@ Print("HandlerTarget", IDordelixService<HandlerTarget>.Instance);
 // activated once it is shown.
 var host = new AndroidHost.Host(Console.Out);
 var launcher = host.Launch();
-application.WaitStateAsync(ApplicationLifecycleState.Activated).Wait(TimeSpan.FromSeconds(10));
 Console.WriteLine($"state: {State()}");
 using var views = IDordelixService<IViewManager>.Instance.GetViewsByView(launcher);
 if (views.Count == 0 || views[0].ViewModel is not IShell shell)

@@ -25,7 +25,7 @@ public sealed class ViewInitializer : IApiHandlerComponent<IViewManager, Initial
         // Without a platform view the platform's components make one first.
         if (request.View == null)
             return default;
-        var view = new DordelixView(request.Mapping, request.View, request.ViewModel);
+        var view = new DordelixView(request.View, request.ViewModel);
         lock (_views)
             _views.Add(view);
         owner.OnLifecycleChanged(view, ViewLifecycleState.Initializing, metadata);

@@ -30,7 +30,8 @@ namespace Android.App
 
         internal static unsafe object? Invoke (string type, string encodedMember, JniArgumentValue* args)
         {
-            switch (type + "." + encodedMember.Substring (0, encodedMember.IndexOf ('.'))) {
+            var dot = encodedMember.IndexOf ('.');
+            switch (type + "." + (dot < 0 ? encodedMember : encodedMember.Substring (0, dot))) {
                 case "com/dordelix/mvvm/DordelixUtils.initialize":
                     BindViewCallback = Peer (args [0]);
                     LifecycleDispatcher = Peer (args [1]);
