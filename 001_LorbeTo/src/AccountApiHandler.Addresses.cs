@@ -41,7 +41,7 @@ internal sealed partial class AccountApiHandler
             if (network == null)
                 continue;
 
-            using var parsed = await ApiClient.ParseAsync(IDordelixService<ApiContext>.Instance, entry.Key.Substring(separator + 1), network, default, null, default, null, default)
+            using var parsed = await ApiClient.ParseAsync(IDordelixService<ApiContext>.Instance, entry.Key.Substring(separator + 1), network, default, null, RequestFlags.SkipCache, null, default)
                 .ConfigureAwait(false);
             if (parsed.Count == 0)
                 continue;

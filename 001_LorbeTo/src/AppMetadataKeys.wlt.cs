@@ -10,9 +10,10 @@ internal static partial class AppMetadataKeys
 
     /// <summary>
     /// The address of a wallet's signer (the device's signing kit): a wallet that has one, in its own
-    /// metadata or in the call's, gets EthSigningApiHandler (ComponentListApiHandler).
+    /// metadata or in the call's, gets EthSigningApiHandler (ComponentListApiHandler). A storable key,
+    /// so the wallet keeps it with its data.
     /// </summary>
-    public static readonly IMetadataContextKey<string?> SignerAddress = MetadataContextKey.FromKey<string?>(nameof(SignerAddress));
+    public static readonly IMetadataContextKey<string> SignerAddress = MetadataKeys.GetHandler(nameof(SignerAddress), null);
 
     /// <summary>The Unix time of a wallet's last sync of its address book (ApiHandlerCacheComponent).</summary>
     public static readonly IMetadataContextKey<long> CacheSyncTime = MetadataContextKey.FromKey<long>(nameof(CacheSyncTime));

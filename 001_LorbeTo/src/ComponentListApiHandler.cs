@@ -21,13 +21,14 @@ internal sealed class ComponentListApiHandler : IApiHandlerComponent<ApiContext,
         pooledListSlim.Add(TokenApiHandler.Instance);
         pooledListSlim.Add(ApiHandlerDecorator.Instance2);
         pooledListSlim.Add(ApiHandlerCacheComponent.SharedInstance);
+        // Signing is added when a signer address is found either in the call metadata or in the
+        // owner's metadata; the call metadata is checked first. It comes before CryptoApiHandler, so
+        // such a wallet signs through its signer rather than with a key of its own.
+        if (metadata.Get(MetadataKeys2.SignerAddress) != null || request.Owner.Metadata.Get(MetadataKeys2.SignerAddress) != null)
+            pooledListSlim.Add(EthSigningApiHandler.Instance2);
         pooledListSlim.Add(CryptoApiHandler.Instance);
         pooledListSlim.Add(WalletRequestHandler2.Instance2);
         pooledListSlim.Add(BytesEncodeHandler.Instance);
-        // Signing is added when a signer address is found either in the call metadata or in the
-        // owner's metadata; the call metadata is checked first.
-        if (metadata.Get(MetadataKeys2.SignerAddress) != null || request.Owner.Metadata.Get(MetadataKeys2.SignerAddress) != null)
-            pooledListSlim.Add(EthSigningApiHandler.Instance2);
         return new ValueTask<PooledReadOnlyList<IComponent<Wallet>>>(pooledListSlim);
     }
 }

@@ -3,7 +3,7 @@ using VelvoTix.Metadata.Interfaces;
 /// <summary>
 /// The wallet metadata key of one registered handler item (MetadataKeys.GetHandler): a wallet that
 /// holds the item carries a value under it, and its id is the id the item's secret is stored under
-/// in the security service.
+/// in the security service. A wallet's other storable values (its signer address) use it too.
 /// </summary>
 internal sealed class HandlerItem<T> : MetadataKey, IMetadataContextKey<T>
 {

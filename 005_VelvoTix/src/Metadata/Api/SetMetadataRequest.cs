@@ -24,7 +24,7 @@ public readonly struct SetMetadataRequest : IApiRequestBase<ICompositeMetadataCo
         IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         if (components.Count != 0)
-            components.Item!.TryInvoke<SetMetadataRequest, VelvoTix.Common.Unit>(request, owner, metadata, cancellationToken);
+            components[0].TryInvoke<SetMetadataRequest, VelvoTix.Common.Unit>(request, owner, metadata, cancellationToken);
         return default;
     }
 }
