@@ -5,11 +5,14 @@ using VelvoTix.Common.Interfaces;
 using VelvoTix.Enums;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
+using VelvoTix.Serialization.Interfaces;
 
 /// <summary>
 /// The wallet's address list and where it is kept: the wallet's own key-value table of the
 /// wallets database (the one the storage service drops with the wallet), one entry per address,
-/// keyed by the address's key ("network:address"), holding its flags.
+/// keyed by the address's key ("network:address"), holding its flags and, for an address made
+/// from a key, where its key comes from (its AddressInfo as the serializer stores it, in base64,
+/// after a space), so that the wallet finds the key again.
 /// </summary>
 internal sealed partial class AccountApiHandler
 {
@@ -20,8 +23,9 @@ internal sealed partial class AccountApiHandler
 
     /// <summary>
     /// Reads the stored addresses back: each entry's network is looked up among the app's
-    /// networks and its text parsed on that network by the API context; an entry whose network
-    /// is unknown or whose text no longer parses is left out of the list (and stays stored).
+    /// networks and its text parsed on that network, with its key's origin, by the API context's
+    /// parsers (not the known addresses, which are these); an entry whose network is unknown or
+    /// whose text no longer parses is left out of the list (and stays stored).
     /// </summary>
     private static async Task<IReadOnlyObservableCollection<Address>> LoadAddressesAsync(Wallet owner)
     {
@@ -41,13 +45,17 @@ internal sealed partial class AccountApiHandler
             if (network == null)
                 continue;
 
-            using var parsed = await ApiClient.ParseAsync(IDordelixService<ApiContext>.Instance, entry.Key.Substring(separator + 1), network, default, null, RequestFlags.SkipCache, null, default)
+            var value = entry.Value.Split(' ');
+            var info = value.Length > 1
+                ? IDordelixService<ISerializer>.Instance.Invoke<ISerializer, SerializedRequest2, AddressInfo>(new SerializedRequest2(Convert.FromBase64String(value[1])))
+                : null;
+            using var parsed = await ApiClient.ParseAsync(IDordelixService<ApiContext>.Instance, entry.Key.Substring(separator + 1), network, default, info, RequestFlags.SkipCache, null, default)
                 .ConfigureAwait(false);
             if (parsed.Count == 0)
                 continue;
 
             var address = parsed[0];
-            address.Flags = new EnumFlags<AddressFlags>(long.Parse(entry.Value, CultureInfo.InvariantCulture));
+            address.Flags = new EnumFlags<AddressFlags>(long.Parse(value[0], CultureInfo.InvariantCulture));
             if (!addresses.Contains(address))
                 addresses.Add(address);
         }
@@ -82,7 +90,7 @@ internal sealed partial class AccountApiHandler
             {
                 if (list.Contains(address))
                     continue;
-                await registry.SetAsync(key, address.Flags.Flags.ToString(CultureInfo.InvariantCulture), cancellationToken).ConfigureAwait(false);
+                await registry.SetAsync(key, ToEntry(address), cancellationToken).ConfigureAwait(false);
                 list.Add(address);
             }
 
@@ -90,5 +98,16 @@ internal sealed partial class AccountApiHandler
         }
 
         return changed;
+    }
+
+    /// <summary>The stored value of an address: its flags, then its key's origin when it has one.</summary>
+    private static string ToEntry(Address address)
+    {
+        var flags = address.Flags.Flags.ToString(CultureInfo.InvariantCulture);
+        var info = ((IKeyOwner)address).GetAddressInfo();
+        if (info == null)
+            return flags;
+        using var bytes = IDordelixService<ISerializer>.Instance.Invoke<ISerializer, ProtoRequest, PooledReadOnlyList<byte>>(new ProtoRequest(info));
+        return bytes.Count == 0 ? flags : flags + " " + Convert.ToBase64String(bytes.ToArray());
     }
 }

@@ -78,7 +78,7 @@ public sealed class WalletTests : IDisposable
         context = Start();
         var wallets = (await ApiClient.GetWalletsAsync(context, null, default)).OrderBy(wallet => wallet.Id == seedWallet.Id ? 0 : 1).ToArray();
         Assert.Equal([seedWallet.Id, keyWallet.Id], wallets.Select(wallet => wallet.Id));
-        var addresses = new[] { Assert.Single(await ApiClient.GetAddressesAsync(wallets[0], null, default)), Assert.Single(await ApiClient.GetAddressesAsync(wallets[1], null, default)) };
+        var addresses = await Task.WhenAll(wallets.Select(async wallet => Assert.Single(await ApiClient.GetAddressesAsync(wallet, null, default)))).WaitAsync(TimeSpan.FromSeconds(20));
         Assert.Equal([seedAddress, keyAddress], addresses);
         Assert.Equal(signatures, new[] { await SignAsync(wallets[0], addresses[0]), await SignAsync(wallets[1], addresses[1]) });
 
