@@ -24,6 +24,12 @@ internal static partial class ApiRequestChecks
     /// <summary>Whether the request's network is one the app knows.</summary>
     public static bool IsSupported(INetworkRequest request) => IsSupported(request.Network);
 
+    /// <summary>Whether the address has unspent outputs to ask for (UtxoProvider): one of a bitcoin-like network.</summary>
+    public static bool IsSupported(AddressedApiRequest request) => request.Network is clm;
+
+    /// <summary>Whether the token has allowances to ask for (AllowanceHandler): a contract of an EVM network.</summary>
+    public static bool IsSupported(AllowanceRequest request) => IsEvmAddress(request);
+
     /// <summary>Whether the address belongs to a network (and so has the network's API settings).</summary>
     public static bool IsNetworkAddress(Address? address) => address is INetworkRequest;
 

@@ -53,7 +53,9 @@ internal sealed class EncodedAddress : AddressBase
         {
             return null;
         }
-        if (!address.StartsWith(network.blpu) || address.Length < network.blpu.Length + 1 || address[network.blpu.Length] != '1')
+        // The format allows the whole address in upper case (as a QR code holds it); its value is
+        // then the lower-case one.
+        if (!address.StartsWith(network.blpu, StringComparison.OrdinalIgnoreCase) || address.Length < network.blpu.Length + 1 || address[network.blpu.Length] != '1')
         {
             return null;
         }
@@ -68,7 +70,7 @@ internal sealed class EncodedAddress : AddressBase
         {
             return null;
         }
-        string value = ValueConverter.GetString(address, keyId);
+        string value = ValueConverter.GetString(address, keyId).ToLowerInvariant();
         Network2 network2 = network;
         byte[] array = data.ToArray();
         byte? flag = network.__nb0259d48d526ba2d6fd69576();

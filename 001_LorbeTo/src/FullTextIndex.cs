@@ -13,7 +13,7 @@ using VelvoTix.Common.Interfaces;
 internal sealed class FullTextIndex : Table, CacheKey, IStoreComponent, IHasId<string>, IDisposable
 {
     private SqlStatements _selectStatement;
-    private SqlStatements _deleteStatement;
+    private SqlStatements _existsStatement;
     private SqlStatements _upsertStatement;
 
     public FullTextIndex(SqliteDatabase options, string tableName, bool addColumns = false)
@@ -96,11 +96,9 @@ internal sealed class FullTextIndex : Table, CacheKey, IStoreComponent, IHasId<s
         bool result;
         try
         {
-            _deleteStatement.Reset();
-            _deleteStatement.Bind(id, "@i");
-            // This runs the delete statement, so a true result means a row with this id existed
-            // and has now been removed.
-            result = _deleteStatement.Execute() != 0;
+            _existsStatement.Reset();
+            _existsStatement.Bind(id, "@i");
+            result = _existsStatement.Execute() != 0;
         }
         finally
         {
@@ -113,7 +111,7 @@ internal sealed class FullTextIndex : Table, CacheKey, IStoreComponent, IHasId<s
     {
         _selectStatement.Dispose();
         _upsertStatement.Dispose();
-        _deleteStatement.Dispose();
+        _existsStatement.Dispose();
         base.DisposeStatements();
     }
 
@@ -137,7 +135,7 @@ internal sealed class FullTextIndex : Table, CacheKey, IStoreComponent, IHasId<s
         _selectStatement = db.Reset(true).Select().AppendItem("i").AppendItem("s").AppendItem("n").AppendItem("d").AppendItem("u").AppendItem("ic").Append("e").From(Id).Prepare(Connection);
         // Insert-or-replace on the primary key i turns UpdateAsync into an upsert.
         _upsertStatement = db.InsertOrReplace(Id, true).AppendItem("i").AppendItem("s").AppendItem("n").AppendItem("d").AppendItem("u").AppendItem("ic").Append("e").Values().AppendItem("@i").AppendItem("@s").AppendItem("@n").AppendItem("@d").AppendItem("@u").AppendItem("@ic").Append("@e").EndValues().Prepare(Connection);
-        _deleteStatement = db.DeleteFrom(Id, true).Where().Equal("i", "@i").Prepare(Connection);
+        _existsStatement = db.SelectExists(Id, true).Where().Equal("i", "@i").Prepare(Connection);
         // The returned value is the schema version this code sets up.
         return 1;
     }

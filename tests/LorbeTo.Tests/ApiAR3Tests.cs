@@ -93,6 +93,20 @@ public sealed class ApiAR3Tests
     }
 
     [Fact]
+    public async Task UnspentOutputsAreAskedOnlyOfABitcoinLikeAddressAndAllowancesOnlyOfAnEvmToken()
+    {
+        // No endpoint and no HTTP component: a request that got past the checks would fail.
+        var service = ApiTests.CreateService(new UtxoProvider(), new AllowanceHandler());
+        var evm = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", new ApiNetwork("ethereum", "Ethereum", "", 0), null!, null!, null!);
+        var bitcoin = EncodedAddress.Parse("bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4", new clm("bitcoin", "Bitcoin", "", 0, "bc", CipherAlgorithm.Hash160, 0), null!, null!, null)!;
+
+        using (var balances = await service.TryInvoke<BalanceService, AddressedApiRequest, ValueTask<PooledReadOnlyList<Balance>>>(new AddressedApiRequest(evm)))
+            Assert.Empty(balances);
+        Assert.Equal(0m, (decimal)await service.TryInvoke<BalanceService, AllowanceRequest, ValueTask<Singulink.Numerics.BigDecimal>>(
+            new AllowanceRequest(bitcoin, bitcoin, bitcoin)));
+    }
+
+    [Fact]
     public async Task WalletNameIsResolvedToItsAddressOnTheRequestsNetwork()
     {
         // A name service on this machine: the names it knows, per network endpoint.

@@ -360,6 +360,9 @@ public sealed class ApiBR3Tests : IDisposable
 
         using (var parsed = await ApiClient.ParseAsync(context, text, bitcoin, default, null, default, null, default))
             Assert.Equal(text, ((Address)Assert.IsType<EncodedAddress>(Assert.Single(parsed))).Value);
+        // The format allows it all in upper case: the same address.
+        using (var upper = await ApiClient.ParseAsync(context, text.ToUpperInvariant(), bitcoin, default, null, default, null, default))
+            Assert.Equal(text, Assert.Single(upper).Value);
         using (var types = await context.TryInvoke(new NetworkRequest5(bitcoin)))
             Assert.Equal(AddressType.Standard, Assert.Single(types));
         // A request for another address type, or a broken checksum, gives no address.

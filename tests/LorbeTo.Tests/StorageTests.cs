@@ -77,7 +77,7 @@ public sealed class StorageTests : IDisposable
     }
 
     [Fact]
-    public async Task SearchEntriesFindTwoOfThreeAfterOneIsRemoved()
+    public async Task SearchEntriesAreReadBackAndAskingWhetherOneExistsKeepsIt()
     {
         using var database = Open();
         using var index = new FullTextIndex(database, "12_search");
@@ -87,9 +87,10 @@ public sealed class StorageTests : IDisposable
         await index.UpdateAsync(new IndexEntry("3", "dapps", "Stake", null, "https://stake.test", null, null));
 
         Assert.True(await index.ExistsAsync("2"));
+        Assert.False(await index.ExistsAsync("4"));
         using var entries = await index.GetAllAsync();
 
-        Assert.Equal(["1", "3"], entries.Select(entry => entry.Id).Order());
+        Assert.Equal(["1", "2", "3"], entries.Select(entry => entry.Id).Order());
         Assert.Equal("top", entries.Single(entry => entry.Id == "1").Extra);
     }
 
