@@ -88,4 +88,22 @@ public sealed class WalletTests : IDisposable
         context = Start();
         Assert.Equal(seedWallet.Id, Assert.Single(await ApiClient.GetWalletsAsync(context, null, default)).Id);
     }
+
+    [Fact]
+    public async Task WalletMadeWithASignerSignsThroughTheDeviceKitAlsoAfterARestart()
+    {
+        var context = Start();
+        using var keys = await ApiClient.DecryptAsync(IDordelixService<CommandHost>.Instance,
+            PooledArray.Unpooled([new ApiHandle(Enumerable.Repeat((byte)0x46, 32).ToArray(), ApiTargetKind.anoa)]), null, default);
+        var address = await ParseAsync(context, "0x9d8A62f656a8d1615C1294fd71e9CFb3E4855A4F", ((IKeyOwner)keys[0]).GetAddressInfo());
+        var metadata = new VelvoTix.Metadata.MetadataContext();
+        metadata.Set(AppMetadataKeys.SignerAddress, address.Value);
+        var wallet = await context.InvokeFilteredListValueTask(PooledReadOnlyList.Get<object>(keys[0]), PooledReadOnlyList.Get(address), default, metadata, default);
+
+        // The device's kit signs (its stand-in, without a device, refuses) rather than the wallet's own key, before and after a restart.
+        await Assert.ThrowsAsync<NotSupportedException>(() => SignAsync(wallet, address));
+        context = Start();
+        var reloaded = Assert.Single(await ApiClient.GetWalletsAsync(context, null, default));
+        await Assert.ThrowsAsync<NotSupportedException>(async () => await SignAsync(reloaded, Assert.Single(await ApiClient.GetAddressesAsync(reloaded, null, default))));
+    }
 }
