@@ -1,3 +1,4 @@
+using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Enums;
 using VelvoTix.Extensions;
@@ -19,8 +20,19 @@ internal static partial class ApiClient
         CancellationToken cancellationToken) =>
         owner.TryInvoke<ApiOwner, MemoryRequest, ValueTask<ItemOrIReadOnlyCollection<(string Address, Network2 Network)>>>(new MemoryRequest(name), metadata, cancellationToken);
 
-    /// <summary>The values of the given currencies in one currency (TagListApiRequest on the API service).</summary>
-    public static ValueTask<BalanceResponse> fkj(ApiOwner owner, string currency, IEnumerable<string> currencies, IReadOnlyMetadataContext? metadata,
+    /// <summary>The migration state of the addresses (AddressListApiRequest on the API service).</summary>
+    public static ValueTask<MigrationResult> GetMigrationsAsync(ApiOwner owner, IReadOnlyList<Address> addresses, IReadOnlyMetadataContext? metadata,
         CancellationToken cancellationToken) =>
-        owner.TryInvoke<ApiOwner, TagListApiRequest, ValueTask<BalanceResponse>>(new TagListApiRequest(currency, currencies), metadata, cancellationToken);
+        owner.TryInvoke<ApiOwner, AddressListApiRequest, ValueTask<MigrationResult>>(new AddressListApiRequest(addresses), metadata, cancellationToken);
+
+    /// <summary>The derivation paths of the address's keys by address (AddressInfo2 on the API service).</summary>
+    public static ValueTask<PooledReadOnlyDictionarySlim<string, string>> fjc(ApiOwner owner, Address address, bool isPrimary, bool isReadOnly, int rank,
+        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        owner.TryInvoke<ApiOwner, AddressInfo2, ValueTask<PooledReadOnlyDictionarySlim<string, string>>>(new AddressInfo2(address, isPrimary, isReadOnly, rank), metadata,
+            cancellationToken);
+
+    /// <summary>The addresses an account's token contract resolves to (AddressRequest7 on the API context).</summary>
+    public static ValueTask<PooledReadOnlyList<Address>> GetContractAddressesAsync(ApiContext context, TokenContract contract, bool forceRefresh, IReadOnlyMetadataContext? metadata,
+        CancellationToken cancellationToken) =>
+        context.TryInvoke<ApiContext, AddressRequest7, ValueTask<PooledReadOnlyList<Address>>>(new AddressRequest7(contract, forceRefresh), metadata, cancellationToken);
 }

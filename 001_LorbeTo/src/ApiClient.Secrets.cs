@@ -1,3 +1,7 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using VelvoTix.App.Enums;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Common;
@@ -9,13 +13,6 @@ using VelvoTix.Serialization.Interfaces;
 
 internal static partial class ApiClient
 {
-    /// <summary>
-    /// The signing key of one of a wallet's addresses (AddressRequest11 on the wallet); empty when
-    /// no component of the wallet holds it.
-    /// </summary>
-    public static ValueTask<Disposable<Cipher>> GetCipherAsync(Wallet wallet, Address address, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        wallet.TryInvoke<Wallet, AddressRequest11, ValueTask<Disposable<Cipher>>>(new AddressRequest11(address), metadata, cancellationToken);
-
     /// <summary>The secret stored under the name on the security service (SecretReadRequest); empty when none is.</summary>
     public static ValueTask<Disposable<ApiHandle>> ReadAsync(ApiCallContext context, string name, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         context.TryInvoke<ApiCallContext, SecretReadRequest, ValueTask<Disposable<ApiHandle>>>(new SecretReadRequest(name), metadata, cancellationToken);
@@ -52,12 +49,29 @@ internal static partial class ApiClient
         return Task.CompletedTask;
     }
 
-    /// <summary>GetSessionProvider under the name the password store calls.</summary>
-    public static IApiSessionComponent GetStorage(HandlerTarget target, IReadOnlyMetadataContext? metadata) => GetSessionProvider(target, metadata);
-
     /// <summary>The wallet's secret kept under its id (ReadAsync), under the name the mnemonic handler calls; the caller owns the handle.</summary>
     public static ValueTask<Disposable<ApiHandle>> LoadAsync(ApiCallContext context, string id, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         ReadAsync(context, id, metadata, cancellationToken);
+
+    /// <summary>WriteAsync under the name the wallet handlers register an item's secret by.</summary>
+    public static ValueTask<bool?> RegisterAsync(ApiCallContext context, string id, EnumFlags<AccountType> accountType, Disposable<ApiHandle> secret,
+        IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        WriteAsync(context, id, accountType, secret, metadata, cancellationToken);
+
+    /// <summary>ReadAsync under the name the wallet handlers open an item's secret by.</summary>
+    public static ValueTask<Disposable<ApiHandle>> AcquireHandleAsync(ApiCallContext context, string id, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        ReadAsync(context, id, metadata, cancellationToken);
+
+    /// <summary>DeleteAsync under the name the wallet handlers drop an item's secret by.</summary>
+    public static ValueTask<bool?> UnregisterAsync(ApiCallContext context, string id, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        DeleteAsync(context, id, metadata, cancellationToken);
+
+    /// <summary>
+    /// The signing key of one of a wallet's addresses (AddressRequest11 on the wallet); empty when
+    /// no component of the wallet holds it.
+    /// </summary>
+    public static ValueTask<Disposable<Cipher>> GetCipherAsync(Wallet wallet, Address address, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        wallet.TryInvoke<Wallet, AddressRequest11, ValueTask<Disposable<Cipher>>>(new AddressRequest11(address), metadata, cancellationToken);
 
     /// <summary>The bytes to keep for a signing key (AccountRequest on the serializer service).</summary>
     public static ApiHandle CreateHandle(ISerializer serializer, Cipher key, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
@@ -89,4 +103,24 @@ internal static partial class ApiClient
             ciphers[i] = IDordelixService<ISerializer>.Instance.Invoke<ISerializer, LookupRequest, Cipher>(new LookupRequest(items[i]), metadata, cancellationToken);
         return new ValueTask<PooledReadOnlyList<Cipher>>(new PooledReadOnlyList<Cipher>(ciphers));
     }
+
+    /// <summary>Whether the application has the primary secret available (BoolQuery3 on the application); no value when no component answers.</summary>
+    public static ValueTask<Optional<bool>> IsAvailableAsync(IDordelixApplication application, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        application.TryGetOptionalBool(metadata, cancellationToken);
+
+    /// <summary>The handle of the primary secret that the application gives (ApplicationHandleRequest); no value when none gives it.</summary>
+    public static ValueTask<Optional<Disposable<ApiHandle>>> AcquireHandleAsync(IDordelixApplication application, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        application.TryInvoke<IDordelixApplication, ApplicationHandleRequest, ValueTask<Optional<Disposable<ApiHandle>>>>(ApplicationHandleRequest.Instance, metadata, cancellationToken);
+
+    /// <summary>Whether the security service holds the secrets of the features (FlagRequest); false when no component answers.</summary>
+    public static async ValueTask<bool> HasFeatureAsync(ApiCallContext context, EnumFlags<ApiFeature2> features, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        await context.TryInvoke<ApiCallContext, FlagRequest, ValueTask<bool?>>(new FlagRequest(features), metadata, cancellationToken).ConfigureAwait(false) ?? false;
+
+    /// <summary>HasFeatureAsync under the name the section-key handler calls.</summary>
+    public static ValueTask<bool> IsFeatureEnabledAsync(ApiCallContext context, EnumFlags<ApiFeature2> features, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        HasFeatureAsync(context, features, metadata, cancellationToken);
+
+    /// <summary>The handle of the secret of the features (ApiRequest4 on the security service); empty when no component holds it. The caller owns it.</summary>
+    public static ValueTask<Disposable<ApiHandle>> GetSectionHandleAsync(ApiCallContext context, EnumFlags<ApiFeature2> features, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        context.TryInvoke<ApiCallContext, ApiRequest4, ValueTask<Disposable<ApiHandle>>>(new ApiRequest4(features), metadata, cancellationToken);
 }
