@@ -1,37 +1,32 @@
-using VelvoTix.Extensions;
+using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
+using VelvoTix.Extensions;
+using VelvoTix.Metadata.Interfaces;
 
 internal static partial class ApiRequestChecks
 {
     /// <summary>
-    /// The address a swap's target stands for: the address that a wrapper (a named or dated wallet
-    /// address) holds, else the address itself.
+    /// Whether the wallet is closed: once its removal from the app is committed, its components
+    /// are detached, and a request still running for it gets nothing.
     /// </summary>
-    public static Address NormalizeAddress(Address address)
-    {
-        while (address is IWrapper<Address> wrapper && !ReferenceEquals(wrapper.Target, address))
-            address = wrapper.Target;
-        return address;
-    }
-}
+    public static bool IsLocked(Wallet wallet) => !wallet.HasComponents;
 
-internal static partial class ApiRequestChecks
-{
+    /// <summary>Whether the wallet holds addresses only (watch-only), so it cannot sign.</summary>
+    public static bool IsWatchOnly(Wallet wallet) => wallet.Metadata.Get(AppMetadataKeys.WatchOnly, false);
+
+    /// <summary>The name the user gave the wallet, else defaultValue.</summary>
+    public static string? GetNameOrDefault(Wallet wallet, string? defaultValue) =>
+        wallet.Metadata.Get(AppMetadataKeys.WalletName, null) is { Length: > 0 } name ? name : defaultValue;
+
+    /// <summary>Whether the user hid the wallet from the wallet list.</summary>
+    public static bool IsHidden(Wallet wallet) => wallet.Metadata.Get(AppMetadataKeys.Hidden, false);
+
     /// <summary>
-    /// The network of an account whose addresses are looked up by derivation path: a bitcoin-like
-    /// network, where an account (an extended key) makes a new address per path; null for others.
+    /// Whether a wallet's addresses stay out of the app-wide chain info request: a wallet the user
+    /// hid is left out.
     /// </summary>
-    public static Network2? awhp(TokenContract contract) => ((INetworkRequest)contract).Network as clm;
-}
+    public static bool IsIgnored(Wallet wallet) => IsHidden(wallet);
 
-internal static partial class ApiRequestChecks
-{
-    /// <summary>Whether the network needs the chain feature (NetworkCoinExtensions.Flags).</summary>
-    public static bool HasFlag(Network2 network, NetworkFlags flag) => Equals(network.Flags, flag);
-}
-
-internal static partial class ApiRequestChecks
-{
     /// <summary>
     /// The wallet that holds the address, among the wallets and addresses the app has loaded so far
     /// (GetWalletsRequest on the API context, GetAddressesRequest on each wallet); null when none
@@ -60,4 +55,10 @@ internal static partial class ApiRequestChecks
     /// <summary>The wallet that holds the address (GetWallet); an address of no loaded wallet is refused.</summary>
     public static Wallet FindWallet(Address address) =>
         GetWallet(address) ?? throw new ArgumentException("The address belongs to no loaded wallet.", nameof(address));
+
+    /// <summary>Whether the confirmation request carries a wallet code.</summary>
+    public static bool HasWalletCode(WalletConfirmationRequest request) => !string.IsNullOrEmpty(request.WalletCode);
+
+    /// <summary>Whether the confirmation request carries a confirmation code.</summary>
+    public static bool HasConfirmationCode(WalletConfirmationRequest request) => !string.IsNullOrEmpty(request.ConfirmationCode);
 }
