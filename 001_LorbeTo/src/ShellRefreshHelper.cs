@@ -1,3 +1,5 @@
+using VelvoTix.Common.Interfaces;
+
 /// <summary>
 /// Small helpers the app's screens share.
 /// </summary>
@@ -18,6 +20,14 @@ internal static partial class ShellRefreshHelper
     /// <summary>The larger of two amounts.</summary>
     public static Singulink.Numerics.BigDecimal Max(Singulink.Numerics.BigDecimal x, Singulink.Numerics.BigDecimal y) => Singulink.Numerics.BigDecimal.Max(x, y);
 
-    /// <summary>Whether a task ended with an error.</summary>
-    public static bool IsFaulted(Task task) => task.IsFaulted;
+    /// <summary>Whether the two networks are the same network: their ids (of type T) are equal.</summary>
+    public static bool IsSameNetwork<T>(Network2 network, Network2 other) =>
+        EqualityComparer<T>.Default.Equals(((IHasId<T>)network).Id, ((IHasId<T>)other).Id);
+
+    /// <summary>Whether the two items have the same id (of type T).</summary>
+    public static bool HasSameId<T>(IHasId<T> item, IHasId<T> other) => EqualityComparer<T>.Default.Equals(item.Id, other.Id);
+
+    /// <summary>Whether both are the same item by id (both null counts as the same).</summary>
+    public static bool IdEquals<T>(VelvoTix.Common.Interfaces.IHasId<T>? x, VelvoTix.Common.Interfaces.IHasId<T>? y) =>
+        ReferenceEquals(x, y) || x != null && y != null && EqualityComparer<T>.Default.Equals(x.Id, y.Id);
 }
