@@ -11,4 +11,7 @@ internal static partial class AppMetadataKeys
 
     /// <summary>The time of the last location refresh, in Unix milliseconds.</summary>
     public static readonly IMetadataContextKey<long> LocationLastRefresh = MetadataContextKey.FromKey<long>(nameof(LocationLastRefresh));
+
+    /// <summary>Set once the server has approved opening the token migration section (SectionOpenRequest).</summary>
+    public static readonly IMetadataContextKey<bool> SectionAvailable = MetadataContextKey.FromKey<bool>(nameof(SectionAvailable));
 }
