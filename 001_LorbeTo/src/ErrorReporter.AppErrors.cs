@@ -1,6 +1,7 @@
 using VelvoTix.App.Interfaces;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.CompositeUI;
+using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 
 internal static partial class ErrorReporter
@@ -15,4 +16,15 @@ internal static partial class ErrorReporter
         // No section raised it, so the error is its own source.
         _ = IDordelixService<IDordelixApplication>.Instance.OnAppErrorAsync(error, error, null, null, metadata);
     }
+
+    /// <summary>
+    /// Show under the name the account verification (VerifyAccountHandler) calls it by.
+    /// </summary>
+    public static void Report(IReadOnlyMetadataContext? metadata, ErrorSeverity severity, string message) => Show(metadata, severity, message);
+
+    /// <summary>
+    /// Reports that the application gave no handle for a secret the security service holds: an
+    /// error of the application, not shown to the user.
+    /// </summary>
+    public static void ReportMissingHandle() => Show(null, ErrorSeverity.Error, "The application gave no handle for the primary secret.");
 }
