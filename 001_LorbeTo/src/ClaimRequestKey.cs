@@ -8,4 +8,10 @@ internal static partial class ClaimRequestKey
 
     /// <summary>Invalid method parameters; its message is meant for the user.</summary>
     public const int InvalidParams = -32602;
+
+    /// <summary>An error a balances job reports for a chain; its message is meant for the user.</summary>
+    public const int ApiError = ServerError;
+
+    /// <summary>An error a collectible balances job reports for a chain; its message is meant for the user.</summary>
+    public const int RetryData = ServerError;
 }
