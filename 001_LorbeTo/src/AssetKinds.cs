@@ -41,6 +41,21 @@ internal abstract partial class AssetKinds : Network2
             return new PooledReadOnlyList<Network2>(Networks.ToArray<Network2>());
     }
 
+    /// <summary>The network of the id, or null when no network of that id was made.</summary>
+    public static Network2? GetNetwork(string id)
+    {
+        lock (Networks)
+        {
+            foreach (var network in Networks)
+            {
+                if (network.Id == id)
+                    return network;
+            }
+        }
+
+        return null;
+    }
+
     public bool Equals(Network2? other) => other != null && (ReferenceEquals(this, other) || Id == other.Id);
 
     public override bool Equals(object? obj) => obj is Network2 other && Equals(other);
