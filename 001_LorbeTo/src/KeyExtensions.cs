@@ -1,8 +1,10 @@
 using System;
 
 /// <summary>
-/// The key and network members the address handlers read under names the key and network
-/// classes give otherwise: every key object is a KeyCodecBase, every public key a TypedBuffer.
+/// The key and network members the address handlers and the key layer read under names the key
+/// and network classes give otherwise: every key object is a KeyCodecBase, every public key a
+/// TypedBuffer; no key kind is avib, the private key kind anoa, and a key's public key object of
+/// a kind is Convert.
 /// </summary>
 internal static class KeyExtensions
 {
@@ -32,5 +34,23 @@ internal static class KeyExtensions
 
         /// <summary>The witness version of the addresses the network makes.</summary>
         public byte? GetAddressVersion() => network.__nb0259d48d526ba2d6fd69576();
+    }
+
+    extension(ManagedType)
+    {
+        public static ManagedType None => ManagedType.avib;
+    }
+
+    extension(ApiTargetKind)
+    {
+        public static ApiTargetKind Secret => ApiTargetKind.anoa;
+
+        /// <summary>The kind of the buffers CipherHelper makes: plain bytes.</summary>
+        public static ApiTargetKind ahap => ApiTargetKind.Binary;
+    }
+
+    extension(KeyCodecBase key)
+    {
+        public ApiResult3 EncodeRequest(ManagedType type) => key.Convert(type);
     }
 }
