@@ -35,6 +35,9 @@ internal static partial class KeyUtils
 
     public static ApiHandle Copy(ApiHandle handle) => eet(handle);
 
+    /// <summary>efc under the name the mnemonic handler calls: the byte at index of the handle.</summary>
+    public static byte ReadByte(ApiHandle handle, int index) => efc(handle, index);
+
     /// <summary>The size bytes of a native block.</summary>
     public static unsafe Span<byte> AsSpan(nint pointer, int size) => new((void*)pointer, size);
 

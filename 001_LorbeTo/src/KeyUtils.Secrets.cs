@@ -5,7 +5,8 @@ using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 
 /// <summary>
-/// Secrets that are text (a password: its chars, two bytes each) and new random secrets.
+/// Secrets that are text (a password: its chars, two bytes each), new random secrets, and the
+/// signing key of a mnemonic's seed.
 /// </summary>
 internal static partial class KeyUtils
 {
@@ -28,5 +29,26 @@ internal static partial class KeyUtils
         var handle = new ApiHandle(key, ApiTargetKind.Binary);
         await ApiClient.WriteAsync(context, name, accountType, Disposable.Get(handle, false), metadata, cancellationToken).ConfigureAwait(false);
         return Disposable.ToDisposable(handle);
+    }
+
+    /// <summary>
+    /// The signing key at the derivation path (BIP-32, "m/44'/60'/0'/0/0") of the mnemonic's seed, on
+    /// the curve (secp256k1, the one the app's keys sign with). The seed is the mnemonic's own: the
+    /// passphrase handle the handler passes is empty.
+    /// </summary>
+    public static Cipher CreateCipher(Mnemonic mnemonic, KeyValue curve, string path, Disposable<ApiHandle> passphrase, IReadOnlyMetadataContext? metadata)
+    {
+        if (curve != KeyValue.Secp256k1)
+            throw new NotSupportedException(curve.ToString());
+        var seed = mnemonic.GetSeed();
+        try
+        {
+            var key = NBitcoin.ExtKey.CreateFromSeed(seed).Derive(NBitcoin.KeyPath.Parse(path.StartsWith("m/", StringComparison.Ordinal) ? path.Substring(2) : path));
+            return new PublicKey(new ApiHandle(key.PrivateKey.ToBytes(), ApiTargetKind.anoa), metadata);
+        }
+        finally
+        {
+            Array.Clear(seed);
+        }
     }
 }
