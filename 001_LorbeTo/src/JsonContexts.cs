@@ -1,3 +1,6 @@
+// The keystore handler names JsonContexts JsonOptions: one type under two names.
+global using JsonOptions = JsonContexts;
+
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
@@ -62,4 +65,92 @@ internal sealed partial class JsonContexts
     public JsonTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>> BeamQueryContainer => GetTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>>();
 
     public JsonTypeInfo<JsonContainer<TransactionHashesHandler.TransactionsResponse>> TransactionsResponseContainer => GetTypeInfo<JsonContainer<TransactionHashesHandler.TransactionsResponse>>();
+
+    // The default contexts and their options under the names the handlers call them by.
+    /// <summary>GetDefault under the name the session provider calls it.</summary>
+    public static JsonContexts GetInstance() => GetDefault();
+
+    public static JsonContexts Default() => GetDefault();
+
+    public static JsonContexts baac() => GetDefault();
+
+    /// <summary>The options the contexts' metadata is resolved with.</summary>
+    public JsonSerializerOptions SerializerOptions => _options;
+
+    // The fee, balance, swap, network and address handlers.
+    public JsonTypeInfo<JsonContainer<SwapApiHandler.SwapSummary>> SwapSummaryContainer => GetTypeInfo<JsonContainer<SwapApiHandler.SwapSummary>>();
+
+    public JsonTypeInfo<JsonContainer<DerivationPathHandler.AddressQuery>> AddressQueryContainer => GetTypeInfo<JsonContainer<DerivationPathHandler.AddressQuery>>();
+
+    public JsonTypeInfo<JsonContainer<AllowanceHandler.AllowanceQuery>> JsonContainerAllowanceQuery => GetTypeInfo<JsonContainer<AllowanceHandler.AllowanceQuery>>();
+
+    public JsonTypeInfo<JsonContainer<AmountApiHandler.TransactionIdRequest>> TransactionIdRequest => GetTypeInfo<JsonContainer<AmountApiHandler.TransactionIdRequest>>();
+
+    public JsonTypeInfo<JsonContainer<BalanceMigrationHandler.ChainAddressesCollection>> ChainAddressesRequest => GetTypeInfo<JsonContainer<BalanceMigrationHandler.ChainAddressesCollection>>();
+
+    public JsonTypeInfo<JsonContainer<AccountResult>> blxp => AccountResultContainer;
+
+    public JsonTypeInfo<JsonContainer<TokenBalanceComponent.AssetKey>> AssetKeyContainer => GetTypeInfo<JsonContainer<TokenBalanceComponent.AssetKey>>();
+
+    // The wallet, session, staking and claim handlers.
+    public JsonTypeInfo<JsonContainer<SessionHandler.SessionRequest>> SessionRequest => GetTypeInfo<JsonContainer<SessionHandler.SessionRequest>>();
+
+    public JsonTypeInfo<JsonContainer<SyncStateApiProvider.SyncRequest>> SyncRequestContainer => GetTypeInfo<JsonContainer<SyncStateApiProvider.SyncRequest>>();
+
+    public JsonTypeInfo<JsonContainer<WalletsApiHandler.WalletCodeResponse>> JsonContainerWalletCodeResponse => GetTypeInfo<JsonContainer<WalletsApiHandler.WalletCodeResponse>>();
+
+    public JsonTypeInfo<JsonContainer<SessionApiProvider2.SessionBody>> SessionBodyContainer => GetTypeInfo<JsonContainer<SessionApiProvider2.SessionBody>>();
+
+    /// <summary>JsonContainerWalletAddressResult under the name the wallet-address handler reads it by.</summary>
+    public JsonTypeInfo<JsonContainer<WalletAddressResult>> blxu => JsonContainerWalletAddressResult;
+
+    public JsonTypeInfo<JsonContainer<PoolApiProvider.PoolIdDto>> JsonContainerPoolIdDto => GetTypeInfo<JsonContainer<PoolApiProvider.PoolIdDto>>();
+
+    // The staking, offer and pool handlers.
+    public JsonTypeInfo<JsonContainer<OfferIdApiHandler.OfferRequestData>> JsonContainerOfferRequestData => GetTypeInfo<JsonContainer<OfferIdApiHandler.OfferRequestData>>();
+
+    public JsonTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>> PoolOfferPayloadContainer => GetTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>>();
+
+    /// <summary>PoolOfferPayloadContainer under the name the pool offers component reads it by.</summary>
+    public JsonTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>> blzd => PoolOfferPayloadContainer;
+
+    public JsonTypeInfo<JsonContainer<CoinRewardsProvider.AddressesResponse>> AddressesContainer => GetTypeInfo<JsonContainer<CoinRewardsProvider.AddressesResponse>>();
+
+    public JsonTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>> RewardsQueryContainer => GetTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>>();
+
+    /// <summary>RewardsQueryContainer under the name the rewards handler reads it by.</summary>
+    public JsonTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>> blyv => RewardsQueryContainer;
+
+    public JsonTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>> JsonContainerStakingPoolsRequestData => GetTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>>();
+
+    public JsonTypeInfo<JsonContainer<WalletRequestHandler.WalletConfirmation>> WalletConfirmationContainer => GetTypeInfo<JsonContainer<WalletRequestHandler.WalletConfirmation>>();
+
+    public JsonTypeInfo<JsonContainer<PoolApiHandler.PoolAddresses>> NominatedPool => GetTypeInfo<JsonContainer<PoolApiHandler.PoolAddresses>>();
+
+    // The DApp session handlers.
+    public JsonTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>> SessionRequestContainer => GetTypeInfo<JsonContainer<SessionApiProvider.SessionRequest>>();
+
+    public JsonTypeInfo<JsonContainer<VerifyAccountHandler.VerifyAccountBody>> VerifyAccountBody => GetTypeInfo<JsonContainer<VerifyAccountHandler.VerifyAccountBody>>();
+
+    // The session connect (ServiceHandler) and the catalog (CatalogApiHandler).
+    public JsonTypeInfo<JsonContainer<ServiceHandler.WalletSession>> WalletSessionContainer => GetTypeInfo<JsonContainer<ServiceHandler.WalletSession>>();
+
+    public JsonTypeInfo<JsonContainer<CatalogApiHandler.FilterRequest>> CatalogFilterContainer => GetTypeInfo<JsonContainer<CatalogApiHandler.FilterRequest>>();
+
+    // The transfer handlers.
+    public JsonTypeInfo<JsonContainer<BalanceHandler.TokenTransferInfo>> JsonContainerTokenTransferInfo => GetTypeInfo<JsonContainer<BalanceHandler.TokenTransferInfo>>();
+
+    // The chain address, token and project asset handlers (ChainAddressApiHandler, TokenApiComponent, ProjectAssetsApiHandler).
+    public JsonTypeInfo<JsonContainer<ChainAddressApiHandler.DomainQuery>> DomainQueryContainer => GetTypeInfo<JsonContainer<ChainAddressApiHandler.DomainQuery>>();
+
+    public JsonTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>> blxo => GetTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>>();
+
+    public JsonTypeInfo<JsonContainer<ProjectAssetsApiHandler.ProjectSubmission>> ProjectSubmission => GetTypeInfo<JsonContainer<ProjectAssetsApiHandler.ProjectSubmission>>();
+
+    // The entries the beam and transaction-hash queries read under their own names.
+    /// <summary>The GetBeam query's variables (BeamQueryHandler).</summary>
+    public System.Text.Json.Serialization.Metadata.JsonTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>> blyp => BeamQueryContainer;
+
+    /// <summary>The transaction-hashes query's variables (TransactionHashesHandler).</summary>
+    public System.Text.Json.Serialization.Metadata.JsonTypeInfo<JsonContainer<TransactionHashesHandler.TransactionsResponse>> blxb => TransactionsResponseContainer;
 }
