@@ -70,4 +70,31 @@ internal static partial class ValueConverter
 
     private static BigDecimal Invalid(string value, bool throwOnInvalid) =>
         throwOnInvalid ? throw new FormatException($"'{value}' is not an amount.") : BigDecimal.Zero;
+
+    /// <summary>A count of units as text, read as it stands (no decimals moved).</summary>
+    public static BigDecimal ParseBalance(ReadOnlySpan<char> value, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
+        ToBigDecimal(value.ToString(), 0, allowHex, allowFraction, throwOnInvalid);
+
+    /// <summary>
+    /// An amount read with the decimals moved, as a decimal: digits beyond what a decimal holds
+    /// are rounded away.
+    /// </summary>
+    public static decimal ParseBalanceRounded(ReadOnlySpan<char> value, int decimals, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
+        (decimal)ToBigDecimal(value.ToString(), decimals, allowHex, allowFraction, throwOnInvalid);
+
+    /// <summary>A count of the smallest unit as text, in the coin's unit (the decimal point moves left by decimals).</summary>
+    public static BigDecimal FromBaseUnits(string? value, int decimals, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
+        ToBigDecimal(value, decimals, allowHex, allowFraction, throwOnInvalid);
+
+    /// <summary>A count of the smallest unit as text in the coin's unit (ToBigDecimal under the name some handlers call it by).</summary>
+    public static BigDecimal awqx(string? value, int decimals, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
+        ToBigDecimal(value, decimals, allowHex, allowFraction, throwOnInvalid);
+
+    /// <summary>ToFloat under the name the rewards handler calls it by.</summary>
+    public static float awqz(string? value, int decimals, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
+        ToFloat(value, decimals, allowHex, allowFraction, throwOnInvalid);
+
+    /// <summary>A price given in the coin's smallest units (a collection's floor price), in whole coins.</summary>
+    public static decimal? ConvertPrice(string? value, int decimals, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
+        (decimal)ToBigDecimal(value, decimals, allowHex, allowFraction, throwOnInvalid);
 }

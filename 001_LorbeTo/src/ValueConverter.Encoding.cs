@@ -1,3 +1,5 @@
+using System.Text;
+
 /// <summary>
 /// Hex and text helpers of the address formats.
 /// </summary>
@@ -60,4 +62,41 @@ internal static partial class ValueConverter
     }
 
     private static char HexDigit(int value) => (char)(value < 10 ? '0' + value : 'a' + value - 10);
+
+    /// <summary>The bytes as lowercase hex text, after "0x" when withPrefix is set.</summary>
+    public static string ToHex(ReadOnlyMemory<byte> bytes, bool withPrefix)
+    {
+        var chars = new char[bytes.Length * 2 + (withPrefix ? 2 : 0)];
+        ToHex(bytes.Span, chars, withPrefix);
+        return new string(chars);
+    }
+
+    /// <summary>
+    /// Reads hex text given as UTF-8 bytes ("0x" optional) into destination and returns the count
+    /// of bytes written; text that is no hex, or longer than destination, gives 0 unless
+    /// throwOnInvalid.
+    /// </summary>
+    public static int Convert(ReadOnlySpan<byte> text, Span<byte> destination, bool throwOnInvalid)
+    {
+        var bytes = FromHex(Encoding.UTF8.GetString(text), throwOnInvalid);
+        if (bytes.Length > destination.Length)
+            return throwOnInvalid ? throw new ArgumentException("The hex text is longer than the destination.", nameof(text)) : 0;
+        bytes.CopyTo(destination);
+        return bytes.Length;
+    }
+
+    /// <summary>The count of bytes hex text ("0x" optional) stands for; 0 for text that is none.</summary>
+    public static int GetHexByteLength(string? text) => string.IsNullOrEmpty(text) ? 0 : FromHex(text, false).Length;
+
+    // The text held as memory, as the address parsers keep it.
+    /// <summary>The address text as the parsers keep it (DetectEncoding under the name some handlers call it by).</summary>
+    public static string awqi(ReadOnlyMemory<char> value) => DetectEncoding(value);
+
+    /// <summary>The text the memory holds, as the address parsers keep it (AsString).</summary>
+    public static string DetectEncoding(ReadOnlyMemory<char> value) => AsString(value);
+
+    /// <summary>
+    /// The text a link or other value held as memory stands for, as a string.
+    /// </summary>
+    public static string AsString(ReadOnlyMemory<char> value) => value.ToString();
 }

@@ -15,4 +15,10 @@ internal static partial class ValueConverter
 
     /// <summary>A count of the smallest unit (wei…) in the coin's unit: the decimal point moves left by decimals.</summary>
     public static BigDecimal FromWei(BigDecimal units, int decimals) => units * BigDecimal.Pow10(-decimals);
+
+    /// <summary>Gwei in the coin's unit (1 Gwei is 10^-9 of it).</summary>
+    public static BigDecimal FromGwei(BigDecimal gwei) => gwei * BigDecimal.Pow10(-9);
+
+    /// <summary>An amount in the coin's unit as a whole count of its smallest unit (as awra).</summary>
+    public static System.Numerics.BigInteger ToBigInteger(BigDecimal amount, int decimals) => awra(amount, decimals);
 }

@@ -28,4 +28,43 @@ internal static partial class ValueConverter
     public static byte[] WriteExtra(string? extra) => extra == null ? [] : Encoding.UTF8.GetBytes(extra);
 
     public static string? ReadExtra(byte[] bytes) => bytes.Length == 0 ? null : Encoding.UTF8.GetString(bytes);
+
+    /// <summary>The value as invariant text (awqj under the name some handlers call it by).</summary>
+    public static string ToInvariantString<T>(T value) where T : IFormattable => awqj(value);
+
+    /// <summary>awqj under the name the mining pools' handler calls it by: the value as invariant text.</summary>
+    public static string ToEnum<T>(T value) where T : IFormattable => awqj(value);
+
+    /// <summary>
+    /// A pool's numeric id as the key the app keeps it by: its invariant text ("7").
+    /// </summary>
+    public static string ToKey(int id) => ToInvariantString(id);
+
+    /// <summary>A count as it is stored: a plain integer in invariant form, e.g. "3".</summary>
+    public static string Serialize(int value) => value.ToString(CultureInfo.InvariantCulture);
+
+    /// <summary>
+    /// The host name of a link, e.g. "example.com" for "https://example.com/a?b"; text that is no
+    /// absolute link is given back as it is.
+    /// </summary>
+    public static string GetHostName(ReadOnlyMemory<char> url)
+    {
+        var text = url.ToString();
+        return Uri.TryCreate(text, UriKind.Absolute, out var uri) && uri.Host.Length != 0 ? uri.Host : text;
+    }
+
+    // Unix times (seconds since 1970-01-01 UTC), as the sync records are dated.
+    public static long ToUnixTime(DateTime value) => new DateTimeOffset(value.ToUniversalTime()).ToUnixTimeSeconds();
+
+    public static DateTime FromUnixTime(long value) => DateTimeOffset.FromUnixTimeSeconds(value).UtcDateTime;
+
+    /// <summary>
+    /// ToUnixTime under the name the pool handler reads chart times by: seconds since 1970 (UTC).
+    /// </summary>
+    public static long ToTimestamp(DateTime value) => ToUnixTime(value);
+
+    /// <summary>
+    /// A time as the diagnostics report keeps it: in UTC (a time of unspecified kind is taken as local).
+    /// </summary>
+    public static DateTime awqf(DateTime value) => value.ToUniversalTime();
 }
