@@ -44,4 +44,35 @@ public sealed partial class ApiResponse3<T>
     public T GetValue(IReadOnlyMetadataContext? metadata) => GetResult(metadata);
 
     public T Create(IReadOnlyMetadataContext? metadata) => GetResult(metadata);
+
+    /// <summary>The result as it came, without looking at the errors.</summary>
+    public T eti => Result;
+
+    /// <summary>The first error the answer reported; false when it reported none.</summary>
+    public bool TryGetError(out CacheToken error)
+    {
+        if (Errors is { Length: > 0 })
+        {
+            error = new CacheToken(Errors[0]);
+            return true;
+        }
+
+        error = default;
+        return false;
+    }
+
+    public bool TryGetCacheToken(out CacheToken error) => TryGetError(out error);
+
+    public bool xyg(out CacheToken error) => TryGetError(out error);
+
+    /// <summary>The first error the answer reported, null when it reported none.</summary>
+    public CacheToken? GetError() => TryGetError(out var error) ? error : null;
+
+    public CacheToken? xyh() => GetError();
+
+    /// <summary>TryGetCacheToken under the name the wallet-code handler reads it by.</summary>
+    public bool IsCached(out CacheToken token) => TryGetCacheToken(out token);
+
+    /// <summary>TryGetError under the name the claim handler reads it by.</summary>
+    public bool TryGetErrorMessage(out CacheToken error) => TryGetError(out error);
 }

@@ -2,9 +2,11 @@ using Singulink.Numerics;
 
 /// <summary>
 /// The values of a swap transaction request (the other piece of CreateExchangeTransactionRequest.cs):
-/// they are read through its getters and compared by Equals; only the nonce changes later.
+/// they are read through its getters and compared by Equals; only the nonce changes later. The API
+/// service answers the request with the exchange's transaction (StakingSection sends it;
+/// EthereumApiHandler and TransactionApiComponent answer it).
 /// </summary>
-internal sealed partial class CreateExchangeTransactionRequest
+internal sealed partial class CreateExchangeTransactionRequest : VelvoTix.Api.Interfaces.IApiRequestBase<ApiOwner, CreateExchangeTransactionRequest, ValueTask<ChainLookupResult>>
 {
     private ApiProvider Provider { get; }
 

@@ -39,4 +39,10 @@ internal static partial class RewardPercentHelper
 
     private static object? GetAttachedValue(View view, string name) =>
         ((IAccessorMemberInfo)IDordelixService<IReflectionManager>.Instance.GetMember(view.GetType(), MemberType.Accessor, MemberFlags.InstanceAll, name)).GetValue(view);
+
+    /// <summary>
+    /// The mediator between the page a browser view shows and the wallet ("Web3Mediator()").
+    /// </summary>
+    [BindingMember("Web3Mediator")]
+    public static Web3ViewModel? GetBrowser(this View view) => view.AttachedValues().TryGet<Web3ViewModel>("Web3Mediator", out var mediator) ? mediator : null;
 }
