@@ -74,4 +74,31 @@ internal abstract partial class AddressBase : Address, INetworkRequest, IWrapper
             return true;
         return ((IHasId<ItemKey>)this).Id == ((IHasId<ItemKey>)other).Id;
     }
+
+    // The key of an address (its text within its network's id), the kind and bytes each address
+    // format gives, and the origin of its key.
+    private ItemKey _id;
+
+    public ItemKey Id => _id.IsEmpty ? _id = new ItemKey(_address, ((IHasId<string>)_network).Id) : _id;
+
+    /// <summary>The address as text.</summary>
+    public string bksg => _address;
+
+    public EnumFlags<AddressFlags> Flags
+    {
+        get => _options;
+        set => _options = value;
+    }
+
+    public abstract AddressType GetKind();
+
+    /// <summary>The address's payload: the public key hash, account id or witness program it encodes.</summary>
+    public abstract ReadOnlyMemory<byte> GetBytes();
+
+    /// <summary>Whether the address is the one made from the given public key.</summary>
+    public virtual bool IsMatchingPublicKey(ReadOnlySpan<byte> publicKey) => false;
+
+    public AddressInfo GetAddressInfo() => _parentContext;
+
+    public override string ToString() => _address;
 }

@@ -1,13 +1,14 @@
 using System.Numerics;
 using VelvoTix;
 using VelvoTix.Metadata.Interfaces;
+using VelvoTix.Collections;
 
 /// <summary>
 /// An EVM transaction for a wallet to sign (the payload of an ApiRequest3&lt;PooledArray&lt;byte&gt;&gt;):
 /// a legacy transaction signed for its chain id (EIP-155). Its recipient is text, which its source
 /// (the data service and the transaction's network) resolves to an address.
 /// </summary>
-internal sealed partial class ApiRequestWrapper
+internal sealed partial class ApiRequestWrapper : INetworkRequest
 {
     private readonly AddressSource _source;
     private readonly string _to;
@@ -63,4 +64,27 @@ internal sealed partial class ApiRequestWrapper
         public ValueTask<Address?> ResolveAddressAsync(string address, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
             ApiRequestChecks.ResolveAddressAsync(_context, _network, address, metadata, cancellationToken);
     }
+
+    // The names EthSigningApiHandler reads a transaction by: its chain part (wfg: network, nonce, fees)
+    // and its item part (wfh: gas limit, value, data), both the wrapper itself. A legacy transaction's
+    // gas price stands for both fees of a typed one.
+    public ApiRequestWrapper wfg() => this;
+
+    public ApiRequestWrapper wfh() => this;
+
+    public INetworkRequest awrp() => this;
+
+    public BigInteger awrs() => Nonce;
+
+    public ApiRequestWrapper awrr() => this;
+
+    public BigInteger? glk() => GasPrice;
+
+    public BigInteger gll() => GasPrice;
+
+    public BigInteger myz() => GasLimit;
+
+    public BigInteger __nd03de4ce58ec9024fafad8cd(ApiRequestWrapper chain) => Value;
+
+    public PooledArray<byte> __n76300a0cf614dcfb23b1d70b(ApiRequestWrapper chain) => new(Data.Span);
 }

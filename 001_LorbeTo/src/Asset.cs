@@ -5,4 +5,9 @@ internal sealed partial class Asset
 {
     /// <summary>The asset's name.</summary>
     public string? Name { get; init; }
+
+    // The collection and token an answer's asset is.
+    public long CollectionId { get; init; }
+
+    public string? TokenId { get; init; }
 }

@@ -2,6 +2,7 @@ using LorbeTo.Localization;
 using System.ComponentModel;
 using VelvoTix.Commands.Interfaces;
 using VelvoTix.ViewModels;
+using Singulink.Numerics;
 
 /// <summary>
 /// An offer of a bid release as its views bind it: the amount and the amount to receive, the rate
@@ -120,4 +121,10 @@ internal sealed partial class BestOfferViewModel : BindableModelBase
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(IsPositiveRate)));
         }
     }
+
+    // What an offer of a bid release stands for: the pool amount it releases and the bid that
+    // receives it.
+    public BigDecimal AmountPool { get; init; }
+
+    public BidInfo Bid { get; init; } = null!;
 }

@@ -15,4 +15,7 @@ internal partial interface CacheGroup : IStoreComponent
     bool Remove(string key);
 
     void Clear();
+
+    /// <summary>Stores the value under the key (Set under the name the rate cache uses).</summary>
+    void SetValue(string key, string value) => Set(key, value);
 }

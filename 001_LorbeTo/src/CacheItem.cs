@@ -19,4 +19,26 @@ internal sealed partial class CacheItem
     public byte[] Data { get; }
 
     public long Updated { get; }
+
+    // A wallet's record as ApiHandlerCacheComponent syncs it: by its cache key, with
+    // the format of its data when it is to be saved; a record made from its key alone has no data and no
+    // format (nothing to save).
+    public CacheItem(string key)
+    {
+        Id = key;
+        Data = [];
+    }
+
+    public CacheItem(string key, int format, long version, byte[] data)
+    {
+        Id = key;
+        Format = format;
+        Version = version;
+        Data = data;
+        Updated = version;
+    }
+
+    public string Key => Id;
+
+    public int? Format { get; }
 }

@@ -234,4 +234,9 @@ internal sealed partial class IconItem : IDecorable<IconItem>
     private static IconItem? flameOutlineIcon;
 
     object IWrapper<object>.Target => resourceId;
+
+    /// <summary>
+    /// The catalogue icon as the icon its view shows ("@$this.SetIcon(Icon)").
+    /// </summary>
+    public IconSource Icon => this;
 }

@@ -39,4 +39,7 @@ internal readonly partial struct ItemKey : IEquatable<ItemKey>
     public static bool operator !=(ItemKey left, ItemKey right) => !left.Equals(right);
 
     public override string ToString() => Scope + ":" + Value;
+
+    /// <summary>The item's own id (Value), as the API calls a currency's code.</summary>
+    public string Code => Value;
 }

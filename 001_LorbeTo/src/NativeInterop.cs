@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 /// <summary>
 /// Checks of the native library's results and access to its memory.
@@ -13,4 +14,10 @@ internal static partial class NativeInterop
 
     /// <summary>The size bytes of a native block (KeyUtils.AsSpan).</summary>
     public static Span<byte> nxh(nint pointer, int size) => KeyUtils.AsSpan(pointer, size);
+
+    /// <summary>The number in the invariant culture, as a derivation path writes it.</summary>
+    public static string ToInvariantString(uint value) => value.ToString(CultureInfo.InvariantCulture);
+
+    /// <summary>The number in the invariant culture, as a derivation path writes it.</summary>
+    public static string ToInvariantString(int value) => value.ToString(CultureInfo.InvariantCulture);
 }

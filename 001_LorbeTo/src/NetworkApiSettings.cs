@@ -62,6 +62,10 @@ internal sealed partial class NetworkApiSettings
         VelvoTix.Should.NotBeNull(network, nameof(network));
         return Tables.GetValue(network, static n => new NetworkApiSettings(n));
     }
+
+    // The network's address jobs on the app's APIs.
+    /// <summary>The API that serves the next transaction number (nonce) of the network's addresses.</summary>
+    public ApiStatus NonceStatus => ApiStatus.Default;
 }
 
 /// <summary>

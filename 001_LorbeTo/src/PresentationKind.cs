@@ -1,3 +1,6 @@
+// The version-check decorator names PresentationKind bxv: one type under two names.
+global using bxv = PresentationKind;
+
 using VelvoTix.Enums;
 
 /// <summary>

@@ -2,9 +2,12 @@ using VelvoTix;
 using VelvoTix.Api.Interfaces;
 
 /// <summary>
-/// Asks the wallet API to confirm an address with a wallet code and a confirmation code (WalletRequestHandler); moved out of ApiHandlers.cs.
+/// Asks the wallet API to confirm an address with a wallet code and a confirmation code (WalletRequestHandler).
+/// WalletRequestHandler reads the address and the two codes, and answers whether the wallet API
+/// confirmed them.
 /// </summary>
-internal sealed partial class WalletConfirmationRequest : ApiRequestBase2, IAsyncApiRequestBase, INetworkRequest
+internal sealed partial class WalletConfirmationRequest : ApiRequestBase2, IAsyncApiRequestBase, INetworkRequest,
+    VelvoTix.Api.Interfaces.IApiRequestBase<ApiOwner, WalletConfirmationRequest, ValueTask<bool>>
 {
     private readonly Address _address;
     private readonly string _walletCode;
@@ -25,4 +28,10 @@ internal sealed partial class WalletConfirmationRequest : ApiRequestBase2, IAsyn
     /// InvalidCastException.
     /// </summary>
     public Network2 Network => ((INetworkRequest)_address).Network;
+
+    public Address Address => _address;
+
+    public string WalletCode => _walletCode;
+
+    public string ConfirmationCode => _confirmationCode;
 }
