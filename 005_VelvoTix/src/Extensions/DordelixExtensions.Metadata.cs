@@ -71,6 +71,9 @@ public static partial class DordelixExtensions
     /// </summary>
     public static IReadOnlyMetadataContext ToReadOnlyContext<T>(this IMetadataContextKey<T> key, T value) => default(IReadOnlyMetadataContext).WithValue(key, value);
 
+    /// <summary>ToReadOnlyContext under the name the app's networks call it: a context holding the one value.</summary>
+    public static IReadOnlyMetadataContext ToContext<T>(this IMetadataContextKey<T> key, T value) => key.ToReadOnlyContext(value);
+
     /// <summary>
     /// The given context, or the empty one for null.
     /// </summary>

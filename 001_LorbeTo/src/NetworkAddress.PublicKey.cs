@@ -2,7 +2,7 @@ using VelvoTix;
 using VelvoTix.Metadata.Interfaces;
 
 /// <summary>
-/// The rest of NetworkAddress: the SS58 address of a public key on a substrate network.
+/// The SS58 address of a public key on a substrate network.
 /// </summary>
 internal sealed partial class NetworkAddress
 {

@@ -4,9 +4,9 @@ using VelvoTix.Common.Interfaces;
 using VelvoTix.Metadata.Interfaces;
 
 /// <summary>
-/// The rest of the string provider: the string tables that GetStrings (English), GetLangfil
-/// (Filipino) and GetLocalizedStrings (Japanese) build once, the lock they build under, and the
-/// lookup of a locale by its id.
+/// The string provider's string tables that GetStrings (English), GetLangfil (Filipino) and
+/// GetLocalizedStrings (Japanese) build once, the lock they build under, and the lookup of a locale
+/// by its id.
 /// </summary>
 internal sealed partial class EnglishStringProvider
 {

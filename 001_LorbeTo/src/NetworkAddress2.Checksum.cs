@@ -3,9 +3,8 @@ using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 
 /// <summary>
-/// The rest of NetworkAddress2: reading an EVM address from text and writing it with the EIP-55
-/// checksum casing (a hex letter is upper case where the Keccak-256 hash of the lower-case
-/// address has a nibble of 8 or more).
+/// Reading an EVM address from text and writing it with the EIP-55 checksum casing (a hex letter
+/// is upper case where the Keccak-256 hash of the lower-case address has a nibble of 8 or more).
 /// </summary>
 internal sealed partial class NetworkAddress2
 {
