@@ -1,17 +1,42 @@
-using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Net;
+using System.Reactive.Linq;
+using System.Reactive.Threading.Tasks;
+using System.Text.Json;
 using System.Text;
 using System.Threading.Tasks;
+using System.Threading;
+using System;
+using LorbeTo.Native;
+using Sentry;
+using VelvoTix.Api.Interfaces;
+using VelvoTix.App.Interfaces;
+using VelvoTix.App;
+using VelvoTix.Collections.Interfaces;
+using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Common;
 using VelvoTix.Enums;
 using VelvoTix.Extensions;
+using VelvoTix.Logging.Api;
+using VelvoTix.Logging.Interfaces;
+using VelvoTix.Logging;
+using VelvoTix.Metadata.Interfaces;
+using VelvoTix.Serialization.Interfaces;
+using VelvoTix.Serialization;
 using Xunit;
+using static LorbeTo.Tests.WalletApiServer;
 
 namespace LorbeTo.Tests;
 
 /// <summary>
 /// The app's API service (ApiOwner = BalanceService), with its components added as
-/// AppConfigurationExtensions.ConfigureBalanceService adds them.
+/// AppConfigurationExtensions.ConfigureBalanceService adds them: the wallet API's and the GraphQL APIs'
+/// addresses, the HTTP calls with their headers, the sign-in token they carry and their log.
 /// </summary>
+[Collection(nameof(CompositeUiTests))]
 public sealed class ApiTests
 {
     internal static BalanceService CreateService(params object[] components)
@@ -32,6 +57,21 @@ public sealed class ApiTests
         Assert.Equal("http://127.0.0.1:1", await service.TryInvoke(new GraphQlRequest(ApiStatus.Default, "http://127.0.0.1:1")));
         // A request for another API is not the wallet endpoint's: no address comes back.
         Assert.Null(await service.TryInvoke(new GraphQlRequest(ApiStatus.Graphql)));
+    }
+
+    [Fact]
+    public async Task GraphQlEndpointOfAnAppIsBuiltOnTheGraphQlBaseAddressWithoutHidingTheWalletApis()
+    {
+        var service = ApiTests.CreateService(new BaseUrlApiHandler("http://127.0.0.1:8080", 0), new BaseUrlApiHandler("http://127.0.0.1:8081", 0, ApiStatus.Get),
+            new GraphQlEndpointHandler());
+
+        var beam = await service.TryInvoke(new GraphQlRequest(ApiStatus.Graphql, null, new GraphQlAuthConfiguration("beam")), null, default);
+        var root = await service.TryInvoke(new GraphQlRequest(ApiStatus.Graphql, null, new GraphQlAuthConfiguration("/")), null, default);
+        var wallet = await service.TryInvoke(new GraphQlRequest(ApiStatus.Default), null, default);
+
+        Assert.Equal("http://127.0.0.1:8081/graphql/beam", beam);
+        Assert.Equal("http://127.0.0.1:8081/graphql", root);
+        Assert.Equal("http://127.0.0.1:8080", wallet);
     }
 
     [Fact]
@@ -65,103 +105,102 @@ public sealed class ApiTests
     }
 
     [Fact]
-    public async Task ExchangeRatesOfCurrenciesAreFetchedFromTheWalletApi()
+    public async Task WalletApiCallsCarryTheStoredSignInToken()
     {
-        // A rates server on this machine: it answers, for the currencies asked, the rates it knows.
-        using var listener = new HttpListener();
-        var port = Random.Shared.Next(20000, 60000);
-        var prefix = $"http://127.0.0.1:{port}/";
-        listener.Prefixes.Add(prefix);
-        listener.Start();
-        string? path = null;
-        var server = Task.Run(async () =>
+        // The security service as ConfigureSecurity makes it keeps the sign-in's token ("oak"), its
+        // named secrets kept by the storage service of ConfigureStorage.
+        if (IDordelixService<IDordelixApplication>.Optional == null)
+            IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
+        var previousStorage = IDordelixService<HandlerTarget>.Optional;
+        var previousSecurity = IDordelixService<CommandHost>.Optional;
+        var previousSerializer = IDordelixService<VelvoTix.Serialization.Interfaces.ISerializer>.Optional;
+        var storage = new StorageServiceOwner();
+        Assert.True(storage.Components.TryAdd(new SqliteApiHandler(System.IO.Directory.CreateTempSubdirectory("lorbeto-auth-").FullName)));
+        var security = new SecurityServiceOwner();
+        Assert.True(security.Components.TryAdd(new ApiProviderDecorator()));
+        Assert.True(security.Components.TryAdd(new SecurityKeyStore()));
+        Assert.True(security.Components.TryAdd(new EncryptedStorageHandler(17)));
+        Assert.True(security.Components.TryAdd(new DefaultApiHandler()));
+        var serializer = new VelvoTix.Serialization.Serializer();
+        Assert.True(serializer.Components.TryAdd(new ProtobufSerializerComponent()));
+        IDordelixService<HandlerTarget>.Initialize(storage);
+        IDordelixService<CommandHost>.Initialize(security);
+        IDordelixService<VelvoTix.Serialization.Interfaces.ISerializer>.Initialize(serializer);
+        try
         {
-            var rates = new System.Collections.Generic.Dictionary<string, decimal> { ["eth"] = 2500.5m, ["btc"] = 61000m };
-            var context = await listener.GetContextAsync();
-            path = context.Request.Url!.AbsolutePath;
-            using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
-            var items = new System.Collections.Generic.List<object>();
-            foreach (var currency in body.RootElement.GetProperty("params").GetProperty("currencies").EnumerateArray())
-                if (rates.TryGetValue(currency.GetString()!, out var rate))
-                    items.Add(new { currency = currency.GetString(), value = rate });
-            var bytes = System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(new { result = new { data = items } });
-            await context.Response.OutputStream.WriteAsync(bytes);
-            context.Response.Close();
-        });
-        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new BalanceListApiHandler());
-
-        using var response = await ApiClient.fkj(service, "USD", ["eth", "doge", "btc"], null, default);
-        await server;
-
-        Assert.Equal("/fdf58915-fa04-4cfe-84e2-574618f714a8", path);
-        Assert.Equal(2, response.wfl().Count);
-        Assert.Equal(("eth", 2500.5m), (response.wfl()[0].wfc, response.wfl()[0].wfd));
-        Assert.Equal(("btc", 61000m), (response.wfl()[1].wfc, response.wfl()[1].wfd));
-    }
-
-    private static ExchangeRateRequest CreateSwap(Singulink.Numerics.BigDecimal amount)
-    {
-        var network = new ApiNetwork("eth", "Ethereum", "", 0);
-        var from = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", network, null!, null!, null!);
-        var to = NetworkAddress2.Parse("0x8617e340b3d01fa5f11f306f4090fd50e238070d", network, null!, null!, null!);
-        var eth = new CryptoCurrency(network, "eth", "ETH", "Ether", 18, "", 0, default);
-        var usdc = new CryptoCurrency(network, "usdc", "USDC", "USD Coin", 6, "", 0, default);
-        var provider = new ApiProvider("dex", "Dex", "", [eth, usdc], new(), new(), null);
-        return new ExchangeRateRequest(from, to, provider, eth, usdc, amount);
-    }
-
-    [Fact]
-    public async Task SwapQuoteIsAskedFromTheWalletApiWithTheAmountInSmallestUnits()
-    {
-        // A quote server on this machine: it prices the amount asked with its rate of the pair.
-        using var listener = new HttpListener();
-        var port = Random.Shared.Next(20000, 60000);
-        var prefix = $"http://127.0.0.1:{port}/";
-        listener.Prefixes.Add(prefix);
-        listener.Start();
-        string? asked = null;
-        var server = Task.Run(async () =>
-        {
-            var context = await listener.GetContextAsync();
-            using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
-            var route = body.RootElement.GetProperty("params");
-            asked = $"{route.GetProperty("fromCurrency").GetString()}>{route.GetProperty("toCurrency").GetString()} {route.GetProperty("amount").GetRawText()} {route.GetProperty("exchange").GetString()}";
-            // 2500 USDC (6 decimals) per ETH (18 decimals).
-            var received = System.Numerics.BigInteger.Parse(route.GetProperty("amount").GetRawText()) * 2500 / System.Numerics.BigInteger.Pow(10, 12);
-            var answer = new
+            Assert.True(await ApiClient.TrySetAsync(security, "oak", (EnumFlags<AccountType>)AccountType.Persistent,
+                VelvoTix.Common.Disposable.ToDisposable(new ApiHandle("Bearer token-1", null)), null, default));
+            using var listener = new HttpListener();
+            var prefix = $"http://127.0.0.1:{Random.Shared.Next(20000, 60000)}/";
+            listener.Prefixes.Add(prefix);
+            listener.Start();
+            var server = Task.Run(async () =>
             {
-                result = new
-                {
-                    data = new
-                    {
-                        receiveAmount = received.ToString(), minimumReturnAmount = "0", maximumReturnAmount = "0", expectedRate = 2500,
-                        slippage = new { min = 0.1m, max = 5m, inclusive = true, defaultValue = 0.5m, defaultValues = new[] { 0.5m, 1m } },
-                        refreshInterval = 30, isApproved = true, messages = (object?)null
-                    }
-                }
-            };
-            await context.Response.OutputStream.WriteAsync(System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(answer));
-            context.Response.Close();
-        });
-        var service = CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new SwapQuoteHandler());
+                var context = await listener.GetContextAsync();
+                var bytes = System.Text.Encoding.UTF8.GetBytes(context.Request.Headers["Authorization"] ?? "none");
+                await context.Response.OutputStream.WriteAsync(bytes);
+                context.Response.Close();
+            });
+            // The API service with the HTTP sender and the sign-in decorator ConfigureBalanceService gives it.
+            var service = new ApiServiceOwner();
+            Assert.True(service.Components.TryAdd(new AuthApiHandler()));
+            Assert.True(service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000)));
 
-        var quote = await service.TryInvoke(CreateSwap(1.5m));
-        await server;
+            using var response = await service.TryInvoke(new ApiRequest5(prefix + "balances", RequestMethod.Post, "{}", default(EnumFlags<ApiFlags>)));
+            await server;
 
-        Assert.Equal("eth>usdc 1500000000000000000 dex", asked);
-        Assert.Equal(3750m, (decimal)quote.ReceiveAmount);
-        Assert.True(quote.IsApproved);
-        Assert.True(quote.SlippageEnabled);
-        Assert.Equal(5m, quote.SlippageMaximum);
-        Assert.False(quote.HasFeeError);
+            Assert.Equal("Bearer token-1", System.Text.Encoding.UTF8.GetString(response.Body));
+        }
+        finally
+        {
+            IDordelixService<HandlerTarget>.Initialize(previousStorage);
+            IDordelixService<CommandHost>.Initialize(previousSecurity);
+            IDordelixService<VelvoTix.Serialization.Interfaces.ISerializer>.Initialize(previousSerializer);
+        }
+    }
+
+    /// <summary>The log the app writes to, kept in memory.</summary>
+    private sealed class LogLines : IApiHandlerComponent<ILogger, IsLogEnabledRequest, bool?>, IApiHandlerComponent<ILogger, LogRequest, Unit>
+    {
+        public readonly System.Collections.Concurrent.ConcurrentQueue<string> Lines = new();
+
+        public bool? TryInvoke(IsLogEnabledRequest request, ILogger owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) => true;
+
+        public Unit TryInvoke(LogRequest request, ILogger owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Lines.Enqueue(request.Message);
+            return default;
+        }
     }
 
     [Fact]
-    public async Task SwapQuoteIsRefusedForANonPositiveAmountWithoutACall()
+    public async Task HttpCallOfTheApiServiceIsLoggedWithItsSecretHeadersMasked()
     {
-        // No endpoint and no HTTP component: a request that got past the check would fail.
-        var service = CreateService(new SwapQuoteHandler());
+        using var listener = StartWalletApi(_ => new { ok = true }, out var prefix);
+        var api = new ApiServiceOwner();
+        foreach (var component in new object[] { new LorbeTo.Net.HttpRequestHandler(10000), new HttpLoggingDecorator() })
+            Assert.True(api.Components.TryAdd(component));
+        var previous = IDordelixService<ILogger>.Optional;
+        var logger = new Logger();
+        var log = new LogLines();
+        Assert.True(logger.Components.TryAdd(log));
+        IDordelixService<ILogger>.Initialize(logger);
+        try
+        {
+            var request = new ApiRequest5(prefix + "x", RequestMethod.Post, "{\"params\":{\"a\":1}}", default);
+            request.SetHeader("Authorization", "Bearer s3cret");
+            request.SetHeader("X-Wallet", "w1");
+            using var response = await api.TryInvoke<BalanceService, ApiRequest5, ValueTask<ApiResponse>>(request);
 
-        Assert.Null(await service.TryInvoke(CreateSwap(0)));
+            var lines = log.Lines.ToArray();
+            Assert.Contains(lines, line => line.Contains("Authorization - ***") && line.Contains("X-Wallet - w1"));
+            Assert.DoesNotContain(lines, line => line.Contains("s3cret"));
+            Assert.Contains(lines, line => line == $"HTTP:{request.Id} - {{\"params\":{{\"a\":1}}}}");
+            Assert.Contains(lines, line => line.Contains("\"ok\":true"));
+        }
+        finally
+        {
+            IDordelixService<ILogger>.Initialize(previous);
+        }
     }
 }

@@ -1,26 +1,26 @@
 using VelvoTix.Api.Interfaces;
-using VelvoTix.App;
 using VelvoTix.App.Interfaces;
-using VelvoTix.Commands;
-using VelvoTix.Common;
+using VelvoTix.App;
 using VelvoTix.Collections;
+using VelvoTix.Commands;
 using VelvoTix.Common.Interfaces;
-using VelvoTix.CompositeUI.Sections;
-using VelvoTix.CompositeUI.ViewModels;
-using VelvoTix.Navigation;
-using VelvoTix.Navigation.Api;
-using VelvoTix.Navigation.Enums;
-using VelvoTix.Navigation.Interfaces;
-using VelvoTix.ViewModels;
-using VelvoTix.ViewModels.Interfaces;
-using VelvoTix.CompositeUI;
+using VelvoTix.Common;
 using VelvoTix.CompositeUI.Api;
 using VelvoTix.CompositeUI.App;
 using VelvoTix.CompositeUI.Enums;
 using VelvoTix.CompositeUI.Extensions;
 using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.CompositeUI.Sections;
+using VelvoTix.CompositeUI.ViewModels;
+using VelvoTix.CompositeUI;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
+using VelvoTix.Navigation.Api;
+using VelvoTix.Navigation.Enums;
+using VelvoTix.Navigation.Interfaces;
+using VelvoTix.Navigation;
+using VelvoTix.ViewModels.Interfaces;
+using VelvoTix.ViewModels;
 using Xunit;
 
 namespace LorbeTo.Tests;
@@ -32,6 +32,10 @@ public class CompositeUiTestsCollection
 {
 }
 
+/// <summary>
+/// The composite UI (004): sections shown through the presenter, a workflow's steps, and the
+/// application's errors with their listeners and retries.
+/// </summary>
 [Collection(nameof(CompositeUiTests))]
 public class CompositeUiTests
 {
@@ -84,22 +88,6 @@ public class CompositeUiTests
         await WaitAsync(() => StepOf(shell) == first);
         navigation.Closed.SetResult();
         await open.AsTask().WaitAsync(TimeSpan.FromSeconds(5));
-    }
-
-    [Fact]
-    public async Task SectionCloseConditionRefusesTheShellClose()
-    {
-        var dispatcher = UseNavigation();
-        var shell = new ShellViewModel(new ISection[] { new CloseConditionSectionHandler() });
-        var section = new GuardedSection();
-        await shell.UpdateSectionsAsync(SynchronousAsyncEnumerable<object>.GetEnumerator(ItemOrIEnumerable.FromItem<object>(section)));
-        var close = new OnNavigatingAsyncRequest(new NavigationContext(shell, new NavigationProvider(), "close", NavigationType.Page, NavigationMode.Close));
-
-        Assert.False(await dispatcher.TryInvoke(close));
-        Assert.Equal(1, section.Asked);
-        section.CanClose = true;
-        Assert.True(await dispatcher.TryInvoke(close));
-        shell.Dispose();
     }
 
     [Fact]
@@ -221,40 +209,6 @@ public class CompositeUiTests
     private sealed class ContentSection : IShellAwareSection
     {
         public IShell? Shell { get; set; }
-    }
-
-    private sealed class ShellNavigation : IApiHandlerComponent<INavigationDispatcher, ShowShellRequest, PooledReadOnlyList<NavigationResult>>,
-        IApiHandlerComponent<INavigationDispatcher, WaitCloseNavigationRequest, Task?>
-    {
-        public readonly TaskCompletionSource<IShell> Shown = new();
-        public readonly TaskCompletionSource Closed = new();
-
-        public PooledReadOnlyList<NavigationResult> TryInvoke(ShowShellRequest request, INavigationDispatcher owner, IReadOnlyMetadataContext? metadata,
-            CancellationToken cancellationToken)
-        {
-            Shown.TrySetResult(request.Shell);
-            return PooledReadOnlyList.Get(new NavigationResult("shell", request.Shell));
-        }
-
-        public Task? TryInvoke(WaitCloseNavigationRequest request, INavigationDispatcher owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-            Closed.Task;
-    }
-
-    internal sealed class GuardedSection : IHasCloseConditionSection
-    {
-        public bool CanClose;
-        public int Asked;
-
-        public ValueTask<bool> OnClosingAsync(IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
-        {
-            ++Asked;
-            return new ValueTask<bool>(CanClose);
-        }
-    }
-
-    private sealed class NavigationProvider : INavigationProvider
-    {
-        public string Id => "test";
     }
 
     private sealed class ErrorListener : IAppErrorListener

@@ -184,6 +184,19 @@ public class FrameworkCoreTests
     }
 
     [Fact]
+    public void MoveToAnIndexPastTheEndThrowsBeforeTheItemIsTaken()
+    {
+        var list = new ObservableList<string>();
+        list.Add("a");
+        list.Add("b");
+        list.Add("c");
+
+        Assert.Throws<ArgumentOutOfRangeException>(() => list.Move(0, 5));
+
+        Assert.Equal(new[] { "a", "b", "c" }, list.ToArray());
+    }
+
+    [Fact]
     public void FlagsEnumCombinesAndTests()
     {
         EnumFlags<ApplicationLifecycleState> flags = ApplicationLifecycleState.Initialized | ApplicationLifecycleState.Activated;

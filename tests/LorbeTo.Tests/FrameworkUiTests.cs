@@ -117,6 +117,19 @@ public class FrameworkUiTests
     }
 
     [Fact]
+    public async Task DelayedBusyTokenIsListedOnceAfterItsDelay()
+    {
+        var busyManager = BusyManager.CreateDefault();
+        using var token = busyManager.TryBeginBusy("loading", 200)!;
+        for (var i = 0; i < 100 && !token.IsActive; i++)
+            await Task.Delay(50);
+
+        Assert.True(token.IsActive);
+        using var tokens = busyManager.GetBusyTokens();
+        Assert.Equal("loading", Assert.Single(tokens).Message);
+    }
+
+    [Fact]
     public void ValidatorReportsTheErrorsSetForAMemberUntilCleared()
     {
         var application = new DordelixApplication();

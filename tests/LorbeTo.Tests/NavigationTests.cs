@@ -1,16 +1,23 @@
+using System.Reactive.Linq;
 using Android.Views;
 using AndroidHost;
+using Singulink.Numerics;
 using VelvoTix.Android.Members;
+using VelvoTix.Api.Interfaces;
 using VelvoTix.App.Enums;
 using VelvoTix.App.Interfaces;
+using VelvoTix.App;
 using VelvoTix.Bindings.Interfaces;
+using VelvoTix.Busy;
 using VelvoTix.Collections;
-using VelvoTix.CompositeUI;
+using VelvoTix.Commands;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.CompositeUI.Interfaces;
 using VelvoTix.CompositeUI.Sections;
 using VelvoTix.CompositeUI.ViewModels;
+using VelvoTix.CompositeUI;
 using VelvoTix.Extensions;
+using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Navigation.Interfaces;
 using VelvoTix.Views.Interfaces;
 using Xunit;
@@ -24,11 +31,12 @@ namespace LorbeTo.Tests;
 public class NavigationTests
 {
     private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(10);
+
     private static readonly Host Host = new(TextWriter.Null);
 
     [Fact]
     public void LauncherActivityShowsTheMainViewModelAndActivatesTheApp() =>
-        Bind3R4Tests.WithStartedApp(() =>
+        StartedApp.Run(() =>
         {
             var launcher = Host.Launch();
 
@@ -40,14 +48,14 @@ public class NavigationTests
 
     [Fact]
     public void ErrorAlertIsABottomSheetAnsweredOnceTheUserClosesIt() =>
-        Bind3R4Tests.WithStartedApp(() =>
+        StartedApp.Run(() =>
         {
             Host.Launch();
             var sheet = WhenShown<StandInDialog>(() =>
                 IDordelixService<IDordelixApplication>.Instance.OnAppErrorAsync(new object(), new InvalidOperationException("boom"), null, null).AsTask(), out var answer);
 
             using (var views = IDordelixService<IViewManager>.Instance.GetViewsByView(sheet))
-                Assert.Equal(SectionType2.Alert, AlertsR3Tests.SheetOf(Assert.IsType<aqk>(Assert.Single(views).ViewModel)).GetKind());
+                Assert.Equal(SectionType2.Alert, AppErrorTests.SheetOf(Assert.IsType<aqk>(Assert.Single(views).ViewModel)).GetKind());
             Assert.False(answer.IsCompleted);
             Host.Close(sheet);
             Assert.True(answer.Wait(Timeout));
@@ -55,7 +63,7 @@ public class NavigationTests
 
     [Fact]
     public void TappedRewardRateOpensItsTooltipInAPopupAnchoredToTheTappedView() =>
-        Bind3R4Tests.WithStartedApp(() =>
+        StartedApp.Run(() =>
         {
             Host.Launch();
             var view = new View(null);
@@ -67,8 +75,32 @@ public class NavigationTests
         });
 
     [Fact]
+    public void TheStartedAppPresentsPopupViewsAsTooltips()
+    {
+        var reflectionManager = IDordelixService<VelvoTix.Reflection.Interfaces.IReflectionManager>.Optional;
+        IDordelixService<VelvoTix.Reflection.Interfaces.IReflectionManager>.Initialize(null);
+        try
+        {
+            var bootstrapper = new LorbeTo.Shell.Platforms.Android.NativeBootstrapper();
+            bootstrapper.Start();
+            bootstrapper.InitializationTask.GetAwaiter().GetResult();
+            var viewManager = IDordelixService<VelvoTix.Views.Interfaces.IViewManager>.Instance;
+
+            var popup = new VelvoTix.Android.Views.ResourceViewMapping(1, typeof(IPopupViewModel), typeof(LorbeTo.Native.Interfaces.IPopupView), null, null);
+            var activity = new VelvoTix.Android.Views.ResourceViewMapping(2, typeof(VelvoTix.CompositeUI.ViewModels.ShellViewModel),
+                typeof(VelvoTix.Android.Native.Interfaces.Views.IActivityView), null, null);
+            Assert.Equal(VelvoTix.Navigation.Enums.NavigationType.Tooltip, viewManager.TryGetViewNavigationType(popup));
+            Assert.NotEqual(VelvoTix.Navigation.Enums.NavigationType.Tooltip, viewManager.TryGetViewNavigationType(activity));
+        }
+        finally
+        {
+            IDordelixService<VelvoTix.Reflection.Interfaces.IReflectionManager>.Initialize(reflectionManager);
+        }
+    }
+
+    [Fact]
     public void ViewModelWithNoMappingIsShownInNoView() =>
-        Bind3R4Tests.WithStartedApp(() =>
+        StartedApp.Run(() =>
         {
             using var results = IDordelixService<INavigationDispatcher>.Instance.TryShowViewModel(new object());
             Assert.Empty(results);
@@ -76,10 +108,10 @@ public class NavigationTests
 
     [Fact]
     public void ShownViewModelClosesOnlyOnceItsSectionsLetIt() =>
-        Bind3R4Tests.WithStartedApp(() =>
+        StartedApp.Run(() =>
         {
             Host.Launch();
-            var guard = new CompositeUiTests.GuardedSection();
+            var guard = new GuardedSection();
             var shell = new ShellViewModel(new ISection[] { new CloseConditionSectionHandler() });
             shell.UpdateSectionsAsync(SynchronousAsyncEnumerable<object>.GetEnumerator(ItemOrIEnumerable.FromItem<object>(guard))).AsTask().Wait(Timeout);
             var dispatcher = IDordelixService<INavigationDispatcher>.Instance;
@@ -121,6 +153,18 @@ public class NavigationTests
         finally
         {
             Host.Shown -= onShown;
+        }
+    }
+
+    private sealed class GuardedSection : IHasCloseConditionSection
+    {
+        public bool CanClose;
+        public int Asked;
+
+        public ValueTask<bool> OnClosingAsync(IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            ++Asked;
+            return new ValueTask<bool>(CanClose);
         }
     }
 }

@@ -1,11 +1,15 @@
+using System.Net;
+using System.Text.Json;
 using System.Text;
-using VelvoTix.App;
+using System.Threading.Tasks;
+using System;
 using VelvoTix.App.Enums;
 using VelvoTix.App.Interfaces;
+using VelvoTix.App;
 using VelvoTix.Busy;
 using VelvoTix.Collections;
-using VelvoTix.Common;
 using VelvoTix.Common.Interfaces;
+using VelvoTix.Common;
 using VelvoTix.CompositeUI.Interfaces;
 using VelvoTix.Extensions;
 using Xunit;
@@ -14,7 +18,7 @@ namespace LorbeTo.Tests;
 
 /// <summary>
 /// The request loops go past a component whose answer is none for the request (an empty Optional, a
-/// struct's default) to the one that answers; and two rules of the framework's list and busy tokens.
+/// struct's default) to the one that answers, and a generated request needs a component to answer.
 /// </summary>
 [Collection(nameof(CompositeUiTests))]
 public sealed class RequestLoopTests
@@ -22,7 +26,7 @@ public sealed class RequestLoopTests
     [Fact]
     public void SectionRequestOfALinkPassesTheComponentsThatAnswerNoneAndReachesThePresenter()
     {
-        Bind3R4Tests.WithStartedApp(() =>
+        StartedApp.Run(() =>
         {
             var app = IDordelixService<IDordelixApplication>.Instance;
             // The host raises these once the first activity shows (navigation ready, app in front);
@@ -44,7 +48,7 @@ public sealed class RequestLoopTests
     public async Task StoredWalletWithAnImportedKeySignsAndEncodesABatchThroughItsComponents()
     {
         var context = IDordelixService<ApiContext>.Optional;
-        using var services = new SignR4Tests.KeyServices();
+        using var services = new KeyServices();
         try
         {
             var storage = IDordelixService<HandlerTarget>.Instance;
@@ -55,8 +59,8 @@ public sealed class RequestLoopTests
             data.Components.TryAdd(new ComponentListApiHandler());
             IDordelixService<ApiContext>.Initialize(data);
             var wallet = Assert.Single(await ApiClient.GetWalletsAsync(data, null, default));
-            Assert.True(await wallet.TryInvoke(new ApiRequest6(SignR4Tests.CreateKey())));
-            var address = SignR4Tests.EvmAddress("0x9d8A62f656a8d1615C1294fd71e9CFb3E4855A4F");
+            Assert.True(await wallet.TryInvoke(new ApiRequest6(SigningTests.CreateKey())));
+            var address = SigningTests.EvmAddress("0x9d8A62f656a8d1615C1294fd71e9CFb3E4855A4F");
             var message = Encoding.UTF8.GetBytes("hello");
 
             // The key is the imported one, past the mnemonic handler that holds no key for it.
@@ -64,10 +68,10 @@ public sealed class RequestLoopTests
                 new ApiRequest3<ApiResponse4>(address, new ApiContext3(message, ApiMessageType.Sealed)));
             var hash = new byte[32];
             HashHelper.ComputeHash(message, true, hash);
-            Assert.Equal(SignR4Tests.SignerPublicKey(), ((TypedBuffer)KeyCodecBase.Decode(signed.Signature.ReadOnlySpan, hash)).Data.ToArray());
+            Assert.Equal(SigningTests.SignerPublicKey(), ((TypedBuffer)KeyCodecBase.Decode(signed.Signature.ReadOnlySpan, hash)).Data.ToArray());
 
             // A batch is no signing: CryptoApiHandler gives none and BytesEncodeHandler sends it.
-            var (prefix, server, listener) = ApiAR3Tests.StartWalletApi(1, (_, _) => 7);
+            var (prefix, server, listener) = WalletApiServer.StartWalletApi(1, (_, _) => 7);
             using var post = new HttpRequestMessage(HttpMethod.Post, prefix + "rpc") { Content = new StringContent("{\"params\":{}}") };
             using var encoded = await wallet.TryInvoke<Wallet, ApiRequest3<PooledArray<byte>>, ValueTask<PooledArray<byte>>>(
                 new ApiRequest3<PooledArray<byte>>(address, new ApiBatchRequest([new ApiBatchRequest.Item(post)], false)));
@@ -82,28 +86,29 @@ public sealed class RequestLoopTests
     }
 
     [Fact]
-    public void MoveToAnIndexPastTheEndThrowsBeforeTheItemIsTaken()
+    public async Task GeneratedCountRequestAwaitsTheServicesAnswerAndNeedsAComponent()
     {
-        var list = new ObservableList<string>();
-        list.Add("a");
-        list.Add("b");
-        list.Add("c");
+        var network = new ApiNetwork("eth", "Ethereum", "", 0);
+        var address = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", network, null!, null!, null!);
+        var context = new DataServiceOwner();
 
-        Assert.Throws<ArgumentOutOfRangeException>(() => list.Move(0, 5));
+        // Invoke (not TryInvoke): a service without a component for the request refuses it.
+        await Assert.ThrowsAnyAsync<Exception>(async () => await context.InvokeIntAsync(address, 2, null!, default));
 
-        Assert.Equal(new[] { "a", "b", "c" }, list.ToArray());
+        Assert.True(context.Components.TryAdd(new CountAnswer()));
+        Assert.Equal(3, await context.InvokeIntAsync(address, 2, null!, default));
     }
 
-    [Fact]
-    public async Task DelayedBusyTokenIsListedOnceAfterItsDelay()
+    /// <summary>
+    /// Answers the count of an address on the data service: the count asked plus one.
+    /// </summary>
+    private sealed class CountAnswer : VelvoTix.Api.Interfaces.IApiHandlerComponent<ApiContext, CounterRequest, ValueTask<int?>>
     {
-        var busyManager = BusyManager.CreateDefault();
-        using var token = busyManager.TryBeginBusy("loading", 200)!;
-        for (var i = 0; i < 100 && !token.IsActive; i++)
-            await Task.Delay(50);
-
-        Assert.True(token.IsActive);
-        using var tokens = busyManager.GetBusyTokens();
-        Assert.Equal("loading", Assert.Single(tokens).Message);
+        public async ValueTask<int?> TryInvoke(CounterRequest request, ApiContext owner, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? metadata,
+            System.Threading.CancellationToken cancellationToken)
+        {
+            await Task.Yield();
+            return request.Count + 1;
+        }
     }
 }

@@ -3,16 +3,16 @@ using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Commands;
 using VelvoTix.Common.Interfaces;
-using VelvoTix.CompositeUI;
 using VelvoTix.CompositeUI.Api;
 using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.CompositeUI;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
-using VelvoTix.Navigation;
 using VelvoTix.Navigation.Api;
 using VelvoTix.Navigation.Interfaces;
-using VelvoTix.ViewModels;
+using VelvoTix.Navigation;
 using VelvoTix.ViewModels.Interfaces;
+using VelvoTix.ViewModels;
 using Xunit;
 
 namespace LorbeTo.Tests;
@@ -44,24 +44,5 @@ public class SectionRequestTests
         Assert.Equal("Loading", request.GetMessage().ToString());
         Assert.True(navigation.Modal);
         navigation.Closed.SetResult();
-    }
-
-    private sealed class ShellNavigation : IApiHandlerComponent<INavigationDispatcher, ShowShellRequest, PooledReadOnlyList<NavigationResult>>,
-        IApiHandlerComponent<INavigationDispatcher, WaitCloseNavigationRequest, Task?>
-    {
-        public readonly TaskCompletionSource<IShell> Shown = new();
-        public readonly TaskCompletionSource Closed = new();
-        public bool Modal;
-
-        public PooledReadOnlyList<NavigationResult> TryInvoke(ShowShellRequest request, INavigationDispatcher owner, IReadOnlyMetadataContext? metadata,
-            CancellationToken cancellationToken)
-        {
-            Modal = metadata.Get(NavigationMetadata.Modal, false);
-            Shown.TrySetResult(request.Shell);
-            return PooledReadOnlyList.Get(new NavigationResult("shell", request.Shell));
-        }
-
-        public Task? TryInvoke(WaitCloseNavigationRequest request, INavigationDispatcher owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-            Closed.Task;
     }
 }

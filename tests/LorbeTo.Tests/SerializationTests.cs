@@ -1,10 +1,12 @@
+using System.Text.Json;
 using Google.Protobuf;
 using Xunit;
 
 namespace LorbeTo.Tests;
 
 /// <summary>
-/// The app's protobuf messages and its JSON bodies.
+/// The app's protobuf messages, and the JSON contexts that write its request bodies and read its
+/// answers.
 /// </summary>
 public sealed class SerializationTests
 {
@@ -35,5 +37,49 @@ public sealed class SerializationTests
         Assert.Equal("k", read.PrivateKeyId);
         Assert.Equal(bytes, read.ToByteArray());
         Assert.NotEqual(new PrivateKeyMessage("k", "a"), read);
+    }
+
+    [Fact]
+    public void RequestContextWritesOnlyQueryAndVariables()
+    {
+        // Fcda.Gen.cs: Query "q" with empty variables becomes {"query":"q","variables":{}}; HasBody
+        // and the HttpRequestData members never appear in the body.
+        var request = new GraphQlRequest<ApiVersionComponent.QueryVariables>("q", new ApiVersionComponent.QueryVariables());
+
+        Assert.Equal("{\"query\":\"q\",\"variables\":{}}", JsonSerializer.Serialize(request, RequestJsonContext.Default.QueryVariablesRequestTypeInfo));
+    }
+
+    [Fact]
+    public void ResultContextReadsAnAnswerIntoItsResultType()
+    {
+        var answer = JsonSerializer.Deserialize("{\"data\":{\"result\":[{},{}]},\"errors\":[{\"message\":\"late\"}]}",
+            ResultJsonContext.Default.AovResultTypeInfo);
+
+        Assert.NotNull(answer);
+        Assert.Equal(2, answer!.Data.Result.Length);
+        Assert.Equal("late", Assert.Single(answer.Errors).Message);
+    }
+
+    [Fact]
+    public void ResultContextReadsAQuotedAmount()
+    {
+        // contextOptions: AllowReadingFromString, so {"result":"12.50"} reads as 12.50; the amount
+        // is written back unquoted with its scale.
+        var payload = ResultJsonContext.Default.DecimalTypeInfo;
+        var read = JsonSerializer.Deserialize("{\"result\":\"12.50\"}", payload);
+
+        Assert.Equal(12.50m, read!.Result);
+        Assert.Equal("{\"result\":12.50}", JsonSerializer.Serialize(read, payload));
+    }
+
+    [Fact]
+    public void ConvertersOfTheRequestContextRefuseMalformedBodies()
+    {
+        var options = RequestJsonContext.Default.Options;
+
+        var noResult = Assert.Throws<JsonException>(() => JsonSerializer.Deserialize("{\"value\":1}", options.GetTypeInfo(typeof(Payload<decimal>))));
+        Assert.Contains("\"result\"", noResult.Message);
+        Assert.Throws<JsonException>(() => JsonSerializer.Deserialize("[]", options.GetTypeInfo(typeof(ApiResponse<Payload<decimal>>))));
+        Assert.Equal(5m, ((Payload<decimal>)JsonSerializer.Deserialize("{\"other\":[1],\"result\":5}", options.GetTypeInfo(typeof(Payload<decimal>)))!).Result);
     }
 }

@@ -44,7 +44,7 @@ public sealed class WalletApiSettingTests
         Environment.SetEnvironmentVariable("LORBETO_WALLET_API", prefix);
         try
         {
-            Bind3R4Tests.WithStartedApp(() =>
+            StartedApp.Run(() =>
             {
                 var api = IDordelixService<BalanceService>.Instance;
                 using var rates = ApiClient.fkj(api, "USD", ["EUR"], null, default).AsTask().WaitAsync(TimeSpan.FromSeconds(20)).GetAwaiter().GetResult();

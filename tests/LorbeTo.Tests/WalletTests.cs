@@ -39,7 +39,7 @@ public sealed class WalletTests : IDisposable
     {
         Directory.CreateDirectory(Path.Combine(_home, "Documents"));
         Environment.SetEnvironmentVariable("HOME", _home);
-        Bind3R4Tests.WithStartedApp(() => { });
+        StartedApp.Run(() => { });
         return IDordelixService<ApiContext>.Instance;
     }
 

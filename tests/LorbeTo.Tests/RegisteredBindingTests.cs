@@ -3,10 +3,11 @@ using Android.Widget;
 using LorbeTo.Extensions;
 using LorbeTo.Shell.Platforms.Android;
 using VelvoTix.Android.Members;
-using VelvoTix.App;
 using VelvoTix.App.Interfaces;
+using VelvoTix.App;
 using VelvoTix.Bindings.Interfaces;
 using VelvoTix.Collections;
+using VelvoTix.Commands;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.CompositeUI.Api;
 using VelvoTix.CompositeUI.Interfaces;
@@ -18,36 +19,18 @@ using Xunit;
 
 namespace LorbeTo.Tests;
 
+/// <summary>
+/// The bindings the started app registers, built by its binding manager from a layout's binding
+/// text: a view follows its model, also one given after the binding, or found through the view's
+/// list; a view's event runs its model's command.
+/// </summary>
 [Collection(nameof(CompositeUiTests))]
-public class Bind3R4Tests
+public class RegisteredBindingTests
 {
-    /// <summary>
-    /// Starts the app as Android does, with a reflection manager, navigation dispatcher and view
-    /// manager of its own (see StartTests), and runs the check against the started app.
-    /// </summary>
-    internal static void WithStartedApp(Action check)
-    {
-        var reflectionManager = IDordelixService<IReflectionManager>.Optional;
-        IDordelixService<IReflectionManager>.Initialize(null);
-        IDordelixService<VelvoTix.Navigation.Interfaces.INavigationDispatcher>.Initialize(null);
-        IDordelixService<VelvoTix.Views.Interfaces.IViewManager>.Initialize(null);
-        try
-        {
-            var bootstrapper = new NativeBootstrapper();
-            bootstrapper.Start();
-            bootstrapper.InitializationTask.GetAwaiter().GetResult();
-            check();
-        }
-        finally
-        {
-            IDordelixService<IReflectionManager>.Initialize(reflectionManager);
-        }
-    }
-
     [Fact]
     public void StartRegistersTheGeneratedBindingsThatBindAViewToItsModel()
     {
-        WithStartedApp(() =>
+        StartedApp.Run(() =>
         {
             var view = new TextView(null);
             var derivation = new ItemContext { Path = "m/44'/60'/0'/0/0" };
@@ -65,9 +48,28 @@ public class Bind3R4Tests
     }
 
     [Fact]
+    public void SharedExpressionBindsTheBindingOfTheViewsDataContext()
+    {
+        StartedApp.Run(() =>
+        {
+            // "Text Name" is registered for 23 data contexts; the view's names the one it takes.
+            var view = new TextView(null);
+            var allocation = new StakingAllocationInfo { Name = "Validators" };
+            view.SetDataContext(allocation);
+
+            using var bindings = IDordelixService<IBindingManager>.Instance.BuildBindings(view, "Text Name".AsMemory());
+
+            Assert.Single(bindings);
+            Assert.Equal("Validators", view.Text);
+            allocation.Name = "Pools";
+            Assert.Equal("Pools", view.Text);
+        });
+    }
+
+    [Fact]
     public void RegisteredBindingColoursARateByItsChange()
     {
-        WithStartedApp(() =>
+        StartedApp.Run(() =>
         {
             var view = new TextView(null);
             var offer = new BestOfferViewModel { IsPositiveRate = false };
@@ -85,7 +87,7 @@ public class Bind3R4Tests
     [Fact]
     public void RegisteredBindingOfTwoValuesMadeBeforeItsModelWaitsForIt()
     {
-        WithStartedApp(() =>
+        StartedApp.Run(() =>
         {
             // As a layout binds its views before it is given its model.
             var view = new TextView(null);
@@ -102,7 +104,7 @@ public class Bind3R4Tests
     [Fact]
     public void RegisteredTabMarkFollowsTheSelectionOfItsListsShell()
     {
-        WithStartedApp(() =>
+        StartedApp.Run(() =>
         {
             // Android gives each view its parent ("Parent"); here the tab is put in its list by hand.
             var members = DordelixApplicationConfiguration.Configure(IDordelixService<IDordelixApplication>.Instance).GetAttachedMemberProvider();
@@ -132,7 +134,57 @@ public class Bind3R4Tests
         });
     }
 
-    private sealed class RecyclerView : View
+    [Fact]
+    public void RowAddedToAListFindsItsShellThroughItsParent()
+    {
+        StartedApp.Run(() =>
+        {
+            var shell = (IShell)IDordelixService<IViewModelManager>.Instance.TryInvoke(new GetShellViewModelRequest(MainSectionRequest.Instance))!;
+            var tabs = new SelectableSection<string>(item => (string)item, null, null);
+            shell.UpdateSectionsAsync(SynchronousAsyncEnumerable<object>.GetEnumerator(tabs), new MetadataContext(), default).AsTask().GetAwaiter().GetResult();
+            var list = new RecyclerView();
+            list.SetDataContext(shell);
+            var tab = new TextView(null);
+            using var bindings = IDordelixService<IBindingManager>.Instance.BuildBindings(tab,
+                "@$this.SetTabTextColor($Rel(RecyclerView).As(View).DataContext().As(IShell).SelectorSection().ObservableMethod('IsSelected').IsSelected($context)), !Distinct".AsMemory());
+
+            // As the list does with a row: it holds the view, then hands it its item.
+            list.AddView(tab);
+            tab.SetDataContext("Staked");
+            try
+            {
+                Assert.Same(list, tab.Parent);
+                Assert.True(tab.AttachedValues().TryGet<bool?>("TabTextColor", out var selected) && selected == false);
+                tabs.SelectedItem = "Staked";
+                Assert.True(tab.AttachedValues().TryGet("TabTextColor", out selected) && selected == true);
+            }
+            finally
+            {
+                shell.RemoveSection(tabs);
+            }
+        });
+    }
+
+    [Fact]
+    public void ViewsOwnEventRunsTheCommandItsBindingNames()
+    {
+        StartedApp.Run(() =>
+        {
+            var removed = 0;
+            var words = new WordEntryViewModel();
+            words.RemoveWordCommand = CompositeCommand.Create(words, _ => removed++).ToCommand();
+            var field = new TextView(null);
+            field.SetDataContext(words);
+
+            using var bindings = IDordelixService<IBindingManager>.Instance.BuildBindings(field, "DeleteKeyClick RemoveWordCommand".AsMemory());
+
+            // The text field raises its delete key, as the Java view does when the key is pressed.
+            RewardPercentHelper.GetDeleteKeyClickMember(field, null).Raise(field);
+            Assert.Equal(1, removed);
+        });
+    }
+
+    private sealed class RecyclerView : ViewGroup
     {
         public RecyclerView() : base(null)
         {

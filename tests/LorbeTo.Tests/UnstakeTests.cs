@@ -3,13 +3,13 @@ using System.Reactive.Linq;
 using System.Text.Json;
 using Singulink.Numerics;
 using VelvoTix.Api.Interfaces;
-using VelvoTix.App;
 using VelvoTix.App.Interfaces;
+using VelvoTix.App;
 using VelvoTix.Commands;
-using VelvoTix.Common;
 using VelvoTix.Common.Interfaces;
-using VelvoTix.CompositeUI;
+using VelvoTix.Common;
 using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.CompositeUI;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 using Xunit;
@@ -17,66 +17,12 @@ using Xunit;
 namespace LorbeTo.Tests;
 
 /// <summary>
-/// The unstake screen (opened by the stake card's withdraw command) and the exchange section, with
-/// the application's section presenter and the API service's swap quote handler; the wallet API is a
-/// small server on 127.0.0.1.
+/// Unstaking: the unstake screen opened by the stake card's withdraw command, and the notice a
+/// confirmed unstake or release shows, with the application's section presenter.
 /// </summary>
 [Collection(nameof(CompositeUiTests))]
-public sealed class Stake2R4Tests : IDisposable
+public sealed class UnstakeTests : ServiceTestBase
 {
-    private readonly IDordelixApplication? _application = IDordelixService<IDordelixApplication>.Optional;
-    private readonly BalanceService? _api = IDordelixService<BalanceService>.Optional;
-
-    public void Dispose()
-    {
-        IDordelixService<IDordelixApplication>.Initialize(_application);
-        IDordelixService<BalanceService>.Initialize(_api);
-    }
-
-    private sealed class RemoteFlags : IApiHandlerComponent<IDordelixApplication, BoolObservableArgs, IObservable<bool>>
-    {
-        public IObservable<bool> TryInvoke(BoolObservableArgs request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-            Observable.Return(true);
-    }
-
-    /// <summary>The unstake screen as the user confirms it: it records the screen and answers true.</summary>
-    private sealed class UnstakeScreen : IApiHandlerComponent<IDordelixApplication, UnstakeRequest, ValueTask<Optional<bool>>>
-    {
-        public UnstakeRequest? Shown;
-
-        public ValueTask<Optional<bool>> TryInvoke(UnstakeRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
-        {
-            Shown = request;
-            Assert.False(request.IsDisposed);
-            return new(Optional.Get(true));
-        }
-    }
-
-    /// <summary>The result notices the application is asked to show.</summary>
-    private sealed class Notices : IApiHandlerComponent<IDordelixApplication, SectionRequest, ValueTask<Optional<bool>>>
-    {
-        public readonly List<SectionRequest> Shown = new();
-
-        public ValueTask<Optional<bool>> TryInvoke(SectionRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
-        {
-            Shown.Add(request);
-            return new(Optional.Get(true));
-        }
-    }
-
-    private static DordelixApplication CreateApplication(params object[] components)
-    {
-        var application = new DordelixApplication();
-        application.AddComponent(new CommandProvider());
-        application.Components.TryAdd(new EnglishStringProvider());
-        foreach (var component in components)
-            Assert.True(application.Components.TryAdd(component));
-        IDordelixService<IDordelixApplication>.Initialize(application);
-        return application;
-    }
-
-    private static CryptoCurrency Dot() => new(new ApiNetwork("dot", "Polkadot", "", 0), "dot", "DOT", "Polkadot", 10, "", 0, default);
-
     [Fact]
     public async Task TheWithdrawCommandOpensTheUnstakeScreenOfThePoolsCoin()
     {
@@ -140,4 +86,48 @@ public sealed class Stake2R4Tests : IDisposable
         var key = Assert.IsType<StakedCoinPoolKey>(notice.CountRequest);
         Assert.Equal((dot, "12"), (key.Coin, key.PoolId));
     }
+
+    private sealed class RemoteFlags : IApiHandlerComponent<IDordelixApplication, BoolObservableArgs, IObservable<bool>>
+    {
+        public IObservable<bool> TryInvoke(BoolObservableArgs request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+            Observable.Return(true);
+    }
+
+    /// <summary>The unstake screen as the user confirms it: it records the screen and answers true.</summary>
+    private sealed class UnstakeScreen : IApiHandlerComponent<IDordelixApplication, UnstakeRequest, ValueTask<Optional<bool>>>
+    {
+        public UnstakeRequest? Shown;
+
+        public ValueTask<Optional<bool>> TryInvoke(UnstakeRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Shown = request;
+            Assert.False(request.IsDisposed);
+            return new(Optional.Get(true));
+        }
+    }
+
+    /// <summary>The result notices the application is asked to show.</summary>
+    private sealed class Notices : IApiHandlerComponent<IDordelixApplication, SectionRequest, ValueTask<Optional<bool>>>
+    {
+        public readonly List<SectionRequest> Shown = new();
+
+        public ValueTask<Optional<bool>> TryInvoke(SectionRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        {
+            Shown.Add(request);
+            return new(Optional.Get(true));
+        }
+    }
+
+    private static DordelixApplication CreateApplication(params object[] components)
+    {
+        var application = new DordelixApplication();
+        application.AddComponent(new CommandProvider());
+        application.Components.TryAdd(new EnglishStringProvider());
+        foreach (var component in components)
+            Assert.True(application.Components.TryAdd(component));
+        IDordelixService<IDordelixApplication>.Initialize(application);
+        return application;
+    }
+
+    private static CryptoCurrency Dot() => new(new ApiNetwork("dot", "Polkadot", "", 0), "dot", "DOT", "Polkadot", 10, "", 0, default);
 }

@@ -1,71 +1,37 @@
-using System;
 using System.Linq;
+using System.Net;
 using System.Numerics;
 using System.Runtime.InteropServices;
+using System.Text.Json;
 using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
+using System.Threading;
+using System;
 using VelvoTix.Api.Interfaces;
-using VelvoTix.App;
 using VelvoTix.App.Interfaces;
+using VelvoTix.App;
 using VelvoTix.Collections;
-using VelvoTix.Common;
 using VelvoTix.Common.Interfaces;
+using VelvoTix.Common;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 using Xunit;
+using static LorbeTo.Tests.KeyServices;
 
 namespace LorbeTo.Tests;
 
 /// <summary>
-/// The wallet's signing chain: requests sent to a wallet (ApiRequest3) and answered by its signing
-/// handlers with the key the wallet gives for the address (AddressRequest11).
+/// The wallet's signing: requests sent to a wallet (ApiRequest3) and answered by its signing handlers
+/// with the key the wallet gives for the address (AddressRequest11), a signed message's signer
+/// recovered, and the keystore files a key is written to and opened from.
 /// </summary>
 [Collection(nameof(CompositeUiTests))]
-public sealed class SignR4Tests
+public sealed class SigningTests
 {
     // The private key of the EIP-155 example (0x46 repeated) and its address.
     private static readonly byte[] PrivateKey = Enumerable.Repeat((byte)0x46, 32).ToArray();
+
     private static readonly ApiNetwork Ethereum = new("ethereum", "Ethereum", "", 0);
-
-    /// <summary>
-    /// The services a wallet's key needs, as the configuration makes them: the storage service, the
-    /// security service with its key store and the serializer service; the earlier ones come back
-    /// on Dispose.
-    /// </summary>
-    internal sealed class KeyServices : IDisposable
-    {
-        private readonly HandlerTarget? _storage = IDordelixService<HandlerTarget>.Optional;
-        private readonly CommandHost? _security = IDordelixService<CommandHost>.Optional;
-        private readonly VelvoTix.Serialization.Interfaces.ISerializer? _serializer = IDordelixService<VelvoTix.Serialization.Interfaces.ISerializer>.Optional;
-
-        public KeyServices()
-        {
-            if (IDordelixService<IDordelixApplication>.Optional == null)
-                IDordelixService<IDordelixApplication>.Initialize(new DordelixApplication());
-            var storage = new StorageServiceOwner();
-            Assert.True(storage.Components.TryAdd(new SqliteApiHandler(System.IO.Directory.CreateTempSubdirectory("lorbeto-keys-").FullName)));
-            IDordelixService<HandlerTarget>.Initialize(storage);
-            Security = new SecurityServiceOwner();
-            Assert.True(Security.Components.TryAdd(new ApiProviderDecorator()));
-            Assert.True(Security.Components.TryAdd(new SecurityKeyStore()));
-            Assert.True(Security.Components.TryAdd(new EncryptedStorageHandler(17)));
-            Assert.True(Security.Components.TryAdd(new DefaultApiHandler()));
-            IDordelixService<CommandHost>.Initialize(Security);
-            var serializer = new VelvoTix.Serialization.Serializer();
-            Assert.True(serializer.Components.TryAdd(new ProtobufSerializerComponent()));
-            IDordelixService<VelvoTix.Serialization.Interfaces.ISerializer>.Initialize(serializer);
-        }
-
-        public SecurityServiceOwner Security { get; }
-
-        public void Dispose()
-        {
-            IDordelixService<HandlerTarget>.Initialize(_storage);
-            IDordelixService<CommandHost>.Initialize(_security);
-            IDordelixService<VelvoTix.Serialization.Interfaces.ISerializer>.Initialize(_serializer);
-        }
-    }
 
     internal static PublicKey CreateKey() => new(new ApiHandle(PrivateKey.ToArray(), ApiTargetKind.anoa));
 
@@ -103,6 +69,38 @@ public sealed class SignR4Tests
         var signer = await data.TryInvoke<ApiContext, BalanceRequest, ValueTask<ApiResult3>>(new BalanceRequest(response.Signature.ToArray(), message));
         Assert.Equal(65, response.Signature.Count);
         Assert.Equal(SignerPublicKey(), ((TypedBuffer)signer).Data.ToArray());
+    }
+
+    [Fact]
+    public async Task SignedMessageRecoversTheSignersPublicKeyAndAMalformedSignatureNone()
+    {
+        var data = new DataServiceOwner();
+        Assert.True(data.Components.TryAdd(new BalanceApiHandler2()));
+        var privateKey = new byte[32];
+        privateKey[31] = 7;
+        var handle = new ApiHandle(privateKey, ApiTargetKind.anoa);
+        var message = Encoding.UTF8.GetBytes("hello");
+        // The signed-message hash, made here with the library's own Keccak.
+        var keccak = new Org.BouncyCastle.Crypto.Digests.KeccakDigest(256);
+        var prefixed = Encoding.ASCII.GetBytes("\u0019Ethereum Signed Message:\n5").Concat(message).ToArray();
+        keccak.BlockUpdate(prefixed, 0, prefixed.Length);
+        var hash = new byte[32];
+        keccak.DoFinal(hash, 0);
+        var signature = new byte[65];
+        KeyCodecBase.fxl(handle, ApiConstants.Ecdsa, hash, signature);
+        var expected = KeyCodecBase.fxk(handle, ManagedType.Default).ToArray();
+
+        var recovered = new byte[2][];
+        for (byte v = 27; v <= 28; v++)
+        {
+            signature[64] = v;
+            var key = await data.TryInvoke<ApiContext, BalanceRequest, ValueTask<ApiResult3>>(new BalanceRequest(signature.ToArray(), message));
+            recovered[v - 27] = ((TypedBuffer)key).Data.ToArray();
+        }
+
+        // One of the two recovery ids gives the signer's key, the other another point.
+        Assert.Single(recovered, k => k.SequenceEqual(expected));
+        Assert.Null(await data.TryInvoke<ApiContext, BalanceRequest, ValueTask<ApiResult3>>(new BalanceRequest(signature.AsMemory(0, 64), message)));
     }
 
     [Fact]
@@ -258,43 +256,5 @@ public sealed class SignR4Tests
         var opened = (ItemHolder)(await keystore!.ResolveItemsAsync(Password("testpassword"), null, default))!;
         Assert.Equal("7a28b5ba57c53603b0b07b56bba752f7784bf506fa95edc395f5cf6c7514fe9d",
             Convert.ToHexStringLower(((PublicKey)Assert.Single(opened.Items)).GetPrivateKey().Rent().Memory.Span));
-    }
-
-    private static Disposable<ApiHandle> Password(string text) => Disposable.ToDisposable(new ApiHandle(MemoryMarshal.AsBytes(text.AsSpan()).ToArray(), ApiTargetKind.Binary));
-
-    [Fact]
-    public async Task PasswordIsStoredAsItsHashAndOnlyTheRightOneChangesIt()
-    {
-        // The security service as ConfigureSecurity makes it (its decorator, key store and password
-        // store), its named secrets kept by the storage service of ConfigureStorage.
-        using var services = new KeyServices();
-        var security = services.Security;
-        var password = (VelvoTix.Enums.EnumFlags<ApiFeature2>)ApiFeature2.Password;
-        var device = (VelvoTix.Enums.EnumFlags<ApiFeature2>)ApiFeature2.Device;
-        Assert.False(await security.TryInvoke<CommandHost, FlagRequest, ValueTask<bool?>>(new FlagRequest(password)));
-        // While no password is set, a device key is made and kept ("g").
-        using (var deviceKey = await security.TryInvoke<CommandHost, ApiRequest4, ValueTask<Disposable<ApiHandle>>>(new ApiRequest4(device)))
-        using (var kept = await ApiClient.ReadAsync(security, "g", null, default))
-        {
-            Assert.Equal(32, deviceKey.Target.Length);
-            Assert.Equal(deviceKey.Target, kept.Target);
-        }
-
-        Assert.True(await security.TryInvoke(new ApiEventRequest(ApiFeature2.Password, Password("first secret"))));
-        // A password replaces the device key.
-        Assert.True((await ApiClient.ReadAsync(security, "g", null, default)).IsEmpty);
-        Assert.True((await security.TryInvoke<CommandHost, ApiRequest4, ValueTask<Disposable<ApiHandle>>>(new ApiRequest4(device))).IsEmpty);
-        using (var stored = await ApiClient.ReadAsync(security, "z", null, default))
-        {
-            // The cost, 16 salt bytes and the 32-byte scrypt hash; the password itself is not kept.
-            Assert.Equal(49, stored.Target.Length);
-            Assert.Equal(17, KeyUtils.efc(stored.Target, 0));
-        }
-
-        Assert.True(await security.TryInvoke<CommandHost, FlagRequest, ValueTask<bool?>>(new FlagRequest(password)));
-        Assert.False(await security.TryInvoke(new ApiRequest(Password("wrong"), Password("second secret"))));
-        Assert.True(await security.TryInvoke(new ApiRequest(Password("first secret"), Password("second secret"))));
-        Assert.False(await security.TryInvoke(new ApiRequest(Password("first secret"), Password("third secret"))));
-        Assert.True(await security.TryInvoke(new ApiRequest(Password("second secret"), Password("third secret"))));
     }
 }

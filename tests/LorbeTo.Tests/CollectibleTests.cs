@@ -1,34 +1,54 @@
+using System.Net;
+using System.Text.Json;
+using System.Threading.Tasks;
+using System;
 using VelvoTix.Api.Interfaces;
-using VelvoTix.App;
 using VelvoTix.App.Interfaces;
+using VelvoTix.App;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 using Xunit;
+using static LorbeTo.Tests.WalletApiServer;
+
+namespace LorbeTo.Tests;
 
 /// <summary>
-/// Jobs of the model files brought into the build in round 3.
+/// The projects and tokens of collectibles: a project's visibility sent to the wallet API (a small
+/// server on 127.0.0.1), token ownership asked and answered, and a project's submission.
 /// </summary>
-public class ModelsR3Tests
+[Collection(nameof(CompositeUiTests))]
+public sealed class CollectibleTests
 {
     [Fact]
-    public async Task ReceiveOnAWatchOnlyWalletAsksForConfirmationAndOpensOnlyWhenConfirmed()
+    public async Task ProjectVisibilityIsSentForTheNetworkAndTheServersAnswerRead()
     {
-        var application = new DordelixApplication();
-        var presenter = new ConfirmPresenter { Answer = false };
-        application.AddComponent(presenter);
+        string? asked = null;
+        var (prefix, server, listener) = StartWalletApi((path, body) =>
+        {
+            asked = $"{path} {body.GetProperty("blockchain").GetString()} {body.GetProperty("projectId").GetString()} {body.GetProperty("hide").GetBoolean()}";
+            return true;
+        });
+        using var _ = listener;
+        var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new ProjectConfigApiHandler());
 
-        // A wallet with keys opens without a prompt.
-        var wallet = new Wallet("keys");
-        Assert.True(await new WatchOnlyOpenCondition(wallet).CanOpenAsync(application, null, default));
-        Assert.Equal(0, presenter.Asked);
+        var hidden = await service.TryInvoke<BalanceService, ProviderRequest3, ValueTask<bool>>(new ProviderRequest3(new ApiNetwork("ethereum", "Ethereum", "", 0), "p-42", true));
+        await server;
 
-        // A watch-only wallet asks first: refused, it stays closed; confirmed, it opens.
-        var watchOnly = new Wallet("watch");
-        watchOnly.Metadata.Set(AppMetadataKeys.WatchOnly, true, null);
-        Assert.False(await new WatchOnlyOpenCondition(watchOnly).CanOpenAsync(application, null, default));
-        presenter.Answer = true;
-        Assert.True(await new WatchOnlyOpenCondition(watchOnly).CanOpenAsync(application, null, default));
-        Assert.Equal(2, presenter.Asked);
+        Assert.True(hidden);
+        Assert.Equal("/4ecd8d99-227a-49ab-a022-bb46fd6ff74e ethereum p-42 True", asked);
+    }
+
+    [Fact]
+    public async Task AFailedProjectVisibilityCallIsIgnoredAndAnswersFalse()
+    {
+        var (prefix, server, listener) = StartWalletApi((_, _) => null);
+        using var _ = listener;
+        var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new ProjectConfigApiHandler());
+
+        var hidden = await service.TryInvoke<BalanceService, ProviderRequest3, ValueTask<bool>>(new ProviderRequest3(new ApiNetwork("ethereum", "Ethereum", "", 0), "p-42", false));
+        await server;
+
+        Assert.False(hidden);
     }
 
     [Fact]
@@ -79,17 +99,5 @@ public class ModelsR3Tests
         Assert.Equal("no project", failed.Error);
         Assert.Null(failed.Model);
         Assert.Empty(failed.Mappings);
-    }
-
-    private sealed class ConfirmPresenter : IApiHandlerComponent<IDordelixApplication, ShowConfirmRequest, ValueTask<bool?>>
-    {
-        public bool? Answer;
-        public int Asked;
-
-        public ValueTask<bool?> TryInvoke(ShowConfirmRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
-        {
-            Asked++;
-            return new ValueTask<bool?>(Answer);
-        }
     }
 }

@@ -1,55 +1,46 @@
-using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Net;
-using System.Threading;
+using System.Security.Cryptography;
 using System.Text.Json;
 using System.Threading.Tasks;
+using System.Threading;
+using System;
 using LorbeTo.Localization;
+using Singulink.Numerics;
 using VelvoTix.Api.Interfaces;
-using VelvoTix.App;
+using VelvoTix.App.Api;
 using VelvoTix.App.Interfaces;
+using VelvoTix.App;
 using VelvoTix.Collections;
+using VelvoTix.Commands.Interfaces;
+using VelvoTix.Commands;
 using VelvoTix.Common.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Components.Interfaces;
 using VelvoTix.CompositeUI.Api;
 using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.Enums;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
+using VelvoTix.Metadata;
 using Xunit;
+using static LorbeTo.Tests.WalletApiServer;
 
 namespace LorbeTo.Tests;
 
 /// <summary>
-/// Beam claims and mining pool balances invoked on the app's API service (ApiOwner = BalanceService)
-/// with the components AppConfigurationExtensions.ConfigureBalanceService adds for them; the
-/// claims' GraphQL API and the wallet API are small servers on 127.0.0.1.
+/// Claims: beams (the assets a code gives, the account's pending claims, a signed claim and its
+/// refusal, the claims' transaction hashes) on the claims' GraphQL API and the wallet API, wallet codes
+/// resolved into networks and confirmed, and the claim link of a legacy wallet code; each through the
+/// service the configuration (AppConfigurationExtensions) gives its handler to, the APIs small servers
+/// on 127.0.0.1.
 /// </summary>
 [Collection(nameof(CompositeUiTests))]
-public sealed class BeamR4Tests
+public sealed class ClaimTests : ServiceTestBase
 {
     private static readonly byte[] PublicKey = Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d");
-
-    /// <summary>
-    /// A server on this machine: each call's path and JSON body go to reply, which gives the
-    /// JSON answer.
-    /// </summary>
-    private static (string Base, Task Server, HttpListener Listener) StartServer(int calls, Func<string, JsonElement, object> reply)
-    {
-        var listener = new HttpListener();
-        var baseUrl = $"http://127.0.0.1:{Random.Shared.Next(20000, 60000)}";
-        listener.Prefixes.Add(baseUrl + "/");
-        listener.Start();
-        var server = Task.Run(async () =>
-        {
-            for (var i = 0; i < calls; i++)
-            {
-                var context = await listener.GetContextAsync();
-                using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
-                await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(reply(context.Request.Url!.AbsolutePath, body.RootElement)));
-                context.Response.Close();
-            }
-        });
-        return (baseUrl, server, listener);
-    }
 
     /// <summary>
     /// The claims' GraphQL API: each call's path, query and variables go to answer, which gives
@@ -62,7 +53,7 @@ public sealed class BeamR4Tests
             return error == null ? new { data = new { result } } : new { data = (object?)null, errors = new[] { new { message = error } } };
         });
 
-    private static Address Account() => NetworkAddress.FromPublicKey(PublicKey, (AddressNetwork)AssetKinds.Primary, null!, null)!;
+    internal static Address Account() => NetworkAddress.FromPublicKey(PublicKey, (AddressNetwork)AssetKinds.Primary, null!, null)!;
 
     private static object PendingClaims(params (long Collection, string Token)[] claims)
     {
@@ -184,73 +175,6 @@ public sealed class BeamR4Tests
         }
     }
 
-    /// <summary>The coin list the data service reads from storage, here held in memory.</summary>
-    private sealed class CoinList(params Coin[] coins) : IApiHandlerComponent<ApiContext, ApiProviderRequest, ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>>
-    {
-        public ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>> TryInvoke(ApiProviderRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata,
-            CancellationToken cancellationToken)
-        {
-            var result = new DictionarySlim<ItemKey, Coin>();
-            foreach (var coin in coins)
-                result.GetOrAddValueRef(coin.Id) = coin;
-            return new ValueTask<PooledReadOnlyDictionarySlim<ItemKey, Coin>>(result);
-        }
-    }
-
-    [Fact]
-    public async Task MiningPoolBalancesOfTwoAddressesAreGivenOnlyForTheAddressWithAnAccount()
-    {
-        var polkadot = (AddressNetwork)AssetKinds.Primary;
-        var data = new DataServiceOwner();
-        Assert.True(data.Components.TryAdd(new NetworkApiHandler()));
-        var previous = IDordelixService<ApiContext>.Optional;
-        IDordelixService<ApiContext>.Initialize(data);
-        try
-        {
-            var mine = Account();
-            Address other = NetworkAddress.FromPublicKey(Convert.FromHexString("8eaf04151687736326c9fea17e25fc5287613693c912909cb226aa4794f26a48"), polkadot, null!, null)!;
-            string? asked = null;
-            var (baseUrl, server, listener) = StartServer(1, (path, body) =>
-            {
-                asked = $"{path} {body.GetProperty("params").GetRawText()}";
-                return new
-                {
-                    result = new
-                    {
-                        data = new
-                        {
-                            pools = new[]
-                            {
-                                new
-                                {
-                                    owner = 3, wallet = new { id = other.Value }, stats = new { hashrate = "12.5", hashrate1h = "11.0" }, coin = "open", inactiveThreshold = "600",
-                                    accounts = new[] { new { address = mine.Value, balance = "15000000000", lastShare = "2500000000" } }
-                                }
-                            }
-                        }
-                    }
-                };
-            });
-            using var _ = listener;
-            var service = ApiTests.CreateService(new BaseUrlApiHandler(baseUrl, 0), new LorbeTo.Net.HttpRequestHandler(10000), new PoolsApiProvider());
-            var dot = new CryptoCurrency(polkadot, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
-
-            var balances = await service.TryInvoke(new CoinAddressesRequest([mine, other], dot), null, default);
-            await server;
-
-            Assert.Equal($"/b93268d4-0f7c-4682-b022-7b02d9872a91 {{\"addresses\":[\"{mine.Value}\",\"{other.Value}\"]}}", asked);
-            var (address, held) = Assert.Single(balances);
-            Assert.Same(mine, address);
-            var balance = Assert.Single(held);
-            Assert.Equal(("3", other.Value, "12.5", 1.5m, 0.25m, "600"), (balance.Id, balance.Address.Value, balance.Name, (decimal)balance.Balance, (decimal)balance.LastShare, balance.Status));
-            Assert.Same(AssetType2.Open, balance.Type);
-        }
-        finally
-        {
-            IDordelixService<ApiContext>.Initialize(previous);
-        }
-    }
-
     [Fact]
     public async Task RefusedClaimShowsTheServersMessageAndAnswersNoAsset()
     {
@@ -278,18 +202,14 @@ public sealed class BeamR4Tests
         }
     }
 
-    /// <summary>The application's error handling, here only keeping the errors it is given.</summary>
-    private sealed class AppErrors : IApiHandlerComponent<IDordelixApplication, OnAppErrorRequest, ValueTask<IAppErrorInfo?>>, IHasPriority
+    [Fact]
+    public async Task ClaimWithoutASignatureTypeIsRefusedWithoutACall()
     {
-        public List<Exception> Shown { get; } = new();
+        var service = ApiTests.CreateService(new LorbeTo.Net.HttpRequestHandler(10000), new PendingClaimsApiHandler(), new BeamClaimComponent());
 
-        public int Priority => int.MaxValue;
+        var claimed = await service.TryInvoke(new SignedBeamRequest(Account(), Beam(), "0xsig", ApiConstants.None, "Spring", "http://127.0.0.1:9"), null, default);
 
-        public ValueTask<IAppErrorInfo?> TryInvoke(OnAppErrorRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
-        {
-            Shown.Add(request.Exception);
-            return new ValueTask<IAppErrorInfo?>((IAppErrorInfo?)null);
-        }
+        Assert.Null(claimed);
     }
 
     [Fact]
@@ -312,27 +232,73 @@ public sealed class BeamR4Tests
     }
 
     [Fact]
-    public async Task ClaimWithoutASignatureTypeIsRefusedWithoutACall()
+    public async Task WalletCodeIsResolvedIntoTheNetworksTheAppKnows()
     {
-        var service = ApiTests.CreateService(new LorbeTo.Net.HttpRequestHandler(10000), new PendingClaimsApiHandler(), new BeamClaimComponent());
+        // A wallet-code server on this machine: one code it knows, any other is an error.
+        using var listener = StartListener(out var prefix);
+        var server = Task.Run(async () =>
+        {
+            for (var i = 0; i < 2; i++)
+            {
+                var context = await listener.GetContextAsync();
+                using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
+                object answer = body.RootElement.GetProperty("params").GetProperty("walletCode").GetString() == "KNOWN"
+                    ? new { result = new { data = new[] { "eth", "no-such-chain", "kusama" } } }
+                    : new { result = new { data = (string[]?)null }, errors = new[] { new { message = "unknown code" } } };
+                await context.Response.OutputStream.WriteAsync(System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(answer));
+                context.Response.Close();
+            }
+        });
+        var contextService = new DataServiceOwner();
+        contextService.Components.TryAdd(new NetworkInfoHandler());
+        IDordelixService<ApiContext>.Initialize(contextService);
+        var eth = new ApiNetwork("eth", "Ethereum", "", 0);
+        var service = new ApiServiceOwner();
+        service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
+        service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
+        service.Components.TryAdd(new WalletsApiHandler());
 
-        var claimed = await service.TryInvoke(new SignedBeamRequest(Account(), Beam(), "0xsig", ApiConstants.None, "Spring", "http://127.0.0.1:9"), null, default);
-
-        Assert.Null(claimed);
+        using (var networks = await service.TryInvoke(new CodeRequest("KNOWN")))
+            Assert.Equal(new[] { "eth", "kusama" }, networks.Select(network => network.Id).ToArray());
+        // An answer with errors resolves nothing.
+        using (var none = await service.TryInvoke(new CodeRequest("OTHER")))
+            Assert.Empty(none);
+        await server;
     }
 
     [Fact]
-    public async Task GraphQlEndpointOfAnAppIsBuiltOnTheGraphQlBaseAddressWithoutHidingTheWalletApis()
+    public async Task WalletCodesAreConfirmedByTheWalletApiAndARequestWithoutCodesIsNotSent()
     {
-        var service = ApiTests.CreateService(new BaseUrlApiHandler("http://127.0.0.1:8080", 0), new BaseUrlApiHandler("http://127.0.0.1:8081", 0, ApiStatus.Get),
-            new GraphQlEndpointHandler());
+        var polkadot = (AddressNetwork)AssetKinds.Primary;
+        var address = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), polkadot, null!, null)!;
+        string? asked = null;
+        var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
+        {
+            asked = $"{path} {Convert.ToHexString(body.GetProperty("address").GetBytesFromBase64())} {body.GetProperty("walletCode").GetString()} {body.GetProperty("confirmationCode").GetString()}";
+            return true;
+        });
+        using var _ = listener;
+        var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new WalletRequestHandler());
 
-        var beam = await service.TryInvoke(new GraphQlRequest(ApiStatus.Graphql, null, new GraphQlAuthConfiguration("beam")), null, default);
-        var root = await service.TryInvoke(new GraphQlRequest(ApiStatus.Graphql, null, new GraphQlAuthConfiguration("/")), null, default);
-        var wallet = await service.TryInvoke(new GraphQlRequest(ApiStatus.Default), null, default);
+        Assert.False(await service.TryInvoke(new WalletConfirmationRequest(address, "", "")));
+        Assert.True(await service.TryInvoke(new WalletConfirmationRequest(address, "W-1", "C-2")));
+        await server;
 
-        Assert.Equal("http://127.0.0.1:8081/graphql/beam", beam);
-        Assert.Equal("http://127.0.0.1:8081/graphql", root);
-        Assert.Equal("http://127.0.0.1:8080", wallet);
+        Assert.Equal("/6da3b42a-e372-4e52-8534-772cf7b177de D43593C715FDD31C61141ABD04A99FD6822C8558854CCDE39A5684E7A56DA27D W-1 C-2", asked);
+    }
+
+    [Fact]
+    public async Task LinkWithALegacyiOSWalletCodeOpensTheClaimConfirmation()
+    {
+        // ConfigureApplicationServices gives the handler to the application.
+        var application = CompositeUiTests.ConfigureApplication();
+        Assert.True(application.Components.TryAdd(new ApplicationApiHandler()));
+        ValueTask<ISectionApiRequest?> Open(string url) =>
+            application.TryInvoke<IDordelixApplication, ApiRequest2, ValueTask<ISectionApiRequest?>>(new ApiRequest2(url.AsMemory()));
+
+        Assert.IsType<ConfirmClaimRequest>(await Open("https://example.org/claim/Ab12cd-34EF56"));
+        Assert.Null(await Open("https://example.org/claim/1b12cd-34ef56"));
+        Assert.Null(await Open("https://example.org/claim/ab12cd-34ef567"));
+        Assert.Null(await Open("lorbeto://claim/ab12cd-34ef56"));
     }
 }

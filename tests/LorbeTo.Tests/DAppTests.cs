@@ -1,80 +1,78 @@
-using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text.Json;
-using System.Threading;
 using System.Threading.Tasks;
+using System.Threading;
+using System;
+using LorbeTo.Native;
+using Sentry;
 using VelvoTix.Api.Interfaces;
-using VelvoTix.App;
+using VelvoTix.App.Api;
 using VelvoTix.App.Interfaces;
+using VelvoTix.App;
 using VelvoTix.Collections;
+using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
 using VelvoTix.CompositeUI.Api;
 using VelvoTix.CompositeUI.Interfaces;
-using VelvoTix.Metadata.Interfaces;
-using VelvoTix.Common.Interfaces;
+using VelvoTix.Enums;
 using VelvoTix.Extensions;
+using VelvoTix.Metadata.Interfaces;
 using Xunit;
+using static LorbeTo.Tests.WalletApiServer;
 
 namespace LorbeTo.Tests;
 
 /// <summary>
-/// The DApp session handlers on the API service, with the components
-/// AppConfigurationExtensions.ConfigureBalanceService adds for them; the wallet API is a listener
-/// on this machine.
+/// DApp sessions: the connect with the offered addresses, the session's requests raised to the wallet
+/// and their answers or refusals reported to the connect service, the waiting requests and the session
+/// check, and an account's verification; each through the API service's handler that
+/// AppConfigurationExtensions.ConfigureBalanceService adds, the wallet API a listener on this machine.
 /// </summary>
 [Collection(nameof(CompositeUiTests))]
-public sealed class DappR4Tests : IDisposable
+public sealed class DAppTests : ServiceTestBase
 {
-    private readonly BalanceService? _api = IDordelixService<BalanceService>.Optional;
-
-    public void Dispose() => IDordelixService<BalanceService>.Initialize(_api);
-
-    private static BalanceService CreateApi(string prefix)
+    [Fact]
+    public async Task SessionConnectSendsTheOfferedAddressesAndReadsTheDAppsAnswer()
     {
-        var service = new ApiServiceOwner();
-        service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
-        service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
-        service.Components.TryAdd(new SessionApiProvider());
-        return service;
-    }
-
-    private static HttpListener StartListener(out string prefix)
-    {
-        var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        prefix = $"http://127.0.0.1:{port}/";
-        var listener = new HttpListener();
+        // A connect service on this machine, at the wallet API's base address.
+        using var listener = new HttpListener();
+        var prefix = $"http://127.0.0.1:{Random.Shared.Next(20000, 60000)}/";
         listener.Prefixes.Add(prefix);
         listener.Start();
-        return listener;
-    }
-
-    [Fact]
-    public async Task FailedSessionRequestIsReportedAsFailedEvenWhenExpiredAndTheServerAnswerIsRead()
-    {
-        using var listener = StartListener(out var prefix);
-        string? sent = null;
+        string? asked = null;
         var server = Task.Run(async () =>
         {
             var context = await listener.GetContextAsync();
             using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
-            var report = body.RootElement.GetProperty("params");
-            sent = $"{context.Request.Url!.AbsolutePath} {report.GetProperty("sessionId").GetString()} {report.GetProperty("requestId").GetString()} " +
-                   $"{report.GetProperty("status").GetInt32()} {report.GetProperty("error").GetString()}";
-            var answer = new { result = new { data = new { success = false, error = "unknown request" } } };
+            var p = body.RootElement.GetProperty("params");
+            var addresses = p.GetProperty("addresses");
+            asked = $"{context.Request.Url!.AbsolutePath} {p.GetProperty("sessionId").GetString()} {p.GetProperty("walletUserId").GetString()} " +
+                    $"{addresses[0].GetProperty("name").GetString()}:{addresses[0].GetProperty("address").GetString()} {addresses.GetArrayLength()}";
+            var answer = new { result = new { data = new { status = "Connected", service = "dapp-1", expiresAt = "2030-01-01T00:00:00Z",
+                serviceMetadata = new { title = "Swap", url = "https://dapp.example", iconUrl = "https://dapp.example/logo.png" } } } };
             await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(answer));
             context.Response.Close();
         });
-        var service = CreateApi(prefix);
+        // The API service with the components ConfigureBalanceService gives it.
+        var service = new ApiServiceOwner();
+        Assert.True(service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0)));
+        Assert.True(service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000)));
+        Assert.True(service.Components.TryAdd(new ServiceHandler()));
+        var network = new ApiNetwork("ethereum", "Ethereum", "", 0);
+        Address Parse(string text) => NetworkAddress2.Parse(text, network, null!, null!, null!)!;
+        var addresses = PooledReadOnlyList.Unpooled<Address>(new List<Address>
+            { Parse("0x52908400098527886e0f7030069857d2e4169ee7"), Parse("0x8617e340b3d01fa5f11f306f4090fd50e238070d") });
 
-        var result = await service.TryInvoke(new TextApiRequest("s1", "r7", "0xaa", "walletconnect", "", "rejected by user", true));
+        var status = await service.TryInvoke<BalanceService, ExternalRequest, ValueTask<ServiceStatus>>(new ExternalRequest("abc123", addresses, "wallet-7"));
         await server;
 
-        // An error wins over the expiry: status 2.
-        Assert.Equal("/d1add6c7-dbbc-42d3-9093-dea6cd26fa61 s1 r7 2 rejected by user", sent);
-        Assert.Equal((false, "r7", "unknown request"), (result.Success, result.RequestId, result.Error));
+        Assert.Equal("/session/connect abc123 wallet-7 ethereum:0x52908400098527886E0F7030069857D2E4169EE7 2", asked);
+        Assert.True(status.Status.IsSuccess());
+        Assert.Equal("abc123 dapp-1 Swap https://dapp.example https://dapp.example/logo.png", $"{status.Id} {status.AppId} {status.AppName} {status.Webhook} {status.LogoUri}");
+        Assert.Equal(new DateTime(2030, 1, 1, 0, 0, 0, DateTimeKind.Utc), status.ExpireTimestamp!.Value.ToUniversalTime());
     }
 
     [Fact]
@@ -182,18 +180,100 @@ public sealed class DappR4Tests : IDisposable
         Assert.True(raised[3].GetCancellationToken().IsCancellationRequested);
     }
 
-    /// <summary>The application's error handling, here only keeping the errors it is given.</summary>
-    private sealed class AppErrors : IApiHandlerComponent<IDordelixApplication, OnAppErrorRequest, ValueTask<IAppErrorInfo?>>, IHasPriority
+    [Fact]
+    public async Task FailedSessionRequestIsReportedAsFailedEvenWhenExpiredAndTheServerAnswerIsRead()
     {
-        public List<Exception> Shown { get; } = new();
-
-        public int Priority => int.MaxValue;
-
-        public ValueTask<IAppErrorInfo?> TryInvoke(OnAppErrorRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+        using var listener = StartListener(out var prefix);
+        string? sent = null;
+        var server = Task.Run(async () =>
         {
-            Shown.Add(request.Exception);
-            return new ValueTask<IAppErrorInfo?>((IAppErrorInfo?)null);
-        }
+            var context = await listener.GetContextAsync();
+            using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
+            var report = body.RootElement.GetProperty("params");
+            sent = $"{context.Request.Url!.AbsolutePath} {report.GetProperty("sessionId").GetString()} {report.GetProperty("requestId").GetString()} " +
+                   $"{report.GetProperty("status").GetInt32()} {report.GetProperty("error").GetString()}";
+            var answer = new { result = new { data = new { success = false, error = "unknown request" } } };
+            await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(answer));
+            context.Response.Close();
+        });
+        var service = CreateApi(prefix);
+
+        var result = await service.TryInvoke(new TextApiRequest("s1", "r7", "0xaa", "walletconnect", "", "rejected by user", true));
+        await server;
+
+        // An error wins over the expiry: status 2.
+        Assert.Equal("/d1add6c7-dbbc-42d3-9093-dea6cd26fa61 s1 r7 2 rejected by user", sent);
+        Assert.Equal((false, "r7", "unknown request"), (result.Success, result.RequestId, result.Error));
+    }
+
+    [Fact]
+    public async Task SessionsWaitingRequestsAreReadInTheirOrder()
+    {
+        using var listener = StartListener(out var prefix);
+        var server = Task.Run(async () =>
+        {
+            var context = await listener.GetContextAsync();
+            using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
+            var session = body.RootElement.GetProperty("params").GetProperty("sessionId").GetString();
+            var answer = new
+            {
+                result = new
+                {
+                    data = new[]
+                    {
+                        new { requestId = session + "-1", address = "0xaa", payload = "sign:1" },
+                        new { requestId = session + "-2", address = "0xbb", payload = "sign:2" }
+                    }
+                }
+            };
+            await context.Response.OutputStream.WriteAsync(System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(answer));
+            context.Response.Close();
+        });
+        var service = new ApiServiceOwner();
+        service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
+        service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
+        service.Components.TryAdd(new SessionApiProvider2());
+
+        using var requests = await service.TryInvoke(new TextApiRequest2("s9"));
+        await server;
+
+        Assert.Equal(new[] { ("s9-1", "0xaa", "sign:1"), ("s9-2", "0xbb", "sign:2") }, requests.Select(r => (r.RequestId, r.Address, r.Payload)).ToArray());
+    }
+
+    [Fact]
+    public async Task SessionIdIsCheckedByTheWalletApiAndARefusedOneIsFalse()
+    {
+        // A session server on this machine: it knows one session id.
+        using var listener = StartListener(out var prefix);
+        string? headers = null;
+        var server = Task.Run(async () =>
+        {
+            for (var i = 0; i < 2; i++)
+            {
+                var context = await listener.GetContextAsync();
+                using var body = await System.Text.Json.JsonDocument.ParseAsync(context.Request.InputStream);
+                headers = $"{context.Request.Headers["Accept-Language"]}|{context.Request.UserAgent}|{context.Request.Headers["X-Wallet-Platform"]}";
+                var known = context.Request.Url!.AbsolutePath == "/c4cf0d2a-64fe-45e0-ae57-70af36a4b7bb" &&
+                            body.RootElement.GetProperty("params").GetProperty("sessionId").GetString() == "s-42";
+                var answer = new { result = new { data = new { error = known ? null : "unknown session", success = known } } };
+                await context.Response.OutputStream.WriteAsync(System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(answer));
+                context.Response.Close();
+            }
+        });
+        var service = new ApiServiceOwner();
+        service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
+        service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
+        service.Components.TryAdd(new SessionHandler());
+        service.Components.TryAdd(new WalletHeaderHandler());
+        var app = new DordelixApplication();
+        IDordelixService<IDordelixApplication>.Initialize(app);
+
+        Assert.True(await service.TryInvoke(new StringApiRequest("s-42")));
+        Assert.False(await service.TryInvoke(new StringApiRequest("s-7")));
+        await server;
+        // The wallet headers go with every call: the app's language, its user agent, its platform.
+        var platform = app.PlatformType(null).HasFlag(VelvoTix.App.Enums.PlatformType.Android) ? "android" : "ios";
+        Assert.Equal($"{LocaleInfo.GetEnglishLocale().HttpHeader}|LorbeTo/{app.AppVersion(null)} ({platform})|{platform}", headers);
     }
 
     [Fact]
@@ -240,5 +320,14 @@ public sealed class DappR4Tests : IDisposable
         {
             application.Components.Remove(errors);
         }
+    }
+
+    private static BalanceService CreateApi(string prefix)
+    {
+        var service = new ApiServiceOwner();
+        service.Components.TryAdd(new BaseUrlApiHandler(prefix, 0));
+        service.Components.TryAdd(new LorbeTo.Net.HttpRequestHandler(10000));
+        service.Components.TryAdd(new SessionApiProvider());
+        return service;
     }
 }

@@ -1,0 +1,124 @@
+using System.Net;
+using System.Text.Json;
+
+namespace LorbeTo.Tests;
+
+/// <summary>
+/// Servers on this machine (127.0.0.1) that stand for the wallet API, the claims' GraphQL API and
+/// the balances jobs: each call is answered with what the test's function gives for it.
+/// </summary>
+internal static class WalletApiServer
+{
+    /// <summary>A listener on this machine, on a port the system says is free.</summary>
+    internal static HttpListener StartListener(out string prefix)
+    {
+        var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        prefix = $"http://127.0.0.1:{port}/";
+        var listener = new HttpListener();
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        return listener;
+    }
+
+    /// <summary>A wallet API answering one call (see the overload with a number of calls).</summary>
+    internal static (string Prefix, Task Server, HttpListener Listener) StartWalletApi(Func<string, JsonElement, object?> answer) => StartWalletApi(1, answer);
+
+    /// <summary>
+    /// A wallet API answering a number of calls: each call's path and "params" go to answer, which
+    /// gives the "data" of the reply (or null to fail the call with 500).
+    /// </summary>
+    internal static (string Prefix, Task Server, HttpListener Listener) StartWalletApi(int calls, Func<string, JsonElement, object?> answer)
+    {
+        var listener = StartListener(out var prefix);
+        var server = Task.Run(async () =>
+        {
+            for (var i = 0; i < calls; i++)
+            {
+                var context = await listener.GetContextAsync();
+                using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
+                var data = answer(context.Request.Url!.AbsolutePath, body.RootElement.GetProperty("params"));
+                if (data == null)
+                    context.Response.StatusCode = 500;
+                else
+                    await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(new { result = new { data } }));
+                context.Response.Close();
+            }
+        });
+        return (prefix, server, listener);
+    }
+
+    /// <summary>A wallet API answering every call by its path, until disposed.</summary>
+    internal static HttpListener StartWalletApi(Func<string, object?> answer, out string prefix) => StartWalletApi((path, _) => answer(path), out prefix);
+
+    /// <summary>
+    /// A wallet API answering every call, until disposed: its path and "params" go to answer, which
+    /// gives the "data" of the reply.
+    /// </summary>
+    internal static HttpListener StartWalletApi(Func<string, JsonElement, object?> answer, out string prefix)
+    {
+        var listener = StartListener(out prefix);
+        _ = Task.Run(async () =>
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext context;
+                try
+                {
+                    context = await listener.GetContextAsync();
+                }
+                catch (Exception e) when (e is HttpListenerException or ObjectDisposedException or InvalidOperationException)
+                {
+                    return;
+                }
+
+                using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
+                var data = answer(context.Request.Url!.AbsolutePath, body.RootElement.GetProperty("params"));
+                await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(new { result = new { data } }));
+                context.Response.Close();
+            }
+        });
+        return listener;
+    }
+
+    /// <summary>
+    /// A server answering a number of calls: each call's path and JSON body go to reply, which gives
+    /// the JSON answer; its base address has no closing slash.
+    /// </summary>
+    internal static (string Base, Task Server, HttpListener Listener) StartServer(int calls, Func<string, JsonElement, object> reply)
+    {
+        var listener = StartListener(out var prefix);
+        var server = Task.Run(async () =>
+        {
+            for (var i = 0; i < calls; i++)
+            {
+                var context = await listener.GetContextAsync();
+                using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
+                await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(reply(context.Request.Url!.AbsolutePath, body.RootElement)));
+                context.Response.Close();
+            }
+        });
+        return (prefix[..^1], server, listener);
+    }
+
+    /// <summary>
+    /// A server answering one call with the JSON of answer: the body asked goes to the returned task.
+    /// </summary>
+    internal static (string Prefix, Task<string> Asked, HttpListener Listener) StartServer(object answer)
+    {
+        var listener = StartListener(out var prefix);
+        var asked = Task.Run(async () =>
+        {
+            var context = await listener.GetContextAsync();
+            string body;
+            using (var reader = new System.IO.StreamReader(context.Request.InputStream))
+                body = await reader.ReadToEndAsync();
+            await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(answer));
+            context.Response.Close();
+            return body;
+        });
+        return (prefix, asked, listener);
+    }
+}
