@@ -1,16 +1,7 @@
-using System.Collections.Generic;
-using System.Linq;
-using System.Net;
 using System.Reactive.Linq;
-using System.Reactive.Threading.Tasks;
-using System.Text.Json;
-using System.Threading.Tasks;
-using System.Threading;
-using System;
 using VelvoTix.Api.Interfaces;
-using VelvoTix.App.Interfaces;
 using VelvoTix.App;
-using VelvoTix.Collections.Interfaces;
+using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;

@@ -1,12 +1,4 @@
-using System.Net;
-using System.Text.Json;
-using System.Threading.Tasks;
-using System;
-using VelvoTix.Api.Interfaces;
-using VelvoTix.App.Interfaces;
-using VelvoTix.App;
 using VelvoTix.Extensions;
-using VelvoTix.Metadata.Interfaces;
 using Xunit;
 using static LorbeTo.Tests.WalletApiServer;
 

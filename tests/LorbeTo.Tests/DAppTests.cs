@@ -1,25 +1,10 @@
-using System.Collections.Generic;
-using System.IO;
-using System.Linq;
 using System.Net;
 using System.Text.Json;
-using System.Threading.Tasks;
-using System.Threading;
-using System;
-using LorbeTo.Native;
-using Sentry;
-using VelvoTix.Api.Interfaces;
-using VelvoTix.App.Api;
-using VelvoTix.App.Interfaces;
 using VelvoTix.App;
+using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
-using VelvoTix.Components.Interfaces;
-using VelvoTix.CompositeUI.Api;
-using VelvoTix.CompositeUI.Interfaces;
-using VelvoTix.Enums;
 using VelvoTix.Extensions;
-using VelvoTix.Metadata.Interfaces;
 using Xunit;
 using static LorbeTo.Tests.WalletApiServer;
 

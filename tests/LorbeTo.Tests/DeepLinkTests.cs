@@ -1,16 +1,4 @@
-using System.Net;
-using System.Text.Json;
-using System.Threading.Tasks;
-using System.Threading;
-using System;
-using VelvoTix.Api.Interfaces;
-using VelvoTix.App.Interfaces;
-using VelvoTix.App;
-using VelvoTix.Collections.Interfaces;
-using VelvoTix.Collections;
-using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;
-using VelvoTix.Metadata.Interfaces;
 using Xunit;
 
 namespace LorbeTo.Tests;

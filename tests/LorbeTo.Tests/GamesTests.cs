@@ -1,16 +1,5 @@
-using System.Collections.Generic;
-using System.Linq;
 using System.Net;
 using System.Text.Json;
-using System.Threading.Tasks;
-using System;
-using LorbeTo.Native;
-using Sentry;
-using VelvoTix.App.Interfaces;
-using VelvoTix.App;
-using VelvoTix.Collections;
-using VelvoTix.Common.Interfaces;
-using VelvoTix.Enums;
 using VelvoTix.Extensions;
 using Xunit;
 

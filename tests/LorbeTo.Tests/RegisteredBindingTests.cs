@@ -1,10 +1,9 @@
 using Android.Views;
 using Android.Widget;
 using LorbeTo.Extensions;
-using LorbeTo.Shell.Platforms.Android;
 using VelvoTix.Android.Members;
-using VelvoTix.App.Interfaces;
 using VelvoTix.App;
+using VelvoTix.App.Interfaces;
 using VelvoTix.Bindings.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Commands;

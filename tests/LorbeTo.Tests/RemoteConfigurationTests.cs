@@ -1,18 +1,11 @@
-using System.Net;
 using System.Text.Json;
-using System.Threading.Tasks;
-using System.Threading;
-using System;
-using LorbeTo.Shell.Platforms.Android;
 using VelvoTix.Api.Interfaces;
 using VelvoTix.App.Interfaces;
-using VelvoTix.App;
-using VelvoTix.Collections.Interfaces;
 using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
-using VelvoTix.Reflection.Interfaces;
 using Xunit;
 using static LorbeTo.Tests.WalletApiServer;
 

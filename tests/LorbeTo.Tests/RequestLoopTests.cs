@@ -1,15 +1,9 @@
-using System.Net;
-using System.Text.Json;
 using System.Text;
-using System.Threading.Tasks;
-using System;
 using VelvoTix.App.Enums;
 using VelvoTix.App.Interfaces;
-using VelvoTix.App;
-using VelvoTix.Busy;
 using VelvoTix.Collections;
-using VelvoTix.Common.Interfaces;
 using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
 using VelvoTix.CompositeUI.Interfaces;
 using VelvoTix.Extensions;
 using Xunit;

@@ -1,35 +1,27 @@
-using System.Collections.Generic;
 using System.Reactive.Linq;
-using System.Security.Cryptography;
-using System.Threading.Tasks;
-using System.Threading;
-using System;
 using Android.Views;
 using LorbeTo.Localization;
 using Singulink.Numerics;
 using VelvoTix.Api.Interfaces;
-using VelvoTix.App.Interfaces;
 using VelvoTix.App;
+using VelvoTix.App.Interfaces;
 using VelvoTix.Busy;
 using VelvoTix.Collections;
-using VelvoTix.Commands.Interfaces;
 using VelvoTix.Commands;
-using VelvoTix.Common.Interfaces;
+using VelvoTix.Commands.Interfaces;
 using VelvoTix.Common;
+using VelvoTix.Common.Interfaces;
 using VelvoTix.CompositeUI.Enums;
-using VelvoTix.CompositeUI.Interfaces;
 using VelvoTix.CompositeUI.Sections;
-using VelvoTix.Enums;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
-using VelvoTix.Metadata;
 using Xunit;
 
 namespace LorbeTo.Tests;
 
 /// <summary>
-/// The app's screens through their view models, and the commands they run. They share the
-/// application service, so they run one at a time with the other tests that set it.
+/// The app's screens through their view models, their open conditions and the commands they run.
+/// They share the application service, so they run one at a time with the other tests that set it.
 /// </summary>
 [Collection(nameof(ModelsLocalizationTests))]
 public class ScreenTests

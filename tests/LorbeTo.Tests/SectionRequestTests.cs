@@ -1,18 +1,12 @@
-using VelvoTix.Api.Interfaces;
-using VelvoTix.App.Interfaces;
-using VelvoTix.Collections;
 using VelvoTix.Commands;
 using VelvoTix.Common.Interfaces;
-using VelvoTix.CompositeUI.Api;
-using VelvoTix.CompositeUI.Interfaces;
 using VelvoTix.CompositeUI;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
-using VelvoTix.Navigation.Api;
-using VelvoTix.Navigation.Interfaces;
 using VelvoTix.Navigation;
-using VelvoTix.ViewModels.Interfaces;
+using VelvoTix.Navigation.Interfaces;
 using VelvoTix.ViewModels;
+using VelvoTix.ViewModels.Interfaces;
 using Xunit;
 
 namespace LorbeTo.Tests;

@@ -1,26 +1,12 @@
-using System.Collections.Generic;
-using System.Linq;
-using System.Numerics;
-using System.Runtime.InteropServices;
 using System.Security.Cryptography;
-using System.Text;
-using System.Threading.Tasks;
-using System.Threading;
-using System;
 using VelvoTix.Api.Interfaces;
 using VelvoTix.App.Interfaces;
-using VelvoTix.App;
-using VelvoTix.Collections.Interfaces;
-using VelvoTix.Collections;
-using VelvoTix.Commands.Interfaces;
-using VelvoTix.Commands;
-using VelvoTix.Common.Interfaces;
 using VelvoTix.Common;
-using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.Common.Interfaces;
 using VelvoTix.Enums;
 using VelvoTix.Extensions;
-using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Metadata;
+using VelvoTix.Metadata.Interfaces;
 using Xunit;
 using static LorbeTo.Tests.KeyServices;
 

@@ -1,20 +1,7 @@
-using System.Linq;
-using System.Net;
 using System.Numerics;
-using System.Runtime.InteropServices;
-using System.Text.Json;
 using System.Text;
-using System.Threading.Tasks;
-using System.Threading;
-using System;
-using VelvoTix.Api.Interfaces;
-using VelvoTix.App.Interfaces;
-using VelvoTix.App;
 using VelvoTix.Collections;
-using VelvoTix.Common.Interfaces;
-using VelvoTix.Common;
 using VelvoTix.Extensions;
-using VelvoTix.Metadata.Interfaces;
 using Xunit;
 using static LorbeTo.Tests.KeyServices;
 

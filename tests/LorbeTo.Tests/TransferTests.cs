@@ -1,22 +1,7 @@
-using System.Collections.Generic;
-using System.IO;
-using System.Linq;
-using System.Net;
 using System.Reactive.Linq;
-using System.Reactive.Threading.Tasks;
-using System.Text.Json;
-using System.Threading.Tasks;
-using System.Threading;
-using System;
-using VelvoTix.Api.Interfaces;
-using VelvoTix.App.Api;
-using VelvoTix.App.Interfaces;
-using VelvoTix.App;
 using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
-using VelvoTix.Components.Interfaces;
 using VelvoTix.Extensions;
-using VelvoTix.Metadata.Interfaces;
 using Xunit;
 using static LorbeTo.Tests.WalletApiServer;
 

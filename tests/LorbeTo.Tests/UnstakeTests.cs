@@ -1,14 +1,11 @@
-using System.Net;
 using System.Reactive.Linq;
-using System.Text.Json;
 using Singulink.Numerics;
 using VelvoTix.Api.Interfaces;
-using VelvoTix.App.Interfaces;
 using VelvoTix.App;
+using VelvoTix.App.Interfaces;
 using VelvoTix.Commands;
-using VelvoTix.Common.Interfaces;
 using VelvoTix.Common;
-using VelvoTix.CompositeUI.Interfaces;
+using VelvoTix.Common.Interfaces;
 using VelvoTix.CompositeUI;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;

@@ -1,28 +1,15 @@
-using System.IO;
-using System.Linq;
-using System.Net;
 using System.Reactive.Linq;
-using System.Reactive.Threading.Tasks;
-using System.Text.Json;
-using System.Threading.Tasks;
-using System.Threading;
-using System;
 using VelvoTix.Api.Interfaces;
+using VelvoTix.App;
 using VelvoTix.App.Api;
 using VelvoTix.App.Interfaces;
-using VelvoTix.App;
-using VelvoTix.Collections.Interfaces;
 using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
 using VelvoTix.Common.Interfaces;
-using VelvoTix.Common;
-using VelvoTix.Components.Interfaces;
 using VelvoTix.Extensions;
-using VelvoTix.Logging.Api;
-using VelvoTix.Logging.Interfaces;
-using VelvoTix.Logging;
 using VelvoTix.Metadata.Interfaces;
-using VelvoTix.Serialization.Interfaces;
 using VelvoTix.Serialization;
+using VelvoTix.Serialization.Interfaces;
 using Xunit;
 
 namespace LorbeTo.Tests;
@@ -30,8 +17,8 @@ namespace LorbeTo.Tests;
 /// <summary>
 /// A stored wallet loaded by the data service (ApiContext) gets the components
 /// ComponentListApiHandler lists: its addresses kept across starts, its missing networks, its key
-/// kept while used, its cache key, its address book and the names it gives addresses, and the
-/// confirmation a watch-only wallet asks; each on a real storage folder.
+/// kept while used, its cache key, its address book and the names it gives addresses; each on a real
+/// storage folder.
 /// </summary>
 [Collection(nameof(CompositeUiTests))]
 public sealed class WalletComponentsTests : ServiceTestBase
