@@ -1,8 +1,8 @@
 // Android's part once the app is started: it starts the launcher activity, starts the activities
-// and shows the dialogs the app asks for (kept by stubs/Android's HostRequests), makes the views of
-// the layouts the app asks for, runs each activity's and dialog's lifecycle through the dispatcher
-// the app handed over, closes a view when the app (or the user) closes it, and prints what it
-// shows.
+// (each with its class's layout) and shows the dialogs the app asks for (kept by stubs/Android's
+// HostRequests), makes the views of the layouts the app asks for, runs each activity's and
+// dialog's lifecycle through the dispatcher the app handed over, closes a view when the app (or
+// the user) closes it, and prints what it shows.
 using _Microsoft.Android.Resource.Designer;
 using Android.App;
 using Android.Views;
@@ -90,7 +90,7 @@ public sealed class Host
             {
                 if (request is ActivityStart start)
                 {
-                    var activity = new StandInActivity(this, 0);
+                    var activity = new StandInActivity(this, start.Layout);
                     HostRequests.OnCreated(activity, start);
                     Show(activity);
                 }

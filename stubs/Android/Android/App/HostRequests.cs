@@ -1,10 +1,10 @@
 // Stands in for the Java half of the framework's Android library (com.dordelix.mvvm) where the app
 // asks Android to do something. Without a JVM nothing is done here: DordelixUtils.initialize keeps
 // the bind-view callback and lifecycle dispatcher the app hands over, startActivity and
-// FragmentDordelixExtensions.show are kept in Pending (the activity to start, the dialog to show)
-// for the host (stubs/AndroidHost) to do, getRequestId answers the request id an activity was
-// started with, and ViewDordelixExtensions.getView asks the host's ViewFactory for the view of a
-// layout.
+// FragmentDordelixExtensions.show are kept in Pending (the activity to start with its class's
+// layout, the dialog to show) for the host (stubs/AndroidHost) to do, getRequestId answers the
+// request id an activity was started with, tryGetClassByLayoutId answers one activity class per
+// layout, and ViewDordelixExtensions.getView asks the host's ViewFactory for the view of a layout.
 using System.Collections.Concurrent;
 using Android.Runtime;
 using Java.Interop;
@@ -15,6 +15,7 @@ namespace Android.App
     {
         const string Views = "com/dordelix/mvvm/views/";
         static readonly ConcurrentDictionary<IntPtr, int> requestIds = new ();
+        static readonly ConcurrentDictionary<int, Java.Lang.Class> activityClasses = new ();
 
         public static IJavaObject? BindViewCallback { get; private set; }
 
@@ -37,13 +38,16 @@ namespace Android.App
                     LifecycleDispatcher = Peer (args [1]);
                     return null;
                 case Views + "ActivityDordelixExtensions.startActivity":
-                    Pending.Add (new ActivityStart (args [2].Int32, Peer (args [1]) as Java.Lang.Class));
+                    var activityClass = Peer (args [1]);
+                    Pending.Add (new ActivityStart (args [2].Int32, activityClasses.FirstOrDefault (c => c.Value == activityClass).Key));
                     return true;
                 case Views + "ActivityDordelixExtensions.getRequestId":
                     return requestIds.TryGetValue (args [0].Reference, out var requestId) ? requestId : 0;
                 case Views + "FragmentDordelixExtensions.show":
                     Pending.Add (new DialogShow (Peer (args [0])!, Peer (args [1])));
                     return null;
+                case Views + "ViewDordelixExtensions.tryGetClassByLayoutId":
+                    return activityClasses.GetOrAdd (args [0].Int32, _ => new Java.Lang.Class (Java.Lang.Object.NewStandInHandle (), JniHandleOwnership.DoNotTransfer));
                 case Views + "ViewDordelixExtensions.getView":
                     return ViewFactory?.Invoke (Peer (args [0]), args [1].Int32);
                 default:
@@ -54,7 +58,8 @@ namespace Android.App
         static IJavaObject? Peer (JniArgumentValue value) => Java.Lang.Object.GetObject<IJavaObject> (value.Reference, JniHandleOwnership.DoNotTransfer);
     }
 
-    public sealed record ActivityStart (int RequestId, Java.Lang.Class? ActivityType);
+    // Layout: the layout of the started activity's class.
+    public sealed record ActivityStart (int RequestId, int Layout);
 
     public sealed record DialogShow (IJavaObject Dialog, IJavaObject? Activity);
 }
