@@ -1,10 +1,15 @@
 using Android.Views;
+using _Microsoft.Android.Resource.Designer;
 using AndroidHost;
+using VelvoTix.Android.Enums;
 using VelvoTix.Android.Members;
+using VelvoTix.Api.Interfaces;
 using VelvoTix.App.Enums;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Bindings.Interfaces;
 using VelvoTix.Collections;
+using VelvoTix.Common;
+using VelvoTix.Common.Api;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.CompositeUI;
 using VelvoTix.CompositeUI.Interfaces;
@@ -13,6 +18,8 @@ using VelvoTix.CompositeUI.ViewModels;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Navigation.Interfaces;
+using VelvoTix.Views;
+using VelvoTix.Views.Enums;
 using VelvoTix.Views.Interfaces;
 using Xunit;
 
@@ -38,6 +45,29 @@ public class NavigationTests
             using var views = IDordelixService<IViewManager>.Instance.GetViewsByView(launcher);
             Assert.IsType<MainViewModel>(Assert.Single(views).ViewModel);
             Assert.IsType<MainViewModel>(launcher.Content!.DataContext());
+        });
+
+    [Fact]
+    public void DeepLinkShellIsShownInAResumedActivityUntilTheAppOrTheUserClosesIt() =>
+        StartedApp.Run(() =>
+        {
+            Host.Launch();
+            var states = new ViewStates();
+            IDordelixService<IViewManager>.Instance.AddComponent(states);
+            var application = IDordelixService<IDordelixApplication>.Instance;
+
+            var activity = WhenShown<StandInActivity>(() => ApiClient.fhs(application, "lorbeto://staking", null, default), out var opened);
+            Assert.Equal(ResourceConstant.Layout.shell, activity.ViewId);
+            var shell = Assert.IsType<ShellViewModel>(activity.Content!.DataContext());
+            Assert.Equal([ViewLifecycleState.Initializing, AndroidViewLifecycleState.Resumed], states.Of(activity));
+            IDordelixService<INavigationDispatcher>.Instance.TryCloseViewModel(shell).Dispose();
+            Assert.True(opened.Wait(Timeout));
+            Assert.Equal(ViewLifecycleState.Closed, states.Of(activity)[2]);
+
+            activity = WhenShown<StandInActivity>(() => ApiClient.fhs(application, "lorbeto://staking", null, default), out opened);
+            Host.Close(activity);
+            Assert.True(opened.Wait(Timeout));
+            Assert.Equal(ViewLifecycleState.Closed, states.Of(activity)[2]);
         });
 
     [Fact]
@@ -147,6 +177,32 @@ public class NavigationTests
         finally
         {
             Host.Shown -= onShown;
+        }
+    }
+
+    /// <summary>
+    /// The lifecycle states each platform view's view went through, in order, heard before the
+    /// app's components hear them.
+    /// </summary>
+    private sealed class ViewStates : IApiHandlerComponent<IViewManager, OnLifecycleChangedRequest<IViewManager, ViewLifecycleState, RawViewInfo>, Unit>, IHasPriority
+    {
+        public int Priority => int.MaxValue;
+
+        private readonly List<(object Target, ViewLifecycleState State)> _states = new();
+
+        public Unit TryInvoke(OnLifecycleChangedRequest<IViewManager, ViewLifecycleState, RawViewInfo> request, IViewManager owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken)
+        {
+            if (request.Target.TryGet<IView>(out var view))
+                lock (_states)
+                    _states.Add((view.Target, request.LifecycleState));
+            return default;
+        }
+
+        public ViewLifecycleState[] Of(object target)
+        {
+            lock (_states)
+                return _states.Where(s => s.Target == target).Select(s => s.State).ToArray();
         }
     }
 

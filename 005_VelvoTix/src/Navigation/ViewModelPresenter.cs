@@ -23,9 +23,9 @@ namespace VelvoTix.Navigation;
 /// takes the view model's first mapping (one the given view is of, when a view is given), asks the
 /// view manager for its view and the view's presenter to show it (ShowRequest); a close request
 /// asks the view's presenter to close it (CloseRequest) once the navigation may close. Each answers
-/// at once with the navigations it started, which end as the views are shown and closed; a view
-/// that closes by itself (ViewLifecycleState.Closed) ends its navigation too. It also lists the open
-/// navigations.
+/// at once with the navigations it started, which end as the views are shown and closed: a view's
+/// navigation ends once the view is closed (ViewLifecycleState.Closed), asked to or by itself, and
+/// the view is cleaned up after that. It also lists the open navigations.
 /// </summary>
 public sealed class ViewModelPresenter : IApiProviderComponent<INavigationDispatcher>, INavigationProvider,
     IApiHandlerComponent<IViewManager, OnLifecycleChangedRequest<IViewManager, ViewLifecycleState, RawViewInfo>, Unit>
@@ -63,7 +63,7 @@ public sealed class ViewModelPresenter : IApiProviderComponent<INavigationDispat
         lock (_presented)
             presented = _presented.FirstOrDefault(p => p.View == view);
         if (presented != null)
-            OnClosed(presented, null, metadata);
+            OnClosed(presented, presented.IsClosing ? presented.CloseContext : null, metadata);
         return default;
     }
 
@@ -130,16 +130,13 @@ public sealed class ViewModelPresenter : IApiProviderComponent<INavigationDispat
 
     private async Task CloseAsync(Presented presented, IReadOnlyMetadataContext? metadata)
     {
-        var context = GetContext(presented, NavigationMode.Close, metadata);
+        var context = presented.CloseContext = GetContext(presented, NavigationMode.Close, metadata);
         try
         {
-            // A refused close leaves the view shown.
+            // A refused close leaves the view shown; an accepted one ends once the view is closed.
             if (await presented.Dispatcher.OnNavigatingAsync(context, metadata).ConfigureAwait(false) &&
                 await presented.View!.TryInvoke<IView, CloseRequest, ValueTask<bool?>>(new CloseRequest(context), metadata).ConfigureAwait(false) == true)
-            {
-                OnClosed(presented, context, metadata);
                 return;
-            }
 
             presented.IsClosing = false;
             presented.Dispatcher.OnNavigationCanceled(context, default, metadata);
@@ -152,8 +149,8 @@ public sealed class ViewModelPresenter : IApiProviderComponent<INavigationDispat
     }
 
     /// <summary>
-    /// Ends the navigation of a view that closed, once; a view that closed by itself is closed
-    /// without being asked.
+    /// Ends the navigation of a view that closed, once, and cleans the view up; a view that closed
+    /// by itself is closed without being asked.
     /// </summary>
     private void OnClosed(Presented presented, INavigationContext? context, IReadOnlyMetadataContext? metadata)
     {
@@ -194,5 +191,7 @@ public sealed class ViewModelPresenter : IApiProviderComponent<INavigationDispat
         public IView? View { get; set; }
 
         public bool IsClosing { get; set; }
+
+        public INavigationContext? CloseContext { get; set; }
     }
 }

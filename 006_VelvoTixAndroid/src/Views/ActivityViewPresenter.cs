@@ -15,8 +15,9 @@ namespace VelvoTix.Android.Views;
 
 /// <summary>
 /// Presents activities. The view of an activity mapping is made by asking Android to start the
-/// activity (its request id goes with it) and joining the activity created for that start; an
-/// activity view is shown once Android created it, and closed by finishing it.
+/// activity (its request id goes with it) and joining the activity created for that start while
+/// Android creates it, before its content is set and it resumes; an activity view is shown once
+/// Android created it, and closed by finishing it.
 /// </summary>
 public sealed class ActivityViewPresenter : IViewPresenter, IApiHandlerComponent<IViewManager, InitializeViewRequest, ValueTask<IView?>>,
     IApiHandlerComponent<IViewManager, OnLifecycleChangedRequest<IViewManager, ViewLifecycleState, RawViewInfo>, Unit>,
@@ -30,7 +31,7 @@ public sealed class ActivityViewPresenter : IViewPresenter, IApiHandlerComponent
         if (request.View != null || request.Mapping is not ResourceViewMapping mapping || !typeof(IActivityView).IsAssignableFrom(mapping.ViewType))
             return null;
         var requestId = Interlocked.Increment(ref _lastRequestId);
-        var start = new TaskCompletionSource<IActivityView>(TaskCreationOptions.RunContinuationsAsynchronously);
+        var start = new TaskCompletionSource<IActivityView>();
         _starts[requestId] = start;
         var activityType = ViewDordelixExtensions.TryGetClassByLayoutId(mapping.ResourceId, true, mapping.Metadata!);
         if (!ActivityDordelixExtensions.StartActivity(null, activityType, requestId, "", 0, 0, null))
