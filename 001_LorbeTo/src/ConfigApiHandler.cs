@@ -81,7 +81,7 @@ internal sealed partial class ConfigApiHandler : IApiHandlerComponent<ApiOwner>,
     }
 
     private static ChainInfo.TransferOptions CreateTransferOptions(TokenMigrationItem item) =>
-        new(item.CoinFrom.CoinId, item.CoinTo.CoinId, item.Address.AddressId, item.Rate, item.IsRequired, item.EstimatedClaimTime);
+        new(item.CoinFrom.CoinId, item.CoinTo.CoinId, item.Address.Address, item.Rate, item.IsRequired, item.EstimatedClaimTime);
 
     #endregion
 

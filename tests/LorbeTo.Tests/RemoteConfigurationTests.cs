@@ -69,7 +69,7 @@ public sealed class RemoteConfigurationTests : ServiceTestBase
     {
         var urls = new ConfigApiHandler.SupportUrls("support", "migration", "staking-tc", "migration-tc", "collectibles", "pools", "offers", "auto-change", "degens", "infusion");
         var config = new ConfigApiHandler.ConfigData(["example.com"], new ConfigApiHandler.PusherSettings("key", "eu", "updates"), 300, 5,
-            [new ConfigApiHandler.TokenMigrationItem(new CoinRef("old"), new CoinRef("new"), new AddressRef("a1", "0xabc", "eth"), true, 60, 1.5m)],
+            [new ConfigApiHandler.TokenMigrationItem(new CoinRef("old"), new CoinRef("new"), new AddressRef("0xabc", null!, null!, "eth"), true, 60, 1.5m)],
             new ConfigApiHandler.StakingConfig(new CoinRef("sel"), "0.5", 360, 16, 0.1m), new ConfigApiHandler.ChainConfig("selnerex"));
         var answer = new ConfigApiHandler.ConfigResponse(["HidePrice", "NotKnownHere"], urls, config, new ConfigValues<string>(["https://rpc.example"]), null, null);
 
@@ -83,7 +83,7 @@ public sealed class RemoteConfigurationTests : ServiceTestBase
         // Feature names the app does not know are skipped.
         Assert.True(chainInfo.SupportedFlags.HasFlag(NetworkFlags.HidePrice));
         Assert.False(chainInfo.SupportedFlags.HasFlag(NetworkFlags.npk));
-        Assert.Equal(("old", "new", "a1"), (chainInfo.Transfers[0].CoinFrom, chainInfo.Transfers[0].CoinTo, chainInfo.Transfers[0].AddressId));
+        Assert.Equal(("old", "new", "0xabc"), (chainInfo.Transfers[0].CoinFrom, chainInfo.Transfers[0].CoinTo, chainInfo.Transfers[0].AddressId));
         Assert.Null(chainInfo.Announcements);
         Assert.Null(chainInfo.Socials);
     }
