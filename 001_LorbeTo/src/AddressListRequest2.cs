@@ -1,7 +1,8 @@
 /// <summary>
 /// Request over a non-null address list plus options; the list is kept as given, not copied.
 /// </summary>
-internal sealed class AddressListRequest2 : ApiRequestBase2, VelvoTix.Api.Interfaces.IApiRequestBase, VelvoTix.Api.Interfaces.IAsyncApiRequestBase, INetworkRequest, VelvoTix.Common.Interfaces.IWrapper<Network2>
+internal sealed class AddressListRequest2 : ApiRequestBase2, VelvoTix.Api.Interfaces.IApiRequestBase, VelvoTix.Api.Interfaces.IAsyncApiRequestBase, INetworkRequest, VelvoTix.Common.Interfaces.IWrapper<Network2>,
+    VelvoTix.Api.Interfaces.IApiRequestBase<ApiOwner, AddressListRequest2, ValueTask<ApiResult2<SectionActivity, CollectionResponseOptions>>>
 {
     private readonly System.Collections.Generic.IReadOnlyList<Address> the_addresses;
     private readonly RequestOptions the_options;

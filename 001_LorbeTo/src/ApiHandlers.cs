@@ -156,7 +156,8 @@ internal sealed class CoinAddressesRequest : ApiRequestBase2, IAsyncApiRequestBa
     public Coin GetCoin() => _coin;
 }
 
-internal sealed class PooledAddressesRequest : ApiRequestBase2, IAsyncApiRequestBase, INetworkRequest
+internal sealed class PooledAddressesRequest : ApiRequestBase2, IAsyncApiRequestBase, INetworkRequest,
+    IApiRequestBase<ApiOwner, PooledAddressesRequest, ValueTask<ApiResult2<SectionActivity, CollectionResponseOptions>>>
 {
     private readonly RequestOptions _options;
 

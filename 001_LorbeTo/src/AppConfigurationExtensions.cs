@@ -313,6 +313,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletApiEndpointComponent(walletApi, 0, ApiStatus.bjuk)) // the games catalog's API (CatalogApiHandler): no file names its own address, so it is the wallet API's
             .WithComponent(new WalletApiEndpointComponent(walletApi, 0, ApiStatus.Balances)) // the balances and collectibles jobs' APIs (BalanceApiProvider, AssetBalanceApiHandler):
             .WithComponent(new WalletApiEndpointComponent(walletApi, 0, ApiStatus.FetchAssetBalances)) // no file names their own addresses, so they are the wallet API's
+            .WithComponent(new WalletApiEndpointComponent(walletApi, 0, ApiStatus.Transactions)) // the staking transactions' API (TransactionApiHandler2): no file names its own address, so it is the wallet API's
             .WithComponent(new GraphQlEndpointHandler())
             .WithComponent(new PendingClaimsApiHandler())
             .WithComponent(new BeamClaimComponent())

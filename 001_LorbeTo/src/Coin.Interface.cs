@@ -2,6 +2,7 @@
 global using CoinInfo = Coin;
 
 using VelvoTix.Common.Interfaces;
+using VelvoTix.Enums;
 
 /// <summary>
 /// A coin or token of a network: a currency (symbol, decimals, icon) keyed by its id within its
@@ -11,6 +12,9 @@ internal interface Coin : ApiItemKey, INetworkRequest, IWrapper<Network2>, IHasI
 {
     /// <summary>The key of the coin: its id within the id of its network.</summary>
     new ItemKey Id { get; }
+
+    /// <summary>How the wallet lists the coin (hidden, pinned, a token, unsupported…).</summary>
+    EnumFlags<ItemFlags> Flags { get; }
 
     Coin IWrapper<Coin>.Target => this;
 }

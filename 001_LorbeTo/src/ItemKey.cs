@@ -23,6 +23,9 @@ internal readonly partial struct ItemKey : IEquatable<ItemKey>
     /// <summary>The item's own id (Value).</summary>
     public string hjs => Value;
 
+    /// <summary>The item's own id (Value), as the activity history reads it.</summary>
+    public string Id => Value;
+
     /// <summary>The scope (Scope).</summary>
     public string hjt => Scope;
 

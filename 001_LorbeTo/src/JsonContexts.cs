@@ -153,4 +153,13 @@ internal sealed partial class JsonContexts
 
     /// <summary>The transaction-hashes query's variables (TransactionHashesHandler).</summary>
     public System.Text.Json.Serialization.Metadata.JsonTypeInfo<JsonContainer<TransactionHashesHandler.TransactionsResponse>> blxb => TransactionsResponseContainer;
+
+    // The activity history (TransactionApiHandler2): a page's GraphQL variables, and the page it answers.
+    public JsonTypeInfo<JsonContainer<TransactionApiHandler2.TransactionRequest2>> TransactionRequestContainer => GetTypeInfo<JsonContainer<TransactionApiHandler2.TransactionRequest2>>();
+
+    public JsonTypeInfo<JsonContainer<TransactionApiHandler2.TransferRequest>> TransferRequestContainer => GetTypeInfo<JsonContainer<TransactionApiHandler2.TransferRequest>>();
+
+    public JsonTypeInfo<JsonContainer<TransactionApiHandler2.TransactionQuery>> TransactionQueryContainer => GetTypeInfo<JsonContainer<TransactionApiHandler2.TransactionQuery>>();
+
+    public JsonTypeInfo<ApiResponse3<ApiResult4<TransactionApiHandler2.TransactionPage>>> TransactionPage => GetTypeInfo<ApiResponse3<ApiResult4<TransactionApiHandler2.TransactionPage>>>();
 }

@@ -79,7 +79,8 @@ internal sealed class KeyedApiRequest : BaseAddressRequest, IApiRequestBase, IAs
     EnumFlags<AddressType> BaseAddressRequest.__ne04995c1e497dc476e326e57() => Options;
 }
 
-internal sealed class AddressListRequest5 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>
+internal sealed class AddressListRequest5 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>,
+    IApiRequestBase<ApiOwner, AddressListRequest5, ValueTask<ApiResult2<SectionActivity, CollectionResponseOptions>>>
 {
     private readonly RequestOptions _options;
 

@@ -15,6 +15,7 @@ internal sealed class PagedQuery<TKey, TItem, TOptions> : ApiResult2<TItem, TOpt
     private TKey _key;
     private bool _isCompleted;
     private Exception? _error;
+    private object? _cursor;
 
     public PagedQuery(TKey key, Func<PagedQuery<TKey, TItem, TOptions>, TKey, IReadOnlyMetadataContext?, CancellationToken, ValueTask<PooledReadOnlyList<TItem>>> loadPage,
         Func<PagedQuery<TKey, TItem, TOptions>, TKey, PooledReadOnlyList<TItem>, TKey> nextKey, int pageSize, bool isPaged,
@@ -33,6 +34,11 @@ internal sealed class PagedQuery<TKey, TItem, TOptions> : ApiResult2<TItem, TOpt
     public int PageSize { get; }
 
     public TOptions Options { get; }
+
+    /// <summary>The cursor of the next page, as the loader kept it from the last page's answer; null when it gave none.</summary>
+    public object? GetCursor() => _cursor;
+
+    public void SetCursor(object? cursor) => _cursor = cursor;
 
     /// <summary>The failure of the last load; null when it succeeded.</summary>
     public Exception? auoz() => _error;

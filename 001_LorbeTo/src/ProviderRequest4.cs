@@ -3,7 +3,8 @@ using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;
 
-internal sealed class ProviderRequest4 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>
+internal sealed class ProviderRequest4 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>,
+    IApiRequestBase<ApiOwner, ProviderRequest4, ValueTask<ApiResult2<SectionActivity, CollectionResponseOptions>>>
 {
     private readonly PooledReadOnlyList<Address> _providers;
     private readonly RequestOptions _options;

@@ -26,9 +26,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = true,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).IsTokenMigration,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).IsTokenMigration,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -36,7 +36,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "IsTokenMigration",
             JsonPropertyName = null,
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetProperty("IsTokenMigration", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetProperty("IsTokenMigration", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
         };
         // The AttributeProviderFactory above finds the member by a string name and an exact type.
         // If the property is renamed or retyped without updating that string, the lookup returns
@@ -47,9 +47,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = true,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).IsSwap,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).IsSwap,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -57,7 +57,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "IsSwap",
             JsonPropertyName = null,
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetProperty("IsSwap", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetProperty("IsSwap", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
         };
         properties[1] = JsonMetadataServices.CreatePropertyInfo<bool>(options, propertyInfo);
         propertyInfo = new()
@@ -65,9 +65,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = true,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).IsGeneric,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).IsGeneric,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -75,7 +75,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "IsGeneric",
             JsonPropertyName = null,
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetProperty("IsGeneric", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetProperty("IsGeneric", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
         };
         properties[2] = JsonMetadataServices.CreatePropertyInfo<bool>(options, propertyInfo);
         propertyInfo = new()
@@ -83,9 +83,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = true,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).IsTransfer,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).IsTransfer,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -93,7 +93,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "IsTransfer",
             JsonPropertyName = null,
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetProperty("IsTransfer", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetProperty("IsTransfer", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
         };
         properties[3] = JsonMetadataServices.CreatePropertyInfo<bool>(options, propertyInfo);
         propertyInfo = new()
@@ -101,9 +101,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = true,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).IsSale,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).IsSale,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -111,7 +111,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "IsSale",
             JsonPropertyName = null,
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetProperty("IsSale", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetProperty("IsSale", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
         };
         properties[4] = JsonMetadataServices.CreatePropertyInfo<bool>(options, propertyInfo);
         propertyInfo = new()
@@ -119,9 +119,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = true,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).IsList,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).IsList,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -129,7 +129,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "IsList",
             JsonPropertyName = null,
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetProperty("IsList", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetProperty("IsList", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
         };
         properties[5] = JsonMetadataServices.CreatePropertyInfo<bool>(options, propertyInfo);
         propertyInfo = new()
@@ -137,9 +137,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = true,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).IsBid,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).IsBid,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -147,7 +147,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "IsBid",
             JsonPropertyName = null,
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetProperty("IsBid", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetProperty("IsBid", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
         };
         properties[6] = JsonMetadataServices.CreatePropertyInfo<bool>(options, propertyInfo);
         propertyInfo = new()
@@ -155,9 +155,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = true,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).IsMint,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).IsMint,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -165,7 +165,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "IsMint",
             JsonPropertyName = null,
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetProperty("IsMint", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetProperty("IsMint", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
         };
         properties[7] = JsonMetadataServices.CreatePropertyInfo<bool>(options, propertyInfo);
         propertyInfo = new()
@@ -173,9 +173,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = true,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).IsCancelled,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).IsCancelled,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -183,7 +183,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "IsCancelled",
             JsonPropertyName = null,
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetProperty("IsCancelled", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetProperty("IsCancelled", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<Type>(), null)
         };
         properties[8] = JsonMetadataServices.CreatePropertyInfo<bool>(options, propertyInfo);
         // From here on the members are fields (IsProperty = false) with no setter. They are filled
@@ -194,9 +194,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = false,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).Type,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).Type,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -204,7 +204,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "Type",
             JsonPropertyName = "__typename",
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetField("Type", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetField("Type", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
         };
         // "__typename" is the name GraphQL uses for an object's type name. This entry maps it only
         // to a plain string field named Type.
@@ -222,9 +222,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = false,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).IsPending,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).IsPending,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -232,7 +232,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "IsPending",
             JsonPropertyName = "isPending",
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetField("IsPending", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetField("IsPending", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
         };
         properties[10] = JsonMetadataServices.CreatePropertyInfo<bool>(options, propertyInfo);
         propertyInfo = new()
@@ -240,9 +240,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = false,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).Success,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).Success,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -250,7 +250,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "Success",
             JsonPropertyName = "success",
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetField("Success", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetField("Success", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
         };
         properties[11] = JsonMetadataServices.CreatePropertyInfo<bool>(options, propertyInfo);
         propInfo2 = new()
@@ -258,9 +258,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = false,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).Url,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).Url,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -268,7 +268,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "Url",
             JsonPropertyName = "explorerUrl",
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetField("Url", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetField("Url", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
         };
         // The JSON name "explorerUrl" differs from the member name. The constructor parameter is
         // still "url", because parameters bind to Url and not to the JSON name.
@@ -279,14 +279,14 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
 
         // Fee is typed as FeeInfo, so its members come from FeeInfo's own metadata in this
         // context.
-        JsonPropertyInfoValues<ApiThrottleComponent.FeeInfo> propInfo3 = new()
+        JsonPropertyInfoValues<ApiThrottleComponent.TransactionFee> propInfo3 = new()
         {
             IsProperty = false,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).Fee,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).Fee,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -294,9 +294,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "Fee",
             JsonPropertyName = "fee",
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetField("Fee", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetField("Fee", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
         };
-        properties[13] = JsonMetadataServices.CreatePropertyInfo<ApiThrottleComponent.FeeInfo>(options, propInfo3);
+        properties[13] = JsonMetadataServices.CreatePropertyInfo<ApiThrottleComponent.TransactionFee>(options, propInfo3);
         // Same nullability rule as for Type. It applies to the fee object as a whole, not to its
         // members.
         properties[13].IsGetNullable = false;
@@ -307,9 +307,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = false,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).Hash,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).Hash,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -317,7 +317,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "Hash",
             JsonPropertyName = "hash",
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetField("Hash", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetField("Hash", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
         };
         properties[14] = JsonMetadataServices.CreatePropertyInfo<string>(options, propInfo2);
         // Same nullability rule as for Type.
@@ -332,9 +332,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = false,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = (JsonConverter<DateTime>)ExpandConverter(typeof(DateTime), new DateTimeConverter(), options, true),
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).CreatedAt,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).CreatedAt,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -342,7 +342,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "CreatedAt",
             JsonPropertyName = "createdAt",
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetField("CreatedAt", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetField("CreatedAt", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
         };
         properties[15] = JsonMetadataServices.CreatePropertyInfo<DateTime>(options, propInfo4);
         // NumberHandling is null, so the options decide. By default a quoted number such as "12"
@@ -352,9 +352,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = false,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).Confirmations,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).Confirmations,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -362,7 +362,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "Confirmations",
             JsonPropertyName = "confirmations",
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetField("Confirmations", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetField("Confirmations", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
         };
         // If "confirmations" is absent, the constructor gets 0, unless the options require
         // constructor parameters. Zero therefore cannot be told apart from a missing value.
@@ -372,9 +372,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = false,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).BlockNumber,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).BlockNumber,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -382,7 +382,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "BlockNumber",
             JsonPropertyName = "blockNumber",
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetField("BlockNumber", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetField("BlockNumber", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
         };
         // Same int rules as Confirmations. A block number above 2,147,483,647 fails to read.
         properties[17] = JsonMetadataServices.CreatePropertyInfo<int>(options, propInfo5);
@@ -392,9 +392,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = false,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).Errors,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).Errors,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -402,7 +402,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "Errors",
             JsonPropertyName = "errors",
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetField("Errors", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetField("Errors", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
         };
         properties[18] = JsonMetadataServices.CreatePropertyInfo<string[]?>(options, propInfo6);
         properties[18].IsGetNullable = false;
@@ -410,14 +410,14 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
 
         // The JSON name "activities" differs from the member name. The constructor parameter is
         // "activityList", which matches ActivityList.
-        JsonPropertyInfoValues<ApiThrottleComponent.ActivityEntry[]?> propInfo7 = new()
+        JsonPropertyInfoValues<ApiThrottleComponent.TransactionActivity[]?> propInfo7 = new()
         {
             IsProperty = false,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).ActivityList,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).ActivityList,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -425,22 +425,22 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "ActivityList",
             JsonPropertyName = "activities",
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetField("ActivityList", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetField("ActivityList", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
         };
-        properties[19] = JsonMetadataServices.CreatePropertyInfo<ApiThrottleComponent.ActivityEntry[]?>(options, propInfo7);
+        properties[19] = JsonMetadataServices.CreatePropertyInfo<ApiThrottleComponent.TransactionActivity[]?>(options, propInfo7);
         properties[19].IsGetNullable = false;
         properties[19].IsSetNullable = false;
 
         // Action is a nullable value type, so a JSON null or an absent "action" both leave it
         // null. How a value is read depends on the converter the options supply for ActionType.
-        JsonPropertyInfoValues<ApiThrottleComponent.ActionType?> propInfo8 = new()
+        JsonPropertyInfoValues<ApiThrottleComponent.ActionLink?> propInfo8 = new()
         {
             IsProperty = false,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).Action,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).Action,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -448,9 +448,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "Action",
             JsonPropertyName = "action",
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetField("Action", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetField("Action", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
         };
-        properties[20] = JsonMetadataServices.CreatePropertyInfo<ApiThrottleComponent.ActionType?>(options, propInfo8);
+        properties[20] = JsonMetadataServices.CreatePropertyInfo<ApiThrottleComponent.ActionLink?>(options, propInfo8);
         // This reuses the string[]? builder from Errors. Unlike the other reference members, no
         // non-nullable flags are set afterwards, so null is always accepted here.
         propInfo6 = new()
@@ -458,9 +458,9 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             IsProperty = false,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiThrottleComponent.TransactionRecord),
+            DeclaringType = typeof(ApiThrottleComponent.WalletTransaction),
             Converter = null,
-            Getter = static obj => ((ApiThrottleComponent.TransactionRecord)obj).Sources,
+            Getter = static obj => ((ApiThrottleComponent.WalletTransaction)obj).Sources,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -468,7 +468,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "Sources",
             JsonPropertyName = "relatedAddresses",
-            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.TransactionRecord).GetField("Sources", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
+            AttributeProviderFactory = static () => typeof(ApiThrottleComponent.WalletTransaction).GetField("Sources", global::System.Reflection.BindingFlags.Instance|global::System.Reflection.BindingFlags.Public|global::System.Reflection.BindingFlags.NonPublic)
         };
         // The JSON name "relatedAddresses" differs from the member name. The constructor parameter
         // "sources" binds through Sources.
@@ -496,7 +496,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
                 // "activityList" matches ActivityList, not the JSON name "activities". A name that
                 // matches no member makes building the metadata throw.
                 Name = "activityList",
-                ParameterType = typeof(ApiThrottleComponent.ActivityEntry[]),
+                ParameterType = typeof(ApiThrottleComponent.TransactionActivity[]),
                 Position = 0,
                 HasDefaultValue = false,
                 DefaultValue = null,
@@ -523,7 +523,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             new JsonParameterInfoValues
             {
                 Name = "fee",
-                ParameterType = typeof(ApiThrottleComponent.FeeInfo),
+                ParameterType = typeof(ApiThrottleComponent.TransactionFee),
                 Position = 3,
                 HasDefaultValue = false,
                 DefaultValue = null,
@@ -595,7 +595,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             new JsonParameterInfoValues
             {
                 Name = "action",
-                ParameterType = typeof(ApiThrottleComponent.ActionType),
+                ParameterType = typeof(ApiThrottleComponent.ActionLink),
                 Position = 11,
                 HasDefaultValue = false,
                 DefaultValue = null,
@@ -617,12 +617,12 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
     /// Metadata for arrays of records, as used when a response body is a JSON array of
     /// transactions.
     /// </summary>
-    public JsonTypeInfo<ApiThrottleComponent.TransactionRecord[]> TransactionRecordArrayInfo
+    public JsonTypeInfo<ApiThrottleComponent.WalletTransaction[]> TransactionRecordArrayInfo
     {
         // The metadata is resolved on first use and cached in the field. Two threads may both
         // resolve it, but Options.GetTypeInfo returns its own cached instance, so either result is
         // the same. Resolving also locks the options against further changes, and throws if no
         // resolver can supply metadata for the array type.
-        get => transactionRecordArrayInfo ?? (transactionRecordArrayInfo = (JsonTypeInfo<ApiThrottleComponent.TransactionRecord[]>)Options.GetTypeInfo(typeof(ApiThrottleComponent.TransactionRecord[])));
+        get => transactionRecordArrayInfo ?? (transactionRecordArrayInfo = (JsonTypeInfo<ApiThrottleComponent.WalletTransaction[]>)Options.GetTypeInfo(typeof(ApiThrottleComponent.WalletTransaction[])));
     }
 }

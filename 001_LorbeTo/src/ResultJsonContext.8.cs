@@ -195,22 +195,22 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
 		};
 	}
 
-	public JsonTypeInfo<Payload<ApiThrottleComponent.Price>> PayloadTypeInfo => payloadTypeInfo ?? (payloadTypeInfo = (JsonTypeInfo<Payload<ApiThrottleComponent.Price>>)Options.GetTypeInfo(typeof(Payload<ApiThrottleComponent.Price>)));
+	public JsonTypeInfo<Payload<ApiThrottleComponent.TransactionPage>> PayloadTypeInfo => payloadTypeInfo ?? (payloadTypeInfo = (JsonTypeInfo<Payload<ApiThrottleComponent.TransactionPage>>)Options.GetTypeInfo(typeof(Payload<ApiThrottleComponent.TransactionPage>)));
 
-	private JsonTypeInfo<Payload<ApiThrottleComponent.Price>> CreatePayloadTypeInfo(JsonSerializerOptions options)
+	private JsonTypeInfo<Payload<ApiThrottleComponent.TransactionPage>> CreatePayloadTypeInfo(JsonSerializerOptions options)
 	{
-		if (!TryGetTypeInfoForRuntimeCustomConverter<Payload<ApiThrottleComponent.Price>>(options, out var jsonTypeInfo))
+		if (!TryGetTypeInfoForRuntimeCustomConverter<Payload<ApiThrottleComponent.TransactionPage>>(options, out var jsonTypeInfo))
 		{
-			JsonObjectInfoValues<Payload<ApiThrottleComponent.Price>> objectInfo = new JsonObjectInfoValues<Payload<ApiThrottleComponent.Price>>
+			JsonObjectInfoValues<Payload<ApiThrottleComponent.TransactionPage>> objectInfo = new JsonObjectInfoValues<Payload<ApiThrottleComponent.TransactionPage>>
 			{
 				ObjectCreator = null,
-				ObjectWithParameterizedConstructorCreator = (object[] args) => new Payload<ApiThrottleComponent.Price>
+				ObjectWithParameterizedConstructorCreator = (object[] args) => new Payload<ApiThrottleComponent.TransactionPage>
 				{
-					Result = (ApiThrottleComponent.Price)args[0]
+					Result = (ApiThrottleComponent.TransactionPage)args[0]
 				},
 				PropertyMetadataInitializer = (JsonSerializerContext _) => CreatePayloadProperties(options),
 				ConstructorParameterMetadataInitializer = CreatePayloadParameters,
-				ConstructorAttributeProviderFactory = () => typeof(Payload<ApiThrottleComponent.Price>).GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Array.Empty<Type>(), null),
+				ConstructorAttributeProviderFactory = () => typeof(Payload<ApiThrottleComponent.TransactionPage>).GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Array.Empty<Type>(), null),
 				SerializeHandler = SerializePayload
 			};
 			jsonTypeInfo = JsonMetadataServices.CreateObjectInfo(options, objectInfo);
@@ -223,15 +223,15 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
 	private static JsonPropertyInfo[] CreatePayloadProperties(JsonSerializerOptions options)
 	{
 		JsonPropertyInfo[] array = new JsonPropertyInfo[1];
-		JsonPropertyInfoValues<ApiThrottleComponent.Price> info = new JsonPropertyInfoValues<ApiThrottleComponent.Price>
+		JsonPropertyInfoValues<ApiThrottleComponent.TransactionPage> info = new JsonPropertyInfoValues<ApiThrottleComponent.TransactionPage>
 		{
 			IsProperty = true,
 			IsPublic = true,
 			IsVirtual = false,
-			DeclaringType = typeof(Payload<ApiThrottleComponent.Price>),
+			DeclaringType = typeof(Payload<ApiThrottleComponent.TransactionPage>),
 			Converter = null,
-			Getter = (object obj) => ((Payload<ApiThrottleComponent.Price>)obj).Result,
-			Setter = delegate(object obj, ApiThrottleComponent.Price value)
+			Getter = (object obj) => ((Payload<ApiThrottleComponent.TransactionPage>)obj).Result,
+			Setter = delegate(object obj, ApiThrottleComponent.TransactionPage value)
 			{
 				throw new InvalidOperationException("Setting init-only properties is not supported in source generation mode.");
 			},
@@ -241,13 +241,13 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
 			NumberHandling = null,
 			PropertyName = "Result",
 			JsonPropertyName = "result",
-			AttributeProviderFactory = () => typeof(Payload<ApiThrottleComponent.Price>).GetProperty("Result", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, typeof(ApiThrottleComponent.Price), Array.Empty<Type>(), null)
+			AttributeProviderFactory = () => typeof(Payload<ApiThrottleComponent.TransactionPage>).GetProperty("Result", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, typeof(ApiThrottleComponent.TransactionPage), Array.Empty<Type>(), null)
 		};
 		array[0] = JsonMetadataServices.CreatePropertyInfo(options, info);
 		return array;
 	}
 
-	private void SerializePayload(Utf8JsonWriter writer, Payload<ApiThrottleComponent.Price> value)
+	private void SerializePayload(Utf8JsonWriter writer, Payload<ApiThrottleComponent.TransactionPage> value)
 	{
 		if (value == null)
 		{
@@ -271,7 +271,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
 				// IsNullable is true, so a JSON null under "result" is accepted and yields a
 				// payload whose Result is null.
 				Name = "Result",
-				ParameterType = typeof(ApiThrottleComponent.Price),
+				ParameterType = typeof(ApiThrottleComponent.TransactionPage),
 				Position = 0,
 				IsNullable = true,
 				IsMemberInitializer = true

@@ -15,7 +15,8 @@ internal sealed partial class ResultJsonContext
 
     private JsonTypeInfo<bool?>? nullableBooleanTypeInfo;
     private JsonTypeInfo<Payload<decimal>>? decimalTypeInfo;
-    private JsonTypeInfo<Payload<ApiThrottleComponent.Price>>? payloadTypeInfo;
+    private JsonTypeInfo<Payload<ApiThrottleComponent.TransactionPage>>? payloadTypeInfo;
+    private JsonTypeInfo<ApiThrottleComponent.WalletTransaction[]>? transactionRecordArrayInfo;
     private JsonTypeInfo<Payload<ApiRequestBuilderComponent.DlbPayload[]>>? itemArrayTypeInfo;
     private JsonTypeInfo<Payload<ApiErrorMapperComponent.Record[]>>? recordArrayTypeInfo;
     private JsonTypeInfo<Payload<HttpHeaderComponent.BbgPayload>>? detailTypeInfo;
@@ -114,8 +115,10 @@ internal sealed partial class ResultJsonContext
             return CreateNullableBoolTypeInfo(options);
         if (type == typeof(Payload<decimal>))
             return CreateDecimalTypeInfo(options);
-        if (type == typeof(Payload<ApiThrottleComponent.Price>))
+        if (type == typeof(Payload<ApiThrottleComponent.TransactionPage>))
             return CreatePayloadTypeInfo(options);
+        if (type == typeof(ApiThrottleComponent.WalletTransaction))
+            return CreateWalletTransactionTypeInfo(options);
         if (type == typeof(Payload<ApiRequestBuilderComponent.DlbPayload[]>))
             return CreateItemArrayTypeInfo(options);
         if (type == typeof(Payload<ApiErrorMapperComponent.Record[]>))
@@ -168,7 +171,40 @@ internal sealed partial class ResultJsonContext
         return false;
     }
 
-    private void SerializePrice(Utf8JsonWriter writer, ApiThrottleComponent.Price? value) => JsonSerializer.Serialize(writer, value, Options);
+    /// <summary>
+    /// A wallet transaction of the activity history, from the members and constructor that
+    /// ResultJsonContext.2.cs describes (its JSON names: "__typename", "explorerUrl", "activities"…).
+    /// </summary>
+    private JsonTypeInfo<ApiThrottleComponent.WalletTransaction> CreateWalletTransactionTypeInfo(JsonSerializerOptions options)
+    {
+        if (!TryGetTypeInfoForRuntimeCustomConverter<ApiThrottleComponent.WalletTransaction>(options, out var typeInfo))
+        {
+            typeInfo = JsonMetadataServices.CreateObjectInfo(options, new JsonObjectInfoValues<ApiThrottleComponent.WalletTransaction>
+            {
+                ObjectWithParameterizedConstructorCreator = static args => new ApiThrottleComponent.WalletTransaction((ApiThrottleComponent.TransactionActivity[])args[0],
+                    (bool)args[1], (bool)args[2], (ApiThrottleComponent.TransactionFee)args[3], (string)args[4], (DateTime)args[5], (int)args[6], (int)args[7],
+                    (string)args[8], (string)args[9], (string[])args[10], (ApiThrottleComponent.ActionLink)args[11], (string[])args[12]),
+                PropertyMetadataInitializer = _ => CreatePropertyInfos2(options),
+                ConstructorParameterMetadataInitializer = CreateParameterInfos
+            });
+        }
+
+        typeInfo.OriginatingResolver = this;
+        return typeInfo;
+    }
+
+    /// <summary>
+    /// The converter of a member (its converter attribute), made for the member's type when it is
+    /// a converter factory.
+    /// </summary>
+    private static JsonConverter ExpandConverter(Type type, JsonConverter converter, JsonSerializerOptions options, bool validateCanConvert)
+    {
+        if (validateCanConvert && !converter.CanConvert(type))
+            throw new InvalidOperationException($"{converter.GetType()} does not convert {type}.");
+        return converter is JsonConverterFactory factory ? factory.CreateConverter(type, options)! : converter;
+    }
+
+    private void SerializePrice(Utf8JsonWriter writer, ApiThrottleComponent.TransactionPage? value) => JsonSerializer.Serialize(writer, value, Options);
 
     private void SerializeDlbPayloads(Utf8JsonWriter writer, ApiRequestBuilderComponent.DlbPayload[]? value) => JsonSerializer.Serialize(writer, value, Options);
 

@@ -1,3 +1,4 @@
+global using ApiThrottleComponent = TransactionApiHandler2;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
@@ -34,7 +35,7 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
             return null;
 
         var network = request.Network;
-        var url = await ApiClient.ResolveUrlAsync(source, network.GetSettings().ActivityStatus, null, metadata, cancellationToken).ConfigureAwait(false);
+        var url = await ApiClient.GetBaseUrlAsync(source, network.GetSettings().ActivityStatus, null, metadata, cancellationToken).ConfigureAwait(false);
         if (url == null)
             return null;
 
@@ -68,7 +69,7 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
                 cancellationToken).ConfigureAwait(false);
         }
 
-        var url = await ApiClient.ResolveUrlAsync(source, network.GetSettings().ActivityStatus, null, metadata, cancellationToken).ConfigureAwait(false);
+        var url = await ApiClient.GetBaseUrlAsync(source, network.GetSettings().ActivityStatus, null, metadata, cancellationToken).ConfigureAwait(false);
         if (url == null)
             return null;
 
@@ -87,7 +88,7 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
         if (!ApiRequestChecks.HasFeature(network, NetworkFeatures.AddressHistory) || request.Addresses.Count == 0)
             return null;
 
-        var url = await ApiClient.ResolveUrlAsync(source, network.GetSettings().ActivityStatus, null, metadata, cancellationToken).ConfigureAwait(false);
+        var url = await ApiClient.GetBaseUrlAsync(source, network.GetSettings().ActivityStatus, null, metadata, cancellationToken).ConfigureAwait(false);
         if (url == null)
             return null;
 
@@ -104,7 +105,7 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
         if (!ApiRequestChecks.HasFeature(network, NetworkFeatures.AddressHistory) || request.Providers.Count == 0)
             return null;
 
-        var url = await ApiClient.ResolveUrlAsync(source, network.GetSettings().ActivityStatus, null, metadata, cancellationToken).ConfigureAwait(false);
+        var url = await ApiClient.GetBaseUrlAsync(source, network.GetSettings().ActivityStatus, null, metadata, cancellationToken).ConfigureAwait(false);
         if (url == null)
             return null;
 
@@ -123,7 +124,7 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
 
         // This overload resolves the Transactions status URL instead of the network's
         // ActivityStatus setting.
-        var url = await ApiClient.ResolveUrlAsync(source, ApiStatus.Transactions, null, metadata, cancellationToken).ConfigureAwait(false);
+        var url = await ApiClient.GetBaseUrlAsync(source, ApiStatus.Transactions, null, metadata, cancellationToken).ConfigureAwait(false);
         if (url == null)
             return null;
 
@@ -288,7 +289,7 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
                 // lookup failed is not stored, so it is looked up again each time it appears.
                 if (activity.FromAddress != null && !networks.ContainsKey(activity.FromAddress.NetworkId))
                 {
-                    var fromNetwork = await ApiClient.FindNetworkAsync(IDordelixService<ApiContext>.Instance, activity.FromAddress.NetworkId, metadata, cancellationToken)
+                    var fromNetwork = await ApiClient.GetNetworkAsync(IDordelixService<ApiContext>.Instance, activity.FromAddress.NetworkId, metadata, cancellationToken)
                         .ConfigureAwait(false);
                     if (fromNetwork != null)
                         networks.GetOrAddValueRef(activity.FromAddress.NetworkId) = fromNetwork;
@@ -296,7 +297,7 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
 
                 if (activity.ToAddress != null && !networks.ContainsKey(activity.ToAddress.NetworkId))
                 {
-                    var toNetwork = await ApiClient.FindNetworkAsync(IDordelixService<ApiContext>.Instance, activity.ToAddress.NetworkId, metadata, cancellationToken)
+                    var toNetwork = await ApiClient.GetNetworkAsync(IDordelixService<ApiContext>.Instance, activity.ToAddress.NetworkId, metadata, cancellationToken)
                         .ConfigureAwait(false);
                     if (toNetwork != null)
                         networks.GetOrAddValueRef(activity.ToAddress.NetworkId) = toNetwork;
@@ -315,13 +316,13 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
     private static async ValueTask<(Address, Address)> ResolveNominatorAddressesAsync(Network2 network, TransactionActivity activity, IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
     {
-        var nominator = await ApiRequestChecks.GetAddressAsync(IDordelixService<ApiContext>.Instance, network, activity.Nominator.Address, default(EnumFlags<RequestFlags>),
+        var nominator = await ApiRequestChecks.GetAddressAsync(IDordelixService<ApiContext>.Instance, network, activity.Nominator.Address,
             metadata, cancellationToken).ConfigureAwait(false);
         if (nominator != null)
-            ((IMetadataOwner<ICompositeMetadataContext>)nominator).Metadata.Set(WalletMetadata.DisplayName, activity.Nominator.Label ?? "-", null);
+            ((IMetadataOwner<ICompositeMetadataContext>)nominator).Metadata.Set(ApiMetadata.DisplayName, activity.Nominator.Label ?? "-", null);
 
         var recipient = await ApiRequestChecks.GetAddressAsync(IDordelixService<ApiContext>.Instance, network, activity.GetToAddress().Address,
-            default(EnumFlags<RequestFlags>), metadata, cancellationToken).ConfigureAwait(false);
+            metadata, cancellationToken).ConfigureAwait(false);
         if (!activity.IsIncoming.HasValue || !activity.IsIncoming.Value)
             return (recipient, nominator);
         return (nominator, recipient);
@@ -342,15 +343,15 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
         if (transaction.IsMint)
         {
             if (from.Address != null)
-                sender = await ApiRequestChecks.FindAddressAsync(IDordelixService<ApiContext>.Instance, network, from.Address, metadata, cancellationToken).ConfigureAwait(false);
-            recipient = await ApiRequestChecks.FindAddressAsync(IDordelixService<ApiContext>.Instance, network, to.Address, metadata, cancellationToken).ConfigureAwait(false);
+                sender = await ApiRequestChecks.ResolveAddressAsync(IDordelixService<ApiContext>.Instance, network, from.Address, metadata, cancellationToken).ConfigureAwait(false);
+            recipient = await ApiRequestChecks.ResolveAddressAsync(IDordelixService<ApiContext>.Instance, network, to.Address, metadata, cancellationToken).ConfigureAwait(false);
         }
         else if (transaction.IsList || transaction.IsBid || transaction.IsCancelled || activity.IsMelt)
-            sender = await ApiRequestChecks.FindAddressAsync(IDordelixService<ApiContext>.Instance, network, from.Address, metadata, cancellationToken).ConfigureAwait(false);
+            sender = await ApiRequestChecks.ResolveAddressAsync(IDordelixService<ApiContext>.Instance, network, from.Address, metadata, cancellationToken).ConfigureAwait(false);
         else if (transaction.IsSale || activity.IsSale)
         {
-            sender = await ApiRequestChecks.FindAddressAsync(IDordelixService<ApiContext>.Instance, network, from.Address, metadata, cancellationToken).ConfigureAwait(false);
-            recipient = await ApiRequestChecks.FindAddressAsync(IDordelixService<ApiContext>.Instance, network, to.Address, metadata, cancellationToken).ConfigureAwait(false);
+            sender = await ApiRequestChecks.ResolveAddressAsync(IDordelixService<ApiContext>.Instance, network, from.Address, metadata, cancellationToken).ConfigureAwait(false);
+            recipient = await ApiRequestChecks.ResolveAddressAsync(IDordelixService<ApiContext>.Instance, network, to.Address, metadata, cancellationToken).ConfigureAwait(false);
         }
         else
         {
@@ -361,22 +362,22 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
                 // For plain transfers each side is looked up on its own network, which may differ
                 // from the page network on cross-network transfers.
                 var toNetwork = await ApiClient.GetNetworkAsync(IDordelixService<ApiContext>.Instance, to.NetworkId, metadata, cancellationToken).ConfigureAwait(false);
-                recipient = await ApiRequestChecks.FindAddressAsync(IDordelixService<ApiContext>.Instance, toNetwork, to.Address, metadata, cancellationToken).ConfigureAwait(false);
+                recipient = await ApiRequestChecks.ResolveAddressAsync(IDordelixService<ApiContext>.Instance, toNetwork, to.Address, metadata, cancellationToken).ConfigureAwait(false);
             }
 
             if (!activity.IsFromMultipleAddress)
             {
                 var fromNetwork = await ApiClient.GetNetworkAsync(IDordelixService<ApiContext>.Instance, from.NetworkId, metadata, cancellationToken).ConfigureAwait(false);
-                sender = await ApiRequestChecks.FindAddressAsync(IDordelixService<ApiContext>.Instance, fromNetwork, from.Address, metadata, cancellationToken).ConfigureAwait(false);
+                sender = await ApiRequestChecks.ResolveAddressAsync(IDordelixService<ApiContext>.Instance, fromNetwork, from.Address, metadata, cancellationToken).ConfigureAwait(false);
             }
         }
 
         // A label wins over a name-service name for the display name. The name is set only when
         // one of them exists, so an address keeps its own name otherwise.
         if (sender != null && (from.Label != null || from.NsName != null))
-            ((IMetadataOwner<ICompositeMetadataContext>)sender).Metadata.Set(WalletMetadata.DisplayName, from.Label ?? from.NsName ?? string.Empty, null);
+            ((IMetadataOwner<ICompositeMetadataContext>)sender).Metadata.Set(ApiMetadata.DisplayName, from.Label ?? from.NsName ?? string.Empty, null);
         if (recipient != null && (to.Label != null || to.NsName != null))
-            ((IMetadataOwner<ICompositeMetadataContext>)recipient).Metadata.Set(WalletMetadata.DisplayName, to.Label ?? to.NsName ?? string.Empty, null);
+            ((IMetadataOwner<ICompositeMetadataContext>)recipient).Metadata.Set(ApiMetadata.DisplayName, to.Label ?? to.NsName ?? string.Empty, null);
         return (sender, recipient);
     }
 
@@ -563,7 +564,7 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
             BigDecimal? coinAmount = activity.Amount == null
                 ? null
                 : ValueConverter.ParseAmount(activity.Amount, coin != null ? ((ApiItemKey)coin).GetDecimals() : 0, true, true, true);
-            return (activity.AssetId, coinAmount, BigDecimal.Zero, coin, coin != null ? ((IDisplayable)coin).Icon.Source?.ToString() : null, activity.Name);
+            return (activity.AssetId, coinAmount, BigDecimal.Zero, coin, coin != null ? ((IDisplayable)coin).Icon.Url?.ToString() : null, activity.Name);
         }
 
         // Listings, bids and sales still fetch their coin, which is the price currency. Mints,
@@ -754,12 +755,14 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
             Sources = sources;
         }
 
+        [JsonPropertyName("__typename")]
         public string Type { get; }
 
         public bool IsPending { get; }
 
         public bool Success { get; }
 
+        [JsonPropertyName("explorerUrl")]
         public string Url { get; }
 
         public TransactionFee Fee { get; }
@@ -774,10 +777,12 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
 
         public string[] Errors { get; }
 
+        [JsonPropertyName("activities")]
         public TransactionActivity[] ActivityList { get; }
 
         public ActionLink Action { get; }
 
+        [JsonPropertyName("relatedAddresses")]
         public string[] Sources { get; }
 
         public bool IsTokenMigration => Type == "TokenMigrationTransaction";

@@ -34,6 +34,17 @@ public ref struct ValueSpanBuilder<T>
         _span[_length++] = item;
     }
 
+    public void Append(scoped ReadOnlySpan<T> items)
+    {
+        while (_length + items.Length > _span.Length)
+            Grow();
+        items.CopyTo(_span[_length..]);
+        _length += items.Length;
+    }
+
+    /// <summary>The text of the values collected (for a builder of chars).</summary>
+    public override readonly string ToString() => AsSpan().ToString();
+
     public void Dispose()
     {
         var rented = _rented;
