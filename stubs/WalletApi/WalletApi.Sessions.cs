@@ -87,6 +87,7 @@ internal sealed partial class WalletApi
                 "ClaimBeam" => ClaimBeam(Text(v["code"]), Text(v["account"])),
                 "GetPendingClaims" => PendingClaims(Text(v["code"]), Text(v["account"])),
                 "VerifyAccount" => VerifyAccount(Text(v["verificationId"]), Text(v["address"])),
+                "GetTransactions" or "GetTransfers" or "GetTransactionHistory" => ActivityPage(operation, v),
                 _ => throw new NotFoundException($"unknown operation {operation}")
             };
             return new JsonObject { ["data"] = new JsonObject { ["result"] = result } };
