@@ -5,6 +5,7 @@ using VelvoTix.App.Enums;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Bindings.Interfaces;
 using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.CompositeUI;
 using VelvoTix.CompositeUI.Interfaces;
@@ -53,6 +54,28 @@ public class NavigationTests
             Assert.False(answer.IsCompleted);
             Host.Close(sheet);
             Assert.True(answer.Wait(Timeout));
+        });
+
+    [Fact]
+    public void AlertSheetAndDeepLinkScreenShownAfterTheMainOneHoldTheAppSection() =>
+        StartedApp.Run(() =>
+        {
+            Host.Launch();
+            var application = IDordelixService<IDordelixApplication>.Instance;
+            var sheet = WhenShown<StandInDialog>(() => application.OnAppErrorAsync(new object(), new InvalidOperationException("boom"), null, null).AsTask(), out _);
+            var screen = WhenShown<StandInActivity>(() => ApiClient.fhs(application, "lorbeto://staking", null, default), out _);
+
+            foreach (var view in new StandInView[] { sheet, screen })
+            {
+                IShell? shell = null;
+                Assert.True(SpinWait.SpinUntil(() =>
+                {
+                    using var views = IDordelixService<IViewManager>.Instance.GetViewsByView(view);
+                    return (shell = views.Count == 0 ? null : views[0].ViewModel as IShell) != null;
+                }, Timeout));
+                var sections = (IEnumerable<object>)((IReadOnlyObservableCollection)shell!.Sections).Source;
+                Assert.IsType<SectionModel>(Assert.Single(sections));
+            }
         });
 
     [Fact]
