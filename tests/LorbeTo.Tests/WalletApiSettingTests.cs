@@ -63,4 +63,30 @@ public sealed class WalletApiSettingTests
             Environment.SetEnvironmentVariable("LORBETO_WALLET_API", null);
         }
     }
+
+    [Fact]
+    public void WalletApiCallsCarryTheAndroidPlatformAndItsVersions()
+    {
+        using var listener = WalletApiServer.StartListener(out var prefix);
+        var server = Task.Run(async () =>
+        {
+            var context = await listener.GetContextAsync();
+            var headers = context.Request.Headers;
+            await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(new { result = new { data = Array.Empty<object>() } }));
+            context.Response.Close();
+            return (headers["X-Wallet-Platform"], headers["X-Wallet-Version"], headers["X-Wallet-OS-Version"], context.Request.UserAgent);
+        });
+        Environment.SetEnvironmentVariable("LORBETO_WALLET_API", prefix);
+        try
+        {
+            StartedApp.Run(() =>
+                ApiClient.fkj(IDordelixService<BalanceService>.Instance, "USD", ["EUR"], null, default).AsTask().WaitAsync(TimeSpan.FromSeconds(20)).GetAwaiter().GetResult().Dispose());
+
+            Assert.Equal(("android", "1.0", "16", "LorbeTo/1.0 (android)"), server.WaitAsync(TimeSpan.FromSeconds(20)).GetAwaiter().GetResult());
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("LORBETO_WALLET_API", null);
+        }
+    }
 }

@@ -3,8 +3,8 @@
 // the bind-view callback and lifecycle dispatcher the app hands over, startActivity and
 // FragmentDordelixExtensions.show are kept in Pending (the activity to start, the dialog to show)
 // for the host (stubs/AndroidHost) to do, getRequestId answers the request id an activity was
-// started with, and ViewDordelixExtensions.getView asks the host's ViewFactory for the view of a
-// layout.
+// started with, ViewDordelixExtensions.getView asks the host's ViewFactory for the view of a
+// layout, and DordelixUtils.appVersion answers the app package's version name (1.0).
 using System.Collections.Concurrent;
 using Android.Runtime;
 using Java.Interop;
@@ -15,6 +15,7 @@ namespace Android.App
     {
         const string Views = "com/dordelix/mvvm/views/";
         static readonly ConcurrentDictionary<IntPtr, int> requestIds = new ();
+        static readonly Java.Lang.String appVersion = new ("1.0");
 
         public static IJavaObject? BindViewCallback { get; private set; }
 
@@ -36,6 +37,8 @@ namespace Android.App
                     BindViewCallback = Peer (args [0]);
                     LifecycleDispatcher = Peer (args [1]);
                     return null;
+                case "com/dordelix/mvvm/DordelixUtils.appVersion":
+                    return appVersion;
                 case Views + "ActivityDordelixExtensions.startActivity":
                     Pending.Add (new ActivityStart (args [2].Int32, Peer (args [1]) as Java.Lang.Class));
                     return true;

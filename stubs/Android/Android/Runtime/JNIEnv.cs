@@ -1,5 +1,6 @@
 // Stands in for the Android host: Mono.Android's JNI helpers. There is no JVM: no Java string or
-// array is made (the handle is zero), a zero handle reads back as null, an array copy back from
+// array is made (the handle is zero), a zero handle reads back as null, the handle of a
+// java.lang.String the stand-in made reads back as its text, an array copy back from
 // Java leaves the managed array as it is, and a managed peer's handle is its Handle. A direct
 // buffer over native memory is made as a managed peer (see Java.Nio.Buffer).
 namespace Android.Runtime
@@ -8,7 +9,7 @@ namespace Android.Runtime
     {
         public static IntPtr NewString (string? text) => IntPtr.Zero;
 
-        public static string? GetString (IntPtr value, JniHandleOwnership transfer) => null;
+        public static string? GetString (IntPtr value, JniHandleOwnership transfer) => Java.Lang.Object.GetObject<Java.Lang.String> (value, transfer)?.ToString ();
 
         public static void DeleteLocalRef (IntPtr handle)
         {
