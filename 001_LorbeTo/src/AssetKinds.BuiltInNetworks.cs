@@ -1,8 +1,9 @@
 /// <summary>
 /// The networks of the built-in coin list (CryptoCurrencyApiComponent), named as its callers name
 /// them: bitcoin, litecoin and dogecoin (bitcoin-like), the EVM chains ethereum, polygon and
-/// binance smart chain, and the substrate chains. They are made together on the first use of one
-/// of them; polkadot and kusama are the app's Primary and Secondary networks.
+/// binance smart chain (chain ids 1, 137 and 56), and the substrate chains. They are made together
+/// on the first use of one of them; polkadot and kusama are the app's Primary and Secondary
+/// networks.
 /// </summary>
 internal abstract partial class AssetKinds
 {
@@ -43,11 +44,11 @@ internal abstract partial class AssetKinds
 
         public static readonly AssetKinds Dogecoin = new clm("dogecoin", "Dogecoin", "dogecoin", 4, null, CipherAlgorithm.Hash160, 0);
 
-        public static readonly AssetKinds Ethereum = new ApiNetwork("ethereum", "Ethereum", "ethereum", 5);
+        public static readonly AssetKinds Ethereum = new ApiNetwork("ethereum", "Ethereum", "ethereum", 5, 1);
 
-        public static readonly AssetKinds Polygon = new ApiNetwork("polygon", "Polygon", "polygon", 6);
+        public static readonly AssetKinds Polygon = new ApiNetwork("polygon", "Polygon", "polygon", 6, 137);
 
-        public static readonly AssetKinds BinanceSmartChain = new ApiNetwork("bsc", "Binance Smart Chain", "bsc", 7);
+        public static readonly AssetKinds BinanceSmartChain = new ApiNetwork("bsc", "Binance Smart Chain", "bsc", 7, 56);
 
         // SS58 prefixes: Acala 10, Karura 8; no file names those of the selnerex chains, which get
         // the generic substrate prefix 42.
