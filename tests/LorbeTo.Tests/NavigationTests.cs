@@ -1,11 +1,16 @@
 using Android.Views;
+using _Microsoft.Android.Resource.Designer;
 using AndroidHost;
+using VelvoTix.Android.Enums;
 using VelvoTix.Android.Members;
+using VelvoTix.Api.Interfaces;
 using VelvoTix.App.Enums;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Bindings.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Collections.Interfaces;
+using VelvoTix.Common;
+using VelvoTix.Common.Api;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.CompositeUI;
 using VelvoTix.CompositeUI.Interfaces;
@@ -14,6 +19,8 @@ using VelvoTix.CompositeUI.ViewModels;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Navigation.Interfaces;
+using VelvoTix.Views;
+using VelvoTix.Views.Enums;
 using VelvoTix.Views.Interfaces;
 using Xunit;
 
@@ -42,6 +49,29 @@ public class NavigationTests
         });
 
     [Fact]
+    public void DeepLinkShellIsShownInAResumedActivityUntilTheAppOrTheUserClosesIt() =>
+        StartedApp.Run(() =>
+        {
+            Host.Launch();
+            var states = new ViewStates();
+            IDordelixService<IViewManager>.Instance.AddComponent(states);
+            var application = IDordelixService<IDordelixApplication>.Instance;
+
+            var activity = WhenShown<StandInActivity>(() => ApiClient.fhs(application, "lorbeto://staking", null, default), out var opened);
+            Assert.Equal(ResourceConstant.Layout.shell, activity.ViewId);
+            var shell = Assert.IsType<ShellViewModel>(activity.Content!.DataContext());
+            Assert.Equal([ViewLifecycleState.Initializing, AndroidViewLifecycleState.Resumed], states.Of(activity));
+            IDordelixService<INavigationDispatcher>.Instance.TryCloseViewModel(shell).Dispose();
+            Assert.True(opened.Wait(Timeout));
+            Assert.Equal(ViewLifecycleState.Closed, states.Of(activity)[2]);
+
+            activity = WhenShown<StandInActivity>(() => ApiClient.fhs(application, "lorbeto://staking", null, default), out opened);
+            Host.Close(activity);
+            Assert.True(opened.Wait(Timeout));
+            Assert.Equal(ViewLifecycleState.Closed, states.Of(activity)[2]);
+        });
+
+    [Fact]
     public void ErrorAlertIsABottomSheetAnsweredOnceTheUserClosesIt() =>
         StartedApp.Run(() =>
         {
@@ -67,14 +97,8 @@ public class NavigationTests
 
             foreach (var view in new StandInView[] { sheet, screen })
             {
-                IShell? shell = null;
-                Assert.True(SpinWait.SpinUntil(() =>
-                {
-                    using var views = IDordelixService<IViewManager>.Instance.GetViewsByView(view);
-                    return (shell = views.Count == 0 ? null : views[0].ViewModel as IShell) != null;
-                }, Timeout));
-                var sections = (IEnumerable<object>)((IReadOnlyObservableCollection)shell!.Sections).Source;
-                Assert.IsType<SectionModel>(Assert.Single(sections));
+                var shell = Assert.IsAssignableFrom<IShell>(view.Content!.DataContext());
+                Assert.IsType<SectionModel>(Assert.Single((IEnumerable<object>)((IReadOnlyObservableCollection)shell.Sections).Source));
             }
         });
 
@@ -170,6 +194,32 @@ public class NavigationTests
         finally
         {
             Host.Shown -= onShown;
+        }
+    }
+
+    /// <summary>
+    /// The lifecycle states each platform view's view went through, in order, heard before the
+    /// app's components hear them.
+    /// </summary>
+    private sealed class ViewStates : IApiHandlerComponent<IViewManager, OnLifecycleChangedRequest<IViewManager, ViewLifecycleState, RawViewInfo>, Unit>, IHasPriority
+    {
+        public int Priority => int.MaxValue;
+
+        private readonly List<(object Target, ViewLifecycleState State)> _states = new();
+
+        public Unit TryInvoke(OnLifecycleChangedRequest<IViewManager, ViewLifecycleState, RawViewInfo> request, IViewManager owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken)
+        {
+            if (request.Target.TryGet<IView>(out var view))
+                lock (_states)
+                    _states.Add((view.Target, request.LifecycleState));
+            return default;
+        }
+
+        public ViewLifecycleState[] Of(object target)
+        {
+            lock (_states)
+                return _states.Where(s => s.Target == target).Select(s => s.State).ToArray();
         }
     }
 
