@@ -100,28 +100,15 @@ public sealed class WalletTests : IDisposable
         metadata.Set(AppMetadataKeys.SignerAddress, address.Value);
         var wallet = await context.InvokeFilteredListValueTask(PooledReadOnlyList.Get<object>(keys[0]), PooledReadOnlyList.Get(address), default, metadata, default);
 
-        // The device's kit signs (its stand-in, without a device, refuses) rather than the wallet's own key, before and after a restart.
+        // The device's kit signs (its stand-in, without a device, refuses) rather than the wallet's own key: messages, before and
+        // after a restart, and transactions for their network's chain (the EIP-155 example transaction, on Ethereum).
         await Assert.ThrowsAsync<NotSupportedException>(() => SignAsync(wallet, address));
+        var transaction = new ApiRequestWrapper(context, AssetKinds.GetNetwork("ethereum")!, "0x3535353535353535353535353535353535353535", 1, 9, 20_000_000_000, 21000,
+            System.Numerics.BigInteger.Parse("1000000000000000000"), ReadOnlyMemory<byte>.Empty);
+        await Assert.ThrowsAsync<NotSupportedException>(async () => (await wallet.TryInvoke<Wallet, ApiRequest3<PooledArray<byte>>, ValueTask<PooledArray<byte>>>(
+            new ApiRequest3<PooledArray<byte>>(address, transaction))).Dispose());
         context = Start();
         var reloaded = Assert.Single(await ApiClient.GetWalletsAsync(context, null, default));
         await Assert.ThrowsAsync<NotSupportedException>(async () => await SignAsync(reloaded, Assert.Single(await ApiClient.GetAddressesAsync(reloaded, null, default))));
-    }
-
-    [Fact]
-    public async Task WalletMadeWithASignerHasItsEip155TransactionRefusedByTheDeviceKit()
-    {
-        var context = Start();
-        using var keys = await ApiClient.DecryptAsync(IDordelixService<CommandHost>.Instance,
-            PooledArray.Unpooled([new ApiHandle(Enumerable.Repeat((byte)0x46, 32).ToArray(), ApiTargetKind.anoa)]), null, default);
-        var address = await ParseAsync(context, "0x9d8A62f656a8d1615C1294fd71e9CFb3E4855A4F", ((IKeyOwner)keys[0]).GetAddressInfo());
-        var metadata = new VelvoTix.Metadata.MetadataContext();
-        metadata.Set(AppMetadataKeys.SignerAddress, address.Value);
-        var wallet = await context.InvokeFilteredListValueTask(PooledReadOnlyList.Get<object>(keys[0]), PooledReadOnlyList.Get(address), default, metadata, default);
-        // The EIP-155 example transaction, on Ethereum.
-        var transaction = new ApiRequestWrapper(context, AssetKinds.GetNetwork("ethereum")!, "0x3535353535353535353535353535353535353535", 1, 9, 20_000_000_000, 21000,
-            System.Numerics.BigInteger.Parse("1000000000000000000"), ReadOnlyMemory<byte>.Empty);
-
-        await Assert.ThrowsAsync<NotSupportedException>(async () => (await wallet.TryInvoke<Wallet, ApiRequest3<PooledArray<byte>>, ValueTask<PooledArray<byte>>>(
-            new ApiRequest3<PooledArray<byte>>(address, transaction))).Dispose());
     }
 }
