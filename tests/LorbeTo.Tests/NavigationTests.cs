@@ -8,6 +8,7 @@ using VelvoTix.App.Enums;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Bindings.Interfaces;
 using VelvoTix.Collections;
+using VelvoTix.Collections.Interfaces;
 using VelvoTix.Common;
 using VelvoTix.Common.Api;
 using VelvoTix.Common.Interfaces;
@@ -83,6 +84,22 @@ public class NavigationTests
             Assert.False(answer.IsCompleted);
             Host.Close(sheet);
             Assert.True(answer.Wait(Timeout));
+        });
+
+    [Fact]
+    public void AlertSheetAndDeepLinkScreenShownAfterTheMainOneHoldTheAppSection() =>
+        StartedApp.Run(() =>
+        {
+            Host.Launch();
+            var application = IDordelixService<IDordelixApplication>.Instance;
+            var sheet = WhenShown<StandInDialog>(() => application.OnAppErrorAsync(new object(), new InvalidOperationException("boom"), null, null).AsTask(), out _);
+            var screen = WhenShown<StandInActivity>(() => ApiClient.fhs(application, "lorbeto://staking", null, default), out _);
+
+            foreach (var view in new StandInView[] { sheet, screen })
+            {
+                var shell = Assert.IsAssignableFrom<IShell>(view.Content!.DataContext());
+                Assert.IsType<SectionModel>(Assert.Single((IEnumerable<object>)((IReadOnlyObservableCollection)shell.Sections).Source));
+            }
         });
 
     [Fact]

@@ -100,8 +100,13 @@ public sealed class WalletTests : IDisposable
         metadata.Set(AppMetadataKeys.SignerAddress, address.Value);
         var wallet = await context.InvokeFilteredListValueTask(PooledReadOnlyList.Get<object>(keys[0]), PooledReadOnlyList.Get(address), default, metadata, default);
 
-        // The device's kit signs (its stand-in, without a device, refuses) rather than the wallet's own key, before and after a restart.
+        // The device's kit signs (its stand-in, without a device, refuses) rather than the wallet's own key: messages, before and
+        // after a restart, and transactions for their network's chain (the EIP-155 example transaction, on Ethereum).
         await Assert.ThrowsAsync<NotSupportedException>(() => SignAsync(wallet, address));
+        var transaction = new ApiRequestWrapper(context, AssetKinds.GetNetwork("ethereum")!, "0x3535353535353535353535353535353535353535", 1, 9, 20_000_000_000, 21000,
+            System.Numerics.BigInteger.Parse("1000000000000000000"), ReadOnlyMemory<byte>.Empty);
+        await Assert.ThrowsAsync<NotSupportedException>(async () => (await wallet.TryInvoke<Wallet, ApiRequest3<PooledArray<byte>>, ValueTask<PooledArray<byte>>>(
+            new ApiRequest3<PooledArray<byte>>(address, transaction))).Dispose());
         context = Start();
         var reloaded = Assert.Single(await ApiClient.GetWalletsAsync(context, null, default));
         await Assert.ThrowsAsync<NotSupportedException>(async () => await SignAsync(reloaded, Assert.Single(await ApiClient.GetAddressesAsync(reloaded, null, default))));

@@ -4,7 +4,8 @@
 // FragmentDordelixExtensions.show are kept in Pending (the activity to start with its class's
 // layout, the dialog to show) for the host (stubs/AndroidHost) to do, getRequestId answers the
 // request id an activity was started with, tryGetClassByLayoutId answers one activity class per
-// layout, and ViewDordelixExtensions.getView asks the host's ViewFactory for the view of a layout.
+// layout, ViewDordelixExtensions.getView asks the host's ViewFactory for the view of a layout, and
+// DordelixUtils.appVersion answers the app package's version name (1.0).
 using System.Collections.Concurrent;
 using Android.Runtime;
 using Java.Interop;
@@ -16,6 +17,7 @@ namespace Android.App
         const string Views = "com/dordelix/mvvm/views/";
         static readonly ConcurrentDictionary<IntPtr, int> requestIds = new ();
         static readonly ConcurrentDictionary<int, Java.Lang.Class> activityClasses = new ();
+        static readonly Java.Lang.String appVersion = new ("1.0");
 
         public static IJavaObject? BindViewCallback { get; private set; }
 
@@ -37,6 +39,8 @@ namespace Android.App
                     BindViewCallback = Peer (args [0]);
                     LifecycleDispatcher = Peer (args [1]);
                     return null;
+                case "com/dordelix/mvvm/DordelixUtils.appVersion":
+                    return appVersion;
                 case Views + "ActivityDordelixExtensions.startActivity":
                     var activityClass = Peer (args [1]);
                     Pending.Add (new ActivityStart (args [2].Int32, activityClasses.FirstOrDefault (c => c.Value == activityClass).Key));
