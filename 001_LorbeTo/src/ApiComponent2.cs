@@ -12,14 +12,14 @@ using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 using Singulink.Numerics;
 
-internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>
+internal sealed partial class ApiSyncComponent : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>
 {
     private readonly int _defaultLimit;
 
     /// <summary>
     /// The limit is the page size handed to every paged query this component builds.
     /// </summary>
-    public ApiComponent2(int defaultLimit = 10) => _defaultLimit = defaultLimit;
+    public ApiSyncComponent(int defaultLimit = 10) => _defaultLimit = defaultLimit;
 
     /// <summary>
     /// Coin list for an address; a null result means this component does not serve the request,
@@ -82,8 +82,10 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
     /// </summary>
     public async ValueTask<ApiResult2<Project, AmountWrapper>?> TryInvoke(WalletListRequest request, ApiOwner context, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
+        if (request.Wallets.Count == 0)
+            return null;
         var network = request.PrimaryNetwork;
-        if (!network.Features.HasFlag(NetworkFeatures.Nft) || request.Wallets.Count == 0)
+        if (!network.Features.HasFlag(NetworkFeatures.Nft))
             return null;
 
         var token = await ApiClient.GetTokenAsync(context, network.GetApiInfo().TokenKey, null, metadata, cancellationToken).ConfigureAwait(false);
@@ -123,7 +125,7 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
         var url = network.GetApiInfo().CollectionsUrl;
         var typeInfo = JsonTypeRegistry.GetDefault().Collections;
         var flags = ApiFlags.Collection;
-        if (ApiRequestChecks.UsesContracts(network))
+        if (ApiRequestChecks.awhu(network))
         {
             return new PagedQuery<string, SectionItem3, CollectionResponseOptions>(null, (query, cursor, m, ct) => QueryCollections(query, cursor, request, context, network, token, url, typeInfo, flags, m, ct),
                 (query, _, _) => (string)query.GetCursor(), _defaultLimit, true, (query, _) => query.GetCursor() != null, default);
@@ -134,10 +136,10 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
     }
 
     /// <summary>
-    /// Builds a plain TokenAsset from a TokenItem; the project model is built from the owner alone,
+    /// Builds a plain TokenAsset from a ProjectToken; the project model is built from the owner alone,
     /// with no description or socials.
     /// </summary>
-    private static async ValueTask<SectionItem3> CreateAssetAsync(Network2 network, ProjectOwner? owner, TokenItem item, Coin coin, string projectId, string projectName, MediaInfo? media,
+    private static async ValueTask<SectionItem3> CreateAssetAsync(Network2 network, ProjectOwner? owner, ProjectToken item, Coin coin, string projectId, string projectName, MediaInfo? media,
         IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var project = await GetProjectAsync(network, owner, null, null, metadata, cancellationToken).ConfigureAwait(false);
@@ -147,7 +149,7 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
             GetSection(media), null, null, null, project, null);
     }
 
-    private static async ValueTask<SectionItem3> CreateAssetAsync(TokenItem item, Network2 network, Coin coin, bool resolveStandard, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    private static async ValueTask<SectionItem3> CreateAssetAsync(ProjectToken item, Network2 network, Coin coin, bool resolveStandard, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var project = await GetProjectAsync(item.Project, network, metadata, cancellationToken).ConfigureAwait(false);
         return item.CreateTokenResult(network, item.GetFlags(), coin, project, resolveStandard);
@@ -156,7 +158,7 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
     /// <summary>
     /// A missing project gives a null model, so callers need no separate check.
     /// </summary>
-    private static ValueTask<ProjectModel?> GetProjectAsync(ProjectInfo? project, Network2 network, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    private static ValueTask<ProjectModel?> GetProjectAsync(ProjectData? project, Network2 network, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         if (project != null)
             return GetProjectAsync(network, project.Owner, project.Description, project.Socials, metadata, cancellationToken);
@@ -223,7 +225,7 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
     /// </summary>
     private static async ValueTask<TokenAsset> CreateNftAsync(NftItem item, Network2 network, EnumFlags<AssetFlags> flags, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
-        if (ApiRequestChecks.UsesContracts(network))
+        if (ApiRequestChecks.awhu(network))
         {
             var contractAddress = item.ContractAddress?.Value;
             if (item.Type == "ERC-721")
@@ -245,7 +247,7 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
         var coin = await ApiRequestChecks.GetCoinAsync(IDordelixService<ApiContext>.Instance, new ItemKey(item.CoinId, network), metadata, cancellationToken).ConfigureAwait(false);
         if (!ApiRequestChecks.UsesCursor(network))
         {
-            // This TokenAsset gets no media section, unlike the ones built from a TokenItem.
+            // This TokenAsset gets no media section, unlike the ones built from a ProjectToken.
             return new TokenAsset(network, item.ProjectId, item.ProjectName, item.Id, item.TokenId, (ItemOrIReadOnlyList<string>)item.Images, item.Name, item.Balance, coin, item.Price, flags,
                 default!, null, null, null, project, null);
         }
@@ -255,7 +257,7 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
         var (links, claims) = await GetOwnershipsAsync(item, network, metadata, cancellationToken).ConfigureAwait(false);
         // Infusion is parsed at the coin's rank while supply is parsed at rank zero.
         return new TransactionData(network, item.ProjectId, item.ProjectName, item.Id, item.TokenId, (ItemOrIReadOnlyList<string>)item.Images, item.Name, item.Balance, item.MinBalance, coin,
-            ValueConverter.ParseDecimal(item.Infusion, ((ApiItemKey)coin).GetRank(), true, true, true), flags, item.TokenPropertiesCount, project,
+            ValueConverter.ConvertPrice(item.Infusion, ((ApiItemKey)coin).GetRank(), true, true, true), flags, item.TokenPropertiesCount, project,
             (ItemOrIReadOnlyList<ClaimLink>)links, (ItemOrIReadOnlyList<ClaimAsset>)claims, null, null, null, 0, item.Project?.VerifiedAt, item.OwnersTotal,
             ValueConverter.ParseBigDecimal(item.Supply, 0, true, true, true));
     }
@@ -298,7 +300,7 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
                         continue;
                     // A coin is looked up for every non-null listing, so a currency seen twice is
                     // resolved twice and the later result is kept.
-                    var coin = await ApiRequestChecks.FindCoinAsync(IDordelixService<ApiContext>.Instance, new ItemKey(listing.Currency, network), metadata, cancellationToken).ConfigureAwait(false);
+                    var coin = await ApiRequestChecks.GetCoinAsync(IDordelixService<ApiContext>.Instance, new ItemKey(listing.Currency, network), metadata, cancellationToken).ConfigureAwait(false);
                     coins.GetOrAddValueRef(listing.Currency) = coin;
                 }
             }
@@ -318,7 +320,7 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
                 {
                     if (listing == null)
                         continue;
-                    // FindCoinAsync may give no coin; a listing whose currency did not resolve is
+                    // GetCoinAsync may give no coin; a listing whose currency did not resolve is
                     // left out of the claims rather than failing the whole item.
                     var coin = coins.GetOrAddValueRef(listing.Currency);
                     if (coin != null)
@@ -581,11 +583,11 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
         public string Title { get; }
     }
 
-    public sealed class TokenItem
+    public sealed class ProjectToken
     {
         [JsonConstructor]
-        public TokenItem(string id, string coinId, decimal? price, BigDecimal balance, string displayName, string[] images, string[] flags, string type, int? tokenIndex, string name, string tokenId,
-            decimal? meltFeeRatio, AccountAddress contractAddress, string description, string transferMethod, ProjectInfo project, BigDecimal minBalance, MediaInfo media)
+        public ProjectToken(string id, string coinId, decimal? price, BigDecimal balance, string displayName, string[] images, string[] flags, string type, int? tokenIndex, string name, string tokenId,
+            decimal? meltFeeRatio, AccountAddress contractAddress, string description, string transferMethod, ProjectData project, BigDecimal minBalance, MediaInfo media)
         {
             Id = id;
             DisplayName = displayName;
@@ -633,7 +635,7 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
 
         public int? TokenIndex { get; }
 
-        public ProjectInfo Project { get; }
+        public ProjectData Project { get; }
 
         public AccountAddress ContractAddress { get; }
 
@@ -676,7 +678,7 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
 
             // Contract networks are checked before cursor paging, so a network that reports both
             // takes this branch.
-            if (ApiRequestChecks.UsesContracts(network))
+            if (ApiRequestChecks.awhu(network))
             {
                 // Without a contract address the token falls back to a plain TokenAsset, since
                 // both contract shapes need the address.
@@ -716,7 +718,7 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
     public sealed class NftItem
     {
         [JsonConstructor]
-        public NftItem(string id, string type, string name, bool? fungible, decimal? meltFeeRatio, string coinId, decimal? price, string[] flags, string[] images, ProjectInfo project, LinkInfo link,
+        public NftItem(string id, string type, string name, bool? fungible, decimal? meltFeeRatio, string coinId, decimal? price, string[] flags, string[] images, ProjectData project, LinkInfo link,
             Notice shareInfo, BigDecimal balance, string circulatingSupply, string tokenId, string transferMethod, int? tokenIndex, DateTime? receivedAt, AccountAddress contractAddress,
             string description, NftAttribute[] attributes, string floorPrice, long ownersTotal, NftAttribute[] properties, MediaInfo media, BigDecimal minBalance,
             Dictionary<string, string> tokenProperties, string highestBid, string lastSalePrice, string explorerUrl, int tokenPropertiesCount, OwnershipEntry[] ownerships, string infusion,
@@ -806,7 +808,7 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
 
         public decimal? Price { get; }
 
-        public ProjectInfo Project { get; }
+        public ProjectData Project { get; }
 
         public NftAttribute[] Properties { get; }
 
@@ -928,7 +930,7 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
     public sealed class CoinListing
     {
         [JsonConstructor]
-        public CoinListing(string coinId, TokenItem[] items, string cursor, SortOption[] sortings)
+        public CoinListing(string coinId, ProjectToken[] items, string cursor, SortOption[] sortings)
         {
             Items = items;
             CoinId = coinId;
@@ -940,7 +942,7 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
 
         public string CoinId { get; }
 
-        public TokenItem[] Items { get; }
+        public ProjectToken[] Items { get; }
 
         public SortOption[] Sortings { get; }
     }
@@ -959,10 +961,10 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
         public OwnershipAsset OwnershipAsset { get; }
     }
 
-    public sealed class ProjectInfo
+    public sealed class ProjectData
     {
         [JsonConstructor]
-        public ProjectInfo(string id, string name, string icon, string description, string chain, ProjectOwner owner, SocialItem[] socials, DateTime? verifiedAt = null)
+        public ProjectData(string id, string name, string icon, string description, string chain, ProjectOwner owner, SocialItem[] socials, DateTime? verifiedAt = null)
         {
             Id = id;
             Name = name;
@@ -1017,7 +1019,7 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
     public sealed class ItemPage
     {
         [JsonConstructor]
-        public ItemPage(TokenItem[] items, string cursor, int total, string coinId, SortOption[] sortings)
+        public ItemPage(ProjectToken[] items, string cursor, int total, string coinId, SortOption[] sortings)
         {
             Items = items;
             Cursor = cursor;
@@ -1032,7 +1034,7 @@ internal sealed partial class ApiComponent2 : IApiHandlerComponent<ApiOwner>, IA
 
         public string CoinId { get; }
 
-        public TokenItem[] Items { get; }
+        public ProjectToken[] Items { get; }
 
         public SortOption[] Sortings { get; }
     }

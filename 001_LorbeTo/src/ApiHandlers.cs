@@ -65,7 +65,8 @@ internal sealed class MessageAddressRequest : IApiRequestBase, IMessageApiReques
     public IDecorable<ApiAsset> GetAsset() => _asset;
 }
 
-internal sealed class ProjectRequest : ApiRequestBase2, IAsyncApiRequestBase, INetworkRequest
+internal sealed class ProjectRequest : ApiRequestBase2, IAsyncApiRequestBase, INetworkRequest,
+    IApiRequestBase<ApiOwner, ProjectRequest, ValueTask<ApiResult2<SectionItem3, CollectionResponseOptions>?>>
 {
     private readonly RequestOptions _options;
     private readonly Project _project;

@@ -1,15 +1,9 @@
-using VelvoTix.Components.Interfaces;
-
 /// <summary>
-/// Component of the BalanceService service; AppConfigurationExtensions.ConfigureBalanceService adds
-/// it there.
+/// The NFT and token list handler (ApiComponent2.cs, ApiSyncComponent.PageLoaders.cs) under the names the
+/// API contexts (RequestJsonContext/ResultJsonContext) give the GraphQL bodies it sends and reads.
 /// </summary>
-internal sealed class ApiSyncComponent : IComponent<BalanceService>
+internal sealed partial class ApiSyncComponent
 {
-    public ApiSyncComponent(int batchSize)
-    {
-    }
-
     /// <summary>
     /// A body the API contexts (RequestJsonContext/ResultJsonContext) read or write for this
     /// component; their metadata in the first commit describes none of its members.

@@ -332,6 +332,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ServiceHandler()) // IApiHandlerComponent<ApiOwner>: answers ExternalRequest (a DApp session connect) on the API service
             .WithComponent(new CatalogApiHandler()) // IApiHandlerComponent<ApiOwner>: answers NamedApiRequest (the games catalog, page by page) on the API service
             .WithComponent(new VerifyAccountHandler())
+            .WithComponent(new NetworkApiComponent()) // answers NamedAddressApiRequest (a network's endpoint list) on the API service
             .WithComponent(new PoolApiProvider())
             .WithComponent(new OfferIdApiHandler())
             .WithComponent(new PoolOffersApiComponent())

@@ -2,14 +2,14 @@ using Singulink.Numerics;
 
 /// <summary>
 /// An input of an asset: an amount the address has put up for sale (listing index, listing
-/// date, price in the coin).
+/// date, price in its currency).
 /// </summary>
 internal sealed class ClaimAsset
 {
     private readonly Address _address;
     private readonly BigDecimal? _amount;
 
-    public ClaimAsset(Address address, BigDecimal? amount, string saleIndex, DateTime? listedAt, BigDecimal price, Coin coin)
+    public ClaimAsset(Address address, BigDecimal? amount, string saleIndex, DateTime? listedAt, BigDecimal price, ApiItemKey coin)
     {
         VelvoTix.Should.NotBeNull(address, nameof(address));
         _address = address;
@@ -26,7 +26,7 @@ internal sealed class ClaimAsset
 
     public BigDecimal Price { get; }
 
-    public Coin Coin { get; }
+    public ApiItemKey Coin { get; }
 
     public Address GetAddress() => _address;
 

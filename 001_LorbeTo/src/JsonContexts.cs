@@ -153,4 +153,19 @@ internal sealed partial class JsonContexts
 
     /// <summary>The transaction-hashes query's variables (TransactionHashesHandler).</summary>
     public System.Text.Json.Serialization.Metadata.JsonTypeInfo<JsonContainer<TransactionHashesHandler.TransactionsResponse>> blxb => TransactionsResponseContainer;
+
+    // The NFT and token list handler's GraphQL variables (ApiSyncComponent) and the endpoint list's body (NetworkApiComponent).
+    public JsonTypeInfo<JsonContainer<ApiSyncComponent.AddressQuery>> Coins => GetTypeInfo<JsonContainer<ApiSyncComponent.AddressQuery>>();
+
+    public JsonTypeInfo<JsonContainer<ApiSyncComponent.PagedQuery>> AssetsQueryContainer => GetTypeInfo<JsonContainer<ApiSyncComponent.PagedQuery>>();
+
+    public JsonTypeInfo<JsonContainer<ApiSyncComponent.SearchRequest>> ListingSearchContainer => GetTypeInfo<JsonContainer<ApiSyncComponent.SearchRequest>>();
+
+    public JsonTypeInfo<JsonContainer<ApiSyncComponent.FilterQuery>> ListingFilterContainer => GetTypeInfo<JsonContainer<ApiSyncComponent.FilterQuery>>();
+
+    public JsonTypeInfo<JsonContainer<ApiSyncComponent.ProjectQuery>> ProjectQueryContainer => GetTypeInfo<JsonContainer<ApiSyncComponent.ProjectQuery>>();
+
+    public JsonTypeInfo<JsonContainer<ApiSyncComponent.ListingQuery>> ListingQueryContainer => GetTypeInfo<JsonContainer<ApiSyncComponent.ListingQuery>>();
+
+    public JsonTypeInfo<JsonContainer<NetworkApiComponent.ProviderInfo>> ProviderInfoContainer => GetTypeInfo<JsonContainer<NetworkApiComponent.ProviderInfo>>();
 }

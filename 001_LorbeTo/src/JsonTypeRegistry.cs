@@ -170,4 +170,15 @@ internal sealed partial class JsonTypeRegistry
 
     /// <summary>The answer of TransactionHashesHandler's query: the hashes.</summary>
     public JsonTypeInfo<ApiResponse3<ApiResult4<TransactionHashesHandler.TransactionHash[]>>> blie => TransactionHashArrayResponse;
+
+    // The NFT and token list handler's answers (ApiSyncComponent) and the endpoint list (NetworkApiComponent).
+    public JsonTypeInfo<ApiResponse3<ApiResult4<ApiSyncComponent.CoinListing>>> CoinListingResponse => GetTypeInfo<ApiResponse3<ApiResult4<ApiSyncComponent.CoinListing>>>();
+
+    public JsonTypeInfo<ApiResponse3<ApiResult4<ApiSyncComponent.ItemPage>>> ItemPageResponse => GetTypeInfo<ApiResponse3<ApiResult4<ApiSyncComponent.ItemPage>>>();
+
+    public JsonTypeInfo<ApiResponse3<ApiResult4<ApiSyncComponent.CollectionPage>>> CollectionPageResponse => GetTypeInfo<ApiResponse3<ApiResult4<ApiSyncComponent.CollectionPage>>>();
+
+    public JsonTypeInfo<ApiResponse3<ApiResult4<ApiSyncComponent.CollectionSummary>>> Collections => GetTypeInfo<ApiResponse3<ApiResult4<ApiSyncComponent.CollectionSummary>>>();
+
+    public JsonTypeInfo<ApiResponse3<ApiResult4<NetworkApiComponent.ApiSpec>>> ApiSpecResponse => GetTypeInfo<ApiResponse3<ApiResult4<NetworkApiComponent.ApiSpec>>>();
 }

@@ -2,6 +2,7 @@
 global using ComponentTarget = Network2;
 
 using VelvoTix.Common.Interfaces;
+using VelvoTix.Enums;
 
 /// <summary>
 /// A blockchain network the wallet works with, known by its id ("bitcoin", "ethereum"…) and
@@ -11,4 +12,10 @@ using VelvoTix.Common.Interfaces;
 internal interface Network2 : IHasId<string>, IHasDisplayInfo, IIconModel, IHasPriority, IWrapper<Network2>, IEquatable<Network2>
 {
     Network2 IWrapper<Network2>.Target => this;
+
+    /// <summary>
+    /// What the app's APIs serve for the network: NFT and token lists on the networks that hold
+    /// tokens, EVM and substrate ones.
+    /// </summary>
+    EnumFlags<NetworkFeatures> Features => this is ApiNetwork or AddressNetwork ? NetworkFeatures.Nft : default;
 }

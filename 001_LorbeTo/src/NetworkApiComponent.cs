@@ -10,8 +10,24 @@ using VelvoTix.Metadata.Interfaces;
 /// Answers endpoint-list requests for a network, and turns the provider's response into endpoint
 /// descriptors, one per entry.
 /// </summary>
-internal sealed class NetworkApiComponent : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>
+internal sealed class NetworkApiComponent : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, NamedAddressApiRequest, ValueTask<ApiResult>>
 {
+    /// <summary>
+    /// Asks the wallet API for the endpoint list of the request's network and reads it; a request
+    /// the component declines (not on a selnerex chain) gets no list, without a call.
+    /// </summary>
+    public ValueTask<ApiResult> TryInvoke(NamedAddressApiRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string? id = null;
+        if (TryGetCacheKey(request, ref id) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetProviderDescriptor(request, out var endpoint, out var requestInfo, out var responseInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, endpoint, body, requestInfo, responseInfo, flags, response => HandleAsync(owner, request, response, metadata, cancellationToken),
+            metadata, cancellationToken);
+    }
+
     /// <summary>
     /// Only Selnerex requests get a cache key, taken from the network's wallet genesis; every other
     /// request returns null here.
@@ -49,7 +65,7 @@ internal sealed class NetworkApiComponent : IApiHandlerComponent<ApiOwner>, IApi
             // the response.
             endpoints[i] = new EndpointDescriptor(kind, endpoint.Name, endpoint.Symbol, endpoint.Url,
                 EnumBase<AssetStandard, string>.TryGetByName(endpoint.Standard, AssetStandard.Unknown, true),
-                EnumBase<CardKind, int>.TryGetByName(endpoint.CardKind, CardKind.None, true), coin, tags);
+                EnumBase<CardKind, int>.TryGetByName(endpoint.CardKind, CardKind.Empty, true), coin, tags);
         }
 
         return new ApiResult(spec.Name, endpoints);

@@ -66,6 +66,9 @@ internal sealed partial class NetworkApiSettings
     // The network's address jobs on the app's APIs.
     /// <summary>The API that serves the next transaction number (nonce) of the network's addresses.</summary>
     public ApiStatus NonceStatus => ApiStatus.Default;
+
+    /// <summary>The API that serves the network's endpoint list (NetworkApiComponent).</summary>
+    public ApiStatus WalletGenesis => ApiStatus.Default;
 }
 
 /// <summary>
@@ -80,6 +83,8 @@ internal static class NetworkApiSettingsExtensions
     public static NetworkApiSettings GetInfo(this Network2 network) => NetworkApiSettings.Get(network);
 
     public static NetworkApiSettings GetApiOptions(this Network2 network) => NetworkApiSettings.Get(network);
+
+    public static NetworkApiSettings GetRules(this Network2 network) => NetworkApiSettings.Get(network);
 
     public static NetworkApiSettings __n56cbc70c20d7b3de03fea912(this Network2 network) => NetworkApiSettings.Get(network);
 }

@@ -18,7 +18,8 @@ internal sealed partial class NamedApiRequest : ApiRequestBase2, IApiRequestBase
     public RequestOptions GetTarget() => target;
 }
 
-internal sealed class AddressApiRequest3 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, IAddressRequest, IWrapper<Address>, INetworkRequest, IWrapper<Network2>
+internal sealed class AddressApiRequest3 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, IAddressRequest, IWrapper<Address>, INetworkRequest, IWrapper<Network2>,
+    IApiRequestBase<ApiOwner, AddressApiRequest3, ValueTask<ApiResult2<SectionItem3, CollectionResponseOptions>?>>
 {
     private readonly Address address;
     private readonly RequestOptions requestContext;

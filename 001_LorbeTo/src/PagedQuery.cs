@@ -15,6 +15,7 @@ internal sealed class PagedQuery<TKey, TItem, TOptions> : ApiResult2<TItem, TOpt
     private TKey _key;
     private bool _isCompleted;
     private Exception? _error;
+    private object? _cursor;
 
     public PagedQuery(TKey key, Func<PagedQuery<TKey, TItem, TOptions>, TKey, IReadOnlyMetadataContext?, CancellationToken, ValueTask<PooledReadOnlyList<TItem>>> loadPage,
         Func<PagedQuery<TKey, TItem, TOptions>, TKey, PooledReadOnlyList<TItem>, TKey> nextKey, int pageSize, bool isPaged,
@@ -36,6 +37,14 @@ internal sealed class PagedQuery<TKey, TItem, TOptions> : ApiResult2<TItem, TOpt
 
     /// <summary>The failure of the last load; null when it succeeded.</summary>
     public Exception? auoz() => _error;
+
+    /// <summary>
+    /// The cursor of the next page of a cursor-paged answer: the page loader keeps the one the
+    /// last page's answer gave (null: no further page).
+    /// </summary>
+    public object? GetCursor() => _cursor;
+
+    public void SetCursor(object? cursor) => _cursor = cursor;
 
     public override async ValueTask<PooledReadOnlyList<TItem>> LoadNextPageAsync(IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {

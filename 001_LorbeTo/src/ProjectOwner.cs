@@ -26,6 +26,10 @@ internal sealed class ProjectOwner
 
     public OwnerWallet Wallet { get; }
 
+    /// <summary>The wallet's address, as the NFT and token list handler reads it.</summary>
+    [JsonIgnore]
+    public AccountAddress Address => new(Wallet.Address);
+
     public sealed class OwnerWallet
     {
         [JsonConstructor]

@@ -80,7 +80,7 @@ internal sealed class SectionRequest2 : ISectionApiRequest<SectionRequest2, Unit
     public bool IsBottomSheet => true;
 }
 
-internal sealed class AddressRequest3 : ApiRequestBase2, IAddressRequest, INetworkRequest
+internal sealed class AddressRequest3 : ApiRequestBase2, IAddressRequest, INetworkRequest, IApiRequestBase<ApiOwner, AddressRequest3, ValueTask<ApiResult<SectionItem3>?>>
 {
     private readonly Address _address;
     private readonly string _label;

@@ -142,6 +142,8 @@ internal sealed partial class ResultJsonContext
             return CreateItemsResponseInfo(options);
         if (type == typeof(ApiResponse<Payload<MediaAsset>>))
             return CreateNodeResponseInfo(options);
+        if (type == typeof(ApiSyncComponent.ProjectToken))
+            return CreateProjectTokenTypeInfo(options);
         return UndescribedTypes.GetTypeInfo(type, options);
     }
 

@@ -23,6 +23,10 @@ internal sealed class SocialItem
     [JsonIgnore]
     public string Kind => Name;
 
+    /// <summary>The name, as the NFT and token list handler reads it.</summary>
+    [JsonIgnore]
+    public string Type => Name;
+
     /// <summary>The icon, as the project handler reads it.</summary>
     [JsonIgnore]
     public string Title => Icon;

@@ -97,4 +97,7 @@ internal static partial class ValueConverter
     /// <summary>A price given in the coin's smallest units (a collection's floor price), in whole coins.</summary>
     public static decimal? ConvertPrice(string? value, int decimals, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
         (decimal)ToBigDecimal(value, decimals, allowHex, allowFraction, throwOnInvalid);
+
+    /// <summary>A ratio (a sale's melt fee, 0.25) as a percent (25); none stays none.</summary>
+    public static decimal? ToPercent(decimal? ratio) => ratio * 100;
 }

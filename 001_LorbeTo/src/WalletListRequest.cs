@@ -1,10 +1,11 @@
+using VelvoTix.Api.Interfaces;
 using VelvoTix.Collections;
 
 /// <summary>
 /// Lists wallets with filter options. The list is pooled, so its lifetime belongs to whoever
 /// supplies it.
 /// </summary>
-internal sealed class WalletListRequest : ApiRequestBase2
+internal sealed class WalletListRequest : ApiRequestBase2, IApiRequestBase<ApiOwner, WalletListRequest, ValueTask<ApiResult2<Project, AmountWrapper>?>>
 {
     #region Fields
 

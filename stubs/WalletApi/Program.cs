@@ -10,6 +10,7 @@
 //   POST /session/connect           a DApp session connect
 //   POST /config                    the remote configuration (ConfigApiHandler's answer)
 //   POST /graphql, /graphql/beam    GraphQL: {"query", "variables"} -> {"data": {"result": …}, "errors": […]}
+//   POST /graphql/<network id>/<list>  the NFT indexer's lists (coins, flagged-coins, assets, forced-assets, listings, collections)
 // Each answer is computed from the request and the data file it ships (wallet-api.json, or the file
 // given with --data): addresses with their balances and assets, currency rates and coin prices,
 // names and their addresses, fee tiers, pools with their offers and rewards, the remote

@@ -26,6 +26,8 @@ internal sealed partial class WalletApi
     {
         lock (_lock)
         {
+            if (path.Split('/') is ["graphql", var chain, var list])
+                return NftList(chain, list, body);
             if (path.StartsWith("graphql"))
                 return GraphQl(body);
             // The jobs' batch and answer are plain JSON, without "params" and "result".
@@ -78,6 +80,7 @@ internal sealed partial class WalletApi
         "498ed92a-dd3f-4fd5-99d4-e188c6705d08" => Data(StakingAnalytics(Strings(p!["addresses"]))),
         "fd15e32f-d45a-43b5-9ffc-dea314b40b04" => Data(Rewards(Strings(p!["addresses"]), Text(p!["timeFrame"]))),
         "b93268d4-0f7c-4682-b022-7b02d9872a91" => Data(MiningPools(Strings(p!["addresses"]))),
+        "1c08f109-e5ba-420c-9673-4dce36c34948" => Data(EndpointList(p!)),
         _ => NetworkJob(path, p)
     };
 
