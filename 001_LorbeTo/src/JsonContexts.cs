@@ -162,4 +162,19 @@ internal sealed partial class JsonContexts
     public JsonTypeInfo<JsonContainer<TransactionApiHandler2.TransactionQuery>> TransactionQueryContainer => GetTypeInfo<JsonContainer<TransactionApiHandler2.TransactionQuery>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<TransactionApiHandler2.TransactionPage>>> TransactionPage => GetTypeInfo<ApiResponse3<ApiResult4<TransactionApiHandler2.TransactionPage>>>();
+
+    // The NFT and token list handler's GraphQL variables (ApiSyncComponent) and the endpoint list's body (NetworkApiComponent).
+    public JsonTypeInfo<JsonContainer<ApiSyncComponent.AddressQuery>> Coins => GetTypeInfo<JsonContainer<ApiSyncComponent.AddressQuery>>();
+
+    public JsonTypeInfo<JsonContainer<ApiSyncComponent.PagedQuery>> AssetsQueryContainer => GetTypeInfo<JsonContainer<ApiSyncComponent.PagedQuery>>();
+
+    public JsonTypeInfo<JsonContainer<ApiSyncComponent.SearchRequest>> ListingSearchContainer => GetTypeInfo<JsonContainer<ApiSyncComponent.SearchRequest>>();
+
+    public JsonTypeInfo<JsonContainer<ApiSyncComponent.FilterQuery>> ListingFilterContainer => GetTypeInfo<JsonContainer<ApiSyncComponent.FilterQuery>>();
+
+    public JsonTypeInfo<JsonContainer<ApiSyncComponent.ProjectQuery>> ProjectQueryContainer => GetTypeInfo<JsonContainer<ApiSyncComponent.ProjectQuery>>();
+
+    public JsonTypeInfo<JsonContainer<ApiSyncComponent.ListingQuery>> ListingQueryContainer => GetTypeInfo<JsonContainer<ApiSyncComponent.ListingQuery>>();
+
+    public JsonTypeInfo<JsonContainer<NetworkApiComponent.ProviderInfo>> ProviderInfoContainer => GetTypeInfo<JsonContainer<NetworkApiComponent.ProviderInfo>>();
 }

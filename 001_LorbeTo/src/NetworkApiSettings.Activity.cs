@@ -5,7 +5,8 @@ using VelvoTix.Enums;
 /// what of it the network's API gives, by the network's family. No file names these: the
 /// activity is the GraphQL API's (the wallet API's address); a bitcoin-like address holds only its
 /// network's coin, so a coin's activity is its address's; EVM and substrate networks give the
-/// asset and project history of addresses, substrate networks also their staking transactions.
+/// asset and project history of addresses, substrate networks also their staking transactions;
+/// the networks that hold tokens, EVM and substrate ones, have NFT and token lists.
 /// </summary>
 internal sealed partial class NetworkApiSettings
 {
@@ -17,12 +18,12 @@ internal static class NetworkActivityExtensions
 {
     extension(Network2 network)
     {
-        /// <summary>What the network's API gives of its activity.</summary>
+        /// <summary>What the app's APIs serve for the network: its activity, its NFT and token lists.</summary>
         public EnumFlags<NetworkFeatures> Features => network switch
         {
             clm => NetworkFeatures.CoinActivity,
-            ApiNetwork => NetworkFeatures.AddressHistory,
-            AddressNetwork => NetworkFeatures.AddressHistory | NetworkFeatures.TransactionHistory,
+            ApiNetwork => NetworkFeatures.AddressHistory | NetworkFeatures.Nft,
+            AddressNetwork => NetworkFeatures.AddressHistory | NetworkFeatures.TransactionHistory | NetworkFeatures.Nft,
             _ => default
         };
     }
