@@ -7,7 +7,8 @@ using VelvoTix.Common.Interfaces;
 /// Carries a fixed list of addresses and the network they belong to; the address list must not be
 /// null.
 /// </summary>
-internal sealed class AddressRequest2 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>
+internal sealed class AddressRequest2 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>,
+    IApiRequestBase<ApiOwner, AddressRequest2, ValueTask<StakingState>>
 {
     #region Fields
 

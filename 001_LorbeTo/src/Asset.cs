@@ -3,8 +3,12 @@
 /// </summary>
 internal sealed partial class Asset
 {
+    public string? Id { get; init; }
+
     /// <summary>The asset's name.</summary>
     public string? Name { get; init; }
+
+    public string? Symbol { get; init; }
 
     // The collection and token an answer's asset is.
     public long CollectionId { get; init; }

@@ -27,4 +27,10 @@ internal static partial class ErrorReporter
     /// error of the application, not shown to the user.
     /// </summary>
     public static void ReportMissingHandle() => Show(null, ErrorSeverity.Error, "The application gave no handle for the primary secret.");
+
+    /// <summary>
+    /// Reports an answer in a state the app does not expect (an exchange of a token in several
+    /// transactions), as ReportMissingHandle does; the caller goes on.
+    /// </summary>
+    public static void ReportInvalidState() => Show(null, ErrorSeverity.Error, "The answer is in a state the app does not expect.");
 }

@@ -11,10 +11,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>> JsonContainerChainRequest => GetTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>>();
 
-    public JsonTypeInfo<JsonContainer<TransactionApiComponent.QuoteRequestInfo>> JsonContainerQuoteRequestInfo => GetTypeInfo<JsonContainer<TransactionApiComponent.QuoteRequestInfo>>();
-
-    public JsonTypeInfo<JsonContainer<PoolApiHandler.PoolAddresses>> NominatedPool => GetTypeInfo<JsonContainer<PoolApiHandler.PoolAddresses>>();
-
     public JsonTypeInfo<JsonContainer<NetworkApiComponent.ProviderInfo>> ProviderInfoContainer => GetTypeInfo<JsonContainer<NetworkApiComponent.ProviderInfo>>();
 
     public JsonTypeInfo<JsonContainer<TokenListHandler.TokenListRequest>> TokenListRequestContainer => GetTypeInfo<JsonContainer<TokenListHandler.TokenListRequest>>();

@@ -6,17 +6,11 @@ using System.Text.Json.Serialization.Metadata;
 /// </summary>
 internal sealed partial class JsonTypeRegistry
 {
-    public JsonTypeInfo<ApiResponse3<ApiResult4<PoolApiProvider.RatePoolDto>>> ApiResponse3ApiResult4RatePoolDto => GetTypeInfo<ApiResponse3<ApiResult4<PoolApiProvider.RatePoolDto>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<NetworkApiComponent.ApiSpec>>> ApiSpecResponse => GetTypeInfo<ApiResponse3<ApiResult4<NetworkApiComponent.ApiSpec>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<AssetBalanceHandler.FeeEstimateInfo>>> FeeEstimateInfoResponse => GetTypeInfo<ApiResponse3<ApiResult4<AssetBalanceHandler.FeeEstimateInfo>>>();
 
-    public JsonTypeInfo<ApiResponse3<DataPair<PoolApiHandler.PoolInfo, StakingArgs>>> NominatedPools => GetTypeInfo<ApiResponse3<DataPair<PoolApiHandler.PoolInfo, StakingArgs>>>();
-
-    public JsonTypeInfo<ApiResponse3<ContractSet<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs>>> StakingResponse => GetTypeInfo<ApiResponse3<ContractSet<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs>>>();
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<TokenListHandler.TokenInfo[]>>> TokenInfoArrayResponse => GetTypeInfo<ApiResponse3<ApiResult4<TokenListHandler.TokenInfo[]>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<TransactionApiComponent.TransactionRequest2[]>>> TransactionRequestsResponse => GetTypeInfo<ApiResponse3<ApiResult4<TransactionApiComponent.TransactionRequest2[]>>>();
 }

@@ -121,28 +121,28 @@ internal sealed partial class ResultJsonContext :
 	/// honoured, then keeps the result in the field. Two threads reading it for the first time may
 	/// both perform the lookup, and the later assignment wins.
 	/// </summary>
-	public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>> TripleTypeInfo { get => _tripleTypeInfo ?? (_tripleTypeInfo = (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>) Options.GetTypeInfo (typeof (TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>))); }
+	public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>> TripleTypeInfo { get => _tripleTypeInfo ?? (_tripleTypeInfo = (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>>) Options.GetTypeInfo (typeof (TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>))); }
 
 	/// <summary>
 	/// Builds metadata for the three-member result. On the wire the members are "result", "result2"
 	/// and "result3".
 	/// </summary>
-	global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>> CreateTripleInfo (global::System.Text.Json.JsonSerializerOptions options)
+	global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>> CreateTripleInfo (global::System.Text.Json.JsonSerializerOptions options)
 	{
-		if (!TryGetTypeInfoForRuntimeCustomConverter (options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>> typeInfo)) {
-			var objectInfo = new global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>> {
+		if (!TryGetTypeInfoForRuntimeCustomConverter (options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>> typeInfo)) {
+			var objectInfo = new global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>> {
 				ObjectCreator = null,
-				ObjectWithParameterizedConstructorCreator = static (global::System.Object[] args) => new global::TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle> () {
+				ObjectWithParameterizedConstructorCreator = static (global::System.Object[] args) => new global::TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle> () {
 					// args [0..2] follow the Positions 0, 1 and 2 in
 					// BuildTripleConstructorParameters. Reordering one side without the other
 					// would cast a value to the wrong type.
-					FirstResult = (ApiProgressComponent.CiKey) args [0],
-					SecondResult = (ApiProgressComponent.CkKey) args [1],
+					FirstResult = (ApiProgressComponent.PoolSummary) args [0],
+					SecondResult = (ApiProgressComponent.OfferList) args [1],
 					ThirdResult = (BonusCycle) args [2],
 				},
 				PropertyMetadataInitializer = _ => BuildTriplePropertyInfos (options),
 				ConstructorParameterMetadataInitializer = BuildTripleConstructorParameters,
-				ConstructorAttributeProviderFactory = static () => typeof (global::TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>).GetConstructor (global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic, (global::System.Reflection.Binder)null, global::System.Array.Empty<global::System.Type> (), null),
+				ConstructorAttributeProviderFactory = static () => typeof (global::TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>).GetConstructor (global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic, (global::System.Reflection.Binder)null, global::System.Array.Empty<global::System.Type> (), null),
 				SerializeHandler = WriteTriple,
 			};
 			typeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateObjectInfo (options, objectInfo);
@@ -160,51 +160,51 @@ internal sealed partial class ResultJsonContext :
 	{
 		global::System.Text.Json.Serialization.Metadata.JsonPropertyInfo[] properties = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfo[3];
 
-		var firstInfo = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<ApiProgressComponent.CiKey> {
+		var firstInfo = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<ApiProgressComponent.PoolSummary> {
 			// Of the three members, only this one has a working setter; the Second and Third
 			// setters throw. All three are still populated at construction through the args array.
 			IsProperty = true,
 			IsPublic = true,
 			IsVirtual = false,
-			DeclaringType = typeof (global::TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>),
+			DeclaringType = typeof (global::TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>),
 			Converter = null,
-			Getter = static (global::System.Object obj) => ((global::TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>) obj).FirstResult,
-			Setter = static (global::System.Object obj, ApiProgressComponent.CiKey value) => ((global::TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>) obj).FirstResult = value,
+			Getter = static (global::System.Object obj) => ((global::TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>) obj).FirstResult,
+			Setter = static (global::System.Object obj, ApiProgressComponent.PoolSummary value) => ((global::TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>) obj).FirstResult = value,
 			IgnoreCondition = default (global::System.Text.Json.Serialization.JsonIgnoreCondition?),
 			HasJsonInclude = false,
 			IsExtensionData = false,
 			NumberHandling = default (global::System.Text.Json.Serialization.JsonNumberHandling?),
 			PropertyName = "First",
 			JsonPropertyName = "result",
-			AttributeProviderFactory = static () => typeof (global::TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>).GetProperty ("First", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic, (global::System.Reflection.Binder)null, typeof (ApiProgressComponent.CiKey), global::System.Array.Empty<global::System.Type> (), null),
+			AttributeProviderFactory = static () => typeof (global::TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>).GetProperty ("First", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic, (global::System.Reflection.Binder)null, typeof (ApiProgressComponent.PoolSummary), global::System.Array.Empty<global::System.Type> (), null),
 		};
-		properties [0] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<ApiProgressComponent.CiKey> (options, firstInfo);
+		properties [0] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<ApiProgressComponent.PoolSummary> (options, firstInfo);
 
-		var secondInfo = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<ApiProgressComponent.CkKey> {
+		var secondInfo = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<ApiProgressComponent.OfferList> {
 			IsProperty = true,
 			IsPublic = true,
 			IsVirtual = false,
-			DeclaringType = typeof (global::TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>),
+			DeclaringType = typeof (global::TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>),
 			Converter = null,
-			Getter = static (global::System.Object obj) => ((global::TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>) obj).SecondResult,
-			Setter = static (global::System.Object obj, ApiProgressComponent.CkKey value) => throw new global::System.InvalidOperationException ("Setting init-only properties is not supported in source generation mode."),
+			Getter = static (global::System.Object obj) => ((global::TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>) obj).SecondResult,
+			Setter = static (global::System.Object obj, ApiProgressComponent.OfferList value) => throw new global::System.InvalidOperationException ("Setting init-only properties is not supported in source generation mode."),
 			IgnoreCondition = default (global::System.Text.Json.Serialization.JsonIgnoreCondition?),
 			HasJsonInclude = false,
 			IsExtensionData = false,
 			NumberHandling = default (global::System.Text.Json.Serialization.JsonNumberHandling?),
 			PropertyName = "Second",
 			JsonPropertyName = "result2",
-			AttributeProviderFactory = static () => typeof (global::TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>).GetProperty ("Second", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic, (global::System.Reflection.Binder)null, typeof (ApiProgressComponent.CkKey), global::System.Array.Empty<global::System.Type> (), null),
+			AttributeProviderFactory = static () => typeof (global::TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>).GetProperty ("Second", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic, (global::System.Reflection.Binder)null, typeof (ApiProgressComponent.OfferList), global::System.Array.Empty<global::System.Type> (), null),
 		};
-		properties [1] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<ApiProgressComponent.CkKey> (options, secondInfo);
+		properties [1] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<ApiProgressComponent.OfferList> (options, secondInfo);
 
 		var thirdInfo = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<BonusCycle> {
 			IsProperty = true,
 			IsPublic = true,
 			IsVirtual = false,
-			DeclaringType = typeof (global::TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>),
+			DeclaringType = typeof (global::TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>),
 			Converter = null,
-			Getter = static (global::System.Object obj) => ((global::TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>) obj).ThirdResult,
+			Getter = static (global::System.Object obj) => ((global::TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>) obj).ThirdResult,
 			Setter = static (global::System.Object obj, BonusCycle value) => throw new global::System.InvalidOperationException ("Setting init-only properties is not supported in source generation mode."),
 			IgnoreCondition = default (global::System.Text.Json.Serialization.JsonIgnoreCondition?),
 			HasJsonInclude = false,
@@ -212,7 +212,7 @@ internal sealed partial class ResultJsonContext :
 			NumberHandling = default (global::System.Text.Json.Serialization.JsonNumberHandling?),
 			PropertyName = "Third",
 			JsonPropertyName = "result3",
-			AttributeProviderFactory = static () => typeof (global::TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>).GetProperty ("Third", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic, (global::System.Reflection.Binder)null, typeof (BonusCycle), global::System.Array.Empty<global::System.Type> (), null),
+			AttributeProviderFactory = static () => typeof (global::TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>).GetProperty ("Third", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic, (global::System.Reflection.Binder)null, typeof (BonusCycle), global::System.Array.Empty<global::System.Type> (), null),
 		};
 		properties [2] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<BonusCycle> (options, thirdInfo);
 
@@ -223,7 +223,7 @@ internal sealed partial class ResultJsonContext :
 	/// The write order is result, result2, result3, each name taken from its precomputed field. A
 	/// null triple becomes JSON null.
 	/// </summary>
-	void WriteTriple (global::System.Text.Json.Utf8JsonWriter writer, global::TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle> value)
+	void WriteTriple (global::System.Text.Json.Utf8JsonWriter writer, global::TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle> value)
 	{
 		if (value == null) {
 			writer.WriteNullValue ();
@@ -251,14 +251,14 @@ internal sealed partial class ResultJsonContext :
 		return new global::System.Text.Json.Serialization.Metadata.JsonParameterInfoValues[] {
 			new global::System.Text.Json.Serialization.Metadata.JsonParameterInfoValues {
 				Name = "First",
-				ParameterType = typeof (ApiProgressComponent.CiKey),
+				ParameterType = typeof (ApiProgressComponent.PoolSummary),
 				Position = 0,
 				IsNullable = true,
 				IsMemberInitializer = true,
 			},
 			new global::System.Text.Json.Serialization.Metadata.JsonParameterInfoValues {
 				Name = "Second",
-				ParameterType = typeof (ApiProgressComponent.CkKey),
+				ParameterType = typeof (ApiProgressComponent.OfferList),
 				Position = 1,
 				IsNullable = true,
 				IsMemberInitializer = true,

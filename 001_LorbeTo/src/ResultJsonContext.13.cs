@@ -886,7 +886,7 @@ internal sealed partial class ResultJsonContext : global::System.Text.Json.Seria
         // Three type arguments in a fixed order. Swapping CiKey and CkKey, or replacing
         // BonusCycle, produces a different closed type with no branch. The unwrapped TripleResult
         // of the same three arguments has its own branch further down.
-        if (type == typeof(global::ApiResponse<global::TripleResult<global::ApiProgressComponent.CiKey, global::ApiProgressComponent.CkKey, global::BonusCycle>>))
+        if (type == typeof(global::ApiResponse<global::TripleResult<global::ApiProgressComponent.PoolSummary, global::ApiProgressComponent.OfferList, global::BonusCycle>>))
         {
             return this.CreateCompositeEnvelopeInfo(options);
         }
@@ -1139,7 +1139,7 @@ internal sealed partial class ResultJsonContext : global::System.Text.Json.Seria
         {
             return this.CreateQueryResultEnvelopeInfo(options);
         }
-        if (type == typeof(global::TripleResult<global::ApiProgressComponent.CiKey, global::ApiProgressComponent.CkKey, global::BonusCycle>))
+        if (type == typeof(global::TripleResult<global::ApiProgressComponent.PoolSummary, global::ApiProgressComponent.OfferList, global::BonusCycle>))
         {
             return this.CreateTripleInfo(options);
         }
@@ -1358,7 +1358,7 @@ internal sealed partial class ResultJsonContext : global::System.Text.Json.Seria
         {
             return this.andr(options);
         }
-        if (type == typeof(global::ApiProgressComponent.CkKey))
+        if (type == typeof(global::ApiProgressComponent.OfferList))
         {
             return this.andu(options);
         }
@@ -1370,7 +1370,7 @@ internal sealed partial class ResultJsonContext : global::System.Text.Json.Seria
         {
             return this.anee(options);
         }
-        if (type == typeof(global::ApiProgressComponent.CiKey))
+        if (type == typeof(global::ApiProgressComponent.PoolSummary))
         {
             return this.aneh(options);
         }

@@ -411,13 +411,13 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
     }
 
     /// <summary>
-    /// Type metadata for ApiResponse&lt;TripleResult&lt;ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle&gt;&gt;.
+    /// Type metadata for ApiResponse&lt;TripleResult&lt;ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle&gt;&gt;.
     /// </summary>
-    public JsonTypeInfo<ApiResponse<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>> CompositeEnvelopeTypeInfo
+    public JsonTypeInfo<ApiResponse<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>>> CompositeEnvelopeTypeInfo
     {
         get
         {
-            return _CompositeEnvelopeTypeInfo ??= (JsonTypeInfo<ApiResponse<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>>)Options.GetTypeInfo(typeof(ApiResponse<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>));
+            return _CompositeEnvelopeTypeInfo ??= (JsonTypeInfo<ApiResponse<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>>>)Options.GetTypeInfo(typeof(ApiResponse<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>>));
         }
     }
 
@@ -425,19 +425,19 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
     /// Data here is a TripleResult over three type arguments rather than a Payload, but the
     /// envelope still has exactly two members, data and errors.
     /// </summary>
-    private JsonTypeInfo<ApiResponse<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>> CreateCompositeEnvelopeInfo(JsonSerializerOptions options)
+    private JsonTypeInfo<ApiResponse<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>>> CreateCompositeEnvelopeInfo(JsonSerializerOptions options)
     {
-        if (!TryGetTypeInfoForRuntimeCustomConverter<ApiResponse<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>>(options, out var jsonTypeInfo))
+        if (!TryGetTypeInfoForRuntimeCustomConverter<ApiResponse<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>>>(options, out var jsonTypeInfo))
         {
             // The creator casts args[0] to the TripleResult and args[1] to ApiError[], so
             // CompositeEnvelopeCtorParams must keep data at position 0 and errors at 1.
-            var objectInfo = new JsonObjectInfoValues<ApiResponse<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>>
+            var objectInfo = new JsonObjectInfoValues<ApiResponse<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>>>
             {
                 ObjectCreator = null,
-                ObjectWithParameterizedConstructorCreator = static args => new ApiResponse<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>((TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>)args[0], (ApiError[])args[1]),
+                ObjectWithParameterizedConstructorCreator = static args => new ApiResponse<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>>((TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>)args[0], (ApiError[])args[1]),
                 PropertyMetadataInitializer = _ => BuildCompositeEnvelopeProperties(options),
                 ConstructorParameterMetadataInitializer = CompositeEnvelopeCtorParams,
-                ConstructorAttributeProviderFactory = static () => typeof(ApiResponse<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>).GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new Type[] { typeof(TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>), typeof(ApiError[]) }, null),
+                ConstructorAttributeProviderFactory = static () => typeof(ApiResponse<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>>).GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new Type[] { typeof(TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>), typeof(ApiError[]) }, null),
                 SerializeHandler = (writer, value) => WriteCompositeEnvelope(writer, value),
             };
 
@@ -454,14 +454,14 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
     {
         var properties = new JsonPropertyInfo[2];
 
-        var info0 = new JsonPropertyInfoValues<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>()
+        var info0 = new JsonPropertyInfoValues<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>>()
         {
             IsProperty = false,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiResponse<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>),
+            DeclaringType = typeof(ApiResponse<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>>),
             Converter = null,
-            Getter = static obj => ((ApiResponse<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>)obj).Data,
+            Getter = static obj => ((ApiResponse<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>>)obj).Data,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -469,7 +469,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "Data",
             JsonPropertyName = "data",
-            AttributeProviderFactory = static () => typeof(ApiResponse<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>).GetField("Data", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic),
+            AttributeProviderFactory = static () => typeof(ApiResponse<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>>).GetField("Data", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic),
         };
         properties[0] = JsonMetadataServices.CreatePropertyInfo(options, info0);
 
@@ -500,7 +500,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
     /// <summary>
     /// Data is written through WriteTriple, then errors. A null envelope still becomes a JSON null.
     /// </summary>
-    private void WriteCompositeEnvelope(Utf8JsonWriter writer, ApiResponse<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>> value)
+    private void WriteCompositeEnvelope(Utf8JsonWriter writer, ApiResponse<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>> value)
     {
         if (value == null)
         {
@@ -526,7 +526,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             new JsonParameterInfoValues()
             {
                 Name = "data",
-                ParameterType = typeof(TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>),
+                ParameterType = typeof(TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>),
                 Position = 0,
                 HasDefaultValue = false,
                 DefaultValue = null,

@@ -49,7 +49,7 @@ internal sealed partial class ResultJsonContext
     private JsonTypeInfo<ApiResponse<Payload<MediaAsset>>>? nodeResponseInfo;
     private JsonTypeInfo<ApiResponse<Payload<ApiHeaderComponent.AjiPayload>>>? _AjiEnvelopeTypeInfo;
     private JsonTypeInfo<ApiResponse<Payload<ApiSigningComponent.DataRecord17>>>? _DegEnvelopeTypeInfo;
-    private JsonTypeInfo<ApiResponse<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>>? _CompositeEnvelopeTypeInfo;
+    private JsonTypeInfo<ApiResponse<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>>>? _CompositeEnvelopeTypeInfo;
     private JsonTypeInfo<ApiResponse<Payload<ApiDownloadComponent.AksPayload>>>? _AksEnvelopeTypeInfo;
 
     public ResultJsonContext(JsonSerializerOptions options) : base(options)
@@ -106,7 +106,7 @@ internal sealed partial class ResultJsonContext
             return CreateAjiEnvelopeInfo(options);
         if (type == typeof(ApiResponse<Payload<ApiSigningComponent.DataRecord17>>))
             return CreateDegEnvelopeInfo(options);
-        if (type == typeof(ApiResponse<TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>>))
+        if (type == typeof(ApiResponse<TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>>))
             return CreateCompositeEnvelopeInfo(options);
         if (type == typeof(ApiResponse<Payload<ApiDownloadComponent.AksPayload>>))
             return CreateAksEnvelopeInfo(options);
@@ -341,7 +341,7 @@ internal sealed partial class ResultJsonContext
 
     private void WriteQueryResultEnvelope(Utf8JsonWriter writer, Payload<ApiSigningComponent.DataRecord17>? value) => WritePayload(writer, value);
 
-    private void WriteTriple(Utf8JsonWriter writer, TripleResult<ApiProgressComponent.CiKey, ApiProgressComponent.CkKey, BonusCycle>? value) => WriteValue(writer, value);
+    private void WriteTriple(Utf8JsonWriter writer, TripleResult<ApiProgressComponent.PoolSummary, ApiProgressComponent.OfferList, BonusCycle>? value) => WriteValue(writer, value);
 
     private void WriteApiErrors(Utf8JsonWriter writer, ApiError[]? errors) => alyf(writer, errors);
 

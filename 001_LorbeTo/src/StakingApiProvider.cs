@@ -18,7 +18,7 @@ using Singulink.Numerics;
 /// Serves the staking request: builds the payload sent to the service and turns its pool, offer and
 /// argument data into a StakingState for the requested addresses.
 /// </summary>
-internal sealed class StakingApiProvider : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>
+internal sealed partial class StakingApiProvider : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>
 {
     public ApiStatus GetStatus(AddressRequest2 request, ref string method)
     {
@@ -27,13 +27,13 @@ internal sealed class StakingApiProvider : IApiHandlerComponent<ApiOwner>, IApiP
 
     /// <summary>
     /// Assembles the staking overview from one response. Pool totals and the reward rate come from
-    /// data.First, offers from data.Second and the two argument values from data.Third, all scaled
-    /// by the coin's decimals.
+    /// data.FirstResult, offers from data.SecondResult and the two argument values from
+    /// data.ThirdResult, all scaled by the coin's decimals.
     /// </summary>
-    public async ValueTask<StakingState> GetStakingStateAsync(ApiOwner owner, AddressRequest2 request, ApiResponse3<ContractSet<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs>> response, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public async ValueTask<StakingState> GetStakingStateAsync(ApiOwner owner, AddressRequest2 request, ApiResponse3<TripleResult<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs>> response, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         Coin coin = await ApiRequestChecks.GetCoinAsync(IDordelixService<ApiContext>.Instance, request.Network.GetCoinId(), metadata, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
-        ContractSet<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs> data = response.GetData(null);
+        TripleResult<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs> data = response.GetData(null);
         // Keyed by account id plus network, so stake members can be matched to the user's
         // addresses in constant time. The pooled dictionary is returned to its pool in the finally
         // block even when a later step throws.
@@ -44,15 +44,15 @@ internal sealed class StakingApiProvider : IApiHandlerComponent<ApiOwner>, IApiP
             {
                 // A duplicate id in the request overwrites the earlier entry, so each key holds
                 // the last matching address.
-                addresses.GetOrAddValueRef(new ItemKey(request.GetAddresses()[i].Id, request.Network)) = request.GetAddresses()[i];
+                addresses.GetOrAddValueRef(new ItemKey(request.GetAddresses()[i].Value, request.Network)) = request.GetAddresses()[i];
             }
 
-            (StakeEntry[] stakes, MetricValue[] metrics) = CreateStakes(request, ((ApiItemKey)coin).GetDecimals(), data.First, addresses);
-            AssetBalance[] balances = await CreateBalancesAsync(request, ((ApiItemKey)coin).GetDecimals(), data.First, metadata, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+            (StakeEntry[] stakes, MetricValue[] metrics) = CreateStakes(request, ((ApiItemKey)coin).GetDecimals(), data.FirstResult, addresses);
+            AssetBalance[] balances = await CreateBalancesAsync(request, ((ApiItemKey)coin).GetDecimals(), data.FirstResult, metadata, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
             var settings = (await ApplicationHelper.GetChainInfoAsync(IDordelixService<IDordelixApplication>.Instance, cancellationToken).ConfigureAwait(continueOnCapturedContext: false)).Settings;
-            CoinRequestContext[] offers = CreateOffers(data.Second.Offers, request.GetAddresses(), request.Network, ((ApiItemKey)coin).GetDecimals());
+            CoinRequestContext[] offers = CreateOffers(data.SecondResult.Offers, request.GetAddresses(), request.Network, ((ApiItemKey)coin).GetDecimals());
             // A null total reward rate is reported as zero.
-            return new StakingState(ValueConverter.ToBigDecimal(data.First.TotalStake, ((ApiItemKey)coin).GetDecimals(), true, true, true), coin, settings.Currency, data.First.TotalRewardRate.GetValueOrDefault(), data.Third.Primary, data.Third.Secondary, metrics, stakes, balances, offers);
+            return new StakingState(ValueConverter.ToBigDecimal(data.FirstResult.TotalStake, ((ApiItemKey)coin).GetDecimals(), true, true, true), coin, settings.Currency, data.FirstResult.TotalRewardRate.GetValueOrDefault(), data.ThirdResult.Primary, data.ThirdResult.Secondary, metrics, stakes, balances, offers);
         }
         finally
         {
@@ -64,12 +64,12 @@ internal sealed class StakingApiProvider : IApiHandlerComponent<ApiOwner>, IApiP
     /// Describes the remote call: the method identifier, the JSON metadata for the parameter
     /// container and the response, and a descriptor listing the requested address ids.
     /// </summary>
-    public Descriptor CreateStakingPayload(AddressRequest2 request, out string method, out JsonTypeInfo<JsonContainer<Descriptor>> paramsTypeInfo, out JsonTypeInfo<ApiResponse3<ContractSet<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs>>> resultTypeInfo, ref EnumFlags<ApiFlags> flags)
+    public Descriptor CreateStakingPayload(AddressRequest2 request, out string method, out JsonTypeInfo<JsonContainer<Descriptor>> paramsTypeInfo, out JsonTypeInfo<ApiResponse3<TripleResult<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs>>> resultTypeInfo, ref EnumFlags<ApiFlags> flags)
     {
         method = "1489e0ad-1571-489e-a2fd-eb92e34ee2de";
         paramsTypeInfo = JsonContexts.GetDefault().DescriptorContainer;
         resultTypeInfo = JsonTypeRegistry.GetDefault().StakingResponse;
-        return new Descriptor(request.GetAddresses().ToArray(static (address) => address.Id));
+        return new Descriptor(request.GetAddresses().ToArray(static (address) => address.Value));
     }
 
     /// <summary>
@@ -121,14 +121,14 @@ internal sealed class StakingApiProvider : IApiHandlerComponent<ApiOwner>, IApiP
                 // The staked amount sums every member of every pool, not only the user's own,
                 // because it is added before the address check.
                 bigDecimal += ValueConverter.ToBigDecimal(pool.Members[j].Amount, decimals, true, true, true);
-                PoolOffer[] poolOffers = pool.Members[j].Offers;
+                PendingWithdrawal[] poolOffers = pool.Members[j].PendingWithdrawals;
                 // A member yields one entry per offer, so a member with no offers contributes to
                 // the staked sum but produces no entries.
                 for (int k = 0; k < poolOffers.Length; k++)
                 {
-                    if (addresses.TryGetValue(new ItemKey(pool.Members[j].AccountId, request.Network), out var value))
+                    if (addresses.TryGetValue(new ItemKey(pool.Members[j].Address, request.Network), out var value))
                     {
-                        entries.Add(new StakeEntry(ValueConverter.ToInvariantString(pool.Id), pool.Asset.Symbol, value, ValueConverter.ToBigDecimal(poolOffers[k].Amount, decimals, true, true, true), poolOffers[k].GetUnlockTime()));
+                        entries.Add(new StakeEntry(ValueConverter.ToInvariantString(pool.Id), pool.Asset.Symbol, value, ValueConverter.ToBigDecimal(poolOffers[k].Amount, decimals, true, true, true), poolOffers[k].GetMinutesUntilAvailable()));
                     }
                 }
             }
@@ -197,6 +197,9 @@ internal sealed class StakingApiProvider : IApiHandlerComponent<ApiOwner>, IApiP
         public StakingApiProvider.PendingWithdrawal[] PendingWithdrawals { get; }
 
         public string LastReward { get; }
+
+        /// <summary>The member's stake in the pool, in the coin's smallest unit.</summary>
+        public string? Amount { get; init; }
     }
 
     public sealed class OfferList

@@ -1,3 +1,7 @@
+// The JSON pieces (ResultJsonContext) name it BonusCycle, as a pool's bonus era is one: one type
+// under two names.
+global using BonusCycle = StakingArgs;
+
 /// <summary>
 /// The staking figures of an era that an answer carries next to its data: its start and end, and
 /// its two rates.

@@ -11,7 +11,7 @@ using VelvoTix.Components.Interfaces;
 using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 
-internal sealed class TransactionApiComponent : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>
+internal sealed partial class TransactionApiComponent : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>
 {
     public ApiStatus GetStatus(CreateExchangeTransactionRequest request, ref string message) => ApiStatus.Default2;
 
@@ -35,23 +35,25 @@ internal sealed class TransactionApiComponent : IApiHandlerComponent<ApiOwner>, 
                 var address = await ApiRequestChecks.ResolveAddressAsync(IDordelixService<ApiContext>.Instance, ((INetworkRequest) apiContext.GetAddressFrom()).Network,
                     currentItem.SendToAddress, metadataContext, cancellationToken).ConfigureAwait(false);
 
-                if (ApiRequestChecks.IsNativeCoin(apiContext.GetAddressFrom()))
+                // The sender's network sorts the transactions: EVM (IsEvmAddress), substrate
+                // (IsSecure) or bitcoin-like (HasFeatures).
+                if (ApiRequestChecks.IsEvmAddress(apiContext.GetAddressFrom()))
                 {
                     // The native-coin branch keeps the call data and gas limit, whereas the token
                     // branches drop both and parse the amount with the source coin's decimals.
                     var coinResult = new CoinTransferResult(address, ValueConverter.ParseAmount(currentItem.Amount, true, true, true),
-                        ValueConverter.HexToBytes(currentItem.Data, false), currentItem.GasLimit);
+                        ValueConverter.FromHex(currentItem.Data ?? "", false), currentItem.GasLimit);
                     coinResult.SetExchangeTransactionId(currentItem.ExchangeTransactionId);
                     results.Add(coinResult);
                 }
-                else if (ApiRequestChecks.IsNativeToken(apiContext.GetAddressFrom()) && string.IsNullOrEmpty(currentItem.Data))
+                else if (ApiRequestChecks.IsSecure(apiContext.GetAddressFrom()) && string.IsNullOrEmpty(currentItem.Data))
                 {
                     var tokenResult = new TokenTransferResult(address,
                         ValueConverter.ParseTokenAmount(currentItem.Amount, ((ApiItemKey) apiContext.GetCoinFrom()).GetDecimals(), true, true, true), false);
                     tokenResult.SetExchangeTransactionId(currentItem.ExchangeTransactionId);
                     results.Add(tokenResult);
                 }
-                else if (ApiRequestChecks.IsWrappedToken(apiContext.GetAddressFrom()) && string.IsNullOrEmpty(currentItem.Data))
+                else if (ApiRequestChecks.HasFeatures(apiContext.GetAddressFrom()) && string.IsNullOrEmpty(currentItem.Data))
                 {
                     var wrappedTokenResult = new WrappedTokenTransferResult(address,
                         ValueConverter.ParseTokenAmount(currentItem.Amount, ((ApiItemKey) apiContext.GetCoinFrom()).GetDecimals(), true, true, true), false);
@@ -69,7 +71,7 @@ internal sealed class TransactionApiComponent : IApiHandlerComponent<ApiOwner>, 
 
             // Only native-coin swaps may yield several results; for tokens or wrapped tokens more
             // than one result is reported as an invalid state, yet the composite is still built.
-            if (!ApiRequestChecks.IsNativeCoin(apiContext.GetAddressFrom()))
+            if (!ApiRequestChecks.IsEvmAddress(apiContext.GetAddressFrom()))
                 ErrorReporter.ReportInvalidState();
 
             return new CompositeTransferResult(results.AsPooledReadOnlyList().UnsafeCast<ResponseItem>().ToItemOrArray());

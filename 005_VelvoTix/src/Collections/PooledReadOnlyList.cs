@@ -115,6 +115,13 @@ public readonly partial struct PooledReadOnlyList<T> : IReadOnlyList<T>, IDispos
 
     public bool IsEmpty => Count == 0;
 
+    /// <summary>
+    /// The same items seen as TTo, without a copy: T must be a reference type that is a TTo. The
+    /// storage stays shared: the cast list is valid as long as this one, and only one is disposed.
+    /// </summary>
+    public PooledReadOnlyList<TTo> UnsafeCast<TTo>() where TTo : class =>
+        ReferenceEquals(_list, ItemOrArray<T>.ItemArray) ? new PooledReadOnlyList<TTo>(Unsafe.As<TTo>((object?)_item), true) : new PooledReadOnlyList<TTo>(_list, _size, _version, _flags);
+
     public T this[int index]
     {
         get
