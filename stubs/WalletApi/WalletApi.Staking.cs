@@ -226,6 +226,50 @@ internal sealed partial class WalletApi
         return (cumulative, daily);
     }
 
+    /// <summary>
+    /// The staking overview of the addresses: the pools they are members of, with every member's
+    /// stake, last reward and the withdrawals it waits for; their stake, rewards and stake-weighted
+    /// reward rate; their exchange offers; and the current era ({"result", "result2", "result3"}).
+    /// </summary>
+    private JsonObject StakingOverview(IEnumerable<string> addresses)
+    {
+        var list = addresses.ToList();
+        var overview = Section("stakingOverview");
+        var pools = Pools.Where(pool => MembersOf(pool, list).Any()).ToList();
+        var stake = Stake(pools.SelectMany(pool => MembersOf(pool, list)));
+        var weighted = pools.Sum(pool => (decimal)Stake(MembersOf(pool, list)) * Decimal(pool["rewardRate"]));
+        JsonObject Asset(JsonObject pool) => new()
+        {
+            ["id"] = pool["asset"]!["id"]!.DeepClone(), ["name"] = pool["asset"]!["name"]!.DeepClone(), ["symbol"] = overview["symbols"]?[Text(pool["id"])]?.DeepClone()
+        };
+        var summary = new JsonObject
+        {
+            ["totalStake"] = stake.ToString(), ["totalRewardRate"] = stake.IsZero ? null : weighted / (decimal)stake,
+            ["totalMemberRewards"] = AllRewards(pools.SelectMany(pool => MembersOf(pool, list))).ToString(),
+            ["pools"] = new JsonArray(pools.Select(pool => (JsonNode)new JsonObject
+            {
+                ["id"] = pool["id"]!.DeepClone(), ["type"] = pool["status"]!.DeepClone(), ["status"] = pool["status"]!.DeepClone(), ["address"] = Id(pool["nominator"]),
+                ["asset"] = Asset(pool), ["totalStake"] = TotalStake(pool).ToString(), ["rewards"] = AllRewards(Members(pool).Select(member => member.Member)).ToString(),
+                ["rewardRate"] = pool["rewardRate"]?.DeepClone(),
+                ["members"] = new JsonArray(Members(pool).Select(member => (JsonNode)new JsonObject
+                {
+                    ["address"] = member.Address, ["amount"] = member.Member["stake"]!.DeepClone(),
+                    ["lastReward"] = member.Member["rewards"]!.AsArray().LastOrDefault()?["value"]?.DeepClone() ?? "0",
+                    ["pendingWithdrawals"] = new JsonArray((overview["withdrawals"]?.AsArray() ?? [])
+                        .Where(withdrawal => Text(withdrawal!["pool"]) == Text(pool["id"]) && string.Equals(Text(withdrawal["address"]), member.Address, StringComparison.OrdinalIgnoreCase))
+                        .Select(withdrawal => (JsonNode)new JsonObject { ["amount"] = withdrawal!["amount"]!.DeepClone(), ["availableAt"] = withdrawal["availableAt"]!.DeepClone() })
+                        .ToArray())
+                }).ToArray())
+            }).ToArray())
+        };
+        var offers = (overview["offers"]?.AsArray() ?? []).Where(offer => list.Contains(Text(offer!["address"]), StringComparer.OrdinalIgnoreCase)).Select(offer => (JsonNode)new JsonObject
+        {
+            ["id"] = offer!["id"]!.DeepClone(), ["rate"] = offer["rate"]!.DeepClone(), ["pools"] = new JsonArray(new JsonObject { ["asset"] = Asset(Pool(Text(offer["pool"]))) }),
+            ["amount"] = offer["amount"]!.DeepClone(), ["liquidity"] = offer["liquidity"]!.DeepClone(), ["address"] = Id(offer["address"]), ["status"] = offer["status"]!.DeepClone()
+        });
+        return new JsonObject { ["result"] = summary, ["result2"] = new JsonObject { ["offers"] = new JsonArray(offers.ToArray()) }, ["result3"] = overview["era"]?.DeepClone() ?? new JsonObject() };
+    }
+
     /// <summary>The mining pools in which the addresses have an account, with those accounts only.</summary>
     private JsonObject MiningPools(IEnumerable<string> addresses)
     {

@@ -53,6 +53,7 @@ internal sealed partial class WalletApi
         "10af16e6-72bd-4b4f-90a8-93f2c1064c5b" => Data(Market(Coin(p!))),
         "61693124-c4af-42bb-a7cb-fc5b33e5d47e" => Data(SwapQuote(p!)),
         "5067bfea-2cf3-48da-8b96-71b783b2fa9d" => Data(Swap(p!)),
+        "3def99bb-c324-4729-99e8-2bb2d6680d3f" => Data(ExchangeTransactions(p!)),
         "6e00970a-e214-4f06-8fe1-1723f2a94acf" => Data(List("swapProviders").DeepClone()),
         "cbbcd9b7-a1bc-4c10-b02d-1d1fd3d61044" => Data(Domain(Text(p!["domain"]))),
         "053b78dd-5cd7-4cdb-a678-948caf5b40ba" => Data(DerivationPaths(p!)),
@@ -78,6 +79,7 @@ internal sealed partial class WalletApi
         "498ed92a-dd3f-4fd5-99d4-e188c6705d08" => Data(StakingAnalytics(Strings(p!["addresses"]))),
         "fd15e32f-d45a-43b5-9ffc-dea314b40b04" => Data(Rewards(Strings(p!["addresses"]), Text(p!["timeFrame"]))),
         "b93268d4-0f7c-4682-b022-7b02d9872a91" => Data(MiningPools(Strings(p!["addresses"]))),
+        "1489e0ad-1571-489e-a2fd-eb92e34ee2de" => StakingOverview(Strings(p!["addresses"])),
         _ => NetworkJob(path, p)
     };
 
@@ -134,11 +136,9 @@ internal sealed partial class WalletApi
     {
         var provider = Provider(Text(p["exchange"]));
         var (fromChain, fromCoin, toChain, toCoin) = (Text(p["fromChain"]), Text(p["fromCurrency"]), Text(p["toChain"]), Text(p["toCurrency"]));
-        var linked = provider["coinInfos"]!.AsArray().Any(pair => Matches(pair!, fromChain, fromCoin, toChain, toCoin) ||
-                                                                 pair!["bidirectional"]!.GetValue<bool>() && Matches(pair, toChain, toCoin, fromChain, fromCoin));
         var from = CoinOf(fromChain, fromCoin);
         var to = CoinOf(toChain, toCoin);
-        if (!linked || from?["price"] is null || to?["price"] is null)
+        if (!Swaps(provider, fromChain, fromCoin, toChain, toCoin) || from?["price"] is null || to?["price"] is null)
             throw new NotFoundException($"{provider["name"]} does not swap {fromCoin} on {fromChain} to {toCoin} on {toChain}");
 
         var rate = Decimal(from["price"]) / Decimal(to["price"]);
@@ -156,6 +156,11 @@ internal sealed partial class WalletApi
             ["messages"] = null
         };
     }
+
+    /// <summary>Whether the provider swaps the coin of one chain to the coin of the other (a pair it lists, either way when bidirectional).</summary>
+    private static bool Swaps(JsonObject provider, string fromChain, string fromCoin, string toChain, string toCoin) =>
+        provider["coinInfos"]!.AsArray().Any(pair => Matches(pair!, fromChain, fromCoin, toChain, toCoin) ||
+                                                     pair!["bidirectional"]!.GetValue<bool>() && Matches(pair, toChain, toCoin, fromChain, fromCoin));
 
     private static bool Matches(JsonNode pair, string fromChain, string fromCoin, string toChain, string toCoin) =>
         Text(pair["fromChain"]) == fromChain && Text(pair["toChain"]) == toChain && Text(pair["fromCurrency"]) is var from && (from == "*" || from == fromCoin) &&
