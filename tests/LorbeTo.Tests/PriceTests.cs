@@ -15,7 +15,9 @@ namespace LorbeTo.Tests;
 /// Prices: a coin's price and market data, the exchange rates of currencies fetched, handed to the
 /// application and used to convert a coin, the application's currencies, and swap quotes; each through
 /// the service the configuration (AppConfigurationExtensions) gives its handler to, the wallet API a
-/// small server on 127.0.0.1.
+/// small server on 127.0.0.1. A swap's exchange transactions too, on the started app's API service,
+/// to which the tests add their handler (TransactionApiComponent): the configuration names no place
+/// for it.
 /// </summary>
 [Collection(nameof(CompositeUiTests))]
 public sealed class PriceTests : ServiceTestBase
@@ -271,6 +273,85 @@ public sealed class PriceTests : ServiceTestBase
         var service = ApiTests.CreateService(new SwapQuoteHandler());
 
         Assert.Null(await service.TryInvoke(CreateSwap(0)));
+    }
+
+    [Fact]
+    public async Task ExchangeOfATokenOnAnEvmNetworkIsAnApprovalThenASwapCallUnderTheExchangesTransactionId()
+    {
+        Address from = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", AssetKinds.bjgg, null!, null!, null!)!;
+        Address to = NetworkAddress2.Parse("0x8617e340b3d01fa5f11f306f4090fd50e238070d", AssetKinds.bjgi, null!, null!, null!)!;
+        var usdc = new CryptoCurrency(AssetKinds.bjgg, "usd-coin", "USDC", "USD Coin", 6, "", 0, default);
+        var bnb = new CryptoCurrency(AssetKinds.bjgi, "binance-coin", "BNB", "BNB", 18, "", 0, default);
+        var provider = new ApiProvider("dex", "Dex", "", [usdc, bnb], new(), new(), null);
+        string? asked = null;
+
+        var result = await CreateExchangeTransactionAsync(new CreateExchangeTransactionRequest(provider, from, to, usdc, bnb, Singulink.Numerics.BigDecimal.Parse("12.5"),
+            Singulink.Numerics.BigDecimal.Parse("0.02"), 0.5m, 7), (path, body) =>
+        {
+            asked = path + " " + body.GetRawText();
+            return new object[]
+            {
+                new { exchangeTransactionId = "dex-1", data = "0x095ea7b3", amount = "0", sendToAddress = "0xa0b86991c6218b36c1d19d4a2e9eb0ce3606eb48", gasPrice = 30m, gasLimit = 60000, nonce = 7 },
+                new { exchangeTransactionId = "dex-1", data = "0x7ff36ab5", amount = "12", sendToAddress = "0x1111111254eeb25477b68fb85ed929f73a960582", gasPrice = 30m, gasLimit = 250000, nonce = 8 },
+                // An entry without an address to send to is no transaction.
+                new { exchangeTransactionId = "dex-1", data = "0x00", amount = "1", sendToAddress = (string?)null, gasPrice = 30m, gasLimit = 1, nonce = 9 }
+            };
+        });
+
+        Assert.Equal("/3def99bb-c324-4729-99e8-2bb2d6680d3f {\"sourceTokenId\":\"usd-coin\",\"targetTokenId\":\"binance-coin\",\"sourceSymbol\":\"" + from.Value +
+            "\",\"targetSymbol\":\"" + to.Value + "\",\"sourceNetworkId\":\"ethereum\",\"targetNetworkId\":\"bsc\",\"amount\":12500000,\"assetId\":\"dex\",\"options\":{\"slippage\":0.5,\"nonce\":7}}", asked);
+        var transactions = Assert.IsType<CompositeTransferResult>(result).Transactions;
+        Assert.Equal([("0xa0b86991c6218b36c1d19d4a2e9eb0ce3606eb48", 0m, "095EA7B3", 60000, "dex-1"), ("0x1111111254eeb25477b68fb85ed929f73a960582", 12m, "7FF36AB5", 250000, "dex-1")],
+            transactions.List!.Cast<CoinTransferResult>().Select(item => (item.Address!.Value.ToLowerInvariant(), (decimal)item.Amount, Convert.ToHexString(item.Data), item.GasLimit,
+                item.ExchangeTransactionId)));
+    }
+
+    [Fact]
+    public async Task ExchangeFromANonEvmNetworkIsOneTransferInTheCoinsUnitsAndEntriesWithCallDataAreSkipped()
+    {
+        var dot = new CryptoCurrency(AssetKinds.Primary, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
+        var btc = new CryptoCurrency(AssetKinds.bjgd, "bitcoin", "BTC", "Bitcoin", 8, "", 0, default);
+        var eth = new CryptoCurrency(AssetKinds.bjgg, "ethereum", "ETH", "Ether", 18, "", 0, default);
+        var provider = new ApiProvider("bridge", "Bridge", "", [dot, btc, eth], new(), new(), null);
+        Address polkadot = StakingTests.CreateAddress("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d");
+        Address bitcoin = EncodedAddress.Parse("bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4", (clm)AssetKinds.bjgd, "", null!, null)!;
+        Address ether = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", AssetKinds.bjgg, null!, null!, null!)!;
+        object[] Answer(string to) =>
+        [
+            new { exchangeTransactionId = "bridge-1", data = "0x12", amount = "1", sendToAddress = to, gasPrice = 0m, gasLimit = 0, nonce = 0 },
+            new { exchangeTransactionId = "bridge-1", data = (string?)null, amount = "25000000000", sendToAddress = to, gasPrice = 0m, gasLimit = 0, nonce = 0 }
+        ];
+
+        var fromPolkadot = await CreateExchangeTransactionAsync(new CreateExchangeTransactionRequest(provider, polkadot, ether, dot, eth, Singulink.Numerics.BigDecimal.Parse("2.5"),
+            Singulink.Numerics.BigDecimal.One, null, null), (_, _) => Answer(polkadot.Value));
+        var fromBitcoin = await CreateExchangeTransactionAsync(new CreateExchangeTransactionRequest(provider, bitcoin, ether, btc, eth, Singulink.Numerics.BigDecimal.Parse("250"),
+            Singulink.Numerics.BigDecimal.One, null, null), (_, _) => Answer(bitcoin.Value));
+        var nothing = await CreateExchangeTransactionAsync(new CreateExchangeTransactionRequest(provider, polkadot, ether, dot, eth, Singulink.Numerics.BigDecimal.One,
+            Singulink.Numerics.BigDecimal.One, null, null), (_, _) => new[] { new { exchangeTransactionId = "bridge-2", data = "0x12", amount = "1", sendToAddress = polkadot.Value } });
+
+        // A single transfer comes alone, in the coin's unit; a bitcoin-like network's is of its own kind.
+        var transfer = Assert.IsType<TokenTransferResult>(fromPolkadot);
+        Assert.Equal((polkadot.Value, 2.5m, false, "bridge-1"), (transfer.Address!.Value, (decimal)transfer.Amount, transfer.IsMaxAmount, transfer.ExchangeTransactionId));
+        var wrapped = Assert.IsType<WrappedTokenTransferResult>(fromBitcoin);
+        Assert.Equal((bitcoin.Value, 250m), (wrapped.Address!.Value, (decimal)wrapped.Amount));
+        Assert.Null(nothing);
+    }
+
+    /// <summary>
+    /// Asks the started app's API service for the exchange transaction of the request, as the exchange
+    /// section does (StakingSection.UpdatePayloadAsync), the wallet API a server on this machine giving
+    /// the transactions that answer returns for the call's path and "params".
+    /// </summary>
+    private static async Task<ChainLookupResult?> CreateExchangeTransactionAsync(CreateExchangeTransactionRequest request, Func<string, System.Text.Json.JsonElement, object> answer)
+    {
+        ChainLookupResult? result = null;
+        await StartedApp.RunWithWalletApiAsync((path, body) => new { result = new { data = answer(path, body.GetProperty("params")) } }, async _ =>
+        {
+            var api = IDordelixService<BalanceService>.Instance;
+            Assert.True(api.Components.TryAdd(new TransactionApiComponent()));
+            result = await api.TryInvoke<BalanceService, CreateExchangeTransactionRequest, ValueTask<ChainLookupResult>>(request);
+        });
+        return result;
     }
 
     private static ExchangeRateRequest CreateSwap(Singulink.Numerics.BigDecimal amount)

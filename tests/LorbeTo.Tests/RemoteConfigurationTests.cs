@@ -23,7 +23,7 @@ public sealed class RemoteConfigurationTests : ServiceTestBase
     /// The wallet API's remote configuration: the app marked outdated (npk), example.com trusted,
     /// pools of at most 12 validators; asked again after pollSeconds (0: never).
     /// </summary>
-    private static JsonElement Config(int pollSeconds) => JsonDocument.Parse("""
+    internal static JsonElement Config(int pollSeconds) => JsonDocument.Parse("""
         {"features":["npk"],"urls":{},"dappRpcUrls":{},"config":{"trustedDomains":["example.com"],"pusher":{"key":"k","cluster":"c"},"configPollFrequency":POLL,
         "tokenMigrationData":[],"staking":{"token":{"coinId":"polkadot"},"existentialDeposit":"1","eraDuration":360,"maxPoolValidatorsCount":12},
         "ethMigrationData":{"chain":"polkadot"}}}

@@ -402,6 +402,97 @@ public sealed class StakingTests
         }
     }
 
+    [Fact]
+    public async Task StakingOverviewOfTheAddressesIsReadInTheCoinsUnitsWithTheirWithdrawalsPoolBalancesAndOffers()
+    {
+        var (state, asked) = await GetStakingOverviewAsync(Mine);
+
+        Assert.Equal("/1489e0ad-1571-489e-a2fd-eb92e34ee2de " + Mine.Value, asked);
+        Assert.Equal(("polkadot", 2m, 0m, 0.14m, 0.02m), (state.Coin.Id.Value, (decimal)state.TotalStake, state.TotalRewardRate, state.Primary, state.Secondary));
+        Assert.Same(Currency.Default, state.Currency);
+        // The staked amount is every member's, the user's or not.
+        Assert.Equal([(MetricKeys.MemberRewards, 1.5m), (MetricKeys.StakedAmount, 5m)], state.Metrics.Select(metric => (metric.Key, (decimal)metric.Value)));
+        // One entry per withdrawal of the addresses' memberships, in whole minutes to wait (none once it is due).
+        Assert.Equal([("7", "P7", 0.5m, 90), ("7", "P7", 0.1m, 0)], state.Stakes.Select(stake => (stake.PoolId, stake.Symbol, (decimal)stake.Amount, stake.MinutesUntilAvailable)));
+        Assert.All(state.Stakes, stake => Assert.Same(Mine, stake.Address));
+        // A pool without stake has no balance.
+        var balance = Assert.Single(state.Balances);
+        Assert.Equal(("7", Account.Value, "Pool 7", "P7", 5m, 3m, 0.14m), (balance.Id, balance.Address.Value, balance.Name, balance.Symbol, (decimal)balance.Balance,
+            (decimal)balance.Rewards, balance.RewardRate));
+        Assert.Same(AssetType2.Open, balance.Type);
+        // An offer of another address leaves its slot empty; the free liquidity is what was not taken.
+        Assert.Equal(2, state.Offers.Length);
+        Assert.Null(state.Offers[1]);
+        var offer = state.Offers[0]!;
+        Assert.Equal((11L, "pool-7", 0.12m, 7m, 10m, true), (offer.Id, offer.AssetId, offer.Rate, (decimal)offer.Available, (decimal)offer.Liquidity, offer.IsFull));
+        Assert.Same(Mine, offer.Address);
+    }
+
+    [Fact]
+    public async Task StakingOverviewOfNoAddressesHasNoWithdrawalsFiguresOrPoolBalances()
+    {
+        var (state, asked) = await GetStakingOverviewAsync();
+
+        Assert.Equal("/1489e0ad-1571-489e-a2fd-eb92e34ee2de ", asked);
+        Assert.Empty(state.Stakes);
+        Assert.Empty(state.Metrics);
+        Assert.Empty(state.Balances);
+        Assert.Equal([null, null], state.Offers);
+    }
+
+    private static readonly Address Mine = CreateAddress("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d");
+
+    private static readonly Address Account = CreateAddress("8eaf04151687736326c9fea17e25fc5287613693c912909cb226aa4794f26a48");
+
+    /// <summary>
+    /// Asks the started app's API service for the staking overview of the addresses, as a screen
+    /// would (nothing in the app sends it yet), the wallet API a server on this machine: pool 7 has
+    /// Mine (with a withdrawal due in 90 minutes and one due already) and another member; pool 8 has
+    /// no stake; Mine and the other member have an offer each.
+    /// </summary>
+    private static async Task<(StakingState State, string? Asked)> GetStakingOverviewAsync(params Address[] addresses)
+    {
+        var other = CreateAddress("90b5ab205c6974c9ea841be688864633dc9ca8a357843eeacf2314649965fe22");
+        var asset = new { id = "pool-7", name = "Pool 7", symbol = "P7" };
+        var soon = DateTime.UtcNow.AddMinutes(90.5);
+        var members = new object[]
+        {
+            new { address = Mine.Value, amount = "20000000000", lastReward = "0", pendingWithdrawals = new[] { new { amount = "5000000000", availableAt = soon },
+                new { amount = "1000000000", availableAt = DateTime.UtcNow.AddDays(-1) } } },
+            new { address = other.Value, amount = "30000000000", lastReward = "0", pendingWithdrawals = new[] { new { amount = "7000000000", availableAt = soon } } }
+        };
+        var overview = new
+        {
+            result = new
+            {
+                totalStake = "20000000000", totalRewardRate = (decimal?)null, totalMemberRewards = "15000000000", pools = new object[]
+                {
+                    new { id = 7, type = "open", status = "open", address = new { id = Account.Value }, asset, totalStake = "50000000000", rewards = "30000000000", rewardRate = 0.14m, members },
+                    new { id = 8, type = "blocked", status = "blocked", address = new { id = Account.Value }, asset, totalStake = "0", rewards = "0", rewardRate = 0.1m, members = Array.Empty<object>() }
+                }
+            },
+            result2 = new
+            {
+                offers = new[]
+                {
+                    new { id = 11L, rate = 0.12m, pools = new[] { new { asset } }, amount = "30000000000", liquidity = "100000000000", address = new { id = Mine.Value }, status = "Full" },
+                    new { id = 12L, rate = 0.1m, pools = new[] { new { asset } }, amount = "0", liquidity = "1", address = new { id = other.Value }, status = "open" }
+                }
+            },
+            result3 = new { primary = 0.14m, secondary = 0.02m }
+        };
+        string? asked = null;
+        StakingState? state = null;
+        await StartedApp.RunWithWalletApiAsync((path, body) =>
+        {
+            if (path == "/config")
+                return new { result = new { data = RemoteConfigurationTests.Config(0) } };
+            asked = $"{path} {string.Join(" ", body.GetProperty("params").GetProperty("addresses").EnumerateArray())}";
+            return new { result = overview };
+        }, async _ => state = await IDordelixService<BalanceService>.Instance.TryInvoke<BalanceService, AddressRequest2, ValueTask<StakingState>>(new AddressRequest2(addresses, Polkadot)));
+        return (state!, asked);
+    }
+
     private static AddressNetwork Polkadot => (AddressNetwork)AssetKinds.Primary;
 
     private static readonly Coin Dot = new CryptoCurrency(Polkadot, "polkadot", "DOT", "Polkadot", 10, "", 0, default);

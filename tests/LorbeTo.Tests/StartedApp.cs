@@ -1,3 +1,4 @@
+using System.Text.Json;
 using LorbeTo.Shell.Platforms.Android;
 using VelvoTix.App.Interfaces;
 using VelvoTix.Common.Interfaces;
@@ -20,6 +21,24 @@ internal static class StartedApp
             check();
             return Task.CompletedTask;
         }).GetAwaiter().GetResult();
+
+    /// <summary>
+    /// Starts the app with the setting LORBETO_WALLET_API naming a wallet API on this machine, which
+    /// answers each call with what reply gives for its path and JSON body, and awaits the check.
+    /// </summary>
+    internal static async Task RunWithWalletApiAsync(Func<string, JsonElement, object> reply, Func<IDordelixApplication, Task> check)
+    {
+        using var listener = WalletApiServer.StartServer(reply, out var prefix);
+        Environment.SetEnvironmentVariable("LORBETO_WALLET_API", prefix);
+        try
+        {
+            await RunAsync(application => check(application).WaitAsync(TimeSpan.FromSeconds(20)));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("LORBETO_WALLET_API", null);
+        }
+    }
 
     /// <summary>
     /// Starts the app and awaits the check against its application; the reflection manager the

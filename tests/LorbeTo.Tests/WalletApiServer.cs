@@ -57,7 +57,14 @@ internal static class WalletApiServer
     /// A wallet API answering every call, until disposed: its path and "params" go to answer, which
     /// gives the "data" of the reply.
     /// </summary>
-    internal static HttpListener StartWalletApi(Func<string, JsonElement, object?> answer, out string prefix)
+    internal static HttpListener StartWalletApi(Func<string, JsonElement, object?> answer, out string prefix) =>
+        StartServer((path, body) => new { result = new { data = answer(path, body.GetProperty("params")) } }, out prefix);
+
+    /// <summary>
+    /// A server answering every call, until disposed: its path and JSON body go to reply, which
+    /// gives the JSON answer.
+    /// </summary>
+    internal static HttpListener StartServer(Func<string, JsonElement, object> reply, out string prefix)
     {
         var listener = StartListener(out prefix);
         _ = Task.Run(async () =>
@@ -75,8 +82,7 @@ internal static class WalletApiServer
                 }
 
                 using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
-                var data = answer(context.Request.Url!.AbsolutePath, body.RootElement.GetProperty("params"));
-                await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(new { result = new { data } }));
+                await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(reply(context.Request.Url!.AbsolutePath, body.RootElement)));
                 context.Response.Close();
             }
         });
