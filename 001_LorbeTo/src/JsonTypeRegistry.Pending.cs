@@ -8,9 +8,5 @@ internal sealed partial class JsonTypeRegistry
 {
     public JsonTypeInfo<ApiResponse3<ApiResult4<AssetBalanceHandler.FeeEstimateInfo>>> FeeEstimateInfoResponse => GetTypeInfo<ApiResponse3<ApiResult4<AssetBalanceHandler.FeeEstimateInfo>>>();
 
-    public JsonTypeInfo<ApiResponse3<ContractSet<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs>>> StakingResponse => GetTypeInfo<ApiResponse3<ContractSet<StakingApiProvider.PoolSummary, StakingApiProvider.OfferList, StakingArgs>>>();
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<TokenListHandler.TokenInfo[]>>> TokenInfoArrayResponse => GetTypeInfo<ApiResponse3<ApiResult4<TokenListHandler.TokenInfo[]>>>();
-
-    public JsonTypeInfo<ApiResponse3<ApiResult4<TransactionApiComponent.TransactionRequest2[]>>> TransactionRequestsResponse => GetTypeInfo<ApiResponse3<ApiResult4<TransactionApiComponent.TransactionRequest2[]>>>();
 }
