@@ -344,6 +344,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new WalletRequestHandler())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
+            .WithComponent(new TransactionApiComponent()) // answers CreateExchangeTransactionRequest (a swap's exchange transactions, StakingSection) on the API service
             .WithComponent(new ChainNameHandler())
             .WithComponent(new ChainAddressApiHandler())
             .WithComponent(new DerivationPathHandler())

@@ -15,9 +15,8 @@ namespace LorbeTo.Tests;
 /// Prices: a coin's price and market data, the exchange rates of currencies fetched, handed to the
 /// application and used to convert a coin, the application's currencies, and swap quotes; each through
 /// the service the configuration (AppConfigurationExtensions) gives its handler to, the wallet API a
-/// small server on 127.0.0.1. A swap's exchange transactions too, on the started app's API service,
-/// to which the tests add their handler (TransactionApiComponent): the configuration names no place
-/// for it.
+/// small server on 127.0.0.1. A swap's exchange transactions too, on the started app's API service
+/// (TransactionApiComponent).
 /// </summary>
 [Collection(nameof(CompositeUiTests))]
 public sealed class PriceTests : ServiceTestBase
@@ -348,7 +347,6 @@ public sealed class PriceTests : ServiceTestBase
         await StartedApp.RunWithWalletApiAsync((path, body) => new { result = new { data = answer(path, body.GetProperty("params")) } }, async _ =>
         {
             var api = IDordelixService<BalanceService>.Instance;
-            Assert.True(api.Components.TryAdd(new TransactionApiComponent()));
             result = await api.TryInvoke<BalanceService, CreateExchangeTransactionRequest, ValueTask<ChainLookupResult>>(request);
         });
         return result;
