@@ -1,3 +1,9 @@
+// The configuration's ApiOfflineComponent: the first commit's JSON metadata gives that place a body
+// with a list of its own entries and an answer of three nested lists and one more object, the shape
+// of this handler's address groups and balances by chain. One class under two names; the first
+// commit holds only its status and the body's making, not its call.
+global using ApiOfflineComponent = AddressBalanceApiHandler;
+
 using System.Collections.Generic;
 using System.Text.Json.Serialization;
 using VelvoTix.Api.Interfaces;

@@ -285,7 +285,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApiRouteComponent())
             .WithComponent(new ApiHeaderComponent())
             .WithComponent(new ApiConcurrencyComponent(20))
-            .WithComponent(new ApiRequestQueueComponent())
+            .WithComponent(new PoolApiHandler()) // the first commit's ApiQueueComponent, whose pool records (ApiQueueComponent/DataKey03.cs) are PoolApiHandler's
             .WithComponent(new ApiStreamComponent())
             .WithComponent(new ApiUploadComponent())
             .WithComponent(new ApiDownloadComponent())
@@ -340,7 +340,6 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new CoinRewardsProvider())
             .WithComponent(new RewardsHandler())
             .WithComponent(new StakingPoolsProvider())
-            .WithComponent(new PoolApiHandler())
             .WithComponent(new WalletRequestHandler())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())

@@ -1,3 +1,8 @@
+// The configuration's ApiDefaultComponent: the first commit's JSON metadata gives that place one body
+// object and an answer of two lists and one more object, the shape of this handler's address search
+// and asset collections. One class under two names; the first commit holds only its JSON shapes.
+global using ApiDefaultComponent = AssetsApiHandler;
+
 using System;
 using System.Text.Json.Serialization;
 using VelvoTix.Api.Interfaces;

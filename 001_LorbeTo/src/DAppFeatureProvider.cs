@@ -1,3 +1,8 @@
+// The configuration's ApiHostComponent: the first commit's JSON metadata gives that place a body
+// of one object and an answer holding a list of its own entries, the shape of this handler's host
+// query and DApp configuration (with its feature rules). One class under two names.
+global using ApiHostComponent = DAppFeatureProvider;
+
 using VelvoTix.Api.Interfaces;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Enums;
@@ -6,9 +11,22 @@ using System.Collections.ObjectModel;
 using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
 
-internal sealed class DAppFeatureProvider : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>
+internal sealed class DAppFeatureProvider : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, UrlRequest, ValueTask<IReadOnlyDictionary<string, DAppFeature>>>
 {
     #region Methods
+
+    /// <summary>
+    /// Asks the wallet API for the configuration of the URL's host and gives the features it grants
+    /// the URL.
+    /// </summary>
+    public ValueTask<IReadOnlyDictionary<string, DAppFeature>> TryInvoke(UrlRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = GetFeatureRequestInfo(request, out var id, out var requestType, out var responseType, ref flags);
+        return ApiCall.InvokeAsync(owner, id, body, requestType, responseType, flags, response => LoadFeatures(owner, request, response, metadata, cancellationToken),
+            metadata, cancellationToken);
+    }
 
     /// <summary>
     /// Every URL request is accepted.

@@ -1,21 +1,51 @@
+// The configuration's ApiCacheKeyComponent: the first commit's JSON metadata gives that place a body
+// whose parts are three objects and five lists of their own entries, and no answer type of its own
+// (a text answer), the shape of this handler's diagnostics report. One class under two names.
+global using ApiCacheKeyComponent = DiagnosticsApiHandler;
+
 using System;
 using System.Text.Json.Serialization;
+using System.Text.Json.Serialization.Metadata;
 using System.Threading;
 using System.Threading.Tasks;
 using VelvoTix.Api.Interfaces;
+using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 
 /// <summary>
 /// Answers diagnostic queries; requests always pass the check and the result is the string field of
 /// the response.
 /// </summary>
-internal sealed class DiagnosticsApiHandler : IApiHandlerComponent<ApiOwner>
+internal sealed class DiagnosticsApiHandler : IApiHandlerComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, WalletSyncApiRequest, ValueTask<string>>
 {
     public DiagnosticsApiHandler()
     {
     }
 
+    /// <summary>
+    /// Sends the wallet API the request's diagnostics report and gives the text it answers.
+    /// </summary>
+    public ValueTask<string> TryInvoke(WalletSyncApiRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = CreateReport(request, out var id, out var requestType, out var responseType, ref flags);
+        return ApiCall.InvokeAsync(owner, id, body, requestType, responseType, flags, response => GetResultValue(owner, request, response, metadata, cancellationToken),
+            metadata, cancellationToken);
+    }
+
     public ApiStatus CheckRequest(WalletSyncApiRequest request, ref string message) => ApiStatus.Ok;
+
+    /// <summary>
+    /// The report goes to the wallet API's diagnostics endpoint, as the request carries it.
+    /// </summary>
+    public DiagnosticsReport CreateReport(WalletSyncApiRequest request, out string id, out JsonTypeInfo<JsonContainer<DiagnosticsReport>> requestTypeInfo,
+        out JsonTypeInfo<ApiResponse3<ApiResult4<string>>> responseTypeInfo, ref EnumFlags<ApiFlags> flags)
+    {
+        id = "diagnostics";
+        requestTypeInfo = JsonContexts.GetDefault().DiagnosticsReportContainer;
+        responseTypeInfo = JsonTypeRegistry.GetDefault().ApiResponse3ApiResult4String;
+        return request.GetReport();
+    }
 
     public ValueTask<string> GetResultValue(ApiOwner owner, WalletSyncApiRequest request, ApiResponse3<ApiResult4<string>> response, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {

@@ -149,6 +149,9 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<ProjectAssetsApiHandler.ProjectSubmission>> ProjectSubmission => GetTypeInfo<JsonContainer<ProjectAssetsApiHandler.ProjectSubmission>>();
 
+    // The diagnostics report (DiagnosticsApiHandler).
+    public JsonTypeInfo<JsonContainer<DiagnosticsApiHandler.DiagnosticsReport>> DiagnosticsReportContainer => GetTypeInfo<JsonContainer<DiagnosticsApiHandler.DiagnosticsReport>>();
+
     // The entries the beam and transaction-hash queries read under their own names.
     /// <summary>The GetBeam query's variables (BeamQueryHandler).</summary>
     public System.Text.Json.Serialization.Metadata.JsonTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>> blyp => BeamQueryContainer;

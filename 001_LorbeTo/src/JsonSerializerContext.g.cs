@@ -420,15 +420,15 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
 		writer.WriteEndObject();
 	}
 
-	public JsonTypeInfo<global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables>> DnaTypeInfo => _dnaTypeInfo ?? (_dnaTypeInfo = (JsonTypeInfo<global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables>>)Options.GetTypeInfo(typeof(global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables>)));
+	public JsonTypeInfo<global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>> DnaTypeInfo => _dnaTypeInfo ?? (_dnaTypeInfo = (JsonTypeInfo<global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>>)Options.GetTypeInfo(typeof(global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>)));
 
-	private JsonTypeInfo<global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables>> CreateDnaTypeInfo(JsonSerializerOptions options)
+	private JsonTypeInfo<global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>> CreateDnaTypeInfo(JsonSerializerOptions options)
 	{
 		DnaBuildState helper = new DnaBuildState { Options = options };
 
-		if (!TryGetTypeInfoForRuntimeCustomConverter<global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables>>(helper.Options, out JsonTypeInfo<global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables>> jsonTypeInfo))
+		if (!TryGetTypeInfoForRuntimeCustomConverter<global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>>(helper.Options, out JsonTypeInfo<global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>> jsonTypeInfo))
 		{
-			var objectInfo = new JsonObjectInfoValues<global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables>>
+			var objectInfo = new JsonObjectInfoValues<global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>>
 			{
 				ObjectCreator = null,
 				ObjectWithParameterizedConstructorCreator = null,
@@ -438,7 +438,7 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
 				SerializeHandler = SerializeRequest2,
 			};
 
-			jsonTypeInfo = JsonMetadataServices.CreateObjectInfo<global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables>>(helper.Options, objectInfo);
+			jsonTypeInfo = JsonMetadataServices.CreateObjectInfo<global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>>(helper.Options, objectInfo);
 			jsonTypeInfo.NumberHandling = default(JsonNumberHandling?);
 		}
 

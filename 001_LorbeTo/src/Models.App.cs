@@ -1,3 +1,8 @@
+// The configuration's ApiTokenStoreComponent: the first commit's JSON metadata gives that place one
+// body object and no answer type of its own (a yes/no answer), the shape of this handler's token
+// query. One class under two names.
+global using ApiTokenStoreComponent = TokenApiComponent;
+
 using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
 using VelvoTix.Api.Interfaces;
@@ -16,8 +21,24 @@ using VelvoTix.ViewModels.Interfaces;
 /// Handles token-ownership requests whose title holds a collection id and whose optional code holds
 /// a token id, both parsed as long integers.
 /// </summary>
-internal sealed class TokenApiComponent : IApiHandlerComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>
+internal sealed class TokenApiComponent : IApiHandlerComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, NamedNetworkRequest, ValueTask<con>>
 {
+    /// <summary>
+    /// Asks the wallet API about the request's collection (or its token) and reads the flag; a
+    /// request the handler declines gets no answer, without a call.
+    /// </summary>
+    public ValueTask<con> TryInvoke(NamedNetworkRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        string key = null!;
+        if (GetStatus(request, ref key) == null)
+            return default;
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = BuildTokenQuery(request, out var method, out var requestType, out var responseType, ref flags);
+        return ApiCall.InvokeAsync(owner, method, body, requestType, responseType, flags, response => ResolveOptionalFlag(owner, request, response, metadata!, cancellationToken),
+            metadata, cancellationToken);
+    }
+
     public ApiStatus? GetStatus(NamedNetworkRequest request, ref string key)
     {
         long id;

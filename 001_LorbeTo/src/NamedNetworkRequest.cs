@@ -1,9 +1,10 @@
 using VelvoTix;
+using VelvoTix.Api.Interfaces;
 
 /// <summary>
 /// Request tied to one network, with a title, an enabled state and a code.
 /// </summary>
-internal sealed class NamedNetworkRequest : ApiRequestBase2, INetworkRequest
+internal sealed class NamedNetworkRequest : ApiRequestBase2, INetworkRequest, IApiRequestBase<ApiOwner, NamedNetworkRequest, ValueTask<con>>
 {
     #region Fields
 

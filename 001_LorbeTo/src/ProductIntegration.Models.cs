@@ -1,3 +1,8 @@
+// The configuration's ApiCircuitBreakerComponent: the first commit's JSON metadata gives that
+// place a body with a list of its own entries and an answer holding two lists and one more object,
+// the shape of this handler's submission and project details. One class under two names.
+global using ApiCircuitBreakerComponent = ProjectAssetsApiHandler;
+
 using System.Collections.Generic;
 using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
@@ -9,10 +14,23 @@ using VelvoTix.Components.Interfaces;
 using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 
-internal sealed class ProjectAssetsApiHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiOwner>, IComponent<ApiOwner>
+internal sealed class ProjectAssetsApiHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent, ISupportRequestComponent<ApiOwner>, IComponent<ApiOwner>,
+    IApiHandlerComponent<ApiOwner, NetworkApiRequest4, ValueTask<ProjectResult>>
 {
     public ProjectAssetsApiHandler()
     {
+    }
+
+    /// <summary>
+    /// Sends the wallet API the project's submission (its asset ids and the conditions met) and
+    /// reads the project, its conditions and assets from the answer.
+    /// </summary>
+    public ValueTask<ProjectResult> TryInvoke(NetworkApiRequest4 request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = BuildSubmission(request, out var id, out var requestType, out var responseType, ref flags);
+        return ApiCall.InvokeAsync(owner, id, body, requestType, responseType, flags, response => TryInvokeAsync(owner, request, response, metadata!, cancellationToken),
+            metadata, cancellationToken);
     }
 
     public ApiStatus CheckRequest(NetworkApiRequest4 request, ref string reason) => ApiStatus.Ok;

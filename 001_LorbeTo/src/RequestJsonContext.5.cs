@@ -22,7 +22,7 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
 			IsProperty = true,
 			IsPublic = true,
 			IsVirtual = true,
-			DeclaringType = typeof(GraphQlRequest<ApiDefaultComponent.ProfileQuery>),
+			DeclaringType = typeof(GraphQlRequest<ApiDefaultComponent.AddressSearchRequest>),
 			Converter = null,
 			Getter = null,
 			Setter = null,
@@ -42,9 +42,9 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
 			IsProperty = true,
 			IsPublic = true,
 			IsVirtual = false,
-			DeclaringType = typeof(GraphQlRequest<ApiDefaultComponent.ProfileQuery>),
+			DeclaringType = typeof(GraphQlRequest<ApiDefaultComponent.AddressSearchRequest>),
 			Converter = null,
-			Getter = static (object obj) => ((GraphQlRequest<ApiDefaultComponent.ProfileQuery>)obj).Query,
+			Getter = static (object obj) => ((GraphQlRequest<ApiDefaultComponent.AddressSearchRequest>)obj).Query,
 			Setter = null,
 			IgnoreCondition = default(JsonIgnoreCondition?),
 			HasJsonInclude = false,
@@ -52,21 +52,21 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
 			NumberHandling = default(JsonNumberHandling?),
 			PropertyName = "Query",
 			JsonPropertyName = "query",
-			AttributeProviderFactory = () => typeof(GraphQlRequest<ApiDefaultComponent.ProfileQuery>).GetProperty("Query", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, typeof(string), Array.Empty<Type>(), null)
+			AttributeProviderFactory = () => typeof(GraphQlRequest<ApiDefaultComponent.AddressSearchRequest>).GetProperty("Query", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, typeof(string), Array.Empty<Type>(), null)
 		};
 		array[1] = JsonMetadataServices.CreatePropertyInfo(options, propertyInfo);
 		// Declares that the Query getter does not return null, for when nullable annotations are
 		// enforced. This has no effect on the write handler below, which calls WriteString
 		// directly.
 		array[1].IsGetNullable = false;
-		var objectInfo2 = new JsonPropertyInfoValues<ApiDefaultComponent.ProfileQuery>
+		var objectInfo2 = new JsonPropertyInfoValues<ApiDefaultComponent.AddressSearchRequest>
 		{
 			IsProperty = true,
 			IsPublic = true,
 			IsVirtual = false,
-			DeclaringType = typeof(GraphQlRequest<ApiDefaultComponent.ProfileQuery>),
+			DeclaringType = typeof(GraphQlRequest<ApiDefaultComponent.AddressSearchRequest>),
 			Converter = null,
-			Getter = static (object obj) => ((GraphQlRequest<ApiDefaultComponent.ProfileQuery>)obj).Variables,
+			Getter = static (object obj) => ((GraphQlRequest<ApiDefaultComponent.AddressSearchRequest>)obj).Variables,
 			Setter = null,
 			IgnoreCondition = default(JsonIgnoreCondition?),
 			HasJsonInclude = false,
@@ -173,7 +173,7 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
 		array[7] = JsonMetadataServices.CreatePropertyInfo(options, objectInfo6);
 		return array;
 	}
-	private void WriteRequestWithVariables(Utf8JsonWriter writer, GraphQlRequest<ApiDefaultComponent.ProfileQuery> value)
+	private void WriteRequestWithVariables(Utf8JsonWriter writer, GraphQlRequest<ApiDefaultComponent.AddressSearchRequest> value)
 	{
 		// A null request becomes the JSON literal null, not an empty object, and Query and
 		// Variables are never read.
@@ -400,20 +400,20 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
 	/// Cached like BscRequestTypeInfo. The lookup goes through Options, so the options' cache
 	/// supplies the instance.
 	/// </summary>
-	public JsonTypeInfo<GraphQlRequest<ApiTokenStoreComponent.CeoVariables>> CeoRequestTypeInfo => wjv ?? (wjv = (JsonTypeInfo<GraphQlRequest<ApiTokenStoreComponent.CeoVariables>>)Options.GetTypeInfo(typeof(GraphQlRequest<ApiTokenStoreComponent.CeoVariables>)));
-	private JsonTypeInfo<GraphQlRequest<ApiTokenStoreComponent.CeoVariables>> CreateCeoRequestTypeInfo(JsonSerializerOptions serializerOptions)
+	public JsonTypeInfo<GraphQlRequest<ApiTokenStoreComponent.TokenQuery>> CeoRequestTypeInfo => wjv ?? (wjv = (JsonTypeInfo<GraphQlRequest<ApiTokenStoreComponent.TokenQuery>>)Options.GetTypeInfo(typeof(GraphQlRequest<ApiTokenStoreComponent.TokenQuery>)));
+	private JsonTypeInfo<GraphQlRequest<ApiTokenStoreComponent.TokenQuery>> CreateCeoRequestTypeInfo(JsonSerializerOptions serializerOptions)
 	{
 		JsonSerializerOptions options = serializerOptions;
-		if (!ycu<GraphQlRequest<ApiTokenStoreComponent.CeoVariables>>(options, out JsonTypeInfo<GraphQlRequest<ApiTokenStoreComponent.CeoVariables>>? jsonTypeInfo))
+		if (!ycu<GraphQlRequest<ApiTokenStoreComponent.TokenQuery>>(options, out JsonTypeInfo<GraphQlRequest<ApiTokenStoreComponent.TokenQuery>>? jsonTypeInfo))
 		{
-			var objectInfo = new JsonObjectInfoValues<GraphQlRequest<ApiTokenStoreComponent.CeoVariables>>
+			var objectInfo = new JsonObjectInfoValues<GraphQlRequest<ApiTokenStoreComponent.TokenQuery>>
 			{
 				ObjectCreator = null,
 				ObjectWithParameterizedConstructorCreator = null,
 				PropertyMetadataInitializer = _ => CreateRequestPropertyInfos2(options),
 				ConstructorParameterMetadataInitializer = null,
 				ConstructorAttributeProviderFactory = null,
-				SerializeHandler = (Utf8JsonWriter writer, GraphQlRequest<ApiTokenStoreComponent.CeoVariables> value) =>
+				SerializeHandler = (Utf8JsonWriter writer, GraphQlRequest<ApiTokenStoreComponent.TokenQuery> value) =>
 				{
 					if (value == null)
 					{

@@ -12,7 +12,7 @@ using VelvoTix.Enums;
 internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonTypeInfoResolver
 {
     /// <summary>
-    /// Builds the property metadata for GraphQlRequest&lt;ApiTokenStoreComponent.CeoVariables&gt;.
+    /// Builds the property metadata for GraphQlRequest&lt;ApiTokenStoreComponent.TokenQuery&gt;.
     /// The serializer walks this array only when it cannot use the WriteRequest fast path, so it
     /// must describe the same output: only "query" and "variables" are written, and every
     /// HttpRequestData member is ignored.
@@ -32,7 +32,7 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
             IsProperty = true,
             IsPublic = true,
             IsVirtual = true,
-            DeclaringType = typeof(GraphQlRequest<ApiTokenStoreComponent.CeoVariables>),
+            DeclaringType = typeof(GraphQlRequest<ApiTokenStoreComponent.TokenQuery>),
             Converter = null,
             Getter = null,
             Setter = null,
@@ -42,7 +42,7 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
             NumberHandling = default,
             PropertyName = "HasBody",
             JsonPropertyName = null,
-            AttributeProviderFactory = static () => typeof(GraphQlRequest<ApiTokenStoreComponent.CeoVariables>).GetProperty("HasBody", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, binder: null, typeof(bool), Array.Empty<Type>(), null)
+            AttributeProviderFactory = static () => typeof(GraphQlRequest<ApiTokenStoreComponent.TokenQuery>).GetProperty("HasBody", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, binder: null, typeof(bool), Array.Empty<Type>(), null)
         });
         // Query and Variables are the only entries with getters. Their JSON names must match
         // QueryPropertyName and VariablesPropertyName so that both paths write the same keys.
@@ -51,9 +51,9 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
             IsProperty = true,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(GraphQlRequest<ApiTokenStoreComponent.CeoVariables>),
+            DeclaringType = typeof(GraphQlRequest<ApiTokenStoreComponent.TokenQuery>),
             Converter = null,
-            Getter = static obj => ((GraphQlRequest<ApiTokenStoreComponent.CeoVariables>)obj).Query,
+            Getter = static obj => ((GraphQlRequest<ApiTokenStoreComponent.TokenQuery>)obj).Query,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -61,19 +61,19 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
             NumberHandling = default,
             PropertyName = "Query",
             JsonPropertyName = "query",
-            AttributeProviderFactory = static () => typeof(GraphQlRequest<ApiTokenStoreComponent.CeoVariables>).GetProperty("Query", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, binder: null, typeof(string), Array.Empty<Type>(), null)
+            AttributeProviderFactory = static () => typeof(GraphQlRequest<ApiTokenStoreComponent.TokenQuery>).GetProperty("Query", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, binder: null, typeof(string), Array.Empty<Type>(), null)
         });
         // Declares Query non-nullable. When RespectNullableAnnotations is enabled on the options,
         // the metadata path rejects a null Query instead of writing a JSON null.
         info[1].IsGetNullable = false;
-        info[2] = JsonMetadataServices.CreatePropertyInfo(options, new JsonPropertyInfoValues<ApiTokenStoreComponent.CeoVariables>
+        info[2] = JsonMetadataServices.CreatePropertyInfo(options, new JsonPropertyInfoValues<ApiTokenStoreComponent.TokenQuery>
         {
             IsProperty = true,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(GraphQlRequest<ApiTokenStoreComponent.CeoVariables>),
+            DeclaringType = typeof(GraphQlRequest<ApiTokenStoreComponent.TokenQuery>),
             Converter = null,
-            Getter = static obj => ((GraphQlRequest<ApiTokenStoreComponent.CeoVariables>)obj).Variables,
+            Getter = static obj => ((GraphQlRequest<ApiTokenStoreComponent.TokenQuery>)obj).Variables,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -81,7 +81,7 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
             NumberHandling = default,
             PropertyName = "Variables",
             JsonPropertyName = "variables",
-            AttributeProviderFactory = static () => typeof(GraphQlRequest<ApiTokenStoreComponent.CeoVariables>).GetProperty("Variables", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, binder: null, typeof(ApiTokenStoreComponent.CeoVariables), Array.Empty<Type>(), null)
+            AttributeProviderFactory = static () => typeof(GraphQlRequest<ApiTokenStoreComponent.TokenQuery>).GetProperty("Variables", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, binder: null, typeof(ApiTokenStoreComponent.TokenQuery), Array.Empty<Type>(), null)
         });
         // Headers, Flags, Url, Method and Id are transport data. IgnoreCondition.Always keeps each
         // of them out of the body whatever the options' default ignore condition is.
@@ -180,7 +180,7 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
     /// order, query then variables, for example {"query":"…","variables":{…}}. Nothing from
     /// HttpRequestData is written.
     /// </summary>
-    private void WriteRequest(Utf8JsonWriter writer, GraphQlRequest<ApiTokenStoreComponent.CeoVariables>? value)
+    private void WriteRequest(Utf8JsonWriter writer, GraphQlRequest<ApiTokenStoreComponent.TokenQuery>? value)
     {
         // A null request becomes a JSON null literal rather than an empty object, and none of its
         // members are read.

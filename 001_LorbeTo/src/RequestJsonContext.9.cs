@@ -15,7 +15,7 @@ internal sealed partial class RequestJsonContext : global::System.Text.Json.Seri
             IsProperty = true,
             IsPublic = true,
             IsVirtual = true,
-            DeclaringType = typeof(global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables>),
+            DeclaringType = typeof(global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>),
             Converter = null,
             Getter = null,
             Setter = null,
@@ -25,7 +25,7 @@ internal sealed partial class RequestJsonContext : global::System.Text.Json.Seri
             NumberHandling = default,
             PropertyName = "HasBody",
             JsonPropertyName = null,
-            AttributeProviderFactory = static () => typeof(global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables>).GetProperty("HasBody", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<global::System.Type>(), null),
+            AttributeProviderFactory = static () => typeof(global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>).GetProperty("HasBody", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.NonPublic, null, typeof(bool), global::System.Array.Empty<global::System.Type>(), null),
         };
         properties[0] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo(options, propInfo0);
 
@@ -34,9 +34,9 @@ internal sealed partial class RequestJsonContext : global::System.Text.Json.Seri
             IsProperty = true,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables>),
+            DeclaringType = typeof(global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>),
             Converter = null,
-            Getter = static obj => ((global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables>)obj).Query,
+            Getter = static obj => ((global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>)obj).Query,
             Setter = null,
             IgnoreCondition = default,
             HasJsonInclude = false,
@@ -44,19 +44,19 @@ internal sealed partial class RequestJsonContext : global::System.Text.Json.Seri
             NumberHandling = default,
             PropertyName = "Query",
             JsonPropertyName = "query",
-            AttributeProviderFactory = static () => typeof(global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables>).GetProperty("Query", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.NonPublic, null, typeof(string), global::System.Array.Empty<global::System.Type>(), null),
+            AttributeProviderFactory = static () => typeof(global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>).GetProperty("Query", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.NonPublic, null, typeof(string), global::System.Array.Empty<global::System.Type>(), null),
         };
         properties[1] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo(options, propInfo1);
         properties[1].IsGetNullable = false;
 
-        global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<global::ApiCacheKeyComponent.QueryVariables> propInfo2 = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<global::ApiCacheKeyComponent.QueryVariables>()
+        global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<ApiCacheKeyComponent.DiagnosticsReport> propInfo2 = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<ApiCacheKeyComponent.DiagnosticsReport>()
         {
             IsProperty = true,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables>),
+            DeclaringType = typeof(global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>),
             Converter = null,
-            Getter = static obj => ((global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables>)obj).Variables,
+            Getter = static obj => ((global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>)obj).Variables,
             Setter = null,
             IgnoreCondition = default,
             HasJsonInclude = false,
@@ -64,7 +64,7 @@ internal sealed partial class RequestJsonContext : global::System.Text.Json.Seri
             NumberHandling = default,
             PropertyName = "Variables",
             JsonPropertyName = "variables",
-            AttributeProviderFactory = static () => typeof(global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables>).GetProperty("Variables", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.NonPublic, null, typeof(global::ApiCacheKeyComponent.QueryVariables), global::System.Array.Empty<global::System.Type>(), null),
+            AttributeProviderFactory = static () => typeof(global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>).GetProperty("Variables", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.NonPublic, null, typeof(ApiCacheKeyComponent.DiagnosticsReport), global::System.Array.Empty<global::System.Type>(), null),
         };
         properties[2] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo(options, propInfo2);
 
@@ -168,7 +168,7 @@ internal sealed partial class RequestJsonContext : global::System.Text.Json.Seri
         return properties;
     }
 
-    private void SerializeRequest2(global::System.Text.Json.Utf8JsonWriter writer, global::GraphQlRequest<global::ApiCacheKeyComponent.QueryVariables> value)
+    private void SerializeRequest2(global::System.Text.Json.Utf8JsonWriter writer, global::GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport> value)
     {
         if (value == null)
         {
@@ -390,18 +390,18 @@ internal sealed partial class RequestJsonContext : global::System.Text.Json.Seri
         writer.WriteEndObject();
     }
 
-    public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::GraphQlRequest<global::ApiOfflineComponent.ResponseData>> ExtendedPayloadTypeInfo
+    public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::GraphQlRequest<ApiOfflineComponent.AddressGroupCollection>> ExtendedPayloadTypeInfo
     {
-        get => s_ExtendedPayloadTypeInfo ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::GraphQlRequest<global::ApiOfflineComponent.ResponseData>>)Options.GetTypeInfo(typeof(global::GraphQlRequest<global::ApiOfflineComponent.ResponseData>));
+        get => s_ExtendedPayloadTypeInfo ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::GraphQlRequest<ApiOfflineComponent.AddressGroupCollection>>)Options.GetTypeInfo(typeof(global::GraphQlRequest<ApiOfflineComponent.AddressGroupCollection>));
     }
 
-    private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::GraphQlRequest<global::ApiOfflineComponent.ResponseData>> GetExtendedPayloadTypeInfo(global::System.Text.Json.JsonSerializerOptions options)
+    private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::GraphQlRequest<ApiOfflineComponent.AddressGroupCollection>> GetExtendedPayloadTypeInfo(global::System.Text.Json.JsonSerializerOptions options)
     {
         PropertyInfoFactory31 factory = new PropertyInfoFactory31();
         factory.Options = options;
-        if (!TryGetTypeInfoForRuntimeCustomConverter<global::GraphQlRequest<global::ApiOfflineComponent.ResponseData>>(factory.Options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::GraphQlRequest<global::ApiOfflineComponent.ResponseData>> jsonTypeInfo))
+        if (!TryGetTypeInfoForRuntimeCustomConverter<global::GraphQlRequest<ApiOfflineComponent.AddressGroupCollection>>(factory.Options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::GraphQlRequest<ApiOfflineComponent.AddressGroupCollection>> jsonTypeInfo))
         {
-            global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<global::GraphQlRequest<global::ApiOfflineComponent.ResponseData>> objectInfo = new global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<global::GraphQlRequest<global::ApiOfflineComponent.ResponseData>>()
+            global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<global::GraphQlRequest<ApiOfflineComponent.AddressGroupCollection>> objectInfo = new global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<global::GraphQlRequest<ApiOfflineComponent.AddressGroupCollection>>()
             {
                 ObjectCreator = null,
                 ObjectWithParameterizedConstructorCreator = null,
@@ -411,7 +411,7 @@ internal sealed partial class RequestJsonContext : global::System.Text.Json.Seri
                 SerializeHandler = WriteVariableBag
             };
 
-            jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateObjectInfo<global::GraphQlRequest<global::ApiOfflineComponent.ResponseData>>(factory.Options, objectInfo);
+            jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateObjectInfo<global::GraphQlRequest<ApiOfflineComponent.AddressGroupCollection>>(factory.Options, objectInfo);
             jsonTypeInfo.NumberHandling = default;
         }
         jsonTypeInfo.OriginatingResolver = this;

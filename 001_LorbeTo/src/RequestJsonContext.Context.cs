@@ -25,7 +25,7 @@ internal sealed partial class RequestJsonContext
     private static readonly JsonEncodedText VariablesPropertyName = JsonEncodedText.Encode("variables");
 
     private JsonTypeInfo<GraphQlRequest<ApiConnectivityComponent.JsonPayload>>? _apuTypeInfo;
-    private JsonTypeInfo<GraphQlRequest<ApiCacheKeyComponent.QueryVariables>>? _dnaTypeInfo;
+    private JsonTypeInfo<GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>>? _dnaTypeInfo;
     private JsonTypeInfo<GraphQlRequest<ApiConcurrencyComponent.QueryVariables>>? _requestTypeInfo4;
     private JsonTypeInfo<GraphQlRequest<ApiStreamComponent.ResultPayload>>? _resultTypeInfo2;
     private JsonTypeInfo<GraphQlRequest<ApiSyncComponent.VariablesContainer>>? _requestBodyTypeInfo;
@@ -37,11 +37,11 @@ internal sealed partial class RequestJsonContext
     private JsonTypeInfo<GraphQlRequest<ApiSyncComponent.BodyVariables>>? wjo;
     private JsonTypeInfo<GraphQlRequest<ApiSyncComponent.ResultVariables>>? wjp;
     private JsonTypeInfo<GraphQlRequest<RealtimeBackoffComponent.BscVariables>>? wju;
-    private JsonTypeInfo<GraphQlRequest<ApiTokenStoreComponent.CeoVariables>>? wjv;
+    private JsonTypeInfo<GraphQlRequest<ApiTokenStoreComponent.TokenQuery>>? wjv;
     private JsonTypeInfo<GraphQlRequest<ApiRefreshComponent.BdnVariables>>? _cadQueryTypeInfo;
     private JsonTypeInfo<GraphQlRequest<ApiLoggerComponent.DroVariables>>? _droQueryTypeInfo;
     private JsonTypeInfo<GraphQlRequest<ApiAuthTokenComponent.RequestVariables>>? s_PayloadTypeInfo2;
-    private JsonTypeInfo<GraphQlRequest<ApiOfflineComponent.ResponseData>>? s_ExtendedPayloadTypeInfo;
+    private JsonTypeInfo<GraphQlRequest<ApiOfflineComponent.AddressGroupCollection>>? s_ExtendedPayloadTypeInfo;
     private JsonTypeInfo<GraphQlRequest<ApiNotificationComponent.DvcVariables>>? _dvcRequestTypeInfo;
     private JsonTypeInfo<GraphQlRequest<ApiLocalizationComponent.AzcVariables>>? _azcRequestTypeInfo;
     private JsonTypeInfo<GraphQlRequest<AccountId>>? queryRequestInfo;
@@ -71,7 +71,7 @@ internal sealed partial class RequestJsonContext
             return CreateOperationPayloadTypeInfo(options);
         if (type == typeof(GraphQlRequest<ApiConnectivityComponent.JsonPayload>))
             return CreateApuTypeInfo(options);
-        if (type == typeof(GraphQlRequest<ApiCacheKeyComponent.QueryVariables>))
+        if (type == typeof(GraphQlRequest<ApiCacheKeyComponent.DiagnosticsReport>))
             return CreateDnaTypeInfo(options);
         if (type == typeof(GraphQlRequest<ApiConcurrencyComponent.QueryVariables>))
             return CreateRequestTypeInfo5(options);
@@ -99,7 +99,7 @@ internal sealed partial class RequestJsonContext
             return CreateBodyRequestTypeInfo(options);
         if (type == typeof(GraphQlRequest<RealtimeBackoffComponent.BscVariables>))
             return CreateBscRequestTypeInfo(options);
-        if (type == typeof(GraphQlRequest<ApiTokenStoreComponent.CeoVariables>))
+        if (type == typeof(GraphQlRequest<ApiTokenStoreComponent.TokenQuery>))
             return CreateCeoRequestTypeInfo(options);
         if (type == typeof(GraphQlRequest<ApiHealthCheckComponent.InputVariables>))
             return CreateRequestTypeInfo2(options);
@@ -111,7 +111,7 @@ internal sealed partial class RequestJsonContext
             return CreateDroQueryTypeInfo(options);
         if (type == typeof(GraphQlRequest<ApiAuthTokenComponent.RequestVariables>))
             return GetPayloadTypeInfo(options);
-        if (type == typeof(GraphQlRequest<ApiOfflineComponent.ResponseData>))
+        if (type == typeof(GraphQlRequest<ApiOfflineComponent.AddressGroupCollection>))
             return GetExtendedPayloadTypeInfo(options);
         if (type == typeof(GraphQlRequest<AccountId>))
             return CreateQueryRequestTypeInfo2(options);
@@ -143,8 +143,8 @@ internal sealed partial class RequestJsonContext
             return CreateGraphQlRequestTypeInfo<ApiProxyComponent.QueryVariables>(options, CreatePropertyInfosForVariables, WriteVariablesEnvelope);
         if (type == typeof(GraphQlRequest<Invoices.PayloadData>))
             return CreateGraphQlRequestTypeInfo<Invoices.PayloadData>(options, CreateQueryRequestProperties2, WriteQueryRequest2);
-        if (type == typeof(GraphQlRequest<ApiDefaultComponent.ProfileQuery>))
-            return CreateGraphQlRequestTypeInfo<ApiDefaultComponent.ProfileQuery>(options, CreateRequestPropertyInfos, WriteRequestWithVariables);
+        if (type == typeof(GraphQlRequest<ApiDefaultComponent.AddressSearchRequest>))
+            return CreateGraphQlRequestTypeInfo<ApiDefaultComponent.AddressSearchRequest>(options, CreateRequestPropertyInfos, WriteRequestWithVariables);
         if (type == typeof(GraphQlRequest<ApiLocaleComponent.CadVariables>))
             return CreateGraphQlRequestTypeInfo<ApiLocaleComponent.CadVariables>(options, CreateCadQueryProperties, SerializeCadQuery);
         if (type == typeof(GraphQlRequest<ApiDiagnosticsComponent.RequestVariables>))
@@ -303,7 +303,7 @@ internal sealed partial class RequestJsonContext
 
     private void WriteBlrOperation(Utf8JsonWriter writer, GraphQlRequest<ApiFallbackComponent.ResultData>? value) => WriteGraphQlRequest(writer, value);
 
-    private void WriteVariableBag(Utf8JsonWriter writer, GraphQlRequest<ApiOfflineComponent.ResponseData>? value) => WriteGraphQlRequest(writer, value);
+    private void WriteVariableBag(Utf8JsonWriter writer, GraphQlRequest<ApiOfflineComponent.AddressGroupCollection>? value) => WriteGraphQlRequest(writer, value);
 
     private void WriteAzcRequest(Utf8JsonWriter writer, GraphQlRequest<ApiLocalizationComponent.AzcVariables>? value) => WriteGraphQlRequest(writer, value);
 
@@ -312,7 +312,7 @@ internal sealed partial class RequestJsonContext
 
     private void SerializeQueryVariables(Utf8JsonWriter writer, ApiVersionComponent.QueryVariables? value) => WriteVariables(writer, value);
 
-    private void SerializeQueryVariables(Utf8JsonWriter writer, ApiCacheKeyComponent.QueryVariables? value) => WriteVariables(writer, value);
+    private void SerializeQueryVariables(Utf8JsonWriter writer, ApiCacheKeyComponent.DiagnosticsReport? value) => WriteVariables(writer, value);
 
     private void WriteQueryVariables(Utf8JsonWriter writer, ApiConcurrencyComponent.QueryVariables? value) => WriteVariables(writer, value);
 
@@ -340,13 +340,13 @@ internal sealed partial class RequestJsonContext
 
     private void wza(Utf8JsonWriter writer, ApiSyncComponent.ResultVariables? value) => WriteVariables(writer, value);
 
-    private void wzy(Utf8JsonWriter writer, ApiDefaultComponent.ProfileQuery? value) => WriteVariables(writer, value);
+    private void wzy(Utf8JsonWriter writer, ApiDefaultComponent.AddressSearchRequest? value) => WriteVariables(writer, value);
 
     private void xad(Utf8JsonWriter writer, RealtimeBackoffComponent.BscVariables? value) => WriteVariables(writer, value);
 
-    private void xai(Utf8JsonWriter writer, ApiTokenStoreComponent.CeoVariables? value) => WriteVariables(writer, value);
+    private void xai(Utf8JsonWriter writer, ApiTokenStoreComponent.TokenQuery? value) => WriteVariables(writer, value);
 
-    private void WriteCeoVariables(Utf8JsonWriter writer, ApiTokenStoreComponent.CeoVariables? value) => WriteVariables(writer, value);
+    private void WriteCeoVariables(Utf8JsonWriter writer, ApiTokenStoreComponent.TokenQuery? value) => WriteVariables(writer, value);
 
     private void WriteGraphQlVariables(Utf8JsonWriter writer, HttpLoggingComponent.GraphQlVariables? value) => WriteVariables(writer, value);
 
@@ -407,7 +407,7 @@ internal sealed partial class RequestJsonContext
     {
         public JsonSerializerOptions Options = null!;
 
-        internal JsonPropertyInfo[] CreateProperties(JsonSerializerContext context) => CreateGraphQlRequestProperties<ApiOfflineComponent.ResponseData>(Options);
+        internal JsonPropertyInfo[] CreateProperties(JsonSerializerContext context) => CreateGraphQlRequestProperties<ApiOfflineComponent.AddressGroupCollection>(Options);
     }
 
     private sealed class PropertyInfoFactory48
@@ -440,10 +440,10 @@ internal sealed partial class RequestJsonContext
         public static class AccessorFactory
         {
             public static System.Reflection.ICustomAttributeProvider? acko() =>
-                typeof(GraphQlRequest<ApiDefaultComponent.ProfileQuery>).GetProperty("HasBody", Members, null, typeof(bool), [], null);
+                typeof(GraphQlRequest<ApiDefaultComponent.AddressSearchRequest>).GetProperty("HasBody", Members, null, typeof(bool), [], null);
 
             public static System.Reflection.ICustomAttributeProvider? acks() =>
-                typeof(GraphQlRequest<ApiDefaultComponent.ProfileQuery>).GetProperty("Variables", Members, null, typeof(ApiDefaultComponent.ProfileQuery), [], null);
+                typeof(GraphQlRequest<ApiDefaultComponent.AddressSearchRequest>).GetProperty("Variables", Members, null, typeof(ApiDefaultComponent.AddressSearchRequest), [], null);
 
             public static System.Reflection.ICustomAttributeProvider? ackw() =>
                 typeof(HttpRequestData).GetProperty("Method", Members, null, typeof(RequestMethod), [], null);

@@ -184,30 +184,30 @@ internal sealed partial class ResultJsonContext : stjs.JsonSerializerContext
     /// <summary>
     /// Defines the source generated JSON serialization contract metadata for a given type.
     /// </summary>
-    public stjsm.JsonTypeInfo<Payload<ApiDefaultComponent.Record>> RecordResultInfo
+    public stjsm.JsonTypeInfo<Payload<ApiDefaultComponent.AssetCollectionsResponse>> RecordResultInfo
     {
         // The type info is resolved once through the options and cached; the cast relies on the
         // same rule as the other payload accessors.
-        get => recordResultInfo ??= (stjsm.JsonTypeInfo<Payload<ApiDefaultComponent.Record>>)Options.GetTypeInfo(typeof(Payload<ApiDefaultComponent.Record>));
+        get => recordResultInfo ??= (stjsm.JsonTypeInfo<Payload<ApiDefaultComponent.AssetCollectionsResponse>>)Options.GetTypeInfo(typeof(Payload<ApiDefaultComponent.AssetCollectionsResponse>));
     }
 
-    private stjsm.JsonTypeInfo<Payload<ApiDefaultComponent.Record>> CreateRecordTypeInfo(stj::JsonSerializerOptions options)
+    private stjsm.JsonTypeInfo<Payload<ApiDefaultComponent.AssetCollectionsResponse>> CreateRecordTypeInfo(stj::JsonSerializerOptions options)
     {
-        if (!TryGetTypeInfoForRuntimeCustomConverter<Payload<ApiDefaultComponent.Record>>(options, out var jsonTypeInfo))
+        if (!TryGetTypeInfoForRuntimeCustomConverter<Payload<ApiDefaultComponent.AssetCollectionsResponse>>(options, out var jsonTypeInfo))
         {
             // This follows the same shape as the cache-segment payload. Reading goes only through
             // the parameterized creator, whose args[0] matches Position 0 in
             // BuildRecordParameters.
-            var objectInfo = new stjsm.JsonObjectInfoValues<Payload<ApiDefaultComponent.Record>>()
+            var objectInfo = new stjsm.JsonObjectInfoValues<Payload<ApiDefaultComponent.AssetCollectionsResponse>>()
             {
                 ObjectCreator = null,
-                ObjectWithParameterizedConstructorCreator = static args => new Payload<ApiDefaultComponent.Record>
+                ObjectWithParameterizedConstructorCreator = static args => new Payload<ApiDefaultComponent.AssetCollectionsResponse>
                 {
-                    Result = (ApiDefaultComponent.Record)args[0],
+                    Result = (ApiDefaultComponent.AssetCollectionsResponse)args[0],
                 },
                 PropertyMetadataInitializer = _ => BuildRecordProperties(options),
                 ConstructorParameterMetadataInitializer = BuildRecordParameters,
-                ConstructorAttributeProviderFactory = static () => typeof(Payload<ApiDefaultComponent.Record>).GetConstructor(r::BindingFlags.Instance | r::BindingFlags.Public | r::BindingFlags.NonPublic, null, global::System.Array.Empty<global::System.Type>(), null),
+                ConstructorAttributeProviderFactory = static () => typeof(Payload<ApiDefaultComponent.AssetCollectionsResponse>).GetConstructor(r::BindingFlags.Instance | r::BindingFlags.Public | r::BindingFlags.NonPublic, null, global::System.Array.Empty<global::System.Type>(), null),
                 SerializeHandler = SerializeRecordResult,
             };
 
@@ -222,29 +222,29 @@ internal sealed partial class ResultJsonContext : stjs.JsonSerializerContext
     private static stjsm.JsonPropertyInfo[] BuildRecordProperties(stj::JsonSerializerOptions options)
     {
         var properties = new stjsm.JsonPropertyInfo[1];
-        var info = new stjsm.JsonPropertyInfoValues<ApiDefaultComponent.Record>
+        var info = new stjsm.JsonPropertyInfoValues<ApiDefaultComponent.AssetCollectionsResponse>
         {
             IsProperty = true,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(Payload<ApiDefaultComponent.Record>),
+            DeclaringType = typeof(Payload<ApiDefaultComponent.AssetCollectionsResponse>),
             Converter = null,
-            Getter = static obj => ((global::Payload<global::ApiDefaultComponent.Record>)obj).Result,
-            Setter = static (obj, value) => ((global::Payload<global::ApiDefaultComponent.Record>)obj).Result = value!,
+            Getter = static obj => ((global::Payload<ApiDefaultComponent.AssetCollectionsResponse>)obj).Result,
+            Setter = static (obj, value) => ((global::Payload<ApiDefaultComponent.AssetCollectionsResponse>)obj).Result = value!,
             IgnoreCondition = null,
             HasJsonInclude = false,
             IsExtensionData = false,
             NumberHandling = null,
             PropertyName = @"Result",
             JsonPropertyName = @"result",
-            AttributeProviderFactory = static () => typeof(Payload<ApiDefaultComponent.Record>).GetProperty(@"Result", r::BindingFlags.Instance | r::BindingFlags.Public | r::BindingFlags.NonPublic, null, typeof(ApiDefaultComponent.Record), global::System.Array.Empty<global::System.Type>(), null),
+            AttributeProviderFactory = static () => typeof(Payload<ApiDefaultComponent.AssetCollectionsResponse>).GetProperty(@"Result", r::BindingFlags.Instance | r::BindingFlags.Public | r::BindingFlags.NonPublic, null, typeof(ApiDefaultComponent.AssetCollectionsResponse), global::System.Array.Empty<global::System.Type>(), null),
         };
 
-        properties[0] = stjsm.JsonMetadataServices.CreatePropertyInfo<ApiDefaultComponent.Record>(options, info);
+        properties[0] = stjsm.JsonMetadataServices.CreatePropertyInfo<ApiDefaultComponent.AssetCollectionsResponse>(options, info);
 
         return properties;
     }
-    private void SerializeRecordResult(stj::Utf8JsonWriter writer, Payload<ApiDefaultComponent.Record>? value)
+    private void SerializeRecordResult(stj::Utf8JsonWriter writer, Payload<ApiDefaultComponent.AssetCollectionsResponse>? value)
     {
         if (value == null)
         {
@@ -267,7 +267,7 @@ internal sealed partial class ResultJsonContext : stjs.JsonSerializerContext
             new()
             {
                 Name = @"Result",
-                ParameterType = typeof(global::ApiDefaultComponent.Record),
+                ParameterType = typeof(ApiDefaultComponent.AssetCollectionsResponse),
                 Position = 0,
                 IsNullable = true,
                 IsMemberInitializer = true,

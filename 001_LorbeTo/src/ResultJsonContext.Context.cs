@@ -20,7 +20,7 @@ internal sealed partial class ResultJsonContext
     private JsonTypeInfo<Payload<ApiRequestBuilderComponent.DlbPayload[]>>? itemArrayTypeInfo;
     private JsonTypeInfo<Payload<ApiErrorMapperComponent.Record[]>>? recordArrayTypeInfo;
     private JsonTypeInfo<Payload<HttpHeaderComponent.BbgPayload>>? detailTypeInfo;
-    private JsonTypeInfo<Payload<ApiDefaultComponent.Record>>? recordResultInfo;
+    private JsonTypeInfo<Payload<ApiDefaultComponent.AssetCollectionsResponse>>? recordResultInfo;
     private JsonTypeInfo<Payload<ApiHealthCheckComponent.Detail>>? payloadResultInfo;
     private JsonTypeInfo<Payload<ApiMockComponent.Detail>>? detailResultInfo;
     private JsonTypeInfo<Payload<CartItem[]>>? envelopeCartItemsInfo;
@@ -71,7 +71,7 @@ internal sealed partial class ResultJsonContext
         var options = Options;
         if (type == typeof(Payload<ApiMetricsComponent.CacheSegment[]>))
             return CreateEntryArrayTypeInfo(options);
-        if (type == typeof(Payload<ApiDefaultComponent.Record>))
+        if (type == typeof(Payload<ApiDefaultComponent.AssetCollectionsResponse>))
             return CreateRecordTypeInfo(options);
         if (type == typeof(Payload<ApiHealthCheckComponent.Detail>))
             return CreatePayloadTypeInfo2(options);
@@ -135,7 +135,7 @@ internal sealed partial class ResultJsonContext
             return CreateParcelTypeInfo(options);
         if (type == typeof(Payload<Customers.CustomerRecord[]>))
             return CreateCustomerRecordsTypeInfo(options);
-        if (type == typeof(ApiResponse<Payload<ApiDefaultComponent.Record>>))
+        if (type == typeof(ApiResponse<Payload<ApiDefaultComponent.AssetCollectionsResponse>>))
             return CreateRecordResponseInfo(options);
         if (type == typeof(ApiResponse<Payload<ApiHealthCheckComponent.Detail>>))
             return CreateDetailResponseInfo(options);
@@ -335,7 +335,7 @@ internal sealed partial class ResultJsonContext
 
     private void SerializeCacheSegmentArray(Utf8JsonWriter writer, ApiMetricsComponent.CacheSegment[]? value) => WriteValue(writer, value);
 
-    private void SerializeRecord(Utf8JsonWriter writer, ApiDefaultComponent.Record? value) => WriteValue(writer, value);
+    private void SerializeRecord(Utf8JsonWriter writer, ApiDefaultComponent.AssetCollectionsResponse? value) => WriteValue(writer, value);
 
     private void SerializeHealthCheckDetail(Utf8JsonWriter writer, ApiHealthCheckComponent.Detail? value) => WriteValue(writer, value);
 

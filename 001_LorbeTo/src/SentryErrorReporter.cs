@@ -247,7 +247,8 @@ internal sealed class SentryErrorReporter : IApiHandlerComponent<IDordelixApplic
 /// Holds the network, timeout, host list and pinned certificates for a network request. Only the
 /// network can be changed after construction, through SetNetwork.
 /// </summary>
-internal sealed class NetworkApiRequest4 : ApiRequestBase2, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>
+internal sealed class NetworkApiRequest4 : ApiRequestBase2, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>,
+    IApiRequestBase<ApiOwner, NetworkApiRequest4, ValueTask<ProjectResult>>
 {
     private readonly long timeout;
     private readonly ClaimConditionDto[] pinnedCertificates;

@@ -17,17 +17,17 @@ using System.Text.Json.Serialization.Metadata;
 internal sealed partial class ResultJsonContext : JsonSerializerContext
 {
 
-    private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<ApiResponse<Payload<ApiDefaultComponent.Record>>>? CreateRecordResponseInfo(JsonSerializerOptions options)
+    private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<ApiResponse<Payload<ApiDefaultComponent.AssetCollectionsResponse>>>? CreateRecordResponseInfo(JsonSerializerOptions options)
     {
-        JsonTypeInfo<ApiResponse<Payload<ApiDefaultComponent.Record>>>? jsonTypeInfo;
-        if (!anja<ApiResponse<Payload<ApiDefaultComponent.Record>>>(options, out jsonTypeInfo))
+        JsonTypeInfo<ApiResponse<Payload<ApiDefaultComponent.AssetCollectionsResponse>>>? jsonTypeInfo;
+        if (!anja<ApiResponse<Payload<ApiDefaultComponent.AssetCollectionsResponse>>>(options, out jsonTypeInfo))
         {
-            JsonObjectInfoValues<ApiResponse<Payload<ApiDefaultComponent.Record>>> objectInfo = new()
+            JsonObjectInfoValues<ApiResponse<Payload<ApiDefaultComponent.AssetCollectionsResponse>>> objectInfo = new()
             {
                 PropertyMetadataInitializer = _ => CreateRecordProperties(options),
                 ConstructorParameterMetadataInitializer = RecordParameters,
-                ConstructorAttributeProviderFactory = static () => typeof(ApiResponse<Payload<ApiDefaultComponent.Record>>).GetConstructor(global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, new[] { typeof(Payload<ApiDefaultComponent.Record>), typeof(ApiError[]) }, null),
-                ObjectWithParameterizedConstructorCreator = static args => new ApiResponse<Payload<ApiDefaultComponent.Record>>((Payload<ApiDefaultComponent.Record>)args[0], (ApiError[])args[1]),
+                ConstructorAttributeProviderFactory = static () => typeof(ApiResponse<Payload<ApiDefaultComponent.AssetCollectionsResponse>>).GetConstructor(global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, new[] { typeof(Payload<ApiDefaultComponent.AssetCollectionsResponse>), typeof(ApiError[]) }, null),
+                ObjectWithParameterizedConstructorCreator = static args => new ApiResponse<Payload<ApiDefaultComponent.AssetCollectionsResponse>>((Payload<ApiDefaultComponent.AssetCollectionsResponse>)args[0], (ApiError[])args[1]),
                 SerializeHandler = WriteRecordResponse,
             };
 
@@ -43,14 +43,14 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext
     {
         var properties = new JsonPropertyInfo[2];
 
-        var info0 = new JsonPropertyInfoValues<Payload<ApiDefaultComponent.Record>>
+        var info0 = new JsonPropertyInfoValues<Payload<ApiDefaultComponent.AssetCollectionsResponse>>
         {
             IsProperty = false,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiResponse<Payload<ApiDefaultComponent.Record>>),
+            DeclaringType = typeof(ApiResponse<Payload<ApiDefaultComponent.AssetCollectionsResponse>>),
             Converter = null,
-            Getter = static obj => ((ApiResponse<Payload<ApiDefaultComponent.Record>>)obj).Data,
+            Getter = static obj => ((ApiResponse<Payload<ApiDefaultComponent.AssetCollectionsResponse>>)obj).Data,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -58,7 +58,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext
             NumberHandling = null,
             PropertyName = "Data",
             JsonPropertyName = "data",
-            AttributeProviderFactory = static () => typeof(ApiResponse<Payload<ApiDefaultComponent.Record>>).GetField("Data", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance),
+            AttributeProviderFactory = static () => typeof(ApiResponse<Payload<ApiDefaultComponent.AssetCollectionsResponse>>).GetField("Data", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance),
         };
 
         properties[0] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo(options, info0);
@@ -88,7 +88,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext
         return properties;
     }
 
-    private void WriteRecordResponse(global::System.Text.Json.Utf8JsonWriter writer, ApiResponse<Payload<ApiDefaultComponent.Record>> value)
+    private void WriteRecordResponse(global::System.Text.Json.Utf8JsonWriter writer, ApiResponse<Payload<ApiDefaultComponent.AssetCollectionsResponse>> value)
     {
         if (value == null)
         {
@@ -111,7 +111,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext
         new JsonParameterInfoValues
         {
             Name = "data",
-            ParameterType = typeof(Payload<ApiDefaultComponent.Record>),
+            ParameterType = typeof(Payload<ApiDefaultComponent.AssetCollectionsResponse>),
             Position = 0,
             HasDefaultValue = false,
             IsNullable = true

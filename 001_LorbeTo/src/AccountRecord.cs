@@ -1,6 +1,0 @@
-/// <summary>
-/// An account a wallet sync request carries.
-/// </summary>
-internal sealed class AccountRecord
-{
-}
