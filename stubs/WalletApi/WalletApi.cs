@@ -83,6 +83,11 @@ internal sealed partial class WalletApi
         "b93268d4-0f7c-4682-b022-7b02d9872a91" => Data(MiningPools(Strings(p!["addresses"]))),
         "1c08f109-e5ba-420c-9673-4dce36c34948" => Data(EndpointList(p!)),
         "1489e0ad-1571-489e-a2fd-eb92e34ee2de" => StakingOverview(Strings(p!["addresses"])),
+        "8fc4455a-e328-4dd0-8276-3dbb109e8aa1" => Data(ProjectDetails(p!)),
+        "5dfc36b1-900a-47e1-823d-9c96c9b05f5d" => Data(TokenCollectionHolds(p!)),
+        "472247c6-634c-4ddd-8a09-57f94d32b131" => Data(DAppConfig(Text(p!["host"]))),
+        "diagnostics" => Data(TakeReport(p!)),
+        "known-addresses" => Data(Strings(p!["addresses"]).Any(address => Find(address) != null)),
         _ => NetworkJob(path, p)
     };
 
