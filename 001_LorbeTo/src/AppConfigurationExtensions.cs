@@ -334,10 +334,8 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new CatalogApiHandler()) // IApiHandlerComponent<ApiOwner>: answers NamedApiRequest (the games catalog, page by page) on the API service
             .WithComponent(new VerifyAccountHandler())
             .WithComponent(new NetworkApiComponent()) // answers NamedAddressApiRequest (a network's endpoint list) on the API service
-            .WithComponent(new PoolApiProvider())
             .WithComponent(new OfferIdApiHandler())
             .WithComponent(new PoolOffersApiComponent())
-            .WithComponent(new CoinRewardsProvider())
             .WithComponent(new RewardsHandler())
             .WithComponent(new StakingPoolsProvider())
             .WithComponent(new WalletRequestHandler())

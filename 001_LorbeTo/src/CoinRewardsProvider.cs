@@ -1,3 +1,9 @@
+// The configuration's ApiRouteComponent: the first commit's JSON metadata gives that place one body
+// object and an answer of six objects of its own, two of them in lists, the shape of this handler's
+// addresses and staking snapshot (allocations, statistics, rewards and time frames). One class under
+// two names.
+global using ApiRouteComponent = CoinRewardsProvider;
+
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Text.Json.Serialization;

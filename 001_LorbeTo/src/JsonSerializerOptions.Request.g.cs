@@ -19,7 +19,7 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
                 IsProperty = true,
                 IsPublic = true,
                 IsVirtual = true,
-                DeclaringType = typeof(global::GraphQlRequest<global::ApiUploadComponent.BatchVariables>),
+                DeclaringType = typeof(global::GraphQlRequest<ApiUploadComponent.PoolIdDto>),
                 Converter = null,
                 Getter = null,
                 Setter = null,
@@ -29,7 +29,7 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
                 NumberHandling = null,
                 PropertyName = "HasBody",
                 JsonPropertyName = null,
-                AttributeProviderFactory = () => typeof(global::GraphQlRequest<global::ApiUploadComponent.BatchVariables>).GetProperty("HasBody", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(bool), global::System.Array.Empty<global::System.Type>(), null),
+                AttributeProviderFactory = () => typeof(global::GraphQlRequest<ApiUploadComponent.PoolIdDto>).GetProperty("HasBody", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(bool), global::System.Array.Empty<global::System.Type>(), null),
             };
             properties[0] = JsonMetadataServices.CreatePropertyInfo<bool>(options, info);
         }
@@ -40,9 +40,9 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
                 IsProperty = true,
                 IsPublic = true,
                 IsVirtual = false,
-                DeclaringType = typeof(global::GraphQlRequest<global::ApiUploadComponent.BatchVariables>),
+                DeclaringType = typeof(global::GraphQlRequest<ApiUploadComponent.PoolIdDto>),
                 Converter = null,
-                Getter = static obj => ((global::GraphQlRequest<global::ApiUploadComponent.BatchVariables>)obj).Query,
+                Getter = static obj => ((global::GraphQlRequest<ApiUploadComponent.PoolIdDto>)obj).Query,
                 Setter = null,
                 IgnoreCondition = null,
                 HasJsonInclude = false,
@@ -50,21 +50,21 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
                 NumberHandling = null,
                 PropertyName = "Query",
                 JsonPropertyName = "query",
-                AttributeProviderFactory = () => typeof(global::GraphQlRequest<global::ApiUploadComponent.BatchVariables>).GetProperty("Query", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(string), global::System.Array.Empty<global::System.Type>(), null),
+                AttributeProviderFactory = () => typeof(global::GraphQlRequest<ApiUploadComponent.PoolIdDto>).GetProperty("Query", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(string), global::System.Array.Empty<global::System.Type>(), null),
             };
             properties[1] = JsonMetadataServices.CreatePropertyInfo<string>(options, info);
             properties[1].IsGetNullable = false;
         }
 
         {
-            var info = new JsonPropertyInfoValues<global::ApiUploadComponent.BatchVariables>
+            var info = new JsonPropertyInfoValues<ApiUploadComponent.PoolIdDto>
             {
                 IsProperty = true,
                 IsPublic = true,
                 IsVirtual = false,
-                DeclaringType = typeof(global::GraphQlRequest<global::ApiUploadComponent.BatchVariables>),
+                DeclaringType = typeof(global::GraphQlRequest<ApiUploadComponent.PoolIdDto>),
                 Converter = null,
-                Getter = static obj => ((global::GraphQlRequest<global::ApiUploadComponent.BatchVariables>)obj).Variables,
+                Getter = static obj => ((global::GraphQlRequest<ApiUploadComponent.PoolIdDto>)obj).Variables,
                 Setter = null,
                 IgnoreCondition = null,
                 HasJsonInclude = false,
@@ -72,9 +72,9 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
                 NumberHandling = null,
                 PropertyName = "Variables",
                 JsonPropertyName = "variables",
-                AttributeProviderFactory = () => typeof(global::GraphQlRequest<global::ApiUploadComponent.BatchVariables>).GetProperty("Variables", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(global::ApiUploadComponent.BatchVariables), global::System.Array.Empty<global::System.Type>(), null),
+                AttributeProviderFactory = () => typeof(global::GraphQlRequest<ApiUploadComponent.PoolIdDto>).GetProperty("Variables", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(ApiUploadComponent.PoolIdDto), global::System.Array.Empty<global::System.Type>(), null),
             };
-            properties[2] = JsonMetadataServices.CreatePropertyInfo<global::ApiUploadComponent.BatchVariables>(options, info);
+            properties[2] = JsonMetadataServices.CreatePropertyInfo<ApiUploadComponent.PoolIdDto>(options, info);
         }
 
         {
@@ -187,7 +187,7 @@ internal sealed partial class RequestJsonContext : JsonSerializerContext, IJsonT
         return properties;
     }
 
-    private void WriteRequestValue(Utf8JsonWriter writer, global::GraphQlRequest<global::ApiUploadComponent.BatchVariables>? value)
+    private void WriteRequestValue(Utf8JsonWriter writer, global::GraphQlRequest<ApiUploadComponent.PoolIdDto>? value)
     {
         if (value is null)
         {

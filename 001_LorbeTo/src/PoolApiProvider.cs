@@ -1,3 +1,8 @@
+// The configuration's ApiUploadComponent: the first commit's JSON metadata gives that place one body
+// object and an answer of two objects of its own, the shape of this handler's pool id and rated
+// pool (with its asset). One class under two names.
+global using ApiUploadComponent = PoolApiProvider;
+
 using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
 using VelvoTix.Api.Interfaces;

@@ -135,8 +135,8 @@ internal sealed partial class RequestJsonContext
             return CreateGraphQlRequestTypeInfo<GaVariables>(options, GetVariableMapProperties, WriteGraphQlRequest);
         if (type == typeof(GraphQlRequest<CartItem>))
             return CreateGraphQlRequestTypeInfo<CartItem>(options, CreateVariantPropertyInfos, WriteGraphQlRequest);
-        if (type == typeof(GraphQlRequest<ApiUploadComponent.BatchVariables>))
-            return CreateGraphQlRequestTypeInfo<ApiUploadComponent.BatchVariables>(options, CreateRequestProperties4, WriteRequestValue);
+        if (type == typeof(GraphQlRequest<ApiUploadComponent.PoolIdDto>))
+            return CreateGraphQlRequestTypeInfo<ApiUploadComponent.PoolIdDto>(options, CreateRequestProperties4, WriteRequestValue);
         if (type == typeof(GraphQlRequest<ApiSyncComponent.RequestPayload>))
             return CreateGraphQlRequestTypeInfo<ApiSyncComponent.RequestPayload>(options, CreateRequestBodyProperties, WriteRequestBodyValue);
         if (type == typeof(GraphQlRequest<ApiProxyComponent.QueryVariables>))
@@ -322,7 +322,7 @@ internal sealed partial class RequestJsonContext
 
     private void WriteDroVariables(Utf8JsonWriter writer, ApiLoggerComponent.DroVariables? value) => WriteVariables(writer, value);
 
-    private void WriteBatchVariables(Utf8JsonWriter writer, ApiUploadComponent.BatchVariables? value) => WriteVariables(writer, value);
+    private void WriteBatchVariables(Utf8JsonWriter writer, ApiUploadComponent.PoolIdDto? value) => WriteVariables(writer, value);
 
     private void WriteRequestPayload(Utf8JsonWriter writer, ApiSyncComponent.RequestPayload? value) => WriteVariables(writer, value);
 

@@ -19,14 +19,14 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
 
         // Data is described as a field, not a property. The attribute lookup asks reflection for a
         // field named exactly "Data", and renaming it makes that lookup return null.
-        var info0 = new JsonPropertyInfoValues<Payload<ApiRouteComponent.DataRecord15>>()
+        var info0 = new JsonPropertyInfoValues<Payload<ApiRouteComponent.StakingSnapshot>>()
         {
             IsProperty = false,
             IsPublic = true,
             IsVirtual = false,
-            DeclaringType = typeof(ApiResponse<Payload<ApiRouteComponent.DataRecord15>>),
+            DeclaringType = typeof(ApiResponse<Payload<ApiRouteComponent.StakingSnapshot>>),
             Converter = null,
-            Getter = static obj => ((ApiResponse<Payload<ApiRouteComponent.DataRecord15>>)obj).Data,
+            Getter = static obj => ((ApiResponse<Payload<ApiRouteComponent.StakingSnapshot>>)obj).Data,
             Setter = null,
             IgnoreCondition = null,
             HasJsonInclude = false,
@@ -34,7 +34,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
             NumberHandling = null,
             PropertyName = "Data",
             JsonPropertyName = "data",
-            AttributeProviderFactory = static () => typeof(ApiResponse<Payload<ApiRouteComponent.DataRecord15>>).GetField("Data", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic),
+            AttributeProviderFactory = static () => typeof(ApiResponse<Payload<ApiRouteComponent.StakingSnapshot>>).GetField("Data", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic),
         };
         properties[0] = JsonMetadataServices.CreatePropertyInfo(options, info0);
 
@@ -72,7 +72,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
     /// array, so the output has one shape whichever path the serializer takes. Both members are
     /// always written, even when their values are null.
     /// </summary>
-    private void WriteDqwEnvelope(Utf8JsonWriter writer, ApiResponse<Payload<ApiRouteComponent.DataRecord15>> value)
+    private void WriteDqwEnvelope(Utf8JsonWriter writer, ApiResponse<Payload<ApiRouteComponent.StakingSnapshot>> value)
     {
         // A null envelope becomes a JSON null rather than an empty object.
         if (value == null)
@@ -110,7 +110,7 @@ internal sealed partial class ResultJsonContext : JsonSerializerContext, IJsonTy
                 // a JSON null for errors fails the read, while a null data is passed to the
                 // constructor as is.
                 Name = "data",
-                ParameterType = typeof(Payload<ApiRouteComponent.DataRecord15>),
+                ParameterType = typeof(Payload<ApiRouteComponent.StakingSnapshot>),
                 Position = 0,
                 HasDefaultValue = false,
                 DefaultValue = null,

@@ -373,7 +373,7 @@ internal sealed partial class ResultJsonContext
 
     private void WriteItemArray2(Utf8JsonWriter writer, Payload<ApiTimeoutComponent.AcItem[]>? value) => WritePayload(writer, value);
 
-    private void WriteInvoiceRecord(Utf8JsonWriter writer, Payload<ApiRouteComponent.DataRecord15>? value) => WritePayload(writer, value);
+    private void WriteInvoiceRecord(Utf8JsonWriter writer, Payload<ApiRouteComponent.StakingSnapshot>? value) => WritePayload(writer, value);
 
     private void WriteReportRecord(Utf8JsonWriter writer, Payload<ApiHeaderComponent.AjiPayload>? value) => WritePayload(writer, value);
 
