@@ -285,7 +285,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApiRouteComponent())
             .WithComponent(new ApiHeaderComponent())
             .WithComponent(new ApiConcurrencyComponent(20))
-            .WithComponent(new ApiRequestQueueComponent())
+            .WithComponent(new PoolApiHandler()) // the first commit's ApiQueueComponent, whose pool records (ApiQueueComponent/DataKey03.cs) are PoolApiHandler's
             .WithComponent(new ApiStreamComponent())
             .WithComponent(new ApiUploadComponent())
             .WithComponent(new ApiDownloadComponent())
@@ -334,13 +334,10 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new CatalogApiHandler()) // IApiHandlerComponent<ApiOwner>: answers NamedApiRequest (the games catalog, page by page) on the API service
             .WithComponent(new VerifyAccountHandler())
             .WithComponent(new NetworkApiComponent()) // answers NamedAddressApiRequest (a network's endpoint list) on the API service
-            .WithComponent(new PoolApiProvider())
             .WithComponent(new OfferIdApiHandler())
             .WithComponent(new PoolOffersApiComponent())
-            .WithComponent(new CoinRewardsProvider())
             .WithComponent(new RewardsHandler())
             .WithComponent(new StakingPoolsProvider())
-            .WithComponent(new PoolApiHandler())
             .WithComponent(new WalletRequestHandler())
             .WithComponent(new FeeEstimateHandler())
             .WithComponent(new SwapApiHandler())
