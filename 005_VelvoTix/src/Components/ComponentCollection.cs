@@ -246,6 +246,7 @@ public sealed class ComponentCollection : IComponentCollection
     private static void Attach<T>(object component, object owner, IReadOnlyMetadataContext? metadata) where T : class
     {
         var typedOwner = (T)owner;
+        ((IAttachableComponent<T>)component).OnAttaching(typedOwner, metadata);
         if (component is ISingleAttachableComponent<T> single)
             single.Owner = typedOwner;
         if (component is IMultiAttachableComponent<T> multi)

@@ -1,9 +1,0 @@
-using VelvoTix.Components.Interfaces;
-using VelvoTix.App.Interfaces;
-
-/// <summary>
-/// Application component; ConfigureApplicationServices adds it to the application.
-/// </summary>
-internal sealed class ApplicationLogWriter : IComponent<IDordelixApplication>
-{
-}
