@@ -76,6 +76,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new DeviceIdHandler())
             .WithComponent(new ApplicationNetworkMonitor())
             .WithComponent(new ApplicationFileAccess())
+            .WithComponent(new AppVersionDecorator()) // asks ApplicationEnvironment below for the app's version once and keeps it: a decorator wraps the components after it
             .WithComponent(new ApplicationEnvironment())
             .WithComponent(new ApplicationApiDecorator2())
             .WithComponent(new ExchangeRateHandler())

@@ -1,3 +1,4 @@
+global using ApplicationLogWriter = SentryErrorReporter; // the configuration's name of the crash reporter (ConfigureApplicationServices)
 using System;
 using System.Collections.Immutable;
 using System.Text.Json.Serialization;
@@ -57,7 +58,9 @@ internal sealed class SentryErrorReporter : IApiHandlerComponent<IDordelixApplic
         var app = owner;
         SentrySdk.Init(options =>
         {
-            options.Dsn = "https://PUBLIC_KEY@sentry.example/0";
+            // The crash reports' address: the setting LORBETO_SENTRY_DSN points it elsewhere (such as
+            // the stand-in on this machine, a route of stubs/WalletApi); unset, it is the service's own.
+            options.Dsn = Environment.GetEnvironmentVariable("LORBETO_SENTRY_DSN") is { Length: > 0 } setting ? setting : "https://PUBLIC_KEY@sentry.example/0";
             // These exception types are treated as normal runtime or network noise and are
             // filtered out before they are sent.
             options.AddExceptionFilterForType<OperationCanceledException>();

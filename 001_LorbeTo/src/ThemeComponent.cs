@@ -1,3 +1,4 @@
+global using ApplicationResourceProvider = ThemeComponent; // the configuration's name of the theme (ConfigureApplicationServices)
 using System;
 using System.Threading;
 using System.Threading.Tasks;
