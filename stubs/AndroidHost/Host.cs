@@ -2,9 +2,10 @@
 // (each with its class's layout) and shows the dialogs the app asks for (kept by stubs/Android's
 // HostRequests), makes the views of the layouts the app asks for, runs each activity's and
 // dialog's lifecycle through the dispatcher the app handed over, closes a view when the app (or
-// the user) closes it, and prints what it shows.
+// the user) closes it, switches the system's dark mode, and prints what it shows.
 using _Microsoft.Android.Resource.Designer;
 using Android.App;
+using Android.Content.Res;
 using Android.Views;
 using VelvoTix.Android.Members;
 using VelvoTix.Android.Native.Constants;
@@ -70,6 +71,18 @@ public sealed class Host
 
         Dispatcher.OnLifecycleChanged(view, NativeLifecycleState.Destroyed, null);
         _log.WriteLine($"host: closed {view}");
+    }
+
+    /// <summary>
+    /// Switches the system's dark mode as the user does in the system settings (the night bits of
+    /// the app's configuration), then brings the app back: each shown view is resumed again.
+    /// </summary>
+    public void SwitchNightMode(bool night)
+    {
+        Configuration.Current.UiMode = night ? UiMode.NightYes : UiMode.NightNo;
+        _log.WriteLine($"host: night mode {(night ? "on" : "off")}");
+        foreach (var view in Views)
+            Dispatcher.OnLifecycleChanged(view, NativeLifecycleState.Resumed, null);
     }
 
     internal void CloseLater(StandInView view) => Task.Run(() => Close(view));

@@ -11,6 +11,7 @@
 //   POST /config                    the remote configuration (ConfigApiHandler's answer)
 //   POST /graphql, /graphql/beam    GraphQL: {"query", "variables"} -> {"data": {"result": …}, "errors": […]}
 //   POST /graphql/<network id>/<list>  the NFT indexer's lists (coins, flagged-coins, assets, forced-assets, listings, collections)
+//   POST /api/<project>/envelope/   crash reports (LORBETO_SENTRY_DSN), printed (CrashReports.cs)
 // Each answer is computed from the request and the data file it ships (wallet-api.json, or the file
 // given with --data): addresses with their balances and assets, currency rates and coin prices,
 // names and their addresses, fee tiers, pools with their offers and rewards, the remote
@@ -26,6 +27,7 @@ var builder = WebApplication.CreateSlimBuilder(args);
 builder.WebHost.UseUrls(builder.Configuration["urls"] ?? "http://127.0.0.1:5080");
 builder.Logging.SetMinimumLevel(LogLevel.Warning);
 var app = builder.Build();
+app.MapPost("/api/{project}/envelope", CrashReports.Receive);
 app.MapPost("/{**path}", async (HttpContext context, string? path) =>
 {
     using var reader = new StreamReader(context.Request.Body);

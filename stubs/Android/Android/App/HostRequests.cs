@@ -5,7 +5,9 @@
 // layout, the dialog to show) for the host (stubs/AndroidHost) to do, getRequestId answers the
 // request id an activity was started with, tryGetClassByLayoutId answers one activity class per
 // layout, ViewDordelixExtensions.getView asks the host's ViewFactory for the view of a layout, and
-// DordelixUtils.appVersion answers the app package's version name (1.0).
+// DordelixUtils.appVersion answers the app package's version name (1.0) and counts the asks
+// (AppVersionAsked); the app library's CoreUtils.isInDarkMode() answers whether the night bits of
+// the app's configuration (Configuration.Current) say night.
 using System.Collections.Concurrent;
 using Android.Runtime;
 using Java.Interop;
@@ -18,6 +20,7 @@ namespace Android.App
         static readonly ConcurrentDictionary<IntPtr, int> requestIds = new ();
         static readonly ConcurrentDictionary<int, Java.Lang.Class> activityClasses = new ();
         static readonly Java.Lang.String appVersion = new ("1.0");
+        static int appVersionAsked;
 
         public static IJavaObject? BindViewCallback { get; private set; }
 
@@ -27,6 +30,8 @@ namespace Android.App
         public static BlockingCollection<object> Pending { get; } = new ();
 
         public static Func<IJavaObject?, int, IJavaObject?>? ViewFactory { get; set; }
+
+        public static int AppVersionAsked => appVersionAsked;
 
         // The host created the activity for a start.
         public static void OnCreated (IJavaObject activity, ActivityStart start) => requestIds [activity.Handle] = start.RequestId;
@@ -40,7 +45,10 @@ namespace Android.App
                     LifecycleDispatcher = Peer (args [1]);
                     return null;
                 case "com/dordelix/mvvm/DordelixUtils.appVersion":
+                    Interlocked.Increment (ref appVersionAsked);
                     return appVersion;
+                case "com/selnerex/wallet/external/CoreUtils.isInDarkMode" when encodedMember == "isInDarkMode.()Z":
+                    return (Content.Res.Configuration.Current.UiMode & Content.Res.UiMode.NightMask) == Content.Res.UiMode.NightYes;
                 case Views + "ActivityDordelixExtensions.startActivity":
                     var activityClass = Peer (args [1]);
                     Pending.Add (new ActivityStart (args [2].Int32, activityClasses.FirstOrDefault (c => c.Value == activityClass).Key));
