@@ -34,7 +34,7 @@ public class NavigationTests
 {
     private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(10);
 
-    private static readonly Host Host = new(TextWriter.Null);
+    internal static readonly Host Host = new(TextWriter.Null);
 
     [Fact]
     public void LauncherActivityShowsTheMainViewModelAndActivatesTheApp() =>
