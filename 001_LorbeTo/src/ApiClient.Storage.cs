@@ -26,10 +26,15 @@ internal static partial class ApiClient
         CancellationToken cancellationToken) =>
         await target.Invoke<HandlerTarget, HandlerRequest, ValueTask<bool?>>(new HandlerRequest(feature, id), metadata, cancellationToken).ConfigureAwait(false);
 
+    /// <summary>
+    /// The synced records of the wallets' cache keys that are newer than the versions given (null:
+    /// none yet), from the sync API (ParameterApiRequest, SyncStateApiProvider).
+    /// </summary>
     public static ValueTask<PooledReadOnlyList<CacheItem>> LoadCacheItemsAsync(ApiOwner owner, PooledDictionarySlim<string, long?> versions, IReadOnlyMetadataContext? metadata,
         CancellationToken cancellationToken) =>
-        owner.TryInvoke<ApiOwner, LoadCacheItemsRequest, ValueTask<PooledReadOnlyList<CacheItem>>>(new LoadCacheItemsRequest(versions), metadata, cancellationToken);
+        owner.TryInvoke<ApiOwner, ParameterApiRequest, ValueTask<PooledReadOnlyList<CacheItem>>>(new ParameterApiRequest(versions), metadata, cancellationToken);
 
+    /// <summary>The wallets' changed records kept with the sync API (ItemsApiRequest, ContactUploadHandler).</summary>
     public static Task SaveCacheItemsAsync(ApiOwner owner, PooledItemOrList<CacheItem> items, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        owner.TryInvoke<ApiOwner, SaveCacheItemsRequest, Task>(new SaveCacheItemsRequest(items), metadata, cancellationToken) ?? Task.CompletedTask;
+        owner.TryInvoke<ApiOwner, ItemsApiRequest, ValueTask<bool>>(new ItemsApiRequest(items), metadata, cancellationToken).AsTask();
 }

@@ -328,6 +328,11 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new AddressApiProvider())
             .WithComponent(new WalletHeaderHandler())
             .WithComponent(new WalletsApiHandler())
+            // The wallets' synced records (ApiHandlerCacheComponent): loaded (ParameterApiRequest) and saved (ItemsApiRequest) with the sync API. No
+            // empty place of this chain fits them: the one named for syncing is ApiSyncComponent's, the others name other jobs or, in the
+            // first commit's JSON contexts, carry GraphQL bodies, where these two send {"params": …} bodies of their own
+            .WithComponent(new SyncStateApiProvider())
+            .WithComponent(new ContactUploadHandler())
             .WithComponent(new SessionApiProvider2())
             .WithComponent(new SessionApiProvider())
             .WithComponent(new ServiceHandler()) // IApiHandlerComponent<ApiOwner>: answers ExternalRequest (a DApp session connect) on the API service

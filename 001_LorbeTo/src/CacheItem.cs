@@ -8,6 +8,9 @@ internal sealed partial class CacheItem
     {
         Id = id;
         Version = version;
+        // The record's version is the format its data was saved in (ContactUploadHandler sends an
+        // item's Format as it), which ApiHandlerCacheComponent reads the data by.
+        Format = version;
         Data = data;
         Updated = updated;
     }

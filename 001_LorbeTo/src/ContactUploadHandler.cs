@@ -6,9 +6,20 @@ using VelvoTix.Enums;
 using VelvoTix.Metadata.Interfaces;
 
 internal sealed class ContactUploadHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent, IComponent,
-    ISupportRequestComponent<ApiOwner>, IComponent<ApiOwner>
+    ISupportRequestComponent<ApiOwner>, IComponent<ApiOwner>, IApiHandlerComponent<ApiOwner, ItemsApiRequest, ValueTask<bool>>
 {
     #region Methods
+
+    /// <summary>
+    /// Sends the wallets' changed records to the sync API (ApiHandlerCacheComponent's save).
+    /// </summary>
+    public ValueTask<bool> TryInvoke(ItemsApiRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = CreateContactsBody(request, out var query, out var requestTypeInfo, out var responseTypeInfo, ref flags);
+        return ApiCall.InvokeAsync(owner, query, body, requestTypeInfo, responseTypeInfo, flags, response => CanHandle(owner, request, response, metadata, cancellationToken),
+            metadata, cancellationToken);
+    }
 
     /// <summary>
     /// Accepts every contact upload without inspecting the response.
@@ -26,13 +37,13 @@ internal sealed class ContactUploadHandler : IApiHandlerComponent<ApiOwner>, IAp
         requestTypeInfo = JsonContexts.GetDefault().ContactsBody;
         responseTypeInfo = JsonTypeRegistry.GetDefault().GraphqlFieldsResponse;
         var items = request.GetItems();
-        // Builds one sync record per item, in the same order; null import or account flags become
-        // false.
+        // Builds one sync record per item, in the same order: the wallet's cache key, its data, the
+        // data's format as the record's version and the item's version (a Unix time) as its update.
         var contacts = new SyncStateApiProvider.SyncRecord[items.Count];
         for (var i = 0; i < items.Count; i++)
         {
             var item = items[i];
-            contacts[i] = new SyncStateApiProvider.SyncRecord(item.Address, item.Name, item.IsImported.GetValueOrDefault(), item.IsAccount.GetValueOrDefault());
+            contacts[i] = new SyncStateApiProvider.SyncRecord(item.Key, item.Data, item.Format.GetValueOrDefault(), item.Version.GetValueOrDefault());
         }
 
         return new ContactsBody(contacts);

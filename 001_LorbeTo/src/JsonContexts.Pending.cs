@@ -6,8 +6,6 @@ using System.Text.Json.Serialization.Metadata;
 /// </summary>
 internal sealed partial class JsonContexts
 {
-    public JsonTypeInfo<JsonContainer<ContactUploadHandler.ContactsBody>> ContactsBody => GetTypeInfo<JsonContainer<ContactUploadHandler.ContactsBody>>();
-
     public JsonTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>> JsonContainerChainRequest => GetTypeInfo<JsonContainer<ChainRequestHandler.ChainRequest>>();
 
     public JsonTypeInfo<JsonContainer<TokenListHandler.TokenListRequest>> TokenListRequestContainer => GetTypeInfo<JsonContainer<TokenListHandler.TokenListRequest>>();

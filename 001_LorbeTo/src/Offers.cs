@@ -23,7 +23,7 @@ internal sealed class SectionsApiRequest : ISectionApiRequest<SectionsApiRequest
     public bool IsEnabled => true;
 }
 
-internal sealed class ItemsApiRequest : ApiRequestBase2
+internal sealed class ItemsApiRequest : ApiRequestBase2, IApiRequestBase<ApiOwner, ItemsApiRequest, ValueTask<bool>>
 {
     private readonly PooledReadOnlyList<CacheItem> items;
 

@@ -1,6 +1,7 @@
+using VelvoTix.Api.Interfaces;
 using VelvoTix.Collections;
 
-internal sealed class ParameterApiRequest : ApiRequestBase2
+internal sealed class ParameterApiRequest : ApiRequestBase2, IApiRequestBase<ApiOwner, ParameterApiRequest, ValueTask<PooledReadOnlyList<CacheItem>>>
 {
     #region Fields
 

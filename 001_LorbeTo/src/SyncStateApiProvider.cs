@@ -13,9 +13,22 @@ using VelvoTix.Metadata.Interfaces;
 /// Turns the sync endpoint's record array into cache items, and builds the request from the
 /// id-to-timestamp pairs held in the request parameters.
 /// </summary>
-internal sealed class SyncStateApiProvider : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent
+internal sealed class SyncStateApiProvider : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent,
+    IApiHandlerComponent<ApiOwner, ParameterApiRequest, ValueTask<PooledReadOnlyList<CacheItem>>>
 {
     #region Methods
+
+    /// <summary>
+    /// Asks the sync API for the records of the request's cache keys (each with the version it
+    /// already has) and reads them (ApiHandlerCacheComponent's load).
+    /// </summary>
+    public ValueTask<PooledReadOnlyList<CacheItem>> TryInvoke(ParameterApiRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        var flags = default(EnumFlags<ApiFlags>);
+        var body = CreateRequestBody(request, out var url, out var requestType, out var responseType, ref flags);
+        return ApiCall.InvokeAsync(owner, url, body, requestType, responseType, flags, response => GetItemsAsync(owner, request, response, metadata, cancellationToken),
+            metadata, cancellationToken);
+    }
 
     public ApiStatus TryGetMethod(ParameterApiRequest request, ref string requestId)
     {

@@ -15,8 +15,8 @@
 // given with --data): addresses with their balances and assets, currency rates and coin prices,
 // names and their addresses, fee tiers, pools with their offers and rewards, the remote
 // configuration. What the file doesn't know gets what the service gives for something it doesn't
-// know: an empty balance, a zero, an empty list, or a not-found error. Claims, session answers and
-// visibility changes are kept while it runs.
+// know: an empty balance, a zero, an empty list, or a not-found error. Claims, session answers,
+// visibility changes and the wallets' synced records are kept while it runs.
 using System.Text.Json.Nodes;
 
 var dataFile = args.SkipWhile(arg => arg != "--data").Skip(1).FirstOrDefault() ?? Path.Combine(AppContext.BaseDirectory, "wallet-api.json");

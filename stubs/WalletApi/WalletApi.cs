@@ -83,6 +83,8 @@ internal sealed partial class WalletApi
         "b93268d4-0f7c-4682-b022-7b02d9872a91" => Data(MiningPools(Strings(p!["addresses"]))),
         "1c08f109-e5ba-420c-9673-4dce36c34948" => Data(EndpointList(p!)),
         "1489e0ad-1571-489e-a2fd-eb92e34ee2de" => StakingOverview(Strings(p!["addresses"])),
+        "24c43f31-6d1f-4d78-bd20-1c611281b53a" => Data(SyncedRecords(p!)),
+        "d7a2a97c-f0e7-4e83-afec-8952ecb8e216" => Data(SaveSyncedRecords(p!)),
         _ => NetworkJob(path, p)
     };
 
