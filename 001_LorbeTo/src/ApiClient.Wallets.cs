@@ -20,16 +20,21 @@ internal static partial class ApiClient
         context.Invoke<ApiContext, WalletSyncRequest, ValueTask<Wallet?>>(new WalletSyncRequest(wallet), metadata, cancellationToken);
 
     /// <summary>
-    /// Called once a loaded wallet is in the wallet list. No file of the app gives a wallet work to
-    /// do at that point, so there is nothing to run yet.
+    /// Called once a loaded or new wallet is in the wallet list: its handlers load again what they
+    /// keep for it (ReloadRequest on the wallet): a wallet with a cache key has its synced record
+    /// loaded after the sync's delay, and one whose key comes with the security service's secret
+    /// waits for that secret.
     /// </summary>
-    public static ValueTask InitializeWalletAsync(Wallet wallet, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) => default;
+    public static ValueTask InitializeWalletAsync(Wallet wallet, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        new(wallet.TryInvoke<Wallet, ReloadRequest, Task>(ReloadRequest.Instance, metadata, cancellationToken) ?? Task.CompletedTask);
 
     /// <summary>
-    /// Called before a wallet's stored data is removed. No file of the app gives a wallet work to
-    /// do at that point; the wallet itself is released on the commit of its removal.
+    /// Called before a wallet's stored data is removed: its handlers drop what they hold for it
+    /// (InvalidateRequest2 on the wallet: its secret items' uses, its cache key in the sync); the
+    /// wallet itself is released on the commit of its removal.
     /// </summary>
-    public static ValueTask UnloadWalletAsync(Wallet wallet, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) => default;
+    public static ValueTask UnloadWalletAsync(Wallet wallet, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+        new(wallet.TryInvoke<Wallet, InvalidateRequest2, Task>(InvalidateRequest2.Instance, metadata, cancellationToken) ?? Task.CompletedTask);
 
     /// <summary>The live list of the wallet's addresses (GetAddressesRequest on the wallet).</summary>
     public static ValueTask<IReadOnlyObservableCollection<Address>> GetAddressesAsync(this Wallet wallet, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>

@@ -31,8 +31,9 @@ internal sealed partial class ApiHandlerCacheComponent : IApiHandlerComponent<Wa
     /// delayHandler also serves as the lock object guarding both key maps.
     /// </summary>
     private readonly Handler<Action, object?> delayHandler;
-    private readonly DictionarySlim<Wallet, string> idByKey;
-    private readonly DictionarySlim<string, Wallet> keyById;
+    // DictionarySlim is a mutable struct: readonly fields would hand every call a copy.
+    private DictionarySlim<Wallet, string> idByKey;
+    private DictionarySlim<string, Wallet> keyById;
     private TaskCompletionSource? flushCompletion;
     private int flushRunning;
 

@@ -19,9 +19,10 @@ internal static partial class AppMetadataKeys
     public static readonly IMetadataContextKey<string> LedgerDeviceId = MetadataContextKey.FromKey<string>(nameof(LedgerDeviceId));
 
     /// <summary>
-    /// A wallet's value that ApiHandlerDecorator keeps once the wallet's key is made (read by ald).
+    /// What identifies a wallet's key, which ApiHandlerDecorator keeps once the key is made: the
+    /// wallet's cache key in the sync (read by ald). A storable key, so a later start finds the key.
     /// </summary>
-    public static readonly IMetadataContextKey<string?> jia = MetadataContextKey.FromKey<string?>(nameof(jia));
+    public static readonly IMetadataContextKey<string?> jia = MetadataKeys.GetHandler(nameof(jia), null)!;
 
     /// <summary>
     /// The address of a wallet's signer (the device's signing kit): a wallet that has one, in its own
@@ -30,9 +31,9 @@ internal static partial class AppMetadataKeys
     /// </summary>
     public static readonly IMetadataContextKey<string> SignerAddress = MetadataKeys.GetHandler(nameof(SignerAddress), null);
 
-    /// <summary>The Unix time of a wallet's last sync of its address book (ApiHandlerCacheComponent).</summary>
-    public static readonly IMetadataContextKey<long> CacheSyncTime = MetadataContextKey.FromKey<long>(nameof(CacheSyncTime));
+    /// <summary>The Unix time of a wallet's last sync of its address book (ApiHandlerCacheComponent); kept with the wallet's data.</summary>
+    public static readonly IMetadataContextKey<long> CacheSyncTime = new HandlerItem<long>(nameof(CacheSyncTime), 0);
 
-    /// <summary>The version of a wallet's address book record last saved with the sync API.</summary>
-    public static readonly IMetadataContextKey<long> CacheVersion = MetadataContextKey.FromKey<long>(nameof(CacheVersion));
+    /// <summary>The version of a wallet's address book record last saved with the sync API; kept with the wallet's data.</summary>
+    public static readonly IMetadataContextKey<long> CacheVersion = new HandlerItem<long>(nameof(CacheVersion), 0);
 }
