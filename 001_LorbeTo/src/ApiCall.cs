@@ -18,7 +18,8 @@ internal static class ApiCall
     {
         var baseUrl = await owner.TryInvoke(new GraphQlRequest(ApiStatus.Default), metadata, cancellationToken).ConfigureAwait(false);
         var content = JsonSerializer.Serialize(new JsonContainer<TBody>(body), bodyType);
-        using var response = await owner.TryInvoke(new ApiRequest5($"{baseUrl.TrimEnd('/')}/{endpoint}", RequestMethod.Post, content, flags), metadata, cancellationToken)
+        // Each call waits for the version check (ydb, ApiInitializationDecorator) unless its handler exempts it (ydc).
+        using var response = await owner.TryInvoke(new ApiRequest5($"{baseUrl.TrimEnd('/')}/{endpoint}", RequestMethod.Post, content, flags | ApiFlags.ydb), metadata, cancellationToken)
             .ConfigureAwait(false);
         return await read(JsonSerializer.Deserialize(response.Body, responseType)!).ConfigureAwait(false);
     }

@@ -231,7 +231,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new HttpLoggingDecorator())
             .WithComponent(new WebSocketComponent())
             .WithComponent(new HttpCookieComponent())
-            .WithComponent(new HttpRetryComponent())
+            .WithComponent(new ApiInitializationDecorator()) // the HttpRetryComponent place: the calls wait for the version check (the remote configuration), held while it marks the app outdated
             .WithComponent(new HttpTimeoutComponent(400))
             .WithComponent(new LorbeTo.Net.PusherChannelManager())
             .WithComponent(new HttpAuthComponent())
@@ -298,7 +298,7 @@ internal static partial class AppConfigurationExtensions
             .WithComponent(new ApiDefaultComponent())
             .WithComponent(new ApiMockComponent())
             .WithComponent(new ApiStubComponent())
-            .WithComponent(new ApiSessionComponent())
+            .WithComponent(new LifecycleApiDecorator()) // the ApiSessionComponent place: the calls wait while the app is not initialized and active
             .WithComponent(new ApiCookieStoreComponent())
             .WithComponent(new ApiTokenStoreComponent())
             .WithComponent(new ApiWalletComponent())

@@ -40,6 +40,8 @@ internal sealed partial class ConfigApiHandler : IApiHandlerComponent<ApiOwner, 
         out JsonTypeInfo<ApiResponse3<ApiResult4<ConfigResponse>>> responseTypeInfo, ref EnumFlags<ApiFlags> flags)
     {
         endpoint = "config";
+        // The version check reads this configuration, so its call does not wait for the check (ydc).
+        flags |= ApiFlags.ydc;
         requestTypeInfo = JsonContexts.GetDefault().JsonContainerConfigQuery;
         responseTypeInfo = JsonTypeRegistry.GetDefault().ApiResponse3ApiResult4ConfigResponse;
         var addresses = new string[request.Addresses.Count];

@@ -23,7 +23,8 @@ internal static class GraphQlCall
         var variablesNode = container["params"];
         container.Remove("params");
         var content = new JsonObject { ["query"] = query, ["variables"] = variablesNode }.ToJsonString();
-        using var response = await owner.TryInvoke(new ApiRequest5(uri, RequestMethod.Post, content, flags), metadata, cancellationToken).ConfigureAwait(false);
+        // As ApiCall's calls, each waits for the version check (ydb).
+        using var response = await owner.TryInvoke(new ApiRequest5(uri, RequestMethod.Post, content, flags | ApiFlags.ydb), metadata, cancellationToken).ConfigureAwait(false);
         var answer = JsonNode.Parse(response.Body)!.AsObject();
         var data = answer["data"] as JsonObject;
         var result = data?["result"];

@@ -34,13 +34,13 @@ public class NavigationTests
 {
     private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(10);
 
-    private static readonly Host Host = new(TextWriter.Null);
+    private static Host Host => StartedApp.Host;
 
     [Fact]
     public void LauncherActivityShowsTheMainViewModelAndActivatesTheApp() =>
         StartedApp.Run(() =>
         {
-            var launcher = Host.Launch();
+            var launcher = StartedApp.Launcher;
 
             Assert.True(IDordelixService<IDordelixApplication>.Instance.IsInState(ApplicationLifecycleState.Activated));
             using var views = IDordelixService<IViewManager>.Instance.GetViewsByView(launcher);
@@ -52,7 +52,6 @@ public class NavigationTests
     public void DeepLinkShellIsShownInAResumedActivityUntilTheAppOrTheUserClosesIt() =>
         StartedApp.Run(() =>
         {
-            Host.Launch();
             var states = new ViewStates();
             IDordelixService<IViewManager>.Instance.AddComponent(states);
             var application = IDordelixService<IDordelixApplication>.Instance;
@@ -75,7 +74,6 @@ public class NavigationTests
     public void ErrorAlertIsABottomSheetAnsweredOnceTheUserClosesIt() =>
         StartedApp.Run(() =>
         {
-            Host.Launch();
             var sheet = WhenShown<StandInDialog>(() =>
                 IDordelixService<IDordelixApplication>.Instance.OnAppErrorAsync(new object(), new InvalidOperationException("boom"), null, null).AsTask(), out var answer);
 
@@ -90,7 +88,6 @@ public class NavigationTests
     public void AlertSheetAndDeepLinkScreenShownAfterTheMainOneHoldTheAppSection() =>
         StartedApp.Run(() =>
         {
-            Host.Launch();
             var application = IDordelixService<IDordelixApplication>.Instance;
             var sheet = WhenShown<StandInDialog>(() => application.OnAppErrorAsync(new object(), new InvalidOperationException("boom"), null, null).AsTask(), out _);
             var screen = WhenShown<StandInActivity>(() => ApiClient.fhs(application, "lorbeto://staking", null, default), out _);
@@ -106,7 +103,6 @@ public class NavigationTests
     public void TappedRewardRateOpensItsTooltipInAPopupAnchoredToTheTappedView() =>
         StartedApp.Run(() =>
         {
-            Host.Launch();
             var view = new View(null);
             view.SetDataContext(new RewardsViewModel());
             using var bindings = IDordelixService<IBindingManager>.Instance.BuildBindings(view, "Click RewardsCommand".AsMemory());
@@ -151,7 +147,6 @@ public class NavigationTests
     public void ShownViewModelClosesOnlyOnceItsSectionsLetIt() =>
         StartedApp.Run(() =>
         {
-            Host.Launch();
             var guard = new GuardedSection();
             var shell = new ShellViewModel(new ISection[] { new CloseConditionSectionHandler() });
             shell.UpdateSectionsAsync(SynchronousAsyncEnumerable<object>.GetEnumerator(ItemOrIEnumerable.FromItem<object>(guard))).AsTask().Wait(Timeout);

@@ -20,17 +20,20 @@ namespace LorbeTo.Tests;
 public sealed class RemoteConfigurationTests : ServiceTestBase
 {
     /// <summary>
-    /// The wallet API's remote configuration: the app marked outdated (npk), example.com trusted,
-    /// pools of at most 12 validators; asked again after pollSeconds (0: never).
+    /// The wallet API's remote configuration: the given features (npk marks the app outdated),
+    /// example.com trusted, pools of at most 12 validators; asked again after pollSeconds (0: never).
     /// </summary>
-    internal static JsonElement Config(int pollSeconds) => JsonDocument.Parse("""
-        {"features":["npk"],"urls":{},"dappRpcUrls":{},"config":{"trustedDomains":["example.com"],"pusher":{"key":"k","cluster":"c"},"configPollFrequency":POLL,
+    internal static JsonElement Config(int pollSeconds, params string[] features) => JsonDocument.Parse("""
+        {"features":FEATURES,"urls":{},"dappRpcUrls":{},"config":{"trustedDomains":["example.com"],"pusher":{"key":"k","cluster":"c"},"configPollFrequency":POLL,
         "tokenMigrationData":[],"staking":{"token":{"coinId":"polkadot"},"existentialDeposit":"1","eraDuration":360,"maxPoolValidatorsCount":12},
         "ethMigrationData":{"chain":"polkadot"}}}
-        """.Replace("POLL", pollSeconds.ToString())).RootElement;
+        """.Replace("POLL", pollSeconds.ToString()).Replace("FEATURES", JsonSerializer.Serialize(features))).RootElement;
 
     /// <summary>The poll time of each answer of the configuration: none by default.</summary>
     private int[] _pollSeconds = [0];
+
+    /// <summary>The features of the configuration: none by default.</summary>
+    private string[] _features = [];
 
     private int _configCalls;
 
@@ -47,7 +50,7 @@ public sealed class RemoteConfigurationTests : ServiceTestBase
             {
                 var context = await listener.GetContextAsync();
                 var path = context.Request.Url!.AbsolutePath;
-                var result = path == "/config" ? new { data = Config(_pollSeconds[Math.Min(Interlocked.Increment(ref _configCalls), _pollSeconds.Length) - 1]) } : answer!(path);
+                var result = path == "/config" ? new { data = Config(_pollSeconds[Math.Min(Interlocked.Increment(ref _configCalls), _pollSeconds.Length) - 1], _features) } : answer!(path);
                 await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(new { result }));
                 context.Response.Close();
             }
@@ -162,11 +165,12 @@ public sealed class RemoteConfigurationTests : ServiceTestBase
     });
 
     [Fact]
-    public Task FeatureGateAnswersFromTheChainsFlags() => WithStartedAppAsync(async _ =>
+    public Task FeatureGateAnswersFromTheChainsFlags()
     {
         // The security service's feature check asks the application (BoolQuery3): the configuration marks the app outdated.
-        Assert.False(await IDordelixService<CommandHost>.Instance.TryInvoke(new FeatureRequest(ApiStatus2.Enabled)));
-    });
+        _features = ["npk"];
+        return WithStartedAppAsync(async _ => Assert.False(await IDordelixService<CommandHost>.Instance.TryInvoke(new FeatureRequest(ApiStatus2.Enabled))));
+    }
 
     [Fact]
     public Task ChainInfoIsLoadedAgainAfterItsPollTimeAndNotWithoutOne()

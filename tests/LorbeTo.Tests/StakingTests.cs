@@ -485,8 +485,6 @@ public sealed class StakingTests
         StakingState? state = null;
         await StartedApp.RunWithWalletApiAsync((path, body) =>
         {
-            if (path == "/config")
-                return new { result = new { data = RemoteConfigurationTests.Config(0) } };
             asked = $"{path} {string.Join(" ", body.GetProperty("params").GetProperty("addresses").EnumerateArray())}";
             return new { result = overview };
         }, async _ => state = await IDordelixService<BalanceService>.Instance.TryInvoke<BalanceService, AddressRequest2, ValueTask<StakingState>>(new AddressRequest2(addresses, Polkadot)));

@@ -10,10 +10,16 @@ namespace LorbeTo.Tests;
 
 /// <summary>
 /// The app started as Android starts it (see StartTests), with a reflection manager, navigation
-/// dispatcher and view manager of its own, for a check that runs against it.
+/// dispatcher and view manager of its own, for a check that runs against it; Android's part is
+/// done by one host (stubs/AndroidHost), which starts the launcher activity once the app is started.
 /// </summary>
 internal static class StartedApp
 {
+    internal static readonly AndroidHost.Host Host = new(TextWriter.Null);
+
+    /// <summary>The launcher activity of the app started last.</summary>
+    internal static AndroidHost.StandInActivity Launcher { get; private set; } = null!;
+
     /// <summary>Starts the app and runs the check against it.</summary>
     internal static void Run(Action check) =>
         RunAsync(_ =>
@@ -24,11 +30,12 @@ internal static class StartedApp
 
     /// <summary>
     /// Starts the app with the setting LORBETO_WALLET_API naming a wallet API on this machine, which
-    /// answers each call with what reply gives for its path and JSON body, and awaits the check.
+    /// answers each call with what reply gives for its path and JSON body (the remote configuration
+    /// with the given one, else a current one), and awaits the check.
     /// </summary>
-    internal static async Task RunWithWalletApiAsync(Func<string, JsonElement, object> reply, Func<IDordelixApplication, Task> check)
+    internal static async Task RunWithWalletApiAsync(Func<string, JsonElement, object> reply, Func<IDordelixApplication, Task> check, JsonElement? configuration = null)
     {
-        using var listener = WalletApiServer.StartServer(reply, out var prefix);
+        using var listener = WalletApiServer.StartServer(reply, out var prefix, configuration);
         Environment.SetEnvironmentVariable("LORBETO_WALLET_API", prefix);
         try
         {
@@ -55,6 +62,8 @@ internal static class StartedApp
             var bootstrapper = new NativeBootstrapper();
             bootstrapper.Start();
             bootstrapper.InitializationTask.GetAwaiter().GetResult();
+            // The launcher activity shows the main view model and activates the app, as on a device.
+            Launcher = Host.Launch();
             await check(IDordelixService<IDordelixApplication>.Instance);
         }
         finally

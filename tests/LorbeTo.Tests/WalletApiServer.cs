@@ -23,6 +23,23 @@ internal static class WalletApiServer
         return listener;
     }
 
+    /// <summary>
+    /// The next call to the listener but for the remote configuration's ("/config"), which the started
+    /// app asks for before its first call (the version check, ApiInitializationDecorator): those are
+    /// answered with the given configuration, else a current one (RemoteConfigurationTests.Config).
+    /// </summary>
+    internal static async Task<HttpListenerContext> GetCallAsync(HttpListener listener, JsonElement? configuration = null)
+    {
+        while (true)
+        {
+            var context = await listener.GetContextAsync();
+            if (context.Request.Url!.AbsolutePath != "/config")
+                return context;
+            await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(new { result = new { data = configuration ?? RemoteConfigurationTests.Config(0) } }));
+            context.Response.Close();
+        }
+    }
+
     /// <summary>A wallet API answering one call (see the overload with a number of calls).</summary>
     internal static (string Prefix, Task Server, HttpListener Listener) StartWalletApi(Func<string, JsonElement, object?> answer) => StartWalletApi(1, answer);
 
@@ -37,7 +54,7 @@ internal static class WalletApiServer
         {
             for (var i = 0; i < calls; i++)
             {
-                var context = await listener.GetContextAsync();
+                var context = await GetCallAsync(listener);
                 using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
                 var data = answer(context.Request.Url!.AbsolutePath, body.RootElement.GetProperty("params"));
                 if (data == null)
@@ -62,9 +79,9 @@ internal static class WalletApiServer
 
     /// <summary>
     /// A server answering every call, until disposed: each call's path and JSON body go to reply,
-    /// which gives the JSON answer.
+    /// which gives the JSON answer; the remote configuration's calls get the given one (see GetCallAsync).
     /// </summary>
-    internal static HttpListener StartServer(Func<string, JsonElement, object> reply, out string prefix)
+    internal static HttpListener StartServer(Func<string, JsonElement, object> reply, out string prefix, JsonElement? configuration = null)
     {
         var listener = StartListener(out prefix);
         _ = Task.Run(async () =>
@@ -74,7 +91,7 @@ internal static class WalletApiServer
                 HttpListenerContext context;
                 try
                 {
-                    context = await listener.GetContextAsync();
+                    context = await GetCallAsync(listener, configuration);
                 }
                 catch (Exception e) when (e is HttpListenerException or ObjectDisposedException or InvalidOperationException)
                 {
@@ -100,7 +117,7 @@ internal static class WalletApiServer
         {
             for (var i = 0; i < calls; i++)
             {
-                var context = await listener.GetContextAsync();
+                var context = await GetCallAsync(listener);
                 using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
                 await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(reply(context.Request.Url!.AbsolutePath, body.RootElement)));
                 context.Response.Close();

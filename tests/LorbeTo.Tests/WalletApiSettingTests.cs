@@ -30,7 +30,7 @@ public sealed class WalletApiSettingTests
         {
             for (var i = 0; i < 2; i++)
             {
-                var context = await listener.GetContextAsync();
+                var context = await WalletApiServer.GetCallAsync(listener);
                 var path = context.Request.Url!.AbsolutePath;
                 asked.Add(path);
                 object answer = path == "/"
@@ -70,7 +70,7 @@ public sealed class WalletApiSettingTests
         using var listener = WalletApiServer.StartListener(out var prefix);
         var server = Task.Run(async () =>
         {
-            var context = await listener.GetContextAsync();
+            var context = await WalletApiServer.GetCallAsync(listener);
             var headers = context.Request.Headers;
             await context.Response.OutputStream.WriteAsync(JsonSerializer.SerializeToUtf8Bytes(new { result = new { data = Array.Empty<object>() } }));
             context.Response.Close();

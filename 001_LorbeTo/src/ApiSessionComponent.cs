@@ -1,9 +1,0 @@
-using VelvoTix.Components.Interfaces;
-
-/// <summary>
-/// Component of the BalanceService service; AppConfigurationExtensions.ConfigureBalanceService adds
-/// it there.
-/// </summary>
-internal sealed class ApiSessionComponent : IComponent<BalanceService>
-{
-}
