@@ -20,8 +20,6 @@ public sealed class SentryErrorReporterTests
     public void UnhandledExceptionsAndAppErrorsAreReportedOnceAndCancellationsNot() =>
         StartedApp.Run(() =>
         {
-            // The launcher's sections start the app's initialization, which sets the reporter up.
-            NavigationTests.Host.Launch();
             var application = IDordelixService<IDordelixApplication>.Instance;
             var id = Guid.NewGuid();
 

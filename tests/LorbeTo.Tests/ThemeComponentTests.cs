@@ -17,11 +17,10 @@ public sealed class ThemeComponentTests
         StartedApp.Run(() =>
         {
             var application = IDordelixService<IDordelixApplication>.Instance;
-            NavigationTests.Host.Launch();
 
-            NavigationTests.Host.SwitchNightMode(true);
+            StartedApp.Host.SwitchNightMode(true);
             Assert.Same(AppTheme.Dark.AsDecorable(), application.Metadata.Get(AppMetadataKeys.Theme, null));
-            NavigationTests.Host.SwitchNightMode(false);
+            StartedApp.Host.SwitchNightMode(false);
             Assert.Same(AppTheme.Light.AsDecorable(), application.Metadata.Get(AppMetadataKeys.Theme, null));
         });
 }
