@@ -2,13 +2,12 @@ using LorbeTo.Localization;
 using VelvoTix.CompositeUI.Interfaces;
 
 /// <summary>
-/// An application error with the text shown to the user. It is handled at most once: by the
-/// error handler's alert, or by a cancel; an error whose source section listens for errors itself
-/// is never handled here.
+/// An application error with the text shown to the user. The error handler takes it, to show it
+/// and later to cancel it for a retry; an error whose source section listens for errors itself is
+/// never handled here.
 /// </summary>
 internal sealed class AppErrorInfo : VelvoTix.CompositeUI.App.AppErrorInfo
 {
-    private int _handled;
     private bool _suppressAppErrorsListener;
 
     public AppErrorInfo(LocalizedString message, object source, Exception exception, string? actionId, IAppErrorRetryHandler? retryHandler)
@@ -22,8 +21,8 @@ internal sealed class AppErrorInfo : VelvoTix.CompositeUI.App.AppErrorInfo
     public void SetSuppressAppErrorsListener(bool value) => _suppressAppErrorsListener = value;
 
     /// <summary>
-    /// True for the first caller that takes the error; false once it was taken or when its
-    /// source shows its errors itself.
+    /// False when its source shows its errors itself. A retry that cancels the error it showed
+    /// takes it again, so this is no once-only flag; the retry itself runs once (RetryAsync).
     /// </summary>
-    public bool TryHandle() => !_suppressAppErrorsListener && Interlocked.Exchange(ref _handled, 1) == 0;
+    public bool TryHandle() => !_suppressAppErrorsListener;
 }

@@ -49,11 +49,10 @@ public class AppErrorTests
     }
 
     [Fact]
-    public void AppErrorIsHandledAtMostOnce()
+    public void AppErrorIsHandledHereUnlessItsSourceShowsItsErrors()
     {
         var error = new AppErrorInfo("failed", new object(), new InvalidOperationException(), null, null);
         Assert.True(error.TryHandle());
-        Assert.False(error.TryHandle());
 
         var listened = new AppErrorInfo("failed", new object(), new InvalidOperationException(), null, null);
         listened.SetSuppressAppErrorsListener(true);

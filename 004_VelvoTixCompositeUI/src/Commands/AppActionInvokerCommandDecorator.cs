@@ -14,8 +14,12 @@ using VelvoTix.Metadata.Interfaces;
 
 namespace VelvoTix.CompositeUI.Commands
 {
+    /// <summary>
+    /// Single-attachable, so its command becomes its Owner when it is added: a retry reruns that
+    /// command.
+    /// </summary>
     public sealed class AppActionInvokerCommandDecorator
-        : IApiHandlerDecorator<ICompositeCommand, ExecuteCommandRequest, ValueTask<bool?>>
+        : IApiHandlerDecorator<ICompositeCommand, ExecuteCommandRequest, ValueTask<bool?>>, ISingleAttachableComponent<ICompositeCommand>
     {
         /// <summary>
         /// Each decorator instance gets its own action id, so errors from one command never clear
