@@ -17,6 +17,10 @@ internal sealed class ModalRequest : ISectionApiRequest<ModalRequest, bool>, IBo
     /// text.
     /// </summary>
     private LocalizedString _confirmText;
+    /// <summary>
+    /// Set after construction as the confirm text is: only a notice or an alert given one has an icon.
+    /// </summary>
+    private Icon2 _icon;
 
     private ModalRequest(SectionType2 kind, LocalizedString title, LocalizedString secondaryText, LocalizedString description, PresentationKind presentation)
     {
@@ -38,6 +42,10 @@ internal sealed class ModalRequest : ISectionApiRequest<ModalRequest, bool>, IBo
     public void SetConfirmText(LocalizedString confirmText) => _confirmText = confirmText;
 
     public LocalizedString GetSecondaryText() => _secondaryText;
+
+    public Icon2 GetIcon() => _icon;
+
+    public void SetIcon(Icon2 icon) => _icon = icon;
 
     public PresentationKind GetPresentation() => _presentation;
 
