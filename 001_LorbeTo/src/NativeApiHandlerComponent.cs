@@ -12,13 +12,14 @@ using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 
 /// <summary>
-/// Handles clipboard copy and read, sharing and opening links for the application. Every native
-/// call runs only after switching to the main thread.
+/// Handles clipboard copy and read, sharing, opening links and the short notices (snackbars) for the
+/// application. Every native call runs only after switching to the main thread.
 /// </summary>
 internal sealed class NativeApiHandlerComponent : IApiHandlerComponent<IDordelixApplication, CopyToClipboardRequest, Task>,
     IApiHandlerComponent<IDordelixApplication, ShareRequest, Task>,
     IApiHandlerComponent<IDordelixApplication, OpenUrlRequest, Task>,
-    IApiHandlerComponent<IDordelixApplication, GetClipboardTextRequest, ValueTask<object?>>
+    IApiHandlerComponent<IDordelixApplication, GetClipboardTextRequest, ValueTask<object?>>,
+    IApiHandlerComponent<IDordelixApplication, ShowSnackbarRequest, Task>
 {
     #region Implementation of interfaces
 
@@ -62,6 +63,16 @@ internal sealed class NativeApiHandlerComponent : IApiHandlerComponent<IDordelix
         if (!string.IsNullOrEmpty(copiedText))
             await ApiClient.ShowSnackbarAsync(application, (LocalizedString)copiedText, default(Icon2), ClaimOptions.Default, true, metadata, cancellationToken)
                            .ConfigureAwait(false);
+    }
+
+    /// <summary>
+    /// A snackbar is shown as Android's short notice, a toast of its text; one that doesn't hide
+    /// itself soon gets the long duration.
+    /// </summary>
+    public async Task TryInvoke(ShowSnackbarRequest request, IDordelixApplication application, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    {
+        await application.SwitchToMainAsync();
+        NativeCoreUtils.ShowToast(request.Text.ToString() ?? "", !request.AutoHide);
     }
 
     public async Task TryInvoke(ShareRequest request, IDordelixApplication application, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)

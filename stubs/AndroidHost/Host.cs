@@ -1,6 +1,6 @@
 // Android's part once the app is started: it starts the launcher activity, starts the activities
-// (each with its class's layout) and shows the dialogs the app asks for (kept by stubs/Android's
-// HostRequests), makes the views of the layouts the app asks for, runs each activity's and
+// (each with its class's layout) and shows the dialogs and toasts the app asks for (kept by
+// stubs/Android's HostRequests), makes the views of the layouts the app asks for, runs each activity's and
 // dialog's lifecycle through the dispatcher the app handed over, closes a view when the app (or
 // the user) closes it, and prints what it shows.
 using _Microsoft.Android.Resource.Designer;
@@ -34,6 +34,11 @@ public sealed class Host
     /// Raised with each view once it is shown.
     /// </summary>
     public event Action<StandInView>? Shown;
+
+    /// <summary>
+    /// Raised with the text of each toast once it is shown.
+    /// </summary>
+    public event Action<string?>? ToastShown;
 
     public IReadOnlyList<StandInView> Views
     {
@@ -96,6 +101,11 @@ public sealed class Host
                 }
                 else if (request is DialogShow dialog)
                     Show((StandInView)dialog.Dialog);
+                else if (request is ToastShow toast)
+                {
+                    _log.WriteLine($"host: shows a {(toast.IsLong ? "long" : "short")} toast: {toast.Text}");
+                    ToastShown?.Invoke(toast.Text);
+                }
             }
             catch (Exception e)
             {

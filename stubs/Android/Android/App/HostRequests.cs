@@ -4,8 +4,9 @@
 // FragmentDordelixExtensions.show are kept in Pending (the activity to start with its class's
 // layout, the dialog to show) for the host (stubs/AndroidHost) to do, getRequestId answers the
 // request id an activity was started with, tryGetClassByLayoutId answers one activity class per
-// layout, ViewDordelixExtensions.getView asks the host's ViewFactory for the view of a layout, and
-// DordelixUtils.appVersion answers the app package's version name (1.0).
+// layout, ViewDordelixExtensions.getView asks the host's ViewFactory for the view of a layout,
+// DordelixUtils.appVersion answers the app package's version name (1.0), and the app's
+// CoreUtils.showToast is kept in Pending (the toast's text and length) for the host to show.
 using System.Collections.Concurrent;
 using Android.Runtime;
 using Java.Interop;
@@ -23,7 +24,7 @@ namespace Android.App
 
         public static IJavaObject? LifecycleDispatcher { get; private set; }
 
-        // The activities to start (ActivityStart) and the dialogs to show (DialogShow), in order.
+        // The activities to start (ActivityStart), the dialogs (DialogShow) and toasts (ToastShow) to show, in order.
         public static BlockingCollection<object> Pending { get; } = new ();
 
         public static Func<IJavaObject?, int, IJavaObject?>? ViewFactory { get; set; }
@@ -52,6 +53,9 @@ namespace Android.App
                     return null;
                 case Views + "ViewDordelixExtensions.tryGetClassByLayoutId":
                     return activityClasses.GetOrAdd (args [0].Int32, _ => new Java.Lang.Class (Java.Lang.Object.NewStandInHandle (), JniHandleOwnership.DoNotTransfer));
+                case "com/selnerex/wallet/external/CoreUtils.showToast":
+                    Pending.Add (new ToastShow (JNIEnv.GetString (args [0].Reference, JniHandleOwnership.DoNotTransfer), args [1].Boolean));
+                    return null;
                 case Views + "ViewDordelixExtensions.getView":
                     return ViewFactory?.Invoke (Peer (args [0]), args [1].Int32);
                 default:
@@ -66,4 +70,6 @@ namespace Android.App
     public sealed record ActivityStart (int RequestId, int Layout);
 
     public sealed record DialogShow (IJavaObject Dialog, IJavaObject? Activity);
+
+    public sealed record ToastShow (string? Text, bool IsLong);
 }

@@ -23,6 +23,7 @@ namespace Java.Interop
         public JniArgumentValue (IntPtr value) : this () { l = value; }
 
         // What the host reads back from a call it does in Java's place.
+        internal bool Boolean => z;
         internal int Int32 => i;
         internal IntPtr Reference => l;
     }
