@@ -23,7 +23,7 @@ public sealed class ActivityViewPresenter : IViewPresenter, IApiHandlerComponent
     IApiHandlerComponent<IViewManager, OnLifecycleChangedRequest<IViewManager, ViewLifecycleState, RawViewInfo>, Unit>,
     IApiHandlerComponent<IView, ShowRequest, ValueTask<bool?>>, IApiHandlerComponent<IView, CloseRequest, ValueTask<bool?>>
 {
-    private readonly ConcurrentDictionary<int, TaskCompletionSource<IActivityView>> _starts = new();
+    private readonly ConcurrentDictionary<int, Start> _starts = new();
     private int _lastRequestId;
 
     public async ValueTask<IView?> TryInvoke(InitializeViewRequest request, IViewManager owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
@@ -31,7 +31,7 @@ public sealed class ActivityViewPresenter : IViewPresenter, IApiHandlerComponent
         if (request.View != null || request.Mapping is not ResourceViewMapping mapping || !typeof(IActivityView).IsAssignableFrom(mapping.ViewType))
             return null;
         var requestId = Interlocked.Increment(ref _lastRequestId);
-        var start = new TaskCompletionSource<IActivityView>();
+        var start = new Start(owner, request, metadata);
         _starts[requestId] = start;
         var activityType = ViewDordelixExtensions.TryGetClassByLayoutId(mapping.ResourceId, true, mapping.Metadata!);
         if (!ActivityDordelixExtensions.StartActivity(null, activityType, requestId, "", 0, 0, null))
@@ -40,18 +40,33 @@ public sealed class ActivityViewPresenter : IViewPresenter, IApiHandlerComponent
             return null;
         }
 
-        var activity = await start.Task.WaitAsync(cancellationToken).ConfigureAwait(false);
-        return await owner.TryInvoke<IViewManager, InitializeViewRequest, ValueTask<IView?>>(new InitializeViewRequest(mapping, activity, request.ViewModel), metadata, cancellationToken)
-            .ConfigureAwait(false);
+        return await start.View.Task.WaitAsync(cancellationToken).ConfigureAwait(false);
     }
 
     /// <summary>
-    /// Joins an activity Android created to the start that asked for it; false when none did.
+    /// Joins an activity Android created to the start that asked for it, there and then, so that its
+    /// content is given the view model; false when no start asked for it.
     /// </summary>
     public bool OnCreated(IActivityView activity)
     {
         var requestId = ActivityDordelixExtensions.GetRequestId(activity);
-        return _starts.TryRemove(requestId, out var start) && start.TrySetResult(activity);
+        if (!_starts.TryRemove(requestId, out var start))
+            return false;
+        Join(start, start.Owner.TryInvoke<IViewManager, InitializeViewRequest, ValueTask<IView?>>(
+            new InitializeViewRequest(start.Request.Mapping, activity, start.Request.ViewModel), start.Metadata));
+        return true;
+    }
+
+    private static async void Join(Start start, ValueTask<IView?> view)
+    {
+        try
+        {
+            start.View.TrySetResult(await view.ConfigureAwait(false));
+        }
+        catch (Exception e)
+        {
+            start.View.TrySetException(e);
+        }
     }
 
     public Unit TryInvoke(OnLifecycleChangedRequest<IViewManager, ViewLifecycleState, RawViewInfo> request, IViewManager owner, IReadOnlyMetadataContext? metadata,
@@ -64,6 +79,11 @@ public sealed class ActivityViewPresenter : IViewPresenter, IApiHandlerComponent
 
     public ValueTask<bool?> TryInvoke(ShowRequest request, IView view, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         new(view.Target is IActivityView ? true : null);
+
+    private sealed record Start(IViewManager Owner, InitializeViewRequest Request, IReadOnlyMetadataContext? Metadata)
+    {
+        public TaskCompletionSource<IView?> View { get; } = new();
+    }
 
     public ValueTask<bool?> TryInvoke(CloseRequest request, IView view, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
