@@ -12,7 +12,8 @@ internal sealed partial class WalletApi
     private JsonArray ExchangeTransactions(JsonNode p)
     {
         var provider = Provider(Text(p["assetId"]));
-        var (fromChain, fromCoin, toChain, toCoin) = (Text(p["sourceNetworkId"]), Text(p["sourceTokenId"]), Text(p["targetNetworkId"]), Text(p["targetTokenId"]));
+        var (fromChain, toChain) = (Text(p["sourceNetworkId"]), Text(p["targetNetworkId"]));
+        var (fromCoin, toCoin) = (CoinIdOf(fromChain, Text(p["sourceTokenId"])), CoinIdOf(toChain, Text(p["targetTokenId"])));
         if (!Swaps(provider, fromChain, fromCoin, toChain, toCoin))
             throw new NotFoundException($"{provider["name"]} does not swap {fromCoin} on {fromChain} to {toCoin} on {toChain}");
 

@@ -52,7 +52,7 @@ internal sealed partial class WalletApi
     {
         foreach (var address in addresses)
         {
-            var holder = Section("nfts")["holders"]?[address];
+            var holder = Lookup(Section("nfts")["holders"]?.AsObject() ?? [], address);
             if (holder == null || Text(holder["chain"]) != chain)
                 continue;
             foreach (var token in holder[kind]?.AsArray() ?? [])

@@ -138,7 +138,8 @@ internal sealed partial class WalletApi
     private JsonObject SwapQuote(JsonNode p)
     {
         var provider = Provider(Text(p["exchange"]));
-        var (fromChain, fromCoin, toChain, toCoin) = (Text(p["fromChain"]), Text(p["fromCurrency"]), Text(p["toChain"]), Text(p["toCurrency"]));
+        var (fromChain, toChain) = (Text(p["fromChain"]), Text(p["toChain"]));
+        var (fromCoin, toCoin) = (CoinIdOf(fromChain, Text(p["fromCurrency"])), CoinIdOf(toChain, Text(p["toCurrency"])));
         var from = CoinOf(fromChain, fromCoin);
         var to = CoinOf(toChain, toCoin);
         if (!Swaps(provider, fromChain, fromCoin, toChain, toCoin) || from?["price"] is null || to?["price"] is null)
@@ -159,6 +160,13 @@ internal sealed partial class WalletApi
             ["messages"] = null
         };
     }
+
+    /// <summary>
+    /// A coin's id as the data names it: the app sends a token by its contract address (the coin id
+    /// TokenProviderComponent gives), which the exchange's token contracts name with the coin's id.
+    /// </summary>
+    private string CoinIdOf(string chain, string id) =>
+        Section("exchange")["tokenContracts"]?.AsObject().FirstOrDefault(token => token.Key.StartsWith(chain + "/") && Same(token.Value, id)).Key?[(chain.Length + 1)..] ?? id;
 
     /// <summary>Whether the provider swaps the coin of one chain to the coin of the other (a pair it lists, either way when bidirectional).</summary>
     private static bool Swaps(JsonObject provider, string fromChain, string fromCoin, string toChain, string toCoin) =>
