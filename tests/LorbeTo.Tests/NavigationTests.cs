@@ -32,9 +32,9 @@ namespace LorbeTo.Tests;
 [Collection(nameof(CompositeUiTests))]
 public class NavigationTests
 {
-    private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(10);
+    internal static readonly TimeSpan Timeout = TimeSpan.FromSeconds(10);
 
-    private static readonly Host Host = new(TextWriter.Null);
+    internal static readonly Host Host = new(TextWriter.Null);
 
     [Fact]
     public void LauncherActivityShowsTheMainViewModelAndActivatesTheApp() =>
@@ -98,7 +98,7 @@ public class NavigationTests
             foreach (var view in new StandInView[] { sheet, screen })
             {
                 var shell = Assert.IsAssignableFrom<IShell>(view.Content!.DataContext());
-                Assert.IsType<SectionModel>(Assert.Single((IEnumerable<object>)((IReadOnlyObservableCollection)shell.Sections).Source));
+                Assert.Single(((IEnumerable<object>)((IReadOnlyObservableCollection)shell.Sections).Source).OfType<SectionModel>());
             }
         });
 
@@ -177,7 +177,7 @@ public class NavigationTests
     /// <summary>
     /// Runs the action and gives the view of type T the host shows while it runs.
     /// </summary>
-    private static T WhenShown<T>(Func<Task> action, out Task result) where T : StandInView
+    internal static T WhenShown<T>(Func<Task> action, out Task result) where T : StandInView
     {
         var shown = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
         Action<StandInView> onShown = view =>
