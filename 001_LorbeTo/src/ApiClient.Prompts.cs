@@ -18,8 +18,9 @@ internal static partial class ApiClient
 
     /// <summary>
     /// Shows the prompt of the version check: an alert with the title and message (ShowAlertRequest
-    /// on the application); the alert sheet has no place for the kind of its buttons or their text,
-    /// so those are not passed on. Null when nothing presents alerts.
+    /// on the application). Its only caller passes no button text and a kind (abhz) that none of the
+    /// sheet's presentations reads, so the alert keeps its own button. Null when nothing presents
+    /// alerts.
     /// </summary>
     public static ValueTask<bool?> fly(IDordelixApplication application, LocalizedString title, LocalizedString message, PresentationKind kind, bool isCancelable,
         LocalizedString buttonText, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
