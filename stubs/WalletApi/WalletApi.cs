@@ -87,7 +87,6 @@ internal sealed partial class WalletApi
         "5dfc36b1-900a-47e1-823d-9c96c9b05f5d" => Data(TokenCollectionHolds(p!)),
         "472247c6-634c-4ddd-8a09-57f94d32b131" => Data(DAppConfig(Text(p!["host"]))),
         "diagnostics" => Data(TakeReport(p!)),
-        "known-addresses" => Data(Strings(p!["addresses"]).Any(address => Find(address) != null)),
         "24c43f31-6d1f-4d78-bd20-1c611281b53a" => Data(SyncedRecords(p!)),
         "d7a2a97c-f0e7-4e83-afec-8952ecb8e216" => Data(SaveSyncedRecords(p!)),
         _ => NetworkJob(path, p)

@@ -92,17 +92,6 @@ public sealed class ApiServiceHandlerTests
             $"{root.GetProperty("device").GetRawText()} {root.GetProperty("preferences").GetRawText()}");
     }
 
-    [Fact]
-    public async Task KnownAddressCheckSendsTheAddressesTexts()
-    {
-        var address = StakingTests.CreateAddress("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d");
-
-        var (known, asked) = await AskAsync("known-addresses", false, api => api.TryInvoke(new AddressListRequest(new[] { address }), null, default).AsTask());
-
-        Assert.Equal($$"""{"addresses":["{{address.Value}}"]}""", asked);
-        Assert.False(known);
-    }
-
     /// <summary>
     /// Starts the app with the wallet API on this machine answering the endpoint with data, asks the
     /// started app's API service, and gives its answer with the "params" the endpoint got.
