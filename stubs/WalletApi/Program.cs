@@ -12,10 +12,11 @@
 //   POST /graphql, /graphql/beam    GraphQL: {"query", "variables"} -> {"data": {"result": …}, "errors": […]}
 //   POST /graphql/<network id>/<list>  the NFT indexer's lists (coins, flagged-coins, assets, forced-assets, listings, collections)
 //   POST /api/<project>/envelope/   crash reports (LORBETO_SENTRY_DSN), printed (CrashReports.cs)
+//   GET /app/<key> (WebSocket)      the realtime channels (LORBETO_REALTIME, ws://<this server>): a job's late addresses pushed on job.<id> (RealtimeChannels.cs)
 // Each answer is computed from the request and the data file it ships (wallet-api.json, or the file
-// given with --data): addresses with their balances and assets, currency rates and coin prices,
-// names and their addresses, fee tiers, pools with their offers and rewards, the remote
-// configuration. What the file doesn't know gets what the service gives for something it doesn't
+// given with --data): addresses with their balances and assets (and whether a job answers them
+// late), currency rates and coin prices, names and their addresses, fee tiers, pools with their
+// offers and rewards, the remote configuration. What the file doesn't know gets what the service gives for something it doesn't
 // know: an empty balance, a zero, an empty list, or a not-found error. Claims, session answers,
 // visibility changes and the wallets' synced records are kept while it runs.
 using System.Text.Json.Nodes;
@@ -27,6 +28,8 @@ var builder = WebApplication.CreateSlimBuilder(args);
 builder.WebHost.UseUrls(builder.Configuration["urls"] ?? "http://127.0.0.1:5080");
 builder.Logging.SetMinimumLevel(LogLevel.Warning);
 var app = builder.Build();
+app.UseWebSockets();
+app.Map("/app/{key}", new RealtimeChannels(api.LateUpdates).Serve);
 app.MapPost("/api/{project}/envelope", CrashReports.Receive);
 app.MapPost("/{**path}", async (HttpContext context, string? path) =>
 {

@@ -12,6 +12,8 @@ internal sealed partial class WalletApi
     private readonly JsonObject _data;
     private readonly Dictionary<string, JsonObject> _addresses = new(StringComparer.OrdinalIgnoreCase);
     private readonly Lock _lock = new();
+    /// <summary>The late addresses of each job (job id, chain, address), and whether the job's channel has had them pushed.</summary>
+    private readonly Dictionary<(string Job, string Chain, string Address), bool> _late = new();
     private int _lastId;
 
     public WalletApi(JsonObject data)
@@ -333,10 +335,14 @@ internal sealed partial class WalletApi
     /// <summary>
     /// The balances and collectibles job: for each chain asked, each address's balances (base units,
     /// with the coin's price) and its collectibles (count and floor price); none for an address the
-    /// data doesn't hold. Every address is answered at once, so the job is done with its first answer.
+    /// data doesn't hold. An address the data says is answered late ("late": true) or whose chain's
+    /// job fails late ("lateError") is left out and kept under the job's id until LateUpdates pushes
+    /// it on the job's channel; then a late one is answered too. Without late addresses the job is
+    /// done with its first answer.
     /// </summary>
     private JsonObject Jobs(JsonNode p)
     {
+        var id = Text(p["jobId"]) is { Length: > 0 } jobId ? jobId : $"job-{++_lastId}";
         var chains = new JsonArray();
         foreach (var group in p["addresses"]!.AsArray())
         {
@@ -345,25 +351,67 @@ internal sealed partial class WalletApi
             foreach (var address in Strings(group["addresses"]))
             {
                 var entry = Find(address) is { } known && Text(known["chain"]) == chain ? known : null;
-                var balances = new JsonArray();
-                foreach (var balance in entry?["balances"]?.AsArray() ?? [])
-                {
-                    var coin = Text(balance!["coin"]);
-                    balances.Add(new JsonObject { ["id"] = coin, ["balance"] = balance["balance"]!.DeepClone(), ["price"] = CoinOf(chain, coin)?["price"]?.DeepClone() });
-                }
-
-                var assets = entry?["collectibles"];
-                addresses.Add(new JsonObject
-                {
-                    ["address"] = address, ["balances"] = balances, ["totalAssets"] = assets?["count"]?.DeepClone() ?? 0,
-                    ["floorPrice"] = assets?["floorPrice"]?.DeepClone(), ["coinId"] = assets?["coin"]?.DeepClone()
-                });
+                // A late address is answered once pushed; one whose chain fails late, never.
+                var late = entry?["late"]?.GetValue<bool>() == true || entry?["lateError"] != null;
+                if (late && (entry!["lateError"] != null || !_late.GetValueOrDefault((id, chain, address))))
+                    _late.TryAdd((id, chain, address), false);
+                else
+                    addresses.Add(JobAddress(chain, address, entry));
             }
 
             chains.Add(new JsonObject { ["type"] = "updated", ["chain"] = chain, ["addresses"] = addresses });
         }
 
-        return new JsonObject { ["job"] = new JsonObject { ["id"] = Text(p["jobId"]) is { Length: > 0 } id ? id : $"job-{++_lastId}" }, ["chains"] = chains };
+        return new JsonObject { ["job"] = new JsonObject { ["id"] = id }, ["chains"] = chains };
+    }
+
+    /// <summary>An address of a job's chain: its balances (base units, with the coin's price) and its collectibles (count and floor price).</summary>
+    private JsonObject JobAddress(string chain, string address, JsonObject? entry)
+    {
+        var balances = new JsonArray();
+        foreach (var balance in entry?["balances"]?.AsArray() ?? [])
+        {
+            var coin = Text(balance!["coin"]);
+            balances.Add(new JsonObject { ["id"] = coin, ["balance"] = balance["balance"]!.DeepClone(), ["price"] = CoinOf(chain, coin)?["price"]?.DeepClone() });
+        }
+
+        var assets = entry?["collectibles"];
+        return new JsonObject
+        {
+            ["address"] = address, ["balances"] = balances, ["totalAssets"] = assets?["count"]?.DeepClone() ?? 0,
+            ["floorPrice"] = assets?["floorPrice"]?.DeepClone(), ["coinId"] = assets?["coin"]?.DeepClone()
+        };
+    }
+
+    /// <summary>
+    /// What the realtime channel (RealtimeChannels) pushes on channel a moment after it gets a
+    /// subscriber: on job.&lt;id&gt;, for each chain with late addresses of the job not pushed yet,
+    /// an "updated" message with their entries, and an "error" message with each "lateError", each
+    /// under both jobs' event names. From then on the job's fetches answer the late ones.
+    /// </summary>
+    public List<(string Event, string Data)> LateUpdates(string channel)
+    {
+        lock (_lock)
+        {
+            var messages = new List<JsonObject>();
+            foreach (var chain in _late.Keys.Where(late => "job." + late.Job == channel && !_late[late]).GroupBy(late => late.Chain).ToList())
+            {
+                var addresses = new JsonArray();
+                foreach (var late in chain)
+                {
+                    _late[late] = true;
+                    if (Find(late.Address)!["lateError"] is { } error)
+                        messages.Add(new JsonObject { ["type"] = "error", ["chain"] = chain.Key, ["message"] = error.DeepClone() });
+                    else
+                        addresses.Add(JobAddress(chain.Key, late.Address, Find(late.Address)));
+                }
+
+                if (addresses.Count > 0)
+                    messages.Add(new JsonObject { ["type"] = "updated", ["chain"] = chain.Key, ["addresses"] = addresses });
+            }
+
+            return messages.SelectMany(message => new[] { ("balances.updated", message.ToJsonString()), ("asset-balances.updated", message.ToJsonString()) }).ToList();
+        }
     }
 
     /// <summary>The games whose name holds the filter's name, a page of limit games at a time.</summary>
