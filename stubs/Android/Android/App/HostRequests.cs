@@ -7,8 +7,9 @@
 // layout, ViewDordelixExtensions.getView asks the host's ViewFactory for the view of a layout,
 // DordelixUtils.appVersion answers the app package's version name (1.0) and counts the asks
 // (AppVersionAsked), the app library's CoreUtils.isInDarkMode() answers whether the night bits of
-// the app's configuration (Configuration.Current) say night, and the app's CoreUtils.showToast is
-// kept in Pending (the toast's text and length) for the host to show.
+// the app's configuration (Configuration.Current) say night, the app's CoreUtils.showToast is
+// kept in Pending (the toast's text and length) for the host to show, and the app's
+// PusherUtils.openChannel opens a realtime channel (Com.Pusher.PusherChannel).
 using System.Collections.Concurrent;
 using Android.Runtime;
 using Java.Interop;
@@ -66,12 +67,16 @@ namespace Android.App
                     return null;
                 case Views + "ViewDordelixExtensions.getView":
                     return ViewFactory?.Invoke (Peer (args [0]), args [1].Int32);
+                case "com/selnerex/wallet/pusher/PusherUtils.openChannel":
+                    return Com.Pusher.PusherChannel.Open (Text (args [0]), Text (args [1]), Text (args [2]), Text (args [3]), Peer (args [4]));
                 default:
                     return null;
             }
         }
 
         static IJavaObject? Peer (JniArgumentValue value) => Java.Lang.Object.GetObject<IJavaObject> (value.Reference, JniHandleOwnership.DoNotTransfer);
+
+        static string? Text (JniArgumentValue value) => JNIEnv.GetString (value.Reference, JniHandleOwnership.DoNotTransfer);
     }
 
     // Layout: the layout of the started activity's class.

@@ -3,8 +3,11 @@
 // stand-in hands out its own non-zero handles for the objects it makes in Java's place, and for
 // the objects managed code creates, as their Java peer), and GetObject finds the managed peer
 // registered under a non-zero handle until it is disposed (one managed code created, while it
-// lives).
+// lives). Asked for an interface that the registered peer does not implement, GetObject makes the
+// invoker that the interface's [Register] names (looked up in the interface's assembly) over the
+// handle, as Mono.Android does for a Java object.
 using System.Collections.Concurrent;
+using System.Reflection;
 using Android.Runtime;
 using Java.Interop;
 
@@ -55,9 +58,12 @@ namespace Java.Lang
         {
             if (handle == IntPtr.Zero)
                 return null;
-            if (Peers.TryGetValue (handle, out var peer) || ManagedPeers.TryGetValue (handle, out var weak) && weak.TryGetTarget (out peer))
+            if (!(Peers.TryGetValue (handle, out var peer) || ManagedPeers.TryGetValue (handle, out var weak) && weak.TryGetTarget (out peer)))
+                return null;
+            if (peer is T || !typeof (T).IsInterface)
                 return peer as T;
-            return null;
+            var invoker = typeof (T).GetCustomAttribute<RegisterAttribute> (false)?.Connector is { Length: > 0 } name ? typeof (T).Assembly.GetType (name) : null;
+            return invoker == null ? null : (T) Activator.CreateInstance (invoker, handle, transfer)!;
         }
 
         public static T? GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
