@@ -93,12 +93,13 @@ internal sealed partial class BalanceApiProvider : IApiHandlerComponent<ApiOwner
             {
                 // A false fetch result means some requests are still open, so this waits on each
                 // one until pushed messages complete it or the 45-second timeout cancels the wait;
-                // cancellation is swallowed so the final fetch below can still run.
+                // cancellation is swallowed so the final fetch below can still run, and a request
+                // failed by its chain's error is its own, so the other chains keep waiting.
                 if (subscription.IsInitialized &&
                     !await FetchBalancesAsync(provider, token, request, jobChains.GetJobId(), throttle, false, metadata, cancellationToken).ConfigureAwait(false))
                 {
                     foreach (var item in request.ResultsByKey)
-                        await ShellRefreshHelper.IgnoreCancellation(item.Value.WaitAsync(cancellationToken)).ConfigureAwait(false);
+                        await ShellRefreshHelper.AwaitSafe(item.Value.WaitAsync(cancellationToken)).ConfigureAwait(false);
                 }
 
                 // Only the local 45-second timeout fired, not the caller's token, so one last

@@ -47,8 +47,7 @@ public sealed class RealtimeChannelTests
         });
     }
 
-    [Fact(Skip = "fault: BalanceApiProvider.cs:101 waits on each request with IgnoreCancellation, which rethrows the pushed error; the batch fails and " +
-        "ApiRequestDecorator fails the other chain's request with it (AwaitSafe, as AssetBalanceApiHandler waits, keeps it waiting)")]
+    [Fact]
     public async Task AnErrorPushFailsOnlyItsChainsRequestWithThePushedText()
     {
         // Both addresses pending after the first answer; the error is for the first request's chain, the one the job waits on first.
