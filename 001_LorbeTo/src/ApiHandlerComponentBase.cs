@@ -196,7 +196,7 @@ internal abstract partial class ApiHandlerComponentBase<TItem> : IHasPriority, I
                 // The resized copy is published as a new array, so readers looping over an older
                 // array never see it change under them.
                 lock (this) {
-                    var handlers = oldHandlers;
+                    var handlers = GetHandlers();
                     Array.Resize(ref handlers, handlers.Length + 1);
                     handlers[handlers.Length - 1] = MetadataKeys.GetHandler(id, null);
                     SetHandlers(handlers);
