@@ -10,7 +10,7 @@ internal partial class ApplicationApiHandler
     {
         // The cheap slash check runs first so strings without any '/' skip the allocation and
         // parse.
-        if (url.Span.LastIndexOf('/') >= 0 && Uri.TryCreate(ValueConverter.AsString(url), UriKind.Absolute, out var result) && result.Segments.Length > 0)
+        if (url.Span.LastIndexOf('/') >= 0 && Uri.TryCreate(ValueConverter.AsString(url), UriKind.Absolute, out var result) && result.Segments.Length > 1)
         {
             // Links in the app's own lorbeto scheme are refused here, with both outputs cleared.
             if (result.Scheme == "lorbeto")
