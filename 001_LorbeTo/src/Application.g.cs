@@ -166,7 +166,7 @@ internal static partial class ApplicationExtensions
     public static ValueTask<NameResult> InvokeGetNamed(this BalanceService service, ComponentTarget target, string key, bool flag, string name, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var command = new NamedRequest(target, key, flag, name);
-        return DordelixExtensions.TryInvoke<BalanceService, NamedRequest, ValueTask<NameResult>>(service, command, metadata, cancellationToken);
+        return DordelixExtensions.InvokeAsync<BalanceService, NamedRequest, NameResult>(service, command, metadata, cancellationToken);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
