@@ -32,7 +32,7 @@ internal sealed partial class AssetBalanceApiHandler : VelvoTix.Api.Interfaces.I
         // Shared throttle so rapid update and unsubscribe messages do not start overlapping job
         // fetches.
         var throttle = new AsyncThrottle(400);
-        var linkedCancellationTokenSource = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken);
+        using var linkedCancellationTokenSource = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken);
         try
         {
             linkedCancellationTokenSource.CancelAfter(BalanceApiProvider.JobTimeout);

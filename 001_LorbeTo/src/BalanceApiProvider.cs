@@ -83,7 +83,7 @@ internal sealed partial class BalanceApiProvider : IApiHandlerComponent<ApiOwner
         // The throttle is shared by every fetch in this call, both the direct ones and those
         // triggered by messages, so bursts of updates do not flood the backend.
         var throttle = new RequestThrottle(400);
-        var cancellation = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken);
+        using var cancellation = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken);
         try
         {
             cancellation.CancelAfter(RequestTimeout);
