@@ -98,7 +98,7 @@ internal sealed partial class AuthApiHandler : IApiHandlerDecorator<ApiOwner, Ap
                 if (!tmp.IsEmpty)
                 {
                     var accessToken = await refreshOidc($"client_id={_oidcClientId}&redirect_uri={_oidcClientRedirectUrl}&grant_type=refresh_token&refresh_token={tmp.Target.ToString()}").ConfigureAwait(false);
-                    _refreshTokenExpired = true;
+                    _refreshTokenExpired = accessToken == null;
                     if (accessToken != null)
                         return accessToken;
                 }
