@@ -88,7 +88,7 @@ internal static partial class CipherHelper
                 var dataHolder = state.data.fnd();
                 try
                 {
-                    CipherHelper.ApplyCipherWithIv(keyHolder.eci, span.Slice(0, 16), dataHolder.eci, span.Slice(16), false);
+                    CipherHelper.ApplyCipherWithIv(keyHolder.eci, span.Slice(0, 16), dataHolder.eci, span.Slice(16), true);
                 }
                 finally
                 {
