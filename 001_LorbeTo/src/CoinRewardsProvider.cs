@@ -120,7 +120,7 @@ internal sealed class CoinRewardsProvider : IApiHandlerComponent<ApiOwner>,
             {
                 // The first matching address wins if the request holds duplicates.
                 if (address.Value == value)
-                    return ApiRequestChecks.GetNameOrDefault(address, default(string))!;
+                    return ApiRequestChecks.GetNameOrDefault(address, value)!;
             }
 
             // Addresses that are not in the request fall back to the raw value.

@@ -240,6 +240,7 @@ public sealed class StakingTests
         {
             Address mine = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), polkadot, null!, null)!;
             mine.Metadata.Set(AppMetadataKeys.AddressName, "Savings", null);
+            Address unnamed = NetworkAddress.FromPublicKey(Convert.FromHexString("8eaf04151687736326c9fea17e25fc5287613693c912909cb226aa4794f26a48"), polkadot, null!, null)!;
             string? asked = null;
             var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
             {
@@ -250,7 +251,7 @@ public sealed class StakingTests
                     allocationData = new
                     {
                         byPools = new[] { new { id = "pool-1", amount = "30000000000" }, new { id = "pool-2", amount = "10000000000" } },
-                        byAddresses = new[] { new { id = mine.Value, amount = "40000000000" } }
+                        byAddresses = new[] { new { id = mine.Value, amount = "40000000000" }, new { id = unnamed.Value, amount = "0" } }
                     },
                     globalStatistics = new { totalPools = 12, totalStake = "1000000000000", totalMembers = (int?)null },
                     rewardsData = new
@@ -265,7 +266,7 @@ public sealed class StakingTests
             using var _ = listener;
             var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new CoinRewardsProvider());
 
-            var info = await service.TryInvoke(new CoinRewardsRequest([mine]));
+            var info = await service.TryInvoke(new CoinRewardsRequest([mine, unnamed]));
             await server;
 
             Assert.Equal("/498ed92a-dd3f-4fd5-99d4-e188c6705d08 " + mine.Value, asked);
@@ -275,7 +276,7 @@ public sealed class StakingTests
             Assert.Equal(4m, (decimal)info.PoolAllocations.Total);
             Assert.Equal(["pool-1", "pool-2"], info.PoolAllocations.Names);
             Assert.Equal([3f, 1f], info.PoolAllocations.Amounts);
-            Assert.Equal(["Savings"], info.AddressAllocations.Names);
+            Assert.Equal(["Savings", unnamed.Value], info.AddressAllocations.Names);
             Assert.Equal("Week", info.Timeframes["7d"]);
         }
         finally
