@@ -48,9 +48,9 @@ internal sealed partial class CollectionResponseOptions : IWrapper<object>
     /// </summary>
     public bool HasOptions() => HasFilters() || HasSorting() || totalCount.HasValue;
 
-    public bool HasFilters() => FilterGroups.Count > 1;
+    public bool HasFilters() => FilterGroups.Count > 0;
 
-    public bool HasSorting() => Sorting.Count > 1;
+    public bool HasSorting() => Sorting.Count > 0;
 
     public IDecorable<CollectionResponseOptions> Model => this;
 
@@ -91,7 +91,7 @@ internal sealed partial class CollectionResponseOptions : IWrapper<object>
         builder.Append(", HasSorting = ");
         builder.Append(HasSorting().ToString());
         builder.Append(", Model = ");
-        builder.Append(Model);
+        builder.Append(Model.GetType().Name);
         return true;
     }
 
