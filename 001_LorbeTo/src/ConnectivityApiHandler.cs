@@ -298,12 +298,16 @@ internal sealed class ConnectivityApiHandler : IApiHandlerComponent<IDordelixApp
     {
         if (permission == null)
             return null;
-        if (_dictionary.TryGetValue(permission.Name, out var value))
-            return value;
+        lock (_dictionary)
+        {
+            if (_dictionary.TryGetValue(permission.Name, out var value))
+                return value;
+        }
         // The lookup uses the third argument true, and a failed lookup is cached as null.
         string readOnlyName = permission.Name + "_READONLY";
         NetworkFlags? readOnlyFlag = NetworkFlags.TryGetByName(readOnlyName, null, true);
-        _dictionary[permission.Name] = readOnlyFlag;
+        lock (_dictionary)
+            _dictionary[permission.Name] = readOnlyFlag;
         return readOnlyFlag;
     }
 
