@@ -73,6 +73,9 @@ sealed class CurveHandle : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasDisposed
     public override ApiResult3 CreateSigningContext(ManagedType type)
     {
         ThrowIfDisposed();
+        // The public key is made from the private key, so it is filled before the copy drops it.
+        if (_node.HasPublicKey == 0)
+            NativeMemory.FillPublicKey(in _node);
         // HdNode is a struct, so this copy's pointers can be cleared without touching _node.
         var node = GetNode();
         node.PrivateKey = IntPtr.Zero;
@@ -80,11 +83,6 @@ sealed class CurveHandle : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasDisposed
         // The signing context gets its own 32-byte public key buffer and no private key or chain
         // code, so freeing either one does not free the other's memory.
         node.PublicKey = NativeMemory.Duplicate(node.PublicKey, 32);
-        if (node.HasPublicKey != 0)
-        {
-            node.HasPublicKey = 1;
-            NativeMemory.FillPublicKey(in node);
-        }
 
         var request = new FeeEstimateRequest(in node, Curve, Encode(CreateView(), type), type, GetNodeConfig(), null);
         // The derived request is tracked against this handle.
@@ -96,6 +94,7 @@ sealed class CurveHandle : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasDisposed
 
     public override ApiKey Clone()
     {
+        ThrowIfDisposed();
         var node = default(HdNode);
         // The serialized node goes through a stack buffer that is wiped in the finally block
         // whether or not serialization succeeds.
