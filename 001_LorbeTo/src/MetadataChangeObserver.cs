@@ -74,6 +74,8 @@ internal sealed class MetadataChangeObserver :
                 items.Add(entry);
         }
 
+        _clearComponents.TryInvoke(request, owner, members, cancellationToken);
+
         // Every observed key is pushed its value as computed by the key with a null state, because
         // a clear affects all keys at once.
         foreach (var item in items)
