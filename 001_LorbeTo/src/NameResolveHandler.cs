@@ -107,9 +107,9 @@ internal sealed class NameResolveHandler : IDecoratorComponentBase, IHasComponen
         CancellationToken cancellationToken)
     {
         using var _ = syncGate.EnterScope();
-        // Completed and pending tasks are reused, and only faulted ones are replaced. A successful
+        // Completed and pending tasks are reused, and only faulted or cancelled ones are replaced. A successful
         // resolution stays cached for the life of this handler.
-        if (!pendingRequests.TryGetValueAlternate(request.Span, out var cached) || ShellRefreshHelper.IsFaulted(cached))
+        if (!pendingRequests.TryGetValueAlternate(request.Span, out var cached) || ShellRefreshHelper.IsFaulted(cached) || cached.IsCanceled)
         {
             // The cancellation token of the first caller is bound to the shared task, so its
             // cancellation also affects the other callers waiting on that task.

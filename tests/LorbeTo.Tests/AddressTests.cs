@@ -118,6 +118,9 @@ public sealed class AddressTests : ServiceTestBase
             Assert.True(data.Components.TryAdd(component));
         IDordelixService<ApiContext>.Initialize(data);
 
+        // A lookup its caller cancelled is not kept: the next caller resolves the name.
+        await Assert.ThrowsAnyAsync<OperationCanceledException>(async () =>
+            (await ApiClient.ParseAsync(data, "alice.dot", null, default, null, default, null, new CancellationToken(true))).Dispose());
         using (var resolved = await ApiClient.ParseAsync(data, "alice.dot", null, default, null, default, null, default))
         {
             var address = Assert.Single(resolved);
