@@ -43,7 +43,8 @@ internal sealed class NativeApiHandlerComponent : IApiHandlerComponent<IDordelix
 
         // The text is escaped before the thread switch, so the main thread only receives the
         // finished URL.
-        url = Uri.EscapeUriString(url);
+        if (!Uri.IsWellFormedUriString(url, UriKind.RelativeOrAbsolute))
+            url = Uri.EscapeUriString(url);
         await application.SwitchToMainAsync();
         TryOpenUrl(url);
     }
