@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using VelvoTix.Api.Interfaces;
@@ -98,11 +99,22 @@ internal sealed partial class ObservableApiComponent : IApiHandlerComponent<ApiC
         // One batch update for the whole load, so observers get the added wallets together rather
         // than one change per wallet.
         using var batch = observableItems.BatchUpdate();
-        foreach (var keyValuePair in entries)
+        var added = new List<Wallet>();
+        try
         {
-            var wallet = await LoadItemAsync(context, keyValuePair.Key, false, null, default).ConfigureAwait(false);
-            observableItems.Add(wallet);
-            await ApiClient.InitializeWalletAsync(wallet, null, default).ConfigureAwait(false);
+            foreach (var keyValuePair in entries)
+            {
+                var wallet = await LoadItemAsync(context, keyValuePair.Key, false, null, default).ConfigureAwait(false);
+                observableItems.Add(wallet);
+                added.Add(wallet);
+                await ApiClient.InitializeWalletAsync(wallet, null, default).ConfigureAwait(false);
+            }
+        }
+        catch
+        {
+            foreach (var item in added)
+                observableItems.Remove(item);
+            throw;
         }
 
         return registry;

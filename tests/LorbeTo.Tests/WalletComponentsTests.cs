@@ -6,6 +6,7 @@ using VelvoTix.App.Interfaces;
 using VelvoTix.Collections;
 using VelvoTix.Collections.Interfaces;
 using VelvoTix.Common.Interfaces;
+using VelvoTix.Components.Interfaces;
 using VelvoTix.Extensions;
 using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Serialization;
@@ -50,6 +51,24 @@ public sealed class WalletComponentsTests : ServiceTestBase
         Assert.Null(await ApiClient.GetCacheKeyAsync(wallet, true, null, default));
         wallet.Metadata.Set(AppMetadataKeys.jia, "k1");
         Assert.Equal("k1", await ApiClient.GetCacheKeyAsync(wallet, false, null, default));
+    }
+
+    [Fact]
+    public async Task StoredWalletsAreListedOnceWhenALoadThatFailedIsRetried()
+    {
+        var (_, storage, sqlite) = await StartServicesAsync();
+        await using var _ = sqlite;
+        var context = new DataServiceOwner();
+        context.Components.TryAdd(new ObservableApiComponent());
+        context.Components.TryAdd(new ComponentsFailingOnce());
+        IDordelixService<ApiContext>.Initialize(context);
+        var wallets = (ApiRegistry)await storage.InvokeAsync<HandlerTarget, TypeRequest, IStoreComponent>(new TypeRequest(typeof(ApiRegistry), ApiFeature.Wallets, "wallets"));
+        await wallets.SetAsync("w5", "1");
+        await wallets.SetAsync("w6", "1");
+
+        // The second wallet fails to load once: the next request loads the list again, each wallet once.
+        await Assert.ThrowsAsync<InvalidOperationException>(() => ApiClient.GetWalletsAsync(context, null, default).AsTask());
+        Assert.Equal(["w5", "w6"], (await ApiClient.GetWalletsAsync(context, null, default)).Select(wallet => wallet.Id).Order());
     }
 
     [Fact]
@@ -306,6 +325,16 @@ public sealed class WalletComponentsTests : ServiceTestBase
             Calls++;
             return new(PooledReadOnlyList.Get<Address>(NetworkAddress2.Parse(request.Text.Span, request.Network!, request.Text.ToString(), null!, null!)));
         }
+    }
+
+    /// <summary>The wallet's components (ComponentListApiHandler), failing once for the second wallet loaded.</summary>
+    private sealed class ComponentsFailingOnce : IApiHandlerComponent<ApiContext, ComponentsApiRequest, ValueTask<PooledReadOnlyList<IComponent<Wallet>>>>
+    {
+        private int _calls;
+
+        public ValueTask<PooledReadOnlyList<IComponent<Wallet>>> TryInvoke(ComponentsApiRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata,
+            CancellationToken cancellationToken) =>
+            ++_calls == 2 ? throw new InvalidOperationException("not loaded") : new ComponentListApiHandler().TryInvoke(request, owner, metadata, cancellationToken);
     }
 
     /// <summary>Stands for the wallet list the data service keeps (ObservableApiComponent).</summary>
