@@ -11,12 +11,12 @@ internal sealed partial class OfferIdApiHandler : IApiHandlerComponent<ApiOwner>
 {
     /// <summary>
     /// Asks the wallet API whether the request's offer is still available; a coin of another network
-    /// than the main or test one gets no status, no call and false.
+    /// than the main or test one is not supported: no call and false.
     /// </summary>
     public ValueTask<bool> TryInvoke(CoinApiRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         string message = null!;
-        if (ValidateRequest(request, ref message) == null)
+        if (ValidateRequest(request, ref message) != null)
             return default;
         var flags = default(EnumFlags<ApiFlags>);
         var body = GetOfferRequestInfo(request, out var id, out var requestType, out var responseType, ref flags);
@@ -25,12 +25,12 @@ internal sealed partial class OfferIdApiHandler : IApiHandlerComponent<ApiOwner>
     }
 
     /// <summary>
-    /// Returns null, no status, for a coin of neither the main nor the test network; a coin of
-    /// either gets a status.
+    /// Returns null, meaning no objection, for a coin of the main or test network; a coin of any
+    /// other network is reported as not supported.
     /// </summary>
     public ApiStatus? ValidateRequest(CoinApiRequest request, ref string message)
     {
-        if (!ApiRequestChecks.IsMainNetwork(((INetworkRequest)request.GetCoin()).Network) && !ApiRequestChecks.IsTestNetwork(((INetworkRequest)request.GetCoin()).Network))
+        if (ApiRequestChecks.IsMainNetwork(((INetworkRequest)request.GetCoin()).Network) || ApiRequestChecks.IsTestNetwork(((INetworkRequest)request.GetCoin()).Network))
             return null;
         return ApiStatus.NotSupported;
     }
