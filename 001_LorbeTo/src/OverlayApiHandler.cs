@@ -24,7 +24,7 @@ internal sealed class OverlayApiHandler : IApiHandlerComponent<ApiContext>
         await using var session = await ApiClient.GetServicesContainer(IDordelixService<ApiContext2>.Instance, metadata)
                                                  .WaitAccessAsync(ApiFeature.WalletsRead | ApiFeature.WalletsManagement | ApiFeature.AddressesManagement, metadata, cancellationToken)
                                                  .ConfigureAwait(false);
-        if (innerRequest.Metadata.Get(MetadataKeys2.AddToExistingWallet, false))
+        if (innerRequest is AddressesSource existingSource && innerRequest.Metadata.Get(MetadataKeys2.AddToExistingWallet, false))
         {
             var wallets = await ApiClient.GetWalletsAsync(context, metadata, cancellationToken).ConfigureAwait(false);
             // Only the first wallet that passes CanAddAddresses receives the addresses; later
@@ -34,7 +34,7 @@ internal sealed class OverlayApiHandler : IApiHandlerComponent<ApiContext>
                 if (!ApiRequestChecks.CanAddAddresses(existingWallet))
                     continue;
 
-                await ApiClient.AddAddressesAsync(existingWallet, ((AddressesSource)innerRequest).Addresses.AsPooledReadOnlyList(), metadata, cancellationToken)
+                await ApiClient.AddAddressesAsync(existingWallet, existingSource.Addresses.AsPooledReadOnlyList(), metadata, cancellationToken)
                                .ConfigureAwait(false);
                 // Commits here because this path returns before the commit at the end of the
                 // method.
