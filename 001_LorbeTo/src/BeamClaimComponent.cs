@@ -48,7 +48,7 @@ internal sealed class BeamClaimComponent : IApiHandlerComponent<ApiOwner>, IApiP
         }
 
         // The optional text serves as the base URL and the endpoint path is joined onto it.
-        url = Path.Join(request.GetOptionalText(), "/graphql/beam");
+        url = Path.Join(request.GetOptionalText().TrimEnd('/'), "/graphql/beam");
         return ApiStatus.Supported;
     }
 

@@ -219,7 +219,7 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
         if (!ApiRequestChecks.awih(request))
             return null;
 
-        path = System.IO.Path.Join(request.PoolId, "/graphql/beam");
+        path = System.IO.Path.Join(request.PoolId.TrimEnd('/'), "/graphql/beam");
         return ApiStatus.bjtm;
     }
 

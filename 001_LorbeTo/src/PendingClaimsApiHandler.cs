@@ -33,9 +33,9 @@ internal sealed class PendingClaimsApiHandler : IApiHandlerComponent<ApiOwner>, 
         if (!ApiRequestChecks.IsSupported(request))
             return null;
 
-        // Path.Join adds a separator only when needed, so a base text with or without a trailing
-        // slash gives a single slash before graphql.
-        uri = Path.Join(request.GetText(), "/graphql/beam");
+        // Trailing slashes are trimmed from the base text before Path.Join, so a base text with or
+        // without a trailing slash gives a single slash before graphql.
+        uri = Path.Join(request.GetText().TrimEnd('/'), "/graphql/beam");
         return ApiStatus.Success;
     }
 
