@@ -77,8 +77,8 @@ internal sealed class PoolApiHandler : IApiHandlerComponent<ApiOwner>, IApiProvi
         bool hasMyBonding = pool.ContainsMember(request.GetAddresses());
         var data = new[]
         {
-            new MetricValue(MetricKeys.MyPendingRewards, ValueConverter.ToBigDecimal(pool.TotalMemberReward, rank, true, true, true)),
-            new MetricValue(MetricKeys.TotalPendingRewards, hasMyBonding ? ValueConverter.ToBigDecimal(pool.LastMemberReward, rank, true, true, true) : BigDecimal.Zero),
+            new MetricValue(MetricKeys.MyPendingRewards, hasMyBonding ? ValueConverter.ToBigDecimal(pool.LastMemberReward, rank, true, true, true) : BigDecimal.Zero),
+            new MetricValue(MetricKeys.TotalPendingRewards, ValueConverter.ToBigDecimal(pool.TotalMemberReward, rank, true, true, true)),
         };
         // The asset id fills both id slots; amounts start at default and the asset flags are
         // parsed from their names.

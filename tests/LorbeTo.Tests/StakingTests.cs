@@ -33,8 +33,8 @@ public sealed class StakingTests
         Assert.Same(AssetType2.Open, pool.Status);
         Assert.Same(Dot, pool.Coin);
         // One of the addresses is a member: the members' last reward counts as theirs.
-        Assert.Equal((MetricKeys.MyPendingRewards, 0.3m), (pool.Metrics[0].Key, (decimal)pool.Metrics[0].Value));
-        Assert.Equal((MetricKeys.TotalPendingRewards, 0.1m), (pool.Metrics[1].Key, (decimal)pool.Metrics[1].Value));
+        Assert.Equal((MetricKeys.MyPendingRewards, 0.1m), (pool.Metrics[0].Key, (decimal)pool.Metrics[0].Value));
+        Assert.Equal((MetricKeys.TotalPendingRewards, 0.3m), (pool.Metrics[1].Key, (decimal)pool.Metrics[1].Value));
         // A validator with no name is named by its short address.
         var validator = Assert.Single(pool.Validators);
         Assert.Equal((nominator.ToShortFormat(), 0.05m), (validator.Name, validator.Commission));
@@ -53,7 +53,7 @@ public sealed class StakingTests
         var (pool, _) = await ViewPoolAsync(nominator, other, mine);
 
         Assert.Equal(BigDecimal.Zero, pool.StakedAmount);
-        Assert.Equal(BigDecimal.Zero, pool.Metrics[1].Value);
+        Assert.Equal(BigDecimal.Zero, pool.Metrics[0].Value);
         Assert.Equal(10m, (decimal)pool.Capacity);
     }
 
