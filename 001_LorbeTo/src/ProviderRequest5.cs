@@ -21,8 +21,6 @@ internal sealed class ProviderRequest5 : IWeb3Request, INetworkRequest, IWrapper
         Should.NotBeNull(source, "source");
         Should.NotBeNull(address, "address");
         Should.NotBeNull(payload, "payload");
-        Should.NotBeNull(title, "title");
-        Should.NotBeNull(url, "url");
         _address = address;
         _source = source;
         _payload = payload;
