@@ -199,7 +199,7 @@ internal static partial class RewardPercentHelper
 
     public static System.Type GetIsLoadingType()
     {
-        return typeof(WordItem);
+        return typeof(bool);
     }
 
 
@@ -302,7 +302,7 @@ internal static partial class RewardPercentHelper
 
     public static System.Type GetSecureTextType()
     {
-        return typeof(IconSource);
+        return typeof(WordItem);
     }
 
 
