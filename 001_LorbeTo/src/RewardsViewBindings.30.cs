@@ -653,7 +653,7 @@ internal sealed partial class RewardsViewBindings
         internal object ResolveActionParameterCyb(IBinding binding, View view, IDataContextBindingExtension<AddressInputModel> extension, IReadOnlyMetadataContext metadata)
         {
             // Reads ActionParameter rather than the Parameter property the other resolvers use.
-            return view.DataContext<AddressInputModel>().ActionParameter;
+            return view.DataContext<AddressInputModel>()?.ActionParameter;
         }
 
         internal void ViewVisibilityInverted(View view, bool value)
