@@ -56,6 +56,7 @@ internal sealed class RewardsViewModel : DisposableBindableModelBase, IHasReadOn
         {
             if (Equals(_locale, value)) return;
             _locale = value;
+            _nextRewards = null;
             // NextRewards is formatted with the locale, so it is raised as well.
             OnPropertyChanged(PropertyChangedArgsCache.NextRewardsArgs);
             OnPropertyChanged(PropertyChangedArgsCache.LocaleArgs);
@@ -92,8 +93,8 @@ internal sealed class RewardsViewModel : DisposableBindableModelBase, IHasReadOn
 
     /// <summary>
     /// Span is NextEpochTime minus LastEpochTime, in minutes; with no pool it is zero. For example,
-    /// 1440 and 600 give 840 minutes, about 14 hours. The first non-null result is kept in
-    /// _nextRewards and later reads return it.
+    /// 1440 and 600 give 840 minutes, about 14 hours. The result is kept in _nextRewards until
+    /// PoolInfo or Locale changes.
     /// </summary>
     public string? NextRewards => _nextRewards ??= Locale?
         .Format(TimeSpan.FromMinutes(PoolInfo?.NextEpochTime - PoolInfo?.LastEpochTime ?? 0), DurationFormat.Hours);
@@ -138,6 +139,7 @@ internal sealed class RewardsViewModel : DisposableBindableModelBase, IHasReadOn
             // none has its own setter.
             if (Equals(_poolInfo, value)) return;
             _poolInfo = value;
+            _nextRewards = null;
             OnPropertyChanged(PropertyChangedArgsCache.LastRewardsRawArgs);
             OnPropertyChanged(PropertyChangedArgsCache.NextRewardsArgs);
             OnPropertyChanged(PropertyChangedArgsCache.RewardsHoursArgs);

@@ -52,6 +52,11 @@ public class ScreenTests
         Assert.Equal("The total amount of DOT rewards received in the last 24 hours.", Assert.Single(tooltips.Opened).GetText().ToString());
         Assert.True(await rewards.RewardsCommand.ExecuteAsync());
         Assert.Equal(I18n.RewardRatePoolTooltip, tooltips.Opened[1].GetText());
+
+        // The next rewards follow the pool: 740 minutes to go, then, in the pool's next state, 60.
+        Assert.Equal("12 hours", rewards.NextRewards);
+        rewards.PoolInfo = new PoolInfo(new Currency("DOT", "Polkadot", 2, "DOT"), BigDecimal.Parse("12.5"), 7.25m, 1380, 1440);
+        Assert.Equal("one hour", rewards.NextRewards);
     }
 
     [Fact]
