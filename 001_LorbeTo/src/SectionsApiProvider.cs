@@ -154,6 +154,8 @@ internal sealed class SectionsApiProvider : ApiProviderComponentBase<IDordelixAp
         }
 
         _emptySection.Visibility = false;
+        _waiter?.TrySetResult(null);
+        _waiter = null;
     }
 
     private async void PollingLoop(IDordelixApplication dordelixApplication, CancellationToken cancellationToken)
