@@ -235,8 +235,12 @@ internal sealed class SqliteDatabase : DisposableBase
                 case ResultCode.IOError:
                 case ResultCode.Full:
                     ExecuteCommand("rollback", true);
-                    break;
+                    SetTransactionDepth(0);
+                    throw;
             }
+            depth = TransactionDepth() - 1;
+            SetTransactionDepth(depth);
+            throw;
         }
         catch
         {
