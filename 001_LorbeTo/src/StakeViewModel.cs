@@ -130,6 +130,7 @@ internal sealed partial class StakeViewModel : DisposableBindableModelBase, IHas
             if (Equals(_poolInfo, value))
                 return;
             _poolInfo = value;
+            _lastRewards = null;
             this.OnPropertyChanged(PropertyChangedArgsCache.IconArgs);
             this.OnPropertyChanged(PropertyChangedArgsCache.LastRewardsArgs);
             this.OnPropertyChanged(PropertyChangedArgsCache.LastRewardsRawArgs);

@@ -105,18 +105,25 @@ public class BindingTests
         IDordelixService<IDordelixApplication>.Initialize(application);
         DordelixApplicationConfiguration.Configure(application).ConfigurePlatform().ConfigurePlatformViews();
         var token = new Currency("DOT", "Polkadot", 2, "DOT");
-        var pool = new ObservableValue<PoolInfo>(new PoolInfo(token, null, 7m, 0, 1440) { PoolId = "12", StakedAmount = BigDecimal.Parse("3") });
+        var pool = new ObservableValue<PoolInfo>(new PoolInfo(token, null, 7m, 0, 1440)
+            { PoolId = "12", StakedAmount = BigDecimal.Parse("3"), Rewards = [new PoolReward(RewardInterval.Default, BigDecimal.Parse("1"))] });
         var stake = new StakeViewModel(pool, new ObservableValue<BigDecimal?>(BigDecimal.Zero));
         var view = new TextView(null);
+        var rewards = new TextView(null);
 
-        // "Text StakedBalance" of the pool's stake info section.
+        // "Text StakedBalance" and "Text LastRewards" of the pool's stake info section.
         using var binding = CreateBinding("CreateStakedBalanceBinding", view);
+        using var rewardsBinding = CreateBinding("BindLastRewardsText3", rewards);
         view.SetDataContext(stake);
+        rewards.SetDataContext(stake);
         Assert.Equal(DecimalFormatter.Format(BigDecimal.Parse("3")), view.Text);
+        Assert.Equal(StakingViewModel.FormatRewards(token, BigDecimal.Parse("1")), rewards.Text);
 
-        pool.Value = new PoolInfo(token, null, 7m, 0, 1440) { PoolId = "12", StakedAmount = BigDecimal.Parse("4.5") };
+        pool.Value = new PoolInfo(token, null, 7m, 0, 1440)
+            { PoolId = "12", StakedAmount = BigDecimal.Parse("4.5"), Rewards = [new PoolReward(RewardInterval.Default, BigDecimal.Parse("2"))] };
         Assert.Equal(DecimalFormatter.Format(BigDecimal.Parse("4.5")), view.Text);
         Assert.NotEqual(view.Text, DecimalFormatter.Format(BigDecimal.Parse("3")));
+        Assert.Equal(StakingViewModel.FormatRewards(token, BigDecimal.Parse("2")), rewards.Text);
     }
 
     private sealed class Source : INotifyPropertyChanged
