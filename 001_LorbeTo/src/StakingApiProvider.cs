@@ -118,12 +118,14 @@ internal sealed partial class StakingApiProvider : IApiHandlerComponent<ApiOwner
             PoolInfo pool = summary.Pools[i];
             for (int j = 0; j < pool.Members.Length; j++)
             {
-                // The staked amount sums every member of every pool, not only the user's own,
-                // because it is added before the address check.
-                bigDecimal += ValueConverter.ToBigDecimal(pool.Members[j].Amount, decimals, true, true, true);
+                // The staked amount sums only the members that are among the user's addresses.
+                if (addresses.TryGetValue(new ItemKey(pool.Members[j].Address, request.Network), out _))
+                {
+                    bigDecimal += ValueConverter.ToBigDecimal(pool.Members[j].Amount, decimals, true, true, true);
+                }
                 PendingWithdrawal[] poolOffers = pool.Members[j].PendingWithdrawals;
-                // A member yields one entry per offer, so a member with no offers contributes to
-                // the staked sum but produces no entries.
+                // A member yields one entry per offer, so a user's member with no offers contributes
+                // to the staked sum but produces no entries.
                 for (int k = 0; k < poolOffers.Length; k++)
                 {
                     if (addresses.TryGetValue(new ItemKey(pool.Members[j].Address, request.Network), out var value))

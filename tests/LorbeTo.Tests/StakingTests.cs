@@ -411,8 +411,8 @@ public sealed class StakingTests
         Assert.Equal("/1489e0ad-1571-489e-a2fd-eb92e34ee2de " + Mine.Value, asked);
         Assert.Equal(("polkadot", 2m, 0m, 0.14m, 0.02m), (state.Coin.Id.Value, (decimal)state.TotalStake, state.TotalRewardRate, state.Primary, state.Secondary));
         Assert.Same(Currency.Default, state.Currency);
-        // The staked amount is every member's, the user's or not.
-        Assert.Equal([(MetricKeys.MemberRewards, 1.5m), (MetricKeys.StakedAmount, 5m)], state.Metrics.Select(metric => (metric.Key, (decimal)metric.Value)));
+        // The staked amount is the addresses' own, not the other members'.
+        Assert.Equal([(MetricKeys.MemberRewards, 1.5m), (MetricKeys.StakedAmount, 2m)], state.Metrics.Select(metric => (metric.Key, (decimal)metric.Value)));
         // One entry per withdrawal of the addresses' memberships, in whole minutes to wait (none once it is due).
         Assert.Equal([("7", "P7", 0.5m, 90), ("7", "P7", 0.1m, 0)], state.Stakes.Select(stake => (stake.PoolId, stake.Symbol, (decimal)stake.Amount, stake.MinutesUntilAvailable)));
         Assert.All(state.Stakes, stake => Assert.Same(Mine, stake.Address));
