@@ -13,8 +13,8 @@ internal sealed partial class StakingPoolsProvider : IApiHandlerComponent<ApiOwn
     IApiHandlerComponent<ApiOwner, CoinAddressRequest, ValueTask<StakingPool>>, ISupportApiHandlerComponent<ApiOwner, CoinAddressRequest>
 {
     /// <summary>
-    /// Asks the wallet API for the pool that best matches the request's address; a request without
-    /// a memo is refused without a call and gets no pool.
+    /// Asks the wallet API for the pool that best matches the request's address; a request with a
+    /// memo is refused without a call and gets no pool.
     /// </summary>
     public ValueTask<StakingPool> TryInvoke(CoinAddressRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
@@ -29,8 +29,8 @@ internal sealed partial class StakingPoolsProvider : IApiHandlerComponent<ApiOwn
 
     public ApiStatus? ValidateRequest(CoinAddressRequest request, ref string message)
     {
-        // Only requests that carry a memo are handled; others are not supported.
-        if (request.Memo != null)
+        // Only requests without a memo are handled; others are not supported.
+        if (request.Memo == null)
             return null;
         return ApiStatus.NotSupported;
     }

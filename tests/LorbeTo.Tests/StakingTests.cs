@@ -69,7 +69,7 @@ public sealed class StakingTests
     }
 
     [Fact]
-    public async Task StakingPoolOfAnAddressIsTheBestMatchWithItsFreeCapacityAndARequestWithoutMemoIsRefused()
+    public async Task StakingPoolOfAnAddressIsTheBestMatchWithItsFreeCapacityAndARequestWithAMemoIsRefused()
     {
         var polkadot = (AddressNetwork)AssetKinds.Primary;
         var data = new DataServiceOwner();
@@ -99,8 +99,8 @@ public sealed class StakingTests
             var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new StakingPoolsProvider());
             var dot = new CryptoCurrency(polkadot, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
 
-            Assert.Null(await service.TryInvoke(new CoinAddressRequest(dot, mine, null!)));
-            var pool = await service.TryInvoke(new CoinAddressRequest(dot, mine, "memo"));
+            Assert.Null(await service.TryInvoke(new CoinAddressRequest(dot, mine, "memo")));
+            var pool = await service.TryInvoke(new CoinAddressRequest(dot, mine, null!));
             await server;
 
             Assert.Equal("/54c050a4-9928-4a2a-aa83-208545787394 " + mine.Value + " True", asked);
