@@ -37,8 +37,9 @@ internal sealed partial class StakingSection : RefreshableDataSection<object>
         }
 
         ChainLookupResult result = await IDordelixService<ApiOwner>.Instance.TryInvoke<ApiOwner, CreateExchangeTransactionRequest, ValueTask<ChainLookupResult>>(request, metadata, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
-        // No cancellation check here, so the result is assigned even if the token was cancelled
-        // after the call returned.
+        // A call cancelled while the payload was loading does not publish a result for a request
+        // that may have been superseded.
+        cancellationToken.ThrowIfCancellationRequested();
         Payload = result;
     }
 }
