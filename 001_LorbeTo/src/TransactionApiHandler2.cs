@@ -184,7 +184,7 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
                     // Falls back from the activity's coin to the requested coin and then to the
                     // network fee coin. An activity with no coin id therefore still gets a coin to
                     // look up.
-                    var coinId = activity.CoinId ?? coinKey?.Id ?? network.FeeCoinId.Id;
+                    var coinId = activity.IsNonFungibleTransfer ? network.FeeCoinId.Id : activity.CoinId ?? coinKey?.Id ?? network.FeeCoinId.Id;
                     if (!coins.TryGetValue(new ItemKey(coinId, network), out var coin))
                         continue;
 
