@@ -19,10 +19,14 @@ internal sealed class MetadataStorageComponent : IApiHandlerComponent<IComposite
     IApiHandlerComponent<ICompositeMetadataContext, SetMetadataRequest, Unit>
 {
     /// <summary>
-    /// Sentinel key; its value carries either a TaskCompletionSource or the storage reference for
-    /// Clear.
+    /// Sentinel key; its value carries a TaskCompletionSource.
     /// </summary>
     private static readonly MetadataKey FlushKey = MetadataKeys.CreateKey("w", null);
+
+    /// <summary>
+    /// Sentinel key; its value carries the storage reference for Clear.
+    /// </summary>
+    private static readonly MetadataKey ClearKey = MetadataKeys.CreateKey("w.clear", null);
 
     private readonly CacheGroup _storage;
     private readonly Func<MetadataKey, bool>? _immediateFilter;
@@ -75,9 +79,9 @@ internal sealed class MetadataStorageComponent : IApiHandlerComponent<IComposite
 
     public Unit TryInvoke(ClearMetadataRequest request, ICompositeMetadataContext owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
-        // Passing the storage object marks a clear; it shares the flush key, so it takes the flush
-        // key's pending slot.
-        Enqueue(FlushKey, _storage);
+        // Passing the storage object marks a clear; it has its own key, so it does not take the
+        // flush key's pending slot.
+        Enqueue(ClearKey, _storage);
         return default;
     }
 
@@ -124,8 +128,7 @@ internal sealed class MetadataStorageComponent : IApiHandlerComponent<IComposite
 
         if (ReferenceEquals(key, FlushKey))
         {
-            // A clear posted on the same key may have replaced this entry, and then the waiting
-            // flush task never completes.
+            // Clears use their own key, so this entry always carries the flush task.
             TaskCompletionSource<object?> completionSource = (TaskCompletionSource<object?>)value!;
             completionSource.TrySetResult(null);
             return Task.CompletedTask;
