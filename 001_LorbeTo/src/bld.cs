@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
 using System.Threading;
@@ -44,7 +45,7 @@ internal sealed class TokenListHandler : IApiHandlerComponent<ApiOwner>, IApiPro
             }
 
             // The date keeps seconds but drops fractions and zone, e.g. 2024-03-05T14:07:09.
-            var result = new aih(coins, maxDate.ToString("yyyy-MM-ddTHH:mm:ss"));
+            var result = new aih(coins, maxDate.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture));
             return new ValueTask<aih>(result);
         }
         catch
