@@ -94,6 +94,8 @@ public abstract class GetSectionsRequestBase
 
         public ValueTask DisposeAsync()
         {
+            if (_scope == null)
+                Interlocked.Exchange(ref _request._scope, DisposableScopeSection.Disposed)?.Dispose();
             return _enumerator.DisposeAsync();
         }
 
