@@ -382,7 +382,8 @@ namespace VelvoTix.CompositeUI
 
         public static VisibilitySectionWrapper WithVisibility(this ISection section, SectionVisibility? visibility = null) => new(section) { Visibility = visibility };
 
-        public static DataContextTargetAwareSection ViewAwareSection(this ISection section, SectionVisibility? visibility = null) => new(section);
+        public static DataContextTargetAwareSection ViewAwareSection(this ISection section, SectionVisibility? visibility = null) =>
+            new(visibility is null ? section : section.WithVisibility(visibility));
 
         public static SectionPriorityWrapper WithSectionPriority(this ISection section, int priority) => new(section, priority);
 
