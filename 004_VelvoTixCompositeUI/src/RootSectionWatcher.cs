@@ -49,9 +49,9 @@ public sealed class RootSectionWatcher<T> : NotifyPropertyChangedBase, IDisposab
             if (EqualityComparer<T?>.Default.Equals(value, _section))
                 return;
             _section = value;
-            // Member listeners are raised with the shell as sender before ordinary PropertyChanged
+            // Member listeners are raised with the owner as sender before ordinary PropertyChanged
             // subscribers.
-            _listenerCollection.Raise(Shell, CompositeUIExtensions.SectionArgs, nameof(Section));
+            _listenerCollection.Raise(_shellAware, CompositeUIExtensions.SectionArgs, nameof(Section));
             OnPropertyChanged(CompositeUIExtensions.SectionArgs);
         }
     }
