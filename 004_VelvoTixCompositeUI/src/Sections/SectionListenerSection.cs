@@ -43,7 +43,7 @@ internal sealed class SectionListenerSection<TTarget, TState>(TState state, Func
                     // The previous binding is disposed before rebinding, so only one token is live
                     // when the first match changes.
                     d._token?.Dispose();
-                    d._token = d._bindFunc(v.Item, d._state);
+                    d._token = v.Item is { } item ? d._bindFunc(item, d._state) : null;
                 },
                 _condition == null
                     ? null
@@ -56,5 +56,7 @@ internal sealed class SectionListenerSection<TTarget, TState>(TState state, Func
         // Null-safe when never attached; disposing the bound collection ends the subscription.
         _root?.Dispose();
         _root = null;
+        _token?.Dispose();
+        _token = null;
     }
 }
