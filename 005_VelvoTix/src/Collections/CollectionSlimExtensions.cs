@@ -1122,7 +1122,7 @@ public static partial class CollectionSlimExtensions
                 {
                     // Growth is checked per item because TryGetCount may not know the size, or may
                     // differ from what the enumerator yields.
-                    if (count == items.Length)
+                    if (items is null || count == items.Length)
                         EnsureCapacity(count + 1, count, ref items, ref version);
                     items[count++] = enumerator.Current;
                 }
