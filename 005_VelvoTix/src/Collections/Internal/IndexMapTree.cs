@@ -571,8 +571,8 @@ public sealed class IndexMapTreeNode<T>
     {
         Size = 1;
         Span = Gap;
-        // Boxing a struct copies it, so the struct path writes NodeSum through the boxed copy
-        // without caching it in a local.
+        // Boxing a struct copies it, so the struct path updates NodeSum on a single boxed copy
+        // and stores that copy back into Value.
         if (typeof(T).IsValueType && typeof(IHasSizeIndexMapValue).IsAssignableFrom(typeof(T)))
         {
             RecalcWithSumStruct();
@@ -631,13 +631,14 @@ public sealed class IndexMapTreeNode<T>
 
     private void RecalcWithSumStruct()
     {
-        ((IHasSizeIndexMapValue)(object)Value!).NodeSum = ((IHasSizeIndexMapValue)(object)Value!).Size;
+        var value = (IHasSizeIndexMapValue)(object)Value!;
+        value.NodeSum = value.Size;
         var l = L;
         if (l != null)
         {
             Size += l.Size;
             Span += l.Span;
-            ((IHasSizeIndexMapValue)(object)Value!).NodeSum += l.Sum;
+            value.NodeSum += l.Sum;
             l.Parent = this;
         }
 
@@ -646,9 +647,11 @@ public sealed class IndexMapTreeNode<T>
         {
             Size += r.Size;
             Span += r.Span;
-            ((IHasSizeIndexMapValue)(object)Value!).NodeSum += r.Sum;
+            value.NodeSum += r.Sum;
             r.Parent = this;
         }
+
+        Value = (T)(object)value;
     }
 }
 
