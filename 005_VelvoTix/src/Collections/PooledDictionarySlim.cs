@@ -209,7 +209,7 @@ namespace VelvoTix.Collections
                 // empty arrays then stand in until the next add.
                 if (CollectionSlimExtensions.Return(_entries.Get<DictionarySlimEntry<TKey, TValue>>(_version), _bucketsRaw.Get<int>(_version), _count))
                 {
-                    _entries.Array = DictionarySlimEntry<TKey, TValue>.InitialEntries;
+                    _entries.Array = InitialEntries;
                     _bucketsRaw.Array = HashHelpers.SizeOneIntArray;
                 }
             }
