@@ -42,7 +42,7 @@ public struct Disposable<T, TToken> : IDisposable, IHasEmptyState, IHasInitializ
         get
         {
             if (Target is null)
-                return true;
+                return false;
             if (Target is IHasInitializedState hasInitializedState)
                 return hasInitializedState.IsInitialized;
             return !EqualityComparer<T?>.Default.Equals(Target, default);
