@@ -119,7 +119,7 @@ namespace VelvoTix.Extensions
             bindingManager.TryInvoke<IBindingManager, GetBindingResourceRequest, Optional<object?>>(new GetBindingResourceRequest(name, target), metadata, cancellationToken);
 
         [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-        public static string? TryGetToggleEnabledMember(IBindingManager bindingManager, object target, IReadOnlyMetadataContext? metadata = null, CancellationToken cancellationToken = default) =>
+        public static string? TryGetToggleEnabledMember(this IBindingManager bindingManager, object target, IReadOnlyMetadataContext? metadata = null, CancellationToken cancellationToken = default) =>
             bindingManager.TryInvoke<IBindingManager, GetToggleEnabledMemberRequest, string?>(new GetToggleEnabledMemberRequest(target), metadata, cancellationToken);
 
         [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
@@ -387,7 +387,7 @@ namespace VelvoTix.Extensions
             application.TryInvoke<IDordelixApplication, CanExecuteInlineRequest, bool?>(new CanExecuteInlineRequest(mode), metadata) ?? default(bool);
 
         [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-        public static bool Execute(IDordelixApplication application, ThreadExecutionMode mode, object callback, object? state, IReadOnlyMetadataContext? metadata = null, CancellationToken cancellationToken = default) =>
+        public static bool Execute(this IDordelixApplication application, ThreadExecutionMode mode, object callback, object? state, IReadOnlyMetadataContext? metadata = null, CancellationToken cancellationToken = default) =>
             application.Invoke<IDordelixApplication, ExecuteRequest, bool?>(new ExecuteRequest(mode, callback, state), metadata, cancellationToken) ?? default(bool);
 
         [GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
