@@ -52,9 +52,10 @@ namespace VelvoTix.Reflection
 
         void ICacheDecoratorComponentBase.Invalidate(object? state, bool hard, IReadOnlyMetadataContext? metadata)
         {
-            // A soft invalidation clears both caches, whereas a hard one clears only the cache
-            // that matches the handler passed as the state.
-            if (!hard)
+            // A soft invalidation, or a hard one without a known handler as the state, clears both
+            // caches, whereas a hard one clears only the cache that matches the handler passed as the state.
+            if (!hard || state is not IApiHandlerComponent<IReflectionManager, GetMemberRequest, IMemberInfo>
+                    and not IApiHandlerComponent<IReflectionManager, GetMembersRequest, PooledReadOnlyList<IMemberInfo>>)
             {
                 InvalidateMemberCache();
                 InvalidateMembersCache();
