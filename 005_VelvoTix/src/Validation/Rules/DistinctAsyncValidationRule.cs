@@ -24,7 +24,8 @@ internal sealed class DistinctAsyncValidationRule<TState, T1> : AsyncValidationR
     protected override ValueTask<object?> GetErrorAsync(IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var value1 = _observer1.GetValueOrDefault<T1>(metadata);
-        if (!_initialized || !EqualityComparer<T1>.Default.Equals(_value1, value1))
+        if (!_initialized || !EqualityComparer<T1>.Default.Equals(_value1, value1) ||
+            _error is Task<object?> { IsCanceled: true } or Task<object?> { IsFaulted: true })
         {
             _initialized = true;
             _value1 = value1;
