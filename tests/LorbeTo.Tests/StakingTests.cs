@@ -33,8 +33,8 @@ public sealed class StakingTests
         Assert.Same(AssetType2.Open, pool.Status);
         Assert.Same(Dot, pool.Coin);
         // One of the addresses is a member: the members' last reward counts as theirs.
-        Assert.Equal((MetricKeys.MyPendingRewards, 0.3m), (pool.Metrics[0].Key, (decimal)pool.Metrics[0].Value));
-        Assert.Equal((MetricKeys.TotalPendingRewards, 0.1m), (pool.Metrics[1].Key, (decimal)pool.Metrics[1].Value));
+        Assert.Equal((MetricKeys.MyPendingRewards, 0.1m), (pool.Metrics[0].Key, (decimal)pool.Metrics[0].Value));
+        Assert.Equal((MetricKeys.TotalPendingRewards, 0.3m), (pool.Metrics[1].Key, (decimal)pool.Metrics[1].Value));
         // A validator with no name is named by its short address.
         var validator = Assert.Single(pool.Validators);
         Assert.Equal((nominator.ToShortFormat(), 0.05m), (validator.Name, validator.Commission));
@@ -53,7 +53,7 @@ public sealed class StakingTests
         var (pool, _) = await ViewPoolAsync(nominator, other, mine);
 
         Assert.Equal(BigDecimal.Zero, pool.StakedAmount);
-        Assert.Equal(BigDecimal.Zero, pool.Metrics[1].Value);
+        Assert.Equal(BigDecimal.Zero, pool.Metrics[0].Value);
         Assert.Equal(10m, (decimal)pool.Capacity);
     }
 
@@ -69,7 +69,7 @@ public sealed class StakingTests
     }
 
     [Fact]
-    public async Task StakingPoolOfAnAddressIsTheBestMatchWithItsFreeCapacityAndARequestWithoutMemoIsRefused()
+    public async Task StakingPoolOfAnAddressIsTheBestMatchWithItsFreeCapacityAndARequestWithAMemoIsRefused()
     {
         var polkadot = (AddressNetwork)AssetKinds.Primary;
         var data = new DataServiceOwner();
@@ -99,8 +99,8 @@ public sealed class StakingTests
             var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new StakingPoolsProvider());
             var dot = new CryptoCurrency(polkadot, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
 
-            Assert.Null(await service.TryInvoke(new CoinAddressRequest(dot, mine, null!)));
-            var pool = await service.TryInvoke(new CoinAddressRequest(dot, mine, "memo"));
+            Assert.Null(await service.TryInvoke(new CoinAddressRequest(dot, mine, "memo")));
+            var pool = await service.TryInvoke(new CoinAddressRequest(dot, mine, null!));
             await server;
 
             Assert.Equal("/54c050a4-9928-4a2a-aa83-208545787394 " + mine.Value + " True", asked);
@@ -240,6 +240,7 @@ public sealed class StakingTests
         {
             Address mine = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), polkadot, null!, null)!;
             mine.Metadata.Set(AppMetadataKeys.AddressName, "Savings", null);
+            Address unnamed = NetworkAddress.FromPublicKey(Convert.FromHexString("8eaf04151687736326c9fea17e25fc5287613693c912909cb226aa4794f26a48"), polkadot, null!, null)!;
             string? asked = null;
             var (prefix, server, listener) = StartWalletApi(1, (path, body) =>
             {
@@ -250,7 +251,7 @@ public sealed class StakingTests
                     allocationData = new
                     {
                         byPools = new[] { new { id = "pool-1", amount = "30000000000" }, new { id = "pool-2", amount = "10000000000" } },
-                        byAddresses = new[] { new { id = mine.Value, amount = "40000000000" } }
+                        byAddresses = new[] { new { id = mine.Value, amount = "40000000000" }, new { id = unnamed.Value, amount = "0" } }
                     },
                     globalStatistics = new { totalPools = 12, totalStake = "1000000000000", totalMembers = (int?)null },
                     rewardsData = new
@@ -265,7 +266,7 @@ public sealed class StakingTests
             using var _ = listener;
             var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new CoinRewardsProvider());
 
-            var info = await service.TryInvoke(new CoinRewardsRequest([mine]));
+            var info = await service.TryInvoke(new CoinRewardsRequest([mine, unnamed]));
             await server;
 
             Assert.Equal("/498ed92a-dd3f-4fd5-99d4-e188c6705d08 " + mine.Value, asked);
@@ -275,7 +276,7 @@ public sealed class StakingTests
             Assert.Equal(4m, (decimal)info.PoolAllocations.Total);
             Assert.Equal(["pool-1", "pool-2"], info.PoolAllocations.Names);
             Assert.Equal([3f, 1f], info.PoolAllocations.Amounts);
-            Assert.Equal(["Savings"], info.AddressAllocations.Names);
+            Assert.Equal(["Savings", unnamed.Value], info.AddressAllocations.Names);
             Assert.Equal("Week", info.Timeframes["7d"]);
         }
         finally
@@ -410,8 +411,8 @@ public sealed class StakingTests
         Assert.Equal("/1489e0ad-1571-489e-a2fd-eb92e34ee2de " + Mine.Value, asked);
         Assert.Equal(("polkadot", 2m, 0m, 0.14m, 0.02m), (state.Coin.Id.Value, (decimal)state.TotalStake, state.TotalRewardRate, state.Primary, state.Secondary));
         Assert.Same(Currency.Default, state.Currency);
-        // The staked amount is every member's, the user's or not.
-        Assert.Equal([(MetricKeys.MemberRewards, 1.5m), (MetricKeys.StakedAmount, 5m)], state.Metrics.Select(metric => (metric.Key, (decimal)metric.Value)));
+        // The staked amount is the addresses' own, not the other members'.
+        Assert.Equal([(MetricKeys.MemberRewards, 1.5m), (MetricKeys.StakedAmount, 2m)], state.Metrics.Select(metric => (metric.Key, (decimal)metric.Value)));
         // One entry per withdrawal of the addresses' memberships, in whole minutes to wait (none once it is due).
         Assert.Equal([("7", "P7", 0.5m, 90), ("7", "P7", 0.1m, 0)], state.Stakes.Select(stake => (stake.PoolId, stake.Symbol, (decimal)stake.Amount, stake.MinutesUntilAvailable)));
         Assert.All(state.Stakes, stake => Assert.Same(Mine, stake.Address));
