@@ -2,7 +2,7 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 
 /// <summary>
-/// The JSON form of the time a wallet transaction was made (ResultJsonContext.2.cs's createdAt): an
+/// The JSON form of the time a wallet transaction was made (ResultJsonContext.WalletTransaction.cs's createdAt): an
 /// ISO 8601 text.
 /// </summary>
 internal sealed class DateTimeConverter : JsonConverter<DateTime>

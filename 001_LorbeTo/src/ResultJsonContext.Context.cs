@@ -6,7 +6,7 @@ using System.Text.Json.Serialization.Metadata;
 /// The members of ResultJsonContext that its generated pieces use and none of them holds: the
 /// constructor, the options it was generated with, the runtime-converter check and the cached
 /// type infos. GetTypeInfo(Type) hands each type to the builder of the piece that describes it;
-/// the type-resolver chain of ResultJsonContext.13.cs stays out of the build (README), so a type
+/// the type-resolver chain of ResultJsonContext.TypeResolver.cs stays out of the build (README), so a type
 /// that no built piece describes gets the reflection contract under the same options.
 /// </summary>
 internal sealed partial class ResultJsonContext
@@ -175,7 +175,7 @@ internal sealed partial class ResultJsonContext
 
     /// <summary>
     /// A wallet transaction of the activity history, from the members and constructor that
-    /// ResultJsonContext.2.cs describes (its JSON names: "__typename", "explorerUrl", "activities"…).
+    /// ResultJsonContext.WalletTransaction.cs describes (its JSON names: "__typename", "explorerUrl", "activities"…).
     /// </summary>
     private JsonTypeInfo<ApiThrottleComponent.WalletTransaction> CreateWalletTransactionTypeInfo(JsonSerializerOptions options)
     {
@@ -418,7 +418,7 @@ internal sealed partial class ResultJsonContext
     }
 
     /// <summary>
-    /// The creators, getters and attribute providers that ResultJsonContext.5.cs caches here.
+    /// The creators, getters and attribute providers that ResultJsonContext.CustomerResponses.cs caches here.
     /// </summary>
     private static class DelegateCache
     {

@@ -4,7 +4,7 @@ using System.Text.Json.Serialization.Metadata;
 using Singulink.Numerics;
 
 /// <summary>
-/// The members of ResultJsonContext that ResultJsonContext.3.cs uses and no built piece holds: the
+/// The members of ResultJsonContext that ResultJsonContext.ProjectTokenMembers.cs uses and no built piece holds: the
 /// NFT and token list handler's token (ApiSyncComponent.ProjectToken) made from that piece's
 /// property and constructor metadata, and its array's cached type info.
 /// </summary>
