@@ -7,7 +7,7 @@ using System.Text.Json.Serialization.Metadata;
 /// constructor, the options it was generated with (IncludeFields, PayloadConverter and
 /// ResponseConverter), the runtime-converter check, the encoded names and the property list that
 /// every GraphQlRequest&lt;T&gt; shares. GetTypeInfo(Type) hands each type to the builder of the piece
-/// that describes it; the type-resolver chain of RequestJsonContext.13.cs stays out of the build
+/// that describes it; the type-resolver chain of RequestJsonContext.TypeResolver.cs stays out of the build
 /// (README), so a type that no built piece describes gets the reflection contract under the same
 /// options.
 /// </summary>
@@ -425,7 +425,7 @@ internal sealed partial class RequestJsonContext
     }
 
     /// <summary>
-    /// The attribute providers of the request properties that RequestJsonContext.5.cs caches here.
+    /// The attribute providers of the request properties that RequestJsonContext.RealtimeBackoffRequest.cs caches here.
     /// </summary>
     private static class DelegateCache
     {
