@@ -17,7 +17,7 @@ using VelvoTix.Metadata.Interfaces;
 
 internal sealed class TokenListHandler : IApiHandlerComponent<ApiOwner>, IApiProviderComponent<ApiOwner>, IApiProviderComponent
 {
-    public ValueTask<aih> LoadTokenListAsync(ApiOwner owner, NetworkRequest8 requestContext, ApiResponse3<ApiResult4<TokenInfo[]>> response, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
+    public ValueTask<TokenListResult> LoadTokenListAsync(ApiOwner owner, NetworkRequest8 requestContext, ApiResponse3<ApiResult4<TokenInfo[]>> response, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var coins = default(PooledItemOrList<Coin>);
         try
@@ -45,8 +45,8 @@ internal sealed class TokenListHandler : IApiHandlerComponent<ApiOwner>, IApiPro
             }
 
             // The date keeps seconds but drops fractions and zone, e.g. 2024-03-05T14:07:09.
-            var result = new aih(coins, maxDate.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture));
-            return new ValueTask<aih>(result);
+            var result = new TokenListResult(coins, maxDate.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture));
+            return new ValueTask<TokenListResult>(result);
         }
         catch
         {
