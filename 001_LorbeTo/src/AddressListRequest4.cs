@@ -4,7 +4,7 @@ using VelvoTix.Api.Interfaces;
 using VelvoTix.Common.Interfaces;
 
 /// <summary>
-/// Asks the rewards of a list of addresses over a time frame (RewardsHandler); moved out of bld.cs.
+/// Asks the rewards of a list of addresses over a time frame (RewardsHandler); moved out of WalletApiHandlers.cs.
 /// </summary>
 internal sealed class AddressListRequest4 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>,
     IApiRequestBase<ApiOwner, AddressListRequest4, ValueTask<RewardsSummary>>

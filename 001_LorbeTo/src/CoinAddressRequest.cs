@@ -3,7 +3,7 @@ using VelvoTix.Api.Interfaces;
 using VelvoTix.Common.Interfaces;
 
 /// <summary>
-/// Asks the staking pool of a coin for an address (StakingPoolsProvider); moved out of bld.cs.
+/// Asks the staking pool of a coin for an address (StakingPoolsProvider); moved out of WalletApiHandlers.cs.
 /// </summary>
 internal sealed class CoinAddressRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>,
     IApiRequestBase<ApiOwner, CoinAddressRequest, ValueTask<StakingPool>>
