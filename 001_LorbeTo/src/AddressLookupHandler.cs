@@ -46,8 +46,8 @@ internal sealed class AddressLookupHandler : IApiHandlerComponent<ApiContext>, I
             return default(PooledReadOnlyList<Address>);
         }
 
-        ((IMetadataOwner<ICompositeMetadataContext>)contract).Metadata.Set(request.IsForced() ? vi.jpi : vi.jpj, address, null);
-        ((IMetadataOwner<ICompositeMetadataContext>)contract).Metadata.Set((IMetadataContextKey<string>)(request.IsForced() ? vi.jpl : vi.jpm), text, null);
+        ((IMetadataOwner<ICompositeMetadataContext>)contract).Metadata.Set(request.IsForced() ? AccountMetadataKeys.jpi : AccountMetadataKeys.jpj, address, null);
+        ((IMetadataOwner<ICompositeMetadataContext>)contract).Metadata.Set((IMetadataContextKey<string>)(request.IsForced() ? AccountMetadataKeys.jpl : AccountMetadataKeys.jpm), text, null);
         return PooledReadOnlyList.Get(address);
     }
 }

@@ -94,7 +94,7 @@ internal sealed class ApiDecoratorComponent : IDecoratorComponentBase, IHasCompo
                     // come from the converter's metadata. If that lookup yields nothing, the set
                     // is empty and the result is an empty list.
                     EnumFlags<AddressType> enumFlags = request.Options.Flags == 0L
-                        ? (EnumFlags<AddressType>)(DordelixExtensions.Get<bma>(((ILazyMetadataOwner<IMetadataContext>)converter).MetadataOptional, vi.jpp, null)?.yen() ?? default)
+                        ? (EnumFlags<AddressType>)(DordelixExtensions.Get<bma>(((ILazyMetadataOwner<IMetadataContext>)converter).MetadataOptional, AccountMetadataKeys.jpp, null)?.yen() ?? default)
                         : request.Options;
                     ErrorRequest result;
                     PooledItemOrList<Address> pooledItemOrList = default(PooledItemOrList<Address>);

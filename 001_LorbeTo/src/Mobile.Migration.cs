@@ -490,7 +490,7 @@ internal sealed partial class LegacyWalletMigrator : IApiHandlerComponent<ApiCal
                             break;
 
                         if (walletName != null)
-                            address.Metadata.Set(vi.jpk, walletName);
+                            address.Metadata.Set(AccountMetadataKeys.jpk, walletName);
                         wallets.Add(address);
                         break;
                     }

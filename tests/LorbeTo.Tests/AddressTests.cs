@@ -228,8 +228,8 @@ public sealed class AddressTests : ServiceTestBase
             Assert.Equal("xpub-account True 1", asked);
             var address = Assert.Single(found);
             Assert.Equal("bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4", address.Value);
-            Assert.Same(address, account.Metadata.Get(vi.jpj));
-            Assert.Equal("m/0/3", account.Metadata.Get(vi.jpm));
+            Assert.Same(address, account.Metadata.Get(AccountMetadataKeys.jpj));
+            Assert.Equal("m/0/3", account.Metadata.Get(AccountMetadataKeys.jpm));
         }
         finally
         {

@@ -6,7 +6,7 @@ using VelvoTix.Metadata.Interfaces;
 /// the address and the derivation path it was made from, one pair for a forced (fresh) lookup
 /// (jpi, jpl) and one for a cached one (jpj, jpm).
 /// </summary>
-internal static class vi
+internal static class AccountMetadataKeys
 {
     public static readonly IMetadataContextKey<Address> jpi = MetadataContextKey.FromKey<Address>(nameof(jpi));
 
