@@ -94,7 +94,7 @@ internal sealed class ApiDecoratorComponent : IDecoratorComponentBase, IHasCompo
                     // come from the converter's metadata. If that lookup yields nothing, the set
                     // is empty and the result is an empty list.
                     EnumFlags<AddressType> enumFlags = request.Options.Flags == 0L
-                        ? (EnumFlags<AddressType>)(DordelixExtensions.Get<bma>(((ILazyMetadataOwner<IMetadataContext>)converter).MetadataOptional, AccountMetadataKeys.jpp, null)?.yen() ?? default)
+                        ? (EnumFlags<AddressType>)(DordelixExtensions.Get<ExtendedKeyType>(((ILazyMetadataOwner<IMetadataContext>)converter).MetadataOptional, AccountMetadataKeys.ExtendedKeyType, null)?.GetAddressType() ?? default)
                         : request.Options;
                     ErrorRequest result;
                     PooledItemOrList<Address> pooledItemOrList = default(PooledItemOrList<Address>);
@@ -126,7 +126,7 @@ internal sealed class ApiDecoratorComponent : IDecoratorComponentBase, IHasCompo
         // decorated components.
         if (request.Network is zc provider)
         {
-            bma? network = bma.yep(request.wwq.Span);
+            ExtendedKeyType? network = ExtendedKeyType.yep(request.wwq.Span);
             if (network != null)
             {
                 // If the network is rejected, an empty default result is returned here. Nothing is
@@ -151,7 +151,7 @@ internal sealed class ApiDecoratorComponent : IDecoratorComponentBase, IHasCompo
             return _networkComponents.TryInvoke(request, owner, metadata, cancellationToken);
         }
         PooledItemOrList<AddressType> pooledItemOrList = default(PooledItemOrList<AddressType>);
-        foreach (bma network in provider.bkqx)
+        foreach (ExtendedKeyType network in provider.bkqx)
         {
             if (network.yea())
             {

@@ -591,7 +591,7 @@ internal sealed partial class LegacyWalletMigrator : IApiHandlerComponent<ApiCal
 
         var types = default(EnumFlags<AddressType>);
         if (address.StartsWith("xpub"))
-            types = (EnumFlags<AddressType>)(AddressType)bma.yde;
+            types = (EnumFlags<AddressType>)(AddressType)ExtendedKeyType.yde;
 
         using var addresses = await ApiClient.fil(IDordelixService<ApiContext>.Instance, cipher, network, types, null, default, metadata, default).ConfigureAwait(false);
         foreach (var item in addresses)
@@ -610,7 +610,7 @@ internal sealed partial class LegacyWalletMigrator : IApiHandlerComponent<ApiCal
 
         var types = default(EnumFlags<AddressType>);
         if (key.StartsWith("xpub"))
-            types = (EnumFlags<AddressType>)(AddressType)bma.yde;
+            types = (EnumFlags<AddressType>)(AddressType)ExtendedKeyType.yde;
 
         using var addresses = await ApiClient.fim(IDordelixService<ApiContext>.Instance, address, network, types, info, default, metadata, default).ConfigureAwait(false);
         foreach (var item in addresses)
