@@ -17,7 +17,7 @@ internal static partial class CipherHelper
         var disposableHolder = data.fnd();
         try
         {
-            return CipherHelper.TransformToString(algorithm, disposableHolder.eci, lower);
+            return CipherHelper.TransformToString(algorithm, disposableHolder.Data, lower);
         }
         finally
         {
@@ -88,7 +88,7 @@ internal static partial class CipherHelper
                 var dataHolder = state.data.fnd();
                 try
                 {
-                    CipherHelper.ApplyCipherWithIv(keyHolder.eci, span.Slice(0, 16), dataHolder.eci, span.Slice(16), true);
+                    CipherHelper.ApplyCipherWithIv(keyHolder.Data, span.Slice(0, 16), dataHolder.Data, span.Slice(16), true);
                 }
                 finally
                 {
@@ -116,7 +116,7 @@ internal static partial class CipherHelper
                 var dataHolder = state.data.fnd();
                 try
                 {
-                    CipherHelper.ApplyCipherWithIv(keyHolder.eci, dataHolder.eci.Slice(0, 16), dataHolder.eci.Slice(16), span, false);
+                    CipherHelper.ApplyCipherWithIv(keyHolder.Data, dataHolder.Data.Slice(0, 16), dataHolder.Data.Slice(16), span, false);
                 }
                 finally
                 {

@@ -17,8 +17,6 @@ internal readonly struct SecretBuffer
 
     public ReadOnlyMemory<byte> Memory { get; }
 
-    public ReadOnlySpan<byte> eci => Memory.Span;
-
     public ReadOnlySpan<byte> Data => Memory.Span;
 
     /// <summary>
