@@ -58,10 +58,6 @@ internal readonly partial struct ApiHandle : IDisposable, IEquatable<ApiHandle>
 
     public int auws() => Length;
 
-    public int fmz() => Length;
-
-    public SecretBuffer fnd() => Rent();
-
     public SecretBuffer Rent() => new(_data ?? []);
 
     public SecretBuffer Open() => Rent();

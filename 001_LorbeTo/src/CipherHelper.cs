@@ -14,14 +14,14 @@ internal static partial class CipherHelper
     public static string TransformBlockToString(CipherAlgorithm algorithm, Resource data, bool lower)
     {
         // The holder is always released in the finally block, even when hashing throws.
-        var disposableHolder = data.fnd();
+        var disposableHolder = data.Rent();
         try
         {
             return CipherHelper.TransformToString(algorithm, disposableHolder.Data, lower);
         }
         finally
         {
-            disposableHolder.ecp();
+            disposableHolder.Release();
         }
     }
 
@@ -77,27 +77,27 @@ internal static partial class CipherHelper
     public static Resource EncryptBuffer(Resource key, Resource data)
     {
         // Both resources are passed as state, so the static lambda captures nothing.
-        return (Resource)CipherHelper.CreateBuffer(data.fmz() + 16, BufferFormat.ahap, (key, data), static (span, state) =>
+        return (Resource)CipherHelper.CreateBuffer(data.GetLength() + 16, BufferFormat.ahap, (key, data), static (span, state) =>
         {
             // The IV is filled before the key and data are opened. If anything later throws,
             // CreateBuffer frees the block.
             global::System.Security.Cryptography.RandomNumberGenerator.Fill(span.Slice(0, 16));
-            var keyHolder = state.key.fnd();
+            var keyHolder = state.key.Rent();
             try
             {
-                var dataHolder = state.data.fnd();
+                var dataHolder = state.data.Rent();
                 try
                 {
                     CipherHelper.ApplyCipherWithIv(keyHolder.Data, span.Slice(0, 16), dataHolder.Data, span.Slice(16), true);
                 }
                 finally
                 {
-                    dataHolder.ecp();
+                    dataHolder.Release();
                 }
             }
             finally
             {
-                keyHolder.ecp();
+                keyHolder.Release();
             }
         });
     }
@@ -108,24 +108,24 @@ internal static partial class CipherHelper
     /// </summary>
     public static Resource DecryptBuffer(Resource key, Resource data)
     {
-        return (Resource)CipherHelper.CreateBuffer(data.fmz() - 16, BufferFormat.ahap, (key, data), static (span, state) =>
+        return (Resource)CipherHelper.CreateBuffer(data.GetLength() - 16, BufferFormat.ahap, (key, data), static (span, state) =>
         {
-            var keyHolder = state.key.fnd();
+            var keyHolder = state.key.Rent();
             try
             {
-                var dataHolder = state.data.fnd();
+                var dataHolder = state.data.Rent();
                 try
                 {
                     CipherHelper.ApplyCipherWithIv(keyHolder.Data, dataHolder.Data.Slice(0, 16), dataHolder.Data.Slice(16), span, false);
                 }
                 finally
                 {
-                    dataHolder.ecp();
+                    dataHolder.Release();
                 }
             }
             finally
             {
-                keyHolder.ecp();
+                keyHolder.Release();
             }
         });
     }

@@ -25,6 +25,4 @@ internal readonly struct SecretBuffer
     public void Release()
     {
     }
-
-    public void ecp() => Release();
 }
