@@ -36,6 +36,6 @@ internal static partial class ApiClient
     /// The currencies the app shows amounts in (ApplicationRequest on the application, answered by
     /// ApplicationDecoratorsApiHandler).
     /// </summary>
-    public static PooledReadOnlyList<IDecorable<CurrencyBase>> fqe(IDordelixApplication application, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    public static PooledReadOnlyList<IDecorable<CurrencyBase>> GetCurrencies(IDordelixApplication application, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         application.TryInvoke<IDordelixApplication, ApplicationRequest, PooledReadOnlyList<IDecorable<CurrencyBase>>>(ApplicationRequest.Instance, metadata, cancellationToken);
 }

@@ -137,7 +137,7 @@ internal sealed class ApplicationApiDecorator2 : IDecoratorComponentBase, IHasCo
 
         IDordelixApplication application = IDordelixService<IDordelixApplication>.Instance;
 
-        PooledReadOnlyList<IDecorable<CurrencyBase>> enumerable = ApiClient.fqe(application, null, default);
+        PooledReadOnlyList<IDecorable<CurrencyBase>> enumerable = ApiClient.GetCurrencies(application, null, default);
         PooledDictionarySlim<string, ApiItemKey> assetIds = new(enumerable.Count);
 
         try

@@ -18,7 +18,7 @@ using VelvoTix.Metadata.Interfaces;
 using VelvoTix.Serialization.Interfaces;
 
 /// <summary>
-/// The request of ApplicationExtensions.InvokeApplicationAsync; ApiClient.fqe asks it for the
+/// The request of ApplicationExtensions.InvokeApplicationAsync; ApiClient.GetCurrencies asks it for the
 /// application's currencies (ApplicationDecoratorsApiHandler).
 /// </summary>
 internal sealed class ApplicationRequest : IApiRequestBase<IDordelixApplication, ApplicationRequest, ValueTask<Optional<Unit>>>,

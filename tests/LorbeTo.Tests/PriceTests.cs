@@ -194,7 +194,7 @@ public sealed class PriceTests : ServiceTestBase
     {
         var application = CreateApplication();
 
-        using (var currencies = ApiClient.fqe(application, null, default))
+        using (var currencies = ApiClient.GetCurrencies(application, null, default))
         {
             Assert.Equal(Currency.currencies.Length, currencies.Count);
             Assert.Equal("USD", ((IHasId<string>)currencies[0].Model()).Id);
@@ -202,7 +202,7 @@ public sealed class PriceTests : ServiceTestBase
         }
 
         // The shared list is handed out unpooled: disposing an answer leaves the next one whole.
-        using var again = ApiClient.fqe(application, null, default);
+        using var again = ApiClient.GetCurrencies(application, null, default);
         Assert.Equal(Currency.currencies.Length, again.Count);
         Assert.Same(Currency.usDollar, again[0]);
     }
