@@ -7,7 +7,7 @@ using Xunit;
 namespace LorbeTo.Tests;
 
 /// <summary>
-/// The realtime channel of the balances jobs (issue 33), in the started app: a job not done with its
+/// The realtime channel of the balances jobs, in the started app: a job not done with its
 /// first answer is followed on its channel "job.&lt;id&gt;" (PusherChannelManager, with the remote
 /// configuration's key), whose server the setting LORBETO_REALTIME names; the wallet API and the
 /// channel's server are small servers on 127.0.0.1.
