@@ -46,7 +46,7 @@ internal static partial class ApiRequestChecks
     public static ValueTask<PooledReadOnlyList<Address>> ToResult(Address? address) => AsResult(address);
 
     /// <summary>Whether the address has unspent outputs to ask for (UtxoProvider): one of a bitcoin-like network.</summary>
-    public static bool IsSupported(AddressedApiRequest request) => request.Network is clm;
+    public static bool IsSupported(AddressedApiRequest request) => request.Network is BitcoinLikeNetwork;
 
     /// <summary>Whether the token has allowances to ask for (AllowanceHandler): a contract of an EVM network.</summary>
     public static bool IsSupported(AllowanceRequest request) => IsEvmAddress(request);

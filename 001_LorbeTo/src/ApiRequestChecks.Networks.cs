@@ -13,7 +13,7 @@ internal static partial class ApiRequestChecks
     /// Whether the network's fees come as ready tiers of the coin's own amounts: a bitcoin-like
     /// network, whose fee tiers the wallet API gives per speed.
     /// </summary>
-    public static bool HasFeatures(INetworkRequest request) => request.Network is clm;
+    public static bool HasFeatures(INetworkRequest request) => request.Network is BitcoinLikeNetwork;
 
     /// <summary>Whether the request's network reads its fees in its own unit (Gwei): an EVM network.</summary>
     public static bool IsCustom(INetworkRequest request) => IsCustom(request.Network);
@@ -106,7 +106,7 @@ internal static partial class ApiRequestChecks
     /// The network of an account whose addresses are looked up by derivation path: a bitcoin-like
     /// network, where an account (an extended key) makes a new address per path; null for others.
     /// </summary>
-    public static Network2? awhp(TokenContract contract) => ((INetworkRequest)contract).Network as clm;
+    public static Network2? awhp(TokenContract contract) => ((INetworkRequest)contract).Network as BitcoinLikeNetwork;
 
     /// <summary>Whether the network needs the chain feature (NetworkCoinExtensions.Flags).</summary>
     public static bool HasFlag(Network2 network, NetworkFlags flag) => Equals(network.Flags, flag);

@@ -38,11 +38,11 @@ internal abstract partial class AssetKinds
     private static class BuiltInNetworks
     {
         // Segwit (version 0) programs hash the public key with HASH160; dogecoin has no bech32 part.
-        public static readonly AssetKinds Bitcoin = new clm("bitcoin", "Bitcoin", "bitcoin", 2, "bc", CipherAlgorithm.Hash160, 0);
+        public static readonly AssetKinds Bitcoin = new BitcoinLikeNetwork("bitcoin", "Bitcoin", "bitcoin", 2, "bc", CipherAlgorithm.Hash160, 0);
 
-        public static readonly AssetKinds Litecoin = new clm("litecoin", "Litecoin", "litecoin", 3, "ltc", CipherAlgorithm.Hash160, 0);
+        public static readonly AssetKinds Litecoin = new BitcoinLikeNetwork("litecoin", "Litecoin", "litecoin", 3, "ltc", CipherAlgorithm.Hash160, 0);
 
-        public static readonly AssetKinds Dogecoin = new clm("dogecoin", "Dogecoin", "dogecoin", 4, null, CipherAlgorithm.Hash160, 0);
+        public static readonly AssetKinds Dogecoin = new BitcoinLikeNetwork("dogecoin", "Dogecoin", "dogecoin", 4, null, CipherAlgorithm.Hash160, 0);
 
         public static readonly AssetKinds Ethereum = new ApiNetwork("ethereum", "Ethereum", "ethereum", 5, 1);
 

@@ -45,7 +45,7 @@ internal sealed class EncodedAddress : AddressBase
     /// Returns null unless the text starts with the network prefix, followed at once by '1', and
     /// then decodes and validates.
     /// </summary>
-    public static EncodedAddress? Parse(ReadOnlySpan<char> address, clm network, string keyId, AddressInfo derivationPath, IReadOnlyMetadataContext? metadata)
+    public static EncodedAddress? Parse(ReadOnlySpan<char> address, BitcoinLikeNetwork network, string keyId, AddressInfo derivationPath, IReadOnlyMetadataContext? metadata)
     {
         Should.NotBeNull(network, "network");
         // A network without a prefix cannot hold this kind of address.
@@ -80,7 +80,7 @@ internal sealed class EncodedAddress : AddressBase
         return new EncodedAddress(value, network2, array, witnessProgramVersion2, derivationPath, metadata);
     }
 
-    public static EncodedAddress? FromPublicKey(ApiResult3 publicKey, clm network, IReadOnlyMetadataContext? metadata)
+    public static EncodedAddress? FromPublicKey(ApiResult3 publicKey, BitcoinLikeNetwork network, IReadOnlyMetadataContext? metadata)
     {
         Should.NotBeNull(publicKey, "publicKey");
         return FromPublicKeyBytes(publicKey.GetBytes().Span, network, ((IKeyOwner)publicKey).__n3e394a7c07d0485b49a16eab(), metadata);
@@ -90,7 +90,7 @@ internal sealed class EncodedAddress : AddressBase
     /// Hashes the public key into a program whose length the network's blpv sets, then encodes it
     /// with the prefix. Returns null if encoding fails.
     /// </summary>
-    public static EncodedAddress? FromPublicKeyBytes(ReadOnlySpan<byte> publicKey, clm network, AddressInfo derivationPath, IReadOnlyMetadataContext? metadata)
+    public static EncodedAddress? FromPublicKeyBytes(ReadOnlySpan<byte> publicKey, BitcoinLikeNetwork network, AddressInfo derivationPath, IReadOnlyMetadataContext? metadata)
     {
         Should.NotBeNull(network, "network");
         if (network.blpu == null)
@@ -116,7 +116,7 @@ internal sealed class EncodedAddress : AddressBase
     /// </summary>
     public override bool IsMatchingPublicKey(ReadOnlySpan<byte> publicKey)
     {
-        clm obj = (clm)Network;
+        BitcoinLikeNetwork obj = (BitcoinLikeNetwork)Network;
         Span<byte> span = stackalloc byte[obj.blpv.GetHashSize()];
         Checksum.Compute(obj.blpv, publicKey, span);
         return span.SequenceEqual(_bytes);

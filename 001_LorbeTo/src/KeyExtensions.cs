@@ -27,7 +27,7 @@ internal static class KeyExtensions
         public ManagedType KeyType => publicKey is TypedBuffer buffer ? buffer.ObjectType : ManagedType.avib;
     }
 
-    extension(clm network)
+    extension(BitcoinLikeNetwork network)
     {
         /// <summary>The human-readable part of the network's bech32 addresses (blpu).</summary>
         public string? AddressPrefix => network.blpu;

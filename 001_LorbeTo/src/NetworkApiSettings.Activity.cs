@@ -21,7 +21,7 @@ internal static class NetworkActivityExtensions
         /// <summary>What the app's APIs serve for the network: its activity, its NFT and token lists.</summary>
         public EnumFlags<NetworkFeatures> Features => network switch
         {
-            clm => NetworkFeatures.CoinActivity,
+            BitcoinLikeNetwork => NetworkFeatures.CoinActivity,
             ApiNetwork => NetworkFeatures.AddressHistory | NetworkFeatures.Nft,
             AddressNetwork => NetworkFeatures.AddressHistory | NetworkFeatures.TransactionHistory | NetworkFeatures.Nft,
             _ => default

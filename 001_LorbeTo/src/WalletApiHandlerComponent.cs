@@ -15,14 +15,14 @@ sealed class WalletApiHandlerComponent : IApiHandlerComponent<ApiContext>, IHasP
     {
         // Parses only on address networks that have a prefix, and only when the request allows the
         // address type derived from the network version.
-        if (request.Network is not clm network || network.AddressPrefix == null || !ApiRequestChecks.IsAllowed(request, GetAddressType(network)))
+        if (request.Network is not BitcoinLikeNetwork network || network.AddressPrefix == null || !ApiRequestChecks.IsAllowed(request, GetAddressType(network)))
             return default;
         return ApiRequestChecks.ToResult(EncodedAddress.Parse(request.Text.Span, network, ValueConverter.AsString(request.Text), request.Info, null));
     }
 
     public ValueTask<PooledReadOnlyList<AddressType>> TryInvoke(NetworkRequest5 request, ApiContext context, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
-        if (request.Network is clm network && network.AddressPrefix != null)
+        if (request.Network is BitcoinLikeNetwork network && network.AddressPrefix != null)
             return new ValueTask<PooledReadOnlyList<AddressType>>(GetAddressType(network));
         return default;
     }
@@ -31,7 +31,7 @@ sealed class WalletApiHandlerComponent : IApiHandlerComponent<ApiContext>, IHasP
     /// No version gives None, version 0 gives Standard, and any other version, such as 5, gives
     /// Alternative.
     /// </summary>
-    private static AddressType GetAddressType(clm network)
+    private static AddressType GetAddressType(BitcoinLikeNetwork network)
     {
         if (!network.GetAddressVersion().HasValue)
             return AddressType.None;

@@ -61,7 +61,7 @@ public sealed class AddressTests : ServiceTestBase
         // ConfigureData adds the bech32 handler to the API context: a segwit (version 0) network.
         var context = new DataServiceOwner();
         context.Components.TryAdd(new WalletApiHandlerComponent());
-        var bitcoin = new clm("bitcoin", "Bitcoin", "", 0, "bc", CipherAlgorithm.Hash160, 0);
+        var bitcoin = new BitcoinLikeNetwork("bitcoin", "Bitcoin", "", 0, "bc", CipherAlgorithm.Hash160, 0);
         const string text = "bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4";
 
         using (var parsed = await ApiClient.ParseAsync(context, text, bitcoin, default, null, default, null, default))
@@ -163,7 +163,7 @@ public sealed class AddressTests : ServiceTestBase
     /// An extended-key account on a bitcoin-like network: the address of a derivation path is one
     /// of the given segwit addresses.
     /// </summary>
-    private sealed class Account(clm network, params (string Path, string Address)[] paths)
+    private sealed class Account(BitcoinLikeNetwork network, params (string Path, string Address)[] paths)
         : AddressBase("xpub-account", network, null!, null), TokenContract
     {
         public override AddressType GetKind() => AddressType.Standard;
@@ -175,7 +175,7 @@ public sealed class AddressTests : ServiceTestBase
             foreach (var (path, address) in paths)
             {
                 if (value.SequenceEqual(path))
-                    return EncodedAddress.Parse(address, (clm)Network, "", null!, null);
+                    return EncodedAddress.Parse(address, (BitcoinLikeNetwork)Network, "", null!, null);
             }
 
             return null;
@@ -214,7 +214,7 @@ public sealed class AddressTests : ServiceTestBase
         IDordelixService<BalanceService>.Initialize(api);
         try
         {
-            var bitcoin = new clm("bitcoin", "Bitcoin", "", 0, "bc", CipherAlgorithm.Hash160, 0);
+            var bitcoin = new BitcoinLikeNetwork("bitcoin", "Bitcoin", "", 0, "bc", CipherAlgorithm.Hash160, 0);
             var account = new Account(bitcoin, ("m/0/3", "bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4"));
 
             // The lookup is off until the application switches it on: no call, no address.

@@ -131,7 +131,7 @@ public sealed class BalanceTests
         IDordelixService<ApiContext>.Initialize(data);
         try
         {
-            Address bitcoin = EncodedAddress.Parse(Btc, (clm)AssetKinds.bjgd, "", null!, null)!;
+            Address bitcoin = EncodedAddress.Parse(Btc, (BitcoinLikeNetwork)AssetKinds.bjgd, "", null!, null)!;
             Address ethereum = NetworkAddress2.Parse(Eth, AssetKinds.bjgg, null!, null!, null!)!;
 
             var a = api.TryInvoke<BalanceService, BalanceRequest2, ValueTask<PooledReadOnlyList<ApiItem>>>(new BalanceRequest2(bitcoin)).AsTask();
@@ -170,7 +170,7 @@ public sealed class BalanceTests
         IDordelixService<ApiContext>.Initialize(data);
         try
         {
-            Address bitcoin = EncodedAddress.Parse(Btc, (clm)AssetKinds.bjgd, "", null!, null)!;
+            Address bitcoin = EncodedAddress.Parse(Btc, (BitcoinLikeNetwork)AssetKinds.bjgd, "", null!, null)!;
             Address ethereum = NetworkAddress2.Parse(Eth, AssetKinds.bjgg, null!, null!, null!)!;
 
             var a = api.TryInvoke<BalanceService, CollectibleBalanceRequest, ValueTask<ApiValue>>(new CollectibleBalanceRequest(bitcoin)).AsTask();
@@ -191,7 +191,7 @@ public sealed class BalanceTests
     public async Task BalancesOfTwoBitcoinAddressesComeWithTheirUnspentOutputsInTheFeeCoinsUnit()
     {
         // The coins the app knows, on the data service (ApiContext) as ConfigureData holds them.
-        var bitcoin = new clm("bitcoin", "Bitcoin", "", 0, "bc", CipherAlgorithm.Hash160, 0);
+        var bitcoin = new BitcoinLikeNetwork("bitcoin", "Bitcoin", "", 0, "bc", CipherAlgorithm.Hash160, 0);
         var btc = new CryptoCurrency(bitcoin, "bitcoin", "BTC", "Bitcoin", 8, "", 0, default);
         var data = new DataServiceOwner();
         Assert.True(data.Components.TryAdd(new CachedApiHandlerDecorator()));
@@ -244,7 +244,7 @@ public sealed class BalanceTests
         // No endpoint and no HTTP component: a request that got past the checks would fail.
         var service = ApiTests.CreateService(new UtxoProvider(), new AllowanceHandler());
         var evm = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", new ApiNetwork("ethereum", "Ethereum", "", 0), null!, null!, null!);
-        var bitcoin = EncodedAddress.Parse("bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4", new clm("bitcoin", "Bitcoin", "", 0, "bc", CipherAlgorithm.Hash160, 0), null!, null!, null)!;
+        var bitcoin = EncodedAddress.Parse("bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4", new BitcoinLikeNetwork("bitcoin", "Bitcoin", "", 0, "bc", CipherAlgorithm.Hash160, 0), null!, null!, null)!;
 
         using (var balances = await service.TryInvoke<BalanceService, AddressedApiRequest, ValueTask<PooledReadOnlyList<Balance>>>(new AddressedApiRequest(evm)))
             Assert.Empty(balances);

@@ -103,7 +103,7 @@ public class ModelsTests
     [Fact]
     public void SegwitAddressIsEncodedFromItsKeyAndTaprootReadWithBech32mWhileABadChecksumIsRefused()
     {
-        var bitcoin = new clm("bitcoin", "Bitcoin", "", 0, "bc", CipherAlgorithm.Hash160, 0);
+        var bitcoin = new BitcoinLikeNetwork("bitcoin", "Bitcoin", "", 0, "bc", CipherAlgorithm.Hash160, 0);
         var publicKey = Convert.FromHexString("0279BE667EF9DCBBAC55A06295CE870B07029BFCDB2DCE28D959F2815B16F81798");
 
         var segwit = EncodedAddress.FromPublicKeyBytes(publicKey, bitcoin, null!, null)!;

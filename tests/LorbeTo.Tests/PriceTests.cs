@@ -313,7 +313,7 @@ public sealed class PriceTests : ServiceTestBase
         var eth = new CryptoCurrency(AssetKinds.bjgg, "ethereum", "ETH", "Ether", 18, "", 0, default);
         var provider = new ApiProvider("bridge", "Bridge", "", [dot, btc, eth], new(), new(), null);
         Address polkadot = StakingTests.CreateAddress("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d");
-        Address bitcoin = EncodedAddress.Parse("bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4", (clm)AssetKinds.bjgd, "", null!, null)!;
+        Address bitcoin = EncodedAddress.Parse("bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4", (BitcoinLikeNetwork)AssetKinds.bjgd, "", null!, null)!;
         Address ether = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", AssetKinds.bjgg, null!, null!, null!)!;
         object[] Answer(string to) =>
         [

@@ -93,7 +93,7 @@ public sealed class RealtimeChannelTests
     /// <summary>Whether a job call is the job's first (it names no job id yet).</summary>
     private static bool FirstCall(JsonElement body) => !body.TryGetProperty("jobId", out var id) || id.ValueKind == JsonValueKind.Null;
 
-    private static Address BitcoinAddress() => EncodedAddress.Parse(Btc, (clm)AssetKinds.bjgd, "", null!, null)!;
+    private static Address BitcoinAddress() => EncodedAddress.Parse(Btc, (BitcoinLikeNetwork)AssetKinds.bjgd, "", null!, null)!;
 
     private static Address EthereumAddress() => NetworkAddress2.Parse(BalanceTests.Eth, AssetKinds.bjgg, null!, null!, null!)!;
 

@@ -3,11 +3,11 @@
 /// bech32m (BIP-350): the human-readable part (blpu), '1', and the witness version and program
 /// in base32 with a six-char checksum. The program is the hash (blpv) of the public key.
 /// </summary>
-internal sealed class clm : AssetKinds
+internal sealed class BitcoinLikeNetwork : AssetKinds
 {
     private readonly byte? _witnessVersion;
 
-    public clm(string id, string name, string icon, int priority, string? humanReadablePart, CipherAlgorithm programHash, byte? witnessVersion)
+    public BitcoinLikeNetwork(string id, string name, string icon, int priority, string? humanReadablePart, CipherAlgorithm programHash, byte? witnessVersion)
         : base(id, name, icon, priority)
     {
         blpu = humanReadablePart;
