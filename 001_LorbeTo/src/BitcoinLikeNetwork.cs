@@ -1,7 +1,7 @@
 /// <summary>
 /// A bitcoin-like network whose addresses are bech32 (BIP-173) or, from witness version 1 on,
-/// bech32m (BIP-350): the human-readable part (blpu), '1', and the witness version and program
-/// in base32 with a six-char checksum. The program is the hash (blpv) of the public key.
+/// bech32m (BIP-350): the human-readable part (HumanReadablePart), '1', and the witness version and program
+/// in base32 with a six-char checksum. The program is the hash (ProgramHash) of the public key.
 /// </summary>
 internal sealed class BitcoinLikeNetwork : AssetKinds
 {
@@ -10,16 +10,16 @@ internal sealed class BitcoinLikeNetwork : AssetKinds
     public BitcoinLikeNetwork(string id, string name, string icon, int priority, string? humanReadablePart, CipherAlgorithm programHash, byte? witnessVersion)
         : base(id, name, icon, priority)
     {
-        blpu = humanReadablePart;
-        blpv = programHash;
+        HumanReadablePart = humanReadablePart;
+        ProgramHash = programHash;
         _witnessVersion = witnessVersion;
     }
 
     /// <summary>The human-readable part of the network's bech32 addresses ("bc", "ltc"…); null when it has none.</summary>
-    public string? blpu { get; }
+    public string? HumanReadablePart { get; }
 
     /// <summary>The hash that makes the witness program from a public key.</summary>
-    public CipherAlgorithm blpv { get; }
+    public CipherAlgorithm ProgramHash { get; }
 
     /// <summary>The witness version of the addresses this network makes; null when its bech32 data has no version.</summary>
     public byte? __nb0259d48d526ba2d6fd69576() => _witnessVersion;

@@ -49,13 +49,13 @@ internal sealed class EncodedAddress : AddressBase
     {
         Should.NotBeNull(network, "network");
         // A network without a prefix cannot hold this kind of address.
-        if (network.blpu == null)
+        if (network.HumanReadablePart == null)
         {
             return null;
         }
         // The format allows the whole address in upper case (as a QR code holds it); its value is
         // then the lower-case one.
-        if (!address.StartsWith(network.blpu, StringComparison.OrdinalIgnoreCase) || address.Length < network.blpu.Length + 1 || address[network.blpu.Length] != '1')
+        if (!address.StartsWith(network.HumanReadablePart, StringComparison.OrdinalIgnoreCase) || address.Length < network.HumanReadablePart.Length + 1 || address[network.HumanReadablePart.Length] != '1')
         {
             return null;
         }
@@ -87,21 +87,21 @@ internal sealed class EncodedAddress : AddressBase
     }
 
     /// <summary>
-    /// Hashes the public key into a program whose length the network's blpv sets, then encodes it
+    /// Hashes the public key into a program whose length the network's ProgramHash sets, then encodes it
     /// with the prefix. Returns null if encoding fails.
     /// </summary>
     public static EncodedAddress? FromPublicKeyBytes(ReadOnlySpan<byte> publicKey, BitcoinLikeNetwork network, AddressInfo derivationPath, IReadOnlyMetadataContext? metadata)
     {
         Should.NotBeNull(network, "network");
-        if (network.blpu == null)
+        if (network.HumanReadablePart == null)
         {
             return null;
         }
-        int length = network.blpv.GetHashSize();
+        int length = network.ProgramHash.GetHashSize();
         Span<byte> program = stackalloc byte[length];
-        Checksum.Compute(network.blpv, publicKey, program);
+        Checksum.Compute(network.ProgramHash, publicKey, program);
         Span<char> chars = stackalloc char[90];
-        if (!uv.jjd(network.blpu, network.__nb0259d48d526ba2d6fd69576(), program, chars, out var written))
+        if (!uv.jjd(network.HumanReadablePart, network.__nb0259d48d526ba2d6fd69576(), program, chars, out var written))
         {
             return null;
         }
@@ -117,8 +117,8 @@ internal sealed class EncodedAddress : AddressBase
     public override bool IsMatchingPublicKey(ReadOnlySpan<byte> publicKey)
     {
         BitcoinLikeNetwork obj = (BitcoinLikeNetwork)Network;
-        Span<byte> span = stackalloc byte[obj.blpv.GetHashSize()];
-        Checksum.Compute(obj.blpv, publicKey, span);
+        Span<byte> span = stackalloc byte[obj.ProgramHash.GetHashSize()];
+        Checksum.Compute(obj.ProgramHash, publicKey, span);
         return span.SequenceEqual(_bytes);
     }
 }

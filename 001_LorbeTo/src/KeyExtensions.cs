@@ -29,8 +29,8 @@ internal static class KeyExtensions
 
     extension(BitcoinLikeNetwork network)
     {
-        /// <summary>The human-readable part of the network's bech32 addresses (blpu).</summary>
-        public string? AddressPrefix => network.blpu;
+        /// <summary>The human-readable part of the network's bech32 addresses (HumanReadablePart).</summary>
+        public string? AddressPrefix => network.HumanReadablePart;
 
         /// <summary>The witness version of the addresses the network makes.</summary>
         public byte? GetAddressVersion() => network.__nb0259d48d526ba2d6fd69576();
