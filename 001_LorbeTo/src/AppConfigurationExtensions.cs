@@ -471,7 +471,7 @@ internal static partial class AppConfigurationExtensions
         viewMappingProvider.AddMapping(CreateActivityMapping(typeof(ShellViewModel), Resource.Layout.shell), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(ShellViewModel));
         viewMappingProvider.AddMapping(CreateActivityMapping(typeof(BarcodeScannerView), Resource.Layout.barcode_scanner), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(BarcodeScannerView));
         viewMappingProvider.AddMapping(CreateActivityMapping(typeof(MediaDataContext), Resource.Layout.video_viewer), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(MediaDataContext));
-        viewMappingProvider.AddMapping(CreateBottomSheetMapping(typeof(aqk), Resource.Layout.shell_bottom_sheet, null), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(aqk));
+        viewMappingProvider.AddMapping(CreateBottomSheetMapping(typeof(BottomSheetShellViewModel), Resource.Layout.shell_bottom_sheet, null), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(BottomSheetShellViewModel));
         viewMappingProvider.AddMapping(CreatePopupMapping(typeof(IPopupViewModel), Resource.Layout.shell_popup), false, null, (mapping, itemType, isStrict, id, index, metadata) => isStrict || itemType == typeof(IPopupViewModel));
         return configuration;
     }

@@ -40,7 +40,7 @@ internal sealed class ShellViewModelApiHandler : IApiHandlerComponent<IViewModel
             // Modal only when the request also implements the modal section interface and reports
             // IsModal.
             bool isModal = bottomSheetRequest is IModalSectionRequest modalRequest && modalRequest.IsModal;
-            return new aqk(IDordelixService<IDordelixApplication>.Instance.GetShellHandlers(request.Request, metadata, cancellationToken).ToItemOrArrayDispose(), null)
+            return new BottomSheetShellViewModel(IDordelixService<IDordelixApplication>.Instance.GetShellHandlers(request.Request, metadata, cancellationToken).ToItemOrArrayDispose(), null)
             {
                 IsModal = isModal
             };

@@ -78,7 +78,7 @@ public class NavigationTests
                 IDordelixService<IDordelixApplication>.Instance.OnAppErrorAsync(new object(), new InvalidOperationException("boom"), null, null).AsTask(), out var answer);
 
             using (var views = IDordelixService<IViewManager>.Instance.GetViewsByView(sheet))
-                Assert.Equal(SectionType2.Alert, AppErrorTests.SheetOf(Assert.IsType<aqk>(Assert.Single(views).ViewModel)).GetKind());
+                Assert.Equal(SectionType2.Alert, AppErrorTests.SheetOf(Assert.IsType<BottomSheetShellViewModel>(Assert.Single(views).ViewModel)).GetKind());
             Assert.False(answer.IsCompleted);
             Host.Close(sheet);
             Assert.True(answer.Wait(Timeout));

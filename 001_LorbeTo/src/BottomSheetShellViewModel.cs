@@ -7,9 +7,9 @@ using VelvoTix.Metadata.Interfaces;
 /// The shell of a bottom sheet: ShellViewModelApiHandler creates it for a bottom-sheet request and
 /// AppConfigurationExtensions maps it to the shell_bottom_sheet layout.
 /// </summary>
-internal sealed class aqk : ShellViewModel
+internal sealed class BottomSheetShellViewModel : ShellViewModel
 {
-    public aqk(ItemOrIReadOnlyList<ISection> handlers, IReadOnlyMetadataContext? metadata = null) : base(handlers, metadata)
+    public BottomSheetShellViewModel(ItemOrIReadOnlyList<ISection> handlers, IReadOnlyMetadataContext? metadata = null) : base(handlers, metadata)
     {
     }
 
