@@ -101,7 +101,7 @@ internal static partial class ApplicationExtensions
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.SourceGenerator", "1.0.0")]
-    public static ValueTask<Optional<bool>> TryExecuteBoolRequest(this IDordelixApplication source, Address fromAccount, CoinInfo assetA, CoinInfo assetB, Address toAccount, BigDecimal? amount, ax.NumberFormatSpec format, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static ValueTask<Optional<bool>> TryExecuteBoolRequest(this IDordelixApplication source, Address fromAccount, CoinInfo assetA, CoinInfo assetB, Address toAccount, BigDecimal? amount, NumberFormats.NumberFormatSpec format, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     { 
         BoolRequestWithBinding del = new(fromAccount, assetA, assetB, toAccount, amount, format);
         return source.TryInvoke<IDordelixApplication, BoolRequestWithBinding, ValueTask<Optional<bool>>>(del, metadata, cancellationToken);

@@ -22,7 +22,7 @@ using VelvoTix.Serialization.Interfaces;
 /// </summary>
 internal sealed class BoolRequestWithBinding : IApiRequestBase<IDordelixApplication, BoolRequestWithBinding, ValueTask<Optional<bool>>>
 {
-    public BoolRequestWithBinding(Address fromAccount, CoinInfo assetA, CoinInfo assetB, Address toAccount, BigDecimal? amount, ax.NumberFormatSpec format)
+    public BoolRequestWithBinding(Address fromAccount, CoinInfo assetA, CoinInfo assetB, Address toAccount, BigDecimal? amount, NumberFormats.NumberFormatSpec format)
     {
         FromAccount = fromAccount;
         AssetA = assetA;
@@ -42,5 +42,5 @@ internal sealed class BoolRequestWithBinding : IApiRequestBase<IDordelixApplicat
 
     public BigDecimal? Amount { get; }
 
-    public ax.NumberFormatSpec Format { get; }
+    public NumberFormats.NumberFormatSpec Format { get; }
 }

@@ -1,7 +1,7 @@
 /// <summary>
 /// Holds the number format a bool request with a binding carries.
 /// </summary>
-internal sealed class ax
+internal sealed class NumberFormats
 {
     /// <summary>
     /// How the amount of the request is formatted.
