@@ -60,7 +60,7 @@ internal sealed class EncodedAddress : AddressBase
             return null;
         }
         Span<byte> data = stackalloc byte[84];
-        if (!uv.jje(address, network.__nb0259d48d526ba2d6fd69576().HasValue, data, out var written, out var witnessProgramVersion, out var witnessProgramLength))
+        if (!Bech32Codec.TryDecode(address, network.__nb0259d48d526ba2d6fd69576().HasValue, data, out var written, out var witnessProgramVersion, out var witnessProgramLength))
         {
             return null;
         }
@@ -101,7 +101,7 @@ internal sealed class EncodedAddress : AddressBase
         Span<byte> program = stackalloc byte[length];
         Checksum.Compute(network.ProgramHash, publicKey, program);
         Span<char> chars = stackalloc char[90];
-        if (!uv.jjd(network.HumanReadablePart, network.__nb0259d48d526ba2d6fd69576(), program, chars, out var written))
+        if (!Bech32Codec.TryEncode(network.HumanReadablePart, network.__nb0259d48d526ba2d6fd69576(), program, chars, out var written))
         {
             return null;
         }

@@ -24,7 +24,7 @@ internal sealed class WitnessAddress : AddressBase
         CipherHelper.Compute(network.Descriptor2, publicKey, program);
         var version = network.GetPrefix();
         Span<char> chars = stackalloc char[90];
-        VelvoTix.Should.BeValid(uv.jjd(network.Caption, version, program, chars, out var written), nameof(network));
+        VelvoTix.Should.BeValid(Bech32Codec.TryEncode(network.Caption, version, program, chars, out var written), nameof(network));
         return new WitnessAddress(new string(chars[..written]), program, version, network, signatureData, metadata);
     }
 

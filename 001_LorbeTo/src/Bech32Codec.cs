@@ -1,8 +1,8 @@
 /// <summary>
 /// The bech32 codec of bitcoin-like addresses (BIP-173), and bech32m (BIP-350) for witness
-/// version 1 and later: jje reads an address, jjd writes one.
+/// version 1 and later: TryDecode reads an address, TryEncode writes one.
 /// </summary>
-internal static class uv
+internal static class Bech32Codec
 {
     private const string Charset = "qpzry9x8gf2tvdw0s3jn54khce6mua7l";
     private const uint Bech32Constant = 1;
@@ -14,7 +14,7 @@ internal static class uv
     /// version and the rest the program; else all groups are the data. False on a bad char,
     /// mixed case, a wrong checksum or padding, or data that does not fit.
     /// </summary>
-    public static bool jje(ReadOnlySpan<char> address, bool hasWitnessVersion, Span<byte> data, out int written, out byte witnessVersion, out int witnessProgramLength)
+    public static bool TryDecode(ReadOnlySpan<char> address, bool hasWitnessVersion, Span<byte> data, out int written, out byte witnessVersion, out int witnessProgramLength)
     {
         written = 0;
         witnessVersion = 0;
@@ -73,7 +73,7 @@ internal static class uv
     /// Encodes the human-readable part, the witness version (when given) and the program into
     /// chars; false when the address does not fit.
     /// </summary>
-    public static bool jjd(string hrp, byte? witnessVersion, ReadOnlySpan<byte> program, Span<char> chars, out int written)
+    public static bool TryEncode(string hrp, byte? witnessVersion, ReadOnlySpan<byte> program, Span<char> chars, out int written)
     {
         written = 0;
         var offset = witnessVersion.HasValue ? 1 : 0;
