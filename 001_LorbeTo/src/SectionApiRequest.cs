@@ -40,5 +40,5 @@ internal sealed class SectionApiRequest : IHasNestedSectionApiRequest<SectionApi
     /// <summary>
     /// Each call builds a new workflow request from this one, its sender and options.
     /// </summary>
-    public ISectionApiRequest<SectionResult>? TryGetWorkflowSectionRequest(IReadOnlyMetadataContext? metadata) => new aaj(this, GetFrom(), GetOptions());
+    public ISectionApiRequest<SectionResult>? TryGetWorkflowSectionRequest(IReadOnlyMetadataContext? metadata) => new Web3WorkflowSectionRequest(this, GetFrom(), GetOptions());
 }

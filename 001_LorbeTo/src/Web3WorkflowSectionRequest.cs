@@ -3,9 +3,9 @@ using VelvoTix.CompositeUI.Interfaces;
 /// <summary>
 /// The workflow section that a SectionApiRequest opens for its Web3 request, sender and options.
 /// </summary>
-internal sealed class aaj : ISectionApiRequest<aaj, SectionResult>
+internal sealed class Web3WorkflowSectionRequest : ISectionApiRequest<Web3WorkflowSectionRequest, SectionResult>
 {
-    public aaj(SectionApiRequest request, Address from, ResponseItem options)
+    public Web3WorkflowSectionRequest(SectionApiRequest request, Address from, ResponseItem options)
     {
         Request = request;
         From = from;
