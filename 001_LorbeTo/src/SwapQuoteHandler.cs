@@ -35,7 +35,7 @@ internal sealed partial class SwapQuoteHandler : IApiHandlerComponent<ApiOwner>,
     /// </summary>
     public ApiStatus? ValidateRequest(ExchangeRateRequest exchangeRequest, ref string callData)
     {
-        if (ValueConverter.awra(exchangeRequest.GetAmount(), ((ApiItemKey)exchangeRequest.GetCoinFrom()).__n964708f1f6125c16c86332e3()) <= aps.oqc)
+        if (ValueConverter.awra(exchangeRequest.GetAmount(), ((ApiItemKey)exchangeRequest.GetCoinFrom()).__n964708f1f6125c16c86332e3()) <= AmountLimits.SwapQuoteThreshold)
         {
             return ApiStatus.Default2;
         }
