@@ -751,7 +751,7 @@ internal sealed partial class RewardsViewBindings
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, global::Android.Views.View?>>? bauv;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataItemType>, global::IconSource>>? baux;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, bool>>? bauy;
-    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataItemType>, string?>>? bauz;
+    private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataItemType>, string?>>? StakedAmountExpression;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? bava;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View?, string?>>? bavc;
     private static global::System.Linq.Expressions.Expression<global::System.Func<global::VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::DataItemType>, bool>>? bavd;

@@ -64,7 +64,7 @@ internal sealed partial class RewardsViewBindings
         var view = target as View ?? ((IJavaObject)target).JavaCast<View>();
         var context = Bind.DataContext<DataItemType>();
         return view.Bind(bava ??= v => ViewBaseBindableMembers.Text(v))
-            .To(context, bauz ??= m => m.DataContext.StakedAmount,
+            .To(context, StakedAmountExpression ??= m => m.DataContext.StakedAmount,
                 ActionCache.BuilderStep396 ??= ActionCache.Instance.ApplyWeakBinding44, null)
             .Binding;
     }
