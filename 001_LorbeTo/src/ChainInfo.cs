@@ -206,26 +206,26 @@ internal sealed partial class ChainInfo
 
     // The chain info under the names the version check (ApiInitializationDecorator) and the
     // connectivity checks read: ymz is the chain's supported flags (NetworkFlags.npk among them marks
-    // the app as outdated), yng the update notices that go with it.
+    // the app as outdated), UpdateNotices the update notices that go with it.
     public EnumFlags<NetworkFlags> ymz => SupportedFlags;
 
     /// <summary>
     /// The app-update notices, each a message and the link to the update; the remote
     /// configuration's answer carries none yet, so it is null unless set.
     /// </summary>
-    public IReadOnlyList<bnr>? yng { get; init; }
+    public IReadOnlyList<UpdateNotice>? UpdateNotices { get; init; }
 
-    /// <summary>An app-update notice: its message (ynl) and the link that opens the update (ynm).</summary>
-    public readonly struct bnr
+    /// <summary>An app-update notice: its message and the link that opens the update.</summary>
+    public readonly struct UpdateNotice
     {
-        public bnr(string? message, string? link)
+        public UpdateNotice(string? message, string? link)
         {
-            ynl = message;
-            ynm = link;
+            Message = message;
+            Link = link;
         }
 
-        public string? ynl { get; }
+        public string? Message { get; }
 
-        public string? ynm { get; }
+        public string? Link { get; }
     }
 }

@@ -57,19 +57,19 @@ internal sealed class ApiInitializationDecorator : IApiHandlerDecorator<ApiOwner
         if (!chainInfo.ymz.HasFlag(NetworkFlags.npk))
             return;
 
-        IReadOnlyList<ChainInfo.bnr> updates = chainInfo.yng;
+        IReadOnlyList<ChainInfo.UpdateNotice> updates = chainInfo.UpdateNotices;
         // With no update entries, update is default, so the message and link fields are empty.
-        ChainInfo.bnr update = updates == null ? default : updates.FirstOrDefault();
+        ChainInfo.UpdateNotice update = updates == null ? default : updates.FirstOrDefault();
         // The loop never exits, so when the app is outdated, held requests wait until their own
         // cancellation.
         while (true)
         {
-            await ApiClient.fly(IDordelixService<IDordelixApplication>.Instance, I18n.WalletAppOutdated, (LocalizedString)update.ynl, bxv.abhz, true, default(LocalizedString), null,
+            await ApiClient.fly(IDordelixService<IDordelixApplication>.Instance, I18n.WalletAppOutdated, (LocalizedString)update.Message, bxv.abhz, true, default(LocalizedString), null,
                 default(CancellationToken)).ConfigureAwait(false);
             // The update link is opened only when one is provided; otherwise the prompt simply
             // repeats.
-            if (!string.IsNullOrEmpty(update.ynm))
-                await ApiClient.fhs(IDordelixService<IDordelixApplication>.Instance, update.ynm, null, default(CancellationToken)).ConfigureAwait(false);
+            if (!string.IsNullOrEmpty(update.Link))
+                await ApiClient.fhs(IDordelixService<IDordelixApplication>.Instance, update.Link, null, default(CancellationToken)).ConfigureAwait(false);
         }
     }
 }
