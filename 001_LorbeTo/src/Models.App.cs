@@ -22,13 +22,13 @@ using VelvoTix.ViewModels.Interfaces;
 /// a token id, both parsed as long integers.
 /// </summary>
 internal sealed class TokenApiComponent : IApiHandlerComponent<ApiOwner>, ISupportRequestComponent<ApiOwner>,
-    IApiHandlerComponent<ApiOwner, NamedNetworkRequest, ValueTask<con>>
+    IApiHandlerComponent<ApiOwner, NamedNetworkRequest, ValueTask<OptionalFlagResult>>
 {
     /// <summary>
     /// Asks the wallet API about the request's collection (or its token) and reads the flag; a
     /// request the handler declines gets no answer, without a call.
     /// </summary>
-    public ValueTask<con> TryInvoke(NamedNetworkRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public ValueTask<OptionalFlagResult> TryInvoke(NamedNetworkRequest request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         string key = null!;
         if (GetStatus(request, ref key) == null)
@@ -54,15 +54,15 @@ internal sealed class TokenApiComponent : IApiHandlerComponent<ApiOwner>, ISuppo
         return request.Network.__n56cbc70c20d7b3de03fea912().bkrd;
     }
 
-    public ValueTask<con> ResolveOptionalFlag(ApiOwner owner, NamedNetworkRequest request, ApiResponse3<ApiResult4<bool?>> response, IReadOnlyMetadataContext metadata,
+    public ValueTask<OptionalFlagResult> ResolveOptionalFlag(ApiOwner owner, NamedNetworkRequest request, ApiResponse3<ApiResult4<bool?>> response, IReadOnlyMetadataContext metadata,
         CancellationToken cancellationToken)
     {
         // A cache token takes precedence: its value is returned with false instead of the response
         // result.
         CacheToken? cacheToken = response.xyh();
         if (cacheToken.HasValue)
-            return new ValueTask<con>(new con(false, cacheToken.Value.erf));
-        return new ValueTask<con>(new con(response.eti.blrq, null));
+            return new ValueTask<OptionalFlagResult>(new OptionalFlagResult(false, cacheToken.Value.erf));
+        return new ValueTask<OptionalFlagResult>(new OptionalFlagResult(response.eti.blrq, null));
     }
 
     public TokenQuery BuildTokenQuery(NamedNetworkRequest request, out string method, out JsonTypeInfo<JsonContainer<TokenQuery>> requestTypeInfo,

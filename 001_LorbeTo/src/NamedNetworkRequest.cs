@@ -4,7 +4,7 @@ using VelvoTix.Api.Interfaces;
 /// <summary>
 /// Request tied to one network, with a title, an enabled state and a code.
 /// </summary>
-internal sealed class NamedNetworkRequest : ApiRequestBase2, INetworkRequest, IApiRequestBase<ApiOwner, NamedNetworkRequest, ValueTask<con>>
+internal sealed class NamedNetworkRequest : ApiRequestBase2, INetworkRequest, IApiRequestBase<ApiOwner, NamedNetworkRequest, ValueTask<OptionalFlagResult>>
 {
     #region Fields
 

@@ -2,9 +2,9 @@
 /// An optional flag as a handler resolves it from an answer: the flag, or false with the error the
 /// answer reported.
 /// </summary>
-internal readonly struct con
+internal readonly struct OptionalFlagResult
 {
-    public con(bool? value, string? error)
+    public OptionalFlagResult(bool? value, string? error)
     {
         Value = value;
         Error = error;
