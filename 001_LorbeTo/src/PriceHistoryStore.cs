@@ -15,11 +15,11 @@ internal sealed partial class PriceHistoryStore : Table, CacheDate, IStoreCompon
     {
     }
 
-    public async ValueTask<ItemOrIReadOnlyList<afq>> LoadItemsAsync(CancellationToken cancellationToken = default(CancellationToken))
+    public async ValueTask<ItemOrIReadOnlyList<PriceHistoryRow>> LoadItemsAsync(CancellationToken cancellationToken = default(CancellationToken))
     {
         // Opens the table before the lock is taken, in the same order as SaveItemAsync.
         await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(continueOnCapturedContext: false);
-        ItemOrList<afq> list = default(ItemOrList<afq>);
+        ItemOrList<PriceHistoryRow> list = default(ItemOrList<PriceHistoryRow>);
         using (Connection.Lock())
         {
             using SqlStatements.DbRow row = queryStatement.Query();
@@ -27,21 +27,21 @@ internal sealed partial class PriceHistoryStore : Table, CacheDate, IStoreCompon
             {
                 // Columns are read by position, so the order must match the query built in
                 // CreateTables.
-                list.Add(new afq(row.GetString(0), row.GetDouble(1), row.GetDouble(2), row.GetInt64(3)));
+                list.Add(new PriceHistoryRow(row.GetString(0), row.GetDouble(1), row.GetDouble(2), row.GetInt64(3)));
             }
 
             return list;
         }
     }
 
-    public async Task SaveItemAsync(afq entity, CancellationToken cancellationToken = default(CancellationToken))
+    public async Task SaveItemAsync(PriceHistoryRow entity, CancellationToken cancellationToken = default(CancellationToken))
     {
         await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(continueOnCapturedContext: false);
         using (Connection.Lock())
         {
             // Resets the statement so parameters from the previous insert do not carry over.
             insertStatement.Reset();
-            insertStatement.Bind(entity.mue, "@i");
+            insertStatement.Bind(entity.Id, "@i");
             insertStatement.Bind(entity.muf, "@r");
             insertStatement.Bind(entity.mug, "@rr");
             insertStatement.Bind(entity.muh, "@s");

@@ -64,15 +64,15 @@ public sealed class StorageTests : IDisposable
         using var store = new PriceHistoryStore(database, "9_prices", false);
         store.Initialize(null);
         for (var i = 1; i <= 260; i++)
-            await store.SaveItemAsync(new afq("p" + i, i * 1.5, i, i % 7));
+            await store.SaveItemAsync(new PriceHistoryRow("p" + i, i * 1.5, i, i % 7));
 
-        var items = new List<afq>();
+        var items = new List<PriceHistoryRow>();
         foreach (var item in await store.LoadItemsAsync())
             items.Add(item);
 
         Assert.Equal(250, items.Count);
         Assert.Equal(Enumerable.Range(11, 250).Select(i => (double)i), items.Select(item => item.mug).Order());
-        var p20 = items.Single(item => item.mue == "p20");
+        var p20 = items.Single(item => item.Id == "p20");
         Assert.Equal((30.0, 6L), (p20.muf, p20.muh));
     }
 

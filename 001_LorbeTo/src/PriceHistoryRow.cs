@@ -2,16 +2,16 @@
 /// A row of PriceHistoryStore: its id (i), two values (r, rr; the newest 250 by rr are kept) and a
 /// number (s).
 /// </summary>
-internal readonly struct afq
+internal readonly struct PriceHistoryRow
 {
-    public readonly string mue;
+    public readonly string Id;
     public readonly double muf;
     public readonly double mug;
     public readonly long muh;
 
-    public afq(string id, double r, double rr, long s)
+    public PriceHistoryRow(string id, double r, double rr, long s)
     {
-        mue = id;
+        Id = id;
         muf = r;
         mug = rr;
         muh = s;
