@@ -249,7 +249,7 @@ internal sealed partial class DeepLinkApiHandler2 : IApiHandlerComponent<ApiCont
                     continue;
                 }
 
-                // Restored sessions are created with the connected flag false, unlike fresh
+                // Restored sessions are created as not new (isNew false), unlike fresh
                 // connects.
                 TrackSession(new WalletSessionModel(item.Id, allApps, item.AppId, false, item.LogoUri,
                     item.AppName, item.Webhook, item.Timestamp));
