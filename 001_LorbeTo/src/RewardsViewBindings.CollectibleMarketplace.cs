@@ -44,7 +44,7 @@ internal sealed partial class RewardsViewBindings
         return t.To(sourceBind1, bind1, ActionCache.BuilderStep077 ??= ActionCache.Instance.WeakBindingStep70, null).Binding;
     }
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
-    private IBinding? BindVisibleWhenExpandedOrHasPrice(object v)
+    private IBinding? BindVisibleWhenExpandedAndHasPrice(object v)
     {
         var target = v as global::Android.Views.View ?? global::Android.Runtime.Extensions.JavaCast<global::Android.Views.View>((global::Android.Runtime.IJavaObject)v);
         var dataContextBindable = Bind.DataContext<TitleViewModel>();

@@ -89,7 +89,7 @@ internal sealed partial class RewardsViewBindings
         builderHandler.RegisterBinding("Visible HasActions", "ActivityCollectibleMarketplaceSection", "View", ViewBindingFactories.BindVisibleWhenHasActions);
         builderHandler.RegisterBinding("Text Amount", "ActivityCollectibleMarketplaceSection", "View", ViewBindingFactories.BindAmountText3);
         builderHandler.RegisterBinding("Text PriceTitle", "ActivityCollectibleMarketplaceSection", "View", ViewBindingFactories.BindPriceTitleText);
-        builderHandler.RegisterBinding("Visible IsExpanded and HasPrice", "ActivityCollectibleMarketplaceSection", "View", ViewBindingFactories.BindVisibleWhenExpandedOrHasPrice);
+        builderHandler.RegisterBinding("Visible IsExpanded and HasPrice", "ActivityCollectibleMarketplaceSection", "View", ViewBindingFactories.BindVisibleWhenExpandedAndHasPrice);
         builderHandler.RegisterBinding("Text Price", "ActivityCollectibleMarketplaceSection", "View", ViewBindingFactories.BindPriceText);
         builderHandler.RegisterBinding("Visible IsExpanded and HasAddresses", "ActivityCollectibleMarketplaceSection", "View", ViewBindingFactories.BindVisibleWhenExpandedAndHasAddresses);
         builderHandler.RegisterBinding("Text FromTitle", "ActivityCollectibleMarketplaceSection", "View", ViewBindingFactories.BindFromTitleText2);
