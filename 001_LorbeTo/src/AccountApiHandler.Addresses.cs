@@ -79,7 +79,7 @@ internal sealed partial class AccountApiHandler
         var changed = false;
         foreach (var address in addresses)
         {
-            var key = ((IHasId<ItemKey>)address).Id.ToString();
+            var key = address.Id.ToString();
             if (remove)
             {
                 if (!list.Remove(address))
@@ -104,7 +104,7 @@ internal sealed partial class AccountApiHandler
     private static string ToEntry(Address address)
     {
         var flags = address.Flags.Flags.ToString(CultureInfo.InvariantCulture);
-        var info = ((IKeyOwner)address).GetAddressInfo();
+        var info = address.GetAddressInfo();
         if (info == null)
             return flags;
         using var bytes = IDordelixService<ISerializer>.Instance.Invoke<ISerializer, ProtoRequest, PooledReadOnlyList<byte>>(new ProtoRequest(info));

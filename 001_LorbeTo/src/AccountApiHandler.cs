@@ -88,7 +88,7 @@ internal sealed partial class AccountApiHandler :
                 if (ApiRequestChecks.IsSupported(address))
                 {
                     hasAddresses = true;
-                    missingNetworks.Remove(((INetworkRequest)address).Network);
+                    missingNetworks.Remove(address.Network);
                 }
             }
 

@@ -33,7 +33,7 @@ internal sealed class AccountSignatureRequest : ApiRequestBase2, INetworkRequest
     /// <summary>
     /// The network is taken from the secondary account, which must implement INetworkRequest.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)GetSecondaryAccount()).Network;
+    public Network2 Network => GetSecondaryAccount().Network;
 
     #endregion
 

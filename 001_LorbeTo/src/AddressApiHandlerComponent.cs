@@ -33,7 +33,7 @@ internal sealed partial class AddressApiHandlerComponent : IApiHandlerDecorator<
             {
                 // The first stored address matching the network id and text wins and is returned
                 // alone, without asking the network.
-                if (ApiRequestChecks.IsMatch(address, ((IHasId<string>)request.Network).Id, request.Text.Span))
+                if (ApiRequestChecks.IsMatch(address, request.Network.Id, request.Text.Span))
                     return PooledReadOnlyList.Get(address);
             }
         }

@@ -14,5 +14,5 @@ internal sealed class AddressApiRequest8 : ApiRequestBase2, IAddressRequest, INe
     /// <summary>
     /// Assumes the address implements INetworkRequest; otherwise the cast throws.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)Address).Network;
+    public Network2 Network => Address.Network;
 }

@@ -36,7 +36,7 @@ internal abstract partial class AddressBase : Address, INetworkRequest, IWrapper
 
     public Network2 Network => _network;
 
-    public virtual Icon2 Icon => ((IDisplayable)Network).Icon;
+    public virtual Icon2 Icon => Network.Icon;
 
     public AddressInfo ParentContext => _parentContext;
 
@@ -72,14 +72,14 @@ internal abstract partial class AddressBase : Address, INetworkRequest, IWrapper
             return false;
         if (ReferenceEquals(this, other))
             return true;
-        return ((IHasId<ItemKey>)this).Id == ((IHasId<ItemKey>)other).Id;
+        return ((IHasId<ItemKey>)this).Id == other.Id;
     }
 
     // The key of an address (its text within its network's id), the kind and bytes each address
     // format gives, and the origin of its key.
     private ItemKey _id;
 
-    public ItemKey Id => _id.IsEmpty ? _id = new ItemKey(_address, ((IHasId<string>)_network).Id) : _id;
+    public ItemKey Id => _id.IsEmpty ? _id = new ItemKey(_address, _network.Id) : _id;
 
     /// <summary>The address as text.</summary>
     public string bksg => _address;

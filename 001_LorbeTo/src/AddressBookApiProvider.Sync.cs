@@ -48,7 +48,7 @@ internal sealed partial class AddressBookApiProvider
         {
             foreach (var address in addresses.ToArray())
             {
-                var key = ((IHasId<ItemKey>)address).Id;
+                var key = address.Id;
                 kept.Add(key);
                 if (!items.ContainsKey(key))
                     items.Add(new NamedWalletAddress(ApiRequestChecks.GetNameOrDefault(address, walletName) ?? "", wallet, address));
@@ -57,7 +57,7 @@ internal sealed partial class AddressBookApiProvider
 
         foreach (var item in items.ToArray())
         {
-            if (!kept.Contains(((IHasId<ItemKey>)item.Address).Id))
+            if (!kept.Contains(item.Address.Id))
                 items.Remove(item);
         }
     }

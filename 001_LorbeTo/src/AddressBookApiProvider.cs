@@ -53,7 +53,7 @@ internal sealed partial class
         if (item is NamedWalletAddress address)
             return address;
 
-        return new NamedWalletAddress(((IHasName)item).Name, item.Label, ((IAddressRequest)item).Address, item.GetCreatedAt());
+        return new NamedWalletAddress(item.Name, item.Label, item.Address, item.GetCreatedAt());
     }
 
     private async Task<IReadOnlyObservableCollection<AddressItem>> LoadAddressesAsync(Wallet wallet)
@@ -63,7 +63,7 @@ internal sealed partial class
         if (await ApiClient.EnsureModeAsync(wallet, ApiMode.Hidden, null, default).ConfigureAwait(false))
         {
             // Keyed by the address's ItemKey, so two entries with the same key collapse into one.
-            var items = new ObservableSet<ItemKey, NamedWalletAddress>(x => ((IHasId<ItemKey>)x.Address).Id);
+            var items = new ObservableSet<ItemKey, NamedWalletAddress>(x => x.Address.Id);
             await SyncAddressesAsync(wallet, items).ConfigureAwait(false);
             return items;
         }

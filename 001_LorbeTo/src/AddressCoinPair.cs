@@ -23,7 +23,7 @@ internal sealed class AddressCoinPair : ApiRequestBase2, IAsyncApiRequestBase, I
     public Coin Coin { get; }
 
     /// <summary>The network of the coin.</summary>
-    public Network2 Network => ((INetworkRequest)Coin).Network;
+    public Network2 Network => Coin.Network;
 
     public RequestOptions GetCoinOptions() => _options;
 }

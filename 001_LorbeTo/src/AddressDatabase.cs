@@ -151,7 +151,7 @@ internal sealed class AddressDatabase : Table, ApiProviderResult, IStoreComponen
                     // OR goes between conditions only, so the first match adds none.
                     if (count != 0)
                         builder.Or();
-                    builder.EqualValue("n", ((IHasId<string>)network).Id);
+                    builder.EqualValue("n", network.Id);
                     count++;
                 }
             }

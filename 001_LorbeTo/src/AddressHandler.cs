@@ -31,7 +31,7 @@ internal sealed class AddressHandler : IApiHandlerComponent<ApiContext>, IHasPri
         Span<byte> tempPublicKey = stackalloc byte[65];
         request.Key.WritePublicKey(ManagedType.Secp256k1, tempPublicKey);
         return ApiRequestChecks.AsResult(NetworkAddress2.FromBytes(tempPublicKey, request.Network,
-            ((IKeyOwner)request.Key).GetAddressInfo(), null));
+            request.Key.GetAddressInfo(), null));
     }
 
     public ValueTask<PooledReadOnlyList<Address>> TryInvoke(ParseRequest request, ApiContext input,

@@ -39,5 +39,5 @@ internal sealed class AddressInfo2 : ApiRequestBase2, IApiRequestBase, IAsyncApi
         return _rank;
     }
 
-    public Network2 Network => ((INetworkRequest)Address).Network;
+    public Network2 Network => Address.Network;
 }

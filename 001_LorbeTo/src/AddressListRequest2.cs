@@ -29,5 +29,5 @@ internal sealed class AddressListRequest2 : ApiRequestBase2, VelvoTix.Api.Interf
     /// is assumed to share that network.
     /// </summary>
     public Network2 Network =>
-        ((INetworkRequest)GetAddresses()[0]).Network;
+        GetAddresses()[0].Network;
 }

@@ -27,7 +27,7 @@ internal sealed class AddressListRequest4 : ApiRequestBase2, IApiRequestBase, IA
     /// <summary>
     /// This reads the first address, so the list must not be empty when Network is read.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)GetAddresses()[0]).Network;
+    public Network2 Network => GetAddresses()[0].Network;
 
     public string GetLabel()
     {

@@ -20,7 +20,7 @@ internal sealed class AddressLookupHandler : IApiHandlerComponent<ApiContext>, I
     /// </summary>
     public async ValueTask<PooledReadOnlyList<Address>> TryInvoke(AddressRequest7 request, ApiContext context, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
-        if (!((IMetadataOwner<ICompositeMetadataContext>)IDordelixService<IDordelixApplication>.Instance).Metadata.Get((IReadOnlyMetadataContextKey<bool>)AppMetadataKeys.avsi, false))
+        if (!IDordelixService<IDordelixApplication>.Instance.Metadata.Get(AppMetadataKeys.avsi, false))
         {
             return default;
         }
@@ -46,8 +46,8 @@ internal sealed class AddressLookupHandler : IApiHandlerComponent<ApiContext>, I
             return default(PooledReadOnlyList<Address>);
         }
 
-        ((IMetadataOwner<ICompositeMetadataContext>)contract).Metadata.Set(request.IsForced() ? AccountMetadataKeys.jpi : AccountMetadataKeys.jpj, address, null);
-        ((IMetadataOwner<ICompositeMetadataContext>)contract).Metadata.Set((IMetadataContextKey<string>)(request.IsForced() ? AccountMetadataKeys.jpl : AccountMetadataKeys.jpm), text, null);
+        contract.Metadata.Set(request.IsForced() ? AccountMetadataKeys.jpi : AccountMetadataKeys.jpj, address, null);
+        contract.Metadata.Set(request.IsForced() ? AccountMetadataKeys.jpl : AccountMetadataKeys.jpm, text, null);
         return PooledReadOnlyList.Get(address);
     }
 }

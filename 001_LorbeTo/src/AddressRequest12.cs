@@ -10,5 +10,5 @@ internal sealed class AddressRequest12 : ApiRequestBase2, IAddressRequest, INetw
     /// <summary>
     /// Relies on Address implementing INetworkRequest; otherwise the cast throws.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)Address).Network;
+    public Network2 Network => Address.Network;
 }

@@ -32,7 +32,7 @@ internal sealed class AddressStore : Table, CacheText, IStoreComponent
             _selectStatement.Bind(network, "@n");
             using var reader = _selectStatement.Query();
             while (reader.Read())
-                list.Add(new CachedEntry(reader.GetString(2), reader.GetString(0), reader.GetString(1), reader.GetInt64(3), (long)reader.GetInt64(4)));
+                list.Add(new CachedEntry(reader.GetString(2), reader.GetString(0), reader.GetString(1), reader.GetInt64(3), reader.GetInt64(4)));
             return (PooledReadOnlyList<CachedEntry>)list;
         }
         catch

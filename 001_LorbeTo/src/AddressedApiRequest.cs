@@ -5,5 +5,5 @@ internal sealed class AddressedApiRequest(Address address) : ApiRequestBase2, IA
     /// <summary>
     /// The cast throws if the address does not implement INetworkRequest.
     /// </summary>
-    public Network2 Network => ((INetworkRequest) Address).Network;
+    public Network2 Network => Address.Network;
 }

@@ -42,7 +42,7 @@ internal sealed class AllowanceHandler : IApiHandlerComponent<ApiOwner>, IApiHan
         // If the fee coin cannot be found, the result is default rather than an unscaled value.
         return result == null
             ? default
-            : ValueConverter.ToBigDecimal(response.Wait(null).Data, ((ApiItemKey)result).GetRank(), true, true, true);
+            : ValueConverter.ToBigDecimal(response.Wait(null).Data, result.GetRank(), true, true, true);
     }
 
     public AllowanceQuery GetProviderInfo(AllowanceRequest request, out string url,

@@ -26,7 +26,7 @@ internal sealed class AllowanceRequest : ApiRequestBase2, INetworkRequest, IWrap
         _spender = spender;
     }
 
-    public Network2 Network => ((INetworkRequest)GetContractAddress()).Network;
+    public Network2 Network => GetContractAddress().Network;
 
     public Address GetContractAddress() => _contractAddress;
 

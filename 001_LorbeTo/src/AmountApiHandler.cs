@@ -79,7 +79,7 @@ internal sealed class AmountApiHandler : IApiHandlerComponent<ApiOwner>, IApiHan
     {
         var coin = await ApiRequestChecks.GetCoinAsync(IDordelixService<ApiContext>.Instance, request.Network.GetCoinId(), metadata, cancellationToken).ConfigureAwait(false);
         // Scales the base-unit string by the coin's decimals; "1500000" with 6 decimals gives 1.5.
-        return (decimal)ValueConverter.FromBaseUnits(response.GetResult(null).Value.Deposit, ((ApiItemKey)coin).GetDecimals(), true, true, true);
+        return (decimal)ValueConverter.FromBaseUnits(response.GetResult(null).Value.Deposit, coin.GetDecimals(), true, true, true);
     }
 
     #endregion

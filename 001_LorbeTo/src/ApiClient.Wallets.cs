@@ -71,7 +71,7 @@ internal static partial class ApiClient
             var addresses = await GetAddressesAsync(wallet, metadata, cancellationToken).ConfigureAwait(false);
             foreach (var address in addresses.ToArray())
             {
-                if (ApiRequestChecks.IsEvmNetwork(((INetworkRequest)address).Network))
+                if (ApiRequestChecks.IsEvmNetwork(address.Network))
                     return address.Value;
             }
         }

@@ -257,7 +257,7 @@ internal sealed partial class ApiSyncComponent : IApiHandlerComponent<ApiOwner>,
         var (links, claims) = await GetOwnershipsAsync(item, network, metadata, cancellationToken).ConfigureAwait(false);
         // Infusion is parsed at the coin's rank while supply is parsed at rank zero.
         return new TransactionData(network, item.ProjectId, item.ProjectName, item.Id, item.TokenId, (ItemOrIReadOnlyList<string>)item.Images, item.Name, item.Balance, item.MinBalance, coin,
-            ValueConverter.ConvertPrice(item.Infusion, ((ApiItemKey)coin).GetRank(), true, true, true), flags, item.TokenPropertiesCount, project,
+            ValueConverter.ConvertPrice(item.Infusion, coin.GetRank(), true, true, true), flags, item.TokenPropertiesCount, project,
             (ItemOrIReadOnlyList<ClaimLink>)links, (ItemOrIReadOnlyList<ClaimAsset>)claims, null, null, null, 0, item.Project?.VerifiedAt, item.OwnersTotal,
             ValueConverter.ParseBigDecimal(item.Supply, 0, true, true, true));
     }

@@ -196,7 +196,7 @@ internal sealed partial class ApiHandlerCacheComponent : IApiHandlerComponent<Wa
                 // Entries whose network type has no mapping are dropped instead of failing the
                 // whole item.
                 if (network != null)
-                    entries.Add(new CachedEntry(entry.Id, entry.Value, ((IHasId<string>)network).Id, 0, entry.UpdateDate));
+                    entries.Add(new CachedEntry(entry.Id, entry.Value, network.Id, 0, entry.UpdateDate));
             }
 
             return entries;

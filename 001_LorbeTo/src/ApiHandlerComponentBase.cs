@@ -69,7 +69,7 @@ internal abstract partial class ApiHandlerComponentBase<TItem> : IHasPriority, I
 
     public async ValueTask<Disposable<Cipher>> TryInvoke(AddressRequest11 request, Wallet wallet, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) {
         await GetLoadTask().ConfigureAwait(false);
-        var key = ((IKeyOwner)request.Address).GetAddressInfo();
+        var key = request.Address.GetAddressInfo();
         if (key == null || !ContainsHandler(wallet, key.Id)) {
             return default;
         }

@@ -92,7 +92,7 @@ internal sealed class ProjectRequest : ApiRequestBase2, IAsyncApiRequestBase, IN
     /// The network comes from the project, so the project has to implement INetworkRequest or this
     /// cast throws InvalidCastException.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)GetProject()).Network;
+    public Network2 Network => GetProject().Network;
 
     public RequestOptions GetOptions() => _options;
 
@@ -150,7 +150,7 @@ internal sealed class CoinAddressesRequest : ApiRequestBase2, IAsyncApiRequestBa
     /// The network is taken from the coin, not from the addresses, so addresses from another
     /// network are not detected here.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)GetCoin()).Network;
+    public Network2 Network => GetCoin().Network;
 
     public IReadOnlyList<Address> GetAddresses() => _addresses;
 
@@ -176,7 +176,7 @@ internal sealed class PooledAddressesRequest : ApiRequestBase2, IAsyncApiRequest
     /// <summary>
     /// Only the first address decides the network; the others are assumed to share it.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)Addresses[0]).Network;
+    public Network2 Network => Addresses[0].Network;
 
     public RequestOptions GetOptions() => _options;
 }

@@ -110,9 +110,9 @@ internal sealed partial class ApiProviderMetadataDecorator : IDecoratorComponent
     /// The item is cast to both interfaces, so an item implementing neither throws
     /// InvalidCastException.
     /// </summary>
-    private void RegisterDataPartialApi(AddressItem model, UnitRef request) => SetEntry(((IAddressRequest) model).Address, false, ((IHasName) model).Name);
+    private void RegisterDataPartialApi(AddressItem model, UnitRef request) => SetEntry(model.Address, false, model.Name);
 
-    private void UnregisterDataPartialApi(AddressItem model, UnitRef request) => RemoveEntry(((IAddressRequest) model).Address, false);
+    private void UnregisterDataPartialApi(AddressItem model, UnitRef request) => RemoveEntry(model.Address, false);
 
     #endregion
 }

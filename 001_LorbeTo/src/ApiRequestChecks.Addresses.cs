@@ -16,8 +16,8 @@ internal static partial class ApiRequestChecks
     /// </summary>
     public static bool IsMatch(Address address, string networkId, ReadOnlySpan<char> text)
     {
-        var network = ((INetworkRequest)address).Network;
-        if (((VelvoTix.Common.Interfaces.IHasId<string>)network).Id != networkId)
+        var network = address.Network;
+        if (network.Id != networkId)
             return false;
         return text.Equals(address.Value.AsSpan(), IsCaseInsensitive(network) ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal);
     }

@@ -114,7 +114,7 @@ internal sealed partial class ApiSyncComponent : IApiHandlerComponent<ApiOwner, 
         EnumFlags<ApiFlags> flags, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var collection = await QueryAsync(owner, token, url, CollectionQuery,
-            new ProjectQuery(GetAddresses(request.OptionalAddresses)!, cursor, ((IHasId<ItemKey>)request.GetProject()).Id.Value, query.PageSize, null!),
+            new ProjectQuery(GetAddresses(request.OptionalAddresses)!, cursor, request.GetProject().Id.Value, query.PageSize, null!),
             JsonContexts.GetDefault().ProjectQueryContainer, typeInfo, flags, metadata, cancellationToken).ConfigureAwait(false);
         query.SetCursor(collection.Assets.Cursor);
         return await CreateCollectionAssetsAsync(collection, network, metadata, cancellationToken).ConfigureAwait(false);
@@ -125,7 +125,7 @@ internal sealed partial class ApiSyncComponent : IApiHandlerComponent<ApiOwner, 
         EnumFlags<ApiFlags> flags, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var collection = await QueryAsync(owner, token, url, CollectionPageQuery,
-            new ListingQuery(GetAddresses(request.OptionalAddresses)!, ((IHasId<ItemKey>)request.GetProject()).Id.Value, query.PageSize, page),
+            new ListingQuery(GetAddresses(request.OptionalAddresses)!, request.GetProject().Id.Value, query.PageSize, page),
             JsonContexts.GetDefault().ListingQueryContainer, typeInfo, flags, metadata, cancellationToken).ConfigureAwait(false);
         return await CreateCollectionAssetsAsync(collection, network, metadata, cancellationToken).ConfigureAwait(false);
     }
@@ -195,7 +195,7 @@ internal sealed partial class ApiSyncComponent : IApiHandlerComponent<ApiOwner, 
             var item = items[i];
             var floorPrice = floorCoin == null || item.FloorPriceValue == null
                 ? (Singulink.Numerics.BigDecimal?)null
-                : ValueConverter.ToBigDecimal(item.FloorPriceValue, ((ApiItemKey)floorCoin).GetRank(), true, true, false);
+                : ValueConverter.ToBigDecimal(item.FloorPriceValue, floorCoin.GetRank(), true, true, false);
             var owner = await GetProjectAsync(network, item.Owner, null, null, metadata, cancellationToken).ConfigureAwait(false);
             projects[i] = new AssetListItem(network, item.Id, item.Name, item.Icon, i, item.GetFlags(), floorCoin, floorPrice, item.FloorPriceChange, owner);
         }

@@ -34,15 +34,15 @@ internal sealed partial class AppInitializationHandler : IApiHandlerComponent<ID
 
     public async Task TryInvoke(EnsureAppInitializedRequest request, IDordelixApplication owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
-        var appMetadata = ((IMetadataOwner<ICompositeMetadataContext>)owner).Metadata;
-        if (appMetadata.Get((IMetadataContextKey<bool>)AppMetadataKeys.Initialized))
+        var appMetadata = owner.Metadata;
+        if (appMetadata.Get(AppMetadataKeys.Initialized))
             return;
         // Wallets stored by a version older than the minimum get their legacy addresses migrated.
-        var lastVersion = ParseVersion(appMetadata.Get((IMetadataContextKey<string>)SettingsKeys.LastVersion, null));
+        var lastVersion = ParseVersion(appMetadata.Get(SettingsKeys.LastVersion, null));
         if (lastVersion != null && lastVersion < MinimumVersion)
             await ProcessWalletsAsync().ConfigureAwait(false);
         await ValidateSocialsAsync(metadata, cancellationToken).ConfigureAwait(false);
-        appMetadata.Set((IMetadataContextKey<bool>)AppMetadataKeys.Initialized, true, null);
+        appMetadata.Set(AppMetadataKeys.Initialized, true, null);
     }
 
     /// <summary>
@@ -56,13 +56,13 @@ internal sealed partial class AppInitializationHandler : IApiHandlerComponent<ID
         {
             if (!await ApiClient.ValidateSocialsAsync(wallet, ApiMode.Silent, metadata, cancellationToken).ConfigureAwait(false))
             {
-                ((IMetadataOwner<ICompositeMetadataContext>)wallet).Metadata.Set((IMetadataContextKey<bool>)MetadataKeys2.SocialsInvalid, true, null);
+                wallet.Metadata.Set(MetadataKeys2.SocialsInvalid, true, null);
                 // Only the first failing wallet is flagged; later wallets are not checked.
                 break;
             }
         }
 
-        ((IMetadataOwner<ICompositeMetadataContext>)IDordelixService<IDordelixApplication>.Instance).Metadata.Set((IMetadataContextKey<bool>)AppMetadataKeys.HasWallets, wallets.Count > 0, null);
+        IDordelixService<IDordelixApplication>.Instance.Metadata.Set(AppMetadataKeys.HasWallets, wallets.Count > 0, null);
     }
 
     /// <summary>
@@ -93,10 +93,10 @@ internal sealed partial class AppInitializationHandler : IApiHandlerComponent<ID
                     {
                         // Each derived address gets a copy of the legacy address's metadata, so it
                         // keeps the same settings.
-                        derivedAddresses.AddIfNotNull((Address)NetworkAddress.FromPublicKey(networkAddress.GetMemory().Span, (AddressNetwork)AssetKinds.Primary, networkAddress.ParentContext,
-                            new MetadataContext(((IMetadataOwner<ICompositeMetadataContext>)address).Metadata)));
-                        derivedAddresses.AddIfNotNull((Address)NetworkAddress.FromPublicKey(networkAddress.GetMemory().Span, (AddressNetwork)AssetKinds.Secondary, networkAddress.ParentContext,
-                            new MetadataContext(((IMetadataOwner<ICompositeMetadataContext>)address).Metadata)));
+                        derivedAddresses.AddIfNotNull(NetworkAddress.FromPublicKey(networkAddress.GetMemory().Span, (AddressNetwork)AssetKinds.Primary, networkAddress.ParentContext,
+                            new MetadataContext(address.Metadata)));
+                        derivedAddresses.AddIfNotNull(NetworkAddress.FromPublicKey(networkAddress.GetMemory().Span, (AddressNetwork)AssetKinds.Secondary, networkAddress.ParentContext,
+                            new MetadataContext(address.Metadata)));
                     }
                 }
 
@@ -152,8 +152,8 @@ internal sealed partial class AppInitializationHandler : IApiHandlerComponent<ID
     {
         if (dispose)
         {
-            ((IDisposable)collection).Dispose();
-            ((IMetadataOwner<ICompositeMetadataContext>)IDordelixService<IDordelixApplication>.Instance).Metadata.Set((IMetadataContextKey<bool>)AppMetadataKeys.Initialized, true, null);
+            collection.Dispose();
+            IDordelixService<IDordelixApplication>.Instance.Metadata.Set(AppMetadataKeys.Initialized, true, null);
         }
     }
 }

@@ -145,7 +145,7 @@ internal sealed class ApplicationApiDecorator2 : IDecoratorComponentBase, IHasCo
             try
             {
                 for (var index = 0; index < enumerable.Count; index++)
-                    assetIds.GetOrAddValueRef(((IHasId<string>)enumerable[index].Model()).Id) = enumerable[index].Model();
+                    assetIds.GetOrAddValueRef(enumerable[index].Model().Id) = enumerable[index].Model();
 
                 BalanceResponse response = await ApiClient.fkj(IDordelixService<ApiOwner>.Instance, Currency.usDollar.Symbol, assetIds.Keys, null, default).ConfigureAwait(false);
                 try

@@ -20,7 +20,7 @@ internal partial class ApplicationApiHandler
             foreach (var token in tokens)
             {
                 // Addresses from other networks are dropped before the hidden check runs.
-                if (!ShellRefreshHelper.IdEquals<string>(((INetworkRequest)token).Network, network))
+                if (!ShellRefreshHelper.IdEquals<string>(token.Network, network))
                     continue;
                 if (ApiRequestChecks.IsHidden(token))
                     continue;

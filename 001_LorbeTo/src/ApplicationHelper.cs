@@ -24,7 +24,7 @@ internal static partial class ApplicationHelper
     /// </summary>
     public static async ValueTask<ChainInfo?> GetChainInfoAsync(IDordelixApplication application, CancellationToken cancellationToken)
     {
-        var metadata = ((IMetadataOwner<ICompositeMetadataContext>)application).Metadata;
+        var metadata = application.Metadata;
         var chainInfo = metadata.Get(AppMetadataKeys.ChainInfo);
         if (chainInfo != null)
             return chainInfo;

@@ -68,7 +68,7 @@ internal sealed partial class AssetBalanceApiHandler : VelvoTix.Api.Interfaces.I
                         // message's chain receive the exception, others keep waiting.
                         foreach (var chainRequest in request.ResultsByKey)
                         {
-                            if (((IHasId<string>)((INetworkRequest)chainRequest.Key.Address).Network).Id == socketData.Chain)
+                            if (chainRequest.Key.Address.Network.Id == socketData.Chain)
                                 chainRequest.Value.OnException(new SuppressibleException(ClaimRequestKey.RetryData, socketData.Message ?? I18n.ApiErrorRaw));
                         }
 
@@ -135,7 +135,7 @@ internal sealed partial class AssetBalanceApiHandler : VelvoTix.Api.Interfaces.I
                 // Only networks with requests still pending are collected, so chains for completed
                 // requests are skipped in both coin lookup and balance building.
                 if (!requestsEntry.Value.IsCompleted())
-                    networksById.GetOrAddValueRef(((IHasId<string>)((INetworkRequest)requestsEntry.Key.Address).Network).Id) = ((INetworkRequest)requestsEntry.Key.Address).Network;
+                    networksById.GetOrAddValueRef(requestsEntry.Key.Address.Network.Id) = requestsEntry.Key.Address.Network;
             }
 
             var coinIds = new PooledListSlim<ItemKey>();
@@ -193,7 +193,7 @@ internal sealed partial class AssetBalanceApiHandler : VelvoTix.Api.Interfaces.I
                     // coin was found; otherwise the count is kept with no coin and no price.
                     if (addr is { CoinId: not null, FloorPrice: not null } && coins.TryGetValue(new ItemKey(addr.CoinId, network), out var coin))
                     {
-                        dest = new ApiValue(addr.TotalAssets, coin, ValueConverter.ConvertPrice(addr.FloorPrice, ((ApiItemKey)coin).GetRate(), true, true, true));
+                        dest = new ApiValue(addr.TotalAssets, coin, ValueConverter.ConvertPrice(addr.FloorPrice, coin.GetRate(), true, true, true));
                     }
                     else
                     {
@@ -237,7 +237,7 @@ internal sealed partial class AssetBalanceApiHandler : VelvoTix.Api.Interfaces.I
         {
             foreach (var (address, observer) in request.ResultsByKey)
             {
-                if (balances.TryGetValue(((IHasId<ItemKey>)address.Address).Id, out var balance))
+                if (balances.TryGetValue(address.Address.Id, out var balance))
                     observer.OnNext(balance);
                 else if (replaceMissingWithNull)
                     observer.SetEmpty();

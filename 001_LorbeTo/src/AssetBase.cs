@@ -25,7 +25,7 @@ internal abstract class AssetBase<T> : SectionItem3, IDecorable<T>, IWrapper<obj
 
     public string Name { get; protected set; }
 
-    IDecorable<T> IDecorable<T>.Model => (IDecorable<T>)this;
+    IDecorable<T> IDecorable<T>.Model => this;
 
     object IWrapper<object>.Target => this;
 

@@ -19,7 +19,7 @@ internal sealed class AssetsRequest : ApiRequestBase2, INetworkRequest, IWrapper
     /// value here.
     /// </summary>
     public AssetsRequest(PooledReadOnlyList<Address> assets, IDecorable<ApiAsset> asset)
-        : this(assets, ((INetworkRequest)asset.Model()).Network, ApiRequestChecks.GetNetworkId(asset.Model()).Value, ((IHasItemId)asset.Model()).GetItemId().Value)
+        : this(assets, asset.Model().Network, ApiRequestChecks.GetNetworkId(asset.Model()).Value, asset.Model().GetItemId().Value)
     {
     }
 

@@ -58,7 +58,7 @@ internal sealed partial class AuthApiHandler : IApiHandlerDecorator<ApiOwner, Ap
             if (result is {HttpCode: 401})
             {
                 force = true;
-                ((IDisposable)result).Dispose();
+                result.Dispose();
                 continue;
             }
 
@@ -142,7 +142,7 @@ internal sealed partial class AuthApiHandler : IApiHandlerDecorator<ApiOwner, Ap
         if (response is not {HttpCode: 200})
             return null;
 
-        using var data = ((HttpMessage)response).ReadAsMemory();
+        using var data = response.ReadAsMemory();
         using var json = JsonDocument.Parse(data.ReadOnlyMemory);
 
         var accessToken = UrlQueryParser.GetPropertyValue(json.RootElement, "id_token");
@@ -152,8 +152,8 @@ internal sealed partial class AuthApiHandler : IApiHandlerDecorator<ApiOwner, Ap
 
         accessToken = "Bearer " + accessToken;
         if (refreshToken != null)
-            await ApiClient.TrySetAsync(IDordelixService<ApiCallContext>.Instance, KeyOidcRefreshToken, (EnumFlags<AccountType>)AccountType.Persistent, Disposable.ToDisposable(new ApiHandle(refreshToken, (ApiTargetKind?)null)), null, default).ConfigureAwait(false);
-        await ApiClient.TrySetAsync(IDordelixService<ApiCallContext>.Instance, KeyOidcToken, (EnumFlags<AccountType>)AccountType.Persistent, Disposable.ToDisposable(new ApiHandle(accessToken, (ApiTargetKind?)null)), null, default).ConfigureAwait(false);
+            await ApiClient.TrySetAsync(IDordelixService<ApiCallContext>.Instance, KeyOidcRefreshToken, (EnumFlags<AccountType>)AccountType.Persistent, Disposable.ToDisposable(new ApiHandle(refreshToken, null)), null, default).ConfigureAwait(false);
+        await ApiClient.TrySetAsync(IDordelixService<ApiCallContext>.Instance, KeyOidcToken, (EnumFlags<AccountType>)AccountType.Persistent, Disposable.ToDisposable(new ApiHandle(accessToken, null)), null, default).ConfigureAwait(false);
 
         return accessToken;
     }

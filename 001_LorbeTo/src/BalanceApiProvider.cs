@@ -36,7 +36,7 @@ internal sealed partial class BalanceApiProvider : IApiHandlerComponent<ApiOwner
 
                 // The network id is the grouping key; the same address on two networks is
                 // requested twice, once for each network.
-                ref var list = ref subscriptions.GetOrAddValueRef(((IHasId<string>)((INetworkRequest)request.Address).Network).Id);
+                ref var list = ref subscriptions.GetOrAddValueRef(request.Address.Network.Id);
                 if (!list.Contains(request.Address.Value))
                     list.Add(request.Address.Value);
             }
@@ -150,7 +150,7 @@ internal sealed partial class BalanceApiProvider : IApiHandlerComponent<ApiOwner
                     {
                         // An error message is scoped to one chain, so only requests on that
                         // network fail; requests on other chains keep waiting.
-                        if (((IHasId<string>)((INetworkRequest)item.Key.Address).Network).Id == response.Chain)
+                        if (item.Key.Address.Network.Id == response.Chain)
                             item.Value.TrySetException(new SuppressibleException(ClaimRequestKey.ApiError, response.Message ?? I18n.ApiErrorRaw));
                     }
                 }
@@ -184,7 +184,7 @@ internal sealed partial class BalanceApiProvider : IApiHandlerComponent<ApiOwner
                 if (item.Value.IsCompleted())
                     continue;
 
-                networks.GetOrAddValueRef(((IHasId<string>)((INetworkRequest)item.Key.Address).Network).Id) = ((INetworkRequest)item.Key.Address).Network;
+                networks.GetOrAddValueRef(item.Key.Address.Network.Id) = item.Key.Address.Network;
             }
 
             var coinKeys = new PooledListSlim<ItemKey>();
@@ -246,7 +246,7 @@ internal sealed partial class BalanceApiProvider : IApiHandlerComponent<ApiOwner
                         if (!coins.TryGetValue(new ItemKey(balance.Id, network), out var coin))
                             continue;
 
-                        var decimals = ((ApiItemKey)coin).GetDecimals();
+                        var decimals = coin.GetDecimals();
                         items.Add(new ApiItem(coin, ValueConverter.ToBigDecimal(balance.Balance, decimals, true, true, true), hidePrice ? null : balance.Price,
                             ValueConverter.ToBigDecimal(balance.DisplayBalance ?? balance.Balance, decimals, true, true, true)));
                     }
@@ -297,7 +297,7 @@ internal sealed partial class BalanceApiProvider : IApiHandlerComponent<ApiOwner
             {
                 // Remove takes ownership of the list. If the state is already completed the list
                 // is disposed here; otherwise the state owns it.
-                if (balances.Remove(((IHasId<ItemKey>)key.Address).Id, out var items))
+                if (balances.Remove(key.Address.Id, out var items))
                 {
                     if (!state.TrySetResult((PooledReadOnlyList<ApiItem>)items))
                         items.Dispose();

@@ -67,7 +67,7 @@ internal sealed partial class BalanceHandler : IApiHandlerComponent<ApiOwner>
                         // The entry is replaced each time, so the balance kept is the one from the
                         // last item for that coin, while the fee is the running sum.
                         mapResult.GetOrAddValueRef(coin) = new FeeBalance(coin,
-                            ValueConverter.ToBigDecimal(input.Balance, ((ApiItemKey)coin).GetRank(), true, true, true),
+                            ValueConverter.ToBigDecimal(input.Balance, coin.GetRank(), true, true, true),
                             (value?.GetFee() ?? BigDecimal.Zero) + (BigDecimal)input.Fee);
                     }
 

@@ -93,7 +93,7 @@ internal sealed class BeamClaimComponent : IApiHandlerComponent<ApiOwner>, IApiP
 
                     foreach (var input in request.BeamInfo.Inputs)
                     {
-                        if (((IHasId<string>)input).Id == query.Data.Value.Id)
+                        if (input.Id == query.Data.Value.Id)
                         {
                             return input;
                         }

@@ -42,7 +42,7 @@ internal sealed class OpenHandlerNetworkRequest : IHasNestedSectionApiRequest<Op
     /// <summary>
     /// The network comes from the address itself, so the two can never disagree.
     /// </summary>
-    public OpenHandlerNetworkRequest(Address address, Coin coin) : this(((INetworkRequest) address).Network, coin)
+    public OpenHandlerNetworkRequest(Address address, Coin coin) : this(address.Network, coin)
     {
         _address = address;
     }

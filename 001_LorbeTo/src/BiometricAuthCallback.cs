@@ -27,12 +27,12 @@ internal sealed class BiometricAuthCallback : Java.Lang.Object, IBiometricAuthCa
         try
         {
             var activityView = await IDordelixService<INavigationDispatcher>.Instance
-                .GetActiveViewAsync<IActivityView>(NavigationType.Page, (object?)null, (IReadOnlyMetadataContext?)null, cancellationToken);
+                .GetActiveViewAsync<IActivityView>(NavigationType.Page, null, null, cancellationToken);
             var callback = new BiometricAuthCallback();
             // The native call's status is checked before waiting, so a prompt that never starts
             // does not leave the task pending.
             BiometricManager.EnsureSuccess(
-                NativeCryptoUtils.BiometricAuth(((IHasContext)activityView).Context, callback, promptTitle, subtitle, cancelText),
+                NativeCryptoUtils.BiometricAuth(activityView.Context, callback, promptTitle, subtitle, cancelText),
                 cancellationToken);
             // cancellationToken is not applied here, so this waits until the native side reports
             // success or error.

@@ -300,7 +300,7 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
         // The local function's collectionId parameter shadows the outer variable. Each product key
         // is "{collectionId}-{productId}", for example "7-gold".
         TransactionData GetProductInfo(string collectionId, string productId) => new TransactionData(
-            ((INetworkRequest)coin).Network,
+            coin.Network,
             collectionId,
             "",
             $"{collectionId}-{productId}",

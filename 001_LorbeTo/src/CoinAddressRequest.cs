@@ -36,5 +36,5 @@ internal sealed class CoinAddressRequest : ApiRequestBase2, IApiRequestBase, IAs
     /// <summary>
     /// The network always comes from the coin, not from the address.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)GetCoin()).Network;
+    public Network2 Network => GetCoin().Network;
 }

@@ -37,7 +37,7 @@ internal sealed class CoinApiProvider : IApiHandlerComponent<ApiOwner>, IApiProv
         // overwrites the earlier one.
         using var nativeTokensMap = new PooledDictionarySlim<string, Network2>();
         foreach (var token in nativeTokens)
-            nativeTokensMap.GetOrAddValueRef(((IHasId<string>)token).Id) = token;
+            nativeTokensMap.GetOrAddValueRef(token.Id) = token;
 
         var result = new List<ApiProvider>();
         var values = response.GetResponse(null).Value!;

@@ -20,7 +20,7 @@ internal sealed class CoinApiRequest2 : ApiRequestBase2, INetworkRequest, IApiRe
     /// <summary>
     /// The network comes from the coin.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)GetCoin()).Network;
+    public Network2 Network => GetCoin().Network;
 
     public Coin GetCoin()
     {

@@ -18,7 +18,7 @@ internal sealed partial class CoinApiRequest3 : ApiRequestBase2, INetworkRequest
     /// <summary>
     /// The network is read from the coin on each access rather than being stored.
     /// </summary>
-    public Network2 Network => ((INetworkRequest) GetCoin()).Network;
+    public Network2 Network => GetCoin().Network;
 
     public Coin GetCoin() => _coin;
 

@@ -15,7 +15,7 @@ internal sealed class CoinRequest : ApiRequestBase2, INetworkRequest, IWrapper<N
         _coin = coin;
     }
 
-    public Network2 Network => ((INetworkRequest)GetCoin()).Network;
+    public Network2 Network => GetCoin().Network;
 
     public Coin GetCoin() => _coin;
 }

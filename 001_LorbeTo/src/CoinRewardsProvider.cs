@@ -52,9 +52,9 @@ internal sealed class CoinRewardsProvider : IApiHandlerComponent<ApiOwner>,
         var statistics = snapshot.GlobalStatistics;
         // TotalRewards and TotalStake stay BigDecimal so the exact totals survive; the series
         // values are floats meant only for charts.
-        return new StakingRewardsInfo(coin, ValueConverter.ToDecimal(snapshot.TotalRewards, ((ApiItemKey)coin).Decimals, true, true, true), snapshot.RewardStakeRatio,
+        return new StakingRewardsInfo(coin, ValueConverter.ToDecimal(snapshot.TotalRewards, coin.Decimals, true, true, true), snapshot.RewardStakeRatio,
             snapshot.AvgRewardRate, ReadCumulativeRewards(coin, snapshot), ReadDailyRewards(coin, snapshot), statistics.TotalPools,
-            ValueConverter.ToDecimal(statistics.TotalStake, ((ApiItemKey)coin).Decimals, true, true, true), statistics.TotalMembers,
+            ValueConverter.ToDecimal(statistics.TotalStake, coin.Decimals, true, true, true), statistics.TotalMembers,
             ReadPoolAllocations(coin, snapshot), ReadAddressAllocations(request, coin, snapshot), snapshot.Rewards.BuildTimeframeLabels());
     }
 
@@ -86,9 +86,9 @@ internal sealed class CoinRewardsProvider : IApiHandlerComponent<ApiOwner>,
         {
             // The exact sum and the float for charting are converted separately from the same
             // string, so the sum of the floats can drift from the total.
-            total += ValueConverter.ToDecimal(snapshot.Allocations.ByPools[i].Amount, ((ApiItemKey)coin).Decimals, true, true, true);
+            total += ValueConverter.ToDecimal(snapshot.Allocations.ByPools[i].Amount, coin.Decimals, true, true, true);
             ids[i] = snapshot.Allocations.ByPools[i].Address;
-            amounts[i] = ValueConverter.ToFloat(snapshot.Allocations.ByPools[i].Amount, ((ApiItemKey)coin).Decimals, true, true, true);
+            amounts[i] = ValueConverter.ToFloat(snapshot.Allocations.ByPools[i].Amount, coin.Decimals, true, true, true);
         }
 
         return new AllocationInfo(coin, total, ids, amounts);
@@ -105,9 +105,9 @@ internal sealed class CoinRewardsProvider : IApiHandlerComponent<ApiOwner>,
         var amounts = new float[snapshot.Allocations.ByAddresses.Length];
         for (var i = 0; i < snapshot.Allocations.ByAddresses.Length; i++)
         {
-            total += ValueConverter.ToDecimal(snapshot.Allocations.ByAddresses[i].Amount, ((ApiItemKey)coin).Decimals, true, true, true);
+            total += ValueConverter.ToDecimal(snapshot.Allocations.ByAddresses[i].Amount, coin.Decimals, true, true, true);
             names[i] = GetAddressName(snapshot.Allocations.ByAddresses[i].Address);
-            amounts[i] = ValueConverter.ToFloat(snapshot.Allocations.ByAddresses[i].Amount, ((ApiItemKey)coin).Decimals, true, true, true);
+            amounts[i] = ValueConverter.ToFloat(snapshot.Allocations.ByAddresses[i].Amount, coin.Decimals, true, true, true);
         }
 
         return new AllocationInfo(coin, total, names, amounts);
@@ -139,10 +139,10 @@ internal sealed class CoinRewardsProvider : IApiHandlerComponent<ApiOwner>,
         for (var i = 0; i < snapshot.Rewards.CumulativeRewards.Length; i++)
         {
             timestamps[i] = snapshot.Rewards.CumulativeRewards[i].Timestamp;
-            values[i] = ValueConverter.ToFloat(snapshot.Rewards.CumulativeRewards[i].Value, ((ApiItemKey)coin).Decimals, true, true, true);
+            values[i] = ValueConverter.ToFloat(snapshot.Rewards.CumulativeRewards[i].Value, coin.Decimals, true, true, true);
         }
 
-        return new RewardsAmounts(coin, ValueConverter.ToDecimal(snapshot.Rewards.TotalCumulativeRewards, ((ApiItemKey)coin).Decimals, true, true, true), timestamps, values);
+        return new RewardsAmounts(coin, ValueConverter.ToDecimal(snapshot.Rewards.TotalCumulativeRewards, coin.Decimals, true, true, true), timestamps, values);
     }
 
     /// <summary>
@@ -155,10 +155,10 @@ internal sealed class CoinRewardsProvider : IApiHandlerComponent<ApiOwner>,
         for (var i = 0; i < snapshot.Rewards.DailyRewards.Length; i++)
         {
             timestamps[i] = snapshot.Rewards.DailyRewards[i].Timestamp;
-            values[i] = ValueConverter.ToFloat(snapshot.Rewards.DailyRewards[i].Value, ((ApiItemKey)coin).Decimals, true, true, true);
+            values[i] = ValueConverter.ToFloat(snapshot.Rewards.DailyRewards[i].Value, coin.Decimals, true, true, true);
         }
 
-        return new RewardsAmounts(coin, ValueConverter.ToDecimal(snapshot.Rewards.TotalDailyRewards, ((ApiItemKey)coin).Decimals, true, true, true), timestamps, values);
+        return new RewardsAmounts(coin, ValueConverter.ToDecimal(snapshot.Rewards.TotalDailyRewards, coin.Decimals, true, true, true), timestamps, values);
     }
 
     #region Json Definitions

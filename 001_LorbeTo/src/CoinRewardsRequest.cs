@@ -20,5 +20,5 @@ internal sealed class CoinRewardsRequest : ApiRequestBase2, INetworkRequest, IWr
 
     public IReadOnlyList<Address> GetAddresses() => _addresses;
 
-    public Network2 Network => ((INetworkRequest)_addresses[0]).Network;
+    public Network2 Network => _addresses[0].Network;
 }

@@ -46,7 +46,7 @@ sealed class WalletCommandRequest : IHasNestedSectionApiRequest<WalletCommandReq
         // The parse command takes the payload string; the open command takes no parameter and
         // reads its input from metadata.
         _parseCommand = CompositeCommand.Create<string>(EmptySection.Instance2, ParsePayloadAsync, null, false, true, null).ToCommand();
-        _openCommand = ((CompositeCommandConfiguration<object>)CompositeCommand.Create(EmptySection.Instance2, OpenPendingRequestAsync, false, null, null)).ToCommand();
+        _openCommand = CompositeCommand.Create(EmptySection.Instance2, OpenPendingRequestAsync, false, null, null).ToCommand();
     }
 
     /// <summary>
@@ -176,7 +176,7 @@ sealed class ProjectPooledRequest : ApiRequestBase2, IApiRequestBase, IAsyncApiR
     /// <summary>
     /// The network comes from the project, not from the address items.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)GetProject()).Network;
+    public Network2 Network => GetProject().Network;
 }
 
 sealed class WalletSectionOption : IHasNestedSectionApiRequest<WalletSectionOption, Wallet>, IHasOpenHandlerSectionApiRequest<Wallet>, IThemeItem, IHasName, IBottomSheetRequest

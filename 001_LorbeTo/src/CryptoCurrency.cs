@@ -33,7 +33,7 @@ internal class CryptoCurrency : Coin, ApiItemKey, IHasName, IHasDisplayInfo, IDi
     /// <summary>
     /// A new key is built on every read; the string form below is cached after its first use.
     /// </summary>
-    public ItemKey Id => new(_id, ((IHasId<string>)Network).Id);
+    public ItemKey Id => new(_id, Network.Id);
 
     public EnumFlags<ItemFlags> Flags { get; set; }
 

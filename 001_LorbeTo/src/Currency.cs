@@ -123,7 +123,7 @@ internal sealed class Currency : CurrencyBase, IDecorable<CurrencyBase>, IWrappe
             return true;
         // Any CurrencyBase is compared through its IHasId<string> Id. A CurrencyBase that does not
         // implement IHasId<string> throws InvalidCastException here instead of returning false.
-        return obj is CurrencyBase currency && Id == ((IHasId<string>)currency).Id;
+        return obj is CurrencyBase currency && Id == currency.Id;
     }
 
     /// <summary>
@@ -138,7 +138,7 @@ internal sealed class Currency : CurrencyBase, IDecorable<CurrencyBase>, IWrappe
             return false;
         if (ReferenceEquals(this, other))
             return true;
-        return Id == ((IHasId<string>)other).Id;
+        return Id == other.Id;
     }
 
     private static string GetIconUrl(string symbol) => $"https://cdn.wallet.example/assets/images/currencies/{symbol.ToLowerInvariant()}.svg";

@@ -10,5 +10,5 @@ using VelvoTix.Metadata.Interfaces;
 internal static class CurrencySettings
 {
     public static CurrencyCode GetCurrency(IDordelixApplication application) =>
-        ((IMetadataOwner<ICompositeMetadataContext>)application).Metadata.Get(AppMetadataKeys.DisplayCurrency, null) ?? Currency.Default;
+        application.Metadata.Get(AppMetadataKeys.DisplayCurrency, null) ?? Currency.Default;
 }

@@ -97,7 +97,7 @@ internal sealed partial class DeepLinkApiHandler : IApiHandlerComponent<IDordeli
 
             // The call receives the pooled list itself, which is disposed once this method ends,
             // so it must not be kept past the await.
-            var result = await ApiClient.GetMigrationsAsync(IDordelixService<ApiOwner>.Instance, (IReadOnlyList<Address>)addresses, metadata, cancellationToken).ConfigureAwait(false);
+            var result = await ApiClient.GetMigrationsAsync(IDordelixService<ApiOwner>.Instance, addresses, metadata, cancellationToken).ConfigureAwait(false);
             if (result.Migrations == null || result.Migrations.Count == 0)
                 return null;
 

@@ -58,7 +58,7 @@ internal sealed class DerivationPathHandler : IApiHandlerComponent<ApiOwner>, IA
         // Only network addresses carry a status; any other address gives null.
         if (!ApiRequestChecks.IsNetworkAddress(info.Address))
             return null;
-        return ((INetworkRequest)info.Address).Network.GetInfo().Status;
+        return info.Address.Network.GetInfo().Status;
     }
 
     public sealed class PathEntry

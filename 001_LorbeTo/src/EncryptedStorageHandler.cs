@@ -100,13 +100,13 @@ internal sealed partial class EncryptedStorageHandler : IApiHandlerComponent<Api
 
     private static void DeriveHash(ApiHandle secret, byte cost, ReadOnlySpan<byte> salt, Span<byte> output)
     {
-        SecureSpan<byte> digest = (SecureSpan<byte>)(Span<byte>)stackalloc byte[32];
+        SecureSpan<byte> digest = (SecureSpan<byte>)(stackalloc byte[32]);
         try
         {
             SecretBuffer buffer = secret.Open();
             try
             {
-                SecureSpan<byte> input = (SecureSpan<byte>)(Span<byte>)stackalloc byte[16 + KeyUtils.GetByteCount(buffer, Encoding.UTF8)];
+                SecureSpan<byte> input = (SecureSpan<byte>)(stackalloc byte[16 + KeyUtils.GetByteCount(buffer, Encoding.UTF8)]);
                 try
                 {
                     KeyUtils.GetBytes(buffer, Encoding.UTF8, false, input.Span.Slice(16));

@@ -3,7 +3,7 @@ internal sealed partial class EnglishStringProvider : VelvoTix.Api.Interfaces.IA
         if (!ayuv.IsInitialized) {
             lock (@as) {
                 if (!ayuv.IsInitialized) {
-                    VelvoTix.Collections.DictionarySlim<string, string> id = new VelvoTix.Collections.DictionarySlim<string, string>(1033, (System.Collections.Generic.IEqualityComparer<string>)null);
+                    VelvoTix.Collections.DictionarySlim<string, string> id = new VelvoTix.Collections.DictionarySlim<string, string>(1033, null);
                     id.GetOrAddValueRef("Agree") = "Agree";
                     id.GetOrAddValueRef("All") = "All";
                     id.GetOrAddValueRef("AllAddresses") = "All Addresses";

@@ -37,13 +37,13 @@ internal sealed class EthSigningApiHandler : CryptoApiHandler, IApiHandlerCompon
         // bytes.
         var hash = new byte[HashHelper.bjkm(request.hkd.Span, isSealed)];
         HashHelper.bjkl(request.hkd.Span, isSealed, hash);
-        var signature = await SamsungSdkUtils.SignEthMessageAsync(hash, ((IKeyOwner)owner).__n3e394a7c07d0485b49a16eab().bkna, cancellationToken).ConfigureAwait(false);
+        var signature = await SamsungSdkUtils.SignEthMessageAsync(hash, owner.__n3e394a7c07d0485b49a16eab().bkna, cancellationToken).ConfigureAwait(false);
         return new ApiResponse4(PooledArray.Unpooled(signature), ApiConstants.bgvk);
     }
 
     protected override async ValueTask<PooledArray<byte>> __n9f6b27d474aff6bacde3a5cb(Address owner, Disposable<Cipher> cipher, ApiRequestWrapper wallet, Address from, CancellationToken token)
     {
-        var network = (INetworkInfo)(object)((INetworkRequest)wallet.wfg().awrp()).Network;
+        var network = (INetworkInfo)(object)wallet.wfg().awrp().Network;
         var chain = wallet.wfg();
         var item = wallet.wfh();
         var amount = item.__nd03de4ce58ec9024fafad8cd(wallet.wfg());
@@ -52,13 +52,13 @@ internal sealed class EthSigningApiHandler : CryptoApiHandler, IApiHandlerCompon
         {
             // The first encoding pass fills a pooled buffer that the second pass takes as its
             // signature input; both passes must get the same chain, nonce, amount and payload.
-            var signatureBuffer = new PooledArray<byte>(HashHelper.bjkh(network.__n49803a9be88f94ceb1e4d55d(), (BigInteger)chain.awrs(), chain.awrr().glk().GetValueOrDefault(), chain.awrr().gll(), (BigInteger)item.myz(), from.bksg, amount, payloadBuffer.Span, true));
+            var signatureBuffer = new PooledArray<byte>(HashHelper.bjkh(network.__n49803a9be88f94ceb1e4d55d(), chain.awrs(), chain.awrr().glk().GetValueOrDefault(), chain.awrr().gll(), item.myz(), from.bksg, amount, payloadBuffer.Span, true));
             try
             {
-                var unsignedTransaction = HashHelper.bjki(network.__n49803a9be88f94ceb1e4d55d(), (BigInteger)chain.awrs(), chain.awrr().glk().GetValueOrDefault(), chain.awrr().gll(), (BigInteger)item.myz(), from.bksg, amount, payloadBuffer.Span, signatureBuffer.Span, out _).ToArray();
+                var unsignedTransaction = HashHelper.bjki(network.__n49803a9be88f94ceb1e4d55d(), chain.awrs(), chain.awrr().glk().GetValueOrDefault(), chain.awrr().gll(), item.myz(), from.bksg, amount, payloadBuffer.Span, signatureBuffer.Span, out _).ToArray();
                 // The chain identifier is narrowed to long here; a value above long.MaxValue would
                 // throw or wrap depending on the checked context.
-                var signature = await SamsungSdkUtils.SignEthTransactionAsync(unsignedTransaction, ((IKeyOwner)owner).__n3e394a7c07d0485b49a16eab().bkna, (long)network.__n49803a9be88f94ceb1e4d55d(), token).ConfigureAwait(false);
+                var signature = await SamsungSdkUtils.SignEthTransactionAsync(unsignedTransaction, owner.__n3e394a7c07d0485b49a16eab().bkna, (long)network.__n49803a9be88f94ceb1e4d55d(), token).ConfigureAwait(false);
                 return PooledArray.Unpooled(signature);
             }
             finally

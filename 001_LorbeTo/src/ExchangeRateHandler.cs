@@ -45,7 +45,7 @@ internal sealed partial class ExchangeRateHandler : IApiHandlerComponent<IDordel
         if (IsUndefined(from) || IsUndefined(to))
             return ObservableResults.Empty;
 
-        if (((IHasId<string>)from).Id == ((IHasId<string>)to).Id)
+        if (from.Id == to.Id)
             return ObservableResults.One;
 
         // The first element comes from the price load finishing and is discarded by Skip(1), so
@@ -58,16 +58,16 @@ internal sealed partial class ExchangeRateHandler : IApiHandlerComponent<IDordel
         // peg rate, so pegged coins share one subject with their base.
         if (from is PeggedCurrency pegged && pegged.BaseCurrency != null && pegged.GetPegRate().HasValue)
         {
-            baseId = ((IHasId<string>)pegged.BaseCurrency).Id;
-            multiplier = (decimal)pegged.GetPegRate()!.Value;
+            baseId = pegged.BaseCurrency.Id;
+            multiplier = pegged.GetPegRate()!.Value;
         }
         else
         {
-            baseId = ((IHasId<string>)from).Id;
+            baseId = from.Id;
             multiplier = null;
         }
 
-        var key = (baseId, ((IHasId<string>)to).Id);
+        var key = (baseId, to.Id);
 
         BehaviorSubject<decimal?>? value;
         // Lookup and insert share the price lock so two callers asking for the same pair never
@@ -103,8 +103,8 @@ internal sealed partial class ExchangeRateHandler : IApiHandlerComponent<IDordel
                 {
                     // Rates quoted against the dollar are stored as is; _values always holds
                     // prices relative to the primary currency.
-                    _priceCache.Add(((IHasId<string>)pair.Key).Id, pair.Value, true);
-                    _values.GetOrAddValueRef(((IHasId<string>)pair.Key).Id) = pair.Value;
+                    _priceCache.Add(pair.Key.Id, pair.Value, true);
+                    _values.GetOrAddValueRef(pair.Key.Id) = pair.Value;
                 }
             }
             else
@@ -116,8 +116,8 @@ internal sealed partial class ExchangeRateHandler : IApiHandlerComponent<IDordel
                         // The rates here are quoted against the base currency, so the dollar entry
                         // is inverted: a rate of 4 gives 0.25 dollars per base unit.
                         var value = 1 / pair.Value;
-                        _priceCache.Add(((IHasId<string>)baseCurrency).Id, value, true);
-                        _values.GetOrAddValueRef(((IHasId<string>)baseCurrency).Id) = value;
+                        _priceCache.Add(baseCurrency.Id, value, true);
+                        _values.GetOrAddValueRef(baseCurrency.Id) = value;
                         break;
                     }
                 }
@@ -134,7 +134,7 @@ internal sealed partial class ExchangeRateHandler : IApiHandlerComponent<IDordel
     /// Testnet coins have no exchange rate, so conversions involving them produce an empty result.
     /// </summary>
     private static bool IsUndefined(ApiItemKey currency) =>
-        currency is Coin coin && ApiRequestChecks.HasFlags(((INetworkRequest)coin).Network, NetworkFeature.Testnet);
+        currency is Coin coin && ApiRequestChecks.HasFlags(coin.Network, NetworkFeature.Testnet);
 
     private void UpdateSubjects()
     {

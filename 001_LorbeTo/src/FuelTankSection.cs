@@ -77,7 +77,7 @@ internal sealed class FuelTankSection : IdViewModelBase<FeeViewModel>
         FeeViewModel? selected;
         // An empty current Value picks the default option. With no Value, the app-wide
         // UseMaxFuelLimit flag decides, and it is false when unset.
-        if (Value?.IsEmpty ?? ((IMetadataOwner<ICompositeMetadataContext>)IDordelixService<IDordelixApplication>.Instance).Metadata
+        if (Value?.IsEmpty ?? IDordelixService<IDordelixApplication>.Instance.Metadata
                 .Get(WalletCacheKeys.UseMaxFuelLimit, false))
         {
             selected = list[0];

@@ -7,7 +7,7 @@ internal interface IAddressRequest : INetworkRequest, IWrapper<Address>
 {
     Address Address { get; }
 
-    Network2 INetworkRequest.Network => ((INetworkRequest)Address).Network;
+    Network2 INetworkRequest.Network => Address.Network;
 
     Address IWrapper<Address>.Target => Address;
 }

@@ -14,11 +14,11 @@ internal interface IDispatchableApiRequest<TRequest> : VelvoTix.Api.Interfaces.I
     {
       // With no components there is no observable, and null is returned.
       if (components.Count == 0)
-        return (System.IObservable<bool>) null;
+        return null;
       // A single component's result is returned directly, without combining.
       if (components.Count == 1)
         return components.Item.TryInvoke<TRequest, System.IObservable<bool>>(request, owner, metadata, cancellationToken);
-      System.IObservable<bool> collection = (System.IObservable<bool>) null;
+      System.IObservable<bool> collection = null;
       VelvoTix.Collections.ArraySegmentEnumerator<VelvoTix.Api.Interfaces.IApiProviderComponent<VelvoTix.App.Interfaces.IDordelixApplication>> 
       enumerator = components.GetEnumerator();
       while (enumerator.MoveNext())
@@ -28,6 +28,6 @@ internal interface IDispatchableApiRequest<TRequest> : VelvoTix.Api.Interfaces.I
           collection = ApplicationHelper.Concat(source, collection);
       }
       // Repeated equal values in a row are dropped, so subscribers only see changes.
-      return collection == null ? (System.IObservable<bool>) null : System.Reactive.Linq.Observable.DistinctUntilChanged<bool>(collection);
+      return collection == null ? null : System.Reactive.Linq.Observable.DistinctUntilChanged<bool>(collection);
     }
 }

@@ -11,7 +11,7 @@ internal interface IRequestHandlerComponent<TRequest, TResult, TArg1, TArg2> : I
     protected ApiStatus? GetStatus(TRequest request, ref string message)
     {
         if (request is IAddressRequest addressRequest)
-            return ((INetworkRequest) addressRequest.Address).Network.GetSettings().Status;
+            return addressRequest.Address.Network.GetSettings().Status;
         if (request is INetworkRequest networkRequest)
             return networkRequest.Network.GetSettings().Status;
         return null;

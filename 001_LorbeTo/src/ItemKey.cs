@@ -12,7 +12,7 @@ internal readonly partial struct ItemKey : IEquatable<ItemKey>
         Scope = scope;
     }
 
-    public ItemKey(string value, Network2 network) : this(value, ((VelvoTix.Common.Interfaces.IHasId<string>)network).Id)
+    public ItemKey(string value, Network2 network) : this(value, network.Id)
     {
     }
 

@@ -16,7 +16,7 @@ internal sealed partial class ItemViewModel4
 
     public Address Address { get; }
 
-    public Network2 Network => ((INetworkRequest)Address).Network;
+    public Network2 Network => Address.Network;
 
     /// <summary>The address's coin balances, once loaded.</summary>
     public Child[]? CoinBalances

@@ -109,7 +109,7 @@ internal sealed class LocaleInfo : IdentifiedItem
         get
         {
             // When no locale is stored in the application metadata, English is used.
-            return DordelixExtensions.Model(DordelixExtensions.Get(IDordelixService<IDordelixApplication>.Instance.Metadata, AppMetadataKeys.Locale, (IDecorable<IdentifiedItem>)GetEnglishLocale()));
+            return DordelixExtensions.Model(DordelixExtensions.Get(IDordelixService<IDordelixApplication>.Instance.Metadata, AppMetadataKeys.Locale, GetEnglishLocale()));
         }
     }
 

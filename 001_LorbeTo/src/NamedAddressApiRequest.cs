@@ -10,7 +10,7 @@ internal sealed class NamedAddressApiRequest(Address address, string message) : 
     /// <summary>
     /// The cast throws if the address does not implement INetworkRequest.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)GetAddress()).Network;
+    public Network2 Network => GetAddress().Network;
 
     /// <summary>Whether the address is on one of the selnerex chains (relaychain, matrixchain).</summary>
     public bool IsSelnerex() => Network.Id.StartsWith("selnerex-", StringComparison.Ordinal);

@@ -61,7 +61,7 @@ internal sealed class NamedWalletAddress : AddressItem, IEquatable<AddressItem>,
 
     public bool Equals(AddressItem? other)
     {
-        return ReferenceEquals(this, other) || other is not null && GetWallet().Equals(other.Wallet) && Address.Equals(((IAddressRequest)other).Address) &&
-               Name.Equals(((IHasName)other).Name);
+        return ReferenceEquals(this, other) || other is not null && GetWallet().Equals(other.Wallet) && Address.Equals(other.Address) &&
+               Name.Equals(other.Name);
     }
 }

@@ -98,7 +98,7 @@ internal sealed partial class NetworkAddress : AddressBase
     {
         Should.NotBeNull(publicKey, nameof(publicKey));
 
-        return FromPublicKey(publicKey.GetBytes().Span, network, ((IKeyOwner)publicKey).GetKeyPath(), metadata);
+        return FromPublicKey(publicKey.GetBytes().Span, network, publicKey.GetKeyPath(), metadata);
     }
 
     public override bool IsMatchingPublicKey(ReadOnlySpan<byte> value)

@@ -67,7 +67,7 @@ internal sealed partial class NetworkAddressProvider : BlockchainNetwork, ICapti
     /// Addresses led by AddressPrefix alone return false.
     /// </summary>
     public bool IsSupported(Address address) =>
-        ReferenceEquals(((IQuoteable)address).Network, this) && AddressPrefixes.Contains(address.GetRawBytes().Span[0]);
+        ReferenceEquals(address.Network, this) && AddressPrefixes.Contains(address.GetRawBytes().Span[0]);
 
     /// <summary>
     /// For addresses with one of AddressPrefixes, data is first wrapped into the 22-byte program by
@@ -235,10 +235,10 @@ internal sealed partial class NetworkAddressProvider : BlockchainNetwork, ICapti
     {
         // Holds a 33-byte public key.
         Span<byte> span = stackalloc byte[33];
-        ((IRequestContext)key).WriteKey(OptionItem.Default, span);
+        key.WriteKey(OptionItem.Default, span);
         if (derivationPath.IsNativeSegwit())
         {
-            return WitnessAddress.Create(span, this, ((IContextBinding)key).GetSignatureData(), null);
+            return WitnessAddress.Create(span, this, key.GetSignatureData(), null);
         }
 
         if (derivationPath.IsNestedSegwit())
@@ -249,20 +249,20 @@ internal sealed partial class NetworkAddressProvider : BlockchainNetwork, ICapti
             using var array = PrependNetworkVersion(span, null);
             return PrefixedAddress.Create(MemoryMarshal.CreateReadOnlySpan(in networkVersion, 1),
                 OptionItem.Default, array.Span, this,
-                ((IContextBinding)key).GetSignatureData(), null);
+                key.GetSignatureData(), null);
         }
 
         var protocolVersion = AddressPrefix;
         return PrefixedAddress.Create(MemoryMarshal.CreateReadOnlySpan(in protocolVersion, 1),
             OptionItem.Default, span, this,
-            ((IContextBinding)key).GetSignatureData(), null);
+            key.GetSignatureData(), null);
     }
 
     public bool TryGetLimit(IRequestContext? key, Address address, bool useKey, out int size)
     {
         Should.NotBeNull(address);
         size = 0;
-        if (!ReferenceEquals(((IQuoteable)address).Network, this))
+        if (!ReferenceEquals(address.Network, this))
         {
             return false;
         }

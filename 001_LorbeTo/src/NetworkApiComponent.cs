@@ -58,7 +58,7 @@ internal sealed class NetworkApiComponent : IApiHandlerComponent<ApiOwner>, IApi
                 // Entries are looked up one at a time, so a response with N coin-bearing entries
                 // makes N sequential awaits.
                 coin = await ApiRequestChecks.GetCoinAsync(IDordelixService<ApiContext>.Instance,
-                    new ItemKey(coinId.Replace("enjincoin", "selnerex"), ((INetworkRequest)request.GetAddress()).Network), metadata, cancellationToken).ConfigureAwait(false);
+                    new ItemKey(coinId.Replace("enjincoin", "selnerex"), request.GetAddress().Network), metadata, cancellationToken).ConfigureAwait(false);
             }
 
             // Each descriptor keeps the position of its source entry, so the output order matches

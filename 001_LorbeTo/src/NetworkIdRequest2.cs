@@ -28,5 +28,5 @@ internal sealed class NetworkIdRequest2 : ApiRequestBase2, INetworkRequest, IWra
     /// <summary>
     /// Fails with an invalid cast if the coin does not implement INetworkRequest.
     /// </summary>
-    public Network2 Network => ((INetworkRequest) GetCoin()).Network;
+    public Network2 Network => GetCoin().Network;
 }

@@ -39,7 +39,7 @@ internal sealed class AddressApiRequest3 : ApiRequestBase2, IApiRequestBase, IAs
     /// <summary>
     /// Throws an invalid cast exception if the Address does not implement INetworkRequest.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)Address).Network;
+    public Network2 Network => Address.Network;
 
     public RequestOptions GetRequestContext() => requestContext;
 
@@ -67,7 +67,7 @@ internal sealed class NetworkApiRequest2 : ApiRequestBase2, IApiRequestBase, IAs
     /// <summary>
     /// Network comes from the address and not from text or data, and needs the same cast.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)GetAddress()).Network;
+    public Network2 Network => GetAddress().Network;
 
     public long GetId() => id;
 

@@ -107,7 +107,7 @@ internal sealed class AddressListRequest5 : ApiRequestBase2, IApiRequestBase, IA
     /// Reads the network from the first address only, so the list must be non-empty and its first
     /// item must implement INetworkRequest; an empty list throws here.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)Addresses[0]).Network;
+    public Network2 Network => Addresses[0].Network;
 
     public RequestOptions GetContext() => _options;
 }

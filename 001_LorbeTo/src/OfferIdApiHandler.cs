@@ -30,7 +30,7 @@ internal sealed partial class OfferIdApiHandler : IApiHandlerComponent<ApiOwner>
     /// </summary>
     public ApiStatus? ValidateRequest(CoinApiRequest request, ref string message)
     {
-        if (ApiRequestChecks.IsMainNetwork(((INetworkRequest)request.GetCoin()).Network) || ApiRequestChecks.IsTestNetwork(((INetworkRequest)request.GetCoin()).Network))
+        if (ApiRequestChecks.IsMainNetwork(request.GetCoin().Network) || ApiRequestChecks.IsTestNetwork(request.GetCoin().Network))
             return null;
         return ApiStatus.NotSupported;
     }

@@ -129,7 +129,7 @@ internal sealed class PoolOfferRequest : ApiRequestBase2, INetworkRequest, IWrap
     /// <summary>
     /// Network comes from the coin, so the coin must implement INetworkRequest or the cast throws.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)GetCoin()).Network;
+    public Network2 Network => GetCoin().Network;
 }
 
 internal sealed class OfferRequest : PoolRequestBase

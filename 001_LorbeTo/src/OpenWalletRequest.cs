@@ -17,7 +17,7 @@ internal sealed class OpenWalletRequest : ISectionApiRequest<OpenWalletRequest, 
         _coin = coin;
     }
 
-    public OpenWalletRequest(Address address, Coin coin) : this(((INetworkRequest) address).Network, coin)
+    public OpenWalletRequest(Address address, Coin coin) : this(address.Network, coin)
     {
         _address = address;
     }

@@ -59,7 +59,7 @@ internal sealed class PageStore : Table, ApiDispatchResult, IStoreComponent, IHa
             using (Connection.Lock())
             {
                 _selectByGroup.Reset();
-                _selectByGroup.Bind((int)group, "@f1");
+                _selectByGroup.Bind(group, "@f1");
                 using (var row = _selectByGroup.Query())
                 {
                     while (row.Read())
@@ -167,9 +167,9 @@ internal sealed class PageStore : Table, ApiDispatchResult, IStoreComponent, IHa
             _insert.Reset();
             _insert.Bind(entry.Key, "@k");
             // Byte-sized fields are widened to int because they are bound as integer parameters.
-            _insert.Bind((int)entry.Value, "@v");
-            _insert.Bind((int)entry.Kind, "@f");
-            _insert.Bind((int)entry.Group, "@f1");
+            _insert.Bind(entry.Value, "@v");
+            _insert.Bind(entry.Kind, "@f");
+            _insert.Bind(entry.Group, "@f1");
             // The data is rented only for the time it takes to bind and execute. The finally block
             // releases it even when the insert throws.
             SecretBuffer buffer = entry.Data.Rent();

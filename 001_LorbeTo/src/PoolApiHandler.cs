@@ -56,7 +56,7 @@ internal sealed class PoolApiHandler : IApiHandlerComponent<ApiOwner>, IApiProvi
         var coin = await ApiRequestChecks.GetCoinAsync(IDordelixService<ApiContext>.Instance, network.GetFeeCoinId(), metadata, cancellationToken).ConfigureAwait(false);
         // The fee coin's rank sets how raw string amounts are scaled; all pool amounts here use
         // this one rank.
-        var rank = ((ApiItemKey)coin).GetRank();
+        var rank = coin.GetRank();
 
         // Validators keep the response order, and each address is resolved against the request
         // network before it is stored.
@@ -136,7 +136,7 @@ internal sealed class PoolApiHandler : IApiHandlerComponent<ApiOwner>, IApiProvi
         var pool = response.GetData(null).Value;
         var address = await ApiRequestChecks.GetAddressAsync(IDordelixService<ApiContext>.Instance, request.Network, pool.Nominator.Id, metadata, cancellationToken).ConfigureAwait(false);
         var coin = request.GetCoin();
-        var rank = ((ApiItemKey)coin).GetRank();
+        var rank = coin.GetRank();
         // Remaining room is capacity minus total stake, floored at zero so an overfilled pool
         // never shows a negative amount.
         var totalValueToBond = ShellRefreshHelper.Max(BigDecimal.Zero,
@@ -355,8 +355,8 @@ internal sealed class PoolApiHandler : IApiHandlerComponent<ApiOwner>, IApiProvi
             for (var i = 0; i < BonusData.Length; i++)
             {
                 timestamps[i] = BonusData[i].Timestamp;
-                values[i] = ValueConverter.ToFloat(BonusData[i].Amount, ((ApiItemKey)coin).GetRank(), true, true, true);
-                total += ValueConverter.ToBigDecimal(BonusData[i].Amount, ((ApiItemKey)coin).GetRank(), true, true, true);
+                values[i] = ValueConverter.ToFloat(BonusData[i].Amount, coin.GetRank(), true, true, true);
+                total += ValueConverter.ToBigDecimal(BonusData[i].Amount, coin.GetRank(), true, true, true);
             }
 
             return new RewardsAmounts(coin, total, timestamps, values);
@@ -376,7 +376,7 @@ internal sealed class PoolApiHandler : IApiHandlerComponent<ApiOwner>, IApiProvi
             for (var i = 0; i < EraRewards.Length; i++)
                 values[i] = EraRewards[i].Value;
 
-            return new RewardsAmounts(coin, ValueConverter.ToBigDecimal(LastRewards, ((ApiItemKey)coin).GetRank(), true, true, true), timestamps, values);
+            return new RewardsAmounts(coin, ValueConverter.ToBigDecimal(LastRewards, coin.GetRank(), true, true, true), timestamps, values);
         }
     }
 

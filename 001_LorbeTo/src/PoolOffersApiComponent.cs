@@ -47,7 +47,7 @@ internal sealed class PoolOffersApiComponent : IApiHandlerComponent<ApiOwner>, I
         // its precision.
         var rates = response.etj(null).blrq;
         var result = default(PooledItemOrList<PoolOffer2>);
-        var decimals = ((ApiItemKey)request.GetCoin()).__n964708f1f6125c16c86332e3();
+        var decimals = request.GetCoin().__n964708f1f6125c16c86332e3();
 
         foreach (var entry in rates.Rates)
         {
@@ -75,7 +75,7 @@ internal sealed class PoolOffersApiComponent : IApiHandlerComponent<ApiOwner>, I
 
         return new PoolOfferPayload(
             Convert.ToInt32(request.GetPoolId()),
-            ValueConverter.awra(request.GetAmount(), ((ApiItemKey)request.GetCoin()).__n964708f1f6125c16c86332e3()),
+            ValueConverter.awra(request.GetAmount(), request.GetCoin().__n964708f1f6125c16c86332e3()),
             request.AllowsPartialOffers(),
             request.Source?.bksg
         );

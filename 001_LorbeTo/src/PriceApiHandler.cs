@@ -43,7 +43,7 @@ internal sealed class PriceApiHandler : IApiHandlerComponent<ApiOwner>, IApiProv
         responseTypeInfo = JsonTypeRegistry.GetDefault().ApiResponse3ApiResult4PriceResponse;
         // The network must implement IHasId<string>; otherwise this cast throws
         // InvalidCastException.
-        return new RequestKey(request.GetCoin().Id.Value, ((IHasId<string>)request.Network).Id);
+        return new RequestKey(request.GetCoin().Id.Value, request.Network.Id);
     }
 
     /// <summary>

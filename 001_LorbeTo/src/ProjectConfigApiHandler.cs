@@ -52,7 +52,7 @@ internal sealed class ProjectConfigApiHandler : IApiHandlerComponent<ApiOwner>, 
         responseTypeInfo = JsonTypeRegistry.GetDefault().ApiResponse3ApiResult4NullableBoolean;
         // The request's response must implement IHasId<string>; its id becomes the blockchain
         // field, and the hide field comes from IsEnabled().
-        return new ProjectInfo(((IHasId<string>)request.GetResponse()).Id, request.GetKey(), request.IsEnabled());
+        return new ProjectInfo(request.GetResponse().Id, request.GetKey(), request.IsEnabled());
     }
 
     /// <summary>

@@ -37,5 +37,5 @@ internal sealed class ProviderRequest4 : ApiRequestBase2, IApiRequestBase, IAsyn
     /// Takes the network from the first provider only, so the list must be non-empty and all
     /// providers are assumed to share one network.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)Providers[0]).Network;
+    public Network2 Network => Providers[0].Network;
 }

@@ -59,7 +59,7 @@ internal sealed class ProviderRequest5 : IWeb3Request, INetworkRequest, IWrapper
     /// <summary>
     /// The network always comes from the wrapped address.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)_address).Network;
+    public Network2 Network => _address.Network;
 
     /// <summary>
     /// The address argument is ignored, and the stored address is always returned at once.

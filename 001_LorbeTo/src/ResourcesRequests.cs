@@ -26,7 +26,7 @@ internal sealed class RequestWrapper : ApiRequestBase2, INetworkRequest, IApiReq
     /// Relies on the wrapped coin implementing INetworkRequest; otherwise the cast throws on each
     /// read.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)GetRequest()).Network;
+    public Network2 Network => GetRequest().Network;
 }
 
 internal sealed class NetworkRequest2 : ApiRequestBase2, INetworkRequest
@@ -118,7 +118,7 @@ internal sealed class AddressRequest3 : ApiRequestBase2, IAddressRequest, INetwo
     /// The network is read from the address on each access and needs the address to implement
     /// INetworkRequest.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)Address).Network;
+    public Network2 Network => Address.Network;
 }
 
 internal sealed class TimestampRequest : ISectionApiRequest<TimestampRequest, Unit>, IBottomSheetRequest

@@ -66,7 +66,7 @@ internal sealed class ResultObserverDecorator<T, TRequest, TResult> : IApiHandle
     /// </summary>
     public void OnAttached(IShell owner)
     {
-        ((IComponentOwner<T>)IDordelixService<T>.Instance).AddComponent(this);
+        IDordelixService<T>.Instance.AddComponent(this);
     }
     #endregion
 }

@@ -71,10 +71,10 @@ internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerCompon
         for (int index = 0; index < details.CumulativeRewards.Length; index++)
         {
             field[index] = details.CumulativeRewards[index].nzo;
-            field2[index] = ValueConverter.awqz(details.CumulativeRewards[index].nzp, ((ApiItemKey)data).__n964708f1f6125c16c86332e3(), true, true, true);
+            field2[index] = ValueConverter.awqz(details.CumulativeRewards[index].nzp, data.__n964708f1f6125c16c86332e3(), true, true, true);
         }
 
-        return new(data, ValueConverter.awqx(details.TotalCumulativeRewards, ((ApiItemKey)data).__n964708f1f6125c16c86332e3(), true, true, true), field, field2);
+        return new(data, ValueConverter.awqx(details.TotalCumulativeRewards, data.__n964708f1f6125c16c86332e3(), true, true, true), field, field2);
     }
 
     /// <summary>
@@ -88,10 +88,10 @@ internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerCompon
         for (int index = 0; index < details.DailyRewards.Length; index++)
         {
             field[index] = details.DailyRewards[index].nzo;
-            field2[index] = ValueConverter.awqz(details.DailyRewards[index].nzp, ((ApiItemKey)data).__n964708f1f6125c16c86332e3(), true, true, true);
+            field2[index] = ValueConverter.awqz(details.DailyRewards[index].nzp, data.__n964708f1f6125c16c86332e3(), true, true, true);
         }
 
-        return new(data, ValueConverter.awqx(details.TotalDailyRewards, ((ApiItemKey)data).__n964708f1f6125c16c86332e3(), true, true, true), field, field2);
+        return new(data, ValueConverter.awqx(details.TotalDailyRewards, data.__n964708f1f6125c16c86332e3(), true, true, true), field, field2);
     }
 
     /// <summary>

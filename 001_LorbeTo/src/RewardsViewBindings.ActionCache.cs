@@ -27,7 +27,7 @@ internal sealed partial class RewardsViewBindings
         internal void ViewMemberBinding057(View view, IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
 
         internal string? FormatNullableDecimal059(BigDecimal? value, CoinInfo coin) =>
-            value.HasValue ? DecimalFormatter.ajke(value.GetValueOrDefault(), (CurrencyCode)coin, default, default) : null;
+            value.HasValue ? DecimalFormatter.ajke(value.GetValueOrDefault(), coin, default, default) : null;
 
         internal void ViewMemberBinding107(View view, IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
 
@@ -57,7 +57,7 @@ internal sealed partial class RewardsViewBindings
         internal void ApplyMessage(View view, CommandTarget message) => IconBinder.SetCommandTarget(view, message);
 
         internal string? FormatNullableDecimal008(BigDecimal? value, CoinInfo coin) =>
-            value.HasValue ? DecimalFormatter.FormatAmount((CurrencyCode)coin, value.GetValueOrDefault(), 2) : null;
+            value.HasValue ? DecimalFormatter.FormatAmount(coin, value.GetValueOrDefault(), 2) : null;
 
         internal string? FormatNullableDecimal010(BigDecimal? value, CurrencyCode currency) =>
             value.HasValue ? DecimalFormatter.FormatAmount(currency, value.GetValueOrDefault(), 2) : null;

@@ -359,7 +359,7 @@ internal sealed partial class RewardsViewBindings
             // The cast makes the compiler bind the inequality against string rather than
             // IconSource, so presence is decided by how IconSource compares with a null string.
             // Removing the cast can change which comparison is used.
-            return icon != (string)null;
+            return icon != null;
         }
 
         internal void OptionalWeakBinding(IBindingBuilderContext context)
@@ -590,7 +590,7 @@ internal sealed partial class RewardsViewBindings
         {
             // Same test as IsKeyPresent. Keep the string cast so both helpers bind the same
             // comparison and agree on what counts as a missing icon.
-            return icon != (string)null;
+            return icon != null;
         }
 
         internal void WeakBindingSetup074(IBindingBuilderContext context)

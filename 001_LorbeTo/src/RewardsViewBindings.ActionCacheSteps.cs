@@ -33,7 +33,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewValue4(View view, IconSource? source)
         {
-            IconBinder.ufm(view, source, (IconLoadOptions)null, false);
+            IconBinder.ufm(view, source, null, false);
         }
 
         internal void WeakBindingStep5(IBindingBuilderContext context)
@@ -48,7 +48,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewValue7(View view, IconSource? source)
         {
-            IconBinder.ufm(view, source, (IconLoadOptions)null, false);
+            IconBinder.ufm(view, source, null, false);
         }
 
         internal void OptionalWeakBindingStep8(IBindingBuilderContext context)
@@ -63,7 +63,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewValue10(View view, IconSource? source)
         {
-            IconBinder.ufm(view, source, (IconLoadOptions)null, false);
+            IconBinder.ufm(view, source, null, false);
         }
 
         internal void OptionalWeakBindingStep11(IBindingBuilderContext context)
@@ -193,7 +193,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewValue36(View view, IconSource? source)
         {
-            IconBinder.ufm(view, source, (IconLoadOptions)null, false);
+            IconBinder.ufm(view, source, null, false);
         }
 
         internal void WeakBindingStep37(IBindingBuilderContext context)
@@ -753,7 +753,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewValueNull148(View view, IconSource source)
         {
-            IconBinder.ufm(view, source, (IconLoadOptions)null, false);
+            IconBinder.ufm(view, source, null, false);
         }
 
         internal void WeakBindingStep149(IBindingBuilderContext context)
@@ -773,7 +773,7 @@ internal sealed partial class RewardsViewBindings
                 return null;
             }
 
-            return DecimalFormatter.ajke(value.GetValueOrDefault(), (CurrencyCode)coin, default(ReadOnlySpan<char>), default(ReadOnlySpan<char>));
+            return DecimalFormatter.ajke(value.GetValueOrDefault(), coin, default(ReadOnlySpan<char>), default(ReadOnlySpan<char>));
         }
 
         internal string FormatDecimalTextAlt152(BigDecimal? value, CurrencyCode currency)
@@ -798,7 +798,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewValueNull155(View view, IconSource source)
         {
-            IconBinder.ufm(view, source, (IconLoadOptions)null, false);
+            IconBinder.ufm(view, source, null, false);
         }
 
         internal void WeakBindingStep156(IBindingBuilderContext context)
@@ -813,7 +813,7 @@ internal sealed partial class RewardsViewBindings
                 return null;
             }
 
-            return DecimalFormatter.ajke(value.GetValueOrDefault(), (CurrencyCode)coin, default(ReadOnlySpan<char>), default(ReadOnlySpan<char>));
+            return DecimalFormatter.ajke(value.GetValueOrDefault(), coin, default(ReadOnlySpan<char>), default(ReadOnlySpan<char>));
         }
 
         internal bool IsSectionSelected158(ISelectorSection section, AddressCoinBalance coin)

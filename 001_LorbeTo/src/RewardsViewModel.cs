@@ -178,7 +178,7 @@ internal sealed class RewardsViewModel : DisposableBindableModelBase, IHasReadOn
         public static readonly CachedDelegates Instance = new CachedDelegates();
 
         internal ISectionApiRequest<Unit> CreateRewardRateTooltip(object? _) =>
-            new CompositeCommandRequest((CommandTarget)I18n.RewardRatePoolTooltip, null);
+            new CompositeCommandRequest(I18n.RewardRatePoolTooltip, null);
 
         /// <summary>
         /// Fills the last-reward title with the hour count.
@@ -189,7 +189,7 @@ internal sealed class RewardsViewModel : DisposableBindableModelBase, IHasReadOn
         {
             if (poolInfo == null) return null;
             // A missing amount is formatted as zero, with two decimal places.
-            return DecimalFormatter.FormatAmount((CurrencyCode)poolInfo.Token, last24HRewards.GetValueOrDefault(), 2, null, null);
+            return DecimalFormatter.FormatAmount(poolInfo.Token, last24HRewards.GetValueOrDefault(), 2, null, null);
         }
 
         internal string? FormatRewardRate(PoolInfo? poolInfo)

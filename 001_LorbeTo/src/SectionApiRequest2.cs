@@ -22,7 +22,7 @@ internal sealed class SectionApiRequest2 : ISectionApiRequest<SectionApiRequest2
         foreach (var section in GetBeamInfo().Sections)
         {
             if (section.GetContent() is ApiAsset asset &&
-                GetProvider().Mappings.TryGetValue(((IHasId<string>) section).Id, out var value))
+                GetProvider().Mappings.TryGetValue(section.Id, out var value))
                 asset.Update(value.Item1, value.Item2);
         }
     }

@@ -36,13 +36,13 @@ internal sealed class SectionOpenRequest : ISectionApiRequest<SectionOpenRequest
     {
         // Once a server check has approved the section, the flag in the application metadata lets
         // later calls skip the server.
-        if (DordelixExtensions.Get<bool>((IReadOnlyMetadataContext) ((IMetadataOwner<ICompositeMetadataContext>)application).Metadata, (IReadOnlyMetadataContextKey<bool>)AppMetadataKeys.SectionAvailable, false))
+        if (DordelixExtensions.Get<bool>(application.Metadata, AppMetadataKeys.SectionAvailable, false))
             return true;
         // A null result from the server counts as not approved.
         var canOpen = (await ApiClient.CheckSectionAvailableAsync(application, metadata, cancellationToken).ConfigureAwait(false)).GetValueOrDefault();
         // Only approval is cached, so a refusal is asked again next time.
         if (canOpen)
-            DordelixExtensions.Set<bool>(((IMetadataOwner<ICompositeMetadataContext>)application).Metadata, (IMetadataContextKey<bool>)AppMetadataKeys.SectionAvailable, true, (IReadOnlyMetadataContext)null);
+            DordelixExtensions.Set<bool>(application.Metadata, AppMetadataKeys.SectionAvailable, true, null);
         return canOpen;
     }
 }

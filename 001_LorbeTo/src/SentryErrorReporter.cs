@@ -222,11 +222,11 @@ internal sealed class SentryErrorReporter : IApiHandlerComponent<IDordelixApplic
                 {
                     StatusCode = (short)response.HttpCode
                 };
-                foreach (var (key, value) in ((HttpMessage)response).Headers)
+                foreach (var (key, value) in response.Headers)
                     resp.Headers[key] = IsSensitiveHeader(key) ? "[Filtered]" : value;
                 // The response body is copied into the report only when the status is not 200.
-                if (response.HttpCode != 200 && ((HttpMessage)response).HasBody)
-                    using (var buffer = ((HttpMessage)response).Read())
+                if (response.HttpCode != 200 && response.HasBody)
+                    using (var buffer = response.Read())
                         resp.Data = buffer.ToArray();
 
                 SentrySdk.ConfigureScope(scope => scope.Contexts["response"] = resp);

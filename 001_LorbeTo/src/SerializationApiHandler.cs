@@ -51,7 +51,7 @@ internal sealed class SerializationApiHandler : ApiHandlerComponentBase<Cipher>
     {
         // Always reports the key's own Id in the default state without reading the wallet. The key
         // must implement IHasId<string>, or the cast throws.
-        return new ValueTask<ItemResult>((ItemResult)new KeyItemResult(((IHasId<string>)key).Id, ItemStates.Default));
+        return new ValueTask<ItemResult>(new KeyItemResult(((IHasId<string>)key).Id, ItemStates.Default));
     }
 
     #endregion

@@ -87,7 +87,7 @@ internal class SourceAddressRequest : IWeb3Request, INetworkRequest, IWrapper<Ne
     {
         foreach (Address addr in _addresses)
         {
-            if (ApiRequestChecks.IsSameAddress(addr, ((IHasId<string>)Network).Id, address))
+            if (ApiRequestChecks.IsSameAddress(addr, Network.Id, address))
                 return new ValueTask<Address?>(addr);
         }
 

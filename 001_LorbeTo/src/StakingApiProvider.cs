@@ -47,12 +47,12 @@ internal sealed partial class StakingApiProvider : IApiHandlerComponent<ApiOwner
                 addresses.GetOrAddValueRef(new ItemKey(request.GetAddresses()[i].Value, request.Network)) = request.GetAddresses()[i];
             }
 
-            (StakeEntry[] stakes, MetricValue[] metrics) = CreateStakes(request, ((ApiItemKey)coin).GetDecimals(), data.FirstResult, addresses);
-            AssetBalance[] balances = await CreateBalancesAsync(request, ((ApiItemKey)coin).GetDecimals(), data.FirstResult, metadata, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+            (StakeEntry[] stakes, MetricValue[] metrics) = CreateStakes(request, coin.GetDecimals(), data.FirstResult, addresses);
+            AssetBalance[] balances = await CreateBalancesAsync(request, coin.GetDecimals(), data.FirstResult, metadata, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
             var settings = (await ApplicationHelper.GetChainInfoAsync(IDordelixService<IDordelixApplication>.Instance, cancellationToken).ConfigureAwait(continueOnCapturedContext: false)).Settings;
-            CoinRequestContext[] offers = CreateOffers(data.SecondResult.Offers, request.GetAddresses(), request.Network, ((ApiItemKey)coin).GetDecimals());
+            CoinRequestContext[] offers = CreateOffers(data.SecondResult.Offers, request.GetAddresses(), request.Network, coin.GetDecimals());
             // A null total reward rate is reported as zero.
-            return new StakingState(ValueConverter.ToBigDecimal(data.FirstResult.TotalStake, ((ApiItemKey)coin).GetDecimals(), true, true, true), coin, settings.Currency, data.FirstResult.TotalRewardRate.GetValueOrDefault(), data.ThirdResult.Primary, data.ThirdResult.Secondary, metrics, stakes, balances, offers);
+            return new StakingState(ValueConverter.ToBigDecimal(data.FirstResult.TotalStake, coin.GetDecimals(), true, true, true), coin, settings.Currency, data.FirstResult.TotalRewardRate.GetValueOrDefault(), data.ThirdResult.Primary, data.ThirdResult.Secondary, metrics, stakes, balances, offers);
         }
         finally
         {
@@ -90,7 +90,7 @@ internal sealed partial class StakingApiProvider : IApiHandlerComponent<ApiOwner
             // Only the first pool's asset is used, and each offer is expected to have at least one
             // pool.
             Asset asset = offers[i].Pools[0].Asset;
-            Address address = addresses.FirstOrDefault(item => ApiRequestChecks.IsSameAddress(item, ((IHasId<string>)network).Id, offers[i].Address.Value));
+            Address address = addresses.FirstOrDefault(item => ApiRequestChecks.IsSameAddress(item, network.Id, offers[i].Address.Value));
             if (address != null)
             {
                 BigDecimal liquidity = ValueConverter.ToBigDecimal(offers[i].Liquidity, decimals, true, true, true);

@@ -50,8 +50,8 @@ internal sealed partial class StakingPoolsProvider : IApiHandlerComponent<ApiOwn
         // Free capacity is capacity minus total stake, clamped at zero; e.g. capacity 100 and
         // stake 120 give 0 rather than -20.
         var available = ShellRefreshHelper.Max(BigDecimal.Zero,
-            ValueConverter.ParseAmount(pool.Capacity, ((ApiItemKey)request.GetCoin()).GetDecimals(), true, true, true) -
-            ValueConverter.ParseAmount(pool.TotalStake, ((ApiItemKey)request.GetCoin()).GetDecimals(), true, true, true));
+            ValueConverter.ParseAmount(pool.Capacity, request.GetCoin().GetDecimals(), true, true, true) -
+            ValueConverter.ParseAmount(pool.TotalStake, request.GetCoin().GetDecimals(), true, true, true));
         // Status is looked up by name with the flag set to true, and a missing reward rate becomes
         // 0.
         return new StakingPool(pool.GetIdString(), address, EnumBase<AssetType2, string>.GetByName(pool.Status, true), request.GetCoin(), pool.Asset.CollectionId,

@@ -46,16 +46,16 @@ internal sealed class SwapApiHandler : IApiHandlerComponent<ApiOwner>, IApiHandl
 
         // Provider and both coins' networks must expose string ids; the casts throw if they do
         // not.
-        return new SwapSummary(((IHasId<string>)request.GetProvider()).Id,
-            ((IHasId<string>)((INetworkRequest)request.GetCoinFrom()).Network).Id,
-            ((IHasId<string>)((INetworkRequest)request.GetCoinTo()).Network).Id,
+        return new SwapSummary(request.GetProvider().Id,
+            request.GetCoinFrom().Network.Id,
+            request.GetCoinTo().Network.Id,
             transactions,
             request.GetAddressFrom().Value,
             ApiRequestChecks.EnsureNotNull(request.GetAddressTo()).Value,
             request.GetCoinFrom().Id.Code,
             request.GetCoinTo().Id.Code,
-            ValueConverter.ToBigInteger(request.GetAmountTo(), ((ApiItemKey)request.GetCoinTo()).GetDecimals()),
-            ValueConverter.ToBigInteger(request.GetAmountFrom(), ((ApiItemKey)request.GetCoinFrom()).GetDecimals()));
+            ValueConverter.ToBigInteger(request.GetAmountTo(), request.GetCoinTo().GetDecimals()),
+            ValueConverter.ToBigInteger(request.GetAmountFrom(), request.GetCoinFrom().GetDecimals()));
     }
 
     public sealed class SwapTransaction

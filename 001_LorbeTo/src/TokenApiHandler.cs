@@ -66,8 +66,8 @@ internal sealed class TokenApiHandler : IApiHandlerComponent<Wallet>, IApiProvid
 
         address ??= ApiRequestChecks.CreateAddress(route.Address);
         // EVM-network addresses are tagged with the token standards they accept.
-        if (ApiRequestChecks.IsEvmNetwork(((INetworkRequest)address).Network))
-            ((IMetadataOwner<ICompositeMetadataContext>)address).Metadata.Set(TokenMetadataKeys.SupportedStandards, "ETH, ERC20, ERC721, ERC1155");
+        if (ApiRequestChecks.IsEvmNetwork(address.Network))
+            address.Metadata.Set(TokenMetadataKeys.SupportedStandards, "ETH, ERC20, ERC721, ERC1155");
         return address;
     }
 }

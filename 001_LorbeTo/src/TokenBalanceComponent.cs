@@ -41,11 +41,11 @@ internal sealed class TokenBalanceComponent : IApiHandlerComponent<ApiOwner>, IA
 
         // All amounts are parsed using the coin's decimals; the coin is fetched before the null
         // check so even the placeholder carries it.
-        var limit = ValueConverter.ParseUnits(info.Limit, ((ApiItemKey)coin).GetDecimals(), true, true, true);
+        var limit = ValueConverter.ParseUnits(info.Limit, coin.GetDecimals(), true, true, true);
         // A null Staked stays null, so the available amount (balance minus staked) is computed as
         // null too.
-        BigDecimal? staked = info.Staked == null ? null : ValueConverter.ParseUnits(info.Staked, ((ApiItemKey)coin).GetDecimals(), true, true, true);
-        var balance = ValueConverter.ParseUnits(info.Balance, ((ApiItemKey)coin).GetDecimals(), true, true, true);
+        BigDecimal? staked = info.Staked == null ? null : ValueConverter.ParseUnits(info.Staked, coin.GetDecimals(), true, true, true);
+        var balance = ValueConverter.ParseUnits(info.Balance, coin.GetDecimals(), true, true, true);
         var status = AssetType2.TryGetByName(info.Status, null, true);
         // Without a status only id, limit and coin are reported, and the parsed detail fields are
         // discarded.

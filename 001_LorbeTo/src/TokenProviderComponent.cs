@@ -35,7 +35,7 @@ internal sealed class TokenProviderComponent : IApiHandlerComponent<ApiOwner>, I
         // The contract address serves as both identifiers of the chain info, and a missing
         // priority becomes zero.
         var token = response.GetResult(null).Data;
-        return new ValueTask<TokenResponse>(new TokenResponse(new ChainInfo2(((INetworkRequest)request.Address).Network, token.ContractAddress.Value, token.ContractAddress.Value,
+        return new ValueTask<TokenResponse>(new TokenResponse(new ChainInfo2(request.Address.Network, token.ContractAddress.Value, token.ContractAddress.Value,
             token.Symbol, token.Name, token.Decimals, token.Logo, token.Priority.GetValueOrDefault(), token.BuildStandardFlags())));
     }
 
@@ -56,7 +56,7 @@ internal sealed class TokenProviderComponent : IApiHandlerComponent<ApiOwner>, I
     {
         if (!ApiRequestChecks.IsEvmAddress(request))
             return null;
-        return ((INetworkRequest)request.Address).Network.GetSettings().TokenApiStatus;
+        return request.Address.Network.GetSettings().TokenApiStatus;
     }
 
     public sealed class TokenDescriptor

@@ -32,7 +32,7 @@ internal sealed partial class TransactionApiComponent : IApiHandlerComponent<Api
 
                 // The address is resolved on the network of the source address, not the target's,
                 // for every entry.
-                var address = await ApiRequestChecks.ResolveAddressAsync(IDordelixService<ApiContext>.Instance, ((INetworkRequest) apiContext.GetAddressFrom()).Network,
+                var address = await ApiRequestChecks.ResolveAddressAsync(IDordelixService<ApiContext>.Instance, apiContext.GetAddressFrom().Network,
                     currentItem.SendToAddress, metadataContext, cancellationToken).ConfigureAwait(false);
 
                 // The sender's network sorts the transactions: EVM (IsEvmAddress), substrate
@@ -49,14 +49,14 @@ internal sealed partial class TransactionApiComponent : IApiHandlerComponent<Api
                 else if (ApiRequestChecks.IsSecure(apiContext.GetAddressFrom()) && string.IsNullOrEmpty(currentItem.Data))
                 {
                     var tokenResult = new TokenTransferResult(address,
-                        ValueConverter.ParseTokenAmount(currentItem.Amount, ((ApiItemKey) apiContext.GetCoinFrom()).GetDecimals(), true, true, true), false);
+                        ValueConverter.ParseTokenAmount(currentItem.Amount, apiContext.GetCoinFrom().GetDecimals(), true, true, true), false);
                     tokenResult.SetExchangeTransactionId(currentItem.ExchangeTransactionId);
                     results.Add(tokenResult);
                 }
                 else if (ApiRequestChecks.HasFeatures(apiContext.GetAddressFrom()) && string.IsNullOrEmpty(currentItem.Data))
                 {
                     var wrappedTokenResult = new WrappedTokenTransferResult(address,
-                        ValueConverter.ParseTokenAmount(currentItem.Amount, ((ApiItemKey) apiContext.GetCoinFrom()).GetDecimals(), true, true, true), false);
+                        ValueConverter.ParseTokenAmount(currentItem.Amount, apiContext.GetCoinFrom().GetDecimals(), true, true, true), false);
                     wrappedTokenResult.SetExchangeTransactionId(currentItem.ExchangeTransactionId);
                     results.Add(wrappedTokenResult);
                 }
@@ -94,8 +94,8 @@ internal sealed partial class TransactionApiComponent : IApiHandlerComponent<Api
         // The positional order matters: source and target addresses fill the SourceSymbol and
         // TargetSymbol slots, and the provider id fills AssetId.
         return new QuoteRequestInfo(request.GetCoinFrom().Id.Value, request.GetCoinTo().Id.Value, request.GetAddressFrom().Value, addressTo,
-            ((IHasId<string>) ((INetworkRequest) request.GetCoinFrom()).Network).Id, ((IHasId<string>) ((INetworkRequest) request.GetCoinTo()).Network).Id,
-            ValueConverter.ToBigInteger(request.GetAmount(), ((ApiItemKey) request.GetCoinFrom()).GetDecimals()), ((IHasId<string>) request.GetProvider()).Id,
+            request.GetCoinFrom().Network.Id, request.GetCoinTo().Network.Id,
+            ValueConverter.ToBigInteger(request.GetAmount(), request.GetCoinFrom().GetDecimals()), request.GetProvider().Id,
             new SlippageOptions(request.GetSlippage(), request.GetNonce().GetValueOrDefault()));
     }
 

@@ -196,7 +196,7 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
                     {
                         result.Add(new TeleportActivity(sender, recipient, coin, transaction.Hash, feeCoin, feeAmount, transaction.Url, transaction.BlockNumber,
                             transaction.Confirmations, status, flags, transaction.Errors, transaction.CreatedAt, activity.GetAmount(coin),
-                            activity.IsIncoming.GetValueOrDefault(), ((IDisplayable)coin).Icon, transaction.Fee.FeeRefund, shortAddress));
+                            activity.IsIncoming.GetValueOrDefault(), coin.Icon, transaction.Fee.FeeRefund, shortAddress));
                         continue;
                     }
 
@@ -204,7 +204,7 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
                     {
                         result.Add(new FungibleTransferActivity(sender, recipient, coin, transaction.Hash, feeCoin, feeAmount, transaction.Url, transaction.BlockNumber,
                             transaction.Confirmations, status, flags, transaction.Errors, transaction.CreatedAt, activity.GetAmount(coin),
-                            activity.IsIncoming.GetValueOrDefault(), ((IDisplayable)coin).Icon, transaction.Fee.FeeRefund, shortAddress));
+                            activity.IsIncoming.GetValueOrDefault(), coin.Icon, transaction.Fee.FeeRefund, shortAddress));
                         continue;
                     }
 
@@ -319,7 +319,7 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
         var nominator = await ApiRequestChecks.GetAddressAsync(IDordelixService<ApiContext>.Instance, network, activity.Nominator.Address,
             metadata, cancellationToken).ConfigureAwait(false);
         if (nominator != null)
-            ((IMetadataOwner<ICompositeMetadataContext>)nominator).Metadata.Set(ApiMetadata.DisplayName, activity.Nominator.Label ?? "-", null);
+            nominator.Metadata.Set(ApiMetadata.DisplayName, activity.Nominator.Label ?? "-", null);
 
         var recipient = await ApiRequestChecks.GetAddressAsync(IDordelixService<ApiContext>.Instance, network, activity.GetToAddress().Address,
             metadata, cancellationToken).ConfigureAwait(false);
@@ -375,9 +375,9 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
         // A label wins over a name-service name for the display name. The name is set only when
         // one of them exists, so an address keeps its own name otherwise.
         if (sender != null && (from.Label != null || from.NsName != null))
-            ((IMetadataOwner<ICompositeMetadataContext>)sender).Metadata.Set(ApiMetadata.DisplayName, from.Label ?? from.NsName ?? string.Empty, null);
+            sender.Metadata.Set(ApiMetadata.DisplayName, from.Label ?? from.NsName ?? string.Empty, null);
         if (recipient != null && (to.Label != null || to.NsName != null))
-            ((IMetadataOwner<ICompositeMetadataContext>)recipient).Metadata.Set(ApiMetadata.DisplayName, to.Label ?? to.NsName ?? string.Empty, null);
+            recipient.Metadata.Set(ApiMetadata.DisplayName, to.Label ?? to.NsName ?? string.Empty, null);
         return (sender, recipient);
     }
 
@@ -402,13 +402,13 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
                 var (from, to) = await ResolveNominatorAddressesAsync(network, activity, metadata, cancellationToken).ConfigureAwait(false);
                 // A missing amount shows as zero. A missing received amount stays null, so it can
                 // be told apart from zero.
-                var amount = activity.Amount == null ? BigDecimal.Zero : ValueConverter.ParseAmount(activity.Amount, ((ApiItemKey)coin).GetDecimals(), true, true, true);
+                var amount = activity.Amount == null ? BigDecimal.Zero : ValueConverter.ParseAmount(activity.Amount, coin.GetDecimals(), true, true, true);
                 BigDecimal? receivedAmount = activity.ReceivedAmount == null
                     ? null
-                    : ValueConverter.ParseAmount(activity.ReceivedAmount, ((ApiItemKey)coin).GetDecimals(), true, true, true);
+                    : ValueConverter.ParseAmount(activity.ReceivedAmount, coin.GetDecimals(), true, true, true);
                 result.Add(new AssetTransferActivity(from, to, coin, transaction.Hash, coin, transaction.GetFeeAmount(coin), transaction.Url, 0, -1, transaction.GetStatus(),
                     default(EnumFlags<TransferFlag>), default(ItemOrArray<string>), transaction.CreatedAt, amount, activity.IsIncoming.GetValueOrDefault(),
-                    ((IDisplayable)coin).Icon, assetType, transaction.Fee.FeeRefund,
+                    coin.Icon, assetType, transaction.Fee.FeeRefund,
                     transaction.GetShortAddress(from?.Value, to?.Value, activity.IsIncoming.GetValueOrDefault()), receivedAmount, activity.Asset?.CollectionId,
                     activity.Asset?.TokenId));
             }
@@ -563,8 +563,8 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
                 .ConfigureAwait(false);
             BigDecimal? coinAmount = activity.Amount == null
                 ? null
-                : ValueConverter.ParseAmount(activity.Amount, coin != null ? ((ApiItemKey)coin).GetDecimals() : 0, true, true, true);
-            return (activity.AssetId, coinAmount, BigDecimal.Zero, coin, coin != null ? ((IDisplayable)coin).Icon.Url?.ToString() : null, activity.Name);
+                : ValueConverter.ParseAmount(activity.Amount, coin != null ? coin.GetDecimals() : 0, true, true, true);
+            return (activity.AssetId, coinAmount, BigDecimal.Zero, coin, coin != null ? coin.Icon.Url?.ToString() : null, activity.Name);
         }
 
         // Listings, bids and sales still fetch their coin, which is the price currency. Mints,
@@ -1028,21 +1028,21 @@ internal sealed partial class TransactionApiHandler2 : IApiHandlerComponent<ApiO
         public BigDecimal GetAmount(Coin coin)
         {
             if (!coin.Flags.HasFlag(ItemFlags.Unsupported) && Amount != null)
-                return ValueConverter.ParseAmount(Amount, ((ApiItemKey)coin).GetDecimals(), true, true, true);
+                return ValueConverter.ParseAmount(Amount, coin.GetDecimals(), true, true, true);
             return BigDecimal.Zero;
         }
 
         public BigDecimal GetSpentAmount(Coin coin)
         {
             if (!coin.Flags.HasFlag(ItemFlags.Unsupported))
-                return ValueConverter.ParseAmount(SpentAmount, ((ApiItemKey)coin).GetDecimals(), true, true, true);
+                return ValueConverter.ParseAmount(SpentAmount, coin.GetDecimals(), true, true, true);
             return BigDecimal.Zero;
         }
 
         public BigDecimal GetReceivedAmount(Coin coin)
         {
             if (!coin.Flags.HasFlag(ItemFlags.Unsupported))
-                return ValueConverter.ParseAmount(ReceivedAmount, ((ApiItemKey)coin).GetDecimals(), true, true, true);
+                return ValueConverter.ParseAmount(ReceivedAmount, coin.GetDecimals(), true, true, true);
             return BigDecimal.Zero;
         }
 

@@ -121,9 +121,9 @@ internal sealed class TransactionData : TokenAsset, IAssetBalance
     {
         string[] parts = coin.Id.Value.Split('-');
         ClaimLink output = new(address, amount);
-        ItemOrIReadOnlyList<string> icons = (string)((IDisplayable)coin).Icon.Url;
-        return new TransactionData(((INetworkRequest)coin).Network, parts[0], coin.Id.Value, coin.Id.Value, parts[1], icons, ((IHasName)coin).Name,
-            amount ?? BigDecimal.Zero, BigDecimal.Zero, coin, price, default, 0, null, output, default, null, null, null, ((ApiItemKey)coin).GetRank(), null, 0, null);
+        ItemOrIReadOnlyList<string> icons = (string)coin.Icon.Url;
+        return new TransactionData(coin.Network, parts[0], coin.Id.Value, coin.Id.Value, parts[1], icons, coin.Name,
+            amount ?? BigDecimal.Zero, BigDecimal.Zero, coin, price, default, 0, null, output, default, null, null, null, coin.GetRank(), null, 0, null);
     }
 
     /// <summary>
@@ -152,7 +152,7 @@ internal sealed class TransactionData : TokenAsset, IAssetBalance
         }
 
         var first = selected.FirstOrDefault();
-        if (first != null && !((IAssetItem)first.Model()).GetItemId().Value.Equals(GetItemId().Value, StringComparison.Ordinal))
+        if (first != null && !first.Model().GetItemId().Value.Equals(GetItemId().Value, StringComparison.Ordinal))
         {
             message = I18n.AssetsCannotBeSelected;
             return ValidationResult.Disabled;

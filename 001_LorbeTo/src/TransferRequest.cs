@@ -40,6 +40,6 @@ internal sealed partial class TransferRequest : ApiRequestBase2, IApiRequestBase
     /// </summary>
     public Network2 GetNetwork()
     {
-        return ((INetworkRequest)GetFrom()).Network;
+        return GetFrom().Network;
     }
 }

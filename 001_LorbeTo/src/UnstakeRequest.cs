@@ -71,7 +71,7 @@ internal sealed class UnstakeRequest : ApiRequestBase, IMaxAmountModel, IMinAmou
 
     public CoinInfo Coin => _coin;
 
-    public ComponentTarget Network => ((IQuoteable)Coin).Network;
+    public ComponentTarget Network => Coin.Network;
 
     public BigDecimal? MinAmount
     {
@@ -248,21 +248,21 @@ internal sealed class UnstakeRequest : ApiRequestBase, IMaxAmountModel, IMinAmou
             if (difference > (BigDecimal)1)
                 return await application.InvokeSectionBoolAsync(I18n.StakeReleased,
                         label,
-                        (LocalizedString)I18n.StakeSuccessfullyReleasedText2Format2Raw.Format(DecimalFormatter.FormatAmount((CurrencyCode)Coin, AmountToSend ?? BigDecimal.Zero),
-                            DecimalFormatter.FormatAmount((CurrencyCode)Coin, difference)), link,
-                        (LocalizedString)I18n.StakeSuccessfullyReleasedText3Format1Raw.Format(DecimalFormatter.FormatAmount((CurrencyCode)Coin, difference)),
+                        (LocalizedString)I18n.StakeSuccessfullyReleasedText2Format2Raw.Format(DecimalFormatter.FormatAmount(Coin, AmountToSend ?? BigDecimal.Zero),
+                            DecimalFormatter.FormatAmount(Coin, difference)), link,
+                        (LocalizedString)I18n.StakeSuccessfullyReleasedText3Format1Raw.Format(DecimalFormatter.FormatAmount(Coin, difference)),
                         new StakedCoinPoolKey(Coin, PoolId), metadata, cancellationToken)
                     .ConfigureAwait(false);
 
             return await application.InvokeSectionBoolAsync(I18n.StakeReleased, label,
-                    (LocalizedString)I18n.StakeSuccessfullyReleasedTextFormat1Raw.Format(DecimalFormatter.FormatAmount((CurrencyCode)Coin, AmountToSend ?? BigDecimal.Zero)), link,
+                    (LocalizedString)I18n.StakeSuccessfullyReleasedTextFormat1Raw.Format(DecimalFormatter.FormatAmount(Coin, AmountToSend ?? BigDecimal.Zero)), link,
                     null, null, metadata, cancellationToken)
                 .ConfigureAwait(false);
         }
 
         // Without release, the unbonding notice reports Amount, shown as zero when unset.
         return await application.InvokeSectionBoolAsync(I18n.UnbondingInProgress, label,
-                (LocalizedString)I18n.UnbondingInProgressTextFormat1Raw.Format(DecimalFormatter.FormatAmount((CurrencyCode)Coin, Amount ?? BigDecimal.Zero)), link,
+                (LocalizedString)I18n.UnbondingInProgressTextFormat1Raw.Format(DecimalFormatter.FormatAmount(Coin, Amount ?? BigDecimal.Zero)), link,
                 null, null, metadata, cancellationToken)
             .ConfigureAwait(false);
     }

@@ -44,7 +44,7 @@ internal sealed class UtxoProvider : IApiHandlerComponent<ApiOwner>, IApiProvide
         {
             var inputs = ItemOrArray.Get<UtxoInput>(item.UtxoInfos.Length);
             for (var i = 0; i < item.UtxoInfos.Length; i++)
-                inputs.SetAt(i, new UtxoInput(item.UtxoInfos[i].TxOutputN, ValueConverter.ParseAmount(item.UtxoInfos[i].Value, ((ApiItemKey)coin).GetDecimals(), true, true, true), item.UtxoInfos[i].TxHash));
+                inputs.SetAt(i, new UtxoInput(item.UtxoInfos[i].TxOutputN, ValueConverter.ParseAmount(item.UtxoInfos[i].Value, coin.GetDecimals(), true, true, true), item.UtxoInfos[i].TxHash));
 
             Address? address = request.Address;
             // A token contract entry holds no single address; one is derived per returned path,
@@ -52,7 +52,7 @@ internal sealed class UtxoProvider : IApiHandlerComponent<ApiOwner>, IApiProvide
             if (address is TokenContract contract)
                 address = contract.DeriveAddress(item.Path);
             if (address != null)
-                balances.Add(new Balance(ValueConverter.ParseAmount(item.Balance, ((ApiItemKey)coin).GetDecimals(), true, true, true), item.Path, address, inputs));
+                balances.Add(new Balance(ValueConverter.ParseAmount(item.Balance, coin.GetDecimals(), true, true, true), item.Path, address, inputs));
         }
 
         // An empty response gives an empty list, not a default one; only a missing fee coin yields

@@ -35,7 +35,7 @@ internal sealed class WalletAddress : KeyCodecBase, Cipher, ApiKey, IKeyOwner, I
     {
         // Without client info the id stands in as the address.
         if (_info.IsEmpty)
-            return new ClientInfo(Id, (string?)null);
+            return new ClientInfo(Id, null);
         return _info;
     }
 
@@ -78,7 +78,7 @@ internal sealed class WalletAddress : KeyCodecBase, Cipher, ApiKey, IKeyOwner, I
     public override ApiKey Clone()
     {
         // The key bytes are copied so disposing either instance leaves the other usable.
-        var clone = new WalletAddress(KeyUtils.Copy(_key), _info, HasMetadataValues() ? new MetadataContext((IReadOnlyMetadataContext)Metadata) : null);
+        var clone = new WalletAddress(KeyUtils.Copy(_key), _info, HasMetadataValues() ? new MetadataContext(Metadata) : null);
         CopyState(this, clone);
         return clone;
     }

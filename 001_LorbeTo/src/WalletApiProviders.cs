@@ -113,8 +113,8 @@ internal sealed partial class CryptoCurrencyApiComponent : IHasPriority, IApiHan
     {
         // GetOrAddValueRef overwrites, so a duplicate key replaces the earlier entry instead of
         // throwing.
-        currencies.GetOrAddValueRef(new ItemKey(id, network)) = new CryptoCurrency(network, id, symbol, name, decimals, (string)((IDisplayable)network).Icon.bjup,
-            ((IHasPriority)network).Priority, ItemFlags.oiq | flags);
+        currencies.GetOrAddValueRef(new ItemKey(id, network)) = new CryptoCurrency(network, id, symbol, name, decimals, (string)network.Icon.bjup,
+            network.Priority, ItemFlags.oiq | flags);
     }
 
     private static void AddToken(ref DictionarySlim<ItemKey, Coin> currencies, AssetKinds network, string id, string contractAddress, string symbol, string name,

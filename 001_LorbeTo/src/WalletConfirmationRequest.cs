@@ -27,7 +27,7 @@ internal sealed partial class WalletConfirmationRequest : ApiRequestBase2, IAsyn
     /// The address has to implement INetworkRequest, or reading Network throws
     /// InvalidCastException.
     /// </summary>
-    public Network2 Network => ((INetworkRequest)_address).Network;
+    public Network2 Network => _address.Network;
 
     public Address Address => _address;
 

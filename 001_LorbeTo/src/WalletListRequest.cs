@@ -31,7 +31,7 @@ internal sealed class WalletListRequest : ApiRequestBase2, IApiRequestBase<ApiOw
     /// <summary>
     /// Throws when the list is empty. The first wallet must implement INetworkRequest.
     /// </summary>
-    public Network2 PrimaryNetwork => ((INetworkRequest)Wallets[0]).Network;
+    public Network2 PrimaryNetwork => Wallets[0].Network;
 
     #endregion
 

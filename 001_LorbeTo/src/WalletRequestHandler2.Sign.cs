@@ -28,6 +28,6 @@ internal sealed partial class WalletRequestHandler2
 
         Span<byte> signature = stackalloc byte[algorithm.GetSize()];
         signature = signature.Slice(0, cipher.Sign(algorithm, hashFirst ? hash : data, signature));
-        return new PooledArray<byte>((ReadOnlySpan<byte>)signature);
+        return new PooledArray<byte>(signature);
     }
 }

@@ -79,6 +79,6 @@ internal sealed partial class WalletRequestHandler2 : IApiHandlerComponent<Walle
         // it is copied into the pooled array.
         signature = signature.Slice(0, cipher.Target.Sign(algorithm, hash, signature));
         cipher.Dispose();
-        return new ApiResponse4(new PooledArray<byte>((ReadOnlySpan<byte>)signature), algorithm);
+        return new ApiResponse4(new PooledArray<byte>(signature), algorithm);
     }
 }

@@ -95,8 +95,8 @@ internal sealed partial class WalletSessionModel
                 if (from == null || requestId == null || payload == null)
                     return Task.CompletedTask;
 
-                var network = ((INetworkRequest)from).Network;
-                var addresses = _addresses.Where(a => Equals(((INetworkRequest)a).Network, network)).ToList();
+                var network = from.Network;
+                var addresses = _addresses.Where(a => Equals(a.Network, network)).ToList();
                 new DAppConnectRequest(this, requestId, from.Value, network, addresses, payload, Name, _url ?? "").Submit();
                 break;
             case SessionRequestType.Cancel:

@@ -132,7 +132,7 @@ internal sealed class Web3ViewModel : Java.Lang.Object, IWeb3ViewHost, IWeb3Send
         {
             // The view is read directly only when inline execution on the main thread is possible.
             // Other threads get the value cached by the last state change.
-            if (IDordelixService<IDordelixApplication>.Instance.CanExecuteInline(ThreadExecutionMode.Main, (IReadOnlyMetadataContext?)null))
+            if (IDordelixService<IDordelixApplication>.Instance.CanExecuteInline(ThreadExecutionMode.Main, null))
                 return BindableMemberUtils.GetWeb3Url(_view);
             return _url;
         }

@@ -67,8 +67,8 @@ internal sealed partial class PoolsApiProvider : IApiHandlerComponent<ApiOwner>,
                     // Balance and last share are both scaled with the precision of the requested
                     // coin, not the pool's coin.
                     balances.GetOrAdd(address).Add(new AssetBalance(ValueConverter.ToEnum<int>(pool.Owner), resolved, pool.Stats.Hashrate, pool.Stats.Hashrate1h, AssetType2.GetByName(pool.Coin, true),
-                        ValueConverter.ToAmount(account.Balance, ((ApiItemKey)request.GetCoin()).GetPrecision(), true, true, true), BigDecimal.Zero, null, pool.InactiveThreshold,
-                        ValueConverter.ToAmount(account.LastShare, ((ApiItemKey)request.GetCoin()).GetPrecision(), true, true, true)));
+                        ValueConverter.ToAmount(account.Balance, request.GetCoin().GetPrecision(), true, true, true), BigDecimal.Zero, null, pool.InactiveThreshold,
+                        ValueConverter.ToAmount(account.LastShare, request.GetCoin().GetPrecision(), true, true, true)));
                 }
             }
         }
