@@ -324,7 +324,7 @@ namespace VelvoTix.CompositeUI
                 // The shell owns disposal of the real handler. What is cached is the
                 // SuppressDispose wrapper, so disposing the cached section does not end the
                 // handler before the shell does.
-                request.Shell.RegisterDisposeToken(ActionToken.FromDisposable((IDisposable)result));
+                request.Shell.RegisterDisposeToken(ActionToken.FromDisposable(result));
                 result = result.SuppressDispose();
                 storage.Set(Key, result);
             }
@@ -499,7 +499,7 @@ namespace VelvoTix.CompositeUI
             // Only collections that this flattening created carry a CompositeSectionHeaderFooter,
             // so only those are disposed. The composite's own Sections collection is left alone.
             if (objects is IReadOnlyObservableCollection r && r.TryGetComponent<CompositeSectionHeaderFooter>() is not null)
-                ((IDisposable)r).Dispose();
+                r.Dispose();
         }
 
         private static IEnumerable<object>? FlattenCompositeSectionSelectorImpl(ISection v, IEnumerable<object>? oldItems, ICollectionDecorator<UnitRef> decorator)
@@ -513,7 +513,7 @@ namespace VelvoTix.CompositeUI
             // If the same Sections source is still bound, the header is updated and the existing
             // collection is reused. This avoids rebuilding the collection when only visibility
             // changes.
-            if (oldItems is IReadOnlyObservableCollection observable && observable.Source == (object)sections &&
+            if (oldItems is IReadOnlyObservableCollection observable && observable.Source == sections &&
                 observable.TryGetComponent<CompositeSectionHeaderFooter>() is { } header)
             {
                 header.UpdateVisibility(v, visibility);
@@ -635,7 +635,7 @@ namespace VelvoTix.CompositeUI
                 Action<T, TState, IEnumerable<object>>? OnItemRemoved, object Source, string? ActionId, SelectManyErrorRetryHandler? RetryHandler), TItem> handler, Exception e,
             CancellationToken cancellationToken) where T : class where TItem : class
         {
-            if (((SelectManyAsyncHandler)handler).IsDisposed)
+            if (handler.IsDisposed)
                 return null;
 
             var source = handler.State.Source is Func<T, TState, object> f ? f(handler.Item, handler.State.Predicate.State) : handler.State.Source;
@@ -649,7 +649,7 @@ namespace VelvoTix.CompositeUI
                 .ConfigureAwait(false);
             // The item may have been removed while the error was being reported. Its error entry
             // is then cancelled so it does not stay behind.
-            if (error is not null && ((SelectManyAsyncHandler)handler).IsDisposed)
+            if (error is not null && handler.IsDisposed)
                 VelvoTixApi.OnCancelAppError(IDordelixService<IDordelixApplication>.Instance, error);
             return null;
         }

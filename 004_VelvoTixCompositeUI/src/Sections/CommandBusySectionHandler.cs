@@ -54,7 +54,7 @@ public sealed class CommandBusySectionHandler : IRootSection, IInvisibleSection,
         // throws.
         if (_bind != null)
             ExceptionManager.ThrowObjectInitialized(this);
-        _bind = ((ISectionShell) shell).Sections.Configure().WithState(this).For<ISection>(o =>
+        _bind = shell.Sections.Configure().WithState(this).For<ISection>(o =>
             {
                 // Only sections exposing at least one tracked command kind, or wanting the busy
                 // manager itself, are passed on to Register and Unregister; all others map to an

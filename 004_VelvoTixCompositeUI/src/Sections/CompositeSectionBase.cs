@@ -259,7 +259,7 @@ public class CompositeSectionBase : DisposableBindableModelBase, ICompositeSecti
             {
                 _sectionsBind = InitializeSections(_sections
                         .Configure()
-                        .WithCallback((collection, state) => ((CompositeSectionBase)state)._sectionsBind = (IReadOnlyObservableCollection<object>)collection, this))
+                        .WithCallback((collection, state) => ((CompositeSectionBase)state)._sectionsBind = collection, this))
                     .Bind();
             }
         }

@@ -34,7 +34,7 @@ public sealed class TemporarySectionWrapper : SectionWrapperBase, IShellAwareSec
     {
         if (shell is not null)
         {
-            ((ISectionShell)shell).RemoveSection(this);
+            shell.RemoveSection(this);
             (Target as IDisposable)?.Dispose();
         }
     }

@@ -83,7 +83,7 @@ public sealed class ValidationErrorsAwareSection : NotifyPropertyChangedBase, IV
 
         // Binds every section that exposes an IValidator service; Register and Unregister keep
         // this section attached as a component exactly while the section is present.
-        _bind = ((ISectionShell)shell).Sections.Configure().WithState(this).For<IValidator>(o => Optional.Get(o.TryUnwrap<IHasService<IValidator>>()?.Service)).TrackItems(Register, Unregister).Bind();
+        _bind = shell.Sections.Configure().WithState(this).For<IValidator>(o => Optional.Get(o.TryUnwrap<IHasService<IValidator>>()?.Service)).TrackItems(Register, Unregister).Bind();
     }
 
     public void OnDetached(IShell shell)
