@@ -40,7 +40,7 @@ public sealed class DordelixApplicationConfiguration
     public DordelixApplicationConfiguration WithComponent(object? component, Metadata.Interfaces.IReadOnlyMetadataContext? metadata = null)
     {
         if (component != null)
-            ((IComponentOwner)Application).Components.TryAdd(component, metadata);
+            Application.Components.TryAdd(component, metadata);
         return this;
     }
 

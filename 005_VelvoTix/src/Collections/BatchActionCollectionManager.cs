@@ -81,7 +81,7 @@ public sealed class BatchActionCollectionManager : ISingleAttachableComponent<IR
 
         // The owner lock is taken first, and the set is checked again because another raise may
         // have emptied it meanwhile.
-        using var locker = ((ISynchronizable)owner).Lock(metadata);
+        using var locker = owner.Lock(metadata);
         var items = default(InlineObjectArray);
         try
         {

@@ -454,8 +454,8 @@ public static partial class CollectionSlimExtensions
     /// </summary>
     public static ItemOrArray<TTo> As<T, TTo>(this ItemOrArray<T> itemOrArray) where T : class, TTo =>
         ReferenceEquals(itemOrArray._list, ItemOrArray<T>.ItemArray)
-            ? new ItemOrArray<TTo>((TTo) itemOrArray.Item!, ItemOrArray<TTo>.ItemArray)
-            : new ItemOrArray<TTo>((TTo?) itemOrArray.Item!, itemOrArray._list);
+            ? new ItemOrArray<TTo>(itemOrArray.Item!, ItemOrArray<TTo>.ItemArray)
+            : new ItemOrArray<TTo>(itemOrArray.Item!, itemOrArray._list);
 
     public static T? FirstOrDefault<T>(this ItemOrIEnumerable<T> itemOrList)
     {

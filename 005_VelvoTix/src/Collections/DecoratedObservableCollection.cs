@@ -134,7 +134,7 @@ namespace VelvoTix.Collections
             if (initializer.Count != 0)
             {
                 foreach (var value in initializer.ReadOnlySpan)
-                    ((Action<IReadOnlyObservableCollection<object>, object?>)value.Initializer).Invoke((IReadOnlyObservableCollection<object>)this, value.State);
+                    ((Action<IReadOnlyObservableCollection<object>, object?>)value.Initializer).Invoke(this, value.State);
             }
 
             // Reading BatchManager ensures the source has a batch manager component before any

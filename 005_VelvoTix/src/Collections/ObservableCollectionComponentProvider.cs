@@ -45,10 +45,10 @@ public sealed class ObservableCollectionComponentProvider
             // components, so it sees batch updates from either side.
             components.Components.TryAdd(batchUpdateCollectionManager);
 
-            ((IComponentOwner)collection).Components.Get<IReadOnlyObservableCollection, IApiProviderComponent<IReadOnlyObservableCollection>, LockRequest<IReadOnlyObservableCollection>>(payload);
-            ((IComponentOwner)collection).Components.Get<IReadOnlyObservableCollection, IApiProviderComponent<IReadOnlyObservableCollection>, TryLockRequest<IReadOnlyObservableCollection>>(payload);
-            ((IComponentOwner)collection).Components.Get<IReadOnlyObservableCollection, IApiProviderComponent<IReadOnlyObservableCollection>, GetLockerRequest<IReadOnlyObservableCollection>>(payload);
-            ((IComponentOwner)collection).Components.Get<IReadOnlyObservableCollection, IApiProviderComponent<IReadOnlyObservableCollection>, UpdateLockerRequest<IReadOnlyObservableCollection>>(payload);
+            collection.Components.Get<IReadOnlyObservableCollection, IApiProviderComponent<IReadOnlyObservableCollection>, LockRequest<IReadOnlyObservableCollection>>(payload);
+            collection.Components.Get<IReadOnlyObservableCollection, IApiProviderComponent<IReadOnlyObservableCollection>, TryLockRequest<IReadOnlyObservableCollection>>(payload);
+            collection.Components.Get<IReadOnlyObservableCollection, IApiProviderComponent<IReadOnlyObservableCollection>, GetLockerRequest<IReadOnlyObservableCollection>>(payload);
+            collection.Components.Get<IReadOnlyObservableCollection, IApiProviderComponent<IReadOnlyObservableCollection>, UpdateLockerRequest<IReadOnlyObservableCollection>>(payload);
         }
 
         return default;

@@ -42,7 +42,7 @@ public readonly struct ObservableCollectionPredicate<T, TState>
         if (_predicate is Func<object?, TState, Optional<T>> f)
         {
             var oldState = State;
-            return new ObservableCollectionPredicate<T, TNewState>(state, (Func<object?, Optional<T>>)(o => f(o, oldState)));
+            return new ObservableCollectionPredicate<T, TNewState>(state, o => f(o, oldState));
         }
 
         return new ObservableCollectionPredicate<T, TNewState>(state, (Func<object?, Optional<T>>?)_predicate);

@@ -95,7 +95,7 @@ public readonly struct PooledArray<T> : IHasDisposedState, IDisposable, IReadOnl
         Should.BeValid(item.Get<T>(version).Length >= count, "size");
         // An empty result from a storage that is not pooled uses the static empty array, so
         // Dispose has nothing to release.
-        _arrayRef = count == 0 && version < 1 ? System.Array.Empty<T>() : (object)item;
+        _arrayRef = count == 0 && version < 1 ? System.Array.Empty<T>() : item;
         _version = version;
         Count = count;
     }

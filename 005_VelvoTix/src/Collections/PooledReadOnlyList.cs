@@ -120,7 +120,7 @@ public readonly partial struct PooledReadOnlyList<T> : IReadOnlyList<T>, IDispos
     /// storage stays shared: the cast list is valid as long as this one, and only one is disposed.
     /// </summary>
     public PooledReadOnlyList<TTo> UnsafeCast<TTo>() where TTo : class =>
-        ReferenceEquals(_list, ItemOrArray<T>.ItemArray) ? new PooledReadOnlyList<TTo>(Unsafe.As<TTo>((object?)_item), true) : new PooledReadOnlyList<TTo>(_list, _size, _version, _flags);
+        ReferenceEquals(_list, ItemOrArray<T>.ItemArray) ? new PooledReadOnlyList<TTo>(Unsafe.As<TTo>(_item), true) : new PooledReadOnlyList<TTo>(_list, _size, _version, _flags);
 
     public T this[int index]
     {

@@ -14,7 +14,7 @@ public static partial class DordelixExtensions
     public static ObservableCollectionConfiguration<T, UnitRef> Configure<T>(this IReadOnlyObservableCollection<T> collection) where T : class?
     {
         Should.NotBeNull(collection, nameof(collection));
-        return new ObservableCollectionConfiguration<T, UnitRef>(new ObservableCollectionBuilder((IReadOnlyObservableCollection<object>)collection),
+        return new ObservableCollectionConfiguration<T, UnitRef>(new ObservableCollectionBuilder(collection),
             new ObservableCollectionPredicate<T, UnitRef>(UnitRef.Value, null));
     }
 

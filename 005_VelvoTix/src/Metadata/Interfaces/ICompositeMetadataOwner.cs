@@ -28,6 +28,6 @@ public static class CompositeMetadataOwnerExtensions
         /// <summary>
         /// The owner's metadata, created on first use.
         /// </summary>
-        public ICompositeMetadataContext Metadata => ((IMetadataOwner<ICompositeMetadataContext>)owner).Metadata;
+        public ICompositeMetadataContext Metadata => owner.Metadata;
     }
 }

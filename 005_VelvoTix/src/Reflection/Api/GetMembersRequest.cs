@@ -45,8 +45,8 @@ namespace VelvoTix.Reflection.Api
             Type = type;
             Name = name;
             Types = types;
-            _memberType = (ushort)memberTypes.Value();
-            _memberFlags = (ushort)flags.Value();
+            _memberType = memberTypes.Value();
+            _memberFlags = flags.Value();
         }
 
         [DynamicallyAccessedMembers(DynamicallyAccessedMemberTypes.PublicMethods | DynamicallyAccessedMemberTypes.NonPublicMethods | DynamicallyAccessedMemberTypes.PublicFields |
