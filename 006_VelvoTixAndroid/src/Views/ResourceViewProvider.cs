@@ -18,7 +18,7 @@ public sealed class ResourceViewProvider : IApiHandlerComponent<IViewManager, In
     {
         if (request.View != null || request.Mapping is not ResourceViewMapping mapping || typeof(IActivityView).IsAssignableFrom(mapping.ViewType))
             return default;
-        var view = ViewDordelixExtensions.GetView((Java.Lang.Object)ActivityDordelixExtensions.CurrentActivity!, mapping.ResourceId, true, mapping.Metadata!);
+        var view = ViewDordelixExtensions.GetView(ActivityDordelixExtensions.CurrentActivity!, mapping.ResourceId, true, mapping.Metadata!);
         if (view == null || !mapping.ViewType.IsInstanceOfType(view))
             return default;
         return owner.TryInvoke<IViewManager, InitializeViewRequest, ValueTask<IView?>>(new InitializeViewRequest(mapping, view, request.ViewModel), metadata, cancellationToken);
