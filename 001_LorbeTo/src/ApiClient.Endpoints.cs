@@ -15,10 +15,6 @@ internal static partial class ApiClient
         CancellationToken cancellationToken) =>
         await owner.TryInvoke(new GraphQlRequest(status, baseUrl), metadata, cancellationToken).ConfigureAwait(false);
 
-    /// <summary>GetBaseUrlAsync under the name the games catalog calls it: the address of the API it uses.</summary>
-    public static ValueTask<string> fre(ApiOwner owner, ApiStatus status, string? baseUrl, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        GetBaseUrlAsync(owner, status, baseUrl, metadata, cancellationToken);
-
     /// <summary>GetBaseUrlAsync under the name the balance job handlers call it: the address of the API they use.</summary>
     public static ValueTask<string> GetTokenAsync(ApiOwner owner, ApiStatus status, string? baseUrl, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         GetBaseUrlAsync(owner, status, baseUrl, metadata, cancellationToken);

@@ -153,7 +153,7 @@ internal sealed partial class CatalogApiHandler : IApiHandlerComponent<ApiOwner>
         };
 
         // A null response ends the call with a null result instead of a query.
-        loader.Response = await ApiClient.fre(loader.Owner, ApiStatus.bjuk, null, metadata, cancellationToken).ConfigureAwait(false);
+        loader.Response = await ApiClient.GetBaseUrlAsync(loader.Owner, ApiStatus.bjuk, null, metadata, cancellationToken).ConfigureAwait(false);
 
         if (loader.Response == null)
             return null!;
