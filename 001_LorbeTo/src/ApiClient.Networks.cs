@@ -16,10 +16,6 @@ internal static partial class ApiClient
     public static ValueTask<PooledReadOnlyList<Network2>> GetNetworksAsync(ApiContext context, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         context.TryInvoke<ApiContext, NetworksRequest, ValueTask<PooledReadOnlyList<Network2>>>(new NetworksRequest(), metadata, cancellationToken);
 
-    /// <summary>GetNetworksAsync (the app's networks) under the name DiagnosticsApiHandler2 calls it.</summary>
-    public static ValueTask<PooledReadOnlyList<Network2>> fjx(ApiContext context, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        GetNetworksAsync(context, metadata, cancellationToken);
-
     /// <summary>The chain info of the remote configuration for the given addresses (ApiRequest7 on the API service).</summary>
     public static ValueTask<ChainInfo> GetChainInfoAsync(this ApiOwner owner, PooledReadOnlyList<Address> addresses, bool isImport, IReadOnlyMetadataContext? metadata,
         CancellationToken cancellationToken) =>

@@ -255,7 +255,7 @@ internal sealed class ConnectivityApiHandler : IApiHandlerComponent<IDordelixApp
             return false;
         // The fetched collection is disposed when the method returns, including the early return
         // from inside the loop.
-        using var networks = await ApiClient.fjx(IDordelixService<ApiContext>.Instance, metadata, cancellationToken).ConfigureAwait(false);
+        using var networks = await ApiClient.GetNetworksAsync(IDordelixService<ApiContext>.Instance, metadata, cancellationToken).ConfigureAwait(false);
         foreach (Network2 candidate in networks)
         {
             if (IsMatchingNetwork(network, candidate, coin, metadata, chainInfo))

@@ -92,7 +92,7 @@ internal sealed class DiagnosticsApiHandler2 : IApiHandlerComponent<IDordelixApp
     {
         // The network collection is disposed when the method returns, after all items have been
         // read.
-        using var networks = await ApiClient.fjx(IDordelixService<ApiContext>.Instance, metadata, cancellationToken).ConfigureAwait(false);
+        using var networks = await ApiClient.GetNetworksAsync(IDordelixService<ApiContext>.Instance, metadata, cancellationToken).ConfigureAwait(false);
         // A set, so the same prefix and key pair seen across networks or items is stored only
         // once.
         var result = new HashSet<(string Path, KeyValue Key)>();

@@ -222,7 +222,7 @@ internal sealed partial class WalletConnectSessionCallback : Java.Lang.Object, L
     /// </summary>
     private static async System.Threading.Tasks.ValueTask<Network2?> FindNetworkSessionAsync(string networkId, System.Threading.CancellationToken cancellationToken, VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext? context)
     {
-        VelvoTix.Collections.PooledReadOnlyList<Network2> networks = await ApiClient.fjx(VelvoTix.Common.Interfaces.IDordelixService<ApiContext>.Instance, context, cancellationToken).ConfigureAwait(false);
+        VelvoTix.Collections.PooledReadOnlyList<Network2> networks = await ApiClient.GetNetworksAsync(VelvoTix.Common.Interfaces.IDordelixService<ApiContext>.Instance, context, cancellationToken).ConfigureAwait(false);
         // The disposable enumerator returns the pooled list once the loop ends, including on early
         // return.
         foreach (Network2 network in networks.GetDisposableEnumerator())
