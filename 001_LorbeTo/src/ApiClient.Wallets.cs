@@ -90,10 +90,6 @@ internal static partial class ApiClient
     public static ValueTask<bool> EnsureModeAsync(Wallet wallet, ApiMode mode, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         HasModeAsync(wallet, mode, metadata, cancellationToken);
 
-    /// <summary>HasModeAsync under the name ApiHandlerDecorator calls it.</summary>
-    public static ValueTask<bool> ffv(Wallet wallet, ApiMode mode, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        HasModeAsync(wallet, mode, metadata, cancellationToken);
-
     /// <summary>Whether the wallet can be answered in the mode, as HasModeAsync (CurrencyRequest on the wallet).</summary>
     public static ValueTask<bool> ValidateSocialsAsync(Wallet wallet, ApiMode mode, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         HasModeAsync(wallet, mode, metadata, cancellationToken);

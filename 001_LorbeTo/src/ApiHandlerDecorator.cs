@@ -100,7 +100,7 @@ internal sealed partial class ApiHandlerDecorator : IApiHandlerComponent<Wallet,
             return;
 
         // Registers only when mode wiu is available and wiv is not.
-        if (await ApiClient.ffv(owner, ApiMode.wiu, metadata, cancellationToken).ConfigureAwait(false) && !await ApiClient.ffv(owner, ApiMode.wiv, metadata, cancellationToken).ConfigureAwait(false))
+        if (await ApiClient.HasModeAsync(owner, ApiMode.wiu, metadata, cancellationToken).ConfigureAwait(false) && !await ApiClient.HasModeAsync(owner, ApiMode.wiv, metadata, cancellationToken).ConfigureAwait(false))
             IDordelixService<ApiCallContext>.Instance.AddComponent(this);
     }
 
@@ -110,7 +110,7 @@ internal sealed partial class ApiHandlerDecorator : IApiHandlerComponent<Wallet,
         if (owner.Metadata.Contains(MetadataKeys2.jia))
             return;
 
-        if (await ApiClient.ffv(owner, ApiMode.wiu, metadata, cancellationToken).ConfigureAwait(false))
+        if (await ApiClient.HasModeAsync(owner, ApiMode.wiu, metadata, cancellationToken).ConfigureAwait(false))
             (await yif(owner, handle, metadata, cancellationToken).ConfigureAwait(false)).Dispose();
     }
 }
