@@ -19,7 +19,7 @@ internal static partial class ApiClient
     /// A coin's price in dollars (CoinRequest on the API service, answered by PriceApiHandler); null
     /// when the feed has none for it.
     /// </summary>
-    public static ValueTask<decimal?> fjm(ApiOwner owner, Coin coin, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    public static ValueTask<decimal?> GetPriceAsync(ApiOwner owner, Coin coin, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         owner.TryInvoke<ApiOwner, CoinRequest, ValueTask<decimal?>>(new CoinRequest(coin), metadata, cancellationToken);
 
     /// <summary>The values of the given currencies in one currency (TagListApiRequest on the API service).</summary>

@@ -81,7 +81,7 @@ internal sealed class ApplicationApiDecorator2 : IDecoratorComponentBase, IHasCo
         {
             // A null price leaves the timestamp in place, so that coin is not retried for fifteen
             // minutes.
-            decimal? value = await ApiClient.fjm(IDordelixService<ApiOwner>.Instance, coin, null, default).ConfigureAwait(false);
+            decimal? value = await ApiClient.GetPriceAsync(IDordelixService<ApiOwner>.Instance, coin, null, default).ConfigureAwait(false);
             if (!value.HasValue)
                 return;
 
