@@ -23,12 +23,12 @@ internal static partial class ApiClient
         owner.TryInvoke<ApiOwner, CoinRequest, ValueTask<decimal?>>(new CoinRequest(coin), metadata, cancellationToken);
 
     /// <summary>The values of the given currencies in one currency (TagListApiRequest on the API service).</summary>
-    public static ValueTask<BalanceResponse> fkj(ApiOwner owner, string currency, IEnumerable<string> currencies, IReadOnlyMetadataContext? metadata,
+    public static ValueTask<BalanceResponse> GetExchangeRatesAsync(ApiOwner owner, string currency, IEnumerable<string> currencies, IReadOnlyMetadataContext? metadata,
         CancellationToken cancellationToken) =>
         owner.TryInvoke<ApiOwner, TagListApiRequest, ValueTask<BalanceResponse>>(new TagListApiRequest(currency, currencies), metadata, cancellationToken);
 
     /// <summary>Hands the application new exchange rates of the base currency (ExchangeRatesApiRequest).</summary>
-    public static Task fhx(IDordelixApplication application, ApiItemKey baseCurrency, IReadOnlyDictionary<ApiItemKey, decimal> rates, IReadOnlyMetadataContext? metadata,
+    public static Task SetExchangeRatesAsync(IDordelixApplication application, ApiItemKey baseCurrency, IReadOnlyDictionary<ApiItemKey, decimal> rates, IReadOnlyMetadataContext? metadata,
         CancellationToken cancellationToken) =>
         application.TryInvoke<IDordelixApplication, ExchangeRatesApiRequest, Task>(new ExchangeRatesApiRequest(baseCurrency, rates), metadata, cancellationToken) ?? Task.CompletedTask;
 

@@ -93,7 +93,7 @@ internal sealed class ApplicationApiDecorator2 : IDecoratorComponentBase, IHasCo
                 // in the catch.
                 conversionRates.GetOrAddValueRef(coin) = decimal.One / value.Value;
                 if (Owner != null)
-                    await ApiClient.fhx(Owner!, Currency.usDollar,
+                    await ApiClient.SetExchangeRatesAsync(Owner!, Currency.usDollar,
                         conversionRates, null, default).ConfigureAwait(false);
             }
             finally
@@ -147,7 +147,7 @@ internal sealed class ApplicationApiDecorator2 : IDecoratorComponentBase, IHasCo
                 for (var index = 0; index < enumerable.Count; index++)
                     assetIds.GetOrAddValueRef(enumerable[index].Model().Id) = enumerable[index].Model();
 
-                BalanceResponse response = await ApiClient.fkj(IDordelixService<ApiOwner>.Instance, Currency.usDollar.Symbol, assetIds.Keys, null, default).ConfigureAwait(false);
+                BalanceResponse response = await ApiClient.GetExchangeRatesAsync(IDordelixService<ApiOwner>.Instance, Currency.usDollar.Symbol, assetIds.Keys, null, default).ConfigureAwait(false);
                 try
                 {
                     PooledReadOnlyList<BalanceEntry> block = response.wfl();
@@ -168,7 +168,7 @@ internal sealed class ApplicationApiDecorator2 : IDecoratorComponentBase, IHasCo
 
                         assetIds.Dispose();
 
-                        await ApiClient.fhx(application, Currency.usDollar, blocks, null, default).ConfigureAwait(false);
+                        await ApiClient.SetExchangeRatesAsync(application, Currency.usDollar, blocks, null, default).ConfigureAwait(false);
                     }
                     finally
                     {

@@ -86,7 +86,7 @@ public sealed class HeldApiCallsTests
     });
 
     /// <summary>The rates call of the started app's API service (the euro against the dollar).</summary>
-    private static Task<BalanceResponse> RatesAsync() => ApiClient.fkj(IDordelixService<BalanceService>.Instance, "USD", ["EUR"], null, default).AsTask();
+    private static Task<BalanceResponse> RatesAsync() => ApiClient.GetExchangeRatesAsync(IDordelixService<BalanceService>.Instance, "USD", ["EUR"], null, default).AsTask();
 
     /// <summary>The title of the alert sheet the view shows.</summary>
     private static LocalizedString TitleOf(StandInDialog sheet) => AppErrorTests.SheetOf(Assert.IsAssignableFrom<IShell>(sheet.Content!.DataContext())).GetTitle();

@@ -98,7 +98,7 @@ public sealed class PriceTests : ServiceTestBase
         });
         var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new BalanceListApiHandler());
 
-        using var response = await ApiClient.fkj(service, "USD", ["eth", "doge", "btc"], null, default);
+        using var response = await ApiClient.GetExchangeRatesAsync(service, "USD", ["eth", "doge", "btc"], null, default);
         await server;
 
         Assert.Equal("/fdf58915-fa04-4cfe-84e2-574618f714a8", path);
@@ -130,7 +130,7 @@ public sealed class PriceTests : ServiceTestBase
             // Rates against the dollar: units of each coin one dollar buys.
             var rates = new Dictionary<ApiItemKey, decimal> { [eth] = 0.0004m, [usdc] = 1.25m };
 
-            await ApiClient.fhx(application, Currency.usDollar, rates, null, default);
+            await ApiClient.SetExchangeRatesAsync(application, Currency.usDollar, rates, null, default);
             var ethInDollars = await application.TryInvoke<IDordelixApplication, CurrencyConversionRequest, IObservable<decimal?>>(new CurrencyConversionRequest(eth, Currency.usDollar))
                 .FirstAsync().ToTask();
             var dollarsInUsdc = await application.TryInvoke<IDordelixApplication, CurrencyConversionRequest, IObservable<decimal?>>(new CurrencyConversionRequest(Currency.usDollar, usdc))

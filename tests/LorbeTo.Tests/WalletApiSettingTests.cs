@@ -47,7 +47,7 @@ public sealed class WalletApiSettingTests
             StartedApp.Run(() =>
             {
                 var api = IDordelixService<BalanceService>.Instance;
-                using var rates = ApiClient.fkj(api, "USD", ["EUR"], null, default).AsTask().WaitAsync(TimeSpan.FromSeconds(20)).GetAwaiter().GetResult();
+                using var rates = ApiClient.GetExchangeRatesAsync(api, "USD", ["EUR"], null, default).AsTask().WaitAsync(TimeSpan.FromSeconds(20)).GetAwaiter().GetResult();
                 Address address = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", AssetKinds.bjgg, null!, null!, null!)!;
                 using var balances = api.TryInvoke<BalanceService, BalanceRequest2, ValueTask<PooledReadOnlyList<ApiItem>>>(new BalanceRequest2(address)).AsTask()
                     .WaitAsync(TimeSpan.FromSeconds(20)).GetAwaiter().GetResult();
@@ -80,7 +80,7 @@ public sealed class WalletApiSettingTests
         try
         {
             StartedApp.Run(() =>
-                ApiClient.fkj(IDordelixService<BalanceService>.Instance, "USD", ["EUR"], null, default).AsTask().WaitAsync(TimeSpan.FromSeconds(20)).GetAwaiter().GetResult().Dispose());
+                ApiClient.GetExchangeRatesAsync(IDordelixService<BalanceService>.Instance, "USD", ["EUR"], null, default).AsTask().WaitAsync(TimeSpan.FromSeconds(20)).GetAwaiter().GetResult().Dispose());
 
             Assert.Equal(("android", "1.0", "16", "LorbeTo/1.0 (android)"), server.WaitAsync(TimeSpan.FromSeconds(20)).GetAwaiter().GetResult());
         }
