@@ -22,15 +22,15 @@ internal static partial class ApiClient
     /// sheet's presentations reads, so the alert keeps its own button. Null when nothing presents
     /// alerts.
     /// </summary>
-    public static ValueTask<bool?> fly(IDordelixApplication application, LocalizedString title, LocalizedString message, PresentationKind kind, bool isCancelable,
+    public static ValueTask<bool?> ShowPromptAsync(IDordelixApplication application, LocalizedString title, LocalizedString message, PresentationKind kind, bool isCancelable,
         LocalizedString buttonText, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         ShowAlertAsync(application, title, message, default, isCancelable, null, metadata, cancellationToken);
 
-    /// <summary>fly (the alert with a title and message) under the name the sign-in calls it.</summary>
+    /// <summary>ShowPromptAsync (the alert with a title and message) under the name the sign-in calls it.</summary>
     public static ValueTask<bool?> ShowDialogAsync(VelvoTix.App.Interfaces.IDordelixApplication application, LorbeTo.Localization.LocalizedString title,
         LorbeTo.Localization.LocalizedString message, PresentationKind kind, bool isCancelable, LorbeTo.Localization.LocalizedString buttonText,
         IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        fly(application, title, message, kind, isCancelable, buttonText, metadata, cancellationToken);
+        ShowPromptAsync(application, title, message, kind, isCancelable, buttonText, metadata, cancellationToken);
 
     /// <summary>Offers a retry; true when the user chose it, null when nothing presents prompts (ShowRetryRequest on the application).</summary>
     public static ValueTask<bool?> ShowRetryAsync(IDordelixApplication application, LocalizedString title, LocalizedString message, LocalizedString retryText,

@@ -64,7 +64,7 @@ internal sealed class ApiInitializationDecorator : IApiHandlerDecorator<ApiOwner
         // cancellation.
         while (true)
         {
-            await ApiClient.fly(IDordelixService<IDordelixApplication>.Instance, I18n.WalletAppOutdated, (LocalizedString)update.Message, bxv.abhz, true, default(LocalizedString), null,
+            await ApiClient.ShowPromptAsync(IDordelixService<IDordelixApplication>.Instance, I18n.WalletAppOutdated, (LocalizedString)update.Message, bxv.abhz, true, default(LocalizedString), null,
                 default(CancellationToken)).ConfigureAwait(false);
             // The update link is opened only when one is provided; otherwise the prompt simply
             // repeats.
