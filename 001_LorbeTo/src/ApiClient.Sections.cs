@@ -25,17 +25,17 @@ internal static partial class ApiClient
     /// Opens a link: the section request the application's link handlers make of it, opened on the
     /// application; a link no handler knows opens nothing.
     /// </summary>
-    public static async Task fhs(IDordelixApplication application, string url, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public static async Task OpenLinkAsync(IDordelixApplication application, string url, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var request = await TryParseRequestAsync(application, url.AsMemory(), default, metadata, cancellationToken).ConfigureAwait(false);
         if (request != null)
             await request.OpenAsync(application, metadata, cancellationToken).ConfigureAwait(false);
     }
 
-    /// <summary>fhs (opens a link) under the name the sign-in calls it.</summary>
+    /// <summary>OpenLinkAsync (opens a link) under the name the sign-in calls it.</summary>
     public static Task NavigateAsync(VelvoTix.App.Interfaces.IDordelixApplication application, string url, IReadOnlyMetadataContext? metadata,
         CancellationToken cancellationToken) =>
-        fhs(application, url, metadata, cancellationToken);
+        OpenLinkAsync(application, url, metadata, cancellationToken);
 
     /// <summary>Whether the server approves opening the token migration section (CheckSectionAvailableRequest on the application).</summary>
     public static ValueTask<bool?> CheckSectionAvailableAsync(IDordelixApplication application, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>

@@ -69,7 +69,7 @@ internal sealed class ApiInitializationDecorator : IApiHandlerDecorator<ApiOwner
             // The update link is opened only when one is provided; otherwise the prompt simply
             // repeats.
             if (!string.IsNullOrEmpty(update.Link))
-                await ApiClient.fhs(IDordelixService<IDordelixApplication>.Instance, update.Link, null, default(CancellationToken)).ConfigureAwait(false);
+                await ApiClient.OpenLinkAsync(IDordelixService<IDordelixApplication>.Instance, update.Link, null, default(CancellationToken)).ConfigureAwait(false);
         }
     }
 }

@@ -56,7 +56,7 @@ public class NavigationTests
             IDordelixService<IViewManager>.Instance.AddComponent(states);
             var application = IDordelixService<IDordelixApplication>.Instance;
 
-            var activity = WhenShown<StandInActivity>(() => ApiClient.fhs(application, "lorbeto://staking", null, default), out var opened);
+            var activity = WhenShown<StandInActivity>(() => ApiClient.OpenLinkAsync(application, "lorbeto://staking", null, default), out var opened);
             Assert.Equal(ResourceConstant.Layout.shell, activity.ViewId);
             var shell = Assert.IsType<ShellViewModel>(activity.Content!.DataContext());
             Assert.Equal([ViewLifecycleState.Initializing, AndroidViewLifecycleState.Resumed], states.Of(activity));
@@ -64,7 +64,7 @@ public class NavigationTests
             Assert.True(opened.Wait(Timeout));
             Assert.Equal(ViewLifecycleState.Closed, states.Of(activity)[2]);
 
-            activity = WhenShown<StandInActivity>(() => ApiClient.fhs(application, "lorbeto://staking", null, default), out opened);
+            activity = WhenShown<StandInActivity>(() => ApiClient.OpenLinkAsync(application, "lorbeto://staking", null, default), out opened);
             Host.Close(activity);
             Assert.True(opened.Wait(Timeout));
             Assert.Equal(ViewLifecycleState.Closed, states.Of(activity)[2]);
@@ -90,7 +90,7 @@ public class NavigationTests
         {
             var application = IDordelixService<IDordelixApplication>.Instance;
             var sheet = WhenShown<StandInDialog>(() => application.OnAppErrorAsync(new object(), new InvalidOperationException("boom"), null, null).AsTask(), out _);
-            var screen = WhenShown<StandInActivity>(() => ApiClient.fhs(application, "lorbeto://staking", null, default), out _);
+            var screen = WhenShown<StandInActivity>(() => ApiClient.OpenLinkAsync(application, "lorbeto://staking", null, default), out _);
 
             foreach (var view in new StandInView[] { sheet, screen })
             {

@@ -57,14 +57,14 @@ public class PromptSheetTests
         {
             const string link = "https://evil-wallet.example.org/x";
 
-            var sheet = NavigationTests.WhenShown<StandInDialog>(() => ApiClient.fhs(application, link, null, default), out var opened);
+            var sheet = NavigationTests.WhenShown<StandInDialog>(() => ApiClient.OpenLinkAsync(application, link, null, default), out var opened);
             var browser = NavigationTests.WhenShown<StandInActivity>(() => Task.Run(() => Tap(sheet, I18n.Okay)), out _);
             Assert.Equal(link, RequestOf(browser).GetUrl().ToString());
             Host.Close(browser);
             Assert.True(opened.Wait(NavigationTests.Timeout));
 
             // A link that opened would hold the open until its screen is closed.
-            sheet = NavigationTests.WhenShown<StandInDialog>(() => ApiClient.fhs(application, link, null, default), out opened);
+            sheet = NavigationTests.WhenShown<StandInDialog>(() => ApiClient.OpenLinkAsync(application, link, null, default), out opened);
             Host.Close(sheet);
             Assert.True(opened.Wait(NavigationTests.Timeout));
             return Task.CompletedTask;
