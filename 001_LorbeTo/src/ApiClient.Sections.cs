@@ -48,7 +48,7 @@ internal static partial class ApiClient
     /// Runs the items' commands one after another, without waiting; a failure goes to the
     /// application's unhandled exceptions and stops the rest.
     /// </summary>
-    public static void fhw(IDordelixApplication application, ItemOrIReadOnlyCollection<CommandItem> items, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
+    public static void ExecuteCommands(IDordelixApplication application, ItemOrIReadOnlyCollection<CommandItem> items, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         _ = RunCommandsAsync(application, items, metadata, cancellationToken);
 
     private static async Task RunCommandsAsync(IDordelixApplication application, ItemOrIReadOnlyCollection<CommandItem> items, IReadOnlyMetadataContext? metadata,

@@ -35,7 +35,7 @@ internal sealed class CommandExecutionHandler : IApiHandlerComponent<ICompositeC
         // Items are only handed on when at least one was resolved; an empty result still returns
         // defaultResult.
         if (!actions.IsEmpty)
-            ApiClient.fhw(DordelixExtensions.DefaultIfNull<IDordelixApplication>(IDordelixService<IDordelixApplication>.Instance), actions, metadata, cancellationToken);
+            ApiClient.ExecuteCommands(DordelixExtensions.DefaultIfNull<IDordelixApplication>(IDordelixService<IDordelixApplication>.Instance), actions, metadata, cancellationToken);
         return defaultResult;
     }
 }
