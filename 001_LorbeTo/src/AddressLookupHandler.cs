@@ -31,7 +31,7 @@ internal sealed class AddressLookupHandler : IApiHandlerComponent<ApiContext>, I
             return default;
         }
 
-        using PooledReadOnlyDictionarySlim<string, string> values = await ApiClient.fjc(IDordelixService<ApiOwner>.Instance, request.Address, true, request.IsForced(), 1, metadata, cancellationToken).ConfigureAwait(false);
+        using PooledReadOnlyDictionarySlim<string, string> values = await ApiClient.GetDerivationPathsAsync(IDordelixService<ApiOwner>.Instance, request.Address, true, request.IsForced(), 1, metadata, cancellationToken).ConfigureAwait(false);
         // Only the first returned value is used; extra entries are ignored.
         string? text = values.FirstOrDefault(default(KeyValuePair<string, string>)).Value;
         if (string.IsNullOrEmpty(text))

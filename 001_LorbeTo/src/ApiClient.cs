@@ -26,7 +26,7 @@ internal static partial class ApiClient
         owner.TryInvoke<ApiOwner, AddressListApiRequest, ValueTask<MigrationResult>>(new AddressListApiRequest(addresses), metadata, cancellationToken);
 
     /// <summary>The derivation paths of the address's keys by address (AddressInfo2 on the API service).</summary>
-    public static ValueTask<PooledReadOnlyDictionarySlim<string, string>> fjc(ApiOwner owner, Address address, bool isPrimary, bool isReadOnly, int rank,
+    public static ValueTask<PooledReadOnlyDictionarySlim<string, string>> GetDerivationPathsAsync(ApiOwner owner, Address address, bool isPrimary, bool isReadOnly, int rank,
         IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         owner.TryInvoke<ApiOwner, AddressInfo2, ValueTask<PooledReadOnlyDictionarySlim<string, string>>>(new AddressInfo2(address, isPrimary, isReadOnly, rank), metadata,
             cancellationToken);

@@ -150,7 +150,7 @@ public sealed class AddressTests : ServiceTestBase
         var service = ApiTests.CreateService(new BaseUrlApiHandler(prefix, 0), new LorbeTo.Net.HttpRequestHandler(10000), new DerivationPathHandler());
         var address = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", new ApiNetwork("ethereum", "Ethereum", "", 0), null!, null!, null!);
 
-        using var paths = await ApiClient.fjc(service, address, true, false, 2, null, default);
+        using var paths = await ApiClient.GetDerivationPathsAsync(service, address, true, false, 2, null, default);
         await server;
 
         Assert.Equal("0x52908400098527886E0F7030069857D2E4169EE7 True False 2",
