@@ -41,8 +41,6 @@ internal readonly partial struct ApiHandle : IDisposable, IEquatable<ApiHandle>
     /// <summary>The number of bytes held.</summary>
     public int Length => _data?.Length ?? 0;
 
-    public ApiTargetKind auwt() => Kind;
-
     public ApiTargetKind GetKind() => Kind;
 
     public int GetLength() => Length;

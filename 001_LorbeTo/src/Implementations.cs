@@ -63,7 +63,7 @@ internal sealed class SecureMemoryBuffer : Java.Lang.Object, LorbeTo.Native.Inte
     {
         get
         {
-            return handle.auwt().Value;
+            return handle.Kind.Value;
         }
     }
 

@@ -63,7 +63,7 @@ internal sealed class PublicKey : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasI
 
     public static bool IsValidPrivateKey(ApiHandle privateKey)
     {
-        if (privateKey.auwt() == ApiTargetKind.anoa)
+        if (privateKey.Kind == ApiTargetKind.anoa)
         {
             switch (privateKey.auws())
             {
