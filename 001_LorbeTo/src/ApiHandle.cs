@@ -54,8 +54,6 @@ internal readonly partial struct ApiHandle : IDisposable, IEquatable<ApiHandle>
 
     public void CopyTo(Span<byte> destination) => (_data ?? []).CopyTo(destination);
 
-    public int auws() => Length;
-
     public SecretBuffer Rent() => new(_data ?? []);
 
     public SecretBuffer Open() => Rent();

@@ -81,7 +81,7 @@ internal sealed class SecureMemoryBuffer : Java.Lang.Object, LorbeTo.Native.Inte
 
     public int Length()
     {
-        return handle.auws();
+        return handle.Length;
     }
 }
 

@@ -213,7 +213,7 @@ internal sealed partial class LegacyWalletMigrator : IApiHandlerComponent<ApiCal
 
     private static ApiHandle Decrypt(ApiHandle password, ApiHandle data)
     {
-        return (ApiHandle)Checksum.bjde(data.auws() - 49, ApiTargetKind.anoa, (password, data), static (Span<byte> destination, (ApiHandle Password, ApiHandle Data) state) =>
+        return (ApiHandle)Checksum.bjde(data.Length - 49, ApiTargetKind.anoa, (password, data), static (Span<byte> destination, (ApiHandle Password, ApiHandle Data) state) =>
         {
             Span<byte> key = stackalloc byte[32];
             var password = state.Password.auww();

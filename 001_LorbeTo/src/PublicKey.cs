@@ -65,7 +65,7 @@ internal sealed class PublicKey : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasI
     {
         if (privateKey.Kind == ApiTargetKind.anoa)
         {
-            switch (privateKey.auws())
+            switch (privateKey.Length)
             {
                 case 32:
                 // A 33-byte key is accepted only when its trailing byte, at index 32, is 0x00 or
