@@ -20,9 +20,9 @@ internal sealed partial class ApiHandlerDecorator
     /// The wallet's key: the one it has, or a new one made and kept now, from the secret handle
     /// when one is given (the wallet's id hashed with it), else at random; empty when it can't be kept.
     /// </summary>
-    private static async ValueTask<Disposable<ApiHandle>> yif(Wallet owner, ApiHandle handle, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    private static async ValueTask<Disposable<ApiHandle>> GetOrCreateKeyAsync(Wallet owner, ApiHandle handle, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
-        var kept = await yig(owner, metadata, cancellationToken).ConfigureAwait(false);
+        var kept = await GetKeyAsync(owner, metadata, cancellationToken).ConfigureAwait(false);
         if (!kept.IsEmpty)
             return kept;
 
@@ -56,7 +56,7 @@ internal sealed partial class ApiHandlerDecorator
     }
 
     /// <summary>The wallet's key when it has one (kept under its cache key); empty otherwise.</summary>
-    private static ValueTask<Disposable<ApiHandle>> yig(Wallet owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    private static ValueTask<Disposable<ApiHandle>> GetKeyAsync(Wallet owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         var id = owner.Metadata.Get(MetadataKeys2.jia, null);
         return string.IsNullOrEmpty(id) ? default : ApiClient.ReadAsync(IDordelixService<ApiCallContext>.Instance, id, metadata, cancellationToken);

@@ -65,7 +65,7 @@ internal sealed partial class ApiHandlerDecorator : IApiHandlerComponent<Wallet,
     {
         // The handle is disposed when the method returns, so only the checksum result leaves this
         // scope.
-        using var handle = await yig(owner, metadata, cancellationToken).ConfigureAwait(false);
+        using var handle = await GetKeyAsync(owner, metadata, cancellationToken).ConfigureAwait(false);
         if (handle.IsEmpty)
             return default;
         return Checksum.bjdc(handle, (ApiHandle)request.avuo);
@@ -73,7 +73,7 @@ internal sealed partial class ApiHandlerDecorator : IApiHandlerComponent<Wallet,
 
     public async ValueTask<ApiHandle> TryInvoke(adq request, Wallet owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
-        using var handle = await yif(owner, default, metadata, cancellationToken).ConfigureAwait(false);
+        using var handle = await GetOrCreateKeyAsync(owner, default, metadata, cancellationToken).ConfigureAwait(false);
         if (handle.IsEmpty)
             return default;
         return Checksum.bjdb(handle, (ApiHandle)request.mcn);
@@ -89,7 +89,7 @@ internal sealed partial class ApiHandlerDecorator : IApiHandlerComponent<Wallet,
         if (request.nth())
             return null;
 
-        (await yif(owner, default, metadata, cancellationToken).ConfigureAwait(false)).Dispose();
+        (await GetOrCreateKeyAsync(owner, default, metadata, cancellationToken).ConfigureAwait(false)).Dispose();
         return owner.Metadata.Get(MetadataKeys2.jia, null);
     }
 
@@ -111,6 +111,6 @@ internal sealed partial class ApiHandlerDecorator : IApiHandlerComponent<Wallet,
             return;
 
         if (await ApiClient.HasModeAsync(owner, ApiMode.wiu, metadata, cancellationToken).ConfigureAwait(false))
-            (await yif(owner, handle, metadata, cancellationToken).ConfigureAwait(false)).Dispose();
+            (await GetOrCreateKeyAsync(owner, handle, metadata, cancellationToken).ConfigureAwait(false)).Dispose();
     }
 }
