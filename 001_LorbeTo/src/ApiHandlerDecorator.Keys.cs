@@ -62,22 +62,3 @@ internal sealed partial class ApiHandlerDecorator
         return string.IsNullOrEmpty(id) ? default : ApiClient.ReadAsync(IDordelixService<ApiCallContext>.Instance, id, metadata, cancellationToken);
     }
 }
-
-/// <summary>
-/// The names ApiHandlerDecorator reads its wallet requests by: the data to encrypt (adq.mcn) or
-/// decrypt (cvk.avuo), and whether only a value already stored is asked for (ald.nth).
-/// </summary>
-internal static class ApiHandlerDecoratorRequestNames
-{
-    extension(DisposableTargetInvocation request)
-    {
-        public Disposable<ApiHandle> mcn => request.Resource;
-    }
-
-    extension(DisposableValueInvocation request)
-    {
-        public Disposable<ApiHandle> avuo => request.Resource;
-    }
-
-    public static bool nth(this StringInvocation request) => request.LowerCase;
-}
