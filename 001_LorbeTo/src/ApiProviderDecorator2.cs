@@ -57,12 +57,12 @@ internal sealed partial class ApiProviderDecorator2 : IApiHandlerDecorator<ApiCa
     {
         // Requests carrying this flag always go straight to the inner components, so they are
         // never cached and never wait on the semaphore.
-        if (DordelixExtensions.HasFlag(request.xxw, ApiFeature2.kyk))
+        if (DordelixExtensions.HasFlag(request.Features, ApiFeature2.kyk))
             return await Components.TryInvoke(request, owner, metadata, cancellationToken).ConfigureAwait(false);
 
         // Fast path without the lock: an undisposed cached handle whose flags overlap the request
         // is reused directly.
-        if (!HasActiveTarget(request.xxw))
+        if (!HasActiveTarget(request.Features))
         {
             await _semaphore.WaitAsync(cancellationToken).ConfigureAwait(false);
             try
@@ -70,13 +70,13 @@ internal sealed partial class ApiProviderDecorator2 : IApiHandlerDecorator<ApiCa
                 // Checked again under the lock because another caller may have opened and stored a
                 // handle while this one was waiting. Without this check two connections could be
                 // opened and one would be lost.
-                if (!HasActiveTarget(request.xxw))
+                if (!HasActiveTarget(request.Features))
                 {
                     var result = await Components.TryInvoke(request, owner, metadata, cancellationToken).ConfigureAwait(false);
                     // An empty result, or one for flags this decorator does not cover, goes back
                     // to the caller as returned and is not cached, so the caller owns and disposes
                     // it.
-                    if (result.IsEmpty || !DecoratedFlags.HasAnyFlags(request.xxw))
+                    if (result.IsEmpty || !DecoratedFlags.HasAnyFlags(request.Features))
                         return result;
 
                     // The previous target is replaced without being disposed here; it is only

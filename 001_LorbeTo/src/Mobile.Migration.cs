@@ -78,7 +78,7 @@ internal sealed partial class LegacyWalletMigrator : IApiHandlerComponent<ApiCal
 
     public async ValueTask<Disposable<ApiHandle>> TryInvoke(ApiRequest4 request, ApiCallContext context, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
-        if (!request.xxw.HasFlag(ApiFeature2.kyg))
+        if (!request.Features.HasFlag(ApiFeature2.kyg))
             return default;
 
         var value = NativeCoreUtils.PreferenceGetString(null, "bsaz");
