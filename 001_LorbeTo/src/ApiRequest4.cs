@@ -14,6 +14,4 @@ internal sealed class ApiRequest4 : IApiRequestBase<ApiCallContext, ApiRequest4,
     }
 
     public EnumFlags<ApiFeature2> Features { get; }
-
-    public EnumFlags<ApiFeature2> nxs => Features;
 }
