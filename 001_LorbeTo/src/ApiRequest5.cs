@@ -19,8 +19,6 @@ internal class ApiRequest5 : HttpRequestData, IApiRequestBase<ApiOwner, ApiReque
 
     public EnumFlags<ApiFlags> Flag => Flags;
 
-    public EnumFlags<ApiFlags> blad => Flags;
-
     public string Uri() => Url;
 
     public new RequestMethod Method() => base.Method;

@@ -30,7 +30,7 @@ internal sealed class ApiInitializationDecorator : IApiHandlerDecorator<ApiOwner
     {
         // Only requests with a body that lack the ydc flag and carry the ydb flag wait; all others
         // pass straight through.
-        if (request.HasBody && !request.blad.HasFlag(ApiFlags.ydc) && request.blad.HasFlag(ApiFlags.ydb))
+        if (request.HasBody && !request.Flags.HasFlag(ApiFlags.ydc) && request.Flags.HasFlag(ApiFlags.ydb))
             await GetInitializationTask().WaitAsync(cancellationToken).ConfigureAwait(false);
         return await Components.TryInvoke(request, owner, metadata, cancellationToken).ConfigureAwait(false);
     }
