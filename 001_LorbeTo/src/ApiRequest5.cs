@@ -26,7 +26,7 @@ internal class ApiRequest5 : HttpRequestData, IApiRequestBase<ApiOwner, ApiReque
     /// <summary>
     /// The scheme and host the call goes to, as the logs show it.
     /// </summary>
-    public string aaph() => System.Uri.TryCreate(Url, UriKind.Absolute, out var uri) ? uri.GetLeftPart(UriPartial.Authority) : Url;
+    public string GetOrigin() => System.Uri.TryCreate(Url, UriKind.Absolute, out var uri) ? uri.GetLeftPart(UriPartial.Authority) : Url;
 
     public void SetHeader(string name, string value) => Headers.GetOrAddValueRef(name) = value;
 }

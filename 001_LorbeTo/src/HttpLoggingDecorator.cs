@@ -22,7 +22,7 @@ internal sealed class HttpLoggingDecorator : IApiHandlerDecorator<ApiOwner, ApiR
     public async ValueTask<ApiResponse> TryInvoke(ApiRequest5 request, ApiOwner owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         // The request is logged before sending, so it appears even when the call fails.
-        IDordelixService<ILogger>.Optional.Info()?.Log(BuildHeaders(request, request.aaph()));
+        IDordelixService<ILogger>.Optional.Info()?.Log(BuildHeaders(request, request.GetOrigin()));
         IDordelixService<ILogger>.Optional.Info()?.Log(BuildContent(request));
 
         ApiResponse? result = null;
@@ -32,7 +32,7 @@ internal sealed class HttpLoggingDecorator : IApiHandlerDecorator<ApiOwner, ApiR
 
             if (result != null)
             {
-                IDordelixService<ILogger>.Optional.Info()?.Log(BuildHeaders(result, request.aaph()));
+                IDordelixService<ILogger>.Optional.Info()?.Log(BuildHeaders(result, request.GetOrigin()));
                 IDordelixService<ILogger>.Optional.Info()?.Log(BuildContent(result));
             }
 
