@@ -26,7 +26,7 @@ internal sealed class NetworkApiHandler : IApiHandlerComponent<ApiContext>, IApi
     public ValueTask<PooledReadOnlyList<Address>> TryInvoke(ParseRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         // Parses only when the request allows wwj and the network is an AddressNetwork.
-        if (ApiRequestChecks.awhn(request, AddressType.wwj) && request.Network is AddressNetwork network)
+        if (ApiRequestChecks.CanHandle(request, AddressType.wwj) && request.Network is AddressNetwork network)
         {
             return ApiRequestChecks.awhl(NetworkAddress.Parse(request.wwq.Span, network, ValueConverter.awqi(request.wwq), request.wwp, null));
         }
