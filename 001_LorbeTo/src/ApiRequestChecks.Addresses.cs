@@ -57,9 +57,6 @@ internal static partial class ApiRequestChecks
     /// <summary>The address a route pays to when no token contract lookup gave one: the route's own address.</summary>
     public static Address CreateAddress(Address address) => address;
 
-    /// <summary>The address as a handler's answer (AsResult under the name some handlers call it by).</summary>
-    public static ValueTask<PooledReadOnlyList<Address>> awhl(Address? address) => AsResult(address);
-
     /// <summary>Whether the address is of a substrate network (SS58).</summary>
     public static bool IsSecure(Address address) => address.Network is AddressNetwork;
 
