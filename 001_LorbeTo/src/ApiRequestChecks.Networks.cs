@@ -36,12 +36,6 @@ internal static partial class ApiRequestChecks
     /// <summary>Whether the network is an EVM network (its addresses take ERC tokens).</summary>
     public static bool IsEvmNetwork(Network2? network) => IsSupportedNetwork(network);
 
-    /// <summary>Whether the network is the main substrate network (IsMainNetwork under another name).</summary>
-    public static bool awik(Network2? network) => IsMainNetwork(network);
-
-    /// <summary>Whether the network is the second substrate network (IsTestNetwork under another name).</summary>
-    public static bool awim(Network2? network) => IsTestNetwork(network);
-
     /// <summary>Whether the request's address is on an EVM network (so may be a token contract).</summary>
     public static bool IsEvmAddress(INetworkRequest request) => IsEvmNetwork(request.Network);
 

@@ -48,7 +48,7 @@ internal sealed class TokenApiComponent : IApiHandlerComponent<ApiOwner>, ISuppo
             return null;
 
         // Requests on any network that fails both checks are left to other handlers.
-        if (!ApiRequestChecks.awik(request.Network) && !ApiRequestChecks.awim(request.Network))
+        if (!ApiRequestChecks.IsMainNetwork(request.Network) && !ApiRequestChecks.IsTestNetwork(request.Network))
             return null;
 
         return request.Network.__n56cbc70c20d7b3de03fea912().bkrd;

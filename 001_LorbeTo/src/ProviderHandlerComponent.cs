@@ -39,7 +39,7 @@ internal sealed partial class ProviderHandlerComponent : IApiHandlerComponent<Ap
 
         // These two kinds become a CryptoCurrency built field by field from provider data, with
         // raw flags cast to item flags.
-        if (ApiRequestChecks.awik(walletType) || ApiRequestChecks.awim(walletType))
+        if (ApiRequestChecks.IsMainNetwork(walletType) || ApiRequestChecks.IsTestNetwork(walletType))
             return new ValueTask<Coin>(new CryptoCurrency(walletType, walletConnectInfo.gko.hjs, walletConnectInfo.gkp, walletConnectInfo.gkr, walletConnectInfo.gkq, walletConnectInfo.gks, walletConnectInfo.gkt, new EnumFlags<ItemFlags>((long)walletConnectInfo.gku)));
 
         if (ApiRequestChecks.awhu(walletType))

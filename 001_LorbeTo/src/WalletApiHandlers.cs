@@ -66,7 +66,7 @@ internal sealed class TokenListHandler : IApiHandlerComponent<ApiOwner>, IApiPro
     public ApiStatus GetStatus(NetworkRequest8 request, ref string? endpoint)
     {
         // A null status means this handler does not serve the request.
-        if (!ApiRequestChecks.awhu(request) && !ApiRequestChecks.awik(request) && !ApiRequestChecks.awim(request))
+        if (!ApiRequestChecks.awhu(request) && !ApiRequestChecks.IsMainNetwork(request) && !ApiRequestChecks.IsTestNetwork(request))
             return null;
         return request.Network.__n56cbc70c20d7b3de03fea912().bkrd;
     }
