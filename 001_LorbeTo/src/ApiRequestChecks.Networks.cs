@@ -75,12 +75,6 @@ internal static partial class ApiRequestChecks
     /// </summary>
     public static bool awih(INetworkRequest request) => IsMainNetwork(request.Network) || IsTestNetwork(request.Network);
 
-    /// <summary>Whether the request is on the main substrate network (IsMainNetwork of its network).</summary>
-    public static bool awii(INetworkRequest request) => IsMainNetwork(request.Network);
-
-    /// <summary>Whether the request is on the test substrate network (IsTestNetwork of its network).</summary>
-    public static bool awij(INetworkRequest request) => IsTestNetwork(request.Network);
-
     /// <summary>Whether the network is a substrate network, whose keys sign with sr25519.</summary>
     public static bool awhv(Network2? network) => network is AddressNetwork;
 

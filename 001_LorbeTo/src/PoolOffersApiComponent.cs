@@ -29,7 +29,7 @@ internal sealed class PoolOffersApiComponent : IApiHandlerComponent<ApiOwner>, I
     {
         // No status is reported unless one of the two checks matches; otherwise the fixed status
         // applies.
-        if (!ApiRequestChecks.awii(request) && !ApiRequestChecks.awij(request))
+        if (!ApiRequestChecks.IsMainNetwork(request.Network) && !ApiRequestChecks.IsTestNetwork(request.Network))
             return null;
 
         return ApiStatus.bjuf;

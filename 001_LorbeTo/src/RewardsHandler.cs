@@ -53,7 +53,7 @@ internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerCompon
     {
         // The status is null unless at least one of the two checks passes; then the fixed status
         // is returned.
-        if (!ApiRequestChecks.awii(context) && !ApiRequestChecks.awij(context))
+        if (!ApiRequestChecks.IsMainNetwork(context.Network) && !ApiRequestChecks.IsTestNetwork(context.Network))
             return null;
         return ApiStatus.bjuf;
     }
