@@ -73,7 +73,7 @@ internal static partial class ApiRequestChecks
     /// the one it is tried out on), whose claims go to their own GraphQL API rather than the
     /// wallet API.
     /// </summary>
-    public static bool awih(INetworkRequest request) => IsMainNetwork(request.Network) || IsTestNetwork(request.Network);
+    public static bool IsMainOrTestNetwork(INetworkRequest request) => IsMainNetwork(request.Network) || IsTestNetwork(request.Network);
 
     /// <summary>Whether the network is a substrate network, whose keys sign with sr25519.</summary>
     public static bool awhv(Network2? network) => network is AddressNetwork;

@@ -216,7 +216,7 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
     /// </summary>
     public ApiStatus? GetHandler(PoolRequest request, ref string path)
     {
-        if (!ApiRequestChecks.awih(request))
+        if (!ApiRequestChecks.IsMainOrTestNetwork(request))
             return null;
 
         path = System.IO.Path.Join(request.PoolId.TrimEnd('/'), "/graphql/beam");

@@ -13,7 +13,7 @@ internal sealed class WalletAddressHandler : IApiHandlerComponent<ApiOwner>, IAp
     {
         // The logic is inverted compared with the beam handler: requests that fail the check are
         // the ones handled here, and passing requests return null.
-        if (!ApiRequestChecks.awih(request))
+        if (!ApiRequestChecks.IsMainOrTestNetwork(request))
             return request.Network.__n56cbc70c20d7b3de03fea912().bkrd;
 
         return null;
