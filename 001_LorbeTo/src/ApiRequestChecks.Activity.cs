@@ -9,5 +9,5 @@ internal static partial class ApiRequestChecks
 
     public static bool UsesCursorPaging(Network2 network) => network is ApiNetwork;
 
-    public static bool UsesIndexer(Network2 network) => awhv(network);
+    public static bool UsesIndexer(Network2 network) => IsSubstrateNetwork(network);
 }

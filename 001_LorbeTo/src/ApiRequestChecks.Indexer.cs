@@ -7,5 +7,5 @@ internal static partial class ApiRequestChecks
     /// Whether the indexer pages the network's NFT and token lists by cursor, else by page number:
     /// a substrate network.
     /// </summary>
-    public static bool UsesCursor(Network2 network) => awhv(network);
+    public static bool UsesCursor(Network2 network) => IsSubstrateNetwork(network);
 }

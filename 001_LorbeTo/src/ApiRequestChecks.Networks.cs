@@ -76,10 +76,10 @@ internal static partial class ApiRequestChecks
     public static bool IsMainOrTestNetwork(INetworkRequest request) => IsMainNetwork(request.Network) || IsTestNetwork(request.Network);
 
     /// <summary>Whether the network is a substrate network, whose keys sign with sr25519.</summary>
-    public static bool awhv(Network2? network) => network is AddressNetwork;
+    public static bool IsSubstrateNetwork(Network2? network) => network is AddressNetwork;
 
-    /// <summary>awhv of the request's network.</summary>
-    public static bool awhv(INetworkRequest request) => awhv(request.Network);
+    /// <summary>IsSubstrateNetwork of the request's network.</summary>
+    public static bool IsSubstrateNetwork(INetworkRequest request) => IsSubstrateNetwork(request.Network);
 
     /// <summary>awhu of the request's network.</summary>
     public static bool awhu(INetworkRequest request) => awhu(request.Network);

@@ -411,7 +411,7 @@ internal sealed partial class LegacyWalletMigrator : IApiHandlerComponent<ApiCal
                             {
                                 foreach (var item in walletEntries)
                                 {
-                                    using var cipher = account.Target.__n1cb719041224e9f2b2c82bbe(ApiRequestChecks.awhv(item.Network) ? KeyValue.owg : KeyValue.owf, item.Path, default,
+                                    using var cipher = account.Target.__n1cb719041224e9f2b2c82bbe(ApiRequestChecks.IsSubstrateNetwork(item.Network) ? KeyValue.owg : KeyValue.owf, item.Path, default,
                                         null);
                                     var address = await FindWalletAsync(item.Network, cipher, item.Address, null).ConfigureAwait(false);
                                     if (address != null)

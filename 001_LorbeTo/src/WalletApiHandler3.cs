@@ -69,7 +69,7 @@ internal sealed partial class WalletApiHandler3 : IApiHandlerComponent<IDordelix
     {
         // Polkadot chains are checked first; any chain that is neither Polkadot nor Ethereum never
         // needs approval.
-        if (ApiRequestChecks.awhv(request.mau()))
+        if (ApiRequestChecks.IsSubstrateNetwork(request.mau()))
             return new ValueTask<bool?>(PolkadotSigningMethods.Contains(request.mav()));
 
         return new ValueTask<bool?>(ApiRequestChecks.awhu(request.mau()) && EthereumSigningMethods.Contains(request.mav()));

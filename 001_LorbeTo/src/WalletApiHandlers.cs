@@ -367,7 +367,7 @@ internal sealed class AssetBalanceHandler : IApiHandlerComponent<ApiOwner>, IApi
 {
     public ApiStatus GetStatus(NetworkRawRequest request, ref string? endpoint)
     {
-        if (!ApiRequestChecks.awhv(request))
+        if (!ApiRequestChecks.IsSubstrateNetwork(request))
             return null;
         return request.Network.__n56cbc70c20d7b3de03fea912().bkrd;
     }
