@@ -26,7 +26,7 @@ internal sealed class AddressLookupHandler : IApiHandlerComponent<ApiContext>, I
         }
 
         // Only token contracts that pass the check are looked up.
-        if (request.Address is not TokenContract contract || ApiRequestChecks.awhp(contract) == null)
+        if (request.Address is not TokenContract contract || ApiRequestChecks.GetBitcoinLikeNetwork(contract) == null)
         {
             return default;
         }

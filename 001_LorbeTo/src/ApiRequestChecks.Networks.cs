@@ -94,7 +94,7 @@ internal static partial class ApiRequestChecks
     /// The network of an account whose addresses are looked up by derivation path: a bitcoin-like
     /// network, where an account (an extended key) makes a new address per path; null for others.
     /// </summary>
-    public static Network2? awhp(TokenContract contract) => contract.Network as BitcoinLikeNetwork;
+    public static Network2? GetBitcoinLikeNetwork(TokenContract contract) => contract.Network as BitcoinLikeNetwork;
 
     /// <summary>Whether the network needs the chain feature (NetworkCoinExtensions.Flags).</summary>
     public static bool HasFlag(Network2 network, NetworkFlags flag) => Equals(network.Flags, flag);
