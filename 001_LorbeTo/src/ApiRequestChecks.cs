@@ -48,10 +48,6 @@ internal static partial class ApiRequestChecks
     public static ValueTask<Coin?> TryGetCoinAsync(ApiContext context, ItemKey key, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
         GetCoinAsync(context, key, metadata, cancellationToken);
 
-    /// <summary>The coin of the key, or null (GetCoinAsync under the name some handlers call it by).</summary>
-    public static ValueTask<Coin?> awhj(ApiContext context, ItemKey key, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
-        GetCoinAsync(context, key, metadata, cancellationToken);
-
     /// <summary>
     /// The id an asset has on its chain (a token's blockchain id); none for an asset that has no
     /// such id.

@@ -374,7 +374,7 @@ internal sealed class AssetBalanceHandler : IApiHandlerComponent<ApiOwner>, IApi
 
     public async ValueTask<dox> LoadAssetBalanceAsync(ApiOwner owner, NetworkRawRequest requestContext, ApiResponse3<ApiResult4<FeeEstimateInfo>> response, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
-        var feeCoin = await ApiRequestChecks.awhj(IDordelixService<ApiContext>.Instance, requestContext.Network.FeeCoinId, metadata, cancellationToken).ConfigureAwait(false);
+        var feeCoin = await ApiRequestChecks.GetCoinAsync(IDordelixService<ApiContext>.Instance, requestContext.Network.FeeCoinId, metadata, cancellationToken).ConfigureAwait(false);
         var result = response.etj(null).blrq;
         // The fee string is scaled by the fee coin's decimals. Covered amounts below use the same
         // decimals, not each tank's token.
