@@ -125,7 +125,7 @@ internal sealed partial class ApiSyncComponent : IApiHandlerComponent<ApiOwner>,
         var url = network.GetApiInfo().CollectionsUrl;
         var typeInfo = JsonTypeRegistry.GetDefault().Collections;
         var flags = ApiFlags.Collection;
-        if (ApiRequestChecks.awhu(network))
+        if (ApiRequestChecks.IsSupportedNetwork(network))
         {
             return new PagedQuery<string, SectionItem3, CollectionResponseOptions>(null, (query, cursor, m, ct) => QueryCollections(query, cursor, request, context, network, token, url, typeInfo, flags, m, ct),
                 (query, _, _) => (string)query.GetCursor(), _defaultLimit, true, (query, _) => query.GetCursor() != null, default);
@@ -225,7 +225,7 @@ internal sealed partial class ApiSyncComponent : IApiHandlerComponent<ApiOwner>,
     /// </summary>
     private static async ValueTask<TokenAsset> CreateNftAsync(NftItem item, Network2 network, EnumFlags<AssetFlags> flags, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
-        if (ApiRequestChecks.awhu(network))
+        if (ApiRequestChecks.IsSupportedNetwork(network))
         {
             var contractAddress = item.ContractAddress?.Value;
             if (item.Type == "ERC-721")
@@ -678,7 +678,7 @@ internal sealed partial class ApiSyncComponent : IApiHandlerComponent<ApiOwner>,
 
             // Contract networks are checked before cursor paging, so a network that reports both
             // takes this branch.
-            if (ApiRequestChecks.awhu(network))
+            if (ApiRequestChecks.IsSupportedNetwork(network))
             {
                 // Without a contract address the token falls back to a plain TokenAsset, since
                 // both contract shapes need the address.

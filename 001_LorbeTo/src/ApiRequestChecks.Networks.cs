@@ -81,9 +81,6 @@ internal static partial class ApiRequestChecks
     /// <summary>IsSubstrateNetwork of the request's network.</summary>
     public static bool IsSubstrateNetwork(INetworkRequest request) => IsSubstrateNetwork(request.Network);
 
-    /// <summary>awhu of the request's network.</summary>
-    public static bool awhu(INetworkRequest request) => awhu(request.Network);
-
     /// <summary>
     /// Whether a sale on the network is cancelled on its own (AssetSale refuses a cancel beside a
     /// sale of another item there): an EVM network, where each sale is its own contract call.

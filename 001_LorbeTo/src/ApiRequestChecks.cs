@@ -21,9 +21,6 @@ internal static partial class ApiRequestChecks
     /// <summary>Whether the network is an EVM network, the one whose addresses NetworkAddress2 reads and makes.</summary>
     public static bool IsSupportedNetwork(Network2? network) => network is ApiNetwork;
 
-    /// <summary>Whether contract tokens live on the network: an EVM network.</summary>
-    public static bool awhu(Network2? network) => IsSupportedNetwork(network);
-
     /// <summary>Whether the network's addresses compare ignoring case: EVM hex addresses do.</summary>
     public static bool IsCaseInsensitive(Network2? network) => IsSupportedNetwork(network);
 

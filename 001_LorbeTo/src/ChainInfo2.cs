@@ -21,7 +21,7 @@ internal sealed class ChainInfo2 : CryptoCurrency
     public ChainInfo2(Network2 source, string symbol, string address, string name, string? description, int gasDecimals, string gasSymbol, int balanceDecimals, EnumFlags<ItemFlags> flags)
         : base(source, System.Collections.Generic.CollectionExtensions.GetValueOrDefault(KnownSymbols, address ?? string.Empty, symbol), name, description, gasDecimals, gasSymbol, balanceDecimals, flags)
     {
-        Should.BeValid(ApiRequestChecks.awhu(source), "network");
+        Should.BeValid(ApiRequestChecks.IsSupportedNetwork(source), "network");
         Should.NotBeNull(address, "address");
         _address = address;
         // The oip flag is always set, including on tokens restored from config.

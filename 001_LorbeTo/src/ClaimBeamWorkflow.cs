@@ -368,7 +368,7 @@ internal sealed class TransactionHashesHandler : IApiHandlerComponent<ApiOwner>,
     {
         // A request is handled if it passes either check. The path is left untouched, and the
         // status comes from the network.
-        if (!ApiRequestChecks.IsSubstrateNetwork(request) && !ApiRequestChecks.awhu(request))
+        if (!ApiRequestChecks.IsSubstrateNetwork(request) && !ApiRequestChecks.IsSupportedNetwork(request.Network))
             return null;
 
         return request.Network.__n56cbc70c20d7b3de03fea912().bkrd;

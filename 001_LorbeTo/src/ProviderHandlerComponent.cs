@@ -42,7 +42,7 @@ internal sealed partial class ProviderHandlerComponent : IApiHandlerComponent<Ap
         if (ApiRequestChecks.IsMainNetwork(walletType) || ApiRequestChecks.IsTestNetwork(walletType))
             return new ValueTask<Coin>(new CryptoCurrency(walletType, walletConnectInfo.gko.hjs, walletConnectInfo.gkp, walletConnectInfo.gkr, walletConnectInfo.gkq, walletConnectInfo.gks, walletConnectInfo.gkt, new EnumFlags<ItemFlags>((long)walletConnectInfo.gku)));
 
-        if (ApiRequestChecks.awhu(walletType))
+        if (ApiRequestChecks.IsSupportedNetwork(walletType))
             return new ValueTask<Coin>(ChainInfo2.FromConfig(walletType, walletConnectInfo));
 
         // Unsupported kinds yield a default result rather than throwing, so callers must handle

@@ -72,7 +72,7 @@ internal sealed partial class WalletApiHandler3 : IApiHandlerComponent<IDordelix
         if (ApiRequestChecks.IsSubstrateNetwork(request.mau()))
             return new ValueTask<bool?>(PolkadotSigningMethods.Contains(request.mav()));
 
-        return new ValueTask<bool?>(ApiRequestChecks.awhu(request.mau()) && EthereumSigningMethods.Contains(request.mav()));
+        return new ValueTask<bool?>(ApiRequestChecks.IsSupportedNetwork(request.mau()) && EthereumSigningMethods.Contains(request.mav()));
     }
 
     public async Task TryInvoke(ConnectRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)

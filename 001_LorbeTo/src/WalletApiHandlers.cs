@@ -38,7 +38,7 @@ internal sealed class TokenListHandler : IApiHandlerComponent<ApiOwner>, IApiPro
                 // In one case the contract address is passed both as the id and as the address.
                 // Otherwise the token's own Id is used and the oip flag is added on top of the
                 // parsed flags.
-                CryptoCurrency coin = ApiRequestChecks.awhu(requestContext)
+                CryptoCurrency coin = ApiRequestChecks.IsSupportedNetwork(requestContext.Network)
                     ? new ChainInfo2(network, t.ContractAddress.lji, t.ContractAddress.lji, t.Symbol, t.Name, t.Decimals, t.Logo, t.Priority.GetValueOrDefault(), t.ParseFlags())
                     : new CryptoCurrency(network, t.Id, t.Symbol, t.Name, t.Decimals, t.Logo, t.Priority.GetValueOrDefault(), t.ParseFlags() | ItemFlags.oip);
                 coins.Add(coin);
@@ -66,7 +66,7 @@ internal sealed class TokenListHandler : IApiHandlerComponent<ApiOwner>, IApiPro
     public ApiStatus GetStatus(NetworkRequest8 request, ref string? endpoint)
     {
         // A null status means this handler does not serve the request.
-        if (!ApiRequestChecks.awhu(request) && !ApiRequestChecks.IsMainNetwork(request) && !ApiRequestChecks.IsTestNetwork(request))
+        if (!ApiRequestChecks.IsSupportedNetwork(request.Network) && !ApiRequestChecks.IsMainNetwork(request) && !ApiRequestChecks.IsTestNetwork(request))
             return null;
         return request.Network.__n56cbc70c20d7b3de03fea912().bkrd;
     }
