@@ -74,8 +74,6 @@ internal sealed partial class ApiRequestWrapper : INetworkRequest
 
     public INetworkRequest awrp() => this;
 
-    public BigInteger awrs() => Nonce;
-
     public ApiRequestWrapper awrr() => this;
 
     public BigInteger? glk() => GasPrice;
