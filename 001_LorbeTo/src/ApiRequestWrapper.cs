@@ -76,10 +76,6 @@ internal sealed partial class ApiRequestWrapper : INetworkRequest
 
     public ApiRequestWrapper awrr() => this;
 
-    public BigInteger? glk() => GasPrice;
-
-    public BigInteger gll() => GasPrice;
-
     public BigInteger myz() => GasLimit;
 
     public BigInteger __nd03de4ce58ec9024fafad8cd(ApiRequestWrapper chain) => Value;
