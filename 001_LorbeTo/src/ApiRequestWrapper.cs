@@ -76,8 +76,6 @@ internal sealed partial class ApiRequestWrapper : INetworkRequest
 
     public ApiRequestWrapper awrr() => this;
 
-    public BigInteger myz() => GasLimit;
-
     public BigInteger __nd03de4ce58ec9024fafad8cd(ApiRequestWrapper chain) => Value;
 
     public PooledArray<byte> __n76300a0cf614dcfb23b1d70b(ApiRequestWrapper chain) => new(Data.Span);
