@@ -35,8 +35,6 @@ public sealed partial class ApiResponse3<T>
 
     public T GetData(IReadOnlyMetadataContext? metadata) => GetResult(metadata);
 
-    public T etj(IReadOnlyMetadataContext? metadata) => GetResult(metadata);
-
     public T GetResponse(IReadOnlyMetadataContext? metadata) => GetResult(metadata);
 
     public T GetResultOrThrow(IReadOnlyMetadataContext? metadata) => GetResult(metadata);

@@ -49,8 +49,8 @@ internal sealed class DiagnosticsApiHandler : IApiHandlerComponent<ApiOwner>, IA
 
     public ValueTask<string> GetResultValue(ApiOwner owner, WalletSyncApiRequest request, ApiResponse3<ApiResult4<string>> response, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
-        // Assumes etj(null) returns a non-null result holding the string.
-        return new ValueTask<string>(response.etj(null).blrq);
+        // Assumes GetResult(null) returns a non-null result holding the string.
+        return new ValueTask<string>(response.GetResult(null).blrq);
     }
 
     public sealed class ExceptionInfo
