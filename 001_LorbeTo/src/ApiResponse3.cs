@@ -43,9 +43,6 @@ public sealed partial class ApiResponse3<T>
 
     public T Create(IReadOnlyMetadataContext? metadata) => GetResult(metadata);
 
-    /// <summary>The result as it came, without looking at the errors.</summary>
-    public T eti => Result;
-
     /// <summary>The first error the answer reported; false when it reported none.</summary>
     public bool TryGetError(out CacheToken error)
     {
