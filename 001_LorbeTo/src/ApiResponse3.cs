@@ -58,12 +58,8 @@ public sealed partial class ApiResponse3<T>
 
     public bool TryGetCacheToken(out CacheToken error) => TryGetError(out error);
 
-    public bool xyg(out CacheToken error) => TryGetError(out error);
-
     /// <summary>The first error the answer reported, null when it reported none.</summary>
     public CacheToken? GetError() => TryGetError(out var error) ? error : null;
-
-    public CacheToken? xyh() => GetError();
 
     /// <summary>TryGetCacheToken under the name the wallet-code handler reads it by.</summary>
     public bool IsCached(out CacheToken token) => TryGetCacheToken(out token);

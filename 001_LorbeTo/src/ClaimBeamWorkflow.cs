@@ -230,7 +230,7 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
         // On an error response, this returns a placeholder claim result with empty strings, zero
         // ids, no conditions and all flags false, and it carries only the error value from the
         // response.
-        if (response.xyg(out var token))
+        if (response.TryGetError(out var token))
         {
             var data = new TransactionData(request.Network, "", "", "", "", "", "", 0, 0, coin, null, default, 0, null, default, default, null, null, null, 0, null, 0L, null);
             var entry = new WalletItemEntry(string.Empty, data, null, null, default);

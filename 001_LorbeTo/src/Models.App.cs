@@ -59,7 +59,7 @@ internal sealed class TokenApiComponent : IApiHandlerComponent<ApiOwner>, ISuppo
     {
         // A cache token takes precedence: its value is returned with false instead of the response
         // result.
-        CacheToken? cacheToken = response.xyh();
+        CacheToken? cacheToken = response.GetError();
         if (cacheToken.HasValue)
             return new ValueTask<OptionalFlagResult>(new OptionalFlagResult(false, cacheToken.Value.erf));
         return new ValueTask<OptionalFlagResult>(new OptionalFlagResult(response.Result.blrq, null));
