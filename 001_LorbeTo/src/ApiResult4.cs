@@ -22,7 +22,4 @@ public sealed class ApiResult4<T>
 
     [JsonIgnore]
     public T Result => Data;
-
-    [JsonIgnore]
-    public T blrq => Data;
 }

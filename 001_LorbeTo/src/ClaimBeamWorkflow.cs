@@ -243,7 +243,7 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
 
         // The success path assumes the result is present. Image, Name and Description are
         // force-unwrapped, so null values from the server flow on unchanged.
-        var asset = response.GetResult(ClaimRequestKey.gdb).blrq;
+        var asset = response.GetResult(ClaimRequestKey.gdb).Data;
         return new ClaimResult(
             request.Network,
             request.GetPayload(),
@@ -378,7 +378,7 @@ internal sealed class TransactionHashesHandler : IApiHandlerComponent<ApiOwner>,
         CancellationToken cancellationToken)
     {
         // Only the hash strings are projected, in response order.
-        return new ValueTask<HashesResult>(new HashesResult(response.GetResult(null).blrq.ToArray(s => s.Hash)));
+        return new ValueTask<HashesResult>(new HashesResult(response.GetResult(null).Data.ToArray(s => s.Hash)));
     }
 
     public TransactionsResponse GetQueryInfo(PayloadRequest request, out string query, out JsonTypeInfo<JsonContainer<TransactionsResponse>> requestTypeInfo,

@@ -50,7 +50,7 @@ internal sealed class DiagnosticsApiHandler : IApiHandlerComponent<ApiOwner>, IA
     public ValueTask<string> GetResultValue(ApiOwner owner, WalletSyncApiRequest request, ApiResponse3<ApiResult4<string>> response, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         // Assumes GetResult(null) returns a non-null result holding the string.
-        return new ValueTask<string>(response.GetResult(null).blrq);
+        return new ValueTask<string>(response.GetResult(null).Data);
     }
 
     public sealed class ExceptionInfo

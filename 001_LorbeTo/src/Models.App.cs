@@ -62,7 +62,7 @@ internal sealed class TokenApiComponent : IApiHandlerComponent<ApiOwner>, ISuppo
         CacheToken? cacheToken = response.GetError();
         if (cacheToken.HasValue)
             return new ValueTask<OptionalFlagResult>(new OptionalFlagResult(false, cacheToken.Value.erf));
-        return new ValueTask<OptionalFlagResult>(new OptionalFlagResult(response.Result.blrq, null));
+        return new ValueTask<OptionalFlagResult>(new OptionalFlagResult(response.Result.Data, null));
     }
 
     public TokenQuery BuildTokenQuery(NamedNetworkRequest request, out string method, out JsonTypeInfo<JsonContainer<TokenQuery>> requestTypeInfo,

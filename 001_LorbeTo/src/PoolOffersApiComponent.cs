@@ -45,7 +45,7 @@ internal sealed class PoolOffersApiComponent : IApiHandlerComponent<ApiOwner>, I
     {
         // Rates are read from the response body; decimals come from the coin so amounts scale to
         // its precision.
-        var rates = response.GetResult(null).blrq;
+        var rates = response.GetResult(null).Data;
         var result = default(PooledItemOrList<PoolOffer2>);
         var decimals = request.GetCoin().__n964708f1f6125c16c86332e3();
 

@@ -31,7 +31,7 @@ internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerCompon
         Coin coin = await ApiRequestChecks.GetCoinAsync(VelvoTix.Common.Interfaces.IDordelixService<ApiContext>.Instance, context.Network.__ncd64b84605e9c52c19431f09(), metadata, cancellationToken).ConfigureAwait(false);
         // Both summaries are built from the same response details, so the two series always come
         // from one reply.
-        RewardsResponse details = response.GetResult(null).blrq;
+        RewardsResponse details = response.GetResult(null).Data;
         return new RewardsSummary(CreateCumulativeAmounts(coin, details), CreateDailyAmounts(coin, details));
     }
 

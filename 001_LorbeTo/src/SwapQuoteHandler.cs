@@ -50,7 +50,7 @@ internal sealed partial class SwapQuoteHandler : IApiHandlerComponent<ApiOwner>,
     public ValueTask<RateInfo> CreateQuoteAsync(ApiOwner request, ExchangeRateRequest source, ApiResponse3<ApiResult4<SwapQuoteData>> responses, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         SlippageInfo feeSlippage;
-        SwapQuoteData quote = responses.GetResult(null).blrq;
+        SwapQuoteData quote = responses.GetResult(null).Data;
         feeSlippage = quote.slippage;
         bool hasSomeFeeError;
         // Messages stay in reply order; each keeps its caption, kind, tooltip, link and optional

@@ -26,7 +26,7 @@ internal sealed class TokenListHandler : IApiHandlerComponent<ApiOwner>, IApiPro
             // Starts at the earliest possible instant so the first dated token always raises it.
             // If no token has a date, the result carries DateTime.MinValue formatted as text.
             var maxDate = DateTime.MinValue.ToUniversalTime();
-            foreach (var t in response.GetResult(null).blrq)
+            foreach (var t in response.GetResult(null).Data)
             {
                 // Tokens without a symbol are skipped entirely and do not count toward the latest
                 // update date.
@@ -375,7 +375,7 @@ internal sealed class AssetBalanceHandler : IApiHandlerComponent<ApiOwner>, IApi
     public async ValueTask<dox> LoadAssetBalanceAsync(ApiOwner owner, NetworkRawRequest requestContext, ApiResponse3<ApiResult4<FeeEstimateInfo>> response, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
     {
         var feeCoin = await ApiRequestChecks.GetCoinAsync(IDordelixService<ApiContext>.Instance, requestContext.Network.FeeCoinId, metadata, cancellationToken).ConfigureAwait(false);
-        var result = response.GetResult(null).blrq;
+        var result = response.GetResult(null).Data;
         // The fee string is scaled by the fee coin's decimals. Covered amounts below use the same
         // decimals, not each tank's token.
         var fee = ValueConverter.awqx(result.Fee, ((ApiItemKey)feeCoin).GetDecimals(), true, true, true);
