@@ -49,8 +49,6 @@ internal sealed class ApiResultCache<TKey, TValue> where TKey : notnull
 
     public void Add(TKey key, TValue value, bool deferred) => Post(key, value, deferred);
 
-    public void awfb(TKey key, TValue value, bool deferred) => Post(key, value, deferred);
-
     /// <summary>
     /// Starts writing the waiting values unless that already runs; the task ends once none waits.
     /// </summary>

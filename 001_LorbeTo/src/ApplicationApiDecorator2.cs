@@ -50,10 +50,10 @@ internal sealed class ApplicationApiDecorator2 : IDecoratorComponentBase, IHasCo
         Loop(owner);
 
         if (request.From is Coin bid)
-            _actions.awfb(bid, bid, false);
+            _actions.Post(bid, bid, false);
 
         if (request.To is Coin ask)
-            _actions.awfb(ask, ask, false);
+            _actions.Post(ask, ask, false);
 
         // Lookups queued above are not awaited, so this result may use rates from before they
         // finish.
