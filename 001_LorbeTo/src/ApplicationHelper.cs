@@ -35,8 +35,4 @@ internal static partial class ApplicationHelper
             await load.WaitAsync(cancellationToken).ConfigureAwait(false);
         return metadata.Get(AppMetadataKeys.ChainInfo);
     }
-
-    /// <summary>GetChainInfoAsync under the name the version-check decorator calls it.</summary>
-    public static ValueTask<ChainInfo?> etq(IDordelixApplication application, CancellationToken cancellationToken) =>
-        GetChainInfoAsync(application, cancellationToken);
 }

@@ -52,7 +52,7 @@ internal sealed class ApiInitializationDecorator : IApiHandlerDecorator<ApiOwner
     {
         // Runs with CancellationToken.None because many callers share this task and none of them
         // may abort it.
-        ChainInfo chainInfo = await ApplicationHelper.etq(IDordelixService<IDordelixApplication>.Instance, CancellationToken.None).ConfigureAwait(false);
+        ChainInfo chainInfo = await ApplicationHelper.GetChainInfoAsync(IDordelixService<IDordelixApplication>.Instance, CancellationToken.None).ConfigureAwait(false);
         // When the outdated flag is absent, initialization completes and held requests proceed.
         if (!chainInfo.ymz.HasFlag(NetworkFlags.npk))
             return;
