@@ -8,13 +8,10 @@ using VelvoTix.Metadata.Interfaces;
 internal interface Address : INetworkRequest, IWrapper<Network2>, IKeyOwner, IIconModel, IHasId<ItemKey>, ILazyMetadataOwner<ICompositeMetadataContext>, IEquatable<Address>
 {
     /// <summary>The address as text.</summary>
-    string bksg { get; }
-
-    /// <summary>The address as text (bksg under the name the screens and handlers read).</summary>
-    string Value => bksg;
+    string Value { get; }
 
     /// <summary>The address as text, as it is copied to the clipboard.</summary>
-    string Raw => bksg;
+    string Raw => Value;
 
     EnumFlags<AddressFlags> Flags { get; set; }
 }

@@ -82,7 +82,7 @@ internal abstract partial class AddressBase : Address, INetworkRequest, IWrapper
     public ItemKey Id => _id.IsEmpty ? _id = new ItemKey(_address, _network.Id) : _id;
 
     /// <summary>The address as text.</summary>
-    public string bksg => _address;
+    public string Value => _address;
 
     public EnumFlags<AddressFlags> Flags
     {

@@ -25,7 +25,7 @@ internal static partial class ApiRequestChecks
     public static bool IsCaseInsensitive(Network2? network) => IsSupportedNetwork(network);
 
     /// <summary>Whether there is no address, or it has no text.</summary>
-    public static bool IsEmpty(Address? address) => address == null || string.IsNullOrEmpty(address.bksg);
+    public static bool IsEmpty(Address? address) => address == null || string.IsNullOrEmpty(address.Value);
 
     /// <summary>Whether the address is a substrate address on neither the primary nor the secondary network.</summary>
     public static bool IsLegacyAddress(Address address) =>

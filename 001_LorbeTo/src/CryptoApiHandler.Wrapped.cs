@@ -15,7 +15,7 @@ internal partial class CryptoApiHandler
         if (to == null)
             return default;
 
-        var recipient = ValueConverter.FromHex(to.bksg, true);
+        var recipient = ValueConverter.FromHex(to.Value, true);
         // The signing hash covers the fields with the chain id, 0 and 0 in place of v, r and s.
         var unsigned = EncodeTransaction(wrapper, recipient, wrapper.ChainId, [], []);
         Span<byte> hash = stackalloc byte[32];

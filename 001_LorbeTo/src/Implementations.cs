@@ -288,7 +288,7 @@ internal sealed partial class WalletConnectSessionCallback : Java.Lang.Object, L
                 address = enumerator.Current;
                 if (((INetworkRequest)address).Network.blrx == chain)
                 {
-                    result.Add(chain + ":" + address.bksg);
+                    result.Add(chain + ":" + address.Value);
                 }
             }
         }

@@ -56,7 +56,7 @@ internal sealed class NetworkInfoApiHandler : IApiHandlerComponent<ApiOwner>, IA
         path = request.Network.__n56cbc70c20d7b3de03fea912().bkrl;
         requestTypeInfo = JsonContexts.baac().blxp;
         responseTypeInfo = JsonTypeRegistry.aeqo().blhx;
-        return new AccountResult(request.Address.bksg);
+        return new AccountResult(request.Address.Value);
     }
 
     public sealed class ChainParameters

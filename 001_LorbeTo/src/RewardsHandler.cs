@@ -46,7 +46,7 @@ internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerCompon
         responseTypeInfo = JsonTypeRegistry.aeqo().bljk;
         // Each address is reduced to one string field, so the body holds exactly one entry per
         // address, in list order.
-        return new(VelvoTix.Extensions.DordelixExtensions.ToArray<Address, string>(context.GetAddresses(), x => x.bksg), context.GetLabel());
+        return new(VelvoTix.Extensions.DordelixExtensions.ToArray<Address, string>(context.GetAddresses(), x => x.Value), context.GetLabel());
     }
 
     public ApiStatus? GetRequestStatus(AddressListRequest4 context, ref string? path)

@@ -33,7 +33,7 @@ public sealed class AddressTests : ServiceTestBase
         using var parsed = await ApiClient.ParseAsync(data, text, substrate, default, null, default, null, default);
         using var onEvm = await ApiClient.ParseAsync(data, text, new ApiNetwork("ethereum", "Ethereum", "", 0), default, null, default, null, default);
 
-        Assert.Equal(text, Assert.Single(parsed).bksg);
+        Assert.Equal(text, Assert.Single(parsed).Value);
         Assert.Same(substrate, ((INetworkRequest)parsed[0]).Network);
         Assert.Empty(onEvm);
     }
@@ -102,7 +102,7 @@ public sealed class AddressTests : ServiceTestBase
         // resolving decorator, the network list and the substrate parser on the data service.
         var asked = 0;
         string? domain = null;
-        var alice = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), (AddressNetwork)AssetKinds.Primary, null!, null)!.bksg;
+        var alice = NetworkAddress.FromPublicKey(Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d"), (AddressNetwork)AssetKinds.Primary, null!, null)!.Value;
         using var listener = StartWalletApi((path, body) =>
         {
             Interlocked.Increment(ref asked);
@@ -124,16 +124,16 @@ public sealed class AddressTests : ServiceTestBase
         using (var resolved = await ApiClient.ParseAsync(data, "alice.dot", null, default, null, default, null, default))
         {
             var address = Assert.Single(resolved);
-            Assert.Equal(alice, address.bksg);
+            Assert.Equal(alice, address.Value);
             Assert.Same(AssetKinds.Primary, ((INetworkRequest)address).Network);
         }
 
         Assert.Equal("alice.dot", domain);
         // The same name again is answered from the first lookup; a plain address is not looked up.
         using (var again = await ApiClient.ParseAsync(data, "alice.dot", null, default, null, default, null, default))
-            Assert.Equal(alice, Assert.Single(again).bksg);
+            Assert.Equal(alice, Assert.Single(again).Value);
         using (var plain = await ApiClient.ParseAsync(data, alice, AssetKinds.Primary, default, null, default, null, default))
-            Assert.Equal(alice, Assert.Single(plain).bksg);
+            Assert.Equal(alice, Assert.Single(plain).Value);
         Assert.Equal(1, asked);
     }
 

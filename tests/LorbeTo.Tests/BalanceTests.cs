@@ -205,9 +205,9 @@ public sealed class BalanceTests
             // A UTXO server on this machine: each address's balance and outputs, in satoshis.
             var utxos = new Dictionary<string, object>
             {
-                [segwit.bksg] = new { address = segwit.bksg, balance = "150000000", path = "m/0/0",
+                [segwit.Value] = new { address = segwit.Value, balance = "150000000", path = "m/0/0",
                     utxoInfos = new[] { new { txOutputN = 0, value = "100000000", txHash = "aa" }, new { txOutputN = 2, value = "50000000", txHash = "bb" } } },
-                [taproot.bksg] = new { address = taproot.bksg, balance = "2500", path = "m/0/1", utxoInfos = new[] { new { txOutputN = 1, value = "2500", txHash = "cc" } } }
+                [taproot.Value] = new { address = taproot.Value, balance = "2500", path = "m/0/1", utxoInfos = new[] { new { txOutputN = 1, value = "2500", txHash = "cc" } } }
             };
             var paths = new List<string>();
             var (prefix, server, listener) = StartWalletApi(2, (path, body) =>
@@ -309,8 +309,8 @@ public sealed class BalanceTests
                 chains = body.GetRawText();
                 return new object[]
                 {
-                    new { address = first.bksg, assetBalance = 3, projectBalance = 2, projectMigrationStatus = "unmigrated", assetMigrationStatus = "Unmigrated" },
-                    new { address = second.bksg.ToLowerInvariant(), assetBalance = 5, projectBalance = 4, projectMigrationStatus = "migrated", assetMigrationStatus = "unknown" }
+                    new { address = first.Value, assetBalance = 3, projectBalance = 2, projectMigrationStatus = "unmigrated", assetMigrationStatus = "Unmigrated" },
+                    new { address = second.Value.ToLowerInvariant(), assetBalance = 5, projectBalance = 4, projectMigrationStatus = "migrated", assetMigrationStatus = "unknown" }
                 };
             });
             using var _ = listener;
@@ -319,7 +319,7 @@ public sealed class BalanceTests
             var result = await ApiClient.GetMigrationsAsync(service, [first, second, first], null, default);
             await server;
 
-            Assert.Equal($"{{\"addresses\":[{{\"chain\":\"polkadot\",\"addresses\":[\"{first.bksg}\",\"{second.bksg}\"]}}]}}", chains);
+            Assert.Equal($"{{\"addresses\":[{{\"chain\":\"polkadot\",\"addresses\":[\"{first.Value}\",\"{second.Value}\"]}}]}}", chains);
             var toMigrate = Assert.Single(result.Migrations);
             Assert.Same(first, toMigrate.Key);
             Assert.Equal(5, toMigrate.Value.GetCount());

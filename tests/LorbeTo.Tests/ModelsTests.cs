@@ -63,7 +63,7 @@ public class ModelsTests
 
         var address = NetworkAddress2.FromBytes(publicKey, ethereum, null!, null!);
 
-        Assert.Equal("0x7E5F4552091A69125d5DfCb7b8C2659029395Bdf", address.bksg);
+        Assert.Equal("0x7E5F4552091A69125d5DfCb7b8C2659029395Bdf", address.Value);
         Assert.True(address.IsMatchingPublicKey(publicKey));
         Assert.Equal("0x5aAeb6053F3E94C9b9A09f33669435E7Ef1BeAed", NetworkAddress2.Encode("0x5aaeb6053f3e94c9b9a09f33669435e7ef1beaed"));
         Assert.Null(NetworkAddress2.FromBytes(publicKey.AsSpan(1), ethereum, null!, null!));
@@ -76,7 +76,7 @@ public class ModelsTests
 
         var parsed = NetworkAddress2.Parse("0xfb6916095ca1df60bb79ce92ce3ea74c37c5d359", ethereum, null!, null!, null!);
 
-        Assert.Equal("0xfB6916095ca1df60bB79Ce92cE3Ea74c37c5d359", parsed.bksg);
+        Assert.Equal("0xfB6916095ca1df60bB79Ce92cE3Ea74c37c5d359", parsed.Value);
         Assert.Equal(parsed, NetworkAddress2.Parse("0xfB6916095ca1df60bB79Ce92cE3Ea74c37c5d359", ethereum, null!, null!, null!));
         Assert.Null(NetworkAddress2.Parse("0xFb6916095ca1df60bB79Ce92cE3Ea74c37c5d359", ethereum, null!, null!, null!));
         Assert.Null(NetworkAddress2.Parse("0xfb6916095ca1df60bb79ce92ce3ea74c37c5d35", ethereum, null!, null!, null!));
@@ -91,12 +91,12 @@ public class ModelsTests
         var publicKey = Convert.FromHexString("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d");
 
         var address = NetworkAddress.FromPublicKey(publicKey, substrate, null!, null)!;
-        var parsed = NetworkAddress.Parse(address.bksg, substrate, null!, null);
+        var parsed = NetworkAddress.Parse(address.Value, substrate, null!, null);
 
-        Assert.Equal("5GrwvaEF5zXb26Fz9rcQpDWS57CtERHpNehXCPcNoHGKutQY", address.bksg);
+        Assert.Equal("5GrwvaEF5zXb26Fz9rcQpDWS57CtERHpNehXCPcNoHGKutQY", address.Value);
         Assert.Equal(publicKey, parsed!.GetMemory().ToArray());
-        Assert.Equal("15oF4uVJwmo4TdGW7VfQxNLavjCXviqxT9S1MgbjMNHr6Sp5", NetworkAddress.FromPublicKey(publicKey, polkadot, null!, null)!.bksg);
-        Assert.Null(NetworkAddress.Parse(address.bksg, polkadot, null!, null));
+        Assert.Equal("15oF4uVJwmo4TdGW7VfQxNLavjCXviqxT9S1MgbjMNHr6Sp5", NetworkAddress.FromPublicKey(publicKey, polkadot, null!, null)!.Value);
+        Assert.Null(NetworkAddress.Parse(address.Value, polkadot, null!, null));
         Assert.Null(NetworkAddress.Parse("5GrwvaEF5zXb26Fz9rcQpDWS57CtERHpNehXCPcNoHGKutQZ", substrate, null!, null));
     }
 
@@ -109,7 +109,7 @@ public class ModelsTests
         var segwit = EncodedAddress.FromPublicKeyBytes(publicKey, bitcoin, null!, null)!;
         var taproot = EncodedAddress.Parse("bc1p0xlxvlhemja6c4dqv22uapctqupfhlxm9h8z3k2e72q4k9hcz7vqzk5jj0", bitcoin, null!, null!, null);
 
-        Assert.Equal("bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4", segwit.bksg);
+        Assert.Equal("bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4", segwit.Value);
         Assert.Equal(AddressType.wwg, segwit.GetKind());
         Assert.True(segwit.IsMatchingPublicKey(publicKey));
         Assert.Equal(AddressType.wwh, taproot!.GetKind());

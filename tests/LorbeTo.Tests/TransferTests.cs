@@ -148,7 +148,7 @@ public sealed class TransferTests
             var info = await service.TryInvoke<BalanceService, AddressApiRequest8, ValueTask<NetworkInfo>>(new AddressApiRequest8(address));
             await server;
 
-            Assert.Equal($"/polkadot/chain-parameters {address.bksg}", asked);
+            Assert.Equal($"/polkadot/chain-parameters {address.Value}", asked);
             Assert.Equal((1003000u, 26u, 7u, 21000000ul), (info.SpecVersion, info.TxnVersion, info.Nonce, info.BlockNumber));
             Assert.Equal((2.5m, 1m), ((decimal)info.Balance, (decimal)info.Deposit));
             Assert.Null(info.ListingDeposit);
