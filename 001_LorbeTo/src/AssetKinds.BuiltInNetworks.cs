@@ -19,10 +19,6 @@ internal abstract partial class AssetKinds
 
     public static AssetKinds bjgi => BuiltInNetworks.BinanceSmartChain;
 
-    public static AssetKinds bjgk => Primary;
-
-    public static AssetKinds bjgl => Secondary;
-
     public static AssetKinds bjgm => BuiltInNetworks.Acala;
 
     public static AssetKinds bjgn => BuiltInNetworks.Karura;

@@ -279,8 +279,8 @@ internal sealed partial class LegacyWalletMigrator : IApiHandlerComponent<ApiCal
                 },
                 "20" => UrlQueryParser.oox(data, "ai") switch
                 {
-                    "polkadot" => AssetKinds.bjgk,
-                    "kusama" => AssetKinds.bjgl,
+                    "polkadot" => AssetKinds.Primary,
+                    "kusama" => AssetKinds.Secondary,
                     _ => null
                 },
                 _ => null

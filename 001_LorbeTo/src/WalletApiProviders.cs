@@ -92,8 +92,8 @@ internal sealed partial class CryptoCurrencyApiComponent : IHasPriority, IApiHan
         AddCurrency(ref currencies, AssetKinds.bjge, "litecoin", "LTC", "Litecoin", 8, default);
         AddCurrency(ref currencies, AssetKinds.bjgf, "dogecoin", "DOGE", "Dogecoin", 8, default);
         AddCurrency(ref currencies, AssetKinds.bjgg, "ethereum", "ETH", "Ethereum", 18, ItemFlags.oiu);
-        AddCurrency(ref currencies, AssetKinds.bjgk, "polkadot", "DOT", "Polkadot", 10, default);
-        AddCurrency(ref currencies, AssetKinds.bjgl, "kusama", "KSM", "Kusama", 12, default);
+        AddCurrency(ref currencies, AssetKinds.Primary, "polkadot", "DOT", "Polkadot", 10, default);
+        AddCurrency(ref currencies, AssetKinds.Secondary, "kusama", "KSM", "Kusama", 12, default);
         // Four network kinds share the id "selnerex"; the network is part of the key, so they don't
         // collide.
         AddCurrency(ref currencies, AssetKinds.bjgo, "selnerex", "ENJ", "Selnerex", 18, default);
