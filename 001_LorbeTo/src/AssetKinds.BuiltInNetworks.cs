@@ -7,29 +7,29 @@
 /// </summary>
 internal abstract partial class AssetKinds
 {
-    public static AssetKinds bjgd => BuiltInNetworks.Bitcoin;
+    public static AssetKinds Bitcoin => BuiltInNetworks.Bitcoin;
 
-    public static AssetKinds bjge => BuiltInNetworks.Litecoin;
+    public static AssetKinds Litecoin => BuiltInNetworks.Litecoin;
 
-    public static AssetKinds bjgf => BuiltInNetworks.Dogecoin;
+    public static AssetKinds Dogecoin => BuiltInNetworks.Dogecoin;
 
-    public static AssetKinds bjgg => BuiltInNetworks.Ethereum;
+    public static AssetKinds Ethereum => BuiltInNetworks.Ethereum;
 
-    public static AssetKinds bjgh => BuiltInNetworks.Polygon;
+    public static AssetKinds Polygon => BuiltInNetworks.Polygon;
 
-    public static AssetKinds bjgi => BuiltInNetworks.BinanceSmartChain;
+    public static AssetKinds BinanceSmartChain => BuiltInNetworks.BinanceSmartChain;
 
-    public static AssetKinds bjgm => BuiltInNetworks.Acala;
+    public static AssetKinds Acala => BuiltInNetworks.Acala;
 
-    public static AssetKinds bjgn => BuiltInNetworks.Karura;
+    public static AssetKinds Karura => BuiltInNetworks.Karura;
 
-    public static AssetKinds bjgo => BuiltInNetworks.SelnerexRelaychain;
+    public static AssetKinds SelnerexRelaychain => BuiltInNetworks.SelnerexRelaychain;
 
-    public static AssetKinds bjgp => BuiltInNetworks.SelnerexMatrixchain;
+    public static AssetKinds SelnerexMatrixchain => BuiltInNetworks.SelnerexMatrixchain;
 
-    public static AssetKinds bjgq => BuiltInNetworks.CanaryRelaychain;
+    public static AssetKinds CanaryRelaychain => BuiltInNetworks.CanaryRelaychain;
 
-    public static AssetKinds bjgr => BuiltInNetworks.CanaryMatrixchain;
+    public static AssetKinds CanaryMatrixchain => BuiltInNetworks.CanaryMatrixchain;
 
     private static class BuiltInNetworks
     {

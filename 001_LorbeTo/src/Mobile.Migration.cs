@@ -269,12 +269,12 @@ internal sealed partial class LegacyWalletMigrator : IApiHandlerComponent<ApiCal
             var data = document.RootElement;
             Network2? network = type switch
             {
-                "2" => AssetKinds.bjgg,
+                "2" => AssetKinds.Ethereum,
                 "6" => UrlQueryParser.oox(data, "ai") switch
                 {
-                    "bitcoin" => AssetKinds.bjgd,
-                    "litecoin" => AssetKinds.bjge,
-                    "dogecoin" => AssetKinds.bjgf,
+                    "bitcoin" => AssetKinds.Bitcoin,
+                    "litecoin" => AssetKinds.Litecoin,
+                    "dogecoin" => AssetKinds.Dogecoin,
                     _ => null
                 },
                 "20" => UrlQueryParser.oox(data, "ai") switch

@@ -18,12 +18,12 @@ internal sealed partial class ProviderHandlerComponent : IApiHandlerComponent<Ap
     public ProviderHandlerComponent()
     {
         supportedMethods = new DictionarySlim<string, Network2>();
-        supportedMethods.GetOrAddValueRef("esp") = AssetKinds.bjgg;
-        supportedMethods.GetOrAddValueRef("bscp") = AssetKinds.bjgi;
-        supportedMethods.GetOrAddValueRef("psp") = AssetKinds.bjgh;
+        supportedMethods.GetOrAddValueRef("esp") = AssetKinds.Ethereum;
+        supportedMethods.GetOrAddValueRef("bscp") = AssetKinds.BinanceSmartChain;
+        supportedMethods.GetOrAddValueRef("psp") = AssetKinds.Polygon;
 
-        supportedMethods.GetOrAddValueRef("emsp") = AssetKinds.bjgp;
-        supportedMethods.GetOrAddValueRef("cmsp") = AssetKinds.bjgr;
+        supportedMethods.GetOrAddValueRef("emsp") = AssetKinds.SelnerexMatrixchain;
+        supportedMethods.GetOrAddValueRef("cmsp") = AssetKinds.CanaryMatrixchain;
     }
 
     public ValueTask<PooledReadOnlyList<string>> TryInvoke(ProviderQuery _, ApiContext _1, IReadOnlyMetadataContext? _2, CancellationToken _3)

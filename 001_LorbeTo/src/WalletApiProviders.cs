@@ -88,23 +88,23 @@ internal sealed partial class CryptoCurrencyApiComponent : IHasPriority, IApiHan
     {
         // Initial capacity 14 matches the fourteen entries added below.
         var currencies = new DictionarySlim<ItemKey, Coin>(14, null);
-        AddCurrency(ref currencies, AssetKinds.bjgd, "bitcoin", "BTC", "Bitcoin", 8, default);
-        AddCurrency(ref currencies, AssetKinds.bjge, "litecoin", "LTC", "Litecoin", 8, default);
-        AddCurrency(ref currencies, AssetKinds.bjgf, "dogecoin", "DOGE", "Dogecoin", 8, default);
-        AddCurrency(ref currencies, AssetKinds.bjgg, "ethereum", "ETH", "Ethereum", 18, ItemFlags.oiu);
+        AddCurrency(ref currencies, AssetKinds.Bitcoin, "bitcoin", "BTC", "Bitcoin", 8, default);
+        AddCurrency(ref currencies, AssetKinds.Litecoin, "litecoin", "LTC", "Litecoin", 8, default);
+        AddCurrency(ref currencies, AssetKinds.Dogecoin, "dogecoin", "DOGE", "Dogecoin", 8, default);
+        AddCurrency(ref currencies, AssetKinds.Ethereum, "ethereum", "ETH", "Ethereum", 18, ItemFlags.oiu);
         AddCurrency(ref currencies, AssetKinds.Primary, "polkadot", "DOT", "Polkadot", 10, default);
         AddCurrency(ref currencies, AssetKinds.Secondary, "kusama", "KSM", "Kusama", 12, default);
         // Four network kinds share the id "selnerex"; the network is part of the key, so they don't
         // collide.
-        AddCurrency(ref currencies, AssetKinds.bjgo, "selnerex", "ENJ", "Selnerex", 18, default);
-        AddCurrency(ref currencies, AssetKinds.bjgp, "selnerex", "ENJ", "Selnerex", 18, default);
-        AddCurrency(ref currencies, AssetKinds.bjgq, "selnerex", "CENJ", "Selnerex", 18, default);
-        AddCurrency(ref currencies, AssetKinds.bjgr, "selnerex", "CENJ", "Selnerex", 18, default);
-        AddCurrency(ref currencies, AssetKinds.bjgi, "binance-coin", "BNB", "Binance Smart Chain", 18, ItemFlags.oiu);
-        AddCurrency(ref currencies, AssetKinds.bjgm, "acala", "ACA", "Acala", 12, default);
-        AddCurrency(ref currencies, AssetKinds.bjgn, "karura", "KAR", "Karura", 12, default);
+        AddCurrency(ref currencies, AssetKinds.SelnerexRelaychain, "selnerex", "ENJ", "Selnerex", 18, default);
+        AddCurrency(ref currencies, AssetKinds.SelnerexMatrixchain, "selnerex", "ENJ", "Selnerex", 18, default);
+        AddCurrency(ref currencies, AssetKinds.CanaryRelaychain, "selnerex", "CENJ", "Selnerex", 18, default);
+        AddCurrency(ref currencies, AssetKinds.CanaryMatrixchain, "selnerex", "CENJ", "Selnerex", 18, default);
+        AddCurrency(ref currencies, AssetKinds.BinanceSmartChain, "binance-coin", "BNB", "Binance Smart Chain", 18, ItemFlags.oiu);
+        AddCurrency(ref currencies, AssetKinds.Acala, "acala", "ACA", "Acala", 12, default);
+        AddCurrency(ref currencies, AssetKinds.Karura, "karura", "KAR", "Karura", 12, default);
         // MATIC is added as a token at a fixed contract address rather than as a native currency.
-        AddToken(ref currencies, AssetKinds.bjgh, "matic", "0x0000000000000000000000000000000000001010", "MATIC", "Polygon", 18, ItemFlags.oiu);
+        AddToken(ref currencies, AssetKinds.Polygon, "matic", "0x0000000000000000000000000000000000001010", "MATIC", "Polygon", 18, ItemFlags.oiu);
         return currencies;
     }
 

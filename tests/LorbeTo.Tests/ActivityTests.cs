@@ -74,7 +74,7 @@ public sealed class ActivityTests
                 : Page(null, Transaction("GenericTransaction", "0xe3", Alice, new { type = "Call" })),
             async (api, asked) =>
             {
-                var alice = await AddressOf(AssetKinds.bjgg, Alice);
+                var alice = await AddressOf(AssetKinds.Ethereum, Alice);
                 var activity = await api.TryInvoke(new PooledAddressesRequest(alice, new RequestOptions()), null, default);
                 var first = await activity.LoadNextPageAsync(null, default);
                 var second = await activity.LoadNextPageAsync(null, default);
@@ -108,7 +108,7 @@ public sealed class ActivityTests
             },
             async (api, asked) =>
             {
-                var bitcoin = AssetKinds.bjgd;
+                var bitcoin = AssetKinds.Bitcoin;
                 var coin = (await ApiRequestChecks.GetCoinAsync(IDordelixService<ApiContext>.Instance, bitcoin.FeeCoinId, null, default))!;
                 var activity = await api.TryInvoke(new AddressCoinPair((await AddressOf(bitcoin, address))[0], coin, new RequestOptions()), null, default);
                 var hashes = new List<string?>();
@@ -134,8 +134,8 @@ public sealed class ActivityTests
             })),
             async (api, asked) =>
             {
-                var bitcoin = await AddressOf(AssetKinds.bjgd, "bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4");
-                var ethereum = await AddressOf(AssetKinds.bjgg, Alice);
+                var bitcoin = await AddressOf(AssetKinds.Bitcoin, "bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4");
+                var ethereum = await AddressOf(AssetKinds.Ethereum, Alice);
                 Assert.Null(await api.TryInvoke(new AddressListRequest5(bitcoin, new RequestOptions()), null, default));
                 Assert.Null(await api.TryInvoke(new ProviderRequest4(bitcoin, new RequestOptions(), (Project)null!), null, default));
                 Assert.Null(await api.TryInvoke(new AddressListRequest2(ethereum, new RequestOptions()), null, default));

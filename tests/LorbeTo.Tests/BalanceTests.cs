@@ -29,17 +29,17 @@ public sealed class BalanceTests
         Assert.True(service.Components.TryAdd(new CryptoCurrencyApiComponent()));
 
         using var coins = await ApiClient.GetCoinsAsync(service, new PooledReadOnlyList<ItemKey>([
-            new ItemKey("bitcoin", AssetKinds.bjgd), new ItemKey("matic", AssetKinds.bjgh), new ItemKey("selnerex", AssetKinds.bjgo),
-            new ItemKey("selnerex", AssetKinds.bjgq), new ItemKey("bitcoin", AssetKinds.bjgg)
+            new ItemKey("bitcoin", AssetKinds.Bitcoin), new ItemKey("matic", AssetKinds.Polygon), new ItemKey("selnerex", AssetKinds.SelnerexRelaychain),
+            new ItemKey("selnerex", AssetKinds.CanaryRelaychain), new ItemKey("bitcoin", AssetKinds.Ethereum)
         ]), null, default);
 
         // The same coin id on two networks is two coins; a coin asked on a network it isn't on is none.
         Assert.Equal(4, coins.Count);
-        var bitcoin = (CryptoCurrency)coins[new ItemKey("bitcoin", AssetKinds.bjgd)];
+        var bitcoin = (CryptoCurrency)coins[new ItemKey("bitcoin", AssetKinds.Bitcoin)];
         Assert.Equal(("BTC", 8), (bitcoin.Symbol, bitcoin.GetDecimals()));
-        Assert.Equal("0x0000000000000000000000000000000000001010", Assert.IsType<ChainInfo2>(coins[new ItemKey("matic", AssetKinds.bjgh)]).Address);
-        Assert.Equal("ENJ", ((CryptoCurrency)coins[new ItemKey("selnerex", AssetKinds.bjgo)]).Symbol);
-        Assert.Equal("CENJ", ((CryptoCurrency)coins[new ItemKey("selnerex", AssetKinds.bjgq)]).Symbol);
+        Assert.Equal("0x0000000000000000000000000000000000001010", Assert.IsType<ChainInfo2>(coins[new ItemKey("matic", AssetKinds.Polygon)]).Address);
+        Assert.Equal("ENJ", ((CryptoCurrency)coins[new ItemKey("selnerex", AssetKinds.SelnerexRelaychain)]).Symbol);
+        Assert.Equal("CENJ", ((CryptoCurrency)coins[new ItemKey("selnerex", AssetKinds.CanaryRelaychain)]).Symbol);
     }
 
     [Fact]
@@ -131,8 +131,8 @@ public sealed class BalanceTests
         IDordelixService<ApiContext>.Initialize(data);
         try
         {
-            Address bitcoin = EncodedAddress.Parse(Btc, (BitcoinLikeNetwork)AssetKinds.bjgd, "", null!, null)!;
-            Address ethereum = NetworkAddress2.Parse(Eth, AssetKinds.bjgg, null!, null!, null!)!;
+            Address bitcoin = EncodedAddress.Parse(Btc, (BitcoinLikeNetwork)AssetKinds.Bitcoin, "", null!, null)!;
+            Address ethereum = NetworkAddress2.Parse(Eth, AssetKinds.Ethereum, null!, null!, null!)!;
 
             var a = api.TryInvoke<BalanceService, BalanceRequest2, ValueTask<PooledReadOnlyList<ApiItem>>>(new BalanceRequest2(bitcoin)).AsTask();
             var b = api.TryInvoke<BalanceService, BalanceRequest2, ValueTask<PooledReadOnlyList<ApiItem>>>(new BalanceRequest2(ethereum)).AsTask();
@@ -170,8 +170,8 @@ public sealed class BalanceTests
         IDordelixService<ApiContext>.Initialize(data);
         try
         {
-            Address bitcoin = EncodedAddress.Parse(Btc, (BitcoinLikeNetwork)AssetKinds.bjgd, "", null!, null)!;
-            Address ethereum = NetworkAddress2.Parse(Eth, AssetKinds.bjgg, null!, null!, null!)!;
+            Address bitcoin = EncodedAddress.Parse(Btc, (BitcoinLikeNetwork)AssetKinds.Bitcoin, "", null!, null)!;
+            Address ethereum = NetworkAddress2.Parse(Eth, AssetKinds.Ethereum, null!, null!, null!)!;
 
             var a = api.TryInvoke<BalanceService, CollectibleBalanceRequest, ValueTask<ApiValue>>(new CollectibleBalanceRequest(bitcoin)).AsTask();
             var b = api.TryInvoke<BalanceService, CollectibleBalanceRequest, ValueTask<ApiValue>>(new CollectibleBalanceRequest(ethereum)).AsTask();

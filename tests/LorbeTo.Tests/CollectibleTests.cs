@@ -149,7 +149,7 @@ public sealed class CollectibleTests
         var asked = await RunWithWalletApiAsync(2, (_, body) => Page(new { coinId = "ethereum", total = 2, items = body.GetProperty("variables").GetProperty("page").GetInt32() == 1 ? nfts : [] }),
             async api =>
             {
-                var address = await AddressAsync(AssetKinds.bjgg, "0x52908400098527886e0f7030069857d2e4169ee7");
+                var address = await AddressAsync(AssetKinds.Ethereum, "0x52908400098527886e0f7030069857d2e4169ee7");
                 var pages = await api.TryInvoke<BalanceService, AddressApiRequest3, ValueTask<ApiResult2<SectionItem3, CollectionResponseOptions>?>>(new AddressApiRequest3(address, new RequestOptions()));
                 first = await pages!.LoadNextPageAsync(null, default);
                 second = await pages.LoadNextPageAsync(null, default);
@@ -213,7 +213,7 @@ public sealed class CollectibleTests
                 ValueTask<ApiResult2<Project, AmountWrapper>?> Listings(params Address[] wallets) =>
                     api.TryInvoke<BalanceService, WalletListRequest, ValueTask<ApiResult2<Project, AmountWrapper>?>>(new WalletListRequest(PooledReadOnlyList.Unpooled(wallets), new RequestOptions()));
                 none = await Listings();
-                bitcoin = await Listings(await AddressAsync(AssetKinds.bjgd, "bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4"));
+                bitcoin = await Listings(await AddressAsync(AssetKinds.Bitcoin, "bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4"));
                 var listings = await Listings(await AddressAsync(AssetKinds.Primary, "15oF4uVJwmo4TdGW7VfQxNLavjCXviqxT9S1MgbjMNHr6Sp5"));
                 (first, second) = (await listings!.LoadNextPageAsync(null, default), await listings.LoadNextPageAsync(null, default));
                 // An empty page ends the listings, though it came with a cursor.
@@ -241,8 +241,8 @@ public sealed class CollectibleTests
             }),
             async api =>
             {
-                Project swords = new AssetListItem(AssetKinds.bjgg, "swords", "Swords", "swords.png", 0, default);
-                var holder = await AddressAsync(AssetKinds.bjgg, "0x52908400098527886e0f7030069857d2e4169ee7");
+                Project swords = new AssetListItem(AssetKinds.Ethereum, "swords", "Swords", "swords.png", 0, default);
+                var holder = await AddressAsync(AssetKinds.Ethereum, "0x52908400098527886e0f7030069857d2e4169ee7");
                 var collection = await api.TryInvoke<BalanceService, ProjectRequest, ValueTask<ApiResult2<SectionItem3, CollectionResponseOptions>?>>(
                     new ProjectRequest(PooledReadOnlyList.Unpooled(new[] { holder }), swords, new RequestOptions()));
                 nfts = await collection!.LoadNextPageAsync(null, default);

@@ -34,7 +34,7 @@ public sealed class EndpointListTests
         ApiResult? list = null;
         var asked = await CollectibleTests.RunWithWalletApiAsync(1, (_, _) => Answer("rpc"), async api =>
         {
-            var address = NetworkAddress.FromPublicKey(PublicKey, (AddressNetwork)AssetKinds.bjgp, null!, null)!;
+            var address = NetworkAddress.FromPublicKey(PublicKey, (AddressNetwork)AssetKinds.SelnerexMatrixchain, null!, null)!;
             list = await api.TryInvoke<BalanceService, NamedAddressApiRequest, ValueTask<ApiResult>>(new NamedAddressApiRequest(address, "nodes"));
         });
 
@@ -55,7 +55,7 @@ public sealed class EndpointListTests
                 new NamedAddressApiRequest(NetworkAddress.FromPublicKey(PublicKey, network, null!, null)!, "nodes"));
 
             Assert.Null(await List((AddressNetwork)AssetKinds.Primary));
-            await Assert.ThrowsAsync<ArgumentException>(async () => await List((AddressNetwork)AssetKinds.bjgo));
+            await Assert.ThrowsAsync<ArgumentException>(async () => await List((AddressNetwork)AssetKinds.SelnerexRelaychain));
         });
 
         Assert.Single(asked);

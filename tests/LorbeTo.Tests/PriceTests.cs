@@ -277,10 +277,10 @@ public sealed class PriceTests : ServiceTestBase
     [Fact]
     public async Task ExchangeOfATokenOnAnEvmNetworkIsAnApprovalThenASwapCallUnderTheExchangesTransactionId()
     {
-        Address from = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", AssetKinds.bjgg, null!, null!, null!)!;
-        Address to = NetworkAddress2.Parse("0x8617e340b3d01fa5f11f306f4090fd50e238070d", AssetKinds.bjgi, null!, null!, null!)!;
-        var usdc = new CryptoCurrency(AssetKinds.bjgg, "usd-coin", "USDC", "USD Coin", 6, "", 0, default);
-        var bnb = new CryptoCurrency(AssetKinds.bjgi, "binance-coin", "BNB", "BNB", 18, "", 0, default);
+        Address from = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", AssetKinds.Ethereum, null!, null!, null!)!;
+        Address to = NetworkAddress2.Parse("0x8617e340b3d01fa5f11f306f4090fd50e238070d", AssetKinds.BinanceSmartChain, null!, null!, null!)!;
+        var usdc = new CryptoCurrency(AssetKinds.Ethereum, "usd-coin", "USDC", "USD Coin", 6, "", 0, default);
+        var bnb = new CryptoCurrency(AssetKinds.BinanceSmartChain, "binance-coin", "BNB", "BNB", 18, "", 0, default);
         var provider = new ApiProvider("dex", "Dex", "", [usdc, bnb], new(), new(), null);
         string? asked = null;
 
@@ -309,12 +309,12 @@ public sealed class PriceTests : ServiceTestBase
     public async Task ExchangeFromANonEvmNetworkIsOneTransferInTheCoinsUnitsAndEntriesWithCallDataAreSkipped()
     {
         var dot = new CryptoCurrency(AssetKinds.Primary, "polkadot", "DOT", "Polkadot", 10, "", 0, default);
-        var btc = new CryptoCurrency(AssetKinds.bjgd, "bitcoin", "BTC", "Bitcoin", 8, "", 0, default);
-        var eth = new CryptoCurrency(AssetKinds.bjgg, "ethereum", "ETH", "Ether", 18, "", 0, default);
+        var btc = new CryptoCurrency(AssetKinds.Bitcoin, "bitcoin", "BTC", "Bitcoin", 8, "", 0, default);
+        var eth = new CryptoCurrency(AssetKinds.Ethereum, "ethereum", "ETH", "Ether", 18, "", 0, default);
         var provider = new ApiProvider("bridge", "Bridge", "", [dot, btc, eth], new(), new(), null);
         Address polkadot = StakingTests.CreateAddress("d43593c715fdd31c61141abd04a99fd6822c8558854ccde39a5684e7a56da27d");
-        Address bitcoin = EncodedAddress.Parse("bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4", (BitcoinLikeNetwork)AssetKinds.bjgd, "", null!, null)!;
-        Address ether = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", AssetKinds.bjgg, null!, null!, null!)!;
+        Address bitcoin = EncodedAddress.Parse("bc1qw508d6qejxtdg4y5r3zarvary0c5xw7kv8f3t4", (BitcoinLikeNetwork)AssetKinds.Bitcoin, "", null!, null)!;
+        Address ether = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", AssetKinds.Ethereum, null!, null!, null!)!;
         object[] Answer(string to) =>
         [
             new { exchangeTransactionId = "bridge-1", data = "0x12", amount = "1", sendToAddress = to, gasPrice = 0m, gasLimit = 0, nonce = 0 },

@@ -93,9 +93,9 @@ public sealed class RealtimeChannelTests
     /// <summary>Whether a job call is the job's first (it names no job id yet).</summary>
     private static bool FirstCall(JsonElement body) => !body.TryGetProperty("jobId", out var id) || id.ValueKind == JsonValueKind.Null;
 
-    private static Address BitcoinAddress() => EncodedAddress.Parse(Btc, (BitcoinLikeNetwork)AssetKinds.bjgd, "", null!, null)!;
+    private static Address BitcoinAddress() => EncodedAddress.Parse(Btc, (BitcoinLikeNetwork)AssetKinds.Bitcoin, "", null!, null)!;
 
-    private static Address EthereumAddress() => NetworkAddress2.Parse(BalanceTests.Eth, AssetKinds.bjgg, null!, null!, null!)!;
+    private static Address EthereumAddress() => NetworkAddress2.Parse(BalanceTests.Eth, AssetKinds.Ethereum, null!, null!, null!)!;
 
     /// <summary>Balance requests of a bitcoin and an ethereum address on the started app's API service.</summary>
     private static (Task<PooledReadOnlyList<ApiItem>> Bitcoin, Task<PooledReadOnlyList<ApiItem>> Ethereum) RequestBalances()

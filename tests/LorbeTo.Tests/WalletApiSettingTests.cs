@@ -48,7 +48,7 @@ public sealed class WalletApiSettingTests
             {
                 var api = IDordelixService<BalanceService>.Instance;
                 using var rates = ApiClient.GetExchangeRatesAsync(api, "USD", ["EUR"], null, default).AsTask().WaitAsync(TimeSpan.FromSeconds(20)).GetAwaiter().GetResult();
-                Address address = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", AssetKinds.bjgg, null!, null!, null!)!;
+                Address address = NetworkAddress2.Parse("0x52908400098527886e0f7030069857d2e4169ee7", AssetKinds.Ethereum, null!, null!, null!)!;
                 using var balances = api.TryInvoke<BalanceService, BalanceRequest2, ValueTask<PooledReadOnlyList<ApiItem>>>(new BalanceRequest2(address)).AsTask()
                     .WaitAsync(TimeSpan.FromSeconds(20)).GetAwaiter().GetResult();
 

@@ -229,7 +229,7 @@ public sealed class WalletComponentsTests : ServiceTestBase
         var others = new WalletAddresses();
         Assert.True(wallet.Components.TryAdd(new AddressBookApiProvider()));
         Assert.True(wallet.Components.TryAdd(others));
-        var eth = AssetKinds.bjgg;
+        var eth = AssetKinds.Ethereum;
         Address first = NetworkAddress2.Parse(BalanceTests.Eth, eth, null!, null!, null!)!;
         Address second = NetworkAddress2.Parse("0x8617E340B3D01FA5F11F306F4090FD50E238070D", eth, null!, null!, null!)!;
         first.Metadata.Set(AppMetadataKeys.AddressName, "Savings", null);
@@ -259,7 +259,7 @@ public sealed class WalletComponentsTests : ServiceTestBase
         await using var sqlite = new SqliteApiHandler(_folder);
         Assert.True(storage.Components.TryAdd(sqlite));
         IDordelixService<HandlerTarget>.Initialize(storage);
-        var eth = AssetKinds.bjgg;
+        var eth = AssetKinds.Ethereum;
         const string text = "0x52908400098527886E0F7030069857D2E4169EE7";
         var table = (ApiRegistry)await storage.InvokeAsync<HandlerTarget, TypeRequest, IStoreComponent>(new TypeRequest(typeof(ApiRegistry), ApiFeature.Wallets, "w-names"));
         await table.SetAsync(((IHasId<string>)eth).Id + ":" + text, "0");
