@@ -150,7 +150,7 @@ internal sealed class ApplicationApiDecorator2 : IDecoratorComponentBase, IHasCo
                 BalanceResponse response = await ApiClient.GetExchangeRatesAsync(IDordelixService<ApiOwner>.Instance, Currency.usDollar.Symbol, assetIds.Keys, null, default).ConfigureAwait(false);
                 try
                 {
-                    PooledReadOnlyList<BalanceEntry> block = response.wfl();
+                    PooledReadOnlyList<BalanceEntry> block = response.GetEntries();
                     // An empty response leaves existing rates untouched.
                     if (block.Count == 0)
                         return;

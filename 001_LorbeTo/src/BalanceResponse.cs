@@ -14,7 +14,7 @@ internal sealed class BalanceResponse : IDisposable
     }
 
     /// <summary>The entries, in the API's order.</summary>
-    public PooledReadOnlyList<BalanceEntry> wfl() => _items;
+    public PooledReadOnlyList<BalanceEntry> GetEntries() => _items;
 
     public void Dispose()
     {
