@@ -6,5 +6,5 @@ using System;
 internal static partial class ByteStringConverter
 {
     /// <summary>The hex text of the bytes, in lower or upper case.</summary>
-    public static string ajdo(ReadOnlySpan<byte> bytes, bool lower) => lower ? Convert.ToHexStringLower(bytes) : Convert.ToHexString(bytes);
+    public static string ToHexString(ReadOnlySpan<byte> bytes, bool lower) => lower ? Convert.ToHexStringLower(bytes) : Convert.ToHexString(bytes);
 }

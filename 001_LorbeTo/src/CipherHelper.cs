@@ -8,7 +8,7 @@ internal static partial class CipherHelper
     {
         System.Span<byte> hash = stackalloc byte[algorithm.aikp()];
         CipherHelper.Transform(algorithm, data, encoding, hash);
-        return ByteStringConverter.ajdo(hash, lower);
+        return ByteStringConverter.ToHexString(hash, lower);
     }
 
     public static string TransformBlockToString(CipherAlgorithm algorithm, Resource data, bool lower)
@@ -29,7 +29,7 @@ internal static partial class CipherHelper
     {
         System.Span<byte> hash = stackalloc byte[algorithm.aikp()];
         CipherHelper.Transform(algorithm, data, hash);
-        return ByteStringConverter.ajdo(hash, lower);
+        return ByteStringConverter.ToHexString(hash, lower);
     }
 
     public static byte[] Transform(CipherAlgorithm algorithm, System.ReadOnlySpan<char> data, System.Text.Encoding encoding)
