@@ -12,6 +12,4 @@ public readonly struct CacheToken
 
     /// <summary>The server's message for the error.</summary>
     public string Message => Error.Message;
-
-    public string erf => Message;
 }

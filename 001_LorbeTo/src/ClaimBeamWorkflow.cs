@@ -236,7 +236,7 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
             var entry = new WalletItemEntry(string.Empty, data, null, null, default);
             return new ClaimResult(request.Network, request.GetPayload(), 0L, new ItemOrIReadOnlyCollection<ApiResponse2>(entry, true),
                 "", (LocalizedString)(string?)null, null, "",
-                token.erf,
+                token.Message,
                 Array.Empty<ClaimConditionDto>(),
                 false, false, false);
         }

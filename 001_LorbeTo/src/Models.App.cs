@@ -61,7 +61,7 @@ internal sealed class TokenApiComponent : IApiHandlerComponent<ApiOwner>, ISuppo
         // result.
         CacheToken? cacheToken = response.GetError();
         if (cacheToken.HasValue)
-            return new ValueTask<OptionalFlagResult>(new OptionalFlagResult(false, cacheToken.Value.erf));
+            return new ValueTask<OptionalFlagResult>(new OptionalFlagResult(false, cacheToken.Value.Message));
         return new ValueTask<OptionalFlagResult>(new OptionalFlagResult(response.Result.Data, null));
     }
 
