@@ -204,11 +204,9 @@ internal sealed partial class ChainInfo
         public AnnouncementSource Source { get; }
     }
 
-    // The chain info under the names the version check (ApiInitializationDecorator) and the
-    // connectivity checks read: ymz is the chain's supported flags (NetworkFlags.npk among them marks
-    // the app as outdated), UpdateNotices the update notices that go with it.
-    public EnumFlags<NetworkFlags> ymz => SupportedFlags;
-
+    // What the version check (ApiInitializationDecorator) and the connectivity checks read besides
+    // SupportedFlags (NetworkFlags.npk among them marks the app as outdated): UpdateNotices, the
+    // update notices that go with it.
     /// <summary>
     /// The app-update notices, each a message and the link to the update; the remote
     /// configuration's answer carries none yet, so it is null unless set.

@@ -161,7 +161,7 @@ internal sealed class ConnectivityApiHandler : IApiHandlerComponent<IDordelixApp
         return ApplicationHelper.ets(IDordelixService<IDordelixApplication>.Instance, true).Select(chainInfo =>
         {
             if (chainInfo != null)
-                return !DordelixExtensions.HasFlag<NetworkFlags, long>(chainInfo.ymz, NetworkFlags.npk);
+                return !DordelixExtensions.HasFlag<NetworkFlags, long>(chainInfo.SupportedFlags, NetworkFlags.npk);
             if (DordelixExtensions.TryGet(((IMetadataOwner<ICompositeMetadataContext>)IDordelixService<IDordelixApplication>.Instance).Metadata, AppMetadataKeys.avrv, out long storedFlags, 0L))
                 return !DordelixExtensions.HasFlag<NetworkFlags, long>(new EnumFlags<NetworkFlags>(storedFlags), NetworkFlags.npk);
             return networkCheck;
@@ -180,8 +180,8 @@ internal sealed class ConnectivityApiHandler : IApiHandlerComponent<IDordelixApp
             {
                 // This runs before the permission test, so every call with chain info refreshes
                 // the saved flags. The fallbacks in this class read that copy.
-                DordelixExtensions.Set(((IMetadataOwner<ICompositeMetadataContext>)IDordelixService<IDordelixApplication>.Instance).Metadata, AppMetadataKeys.avrv, DordelixExtensions.Value<NetworkFlags>(chainInfo.ymz, 0L), null);
-                return permission.HasValue && DordelixExtensions.HasFlag<NetworkFlags>(chainInfo.ymz, permission.Value);
+                DordelixExtensions.Set(((IMetadataOwner<ICompositeMetadataContext>)IDordelixService<IDordelixApplication>.Instance).Metadata, AppMetadataKeys.avrv, DordelixExtensions.Value<NetworkFlags>(chainInfo.SupportedFlags, 0L), null);
+                return permission.HasValue && DordelixExtensions.HasFlag<NetworkFlags>(chainInfo.SupportedFlags, permission.Value);
             }
             return appDisable && permission.HasValue
                    && DordelixExtensions.TryGet(((IMetadataOwner<ICompositeMetadataContext>)IDordelixService<IDordelixApplication>.Instance).Metadata, AppMetadataKeys.avrv, out long storedFlags, 0L)
@@ -288,7 +288,7 @@ internal sealed class ConnectivityApiHandler : IApiHandlerComponent<IDordelixApp
     private static bool IsNetworkAccessible(Network2 network, ChainInfo chainInfo)
     {
         NetworkFlags? readOnlyFlag = ConvertPermission(network.blry);
-        return readOnlyFlag == null || !DordelixExtensions.HasFlag<NetworkFlags, long>(chainInfo.ymz, readOnlyFlag);
+        return readOnlyFlag == null || !DordelixExtensions.HasFlag<NetworkFlags, long>(chainInfo.SupportedFlags, readOnlyFlag);
     }
 
     /// <summary>

@@ -54,7 +54,7 @@ internal sealed class ApiInitializationDecorator : IApiHandlerDecorator<ApiOwner
         // may abort it.
         ChainInfo chainInfo = await ApplicationHelper.GetChainInfoAsync(IDordelixService<IDordelixApplication>.Instance, CancellationToken.None).ConfigureAwait(false);
         // When the outdated flag is absent, initialization completes and held requests proceed.
-        if (!chainInfo.ymz.HasFlag(NetworkFlags.npk))
+        if (!chainInfo.SupportedFlags.HasFlag(NetworkFlags.npk))
             return;
 
         IReadOnlyList<ChainInfo.UpdateNotice> updates = chainInfo.UpdateNotices;
