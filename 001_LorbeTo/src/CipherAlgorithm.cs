@@ -34,6 +34,4 @@ internal sealed class CipherAlgorithm : EnumBase<CipherAlgorithm, int>
     public int GetHashSize() => _hashSize;
 
     public int GetSize() => _hashSize;
-
-    public int aikp() => _hashSize;
 }

@@ -2,11 +2,11 @@ using Resource = ApiHandle; // the app names ApiHandle Resource here
 internal static partial class CipherHelper
 {
     /// <summary>
-    /// The hash lives on the stack, sized by aikp(), and only its text form leaves this method.
+    /// The hash lives on the stack, sized by GetHashSize(), and only its text form leaves this method.
     /// </summary>
     public static string TransformToString(CipherAlgorithm algorithm, System.ReadOnlySpan<char> data, System.Text.Encoding encoding, bool lower)
     {
-        System.Span<byte> hash = stackalloc byte[algorithm.aikp()];
+        System.Span<byte> hash = stackalloc byte[algorithm.GetHashSize()];
         CipherHelper.Transform(algorithm, data, encoding, hash);
         return ByteStringConverter.ToHexString(hash, lower);
     }
@@ -27,21 +27,21 @@ internal static partial class CipherHelper
 
     public static string TransformToString(CipherAlgorithm algorithm, System.ReadOnlySpan<byte> data, bool lower)
     {
-        System.Span<byte> hash = stackalloc byte[algorithm.aikp()];
+        System.Span<byte> hash = stackalloc byte[algorithm.GetHashSize()];
         CipherHelper.Transform(algorithm, data, hash);
         return ByteStringConverter.ToHexString(hash, lower);
     }
 
     public static byte[] Transform(CipherAlgorithm algorithm, System.ReadOnlySpan<char> data, System.Text.Encoding encoding)
     {
-        var hash = new byte[algorithm.aikp()];
+        var hash = new byte[algorithm.GetHashSize()];
         CipherHelper.Transform(algorithm, data, encoding, hash);
         return hash;
     }
 
     public static byte[] Transform(CipherAlgorithm algorithm, System.ReadOnlySpan<byte> data)
     {
-        var hash = new byte[algorithm.aikp()];
+        var hash = new byte[algorithm.GetHashSize()];
         CipherHelper.Transform(algorithm, data, hash);
         return hash;
     }
