@@ -68,7 +68,7 @@ internal sealed partial class ApiHandlerDecorator : IApiHandlerComponent<Wallet,
         using var handle = await GetKeyAsync(owner, metadata, cancellationToken).ConfigureAwait(false);
         if (handle.IsEmpty)
             return default;
-        return Checksum.bjdc(handle, (ApiHandle)request.Resource);
+        return Checksum.DecryptBuffer(handle, (ApiHandle)request.Resource);
     }
 
     public async ValueTask<ApiHandle> TryInvoke(adq request, Wallet owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
@@ -76,7 +76,7 @@ internal sealed partial class ApiHandlerDecorator : IApiHandlerComponent<Wallet,
         using var handle = await GetOrCreateKeyAsync(owner, default, metadata, cancellationToken).ConfigureAwait(false);
         if (handle.IsEmpty)
             return default;
-        return Checksum.bjdb(handle, (ApiHandle)request.Resource);
+        return Checksum.EncryptBuffer(handle, (ApiHandle)request.Resource);
     }
 
     public async ValueTask<string?> TryInvoke(ald request, Wallet owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
