@@ -243,7 +243,7 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
 
         // The success path assumes the result is present. Image, Name and Description are
         // force-unwrapped, so null values from the server flow on unchanged.
-        var asset = response.GetResult(ClaimRequestKey.gdb).Data;
+        var asset = response.GetResult(ClaimRequestKey.Default).Data;
         return new ClaimResult(
             request.Network,
             request.GetPayload(),

@@ -16,9 +16,6 @@ internal static partial class ClaimRequestKey
     /// </summary>
     public static IReadOnlyMetadataContext Default => EmptyMetadataContext.Instance;
 
-    /// <summary>Default under the name the beam query handler reads it by.</summary>
-    public static IReadOnlyMetadataContext gdb => Default;
-
     /// <summary>
     /// The metadata the account verification's answer is read with: its handler shows the errors
     /// itself, so reading the result does not throw them (Instance).
