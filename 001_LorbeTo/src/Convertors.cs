@@ -10,5 +10,5 @@ internal static class Convertors
     /// null while there is no amount.
     /// </summary>
     public static string? ToString(BigDecimal? amount, CurrencyCode currency) =>
-        amount.HasValue ? DecimalFormatter.ajke(amount.GetValueOrDefault(), currency, default, default) : null;
+        amount.HasValue ? DecimalFormatter.FormatAmount(currency, amount.GetValueOrDefault()) : null;
 }

@@ -30,9 +30,6 @@ internal static class DecimalFormatter
     public static string FormatAmount(CurrencyCode currency, BigDecimal value, int? decimals = null, string? prefix = null, string? suffix = null) =>
         Compose(currency, Number(currency, value, decimals, null), prefix, suffix);
 
-    public static string ajke(BigDecimal value, CurrencyCode currency, ReadOnlySpan<char> prefix, ReadOnlySpan<char> suffix) =>
-        FormatAmount(currency, value, null, prefix.IsEmpty ? null : prefix.ToString(), suffix.IsEmpty ? null : suffix.ToString());
-
     /// <summary>
     /// Formats a rate given in percent with two decimals ("12.50%"); withSign puts "+" before a
     /// positive rate. A null rate gives null.

@@ -27,7 +27,7 @@ internal sealed partial class RewardsViewBindings
         internal void ViewMemberBinding057(View view, IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
 
         internal string? FormatNullableDecimal059(BigDecimal? value, CoinInfo coin) =>
-            value.HasValue ? DecimalFormatter.ajke(value.GetValueOrDefault(), coin, default, default) : null;
+            value.HasValue ? DecimalFormatter.FormatAmount(coin, value.GetValueOrDefault()) : null;
 
         internal void ViewMemberBinding107(View view, IconSource icon) => IconBinder.SetIcon(view, icon, null, false);
 
@@ -63,7 +63,7 @@ internal sealed partial class RewardsViewBindings
             value.HasValue ? DecimalFormatter.FormatAmount(currency, value.GetValueOrDefault(), 2) : null;
 
         internal string? FormatNullableDecimal012(BigDecimal? value, CurrencyCode currency) =>
-            value.HasValue ? DecimalFormatter.ajke(value.GetValueOrDefault(), currency, default, default) : null;
+            value.HasValue ? DecimalFormatter.FormatAmount(currency, value.GetValueOrDefault()) : null;
 
         internal bool NegateFlag014(bool value) => !value;
 

@@ -773,7 +773,7 @@ internal sealed partial class RewardsViewBindings
                 return null;
             }
 
-            return DecimalFormatter.ajke(value.GetValueOrDefault(), coin, default(ReadOnlySpan<char>), default(ReadOnlySpan<char>));
+            return DecimalFormatter.FormatAmount(coin, value.GetValueOrDefault());
         }
 
         internal string FormatDecimalTextAlt152(BigDecimal? value, CurrencyCode currency)
@@ -783,7 +783,7 @@ internal sealed partial class RewardsViewBindings
                 return null;
             }
 
-            return DecimalFormatter.ajke(value.GetValueOrDefault(), currency, default(ReadOnlySpan<char>), default(ReadOnlySpan<char>));
+            return DecimalFormatter.FormatAmount(currency, value.GetValueOrDefault());
         }
 
         internal void WeakBindingStep153(IBindingBuilderContext context)
@@ -813,7 +813,7 @@ internal sealed partial class RewardsViewBindings
                 return null;
             }
 
-            return DecimalFormatter.ajke(value.GetValueOrDefault(), coin, default(ReadOnlySpan<char>), default(ReadOnlySpan<char>));
+            return DecimalFormatter.FormatAmount(coin, value.GetValueOrDefault());
         }
 
         internal bool IsSectionSelected158(ISelectorSection section, AddressCoinBalance coin)
