@@ -1,8 +1,8 @@
 internal sealed partial class EnglishStringProvider : VelvoTix.Api.Interfaces.IApiHandlerComponent<VelvoTix.App.Interfaces.IDordelixApplication, DecoratorsApi, VelvoTix.Common.Interfaces.IDecorable<ApplicationDecoratedItem>>, VelvoTix.Api.Interfaces.IApiHandlerComponent<VelvoTix.App.Interfaces.IDordelixApplication>, VelvoTix.Api.Interfaces.IApiProviderComponent<VelvoTix.App.Interfaces.IDordelixApplication>, VelvoTix.Api.Interfaces.IApiProviderComponent, VelvoTix.Components.Interfaces.IComponent, VelvoTix.Components.Interfaces.ISupportRequestComponent<VelvoTix.App.Interfaces.IDordelixApplication>, VelvoTix.Components.Interfaces.IComponent<VelvoTix.App.Interfaces.IDordelixApplication>, VelvoTix.Api.Interfaces.ISupportApiHandlerComponent<VelvoTix.App.Interfaces.IDordelixApplication, DecoratorsApi>, VelvoTix.Api.Interfaces.IApiHandlerComponent<VelvoTix.App.Interfaces.IDordelixApplication, ApplicationListRequest, VelvoTix.Collections.PooledReadOnlyList<VelvoTix.Common.Interfaces.IDecorable<ApplicationDecoratedItem>>>, VelvoTix.Api.Interfaces.ISupportApiHandlerComponent<VelvoTix.App.Interfaces.IDordelixApplication, ApplicationListRequest>, VelvoTix.Api.Interfaces.IApiHandlerComponent<VelvoTix.App.Interfaces.IDordelixApplication, ApplicationStringRequest, string>, VelvoTix.Api.Interfaces.ISupportApiHandlerComponent<VelvoTix.App.Interfaces.IDordelixApplication, ApplicationStringRequest> {
     private static VelvoTix.Collections.DictionarySlim<string, string> GetStrings(object @as) {
-        if (!ayuv.IsInitialized) {
+        if (!EnglishStrings.IsInitialized) {
             lock (@as) {
-                if (!ayuv.IsInitialized) {
+                if (!EnglishStrings.IsInitialized) {
                     VelvoTix.Collections.DictionarySlim<string, string> id = new VelvoTix.Collections.DictionarySlim<string, string>(1033, null);
                     id.GetOrAddValueRef("Agree") = "Agree";
                     id.GetOrAddValueRef("All") = "All";
@@ -1037,10 +1037,10 @@ internal sealed partial class EnglishStringProvider : VelvoTix.Api.Interfaces.IA
                     id.GetOrAddValueRef("RecoveryPhraseTooltip") = "Supported mnemonics are BIP39 recovery phrases with 12, 15, 18, 21, or 24 words.";
                     id.GetOrAddValueRef("SelnerexGamesTitle") = "Selnerex Games";
                     id.GetOrAddValueRef("SelnerexGamesDesc") = "Discover Selnerex-powered games.\nExplore exciting blockchain adventures and find your next favorite experience.";
-                    ayuv = id;
+                    EnglishStrings = id;
                 }
             }
         }
-        return ayuv;
+        return EnglishStrings;
     }
 }

@@ -10,7 +10,7 @@ using VelvoTix.Metadata.Interfaces;
 /// </summary>
 internal sealed partial class EnglishStringProvider
 {
-    private static DictionarySlim<string, string> ayuv;
+    private static DictionarySlim<string, string> EnglishStrings;
     private static DictionarySlim<string, string> _instance;
     private static DictionarySlim<string, string> LocalizedStrings;
 
