@@ -32,11 +32,11 @@ internal sealed class EthSigningApiHandler : CryptoApiHandler, IApiHandlerCompon
     {
         // Sealed and plain messages hash differently, so the same flag must be given to both the
         // size and the hashing call.
-        var isSealed = request.hkc == ApiMessageType.Sealed;
+        var isSealed = request.MessageType == ApiMessageType.Sealed;
         // The buffer is sized by the first call, so the second call writes exactly that many
         // bytes.
-        var hash = new byte[HashHelper.bjkm(request.hkd.Span, isSealed)];
-        HashHelper.bjkl(request.hkd.Span, isSealed, hash);
+        var hash = new byte[HashHelper.bjkm(request.Message.Span, isSealed)];
+        HashHelper.bjkl(request.Message.Span, isSealed, hash);
         var signature = await SamsungSdkUtils.SignEthMessageAsync(hash, owner.__n3e394a7c07d0485b49a16eab().bkna, cancellationToken).ConfigureAwait(false);
         return new ApiResponse4(PooledArray.Unpooled(signature), ApiConstants.bgvk);
     }
@@ -77,7 +77,7 @@ internal sealed class EthSigningApiHandler : CryptoApiHandler, IApiHandlerCompon
     /// </summary>
     public ValueTask<bool?> TryInvoke(CurrencyRequest request, Wallet wallet, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
-        var mode = request.noq;
+        var mode = request.Mode;
         return new ValueTask<bool?>(mode == ApiMode.wiz || mode == ApiMode.wiv || mode == ApiMode.wix || mode == ApiMode.wiy || mode == ApiMode.wiu);
     }
 
