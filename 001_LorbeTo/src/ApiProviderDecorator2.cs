@@ -104,14 +104,14 @@ internal sealed partial class ApiProviderDecorator2 : IApiHandlerDecorator<ApiCa
     public ValueTask<bool?> TryInvoke(FlagRequest request, ApiCallContext owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         // For this one feature a live handle is enough, whatever DecoratedFlags contains.
-        if (request.nxs == ApiFeature2.kyh)
+        if (request.Features == ApiFeature2.kyh)
         {
             var target = GetTarget();
             if (!target.IsEmpty && !target.Target.IsDisposed)
                 return new ValueTask<bool?>(true);
         }
 
-        if (HasActiveTarget(request.nxs))
+        if (HasActiveTarget(request.Features))
             return new ValueTask<bool?>(true);
 
         return default;

@@ -14,7 +14,7 @@ using Singulink.Numerics;
 
 /// <summary>
 /// The request of ApplicationExtensions.TryGetFlag. On the security service (CommandHost) the same
-/// request asks whether the secrets of the given features are available (Features, read as nxs).
+/// request asks whether the secrets of the given features are available (Features).
 /// </summary>
 internal sealed class FlagRequest : IAsyncApiRequest<BalanceService, FlagRequest, bool>, IBoolAsyncApiRequest<CommandHost, FlagRequest>
 {
@@ -33,8 +33,6 @@ internal sealed class FlagRequest : IAsyncApiRequest<BalanceService, FlagRequest
     }
 
     public EnumFlags<ApiFeature2> Features { get; }
-
-    public EnumFlags<ApiFeature2> nxs => Features;
 
     public ComponentTarget Target { get; }
 

@@ -70,7 +70,7 @@ internal sealed partial class LegacyWalletMigrator : IApiHandlerComponent<ApiCal
 
     public ValueTask<bool?> TryInvoke(FlagRequest request, ApiCallContext context, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
-        if (!request.nxs.HasFlag(ApiFeature2.kyg))
+        if (!request.Features.HasFlag(ApiFeature2.kyg))
             return default;
 
         return new ValueTask<bool?>(NativeCoreUtils.PreferenceContains(null, "bsaz") && NativeCryptoUtils.ContainsKey("F_f"));
