@@ -43,6 +43,6 @@ internal sealed class ChainInfo2 : CryptoCurrency
     /// </summary>
     public ItemDescriptor ToConfig(string source)
     {
-        return new ItemDescriptor(source, Id, Symbol, GetDecimals(), Name, (string)Icon.bjup, Priority, Flags.Value(), Address);
+        return new ItemDescriptor(source, Id, Symbol, GetDecimals(), Name, (string)Icon.Url, Priority, Flags.Value(), Address);
     }
 }

@@ -18,8 +18,6 @@ internal readonly struct IconSource : IEquatable<IconSource>
     }
 
     /// <summary>The source that the icon is drawn from.</summary>
-    public object? bjup => _source;
-
     public object? Url => _source;
 
     public bool IsInitialized => _source != null;

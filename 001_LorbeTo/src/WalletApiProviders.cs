@@ -113,14 +113,14 @@ internal sealed partial class CryptoCurrencyApiComponent : IHasPriority, IApiHan
     {
         // GetOrAddValueRef overwrites, so a duplicate key replaces the earlier entry instead of
         // throwing.
-        currencies.GetOrAddValueRef(new ItemKey(id, network)) = new CryptoCurrency(network, id, symbol, name, decimals, (string)network.Icon.bjup,
+        currencies.GetOrAddValueRef(new ItemKey(id, network)) = new CryptoCurrency(network, id, symbol, name, decimals, (string)network.Icon.Url,
             network.Priority, ItemFlags.oiq | flags);
     }
 
     private static void AddToken(ref DictionarySlim<ItemKey, Coin> currencies, AssetKinds network, string id, string contractAddress, string symbol, string name,
         int decimals, EnumFlags<ItemFlags> flags)
     {
-        currencies.GetOrAddValueRef(new ItemKey(id, network)) = new ChainInfo2(network, id, contractAddress, symbol, name, decimals, (string)network.Icon.bjup,
+        currencies.GetOrAddValueRef(new ItemKey(id, network)) = new ChainInfo2(network, id, contractAddress, symbol, name, decimals, (string)network.Icon.Url,
             network.Priority, ItemFlags.oiq | flags);
     }
 }
