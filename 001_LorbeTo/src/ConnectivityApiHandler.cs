@@ -210,7 +210,7 @@ internal sealed class ConnectivityApiHandler : IApiHandlerComponent<IDordelixApp
     {
         if (chainInfo == null || !chainInfo.yne.yom.HasValue)
             return (null, null);
-        Network2 network = await ApiClient.fjv(IDordelixService<ApiContext>.Instance, chainInfo.yne.yom.Value.hjt, null, cancellationToken).ConfigureAwait(false);
+        Network2 network = await ApiClient.fjv(IDordelixService<ApiContext>.Instance, chainInfo.yne.yom.Value.Scope, null, cancellationToken).ConfigureAwait(false);
         return (network, chainInfo);
     }
 
@@ -222,9 +222,9 @@ internal sealed class ConnectivityApiHandler : IApiHandlerComponent<IDordelixApp
     {
         foreach (ChainInfo.TransferOptions option in chainInfo?.ynd ?? Array.Empty<ChainInfo.TransferOptions>())
         {
-            if (option.yoh && option.yod.hjt == ((IHasId<string>)request.ypl).Id)
+            if (option.yoh && option.yod.Scope == ((IHasId<string>)request.ypl).Id)
             {
-                Network2 network = await ApiClient.fjw(IDordelixService<ApiContext>.Instance, option.yoe.hjt, null, cancellationToken).ConfigureAwait(false);
+                Network2 network = await ApiClient.fjw(IDordelixService<ApiContext>.Instance, option.yoe.Scope, null, cancellationToken).ConfigureAwait(false);
                 return (network, chainInfo);
             }
         }

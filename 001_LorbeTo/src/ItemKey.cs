@@ -20,14 +20,8 @@ internal readonly partial struct ItemKey : IEquatable<ItemKey>
 
     public string Scope { get; }
 
-    /// <summary>The item's own id (Value).</summary>
-    public string hjs => Value;
-
     /// <summary>The item's own id (Value), as the activity history reads it.</summary>
     public string Id => Value;
-
-    /// <summary>The scope (Scope).</summary>
-    public string hjt => Scope;
 
     public bool IsEmpty => Value == null;
 

@@ -10,7 +10,7 @@ internal sealed class NetworkIdRequest : ApiRequestBase2, IApiRequestBase, IAsyn
     /// <summary>
     /// Takes the network and the key's pool part from the asset.
     /// </summary>
-    public NetworkIdRequest(ApiAsset asset) : this(asset.Network, asset.Id.hjs)
+    public NetworkIdRequest(ApiAsset asset) : this(asset.Network, asset.Id.Value)
     {
     }
 

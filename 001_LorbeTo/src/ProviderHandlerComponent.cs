@@ -40,7 +40,7 @@ internal sealed partial class ProviderHandlerComponent : IApiHandlerComponent<Ap
         // These two kinds become a CryptoCurrency built field by field from provider data, with
         // raw flags cast to item flags.
         if (ApiRequestChecks.IsMainNetwork(walletType) || ApiRequestChecks.IsTestNetwork(walletType))
-            return new ValueTask<Coin>(new CryptoCurrency(walletType, walletConnectInfo.gko.hjs, walletConnectInfo.gkp, walletConnectInfo.gkr, walletConnectInfo.gkq, walletConnectInfo.gks, walletConnectInfo.gkt, new EnumFlags<ItemFlags>((long)walletConnectInfo.gku)));
+            return new ValueTask<Coin>(new CryptoCurrency(walletType, walletConnectInfo.gko.Value, walletConnectInfo.gkp, walletConnectInfo.gkr, walletConnectInfo.gkq, walletConnectInfo.gks, walletConnectInfo.gkt, new EnumFlags<ItemFlags>((long)walletConnectInfo.gku)));
 
         if (ApiRequestChecks.IsSupportedNetwork(walletType))
             return new ValueTask<Coin>(ChainInfo2.FromConfig(walletType, walletConnectInfo));

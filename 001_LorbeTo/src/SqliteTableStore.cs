@@ -27,15 +27,15 @@ internal sealed class SqliteTableStore : Table, CacheNumber, IStoreComponent, IH
         // The key's existing rows are handled first, inside the same scope, so the inserts that
         // follow replace them as one unit.
         existsStatement.Reset();
-        existsStatement.Bind(key.hjs, "@a");
-        existsStatement.Bind(key.hjt, "@n");
+        existsStatement.Bind(key.Value, "@a");
+        existsStatement.Bind(key.Scope, "@n");
         existsStatement.Execute();
         foreach (var item in items)
         {
             insertStatement.Reset();
-            insertStatement.Bind(key.hjs, "@a");
-            insertStatement.Bind(key.hjt, "@n");
-            insertStatement.Bind(item.wxs.hjs, "@c");
+            insertStatement.Bind(key.Value, "@a");
+            insertStatement.Bind(key.Scope, "@n");
+            insertStatement.Bind(item.wxs.Value, "@c");
             insertStatement.Bind(item.wxt, "@b");
             insertStatement.Bind(item.wxu, "@d");
             insertStatement.Bind(item.wxv, "@p");
@@ -52,8 +52,8 @@ internal sealed class SqliteTableStore : Table, CacheNumber, IStoreComponent, IH
         await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
         using var lockToken = Connection.Lock();
         existsStatement.Reset();
-        existsStatement.Bind(key.hjs, "@a");
-        existsStatement.Bind(key.hjt, "@n");
+        existsStatement.Bind(key.Value, "@a");
+        existsStatement.Bind(key.Scope, "@n");
         return existsStatement.Execute() != 0;
     }
 
@@ -65,11 +65,11 @@ internal sealed class SqliteTableStore : Table, CacheNumber, IStoreComponent, IH
         {
             using var lockToken = Connection.Lock();
             selectStatement.Reset();
-            selectStatement.Bind(key.hjs, "@a");
-            selectStatement.Bind(key.hjt, "@n");
+            selectStatement.Bind(key.Value, "@a");
+            selectStatement.Bind(key.Scope, "@n");
             using var row = selectStatement.Query();
             while (row.Read())
-                items.Add(new StoredItem(new ItemKey(row.GetString(0), key.hjt), row.GetInt32(1), row.GetBytes(3), row.GetNullableInt64(2).GetValueOrDefault()));
+                items.Add(new StoredItem(new ItemKey(row.GetString(0), key.Scope), row.GetInt32(1), row.GetBytes(3), row.GetNullableInt64(2).GetValueOrDefault()));
             return items;
         }
         catch
