@@ -35,7 +35,7 @@ internal sealed class EthSigningApiHandler : CryptoApiHandler, IApiHandlerCompon
         var isSealed = request.MessageType == ApiMessageType.Sealed;
         // The buffer is sized by the first call, so the second call writes exactly that many
         // bytes.
-        var hash = new byte[HashHelper.bjkm(request.Message.Span, isSealed)];
+        var hash = new byte[HashHelper.GetHashSize(request.Message.Span, isSealed)];
         HashHelper.ComputeHash(request.Message.Span, isSealed, hash);
         var signature = await SamsungSdkUtils.SignEthMessageAsync(hash, owner.__n3e394a7c07d0485b49a16eab().DevicePath, cancellationToken).ConfigureAwait(false);
         return new ApiResponse4(PooledArray.Unpooled(signature), ApiConstants.bgvk);

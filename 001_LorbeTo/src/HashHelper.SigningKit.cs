@@ -2,13 +2,13 @@ using System.Numerics;
 
 /// <summary>
 /// The hashes and encodings EthSigningApiHandler hands the device's signing kit: a message's hash
-/// (bjkm its size, ComputeHash the hash) and a typed (EIP-1559) transaction
+/// (GetHashSize its size, ComputeHash the hash) and a typed (EIP-1559) transaction
 /// without its signature: 0x02 and the RLP list of chain id, nonce, both fees, gas limit,
 /// recipient, value, data and an empty access list.
 /// </summary>
 internal static partial class HashHelper
 {
-    public static int bjkm(ReadOnlySpan<byte> message, bool prefixed) => 32;
+    public static int GetHashSize(ReadOnlySpan<byte> message, bool prefixed) => 32;
 
     /// <summary>The transaction's encoding; typed puts the transaction type (2) before the RLP list.</summary>
     public static ReadOnlySpan<byte> bjkh(BigInteger chainId, BigInteger nonce, BigInteger maxPriorityFee, BigInteger maxFee, BigInteger gasLimit, string to,
