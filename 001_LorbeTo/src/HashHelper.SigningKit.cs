@@ -11,7 +11,7 @@ internal static partial class HashHelper
     public static int GetHashSize(ReadOnlySpan<byte> message, bool prefixed) => 32;
 
     /// <summary>The transaction's encoding; typed puts the transaction type (2) before the RLP list.</summary>
-    public static ReadOnlySpan<byte> bjkh(BigInteger chainId, BigInteger nonce, BigInteger maxPriorityFee, BigInteger maxFee, BigInteger gasLimit, string to,
+    public static ReadOnlySpan<byte> EncodeTransaction(BigInteger chainId, BigInteger nonce, BigInteger maxPriorityFee, BigInteger maxFee, BigInteger gasLimit, string to,
         BigInteger value, ReadOnlySpan<byte> data, bool typed)
     {
         var fields = new List<byte[]>
@@ -42,10 +42,10 @@ internal static partial class HashHelper
     /// The typed transaction the signer takes: the encoding made before when one is given, else made
     /// now; length is its size.
     /// </summary>
-    public static ReadOnlySpan<byte> bjki(BigInteger chainId, BigInteger nonce, BigInteger maxPriorityFee, BigInteger maxFee, BigInteger gasLimit, string to,
+    public static ReadOnlySpan<byte> GetUnsignedTransaction(BigInteger chainId, BigInteger nonce, BigInteger maxPriorityFee, BigInteger maxFee, BigInteger gasLimit, string to,
         BigInteger value, ReadOnlySpan<byte> data, ReadOnlySpan<byte> encoded, out int length)
     {
-        var transaction = encoded.IsEmpty ? bjkh(chainId, nonce, maxPriorityFee, maxFee, gasLimit, to, value, data, true) : encoded;
+        var transaction = encoded.IsEmpty ? EncodeTransaction(chainId, nonce, maxPriorityFee, maxFee, gasLimit, to, value, data, true) : encoded;
         length = transaction.Length;
         return transaction;
     }
