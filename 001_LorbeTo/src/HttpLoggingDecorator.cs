@@ -63,7 +63,7 @@ internal sealed class HttpLoggingDecorator : IApiHandlerDecorator<ApiOwner, ApiR
     {
         // Sensitive header values become "***"; other headers log each value, joined with commas,
         // after the name.
-        return $"HTTP-Headers:{message.Id}/{baseAddress} - {string.Join(";", message.bktd.Select(x => $"{x.Key} - {string.Join(",", IsSensitiveHeader(x.Key) ? "***" : x.Value)}"))}";
+        return $"HTTP-Headers:{message.Id}/{baseAddress} - {string.Join(";", message.ReadOnlyHeaders.Select(x => $"{x.Key} - {string.Join(",", IsSensitiveHeader(x.Key) ? "***" : x.Value)}"))}";
     }
 
     private static bool IsSensitiveHeader(string? name)

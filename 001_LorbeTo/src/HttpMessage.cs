@@ -23,7 +23,7 @@ internal abstract class HttpMessage : IDisposable
 
     public ref DictionarySlim<string, string> Headers => ref _headers;
 
-    public IReadOnlyDictionary<string, string> bktd => _headers;
+    public IReadOnlyDictionary<string, string> ReadOnlyHeaders => _headers;
 
     public virtual bool HasBody => _body is { Length: > 0 };
 
