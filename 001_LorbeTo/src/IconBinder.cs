@@ -26,13 +26,6 @@ internal static partial class IconBinder
     public static void SetIcon(View view, IconSource? icon, bool flag) => SetIcon(view, icon, null, flag);
 
     /// <summary>
-    /// Another name of SetIcon the bindings call.
-    /// </summary>
-    public static void ufm(View view, IconSource? icon, IconLoadOptions? options, bool flag) => SetIcon(view, icon, options, flag);
-
-    public static void ufm(View view, IconSource? icon, bool flag) => SetIcon(view, icon, null, flag);
-
-    /// <summary>
     /// The status icon of a transfer ("@$this.SetTransferStatusIcon(Status)").
     /// </summary>
     public static void ufw(View view, StatusKind status) => view.AttachedValues().Set("TransferStatusIcon", status);

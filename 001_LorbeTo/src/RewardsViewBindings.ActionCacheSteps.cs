@@ -33,7 +33,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewValue4(View view, IconSource? source)
         {
-            IconBinder.ufm(view, source, null, false);
+            IconBinder.SetIcon(view, source, null, false);
         }
 
         internal void WeakBindingStep5(IBindingBuilderContext context)
@@ -48,7 +48,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewValue7(View view, IconSource? source)
         {
-            IconBinder.ufm(view, source, null, false);
+            IconBinder.SetIcon(view, source, null, false);
         }
 
         internal void OptionalWeakBindingStep8(IBindingBuilderContext context)
@@ -63,7 +63,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewValue10(View view, IconSource? source)
         {
-            IconBinder.ufm(view, source, null, false);
+            IconBinder.SetIcon(view, source, null, false);
         }
 
         internal void OptionalWeakBindingStep11(IBindingBuilderContext context)
@@ -193,7 +193,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewValue36(View view, IconSource? source)
         {
-            IconBinder.ufm(view, source, null, false);
+            IconBinder.SetIcon(view, source, null, false);
         }
 
         internal void WeakBindingStep37(IBindingBuilderContext context)
@@ -338,7 +338,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewValueTrue65(View view, IconSource source)
         {
-            IconBinder.ufm(view, source, true);
+            IconBinder.SetIcon(view, source, true);
         }
 
         internal void WeakBindingStep66(IBindingBuilderContext context)
@@ -453,7 +453,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewValueTrue88(View view, IconSource source)
         {
-            IconBinder.ufm(view, source, true);
+            IconBinder.SetIcon(view, source, true);
         }
 
         internal void WeakBindingStep89(IBindingBuilderContext context)
@@ -498,7 +498,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewValueFalse97(View view, IconSource source)
         {
-            IconBinder.ufm(view, source, false);
+            IconBinder.SetIcon(view, source, false);
         }
 
         internal void WeakBindingStep98(IBindingBuilderContext context)
@@ -753,7 +753,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewValueNull148(View view, IconSource source)
         {
-            IconBinder.ufm(view, source, null, false);
+            IconBinder.SetIcon(view, source, null, false);
         }
 
         internal void WeakBindingStep149(IBindingBuilderContext context)
@@ -798,7 +798,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewValueNull155(View view, IconSource source)
         {
-            IconBinder.ufm(view, source, null, false);
+            IconBinder.SetIcon(view, source, null, false);
         }
 
         internal void WeakBindingStep156(IBindingBuilderContext context)

@@ -28,7 +28,7 @@ internal sealed partial class RewardsViewBindings
         var dataContext = Bind.DataContext<ListItemViewModel>();
         return view
             .Bind(ViewTargetBinding143 ??= v => v)
-            .ToAction(dataContext, azys ??= m => m.DataContext.Icon, (to, by) => IconBinder.ufm(to, by, true), b => b.Weak(true), true, null)
+            .ToAction(dataContext, azys ??= m => m.DataContext.Icon, (to, by) => IconBinder.SetIcon(to, by, true), b => b.Weak(true), true, null)
             .Binding;
     }
 

@@ -141,7 +141,7 @@ internal sealed partial class RewardsViewBindings
         {
             // Called with the view and each new Icon value. The remaining arguments are fixed for
             // every call from this binding.
-            global::IconBinder.ufm(iconView, icon, null, false);
+            global::IconBinder.SetIcon(iconView, icon, null, false);
             return;
         }), RewardsViewBindings.ActionCache.bdge ?? (RewardsViewBindings.ActionCache.bdge = new global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>(RewardsViewBindings.ActionCache.Instance.OptionalWeakBindingStep161)), true, null).Binding;
     }
