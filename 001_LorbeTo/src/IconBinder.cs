@@ -28,7 +28,7 @@ internal static partial class IconBinder
     /// <summary>
     /// The status icon of a transfer ("@$this.SetTransferStatusIcon(Status)").
     /// </summary>
-    public static void ufw(View view, StatusKind status) => view.AttachedValues().Set("TransferStatusIcon", status);
+    public static void SetTransferStatusIcon(View view, StatusKind status) => view.AttachedValues().Set("TransferStatusIcon", status);
 
     /// <summary>
     /// The text colour of a heading that tells a pending or a warning activity

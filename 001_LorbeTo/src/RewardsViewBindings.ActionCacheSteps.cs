@@ -143,7 +143,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewItem26(View view, StatusKind status)
         {
-            IconBinder.ufw(view, status);
+            IconBinder.SetTransferStatusIcon(view, status);
         }
 
         internal void WeakBindingStep27(IBindingBuilderContext context)

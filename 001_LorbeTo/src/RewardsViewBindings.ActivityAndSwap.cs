@@ -123,11 +123,11 @@ internal sealed partial class RewardsViewBindings {
         VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel> @do = VelvoTix.Bindings.Bind.DataContext<global::ListItemModel>();
         // The target expression is the view itself (v => v), so no view member is written
         // directly. The delegate receives the view together with the row's Status and hands both
-        // to IconBinder.ufw.
+        // to IconBinder.SetTransferStatusIcon.
         return VelvoTix.Extensions.BindingBuilderExtensions.ToAction<global::Android.Views.View, VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, global::Android.Views.View, global::StatusKind>(VelvoTix.Extensions.BindingBuilderExtensions.Bind<global::Android.Views.View, global::Android.Views.View>(id, ViewTargetBinding023 ?? (ViewTargetBinding023 = (global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>)(v => v))), @do, (global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, global::StatusKind>>)(ContextMemberBinding022 ?? (ContextMemberBinding022 = (global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListItemModel>, global::StatusKind>>)(m => m.DataContext.Status))), new global::System.Action<global::Android.Views.View, global::StatusKind>(
             delegate(global::Android.Views.View @if, global::StatusKind by) {
                 // The cast does not change the value, because by is already a StatusKind.
-                global::IconBinder.ufw(@if, (global::StatusKind)by);
+                global::IconBinder.SetTransferStatusIcon(@if, (global::StatusKind)by);
                 return;
             }), RewardsViewBindings.ActionCache.BuilderStep018 ?? (RewardsViewBindings.ActionCache.BuilderStep018 = (global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>)RewardsViewBindings.ActionCache.Instance.WeakBindingStep19), true, (VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext)null).Binding;
     }
@@ -250,7 +250,7 @@ internal sealed partial class RewardsViewBindings {
         VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel> by = VelvoTix.Bindings.Bind.DataContext<global::ListModel>();
         // This has the same shape as BindListStatusAction's item counterpart,
         // BindItemStatusAction. Here, though, the status goes through the cached ApplyViewItem26
-        // delegate instead of an inline call to IconBinder.ufw. Only the view and the Status value
+        // delegate instead of an inline call to IconBinder.SetTransferStatusIcon. Only the view and the Status value
         // reach it.
         return VelvoTix.Extensions.BindingBuilderExtensions.ToAction<global::Android.Views.View, VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::Android.Views.View, global::StatusKind>(VelvoTix.Extensions.BindingBuilderExtensions.Bind<global::Android.Views.View, global::Android.Views.View>(id, ViewTargetBinding043 ?? (ViewTargetBinding043 = (global::System.Linq.Expressions.Expression<global::System.Func<global::Android.Views.View, global::Android.Views.View>>)(v => v))), by, (global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::StatusKind>>)(ContextMemberBinding042 ?? (ContextMemberBinding042 = (global::System.Linq.Expressions.Expression<global::System.Func<VelvoTix.Bindings.Interfaces.IDataContextBindingExtension<global::ListModel>, global::StatusKind>>)(m => m.DataContext.Status))), RewardsViewBindings.ActionCache.ViewStep006 ?? (RewardsViewBindings.ActionCache.ViewStep006 = (global::System.Action<global::Android.Views.View, global::StatusKind>)RewardsViewBindings.ActionCache.Instance.ApplyViewItem26), RewardsViewBindings.ActionCache.BuilderStep028 ?? (RewardsViewBindings.ActionCache.BuilderStep028 = (global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>)RewardsViewBindings.ActionCache.Instance.WeakBindingStep27), true, (VelvoTix.Metadata.Interfaces.IReadOnlyMetadataContext)null).Binding;
     }
