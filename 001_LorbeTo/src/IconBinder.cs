@@ -34,7 +34,7 @@ internal static partial class IconBinder
     /// The text colour of a heading that tells a pending or a warning activity
     /// ("@$this.SetWarnTextColorTextHeading(IsPending, IsWarning)").
     /// </summary>
-    public static void ufx(View view, bool isPending, bool isWarning)
+    public static void SetWarnTextColorTextHeading(View view, bool isPending, bool isWarning)
     {
         var values = view.AttachedValues();
         values.Set("IsPending", isPending);

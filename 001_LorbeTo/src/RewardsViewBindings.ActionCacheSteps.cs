@@ -113,7 +113,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewFlags20(View view, bool first, bool second)
         {
-            IconBinder.ufx(view, first, second);
+            IconBinder.SetWarnTextColorTextHeading(view, first, second);
         }
 
         internal void WeakBindingStep21(IBindingBuilderContext context)
@@ -158,7 +158,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewFlags29(View view, bool first, bool second)
         {
-            IconBinder.ufx(view, first, second);
+            IconBinder.SetWarnTextColorTextHeading(view, first, second);
         }
 
         internal void WeakBindingStep30(IBindingBuilderContext context)
@@ -258,7 +258,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewFlags49(View view, bool first, bool second)
         {
-            IconBinder.ufx(view, first, second);
+            IconBinder.SetWarnTextColorTextHeading(view, first, second);
         }
 
         internal void WeakBindingStep50(IBindingBuilderContext context)
@@ -643,7 +643,7 @@ internal sealed partial class RewardsViewBindings
 
         internal void ApplyViewFlags126(View view, bool first, bool second)
         {
-            IconBinder.ufx(view, first, second);
+            IconBinder.SetWarnTextColorTextHeading(view, first, second);
         }
 
         internal void WeakBindingStep127(IBindingBuilderContext context)
