@@ -156,7 +156,7 @@ internal static partial class IconBinder
     /// <summary>
     /// Whether the view's content sits at the top centre ("@$this.SetTopCenterGravity(IsSingleCoin)").
     /// </summary>
-    public static void ufs(View view, bool topCenter) => view.AttachedValues().Set("TopCenterGravity", topCenter);
+    public static void SetTopCenterGravity(View view, bool topCenter) => view.AttachedValues().Set("TopCenterGravity", topCenter);
 
     /// <summary>
     /// Whether an input view draws no outline ("@$this.HideStroke(HideStroke)").

@@ -309,8 +309,8 @@ internal sealed partial class RewardsViewBindings
     }
 
     /// <summary>
-    /// Passes IsSingleCoin to IconBinder.ufs together with the view. The view itself is the target,
-    /// so ufs receives both values.
+    /// Passes IsSingleCoin to IconBinder.SetTopCenterGravity together with the view. The view itself is the target,
+    /// so SetTopCenterGravity receives both values.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
     private global::VelvoTix.Bindings.Interfaces.IBinding BindSingleCoinAction(object target)
@@ -326,7 +326,7 @@ internal sealed partial class RewardsViewBindings
         targetView, bool isSingleCoin) => 
         {
             // Called with the view and each new IsSingleCoin value.
-            global::IconBinder.ufs(targetView, isSingleCoin);
+            global::IconBinder.SetTopCenterGravity(targetView, isSingleCoin);
             return;
         }), new global::System.Action<VelvoTix.Bindings.Interfaces.IBindingBuilderContext>(static (global::VelvoTix.Bindings.Interfaces.IBindingBuilderContext builder) => 
         {
@@ -336,7 +336,7 @@ internal sealed partial class RewardsViewBindings
     }
 
     /// <summary>
-    /// Visibility follows IsSingleCoin, the same flag BindSingleCoinAction passes to ufs, so both
+    /// Visibility follows IsSingleCoin, the same flag BindSingleCoinAction passes to SetTopCenterGravity, so both
     /// react to one property.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
