@@ -90,8 +90,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<BalanceMigrationHandler.ChainAddressesCollection>> ChainAddressesRequest => GetTypeInfo<JsonContainer<BalanceMigrationHandler.ChainAddressesCollection>>();
 
-    public JsonTypeInfo<JsonContainer<AccountResult>> blxp => AccountResultContainer;
-
     public JsonTypeInfo<JsonContainer<TokenBalanceComponent.AssetKey>> AssetKeyContainer => GetTypeInfo<JsonContainer<TokenBalanceComponent.AssetKey>>();
 
     // The wallet, session, staking and claim handlers.
@@ -105,9 +103,6 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<SessionApiProvider2.SessionBody>> SessionBodyContainer => GetTypeInfo<JsonContainer<SessionApiProvider2.SessionBody>>();
 
-    /// <summary>JsonContainerWalletAddressResult under the name the wallet-address handler reads it by.</summary>
-    public JsonTypeInfo<JsonContainer<WalletAddressResult>> blxu => JsonContainerWalletAddressResult;
-
     public JsonTypeInfo<JsonContainer<PoolApiProvider.PoolIdDto>> JsonContainerPoolIdDto => GetTypeInfo<JsonContainer<PoolApiProvider.PoolIdDto>>();
 
     // The staking, offer and pool handlers.
@@ -115,15 +110,9 @@ internal sealed partial class JsonContexts
 
     public JsonTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>> PoolOfferPayloadContainer => GetTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>>();
 
-    /// <summary>PoolOfferPayloadContainer under the name the pool offers component reads it by.</summary>
-    public JsonTypeInfo<JsonContainer<PoolOffersApiComponent.PoolOfferPayload>> blzd => PoolOfferPayloadContainer;
-
     public JsonTypeInfo<JsonContainer<CoinRewardsProvider.AddressesResponse>> AddressesContainer => GetTypeInfo<JsonContainer<CoinRewardsProvider.AddressesResponse>>();
 
     public JsonTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>> RewardsQueryContainer => GetTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>>();
-
-    /// <summary>RewardsQueryContainer under the name the rewards handler reads it by.</summary>
-    public JsonTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>> blyv => RewardsQueryContainer;
 
     public JsonTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>> JsonContainerStakingPoolsRequestData => GetTypeInfo<JsonContainer<StakingPoolsProvider.StakingPoolsRequestData>>();
 
@@ -153,13 +142,6 @@ internal sealed partial class JsonContexts
 
     // The diagnostics report (DiagnosticsApiHandler).
     public JsonTypeInfo<JsonContainer<DiagnosticsApiHandler.DiagnosticsReport>> DiagnosticsReportContainer => GetTypeInfo<JsonContainer<DiagnosticsApiHandler.DiagnosticsReport>>();
-
-    // The entries the beam and transaction-hash queries read under their own names.
-    /// <summary>The GetBeam query's variables (BeamQueryHandler).</summary>
-    public System.Text.Json.Serialization.Metadata.JsonTypeInfo<JsonContainer<BeamQueryHandler.BeamQuery>> blyp => BeamQueryContainer;
-
-    /// <summary>The transaction-hashes query's variables (TransactionHashesHandler).</summary>
-    public System.Text.Json.Serialization.Metadata.JsonTypeInfo<JsonContainer<TransactionHashesHandler.TransactionsResponse>> blxb => TransactionsResponseContainer;
 
     // The activity history (TransactionApiHandler2): a page's GraphQL variables, and the page it answers.
     public JsonTypeInfo<JsonContainer<TransactionApiHandler2.TransactionRequest2>> TransactionRequestContainer => GetTypeInfo<JsonContainer<TransactionApiHandler2.TransactionRequest2>>();

@@ -400,7 +400,7 @@ internal sealed class AssetBalanceHandler : IApiHandlerComponent<ApiOwner>, IApi
     public WalletAddressResult CreateAssetRequestPayload(NetworkRawRequest request, out string endpoint, out JsonTypeInfo<JsonContainer<WalletAddressResult>> bodyInfo, out JsonTypeInfo<ApiResponse3<ApiResult4<FeeEstimateInfo>>> resultInfo, ref EnumFlags<ApiFlags> metadataFlags)
     {
         endpoint = request.Network.__n56cbc70c20d7b3de03fea912().bkrk;
-        bodyInfo = JsonContexts.baac().blxu;
+        bodyInfo = JsonContexts.baac().JsonContainerWalletAddressResult;
         resultInfo = JsonTypeRegistry.aeqo().blhy;
         return new WalletAddressResult(request.GetPayload());
     }
