@@ -136,7 +136,7 @@ internal sealed partial class JsonContexts
     // The chain address, token and project asset handlers (ChainAddressApiHandler, TokenApiComponent, ProjectAssetsApiHandler).
     public JsonTypeInfo<JsonContainer<ChainAddressApiHandler.DomainQuery>> DomainQueryContainer => GetTypeInfo<JsonContainer<ChainAddressApiHandler.DomainQuery>>();
 
-    public JsonTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>> blxo => GetTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>>();
+    public JsonTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>> TokenQueryContainer => GetTypeInfo<JsonContainer<TokenApiComponent.TokenQuery>>();
 
     public JsonTypeInfo<JsonContainer<ProjectAssetsApiHandler.ProjectSubmission>> ProjectSubmission => GetTypeInfo<JsonContainer<ProjectAssetsApiHandler.ProjectSubmission>>();
 
