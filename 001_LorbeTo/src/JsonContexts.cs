@@ -72,8 +72,6 @@ internal sealed partial class JsonContexts
 
     public static JsonContexts Default() => GetDefault();
 
-    public static JsonContexts baac() => GetDefault();
-
     /// <summary>The options the contexts' metadata is resolved with.</summary>
     public JsonSerializerOptions SerializerOptions => _options;
 

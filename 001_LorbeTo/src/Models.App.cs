@@ -70,7 +70,7 @@ internal sealed class TokenApiComponent : IApiHandlerComponent<ApiOwner>, ISuppo
     {
         // The method name is a fixed identifier string and must match what the server expects.
         method = "5dfc36b1-900a-47e1-823d-9c96c9b05f5d";
-        requestTypeInfo = JsonContexts.baac().TokenQueryContainer;
+        requestTypeInfo = JsonContexts.GetDefault().TokenQueryContainer;
         responseTypeInfo = JsonTypeRegistry.aeqo().blho;
         long collectionId = long.Parse(request.GetTitle());
         bool allTokens = request.IsEnabled();

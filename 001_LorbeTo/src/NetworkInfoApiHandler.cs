@@ -54,7 +54,7 @@ internal sealed class NetworkInfoApiHandler : IApiHandlerComponent<ApiOwner>, IA
         // The request path comes from the network, and the request body holds only the address
         // string.
         path = request.Network.__n56cbc70c20d7b3de03fea912().bkrl;
-        requestTypeInfo = JsonContexts.baac().AccountResultContainer;
+        requestTypeInfo = JsonContexts.GetDefault().AccountResultContainer;
         responseTypeInfo = JsonTypeRegistry.aeqo().blhx;
         return new AccountResult(request.Address.Value);
     }

@@ -70,7 +70,7 @@ internal sealed class PoolOffersApiComponent : IApiHandlerComponent<ApiOwner>, I
     {
         // Fixed identifier used for every pool offer request.
         requestId = "4e68442a-2e2f-4578-907d-1361c8896cf0";
-        requestTypeInfo = JsonContexts.baac().PoolOfferPayloadContainer;
+        requestTypeInfo = JsonContexts.GetDefault().PoolOfferPayloadContainer;
         responseTypeInfo = JsonTypeRegistry.aeqo().bljs;
 
         return new PoolOfferPayload(

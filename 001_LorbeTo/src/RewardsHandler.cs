@@ -42,7 +42,7 @@ internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerCompon
     public RewardsHandler.RewardsQuery CreateRewardsQuery(AddressListRequest4 context, out string path, out System.Text.Json.Serialization.Metadata.JsonTypeInfo<JsonContainer<RewardsHandler.RewardsQuery>> requestTypeInfo, out System.Text.Json.Serialization.Metadata.JsonTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>> responseTypeInfo, ref VelvoTix.Enums.EnumFlags<ApiFlags> flags)
     {
         path = "fd15e32f-d45a-43b5-9ffc-dea314b40b04";
-        requestTypeInfo = JsonContexts.baac().RewardsQueryContainer;
+        requestTypeInfo = JsonContexts.GetDefault().RewardsQueryContainer;
         responseTypeInfo = JsonTypeRegistry.aeqo().bljk;
         // Each address is reduced to one string field, so the body holds exactly one entry per
         // address, in list order.

@@ -58,7 +58,7 @@ internal sealed class TokenListHandler : IApiHandlerComponent<ApiOwner>, IApiPro
     public TokenListRequest CreateRequestPayload(NetworkRequest8 request, out string endpoint, out JsonTypeInfo<JsonContainer<TokenListRequest>> bodyInfo, out JsonTypeInfo<ApiResponse3<ApiResult4<TokenInfo[]>>> resultInfo, ref EnumFlags<ApiFlags> metadataFlags)
     {
         endpoint = "2674b09d-9c2b-4541-a915-cb565938171e";
-        bodyInfo = JsonContexts.baac().blxc;
+        bodyInfo = JsonContexts.GetDefault().blxc;
         resultInfo = JsonTypeRegistry.aeqo().blif;
         return new TokenListRequest(request.Tag);
     }
@@ -400,7 +400,7 @@ internal sealed class AssetBalanceHandler : IApiHandlerComponent<ApiOwner>, IApi
     public WalletAddressResult CreateAssetRequestPayload(NetworkRawRequest request, out string endpoint, out JsonTypeInfo<JsonContainer<WalletAddressResult>> bodyInfo, out JsonTypeInfo<ApiResponse3<ApiResult4<FeeEstimateInfo>>> resultInfo, ref EnumFlags<ApiFlags> metadataFlags)
     {
         endpoint = request.Network.__n56cbc70c20d7b3de03fea912().bkrk;
-        bodyInfo = JsonContexts.baac().JsonContainerWalletAddressResult;
+        bodyInfo = JsonContexts.GetDefault().JsonContainerWalletAddressResult;
         resultInfo = JsonTypeRegistry.aeqo().blhy;
         return new WalletAddressResult(request.GetPayload());
     }
