@@ -104,8 +104,6 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<NetworkInfoApiHandler.ChainParameters>>> ChainParametersResponse => GetTypeInfo<ApiResponse3<ApiResult4<NetworkInfoApiHandler.ChainParameters>>>();
 
-    public JsonTypeInfo<ApiResponse3<ApiResult4<NetworkInfoApiHandler.ChainParameters>>> blhx => ChainParametersResponse;
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<TokenProviderComponent.TokenDescriptor>>> TokenDescriptorResponse => GetTypeInfo<ApiResponse3<ApiResult4<TokenProviderComponent.TokenDescriptor>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<TokenBalanceComponent.StakingInfo>>> StakingInfoResponse => GetTypeInfo<ApiResponse3<ApiResult4<TokenBalanceComponent.StakingInfo>>>();
@@ -123,23 +121,14 @@ internal sealed partial class JsonTypeRegistry
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider2.RequestItemBody[]>>> RequestItemBodiesResponse => GetTypeInfo<ApiResponse3<ApiResult4<SessionApiProvider2.RequestItemBody[]>>>();
 
-    /// <summary>WalletAddressDataResponse under the name the wallet-address handler reads it by.</summary>
-    public JsonTypeInfo<ApiResponse3<ApiResult4<WalletAddressData>>> blip => WalletAddressDataResponse;
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<PoolApiProvider.RatePoolDto>>> ApiResponse3ApiResult4RatePoolDto => GetTypeInfo<ApiResponse3<ApiResult4<PoolApiProvider.RatePoolDto>>>();
 
     // The staking, offer and pool handlers.
     public JsonTypeInfo<ApiResponse3<ApiResult4<PoolOffersApiComponent.RateListResponse>>> RateListResponse => GetTypeInfo<ApiResponse3<ApiResult4<PoolOffersApiComponent.RateListResponse>>>();
 
-    /// <summary>RateListResponse under the name the pool offers component reads it by.</summary>
-    public JsonTypeInfo<ApiResponse3<ApiResult4<PoolOffersApiComponent.RateListResponse>>> bljs => RateListResponse;
-
     public JsonTypeInfo<ApiResponse3<ApiResult4<CoinRewardsProvider.StakingSnapshot>>> StakingSnapshotResponse => GetTypeInfo<ApiResponse3<ApiResult4<CoinRewardsProvider.StakingSnapshot>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>> RewardsResponse => GetTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>>();
-
-    /// <summary>RewardsResponse under the name the rewards handler reads it by.</summary>
-    public JsonTypeInfo<ApiResponse3<ApiResult4<RewardsHandler.RewardsResponse>>> bljk => RewardsResponse;
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<StakingPoolsProvider.StakingPoolsResponse>>> ApiResponseStakingPoolsResponse => GetTypeInfo<ApiResponse3<ApiResult4<StakingPoolsProvider.StakingPoolsResponse>>>();
 
@@ -163,18 +152,6 @@ internal sealed partial class JsonTypeRegistry
     public JsonTypeInfo<ApiResponse3<ApiResult4<ChainAddressApiHandler.ChainAddressEntry[]>>> ChainAddressResponse => GetTypeInfo<ApiResponse3<ApiResult4<ChainAddressApiHandler.ChainAddressEntry[]>>>();
 
     public JsonTypeInfo<ApiResponse3<ApiResult4<ProjectAssetsApiHandler.ProjectDetails>>> ProjectDetailsResponse => GetTypeInfo<ApiResponse3<ApiResult4<ProjectAssetsApiHandler.ProjectDetails>>>();
-
-    // The entries the token, beam and transaction-hash queries read under their own names.
-    /// <summary>
-    /// The answer of TokenApiComponent's token query: a nullable flag.
-    /// </summary>
-    public JsonTypeInfo<ApiResponse3<ApiResult4<bool?>>> blho => NullableBooleanResponse;
-
-    /// <summary>The answer of BeamQueryHandler's GetBeam query: the beam.</summary>
-    public JsonTypeInfo<ApiResponse3<ApiResult4<BeamQueryHandler.BeamItem>>> blje => BeamItemResponse;
-
-    /// <summary>The answer of TransactionHashesHandler's query: the hashes.</summary>
-    public JsonTypeInfo<ApiResponse3<ApiResult4<TransactionHashesHandler.TransactionHash[]>>> blie => TransactionHashArrayResponse;
 
     // The NFT and token list handler's answers (ApiSyncComponent) and the endpoint list (NetworkApiComponent).
     public JsonTypeInfo<ApiResponse3<ApiResult4<ApiSyncComponent.CoinListing>>> CoinListingResponse => GetTypeInfo<ApiResponse3<ApiResult4<ApiSyncComponent.CoinListing>>>();
