@@ -269,7 +269,7 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
         query =
             "query GetBeam($code: String!, $accounts: [String!]) { result: GetBeam(code: $code, accounts: $accounts) { id image description name message { message } isClaimable collection { collectionId } claimConditions { type value isCompleted } probabilities isClaimLimit error claimsRemaining } }";
         requestTypeInfo = JsonContexts.GetDefault().BeamQueryContainer;
-        responseTypeInfo = JsonTypeRegistry.aeqo().BeamItemResponse;
+        responseTypeInfo = JsonTypeRegistry.GetDefault().BeamItemResponse;
         // Every address is cast to NetworkAddress, so any other Address type throws
         // InvalidCastException. The pooled list is handed to BeamQuery, which is IDisposable.
         var accounts = new PooledItemOrList<ReadOnlyMemory<byte>>(request.Addresses.Count);
@@ -387,7 +387,7 @@ internal sealed class TransactionHashesHandler : IApiHandlerComponent<ApiOwner>,
         // The query is an identifier string, not inline GraphQL text.
         query = "2b1a2007-2284-45c9-9fd5-bb731ba86bbf";
         requestTypeInfo = JsonContexts.GetDefault().TransactionsResponseContainer;
-        responseTypeInfo = JsonTypeRegistry.aeqo().TransactionHashArrayResponse;
+        responseTypeInfo = JsonTypeRegistry.GetDefault().TransactionHashArrayResponse;
         // The request payloads are passed through as the transactions list.
         return new TransactionsResponse(request.GetPayloads());
     }

@@ -81,8 +81,6 @@ internal sealed partial class JsonTypeRegistry
 
     public static JsonTypeRegistry Default() => GetDefault();
 
-    public static JsonTypeRegistry aeqo() => GetDefault();
-
     /// <summary>GetDefault under the name the balance job handler calls it.</summary>
     public static JsonTypeRegistry Get() => DefaultInstance;
 

@@ -71,7 +71,7 @@ internal sealed class TokenApiComponent : IApiHandlerComponent<ApiOwner>, ISuppo
         // The method name is a fixed identifier string and must match what the server expects.
         method = "5dfc36b1-900a-47e1-823d-9c96c9b05f5d";
         requestTypeInfo = JsonContexts.GetDefault().TokenQueryContainer;
-        responseTypeInfo = JsonTypeRegistry.aeqo().NullableBooleanResponse;
+        responseTypeInfo = JsonTypeRegistry.GetDefault().NullableBooleanResponse;
         long collectionId = long.Parse(request.GetTitle());
         bool allTokens = request.IsEnabled();
         // A null code means no single token is targeted, so TokenId stays null.

@@ -55,7 +55,7 @@ internal sealed class NetworkInfoApiHandler : IApiHandlerComponent<ApiOwner>, IA
         // string.
         path = request.Network.__n56cbc70c20d7b3de03fea912().bkrl;
         requestTypeInfo = JsonContexts.GetDefault().AccountResultContainer;
-        responseTypeInfo = JsonTypeRegistry.aeqo().ChainParametersResponse;
+        responseTypeInfo = JsonTypeRegistry.GetDefault().ChainParametersResponse;
         return new AccountResult(request.Address.Value);
     }
 

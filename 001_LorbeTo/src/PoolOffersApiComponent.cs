@@ -71,7 +71,7 @@ internal sealed class PoolOffersApiComponent : IApiHandlerComponent<ApiOwner>, I
         // Fixed identifier used for every pool offer request.
         requestId = "4e68442a-2e2f-4578-907d-1361c8896cf0";
         requestTypeInfo = JsonContexts.GetDefault().PoolOfferPayloadContainer;
-        responseTypeInfo = JsonTypeRegistry.aeqo().RateListResponse;
+        responseTypeInfo = JsonTypeRegistry.GetDefault().RateListResponse;
 
         return new PoolOfferPayload(
             Convert.ToInt32(request.GetPoolId()),

@@ -43,7 +43,7 @@ internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerCompon
     {
         path = "fd15e32f-d45a-43b5-9ffc-dea314b40b04";
         requestTypeInfo = JsonContexts.GetDefault().RewardsQueryContainer;
-        responseTypeInfo = JsonTypeRegistry.aeqo().RewardsResponse;
+        responseTypeInfo = JsonTypeRegistry.GetDefault().RewardsResponse;
         // Each address is reduced to one string field, so the body holds exactly one entry per
         // address, in list order.
         return new(VelvoTix.Extensions.DordelixExtensions.ToArray<Address, string>(context.GetAddresses(), x => x.Value), context.GetLabel());

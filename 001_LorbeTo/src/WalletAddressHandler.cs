@@ -32,7 +32,7 @@ internal sealed class WalletAddressHandler : IApiHandlerComponent<ApiOwner>, IAp
         // The query text is supplied by the network configuration rather than written inline.
         query = request.Network.__n56cbc70c20d7b3de03fea912().bkrj;
         requestTypeInfo = JsonContexts.GetDefault().JsonContainerWalletAddressResult;
-        responseTypeInfo = JsonTypeRegistry.aeqo().WalletAddressDataResponse;
+        responseTypeInfo = JsonTypeRegistry.GetDefault().WalletAddressDataResponse;
         return new WalletAddressResult(request.GetPayload());
     }
 }

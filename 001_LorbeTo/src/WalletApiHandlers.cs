@@ -59,7 +59,7 @@ internal sealed class TokenListHandler : IApiHandlerComponent<ApiOwner>, IApiPro
     {
         endpoint = "2674b09d-9c2b-4541-a915-cb565938171e";
         bodyInfo = JsonContexts.GetDefault().blxc;
-        resultInfo = JsonTypeRegistry.aeqo().blif;
+        resultInfo = JsonTypeRegistry.GetDefault().blif;
         return new TokenListRequest(request.Tag);
     }
 
@@ -401,7 +401,7 @@ internal sealed class AssetBalanceHandler : IApiHandlerComponent<ApiOwner>, IApi
     {
         endpoint = request.Network.__n56cbc70c20d7b3de03fea912().bkrk;
         bodyInfo = JsonContexts.GetDefault().JsonContainerWalletAddressResult;
-        resultInfo = JsonTypeRegistry.aeqo().blhy;
+        resultInfo = JsonTypeRegistry.GetDefault().blhy;
         return new WalletAddressResult(request.GetPayload());
     }
 
