@@ -48,15 +48,6 @@ internal sealed partial class NetworkApiSettings
     /// <summary>The endpoint of the fee of a signed transaction.</summary>
     public string TransactionFee { get; }
 
-    // The names some handlers read the table's entries by.
-    public ApiStatus bkrd => Api;
-
-    public string bkrj => WalletsAddress;
-
-    public string bkrk => TransactionFee;
-
-    public string bkrl => ChainParameters;
-
     public static NetworkApiSettings Get(Network2 network)
     {
         VelvoTix.Should.NotBeNull(network, nameof(network));
