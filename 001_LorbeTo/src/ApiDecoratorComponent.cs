@@ -126,7 +126,7 @@ internal sealed class ApiDecoratorComponent : IDecoratorComponentBase, IHasCompo
         // decorated components.
         if (request.Network is zc provider)
         {
-            ExtendedKeyType? network = ExtendedKeyType.yep(request.wwq.Span);
+            ExtendedKeyType? network = ExtendedKeyType.yep(request.Text.Span);
             if (network != null)
             {
                 // If the network is rejected, an empty default result is returned here. Nothing is
@@ -167,7 +167,7 @@ internal sealed class ApiDecoratorComponent : IDecoratorComponentBase, IHasCompo
     /// </summary>
     private static async ValueTask<PooledReadOnlyList<Address>> ResolveAddressesAsync(ApiContext owner, ParseRequest request, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
-        PooledReadOnlyList<ApiResult3> publicKeys = await ApiClient.fno(IDordelixService<ApiCallContext>.Instance, ValueConverter.awqh(request.wwq), request.wwp, metadata, cancellationToken).ConfigureAwait(false);
+        PooledReadOnlyList<ApiResult3> publicKeys = await ApiClient.fno(IDordelixService<ApiCallContext>.Instance, ValueConverter.awqh(request.Text), request.Info, metadata, cancellationToken).ConfigureAwait(false);
         // An empty key list gives an empty result, and the finally block is never entered.
         if (publicKeys.IsEmpty)
         {
@@ -178,7 +178,7 @@ internal sealed class ApiDecoratorComponent : IDecoratorComponentBase, IHasCompo
         {
             foreach (ApiResult3 publicKey in publicKeys)
             {
-                PooledReadOnlyList<Address> addresses = await ApiClient.fil(owner, publicKey, request.Network, request.Kind, request.wwp, request.Options, metadata, cancellationToken).ConfigureAwait(false);
+                PooledReadOnlyList<Address> addresses = await ApiClient.fil(owner, publicKey, request.Network, request.Kind, request.Info, request.Options, metadata, cancellationToken).ConfigureAwait(false);
                 pooledItemOrList.AddRange(addresses);
             }
             return (PooledReadOnlyList<Address>)pooledItemOrList;
