@@ -20,12 +20,4 @@ internal sealed class RewardEntry
     /// <summary>Value under the name the pool's bonus series reads it by.</summary>
     [JsonIgnore]
     public string Amount => Value;
-
-    /// <summary>Timestamp under the name the rewards handler reads it by.</summary>
-    [JsonIgnore]
-    public long nzo => Timestamp;
-
-    /// <summary>Value under the name the rewards handler reads it by.</summary>
-    [JsonIgnore]
-    public string nzp => Value;
 }

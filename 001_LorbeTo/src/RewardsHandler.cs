@@ -70,8 +70,8 @@ internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerCompon
         float[] field2 = new float[details.CumulativeRewards.Length];
         for (int index = 0; index < details.CumulativeRewards.Length; index++)
         {
-            field[index] = details.CumulativeRewards[index].nzo;
-            field2[index] = ValueConverter.awqz(details.CumulativeRewards[index].nzp, data.__n964708f1f6125c16c86332e3(), true, true, true);
+            field[index] = details.CumulativeRewards[index].Timestamp;
+            field2[index] = ValueConverter.awqz(details.CumulativeRewards[index].Value, data.__n964708f1f6125c16c86332e3(), true, true, true);
         }
 
         return new(data, ValueConverter.awqx(details.TotalCumulativeRewards, data.__n964708f1f6125c16c86332e3(), true, true, true), field, field2);
@@ -87,8 +87,8 @@ internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerCompon
         float[] field2 = new float[details.DailyRewards.Length];
         for (int index = 0; index < details.DailyRewards.Length; index++)
         {
-            field[index] = details.DailyRewards[index].nzo;
-            field2[index] = ValueConverter.awqz(details.DailyRewards[index].nzp, data.__n964708f1f6125c16c86332e3(), true, true, true);
+            field[index] = details.DailyRewards[index].Timestamp;
+            field2[index] = ValueConverter.awqz(details.DailyRewards[index].Value, data.__n964708f1f6125c16c86332e3(), true, true, true);
         }
 
         return new(data, ValueConverter.awqx(details.TotalDailyRewards, data.__n964708f1f6125c16c86332e3(), true, true, true), field, field2);
