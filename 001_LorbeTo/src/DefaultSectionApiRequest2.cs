@@ -13,10 +13,10 @@ internal sealed class DefaultSectionApiRequest2 : VelvoTix.CompositeUI.Interface
     }
 
     /// <summary>
-    /// A fresh settings object is fetched from jni on each read and is not cached here.
+    /// A fresh settings object is fetched from CreateDefault on each read and is not cached here.
     /// </summary>
     public SectionSettings Section =>
-        SectionSettings.jni();
+        SectionSettings.CreateDefault();
 
     SectionSettings? IRequestMarker.bkyb => Section;
 

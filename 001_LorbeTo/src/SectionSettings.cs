@@ -17,9 +17,4 @@ internal sealed class SectionSettings
     public bool joe() => _flag;
 
     public static SectionSettings CreateDefault() => new();
-
-    /// <summary>
-    /// The default settings under the name DefaultSectionApiRequest2 reads them by.
-    /// </summary>
-    public static SectionSettings jni() => CreateDefault();
 }
