@@ -1,6 +1,6 @@
 /// <summary>
 /// How a section's popup is placed: its vertical offset (xhd) and the last flag the native popup
-/// view's Show takes (joe). The defaults are no offset and no flag.
+/// view's Show takes (IsDirectColor). The defaults are no offset and no flag.
 /// </summary>
 internal sealed class SectionSettings
 {
@@ -14,7 +14,7 @@ internal sealed class SectionSettings
 
     public int xhd { get; }
 
-    public bool joe() => _flag;
+    public bool IsDirectColor() => _flag;
 
     public static SectionSettings CreateDefault() => new();
 }
