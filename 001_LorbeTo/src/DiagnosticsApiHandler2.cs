@@ -33,7 +33,7 @@ internal sealed class DiagnosticsApiHandler2 : IApiHandlerComponent<IDordelixApp
     void IAppErrorListener.OnAdded(IAppErrorInfo appErrorInfo, IReadOnlyMetadataContext metadata)
     {
         // Exceptions matched by this check are never recorded.
-        if (!ShellRefreshHelper.xqc(appErrorInfo.Exception))
+        if (!ShellRefreshHelper.IsExpectedError(appErrorInfo.Exception))
             AddError(appErrorInfo.Exception);
     }
 

@@ -16,7 +16,4 @@ internal static partial class ShellRefreshHelper
     public static bool IsExpectedError(Exception exception) =>
         exception.TryGetException<OperationCanceledException>() != null || IsConnectionError(exception) ||
         exception.TryGetException<AbortedRequestException>() != null || exception.TryGetException<ExpectedAppException>() != null;
-
-    /// <summary>IsExpectedError under the name DiagnosticsApiHandler2 calls it.</summary>
-    public static bool xqc(Exception exception) => IsExpectedError(exception);
 }

@@ -2,9 +2,8 @@ using VelvoTix.Common.Interfaces;
 
 /// <summary>
 /// Task checks and waits of the handlers that share one load task between callers. NeedsReload,
-/// NeedsRestart and ShouldReload (the address handlers' names) and xsb (the name of the
-/// version-check decorator, ApiInitializationDecorator) are IsNullOrFaulted: whether the shared
-/// task or check must be started (again).
+/// NeedsRestart and ShouldReload (the address handlers' names) are IsNullOrFaulted: whether the
+/// shared task or check must be started (again).
 /// </summary>
 internal static partial class ShellRefreshHelper
 {
@@ -25,8 +24,6 @@ internal static partial class ShellRefreshHelper
     public static bool NeedsRestart(Task? task) => IsNullOrFaulted(task);
 
     public static bool ShouldReload(Task? task) => IsNullOrFaulted(task);
-
-    public static bool xsb(Task? task) => IsNullOrFaulted(task);
 
     /// <summary>
     /// A task that ends when the given one ends; its cancellation is swallowed, its other

@@ -42,7 +42,7 @@ internal sealed class ApiInitializationDecorator : IApiHandlerDecorator<ApiOwner
         {
             // The task is replaced whenever the helper reports it unusable, so a new check can
             // start.
-            if (ShellRefreshHelper.xsb(_initializationTask))
+            if (ShellRefreshHelper.IsNullOrFaulted(_initializationTask))
                 _initializationTask = InitializeAsync();
             return _initializationTask!;
         }
