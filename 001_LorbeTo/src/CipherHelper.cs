@@ -54,21 +54,21 @@ internal static partial class CipherHelper
     {
         if (destination.Length >= 32)
         {
-            NativeInterop.nxp(NativeBindings.aywf((byte)algorithm.Value, data, data.Length, destination), null);
+            KeyUtils.ThrowIfFailed(NativeBindings.aywf((byte)algorithm.Value, data, data.Length, destination), null);
             return;
         }
 
         // For a 20-byte destination, all 32 bytes are produced here, the first 20 are copied, and
         // the whole scratch buffer is then wiped so no hash bytes stay on the stack.
         System.Span<byte> buffer = stackalloc byte[32];
-        NativeInterop.nxp(NativeBindings.aywf((byte)algorithm.Value, data, data.Length, buffer), null);
+        KeyUtils.ThrowIfFailed(NativeBindings.aywf((byte)algorithm.Value, data, data.Length, buffer), null);
         buffer.Slice(0, destination.Length).CopyTo(destination);
         buffer.Clear();
     }
 
-    public static void ProcessBlock(System.ReadOnlySpan<byte> input, System.ReadOnlySpan<byte> key, int outputSize, System.Span<byte> output) => NativeInterop.nxp(NativeBindings.aywj(input, input.Length, key, key.Length, (uint)outputSize, output, output.Length), null);
+    public static void ProcessBlock(System.ReadOnlySpan<byte> input, System.ReadOnlySpan<byte> key, int outputSize, System.Span<byte> output) => KeyUtils.ThrowIfFailed(NativeBindings.aywj(input, input.Length, key, key.Length, (uint)outputSize, output, output.Length), null);
 
-    public static void ProcessBlockWithCounter(System.ReadOnlySpan<byte> input, System.ReadOnlySpan<byte> key, ulong customLength, uint fanout, uint depth, System.Span<byte> output) => NativeInterop.nxp(NativeBindings.aywi(input, input.Length, key, key.Length, customLength, fanout, depth, output, output.Length), null);
+    public static void ProcessBlockWithCounter(System.ReadOnlySpan<byte> input, System.ReadOnlySpan<byte> key, ulong customLength, uint fanout, uint depth, System.Span<byte> output) => KeyUtils.ThrowIfFailed(NativeBindings.aywi(input, input.Length, key, key.Length, customLength, fanout, depth, output, output.Length), null);
 
     /// <summary>
     /// Output layout is a 16-byte random IV followed by the cipher output, so 64 bytes of data give
@@ -142,7 +142,7 @@ internal static partial class CipherHelper
         // handed over for writing.
         System.Span<byte> ivCopy = stackalloc byte[iv.Length];
         iv.CopyTo(ivCopy);
-        NativeInterop.nxp(NativeBindings.aywk(key, key.Length, ivCopy, data, data.Length, output, encrypt), null);
+        KeyUtils.ThrowIfFailed(NativeBindings.aywk(key, key.Length, ivCopy, data, data.Length, output, encrypt), null);
     }
 
     /// <summary>
@@ -160,7 +160,7 @@ internal static partial class CipherHelper
         // rethrowing.
         try
         {
-            nativePointer = NativeInterop.nxo(NativeBindings.dje_zEHC97S86VDKHL6A_ejd(size), null);
+            nativePointer = KeyUtils.ThrowIfZero(NativeBindings.dje_zEHC97S86VDKHL6A_ejd(size), null);
         }
         catch
         {
@@ -186,8 +186,8 @@ internal static partial class CipherHelper
         nint nativePointer = 0;
         try
         {
-            nativePointer = NativeInterop.nxo(NativeBindings.dje_zEHC97S86VDKHL6A_ejd(initValue.Length), null);
-            initValue.CopyTo(NativeInterop.nxh(nativePointer, initValue.Length));
+            nativePointer = KeyUtils.ThrowIfZero(NativeBindings.dje_zEHC97S86VDKHL6A_ejd(initValue.Length), null);
+            initValue.CopyTo(KeyUtils.AsSpan(nativePointer, initValue.Length));
         }
         catch
         {
@@ -214,8 +214,8 @@ internal static partial class CipherHelper
         nint nativePointer = 0;
         try
         {
-            nativePointer = NativeInterop.nxo(NativeBindings.dje_zEHC97S86VDKHL6A_ejd(size), null);
-            action(NativeInterop.nxh(nativePointer, size), state);
+            nativePointer = KeyUtils.ThrowIfZero(NativeBindings.dje_zEHC97S86VDKHL6A_ejd(size), null);
+            action(KeyUtils.AsSpan(nativePointer, size), state);
         }
         catch
         {
@@ -247,8 +247,8 @@ internal static partial class CipherHelper
         int actualSize;
         try
         {
-            nativePointer = NativeInterop.nxo(NativeBindings.dje_zEHC97S86VDKHL6A_ejd(size), null);
-            actualSize = action(NativeInterop.nxh(nativePointer, size), state);
+            nativePointer = KeyUtils.ThrowIfZero(NativeBindings.dje_zEHC97S86VDKHL6A_ejd(size), null);
+            actualSize = action(KeyUtils.AsSpan(nativePointer, size), state);
             if (actualSize <= 0)
             {
                 NativeBindings.dje_zCNGF48QP6CPYUVQ_ejd(nativePointer, size);
