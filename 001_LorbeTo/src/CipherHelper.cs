@@ -266,8 +266,8 @@ internal static partial class CipherHelper
         }
 
         // The handle keeps the full allocated size. For size 64 with 40 used, 64 bytes stay
-        // allocated and eej gets 0 and 40.
-        holder = new NativeBuffer(new NativeMemoryHandle(nativePointer, size), format).eej(0, actualSize);
+        // allocated and Slice gets 0 and 40.
+        holder = new NativeBuffer(new NativeMemoryHandle(nativePointer, size), format).Slice(0, actualSize);
         return true;
     }
 

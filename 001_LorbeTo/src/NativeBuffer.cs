@@ -29,7 +29,7 @@ internal readonly struct NativeBuffer
     public Span<byte> Span => _handle == null ? default : KeyUtils.AsSpan(_handle.Pointer, _handle.Size).Slice(_offset, Length);
 
     /// <summary>The part of length bytes from offset of this buffer, on the same block.</summary>
-    public NativeBuffer eej(int offset, int length)
+    public NativeBuffer Slice(int offset, int length)
     {
         VelvoTix.Should.BeValid(offset >= 0 && length >= 0 && offset + length <= Length, nameof(length));
         return new NativeBuffer(_handle!, Format, _offset + offset, length);
