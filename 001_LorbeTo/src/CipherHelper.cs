@@ -77,7 +77,7 @@ internal static partial class CipherHelper
     public static Resource EncryptBuffer(Resource key, Resource data)
     {
         // Both resources are passed as state, so the static lambda captures nothing.
-        return (Resource)CipherHelper.CreateBuffer(data.GetLength() + 16, BufferFormat.ahap, (key, data), static (span, state) =>
+        return (Resource)CipherHelper.CreateBuffer(data.GetLength() + 16, BufferFormat.Binary, (key, data), static (span, state) =>
         {
             // The IV is filled before the key and data are opened. If anything later throws,
             // CreateBuffer frees the block.
@@ -108,7 +108,7 @@ internal static partial class CipherHelper
     /// </summary>
     public static Resource DecryptBuffer(Resource key, Resource data)
     {
-        return (Resource)CipherHelper.CreateBuffer(data.GetLength() - 16, BufferFormat.ahap, (key, data), static (span, state) =>
+        return (Resource)CipherHelper.CreateBuffer(data.GetLength() - 16, BufferFormat.Binary, (key, data), static (span, state) =>
         {
             var keyHolder = state.key.Rent();
             try
@@ -274,7 +274,7 @@ internal static partial class CipherHelper
     /// <summary>
     /// New memory is passed through ClearBuffer before it is returned.
     /// </summary>
-    public static Resource AllocateBuffer(int size) => (Resource)CipherHelper.CreateBuffer<object>(size, BufferFormat.ahap, null!, static (span, _) => CipherHelper.ClearBuffer(span));
+    public static Resource AllocateBuffer(int size) => (Resource)CipherHelper.CreateBuffer<object>(size, BufferFormat.Binary, null!, static (span, _) => CipherHelper.ClearBuffer(span));
 
     public static void ClearBuffer(global::System.Span<byte> dest)
     {

@@ -44,9 +44,6 @@ internal static class KeyExtensions
     extension(ApiTargetKind)
     {
         public static ApiTargetKind Secret => ApiTargetKind.anoa;
-
-        /// <summary>The kind of the buffers CipherHelper makes: plain bytes.</summary>
-        public static ApiTargetKind ahap => ApiTargetKind.Binary;
     }
 
     extension(KeyCodecBase key)
