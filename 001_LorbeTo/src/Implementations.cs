@@ -76,7 +76,7 @@ internal sealed class SecureMemoryBuffer : Java.Lang.Object, LorbeTo.Native.Inte
             return 0;
         }
 
-        return (sbyte)KeyUtils.efc(handle, index);
+        return (sbyte)KeyUtils.ReadByte(handle, index);
     }
 
     public int Length()

@@ -6,7 +6,7 @@ using System;
 internal static partial class KeyUtils
 {
     /// <summary>The byte at index of the handle.</summary>
-    public static byte efc(ApiHandle handle, int index)
+    public static byte ReadByte(ApiHandle handle, int index)
     {
         var buffer = handle.Rent();
         try
@@ -34,9 +34,6 @@ internal static partial class KeyUtils
     }
 
     public static ApiHandle Copy(ApiHandle handle) => eet(handle);
-
-    /// <summary>efc under the name the mnemonic handler calls: the byte at index of the handle.</summary>
-    public static byte ReadByte(ApiHandle handle, int index) => efc(handle, index);
 
     /// <summary>The size bytes of a native block.</summary>
     public static unsafe Span<byte> AsSpan(nint pointer, int size) => new((void*)pointer, size);

@@ -70,7 +70,7 @@ internal sealed class PublicKey : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasI
                 case 32:
                 // A 33-byte key is accepted only when its trailing byte, at index 32, is 0x00 or
                 // 0x01.
-                case 33 when IsValidPrefix(KeyUtils.efc(privateKey, 32)):
+                case 33 when IsValidPrefix(KeyUtils.ReadByte(privateKey, 32)):
                     return IsValidKey(privateKey);
             }
         }
@@ -152,7 +152,7 @@ internal sealed class PublicKey : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasI
             var isValid = true;
             for (var i = 0; i < data.Length; i++)
             {
-                if (KeyUtils.efc(privateKey, i) != data[i])
+                if (KeyUtils.ReadByte(privateKey, i) != data[i])
                 {
                     isValid = false;
                     break;

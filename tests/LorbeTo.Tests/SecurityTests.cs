@@ -48,7 +48,7 @@ public sealed class SecurityTests : ServiceTestBase
         {
             // The cost, 16 salt bytes and the 32-byte scrypt hash; the password itself is not kept.
             Assert.Equal(49, stored.Target.Length);
-            Assert.Equal(17, KeyUtils.efc(stored.Target, 0));
+            Assert.Equal(17, KeyUtils.ReadByte(stored.Target, 0));
         }
 
         Assert.True(await security.TryInvoke<CommandHost, FlagRequest, ValueTask<bool?>>(new FlagRequest(password)));
