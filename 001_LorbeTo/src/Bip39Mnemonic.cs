@@ -42,7 +42,7 @@ internal sealed class Bip39Mnemonic : Mnemonic
         }
     }
 
-    public static Bip39Mnemonic FromPhrase(ApiHandle phrase, string? passphrase, IReadOnlyMetadataContext? metadata) => new(KeyUtils.eet(phrase), passphrase);
+    public static Bip39Mnemonic FromPhrase(ApiHandle phrase, string? passphrase, IReadOnlyMetadataContext? metadata) => new(KeyUtils.Copy(phrase), passphrase);
 
     /// <summary>
     /// The mnemonic of the given words (one handle each), or null when they make no valid phrase.

@@ -157,10 +157,10 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
     }
 
     /// <summary>A signing key restored from the bytes of a stored private key.</summary>
-    public static Cipher CreateCipher(ApiHandle key) => new PublicKey(KeyUtils.eet(key));
+    public static Cipher CreateCipher(ApiHandle key) => new PublicKey(KeyUtils.Copy(key));
 
     /// <summary>The bytes to store for a signing key: a copy of its private key.</summary>
-    public static ApiHandle CreateHandle(Cipher key) => key is PublicKey publicKey ? KeyUtils.eet(publicKey.GetPrivateKey()) : default;
+    public static ApiHandle CreateHandle(Cipher key) => key is PublicKey publicKey ? KeyUtils.Copy(publicKey.GetPrivateKey()) : default;
 
     /// <summary>A key made from another one (an export, a copy) keeps the id of its source.</summary>
     protected static void fxp(KeyCodecBase source, KeyCodecBase derived) => derived._id ??= source._id;

@@ -20,7 +20,7 @@ internal static partial class KeyUtils
     }
 
     /// <summary>A copy of the handle with its own bytes, so disposing one leaves the other intact.</summary>
-    public static ApiHandle eet(ApiHandle handle)
+    public static ApiHandle Copy(ApiHandle handle)
     {
         var buffer = handle.Rent();
         try
@@ -32,8 +32,6 @@ internal static partial class KeyUtils
             buffer.Release();
         }
     }
-
-    public static ApiHandle Copy(ApiHandle handle) => eet(handle);
 
     /// <summary>The size bytes of a native block.</summary>
     public static unsafe Span<byte> AsSpan(nint pointer, int size) => new((void*)pointer, size);

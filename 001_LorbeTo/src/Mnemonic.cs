@@ -33,7 +33,7 @@ internal abstract class Mnemonic : ApiResponseSource, VelvoTix.Common.Interfaces
     public string Id => _id ??= Convert.ToHexStringLower(NBitcoin.ExtKey.CreateFromSeed(GetSeed()).Neuter().PubKey.Hash.ToBytes());
 
     /// <summary>A copy of the words; disposing it clears the copy.</summary>
-    public ApiHandle GetData() => KeyUtils.eet(_source);
+    public ApiHandle GetData() => KeyUtils.Copy(_source);
 
     /// <summary>The BIP-32 seed of the words.</summary>
     public abstract byte[] GetSeed();
