@@ -167,13 +167,11 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
 
     protected static void CopyState(KeyCodecBase source, KeyCodecBase derived) => fxp(source, derived);
 
-    protected void axgh()
+    protected void EnsureNotDisposed()
     {
         if (IsDisposed)
             throw new ObjectDisposedException(GetType().Name);
     }
-
-    protected void EnsureNotDisposed() => axgh();
 
     protected bool fxb() => _metadata != null && _metadata.Count != 0;
 
@@ -233,7 +231,7 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
         return new ApiHandle(publicKey, ApiTargetKind.Binary);
     }
 
-    protected void ThrowIfDisposed() => axgh();
+    protected void ThrowIfDisposed() => EnsureNotDisposed();
 
     protected string ComputeId() => fxq();
 

@@ -50,14 +50,14 @@ internal sealed class PublicKey : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasI
         {
             // Throws once the holder is disposed, so the cached id is never read after the key is
             // released.
-            axgh();
+            EnsureNotDisposed();
             return id ??= fxq();
         }
     }
 
     public ApiHandle GetPrivateKey()
     {
-        axgh();
+        EnsureNotDisposed();
         return privateKey;
     }
 
@@ -91,7 +91,7 @@ internal sealed class PublicKey : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasI
 
     public override bool IsSupported(ManagedType type)
     {
-        axgh();
+        EnsureNotDisposed();
         return type != ManagedType.avib;
     }
 
@@ -127,7 +127,7 @@ internal sealed class PublicKey : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasI
 
     public int Encode(ApiConstants format, ReadOnlySpan<byte> message, Span<byte> signature)
     {
-        axgh();
+        EnsureNotDisposed();
         return KeyCodecBase.fxl(GetPrivateKey(), format, message, signature);
     }
 
