@@ -173,9 +173,7 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
             throw new ObjectDisposedException(GetType().Name);
     }
 
-    protected bool fxb() => _metadata != null && _metadata.Count != 0;
-
-    protected bool HasMetadata() => fxb();
+    protected bool HasMetadata() => _metadata != null && _metadata.Count != 0;
 
     /// <summary>
     /// The id of the key: the hex of the SHA-256 hash of its public key.
@@ -207,7 +205,7 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
     {
     }
 
-    protected bool HasMetadataValues() => fxb();
+    protected bool HasMetadataValues() => HasMetadata();
 
     /// <summary>
     /// The signature of a message made with a private key: ECDSA on secp256k1 (fxl). sr25519

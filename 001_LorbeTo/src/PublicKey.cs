@@ -115,7 +115,7 @@ internal sealed class PublicKey : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasI
     {
         // Copies the key handle and metadata so disposing the clone leaves this instance's key
         // intact.
-        var account = new PublicKey(KeyUtils.Copy(privateKey), fxb() ? new MetadataContext(Metadata) : null);
+        var account = new PublicKey(KeyUtils.Copy(privateKey), HasMetadata() ? new MetadataContext(Metadata) : null);
         fxp(this, account);
         return account;
     }
