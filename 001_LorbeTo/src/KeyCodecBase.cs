@@ -178,7 +178,7 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
     /// <summary>
     /// The id of the key: the hex of the SHA-256 hash of its public key.
     /// </summary>
-    protected string fxq()
+    protected string ComputeId()
     {
         if (_id != null)
             return _id;
@@ -230,8 +230,6 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
     }
 
     protected void ThrowIfDisposed() => EnsureNotDisposed();
-
-    protected string ComputeId() => fxq();
 
     protected static void TrackDerived(KeyCodecBase source, KeyCodecBase derived) => fxp(source, derived);
 

@@ -51,7 +51,7 @@ internal sealed class PublicKey : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasI
             // Throws once the holder is disposed, so the cached id is never read after the key is
             // released.
             EnsureNotDisposed();
-            return id ??= fxq();
+            return id ??= ComputeId();
         }
     }
 
