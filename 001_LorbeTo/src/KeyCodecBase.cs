@@ -163,9 +163,7 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
     public static ApiHandle CreateHandle(Cipher key) => key is PublicKey publicKey ? KeyUtils.Copy(publicKey.GetPrivateKey()) : default;
 
     /// <summary>A key made from another one (an export, a copy) keeps the id of its source.</summary>
-    protected static void fxp(KeyCodecBase source, KeyCodecBase derived) => derived._id ??= source._id;
-
-    protected static void CopyState(KeyCodecBase source, KeyCodecBase derived) => fxp(source, derived);
+    protected static void CopyState(KeyCodecBase source, KeyCodecBase derived) => derived._id ??= source._id;
 
     protected void EnsureNotDisposed()
     {
@@ -231,7 +229,7 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
 
     protected void ThrowIfDisposed() => EnsureNotDisposed();
 
-    protected static void TrackDerived(KeyCodecBase source, KeyCodecBase derived) => fxp(source, derived);
+    protected static void TrackDerived(KeyCodecBase source, KeyCodecBase derived) => CopyState(source, derived);
 
     /// <summary>The public key of the kind made from a private key (fxk).</summary>
     protected static ReadOnlyMemory<byte> Encode(ApiHandle privateKey, ManagedType type) => fxk(privateKey, type);

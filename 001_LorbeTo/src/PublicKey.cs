@@ -101,7 +101,7 @@ internal sealed class PublicKey : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasI
         // The export carries this holder's Id so the exported data can be matched back to this
         // key.
         var dataExport = new TypedBuffer(KeyCodecBase.fxk(GetPrivateKey(), type), type, new ClientInfo(Id, null), null);
-        fxp(this, dataExport);
+        CopyState(this, dataExport);
         return dataExport;
     }
 
@@ -116,7 +116,7 @@ internal sealed class PublicKey : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasI
         // Copies the key handle and metadata so disposing the clone leaves this instance's key
         // intact.
         var account = new PublicKey(KeyUtils.Copy(privateKey), HasMetadata() ? new MetadataContext(Metadata) : null);
-        fxp(this, account);
+        CopyState(this, account);
         return account;
     }
 
