@@ -86,13 +86,13 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
     }
 
     /// <summary>The public key of the kind type made from a private key.</summary>
-    public static ReadOnlyMemory<byte> fxk(ApiHandle privateKey, ManagedType type)
+    public static ReadOnlyMemory<byte> DerivePublicKey(ApiHandle privateKey, ManagedType type)
     {
         var result = new byte[65];
-        return result.AsMemory(0, fxk(privateKey, type, result));
+        return result.AsMemory(0, DerivePublicKey(privateKey, type, result));
     }
 
-    public static int fxk(ApiHandle privateKey, ManagedType type, Span<byte> key)
+    public static int DerivePublicKey(ApiHandle privateKey, ManagedType type, Span<byte> key)
     {
         if (type != ManagedType.Default)
             throw new NotSupportedException(type.ToString());
@@ -231,10 +231,10 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
 
     protected static void TrackDerived(KeyCodecBase source, KeyCodecBase derived) => CopyState(source, derived);
 
-    /// <summary>The public key of the kind made from a private key (fxk).</summary>
-    protected static ReadOnlyMemory<byte> Encode(ApiHandle privateKey, ManagedType type) => fxk(privateKey, type);
+    /// <summary>The public key of the kind made from a private key (DerivePublicKey).</summary>
+    protected static ReadOnlyMemory<byte> Encode(ApiHandle privateKey, ManagedType type) => DerivePublicKey(privateKey, type);
 
-    protected static int Encode(ApiHandle privateKey, ManagedType type, Span<byte> destination) => fxk(privateKey, type, destination);
+    protected static int Encode(ApiHandle privateKey, ManagedType type, Span<byte> destination) => DerivePublicKey(privateKey, type, destination);
 
     /// <summary>The signature of a message hash made with a private key (fxl).</summary>
     protected static int Transform(ApiHandle privateKey, ApiConstants format, ReadOnlySpan<byte> message, Span<byte> signature) =>

@@ -100,7 +100,7 @@ internal sealed class PublicKey : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasI
         Should.NotBeNull(type, nameof(type));
         // The export carries this holder's Id so the exported data can be matched back to this
         // key.
-        var dataExport = new TypedBuffer(KeyCodecBase.fxk(GetPrivateKey(), type), type, new ClientInfo(Id, null), null);
+        var dataExport = new TypedBuffer(KeyCodecBase.DerivePublicKey(GetPrivateKey(), type), type, new ClientInfo(Id, null), null);
         CopyState(this, dataExport);
         return dataExport;
     }
@@ -108,7 +108,7 @@ internal sealed class PublicKey : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasI
     public override int WriteMessage(ManagedType type, Span<byte> key)
     {
         Should.NotBeNull(type, nameof(type));
-        return KeyCodecBase.fxk(GetPrivateKey(), type, key);
+        return KeyCodecBase.DerivePublicKey(GetPrivateKey(), type, key);
     }
 
     public override ApiKey Clone()

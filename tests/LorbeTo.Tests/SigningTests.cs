@@ -38,7 +38,7 @@ public sealed class SigningTests
 
     internal static Address EvmAddress(string text) => NetworkAddress2.Parse(text, Ethereum, null!, CreateKey().GetAddressInfo(), null!);
 
-    internal static byte[] SignerPublicKey() => KeyCodecBase.fxk(new ApiHandle(PrivateKey.ToArray(), ApiTargetKind.anoa), ManagedType.Default).ToArray();
+    internal static byte[] SignerPublicKey() => KeyCodecBase.DerivePublicKey(new ApiHandle(PrivateKey.ToArray(), ApiTargetKind.anoa), ManagedType.Default).ToArray();
 
     [Fact]
     public async Task SignedMessageOfAnEvmAddressRecoversTheWalletsKey()
@@ -75,7 +75,7 @@ public sealed class SigningTests
         keccak.DoFinal(hash, 0);
         var signature = new byte[65];
         KeyCodecBase.fxl(handle, ApiConstants.Ecdsa, hash, signature);
-        var expected = KeyCodecBase.fxk(handle, ManagedType.Default).ToArray();
+        var expected = KeyCodecBase.DerivePublicKey(handle, ManagedType.Default).ToArray();
 
         var recovered = new byte[2][];
         for (byte v = 27; v <= 28; v++)
