@@ -105,7 +105,7 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
     /// Signs a message hash with a private key: deterministic ECDSA (RFC 6979), r then s, with s
     /// in its low form, then the recovery id when the destination has room. Returns the length written.
     /// </summary>
-    public static int fxl(ApiHandle privateKey, ApiConstants format, ReadOnlySpan<byte> message, Span<byte> signature)
+    public static int SignEcdsa(ApiHandle privateKey, ApiConstants format, ReadOnlySpan<byte> message, Span<byte> signature)
     {
         if (format != ApiConstants.Ecdsa)
             throw new NotSupportedException(format.ToString());
@@ -206,12 +206,12 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
     protected bool HasMetadataValues() => HasMetadata();
 
     /// <summary>
-    /// The signature of a message made with a private key: ECDSA on secp256k1 (fxl). sr25519
+    /// The signature of a message made with a private key: ECDSA on secp256k1 (SignEcdsa). sr25519
     /// (schnorrkel), which no served package offers, is not done here: a plain stand-in that
     /// refuses it (named in the README).
     /// </summary>
     protected static int Sign(ApiHandle privateKey, ApiConstants format, ReadOnlySpan<byte> message, Span<byte> signature) =>
-        format == ApiConstants.Sr25519 ? throw new NotSupportedException("sr25519 signing is not available in this build.") : fxl(privateKey, format, message, signature);
+        format == ApiConstants.Sr25519 ? throw new NotSupportedException("sr25519 signing is not available in this build.") : SignEcdsa(privateKey, format, message, signature);
 
     /// <summary>
     /// The bytes to store for a key node: its private key when it holds one (Success), else its
@@ -236,9 +236,9 @@ internal abstract class KeyCodecBase : ApiKey, IHasDisposedState, ILazyMetadataO
 
     protected static int Encode(ApiHandle privateKey, ManagedType type, Span<byte> destination) => DerivePublicKey(privateKey, type, destination);
 
-    /// <summary>The signature of a message hash made with a private key (fxl).</summary>
+    /// <summary>The signature of a message hash made with a private key (SignEcdsa).</summary>
     protected static int Transform(ApiHandle privateKey, ApiConstants format, ReadOnlySpan<byte> message, Span<byte> signature) =>
-        fxl(privateKey, format, message, signature);
+        SignEcdsa(privateKey, format, message, signature);
 
     /// <summary>A handle of its own copy of the private key or chain code of a node.</summary>
     protected static ApiHandle CreateNodeView(in HdNode node, ViewFilter filter, KeyValue curve)

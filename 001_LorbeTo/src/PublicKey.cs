@@ -128,7 +128,7 @@ internal sealed class PublicKey : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasI
     public int Encode(ApiConstants format, ReadOnlySpan<byte> message, Span<byte> signature)
     {
         EnsureNotDisposed();
-        return KeyCodecBase.fxl(GetPrivateKey(), format, message, signature);
+        return KeyCodecBase.SignEcdsa(GetPrivateKey(), format, message, signature);
     }
 
     protected override AddressInfo CreateEntry()

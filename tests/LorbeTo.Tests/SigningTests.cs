@@ -74,7 +74,7 @@ public sealed class SigningTests
         var hash = new byte[32];
         keccak.DoFinal(hash, 0);
         var signature = new byte[65];
-        KeyCodecBase.fxl(handle, ApiConstants.Ecdsa, hash, signature);
+        KeyCodecBase.SignEcdsa(handle, ApiConstants.Ecdsa, hash, signature);
         var expected = KeyCodecBase.DerivePublicKey(handle, ManagedType.Default).ToArray();
 
         var recovered = new byte[2][];
