@@ -38,7 +38,7 @@ internal sealed class SqliteTableStore : Table, CacheNumber, IStoreComponent, IH
             insertStatement.Bind(item.wxs.Value, "@c");
             insertStatement.Bind(item.wxt, "@b");
             insertStatement.Bind(item.wxu, "@d");
-            insertStatement.Bind(item.wxv, "@p");
+            insertStatement.Bind(item.Payload, "@p");
             insertStatement.Execute();
         }
 

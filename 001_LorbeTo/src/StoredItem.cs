@@ -6,13 +6,13 @@ internal readonly struct StoredItem
     public readonly ItemKey wxs;
     public readonly int wxt;
     public readonly long wxu;
-    public readonly byte[] wxv;
+    public readonly byte[] Payload;
 
     public StoredItem(ItemKey key, int value, byte[] payload, long date)
     {
         wxs = key;
         wxt = value;
-        wxv = payload;
+        Payload = payload;
         wxu = date;
     }
 }
