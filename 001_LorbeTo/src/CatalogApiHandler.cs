@@ -174,7 +174,7 @@ internal sealed partial class CatalogApiHandler : IApiHandlerComponent<ApiOwner>
         /// <summary>
         /// Paging continues only while the query reports no failure.
         /// </summary>
-        internal static bool HasNoFailure(PagedQuery<int, Game, CollectionResponseOptions> query, PooledReadOnlyList<Game> items) => query.auoz() == null;
+        internal static bool HasNoFailure(PagedQuery<int, Game, CollectionResponseOptions> query, PooledReadOnlyList<Game> items) => query.GetLastError() == null;
     }
 
     private sealed partial class PageLoader

@@ -4,7 +4,7 @@ using VelvoTix.Metadata.Interfaces;
 /// <summary>
 /// A paged answer loaded by key (a page number, a cursor): each page is loaded with the current
 /// key, the next key is made from it and the page's items, and paging goes on while the continue
-/// check (when given) holds. A failed load is kept (auoz) and answers an empty page.
+/// check (when given) holds. A failed load is kept (GetLastError) and answers an empty page.
 /// </summary>
 internal sealed class PagedQuery<TKey, TItem, TOptions> : ApiResult2<TItem, TOptions>
 {
@@ -41,7 +41,7 @@ internal sealed class PagedQuery<TKey, TItem, TOptions> : ApiResult2<TItem, TOpt
     public void SetCursor(object? cursor) => _cursor = cursor;
 
     /// <summary>The failure of the last load; null when it succeeded.</summary>
-    public Exception? auoz() => _error;
+    public Exception? GetLastError() => _error;
 
     public override async ValueTask<PooledReadOnlyList<TItem>> LoadNextPageAsync(IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
