@@ -92,7 +92,7 @@ internal sealed partial class RewardsViewBindings
     [GeneratedCode("VelvoTix.BindingGenerator", "1.0.0")]
     private IBinding BindItemTemplateSelector(object item)
     {
-        (item as View ?? ((IJavaObject)item).JavaCast<View>()).SetItemTemplateSelector(TemplateSelectors.aydl(), null);
+        (item as View ?? ((IJavaObject)item).JavaCast<View>()).SetItemTemplateSelector(TemplateSelectors.AlternateItemTemplateSelector(), null);
         return default!;
     }
     

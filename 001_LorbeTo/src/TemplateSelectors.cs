@@ -13,9 +13,6 @@ internal static class TemplateSelectors
     private static readonly ConcurrentDictionary<string, Selector> Selectors = new();
 
     /// <summary>$$selectors.Main</summary>
-    public static object aydl() => Get("Main");
-
-    /// <summary>$$selectors.Main</summary>
     public static object AlternateItemTemplateSelector() => Get("Main");
 
     /// <summary>$$selectors.Main</summary>
