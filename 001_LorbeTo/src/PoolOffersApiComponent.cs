@@ -54,7 +54,7 @@ internal sealed class PoolOffersApiComponent : IApiHandlerComponent<ApiOwner>, I
             // Entries without a rate are skipped, so the result may be shorter than the response
             // or empty.
             if (entry.Rate.HasValue)
-                result.Add(new PoolOffer2(entry.Id2, entry.Rate.GetValueOrDefault(), ValueConverter.awqx(entry.TotalAmount, decimals, true, true, true)));
+                result.Add(new PoolOffer2(entry.Id2, entry.Rate.GetValueOrDefault(), ValueConverter.ToBigDecimal(entry.TotalAmount, decimals, true, true, true)));
         }
 
         return new ValueTask<PooledReadOnlyList<PoolOffer2>>((PooledReadOnlyList<PoolOffer2>)result);

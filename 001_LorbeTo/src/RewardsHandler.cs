@@ -74,7 +74,7 @@ internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerCompon
             field2[index] = ValueConverter.awqz(details.CumulativeRewards[index].Value, data.__n964708f1f6125c16c86332e3(), true, true, true);
         }
 
-        return new(data, ValueConverter.awqx(details.TotalCumulativeRewards, data.__n964708f1f6125c16c86332e3(), true, true, true), field, field2);
+        return new(data, ValueConverter.ToBigDecimal(details.TotalCumulativeRewards, data.__n964708f1f6125c16c86332e3(), true, true, true), field, field2);
     }
 
     /// <summary>
@@ -91,7 +91,7 @@ internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerCompon
             field2[index] = ValueConverter.awqz(details.DailyRewards[index].Value, data.__n964708f1f6125c16c86332e3(), true, true, true);
         }
 
-        return new(data, ValueConverter.awqx(details.TotalDailyRewards, data.__n964708f1f6125c16c86332e3(), true, true, true), field, field2);
+        return new(data, ValueConverter.ToBigDecimal(details.TotalDailyRewards, data.__n964708f1f6125c16c86332e3(), true, true, true), field, field2);
     }
 
     /// <summary>

@@ -86,10 +86,6 @@ internal static partial class ValueConverter
     public static BigDecimal FromBaseUnits(string? value, int decimals, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
         ToBigDecimal(value, decimals, allowHex, allowFraction, throwOnInvalid);
 
-    /// <summary>A count of the smallest unit as text in the coin's unit (ToBigDecimal under the name some handlers call it by).</summary>
-    public static BigDecimal awqx(string? value, int decimals, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
-        ToBigDecimal(value, decimals, allowHex, allowFraction, throwOnInvalid);
-
     /// <summary>ToFloat under the name the rewards handler calls it by.</summary>
     public static float awqz(string? value, int decimals, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
         ToFloat(value, decimals, allowHex, allowFraction, throwOnInvalid);

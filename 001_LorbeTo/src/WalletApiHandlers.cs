@@ -378,7 +378,7 @@ internal sealed class AssetBalanceHandler : IApiHandlerComponent<ApiOwner>, IApi
         var result = response.GetResult(null).Data;
         // The fee string is scaled by the fee coin's decimals. Covered amounts below use the same
         // decimals, not each tank's token.
-        var fee = ValueConverter.awqx(result.Fee, ((ApiItemKey)feeCoin).GetDecimals(), true, true, true);
+        var fee = ValueConverter.ToBigDecimal(result.Fee, ((ApiItemKey)feeCoin).GetDecimals(), true, true, true);
         // With no fuel tanks, an empty array is returned and the fuel-tank flag is forced to
         // false, whatever the response says.
         if (result.FuelTanks.Length == 0)
@@ -391,7 +391,7 @@ internal sealed class AssetBalanceHandler : IApiHandlerComponent<ApiOwner>, IApi
             // Tanks whose token cannot be resolved leave a null slot in the array, so the array
             // keeps the same length as the response.
             if (token != null)
-                fuelTanks[i] = new blk(result.FuelTanks[i].Id, token, result.FuelTanks[i].Name, (decimal)ValueConverter.awqx(result.FuelTanks[i].Covered, ((ApiItemKey)feeCoin).GetDecimals(), true, true, true));
+                fuelTanks[i] = new blk(result.FuelTanks[i].Id, token, result.FuelTanks[i].Name, (decimal)ValueConverter.ToBigDecimal(result.FuelTanks[i].Covered, ((ApiItemKey)feeCoin).GetDecimals(), true, true, true));
         }
 
         return new dox((decimal)fee, fuelTanks, result.HasFuelTank);
