@@ -86,10 +86,6 @@ internal static partial class ValueConverter
     public static BigDecimal FromBaseUnits(string? value, int decimals, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
         ToBigDecimal(value, decimals, allowHex, allowFraction, throwOnInvalid);
 
-    /// <summary>ToFloat under the name the rewards handler calls it by.</summary>
-    public static float awqz(string? value, int decimals, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
-        ToFloat(value, decimals, allowHex, allowFraction, throwOnInvalid);
-
     /// <summary>A price given in the coin's smallest units (a collection's floor price), in whole coins.</summary>
     public static decimal? ConvertPrice(string? value, int decimals, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
         (decimal)ToBigDecimal(value, decimals, allowHex, allowFraction, throwOnInvalid);
