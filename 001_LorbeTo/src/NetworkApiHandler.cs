@@ -28,7 +28,7 @@ internal sealed class NetworkApiHandler : IApiHandlerComponent<ApiContext>, IApi
         // Parses only when the request allows wwj and the network is an AddressNetwork.
         if (ApiRequestChecks.CanHandle(request, AddressType.wwj) && request.Network is AddressNetwork network)
         {
-            return ApiRequestChecks.AsResult(NetworkAddress.Parse(request.Text.Span, network, ValueConverter.awqi(request.Text), request.Info, null));
+            return ApiRequestChecks.AsResult(NetworkAddress.Parse(request.Text.Span, network, ValueConverter.DetectEncoding(request.Text), request.Info, null));
         }
         return default(ValueTask<PooledReadOnlyList<Address>>);
     }

@@ -89,9 +89,6 @@ internal static partial class ValueConverter
     public static int GetHexByteLength(string? text) => string.IsNullOrEmpty(text) ? 0 : FromHex(text, false).Length;
 
     // The text held as memory, as the address parsers keep it.
-    /// <summary>The address text as the parsers keep it (DetectEncoding under the name some handlers call it by).</summary>
-    public static string awqi(ReadOnlyMemory<char> value) => DetectEncoding(value);
-
     /// <summary>The text the memory holds, as the address parsers keep it (AsString).</summary>
     public static string DetectEncoding(ReadOnlyMemory<char> value) => AsString(value);
 
