@@ -75,7 +75,7 @@ internal sealed class PoolOffersApiComponent : IApiHandlerComponent<ApiOwner>, I
 
         return new PoolOfferPayload(
             Convert.ToInt32(request.GetPoolId()),
-            ValueConverter.awra(request.GetAmount(), request.GetCoin().__n964708f1f6125c16c86332e3()),
+            ValueConverter.ToBigInteger(request.GetAmount(), request.GetCoin().__n964708f1f6125c16c86332e3()),
             request.AllowsPartialOffers(),
             request.Source?.Value
         );

@@ -35,7 +35,7 @@ internal sealed partial class SwapQuoteHandler : IApiHandlerComponent<ApiOwner>,
     /// </summary>
     public ApiStatus? ValidateRequest(ExchangeRateRequest exchangeRequest, ref string callData)
     {
-        if (ValueConverter.awra(exchangeRequest.GetAmount(), exchangeRequest.GetCoinFrom().__n964708f1f6125c16c86332e3()) <= AmountLimits.SwapQuoteThreshold)
+        if (ValueConverter.ToBigInteger(exchangeRequest.GetAmount(), exchangeRequest.GetCoinFrom().__n964708f1f6125c16c86332e3()) <= AmountLimits.SwapQuoteThreshold)
         {
             return ApiStatus.Default2;
         }
@@ -93,7 +93,7 @@ internal sealed partial class SwapQuoteHandler : IApiHandlerComponent<ApiOwner>,
         Coin coinFrom = exchangeRequest.GetCoinFrom();
         // Chain ids come from each coin's own network, so cross-chain swaps send two different
         // chains.
-        return new SwapRouteKey(coinFrom.Id.Value, exchangeRequest.GetCoinTo().Id.Value, ValueConverter.awra(exchangeRequest.GetAmount(), coinFrom.__n964708f1f6125c16c86332e3()), exchangeRequest.GetProvider().Id, exchangeRequest.GetAddressFrom().Value, exchangeRequest.GetAddressTo().Value, coinFrom.Network.Id, exchangeRequest.GetCoinTo().Network.Id);
+        return new SwapRouteKey(coinFrom.Id.Value, exchangeRequest.GetCoinTo().Id.Value, ValueConverter.ToBigInteger(exchangeRequest.GetAmount(), coinFrom.__n964708f1f6125c16c86332e3()), exchangeRequest.GetProvider().Id, exchangeRequest.GetAddressFrom().Value, exchangeRequest.GetAddressTo().Value, coinFrom.Network.Id, exchangeRequest.GetCoinTo().Network.Id);
     }
 
     public sealed partial class SwapQuoteData

@@ -7,7 +7,7 @@ internal static partial class ValueConverter
     /// An amount in the coin's unit as a whole count of its smallest unit (1.5 with 18 decimals is
     /// 1500000000000000000); digits beyond the smallest unit are dropped.
     /// </summary>
-    public static BigInteger awra(BigDecimal amount, int decimals) => (BigInteger)BigDecimal.Truncate(amount * BigDecimal.Pow10(decimals));
+    public static BigInteger ToBigInteger(BigDecimal amount, int decimals) => (BigInteger)BigDecimal.Truncate(amount * BigDecimal.Pow10(decimals));
 
     /// <summary>A count of the smallest unit as text, read as it stands (no decimals moved).</summary>
     public static BigDecimal awqw(string? value, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
@@ -18,7 +18,4 @@ internal static partial class ValueConverter
 
     /// <summary>Gwei in the coin's unit (1 Gwei is 10^-9 of it).</summary>
     public static BigDecimal FromGwei(BigDecimal gwei) => gwei * BigDecimal.Pow10(-9);
-
-    /// <summary>An amount in the coin's unit as a whole count of its smallest unit (as awra).</summary>
-    public static System.Numerics.BigInteger ToBigInteger(BigDecimal amount, int decimals) => awra(amount, decimals);
 }
