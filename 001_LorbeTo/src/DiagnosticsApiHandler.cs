@@ -61,7 +61,7 @@ internal sealed class DiagnosticsApiHandler : IApiHandlerComponent<ApiOwner>, IA
             Message = message;
             // The stored time is the converted value, so Occurred may differ from the deserialized
             // argument.
-            Occurred = ValueConverter.awqf(occurred);
+            Occurred = ValueConverter.ToUtc(occurred);
         }
 
         public string Message { get; }

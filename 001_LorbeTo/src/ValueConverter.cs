@@ -66,5 +66,5 @@ internal static partial class ValueConverter
     /// <summary>
     /// A time as the diagnostics report keeps it: in UTC (a time of unspecified kind is taken as local).
     /// </summary>
-    public static DateTime awqf(DateTime value) => value.ToUniversalTime();
+    public static DateTime ToUtc(DateTime value) => value.ToUniversalTime();
 }
