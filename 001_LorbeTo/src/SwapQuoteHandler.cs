@@ -78,7 +78,7 @@ internal sealed partial class SwapQuoteHandler : IApiHandlerComponent<ApiOwner>,
         // The received amount is parsed from a string and scaled from wei by the target coin's
         // decimals, so the same amount string gives different values for coins with different
         // decimals.
-        return new ValueTask<RateInfo>(new RateInfo(source.GetCoinTo(), ValueConverter.FromWei(ValueConverter.awqw(quote.receiveAmount, true, true, true), source.GetCoinTo().__n964708f1f6125c16c86332e3()), quote.expectedRate, quote.isApproved, quote.refreshInterval, feeSlippage != null, (feeSlippage != null) ? feeSlippage.minimum : decimal.Zero, (feeSlippage != null) ? feeSlippage.maximum : decimal.Zero, (feeSlippage != null) ? feeSlippage.defaultValue : decimal.Zero, (feeSlippage != null) ? feeSlippage.inclusive : false, feeSlippage?.defaultValues, hasSomeFeeError, messages));
+        return new ValueTask<RateInfo>(new RateInfo(source.GetCoinTo(), ValueConverter.FromWei(ValueConverter.ParseBaseUnits(quote.receiveAmount, true, true, true), source.GetCoinTo().__n964708f1f6125c16c86332e3()), quote.expectedRate, quote.isApproved, quote.refreshInterval, feeSlippage != null, (feeSlippage != null) ? feeSlippage.minimum : decimal.Zero, (feeSlippage != null) ? feeSlippage.maximum : decimal.Zero, (feeSlippage != null) ? feeSlippage.defaultValue : decimal.Zero, (feeSlippage != null) ? feeSlippage.inclusive : false, feeSlippage?.defaultValues, hasSomeFeeError, messages));
     }
 
     /// <summary>

@@ -10,7 +10,7 @@ internal static partial class ValueConverter
     public static BigInteger ToBigInteger(BigDecimal amount, int decimals) => (BigInteger)BigDecimal.Truncate(amount * BigDecimal.Pow10(decimals));
 
     /// <summary>A count of the smallest unit as text, read as it stands (no decimals moved).</summary>
-    public static BigDecimal awqw(string? value, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
+    public static BigDecimal ParseBaseUnits(string? value, bool allowHex, bool allowFraction, bool throwOnInvalid) =>
         ToBigDecimal(value, 0, allowHex, allowFraction, throwOnInvalid);
 
     /// <summary>A count of the smallest unit (wei…) in the coin's unit: the decimal point moves left by decimals.</summary>

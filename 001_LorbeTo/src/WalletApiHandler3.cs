@@ -122,7 +122,7 @@ internal sealed partial class WalletApiHandler3 : IApiHandlerComponent<IDordelix
             return defaultValue;
 
         if (ValueConverter.awqo(value))
-            return ValueConverter.awqw(value, true, viaHex, true);
+            return ValueConverter.ParseBaseUnits(value, true, viaHex, true);
 
         if (BigInteger.TryParse(value, NumberStyles.Any, CultureInfo.InvariantCulture, out var result))
             return result;
