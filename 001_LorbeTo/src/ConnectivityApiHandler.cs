@@ -33,27 +33,27 @@ internal sealed class ConnectivityApiHandler : IApiHandlerComponent<IDordelixApp
     {
         if (IsDemoWallet())
             return ObservableResults.ejy;
-        if (request.fyp == ApiRequestKind.xyx)
+        if (request.Kind == ApiRequestKind.xyx)
             return CreateSavePermissionsRequest(NetworkFlags.nps, true);
-        if (request.fyp == ApiRequestKind.xyl)
+        if (request.Kind == ApiRequestKind.xyl)
             return CreateSavePermissionsRequest(NetworkFlags.nph, true);
-        if (request.fyp == ApiRequestKind.xym)
+        if (request.Kind == ApiRequestKind.xym)
             return CreateSavePermissionsRequest(NetworkFlags.npj, true);
-        if (request.fyp == ApiRequestKind.xyn)
+        if (request.Kind == ApiRequestKind.xyn)
             return CreateSavePermissionsRequest(NetworkFlags.npo, true);
-        if (request.fyp == ApiRequestKind.xyo)
+        if (request.Kind == ApiRequestKind.xyo)
             return CreateSavePermissionsRequest(NetworkFlags.nqx, true);
-        if (request.fyp == ApiRequestKind.xyp)
+        if (request.Kind == ApiRequestKind.xyp)
             return CreateSavePermissionsRequest(NetworkFlags.nqy, true);
-        if (request.fyp == ApiRequestKind.xyv)
+        if (request.Kind == ApiRequestKind.xyv)
             return CreateSavePermissionsRequest(NetworkFlags.npd, true);
-        if (request.fyp == ApiRequestKind.xyq)
+        if (request.Kind == ApiRequestKind.xyq)
             return CreateSavePermissionsRequest(NetworkFlags.nqf, true);
-        if (request.fyp == ApiRequestKind.xyz)
+        if (request.Kind == ApiRequestKind.xyz)
             return CreateSavePermissionsRequest(NetworkFlags.nra, true);
-        if (request.fyp == ApiRequestKind.xza)
+        if (request.Kind == ApiRequestKind.xza)
             return CreateSavePermissionsRequest(NetworkFlags.nrb, true);
-        if (_passthrough.Contains(request.fyp))
+        if (_passthrough.Contains(request.Kind))
             return ApplicationHelper.etu(ValidatePermissions(), CreateStoreChecking(false));
         // Request kinds not listed above are refused with ObservableResults.ejx.
         return ObservableResults.ejx;

@@ -44,7 +44,7 @@ internal sealed class DiagnosticsApiHandler2 : IApiHandlerComponent<IDordelixApp
     public IObservable<bool>? TryInvoke(RequestWrapper3 request, IDordelixApplication? owner, IReadOnlyMetadataContext? metadata,
         CancellationToken cancellationToken)
     {
-        if (!ApiRequestKind.xyw.Equals(request.fyp))
+        if (!ApiRequestKind.xyw.Equals(request.Kind))
             return default;
         return Observable.FromAsync(async cancellation =>
         {

@@ -81,7 +81,7 @@ internal readonly struct RequestWrapper3 : IApiRequestBase, IApiAddress
 
     #region Properties
 
-    public ApiRequestKind fyp => _kind;
+    public ApiRequestKind Kind => _kind;
 
     #endregion
 }
