@@ -282,6 +282,6 @@ internal static partial class CipherHelper
         if (dest.Length == 0)
             return;
 
-        NativeBindings.aywg(dest, dest.Length);
+        NativeBindings.Clear(dest, dest.Length);
     }
 }

@@ -36,7 +36,7 @@ internal static class NativeMemory
     public static void dje_zCNGF48QP6CPYUVQ_ejd(nint pointer, int size) => Free(pointer, size);
 
     /// <summary>Zeroes the first length bytes of destination.</summary>
-    public static void aywg(Span<byte> destination, int length) => destination.Slice(0, length).Clear();
+    public static void Clear(Span<byte> destination, int length) => destination.Slice(0, length).Clear();
 
     /// <summary>The hash of the first length bytes of data by the algorithm of that id; 0 on success.</summary>
     public static int aywf(byte algorithm, ReadOnlySpan<byte> data, int length, Span<byte> destination)
