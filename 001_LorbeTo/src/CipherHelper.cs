@@ -54,14 +54,14 @@ internal static partial class CipherHelper
     {
         if (destination.Length >= 32)
         {
-            KeyUtils.ThrowIfFailed(NativeBindings.aywf((byte)algorithm.Value, data, data.Length, destination), null);
+            KeyUtils.ThrowIfFailed(NativeBindings.Hash((byte)algorithm.Value, data, data.Length, destination), null);
             return;
         }
 
         // For a 20-byte destination, all 32 bytes are produced here, the first 20 are copied, and
         // the whole scratch buffer is then wiped so no hash bytes stay on the stack.
         System.Span<byte> buffer = stackalloc byte[32];
-        KeyUtils.ThrowIfFailed(NativeBindings.aywf((byte)algorithm.Value, data, data.Length, buffer), null);
+        KeyUtils.ThrowIfFailed(NativeBindings.Hash((byte)algorithm.Value, data, data.Length, buffer), null);
         buffer.Slice(0, destination.Length).CopyTo(destination);
         buffer.Clear();
     }

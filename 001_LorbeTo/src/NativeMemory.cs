@@ -39,7 +39,7 @@ internal static class NativeMemory
     public static void Clear(Span<byte> destination, int length) => destination.Slice(0, length).Clear();
 
     /// <summary>The hash of the first length bytes of data by the algorithm of that id; 0 on success.</summary>
-    public static int aywf(byte algorithm, ReadOnlySpan<byte> data, int length, Span<byte> destination)
+    public static int Hash(byte algorithm, ReadOnlySpan<byte> data, int length, Span<byte> destination)
     {
         if (!VelvoTix.Enums.EnumBase<CipherAlgorithm, int>.TryGet(algorithm, out var kind) || destination.Length < kind.GetHashSize())
             return -1;
