@@ -66,7 +66,7 @@ internal static partial class CipherHelper
         buffer.Clear();
     }
 
-    public static void ProcessBlock(System.ReadOnlySpan<byte> input, System.ReadOnlySpan<byte> key, int outputSize, System.Span<byte> output) => KeyUtils.ThrowIfFailed(NativeBindings.aywj(input, input.Length, key, key.Length, (uint)outputSize, output, output.Length), null);
+    public static void ProcessBlock(System.ReadOnlySpan<byte> input, System.ReadOnlySpan<byte> key, int outputSize, System.Span<byte> output) => KeyUtils.ThrowIfFailed(NativeBindings.Blake2b(input, input.Length, key, key.Length, (uint)outputSize, output, output.Length), null);
 
     public static void ProcessBlockWithCounter(System.ReadOnlySpan<byte> input, System.ReadOnlySpan<byte> key, ulong customLength, uint fanout, uint depth, System.Span<byte> output) => KeyUtils.ThrowIfFailed(NativeBindings.aywi(input, input.Length, key, key.Length, customLength, fanout, depth, output, output.Length), null);
 

@@ -48,7 +48,7 @@ internal static class NativeMemory
     }
 
     /// <summary>The keyed BLAKE2b hash of outputSize bytes of the input; 0 on success.</summary>
-    public static int aywj(ReadOnlySpan<byte> input, int inputLength, ReadOnlySpan<byte> key, int keyLength, uint outputSize, Span<byte> output, int outputLength)
+    public static int Blake2b(ReadOnlySpan<byte> input, int inputLength, ReadOnlySpan<byte> key, int keyLength, uint outputSize, Span<byte> output, int outputLength)
     {
         if (outputSize == 0 || outputSize > 64 || outputLength < outputSize || keyLength > 64)
             return -1;
