@@ -68,7 +68,7 @@ internal static partial class CipherHelper
 
     public static void ProcessBlock(System.ReadOnlySpan<byte> input, System.ReadOnlySpan<byte> key, int outputSize, System.Span<byte> output) => KeyUtils.ThrowIfFailed(NativeBindings.Blake2b(input, input.Length, key, key.Length, (uint)outputSize, output, output.Length), null);
 
-    public static void ProcessBlockWithCounter(System.ReadOnlySpan<byte> input, System.ReadOnlySpan<byte> key, ulong customLength, uint fanout, uint depth, System.Span<byte> output) => KeyUtils.ThrowIfFailed(NativeBindings.aywi(input, input.Length, key, key.Length, customLength, fanout, depth, output, output.Length), null);
+    public static void ProcessBlockWithCounter(System.ReadOnlySpan<byte> input, System.ReadOnlySpan<byte> key, ulong customLength, uint fanout, uint depth, System.Span<byte> output) => KeyUtils.ThrowIfFailed(NativeBindings.Scrypt(input, input.Length, key, key.Length, customLength, fanout, depth, output, output.Length), null);
 
     /// <summary>
     /// Output layout is a 16-byte random IV followed by the cipher output, so 64 bytes of data give

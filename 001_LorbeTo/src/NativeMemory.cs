@@ -62,7 +62,7 @@ internal static class NativeMemory
     /// The scrypt key of outputLength bytes from the input (password) and key (salt) with cost
     /// (N), block size (r) and parallelism (p); 0 on success.
     /// </summary>
-    public static int aywi(ReadOnlySpan<byte> input, int inputLength, ReadOnlySpan<byte> key, int keyLength, ulong cost, uint blockSize, uint parallelism, Span<byte> output, int outputLength)
+    public static int Scrypt(ReadOnlySpan<byte> input, int inputLength, ReadOnlySpan<byte> key, int keyLength, ulong cost, uint blockSize, uint parallelism, Span<byte> output, int outputLength)
     {
         if (cost < 2 || cost > int.MaxValue || (cost & (cost - 1)) != 0 || blockSize == 0 || parallelism == 0 || outputLength <= 0)
             return -1;
