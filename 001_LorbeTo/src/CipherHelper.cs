@@ -142,7 +142,7 @@ internal static partial class CipherHelper
         // handed over for writing.
         System.Span<byte> ivCopy = stackalloc byte[iv.Length];
         iv.CopyTo(ivCopy);
-        KeyUtils.ThrowIfFailed(NativeBindings.aywk(key, key.Length, ivCopy, data, data.Length, output, encrypt), null);
+        KeyUtils.ThrowIfFailed(NativeBindings.AesCtr(key, key.Length, ivCopy, data, data.Length, output, encrypt), null);
     }
 
     /// <summary>

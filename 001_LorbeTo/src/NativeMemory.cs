@@ -77,7 +77,7 @@ internal static class NativeMemory
     /// AES in counter mode over the first length bytes of data into output (the same operation
     /// encrypts and decrypts); iv is the 16-byte initial counter. 0 on success.
     /// </summary>
-    public static int aywk(ReadOnlySpan<byte> key, int keyLength, Span<byte> iv, ReadOnlySpan<byte> data, int length, Span<byte> output, bool encrypt)
+    public static int AesCtr(ReadOnlySpan<byte> key, int keyLength, Span<byte> iv, ReadOnlySpan<byte> data, int length, Span<byte> output, bool encrypt)
     {
         if (keyLength is not (16 or 24 or 32) || iv.Length != 16)
             return -1;
