@@ -36,6 +36,7 @@ internal sealed partial class ApiRequestWrapper : INetworkRequest
 
     public BigInteger Nonce { get; }
 
+    // A legacy transaction's gas price stands for both fees of a typed one.
     public BigInteger GasPrice { get; }
 
     public BigInteger GasLimit { get; }
@@ -64,17 +65,6 @@ internal sealed partial class ApiRequestWrapper : INetworkRequest
         public ValueTask<Address?> ResolveAddressAsync(string address, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) =>
             ApiRequestChecks.ResolveAddressAsync(_context, _network, address, metadata, cancellationToken);
     }
-
-    // The names EthSigningApiHandler reads a transaction by: its chain part (wfg: network, nonce, fees)
-    // and its item part (wfh: gas limit, value, data), both the wrapper itself. A legacy transaction's
-    // gas price stands for both fees of a typed one.
-    public ApiRequestWrapper wfg() => this;
-
-    public ApiRequestWrapper wfh() => this;
-
-    public INetworkRequest awrp() => this;
-
-    public ApiRequestWrapper awrr() => this;
 
     public BigInteger __nd03de4ce58ec9024fafad8cd(ApiRequestWrapper chain) => Value;
 

@@ -43,19 +43,19 @@ internal sealed class EthSigningApiHandler : CryptoApiHandler, IApiHandlerCompon
 
     protected override async ValueTask<PooledArray<byte>> __n9f6b27d474aff6bacde3a5cb(Address owner, Disposable<Cipher> cipher, ApiRequestWrapper wallet, Address from, CancellationToken token)
     {
-        var network = (INetworkInfo)(object)wallet.wfg().awrp().Network;
-        var chain = wallet.wfg();
-        var item = wallet.wfh();
-        var amount = item.__nd03de4ce58ec9024fafad8cd(wallet.wfg());
-        var payloadBuffer = item.__n76300a0cf614dcfb23b1d70b(wallet.wfg());
+        var network = (INetworkInfo)(object)wallet.Network;
+        var chain = wallet;
+        var item = wallet;
+        var amount = item.__nd03de4ce58ec9024fafad8cd(wallet);
+        var payloadBuffer = item.__n76300a0cf614dcfb23b1d70b(wallet);
         try
         {
             // The first encoding pass fills a pooled buffer that the second pass takes as its
             // signature input; both passes must get the same chain, nonce, amount and payload.
-            var signatureBuffer = new PooledArray<byte>(HashHelper.EncodeTransaction(network.__n49803a9be88f94ceb1e4d55d(), chain.Nonce, chain.awrr().GasPrice, chain.awrr().GasPrice, item.GasLimit, from.Value, amount, payloadBuffer.Span, true));
+            var signatureBuffer = new PooledArray<byte>(HashHelper.EncodeTransaction(network.__n49803a9be88f94ceb1e4d55d(), chain.Nonce, chain.GasPrice, chain.GasPrice, item.GasLimit, from.Value, amount, payloadBuffer.Span, true));
             try
             {
-                var unsignedTransaction = HashHelper.GetUnsignedTransaction(network.__n49803a9be88f94ceb1e4d55d(), chain.Nonce, chain.awrr().GasPrice, chain.awrr().GasPrice, item.GasLimit, from.Value, amount, payloadBuffer.Span, signatureBuffer.Span, out _).ToArray();
+                var unsignedTransaction = HashHelper.GetUnsignedTransaction(network.__n49803a9be88f94ceb1e4d55d(), chain.Nonce, chain.GasPrice, chain.GasPrice, item.GasLimit, from.Value, amount, payloadBuffer.Span, signatureBuffer.Span, out _).ToArray();
                 // The chain identifier is narrowed to long here; a value above long.MaxValue would
                 // throw or wrap depending on the checked context.
                 var signature = await SamsungSdkUtils.SignEthTransactionAsync(unsignedTransaction, owner.__n3e394a7c07d0485b49a16eab().DevicePath, (long)network.__n49803a9be88f94ceb1e4d55d(), token).ConfigureAwait(false);
