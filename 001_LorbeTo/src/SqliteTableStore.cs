@@ -35,9 +35,9 @@ internal sealed class SqliteTableStore : Table, CacheNumber, IStoreComponent, IH
             insertStatement.Reset();
             insertStatement.Bind(key.Value, "@a");
             insertStatement.Bind(key.Scope, "@n");
-            insertStatement.Bind(item.wxs.Value, "@c");
-            insertStatement.Bind(item.wxt, "@b");
-            insertStatement.Bind(item.wxu, "@d");
+            insertStatement.Bind(item.Key.Value, "@c");
+            insertStatement.Bind(item.Value, "@b");
+            insertStatement.Bind(item.Date, "@d");
             insertStatement.Bind(item.Payload, "@p");
             insertStatement.Execute();
         }

@@ -3,16 +3,16 @@
 /// </summary>
 internal readonly struct StoredItem
 {
-    public readonly ItemKey wxs;
-    public readonly int wxt;
-    public readonly long wxu;
+    public readonly ItemKey Key;
+    public readonly int Value;
+    public readonly long Date;
     public readonly byte[] Payload;
 
     public StoredItem(ItemKey key, int value, byte[] payload, long date)
     {
-        wxs = key;
-        wxt = value;
+        Key = key;
+        Value = value;
         Payload = payload;
-        wxu = date;
+        Date = date;
     }
 }

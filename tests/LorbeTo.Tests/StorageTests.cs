@@ -143,7 +143,7 @@ public sealed class StorageTests : IDisposable
         using var items = await store.LoadItemsAsync(new ItemKey("0xabc", "ethereum"));
 
         var item = Assert.Single(items);
-        Assert.Equal(("usdt", 5, 0L), (item.wxs.Value, item.wxt, item.wxu));
+        Assert.Equal(("usdt", 5, 0L), (item.Key.Value, item.Value, item.Date));
         Assert.Equal("2", store.Connection.ExecuteQueryCount("SELECT v FROM k WHERE k = '7_balances'").ToString());
         Assert.Equal(1, store.Connection.ExecuteQueryCount("SELECT count(*) FROM sqlite_master WHERE type = 'index' AND name = '7_balances_n'"));
     }
