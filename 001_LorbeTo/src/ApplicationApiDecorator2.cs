@@ -162,8 +162,8 @@ internal sealed class ApplicationApiDecorator2 : IDecoratorComponentBase, IHasCo
                         {
                             var item = block[index];
                             // Entries for ids not in the current currency list are ignored.
-                            if (assetIds.TryGetValue(item.wfc, out ApiItemKey? c))
-                                blocks.GetOrAddValueRef(c) = item.wfd;
+                            if (assetIds.TryGetValue(item.Currency, out ApiItemKey? c))
+                                blocks.GetOrAddValueRef(c) = item.Value;
                         }
 
                         assetIds.Dispose();

@@ -1,15 +1,15 @@
 /// <summary>
-/// One priced currency of a BalanceResponse: its id (wfc) and its value (wfd).
+/// One priced currency of a BalanceResponse: its id (Currency) and its value (Value).
 /// </summary>
 internal sealed class BalanceEntry
 {
     public BalanceEntry(string currency, decimal value)
     {
-        wfc = currency;
-        wfd = value;
+        Currency = currency;
+        Value = value;
     }
 
-    public string wfc { get; }
+    public string Currency { get; }
 
-    public decimal wfd { get; }
+    public decimal Value { get; }
 }

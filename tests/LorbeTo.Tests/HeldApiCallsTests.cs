@@ -66,7 +66,7 @@ public sealed class HeldApiCallsTests
     {
         using var rates = await RatesAsync();
 
-        Assert.Equal(0.92m, Assert.Single(rates.GetEntries()).wfd);
+        Assert.Equal(0.92m, Assert.Single(rates.GetEntries()).Value);
         // The call went out after the version check, which read the remote configuration.
         Assert.NotNull(application.Metadata.Get(AppMetadataKeys.ChainInfo));
     });
@@ -82,7 +82,7 @@ public sealed class HeldApiCallsTests
 
         StartedApp.Host.Launch();
         using var rates = await call.WaitAsync(Timeout);
-        Assert.Equal(0.92m, Assert.Single(rates.GetEntries()).wfd);
+        Assert.Equal(0.92m, Assert.Single(rates.GetEntries()).Value);
     });
 
     /// <summary>The rates call of the started app's API service (the euro against the dollar).</summary>

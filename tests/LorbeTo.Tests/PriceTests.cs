@@ -103,8 +103,8 @@ public sealed class PriceTests : ServiceTestBase
 
         Assert.Equal("/fdf58915-fa04-4cfe-84e2-574618f714a8", path);
         Assert.Equal(2, response.GetEntries().Count);
-        Assert.Equal(("eth", 2500.5m), (response.GetEntries()[0].wfc, response.GetEntries()[0].wfd));
-        Assert.Equal(("btc", 61000m), (response.GetEntries()[1].wfc, response.GetEntries()[1].wfd));
+        Assert.Equal(("eth", 2500.5m), (response.GetEntries()[0].Currency, response.GetEntries()[0].Value));
+        Assert.Equal(("btc", 61000m), (response.GetEntries()[1].Currency, response.GetEntries()[1].Value));
     }
 
     [Fact]

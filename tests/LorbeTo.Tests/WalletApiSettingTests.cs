@@ -52,7 +52,7 @@ public sealed class WalletApiSettingTests
                 using var balances = api.TryInvoke<BalanceService, BalanceRequest2, ValueTask<PooledReadOnlyList<ApiItem>>>(new BalanceRequest2(address)).AsTask()
                     .WaitAsync(TimeSpan.FromSeconds(20)).GetAwaiter().GetResult();
 
-                Assert.Equal(0.92m, Assert.Single(rates.GetEntries()).wfd);
+                Assert.Equal(0.92m, Assert.Single(rates.GetEntries()).Value);
                 Assert.Equal(2.5m, (decimal)Assert.Single(balances).Balance);
             });
             server.Wait(TimeSpan.FromSeconds(20));
