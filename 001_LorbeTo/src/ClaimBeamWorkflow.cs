@@ -125,10 +125,10 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
         /// </summary>
         public string GetAssetKey()
         {
-            var code = ValueConverter.awqj<int>(Id);
+            var code = ValueConverter.ToInvariantString<int>(Id);
             if (!string.IsNullOrEmpty(code))
                 return $"{Collection.CollectionId}-{code}";
-            return $"{Collection.CollectionId}-{ValueConverter.awqj<int>(Id)}";
+            return $"{Collection.CollectionId}-{ValueConverter.ToInvariantString<int>(Id)}";
         }
     }
 
@@ -284,7 +284,7 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
     /// </summary>
     private static ItemOrArray<ApiResponse2> GetProducts(BeamItem asset, Coin coin)
     {
-        var collectionId = ValueConverter.awqj<long>(asset.CollectionId);
+        var collectionId = ValueConverter.ToInvariantString<long>(asset.CollectionId);
         ItemOrList<ApiResponse2> products = default;
         if (asset.Probabilities.Fts != null)
             foreach (var pair in asset.Probabilities.Fts)

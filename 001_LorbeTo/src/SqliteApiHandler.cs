@@ -305,7 +305,7 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
                 // A missing or empty stored version is passed as null, so the table treats itself
                 // as new. The version it returns is saved under the same key.
                 var version = table.Initialize(string.IsNullOrEmpty(versionText) ? null : int.Parse(versionText, CultureInfo.InvariantCulture));
-                store.Set(dbKey, ValueConverter.awqj<int>(version));
+                store.Set(dbKey, ValueConverter.ToInvariantString<int>(version));
                 // Commit is called only after the version is saved. If anything throws earlier, the
                 // scope is disposed without it.
                 scope.Commit();

@@ -10,7 +10,7 @@ internal static partial class ValueConverter
     /// <summary>
     /// The value as invariant text, as numbers are stored.
     /// </summary>
-    public static string awqj<T>(T value) where T : IFormattable => value.ToString(null, CultureInfo.InvariantCulture);
+    public static string ToInvariantString<T>(T value) where T : IFormattable => value.ToString(null, CultureInfo.InvariantCulture);
 
     /// <summary>
     /// The number with group separators in the current culture, for example "1,234".
@@ -29,11 +29,8 @@ internal static partial class ValueConverter
 
     public static string? ReadExtra(byte[] bytes) => bytes.Length == 0 ? null : Encoding.UTF8.GetString(bytes);
 
-    /// <summary>The value as invariant text (awqj under the name some handlers call it by).</summary>
-    public static string ToInvariantString<T>(T value) where T : IFormattable => awqj(value);
-
-    /// <summary>awqj under the name the mining pools' handler calls it by: the value as invariant text.</summary>
-    public static string ToEnum<T>(T value) where T : IFormattable => awqj(value);
+    /// <summary>ToInvariantString under the name the mining pools' handler calls it by: the value as invariant text.</summary>
+    public static string ToEnum<T>(T value) where T : IFormattable => ToInvariantString(value);
 
     /// <summary>
     /// A pool's numeric id as the key the app keeps it by: its invariant text ("7").
