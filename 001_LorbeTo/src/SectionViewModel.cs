@@ -34,7 +34,7 @@ internal sealed class SectionViewModel : BindableModelBase, ISectionItem, IDimen
                 return;
 
             _width = value;
-            OnPropertyChanged(PropertyChangedArgsCache.axtt);
+            OnPropertyChanged(PropertyChangedArgsCache.WidthArgs);
         }
     }
 
@@ -60,7 +60,7 @@ internal sealed class SectionViewModel : BindableModelBase, ISectionItem, IDimen
                 return;
 
             _margin = value;
-            OnPropertyChanged(PropertyChangedArgsCache.axng);
+            OnPropertyChanged(PropertyChangedArgsCache.MarginArgs);
         }
     }
 
