@@ -53,8 +53,7 @@ internal static class PropertyChangedArgsCache
     public static readonly PropertyChangedEventArgs VisibilityArgs = new("Visibility");
     public static readonly PropertyChangedEventArgs WalletAddressArgs = new("WalletAddress");
     public static readonly PropertyChangedEventArgs WithdrawEnabledArgs = new("WithdrawEnabled");
-    // SectionViewModel raises these from its Margin, Visibility and Width setters.
+    // SectionViewModel raises these from its Margin and Width setters.
     public static readonly PropertyChangedEventArgs MarginArgs = new("Margin");
-    public static readonly PropertyChangedEventArgs axtp = VisibilityArgs;
     public static readonly PropertyChangedEventArgs WidthArgs = new("Width");
 }

@@ -73,7 +73,7 @@ internal sealed class SectionViewModel : BindableModelBase, ISectionItem, IDimen
                 return;
 
             _visibility = value;
-            OnPropertyChanged(PropertyChangedArgsCache.axtp);
+            OnPropertyChanged(PropertyChangedArgsCache.VisibilityArgs);
         }
     }
 }
