@@ -69,7 +69,7 @@ internal sealed class PopupViewPresenter : VelvoTix.Common.Interfaces.IHasPriori
         // The anchor is cast to a Java object, so a non-Java event source throws here. Full-width
         // popups use a margin of 8 and others 0; without section settings the offset is 0 and the
         // flag is false.
-        popupView.Show((Java.Lang.Object)anchor, isDropDown, isFullWidth, isFullWidth ? 8 : 0, settings != null ? settings.xhd : 0, settings?.IsDirectColor() ?? false);
+        popupView.Show((Java.Lang.Object)anchor, isDropDown, isFullWidth, isFullWidth ? 8 : 0, settings != null ? settings.Offset : 0, settings?.IsDirectColor() ?? false);
         return true;
     }
 

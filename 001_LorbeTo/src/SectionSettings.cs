@@ -1,5 +1,5 @@
 /// <summary>
-/// How a section's popup is placed: its vertical offset (xhd) and the last flag the native popup
+/// How a section's popup is placed: its vertical offset (Offset) and the last flag the native popup
 /// view's Show takes (IsDirectColor). The defaults are no offset and no flag.
 /// </summary>
 internal sealed class SectionSettings
@@ -8,11 +8,11 @@ internal sealed class SectionSettings
 
     public SectionSettings(int offset = 0, bool flag = false)
     {
-        xhd = offset;
+        Offset = offset;
         _flag = flag;
     }
 
-    public int xhd { get; }
+    public int Offset { get; }
 
     public bool IsDirectColor() => _flag;
 
