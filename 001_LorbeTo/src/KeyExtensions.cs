@@ -3,8 +3,7 @@ using System;
 /// <summary>
 /// The key and network members the address handlers and the key layer read under names the key
 /// and network classes give otherwise: every key object is a KeyCodecBase, every public key a
-/// TypedBuffer; no key kind is avib, the private key kind anoa, and a key's public key object of
-/// a kind is Convert.
+/// TypedBuffer; the private key kind is anoa, and a key's public key object of a kind is Convert.
 /// </summary>
 internal static class KeyExtensions
 {
@@ -24,7 +23,7 @@ internal static class KeyExtensions
     extension(ApiResult3 publicKey)
     {
         /// <summary>The kind of the public key (its ObjectType); no kind for another key object.</summary>
-        public ManagedType KeyType => publicKey is TypedBuffer buffer ? buffer.ObjectType : ManagedType.avib;
+        public ManagedType KeyType => publicKey is TypedBuffer buffer ? buffer.ObjectType : ManagedType.None;
     }
 
     extension(BitcoinLikeNetwork network)
@@ -34,11 +33,6 @@ internal static class KeyExtensions
 
         /// <summary>The witness version of the addresses the network makes.</summary>
         public byte? GetAddressVersion() => network.__nb0259d48d526ba2d6fd69576();
-    }
-
-    extension(ManagedType)
-    {
-        public static ManagedType None => ManagedType.avib;
     }
 
     extension(ApiTargetKind)

@@ -9,7 +9,7 @@ internal sealed class ManagedType : EnumBase<ManagedType, int>
     public static readonly ManagedType Default = new(1);
 
     /// <summary>No key kind: nothing is made for it.</summary>
-    public static readonly ManagedType avib = new(0);
+    public static readonly ManagedType None = new(0);
 
     /// <summary>A raw 32-byte public key (sr25519).</summary>
     public static readonly ManagedType PublicKey = new(2);

@@ -92,7 +92,7 @@ internal sealed class PublicKey : KeyCodecBase, Cipher, ApiKey, IKeyOwner, IHasI
     public override bool IsSupported(ManagedType type)
     {
         EnsureNotDisposed();
-        return type != ManagedType.avib;
+        return type != ManagedType.None;
     }
 
     public override ApiResult3 CreateMessage(ManagedType type)
