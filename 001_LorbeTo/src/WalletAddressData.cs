@@ -8,9 +8,9 @@ internal sealed class WalletAddressData
     [JsonConstructor]
     public WalletAddressData(string address)
     {
-        avoo = address;
+        Address = address;
     }
 
     [JsonPropertyName("address")]
-    public string avoo { get; }
+    public string Address { get; }
 }

@@ -23,7 +23,7 @@ internal sealed class WalletAddressHandler : IApiHandlerComponent<ApiOwner>, IAp
         CancellationToken cancellationToken)
     {
         // Only the address field of the result is returned.
-        return new ValueTask<string>(response.GetResult(null).Data.avoo);
+        return new ValueTask<string>(response.GetResult(null).Data.Address);
     }
 
     public WalletAddressResult GetQueryInfo(NetworkApiRequest5 request, out string query, out JsonTypeInfo<JsonContainer<WalletAddressResult>> requestTypeInfo,
