@@ -52,13 +52,13 @@ internal sealed class EthSigningApiHandler : CryptoApiHandler, IApiHandlerCompon
         {
             // The first encoding pass fills a pooled buffer that the second pass takes as its
             // signature input; both passes must get the same chain, nonce, amount and payload.
-            var signatureBuffer = new PooledArray<byte>(HashHelper.EncodeTransaction(network.__n49803a9be88f94ceb1e4d55d(), chain.Nonce, chain.GasPrice, chain.GasPrice, item.GasLimit, from.Value, amount, payloadBuffer.Span, true));
+            var signatureBuffer = new PooledArray<byte>(HashHelper.EncodeTransaction(network.GetChainId(), chain.Nonce, chain.GasPrice, chain.GasPrice, item.GasLimit, from.Value, amount, payloadBuffer.Span, true));
             try
             {
-                var unsignedTransaction = HashHelper.GetUnsignedTransaction(network.__n49803a9be88f94ceb1e4d55d(), chain.Nonce, chain.GasPrice, chain.GasPrice, item.GasLimit, from.Value, amount, payloadBuffer.Span, signatureBuffer.Span, out _).ToArray();
+                var unsignedTransaction = HashHelper.GetUnsignedTransaction(network.GetChainId(), chain.Nonce, chain.GasPrice, chain.GasPrice, item.GasLimit, from.Value, amount, payloadBuffer.Span, signatureBuffer.Span, out _).ToArray();
                 // The chain identifier is narrowed to long here; a value above long.MaxValue would
                 // throw or wrap depending on the checked context.
-                var signature = await SamsungSdkUtils.SignEthTransactionAsync(unsignedTransaction, owner.__n3e394a7c07d0485b49a16eab().DevicePath, (long)network.__n49803a9be88f94ceb1e4d55d(), token).ConfigureAwait(false);
+                var signature = await SamsungSdkUtils.SignEthTransactionAsync(unsignedTransaction, owner.__n3e394a7c07d0485b49a16eab().DevicePath, (long)network.GetChainId(), token).ConfigureAwait(false);
                 return PooledArray.Unpooled(signature);
             }
             finally

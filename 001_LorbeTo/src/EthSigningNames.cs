@@ -1,7 +1,5 @@
-using System.Numerics;
-
 /// <summary>
-/// The names EthSigningApiHandler reads a network's chain id and a key's device path by.
+/// The name EthSigningApiHandler reads a key's device path by.
 /// </summary>
 internal static class EthSigningNames
 {
@@ -10,6 +8,4 @@ internal static class EthSigningNames
         /// <summary>The key's path in the device's signing kit: the derivation path of the key info.</summary>
         public string DevicePath => info is DataPayload payload ? payload.Path : "";
     }
-
-    public static BigInteger __n49803a9be88f94ceb1e4d55d(this INetworkInfo network) => network.GetChainId();
 }
