@@ -51,7 +51,7 @@ internal sealed class HttpLoggingDecorator : IApiHandlerDecorator<ApiOwner, ApiR
 
     private static string BuildContent(HttpMessage message)
     {
-        using var content = message.__n3a74b4990cda60703b42eadf();
+        using var content = message.Read();
         // The body is decoded as UTF-8 regardless of content type, so binary bodies log as
         // replacement characters.
         var encoded = Encoding.UTF8.GetString(content.Span);

@@ -36,8 +36,6 @@ internal abstract class HttpMessage : IDisposable
 
     public PooledArray<byte> ReadAsMemory() => Read();
 
-    public PooledArray<byte> __n3a74b4990cda60703b42eadf() => Read();
-
     public virtual void Dispose()
     {
     }
