@@ -28,6 +28,4 @@ internal interface ApiItemKey : IHasName, IHasDisplayInfo, IDisplayable, IHasId<
     int GetRate() => GetDecimals();
 
     int GetPrecision() => GetDecimals();
-
-    int __n964708f1f6125c16c86332e3() => GetDecimals();
 }

@@ -38,14 +38,14 @@ internal sealed class NetworkInfoApiHandler : IApiHandlerComponent<ApiOwner>, IA
         var parameters = resolver.GetResult(null).Data;
         // Balance and deposit are required; the same coin value and flags are used for all three
         // conversions.
-        var balance = ValueConverter.ToBigDecimal(parameters.Balance, coin.__n964708f1f6125c16c86332e3(), true, true, true);
-        var deposit = ValueConverter.ToBigDecimal(parameters.Deposit, coin.__n964708f1f6125c16c86332e3(), true, true, true);
+        var balance = ValueConverter.ToBigDecimal(parameters.Balance, coin.GetDecimals(), true, true, true);
+        var deposit = ValueConverter.ToBigDecimal(parameters.Deposit, coin.GetDecimals(), true, true, true);
         BigDecimal? listingDeposit;
         // A missing listing deposit stays null instead of being converted to zero.
         if (parameters.ListingDeposit == null)
             listingDeposit = null;
         else
-            listingDeposit = ValueConverter.ToBigDecimal(parameters.ListingDeposit, coin.__n964708f1f6125c16c86332e3(), true, true, true);
+            listingDeposit = ValueConverter.ToBigDecimal(parameters.ListingDeposit, coin.GetDecimals(), true, true, true);
         return new NetworkInfo(parameters.SpecVersion, parameters.TxnVersion, parameters.GenesisHash, parameters.BlockHash, balance, parameters.Nonce, deposit, parameters.BlockNumber, listingDeposit);
     }
 

@@ -47,7 +47,7 @@ internal sealed class PoolOffersApiComponent : IApiHandlerComponent<ApiOwner>, I
         // its precision.
         var rates = response.GetResult(null).Data;
         var result = default(PooledItemOrList<PoolOffer2>);
-        var decimals = request.GetCoin().__n964708f1f6125c16c86332e3();
+        var decimals = request.GetCoin().GetDecimals();
 
         foreach (var entry in rates.Rates)
         {
@@ -75,7 +75,7 @@ internal sealed class PoolOffersApiComponent : IApiHandlerComponent<ApiOwner>, I
 
         return new PoolOfferPayload(
             Convert.ToInt32(request.GetPoolId()),
-            ValueConverter.ToBigInteger(request.GetAmount(), request.GetCoin().__n964708f1f6125c16c86332e3()),
+            ValueConverter.ToBigInteger(request.GetAmount(), request.GetCoin().GetDecimals()),
             request.AllowsPartialOffers(),
             request.Source?.Value
         );

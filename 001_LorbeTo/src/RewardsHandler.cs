@@ -71,10 +71,10 @@ internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerCompon
         for (int index = 0; index < details.CumulativeRewards.Length; index++)
         {
             field[index] = details.CumulativeRewards[index].Timestamp;
-            field2[index] = ValueConverter.ToFloat(details.CumulativeRewards[index].Value, data.__n964708f1f6125c16c86332e3(), true, true, true);
+            field2[index] = ValueConverter.ToFloat(details.CumulativeRewards[index].Value, data.GetDecimals(), true, true, true);
         }
 
-        return new(data, ValueConverter.ToBigDecimal(details.TotalCumulativeRewards, data.__n964708f1f6125c16c86332e3(), true, true, true), field, field2);
+        return new(data, ValueConverter.ToBigDecimal(details.TotalCumulativeRewards, data.GetDecimals(), true, true, true), field, field2);
     }
 
     /// <summary>
@@ -88,10 +88,10 @@ internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerCompon
         for (int index = 0; index < details.DailyRewards.Length; index++)
         {
             field[index] = details.DailyRewards[index].Timestamp;
-            field2[index] = ValueConverter.ToFloat(details.DailyRewards[index].Value, data.__n964708f1f6125c16c86332e3(), true, true, true);
+            field2[index] = ValueConverter.ToFloat(details.DailyRewards[index].Value, data.GetDecimals(), true, true, true);
         }
 
-        return new(data, ValueConverter.ToBigDecimal(details.TotalDailyRewards, data.__n964708f1f6125c16c86332e3(), true, true, true), field, field2);
+        return new(data, ValueConverter.ToBigDecimal(details.TotalDailyRewards, data.GetDecimals(), true, true, true), field, field2);
     }
 
     /// <summary>

@@ -35,7 +35,7 @@ internal sealed partial class SwapQuoteHandler : IApiHandlerComponent<ApiOwner>,
     /// </summary>
     public ApiStatus? ValidateRequest(ExchangeRateRequest exchangeRequest, ref string callData)
     {
-        if (ValueConverter.ToBigInteger(exchangeRequest.GetAmount(), exchangeRequest.GetCoinFrom().__n964708f1f6125c16c86332e3()) <= AmountLimits.SwapQuoteThreshold)
+        if (ValueConverter.ToBigInteger(exchangeRequest.GetAmount(), exchangeRequest.GetCoinFrom().GetDecimals()) <= AmountLimits.SwapQuoteThreshold)
         {
             return ApiStatus.Default2;
         }
@@ -78,7 +78,7 @@ internal sealed partial class SwapQuoteHandler : IApiHandlerComponent<ApiOwner>,
         // The received amount is parsed from a string and scaled from wei by the target coin's
         // decimals, so the same amount string gives different values for coins with different
         // decimals.
-        return new ValueTask<RateInfo>(new RateInfo(source.GetCoinTo(), ValueConverter.FromWei(ValueConverter.ParseBaseUnits(quote.receiveAmount, true, true, true), source.GetCoinTo().__n964708f1f6125c16c86332e3()), quote.expectedRate, quote.isApproved, quote.refreshInterval, feeSlippage != null, (feeSlippage != null) ? feeSlippage.minimum : decimal.Zero, (feeSlippage != null) ? feeSlippage.maximum : decimal.Zero, (feeSlippage != null) ? feeSlippage.defaultValue : decimal.Zero, (feeSlippage != null) ? feeSlippage.inclusive : false, feeSlippage?.defaultValues, hasSomeFeeError, messages));
+        return new ValueTask<RateInfo>(new RateInfo(source.GetCoinTo(), ValueConverter.FromWei(ValueConverter.ParseBaseUnits(quote.receiveAmount, true, true, true), source.GetCoinTo().GetDecimals()), quote.expectedRate, quote.isApproved, quote.refreshInterval, feeSlippage != null, (feeSlippage != null) ? feeSlippage.minimum : decimal.Zero, (feeSlippage != null) ? feeSlippage.maximum : decimal.Zero, (feeSlippage != null) ? feeSlippage.defaultValue : decimal.Zero, (feeSlippage != null) ? feeSlippage.inclusive : false, feeSlippage?.defaultValues, hasSomeFeeError, messages));
     }
 
     /// <summary>
@@ -93,7 +93,7 @@ internal sealed partial class SwapQuoteHandler : IApiHandlerComponent<ApiOwner>,
         Coin coinFrom = exchangeRequest.GetCoinFrom();
         // Chain ids come from each coin's own network, so cross-chain swaps send two different
         // chains.
-        return new SwapRouteKey(coinFrom.Id.Value, exchangeRequest.GetCoinTo().Id.Value, ValueConverter.ToBigInteger(exchangeRequest.GetAmount(), coinFrom.__n964708f1f6125c16c86332e3()), exchangeRequest.GetProvider().Id, exchangeRequest.GetAddressFrom().Value, exchangeRequest.GetAddressTo().Value, coinFrom.Network.Id, exchangeRequest.GetCoinTo().Network.Id);
+        return new SwapRouteKey(coinFrom.Id.Value, exchangeRequest.GetCoinTo().Id.Value, ValueConverter.ToBigInteger(exchangeRequest.GetAmount(), coinFrom.GetDecimals()), exchangeRequest.GetProvider().Id, exchangeRequest.GetAddressFrom().Value, exchangeRequest.GetAddressTo().Value, coinFrom.Network.Id, exchangeRequest.GetCoinTo().Network.Id);
     }
 
     public sealed partial class SwapQuoteData
