@@ -40,7 +40,7 @@ internal sealed class AddressLookupHandler : IApiHandlerComponent<ApiContext>, I
         }
 
         // Text that cannot be parsed as an address yields an empty result rather than an error.
-        Address address = contract.__ndb5f004fcf359583c0087aa6(text.AsSpan());
+        Address address = contract.LoadFromString(text.AsSpan());
         if (address == null)
         {
             return default(PooledReadOnlyList<Address>);
