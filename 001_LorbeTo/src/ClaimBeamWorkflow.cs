@@ -226,7 +226,7 @@ internal sealed partial class BeamQueryHandler : IApiHandlerComponent<ApiOwner>,
     public async ValueTask<ClaimResult> HandleAsync(ApiOwner owner, PoolRequest request, ApiResponse3<ApiResult4<BeamItem>> response, IReadOnlyMetadataContext? metadata,
         CancellationToken cancellationToken)
     {
-        var coin = await ApiRequestChecks.GetCoinAsync(IDordelixService<ApiContext>.Instance, request.Network.__ncd64b84605e9c52c19431f09(), metadata, cancellationToken).ConfigureAwait(false);
+        var coin = await ApiRequestChecks.GetCoinAsync(IDordelixService<ApiContext>.Instance, request.Network.GetCoinId(), metadata, cancellationToken).ConfigureAwait(false);
         // On an error response, this returns a placeholder claim result with empty strings, zero
         // ids, no conditions and all flags false, and it carries only the error value from the
         // response.

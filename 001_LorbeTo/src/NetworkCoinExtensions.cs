@@ -22,7 +22,4 @@ internal static class NetworkCoinExtensions
 
     /// <summary>The key of the coin that pays the network's fees (GetCoinId under the name the pool handler calls it by).</summary>
     public static ItemKey GetFeeCoinId(this Network2 network) => network.FeeCoinId;
-
-    /// <summary>The key of the network's native coin (GetCoinId under the name some handlers call it by).</summary>
-    public static ItemKey __ncd64b84605e9c52c19431f09(this Network2 network) => network.FeeCoinId;
 }

@@ -34,7 +34,7 @@ internal sealed class NetworkInfoApiHandler : IApiHandlerComponent<ApiOwner>, IA
     {
         // The coin is looked up before parsing so that its decimal scale can be applied to every
         // amount.
-        var coin = await ApiRequestChecks.GetCoinAsync(IDordelixService<ApiContext>.Instance, network.Network.__ncd64b84605e9c52c19431f09(), metadata, token).ConfigureAwait(false);
+        var coin = await ApiRequestChecks.GetCoinAsync(IDordelixService<ApiContext>.Instance, network.Network.GetCoinId(), metadata, token).ConfigureAwait(false);
         var parameters = resolver.GetResult(null).Data;
         // Balance and deposit are required; the same coin value and flags are used for all three
         // conversions.

@@ -28,7 +28,7 @@ internal sealed class RewardsHandler : VelvoTix.Api.Interfaces.IApiHandlerCompon
     {
         // The coin is resolved from the request's network before the amounts are converted,
         // because every converted value depends on its key.
-        Coin coin = await ApiRequestChecks.GetCoinAsync(VelvoTix.Common.Interfaces.IDordelixService<ApiContext>.Instance, context.Network.__ncd64b84605e9c52c19431f09(), metadata, cancellationToken).ConfigureAwait(false);
+        Coin coin = await ApiRequestChecks.GetCoinAsync(VelvoTix.Common.Interfaces.IDordelixService<ApiContext>.Instance, context.Network.GetCoinId(), metadata, cancellationToken).ConfigureAwait(false);
         // Both summaries are built from the same response details, so the two series always come
         // from one reply.
         RewardsResponse details = response.GetResult(null).Data;
