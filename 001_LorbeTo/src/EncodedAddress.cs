@@ -83,7 +83,7 @@ internal sealed class EncodedAddress : AddressBase
     public static EncodedAddress? FromPublicKey(ApiResult3 publicKey, BitcoinLikeNetwork network, IReadOnlyMetadataContext? metadata)
     {
         Should.NotBeNull(publicKey, "publicKey");
-        return FromPublicKeyBytes(publicKey.GetBytes().Span, network, publicKey.__n3e394a7c07d0485b49a16eab(), metadata);
+        return FromPublicKeyBytes(publicKey.GetBytes().Span, network, publicKey.GetAddressInfo(), metadata);
     }
 
     /// <summary>

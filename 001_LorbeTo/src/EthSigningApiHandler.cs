@@ -37,7 +37,7 @@ internal sealed class EthSigningApiHandler : CryptoApiHandler, IApiHandlerCompon
         // bytes.
         var hash = new byte[HashHelper.GetHashSize(request.Message.Span, isSealed)];
         HashHelper.ComputeHash(request.Message.Span, isSealed, hash);
-        var signature = await SamsungSdkUtils.SignEthMessageAsync(hash, owner.__n3e394a7c07d0485b49a16eab().DevicePath, cancellationToken).ConfigureAwait(false);
+        var signature = await SamsungSdkUtils.SignEthMessageAsync(hash, owner.GetAddressInfo().DevicePath, cancellationToken).ConfigureAwait(false);
         return new ApiResponse4(PooledArray.Unpooled(signature), ApiConstants.bgvk);
     }
 
@@ -58,7 +58,7 @@ internal sealed class EthSigningApiHandler : CryptoApiHandler, IApiHandlerCompon
                 var unsignedTransaction = HashHelper.GetUnsignedTransaction(network.GetChainId(), chain.Nonce, chain.GasPrice, chain.GasPrice, item.GasLimit, from.Value, amount, payloadBuffer.Span, signatureBuffer.Span, out _).ToArray();
                 // The chain identifier is narrowed to long here; a value above long.MaxValue would
                 // throw or wrap depending on the checked context.
-                var signature = await SamsungSdkUtils.SignEthTransactionAsync(unsignedTransaction, owner.__n3e394a7c07d0485b49a16eab().DevicePath, (long)network.GetChainId(), token).ConfigureAwait(false);
+                var signature = await SamsungSdkUtils.SignEthTransactionAsync(unsignedTransaction, owner.GetAddressInfo().DevicePath, (long)network.GetChainId(), token).ConfigureAwait(false);
                 return PooledArray.Unpooled(signature);
             }
             finally

@@ -14,6 +14,4 @@ internal interface IKeyOwner
     AddressInfo GetKeyPath() => GetAddressInfo();
 
     AddressInfo GetSignatureData() => GetAddressInfo();
-
-    AddressInfo __n3e394a7c07d0485b49a16eab() => GetAddressInfo();
 }
