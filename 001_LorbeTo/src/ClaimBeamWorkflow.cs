@@ -371,7 +371,7 @@ internal sealed class TransactionHashesHandler : IApiHandlerComponent<ApiOwner>,
         if (!ApiRequestChecks.IsSubstrateNetwork(request) && !ApiRequestChecks.IsSupportedNetwork(request.Network))
             return null;
 
-        return request.Network.__n56cbc70c20d7b3de03fea912().Api;
+        return NetworkApiSettings.Get(request.Network).Api;
     }
 
     public ValueTask<HashesResult> HandleAsync(ApiOwner owner, PayloadRequest request, ApiResponse3<ApiResult4<TransactionHash[]>> response, IReadOnlyMetadataContext? metadata,

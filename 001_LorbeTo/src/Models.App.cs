@@ -51,7 +51,7 @@ internal sealed class TokenApiComponent : IApiHandlerComponent<ApiOwner>, ISuppo
         if (!ApiRequestChecks.IsMainNetwork(request.Network) && !ApiRequestChecks.IsTestNetwork(request.Network))
             return null;
 
-        return request.Network.__n56cbc70c20d7b3de03fea912().Api;
+        return NetworkApiSettings.Get(request.Network).Api;
     }
 
     public ValueTask<OptionalFlagResult> ResolveOptionalFlag(ApiOwner owner, NamedNetworkRequest request, ApiResponse3<ApiResult4<bool?>> response, IReadOnlyMetadataContext metadata,

@@ -76,6 +76,4 @@ internal static class NetworkApiSettingsExtensions
     public static NetworkApiSettings GetApiOptions(this Network2 network) => NetworkApiSettings.Get(network);
 
     public static NetworkApiSettings GetRules(this Network2 network) => NetworkApiSettings.Get(network);
-
-    public static NetworkApiSettings __n56cbc70c20d7b3de03fea912(this Network2 network) => NetworkApiSettings.Get(network);
 }

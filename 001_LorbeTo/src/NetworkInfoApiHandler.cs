@@ -53,7 +53,7 @@ internal sealed class NetworkInfoApiHandler : IApiHandlerComponent<ApiOwner>, IA
     {
         // The request path comes from the network, and the request body holds only the address
         // string.
-        path = request.Network.__n56cbc70c20d7b3de03fea912().ChainParameters;
+        path = NetworkApiSettings.Get(request.Network).ChainParameters;
         requestTypeInfo = JsonContexts.GetDefault().AccountResultContainer;
         responseTypeInfo = JsonTypeRegistry.GetDefault().ChainParametersResponse;
         return new AccountResult(request.Address.Value);

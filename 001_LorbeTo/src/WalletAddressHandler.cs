@@ -14,7 +14,7 @@ internal sealed class WalletAddressHandler : IApiHandlerComponent<ApiOwner>, IAp
         // The logic is inverted compared with the beam handler: requests that fail the check are
         // the ones handled here, and passing requests return null.
         if (!ApiRequestChecks.IsMainOrTestNetwork(request))
-            return request.Network.__n56cbc70c20d7b3de03fea912().Api;
+            return NetworkApiSettings.Get(request.Network).Api;
 
         return null;
     }
@@ -30,7 +30,7 @@ internal sealed class WalletAddressHandler : IApiHandlerComponent<ApiOwner>, IAp
         out JsonTypeInfo<ApiResponse3<ApiResult4<WalletAddressData>>> responseTypeInfo, ref EnumFlags<ApiFlags> flags)
     {
         // The query text is supplied by the network configuration rather than written inline.
-        query = request.Network.__n56cbc70c20d7b3de03fea912().WalletsAddress;
+        query = NetworkApiSettings.Get(request.Network).WalletsAddress;
         requestTypeInfo = JsonContexts.GetDefault().JsonContainerWalletAddressResult;
         responseTypeInfo = JsonTypeRegistry.GetDefault().WalletAddressDataResponse;
         return new WalletAddressResult(request.GetPayload());

@@ -68,7 +68,7 @@ internal sealed class TokenListHandler : IApiHandlerComponent<ApiOwner>, IApiPro
         // A null status means this handler does not serve the request.
         if (!ApiRequestChecks.IsSupportedNetwork(request.Network) && !ApiRequestChecks.IsMainNetwork(request) && !ApiRequestChecks.IsTestNetwork(request))
             return null;
-        return request.Network.__n56cbc70c20d7b3de03fea912().Api;
+        return NetworkApiSettings.Get(request.Network).Api;
     }
 
     public sealed class TokenInfo
@@ -369,7 +369,7 @@ internal sealed class AssetBalanceHandler : IApiHandlerComponent<ApiOwner>, IApi
     {
         if (!ApiRequestChecks.IsSubstrateNetwork(request))
             return null;
-        return request.Network.__n56cbc70c20d7b3de03fea912().Api;
+        return NetworkApiSettings.Get(request.Network).Api;
     }
 
     public async ValueTask<dox> LoadAssetBalanceAsync(ApiOwner owner, NetworkRawRequest requestContext, ApiResponse3<ApiResult4<FeeEstimateInfo>> response, IReadOnlyMetadataContext metadata, CancellationToken cancellationToken)
@@ -399,7 +399,7 @@ internal sealed class AssetBalanceHandler : IApiHandlerComponent<ApiOwner>, IApi
 
     public WalletAddressResult CreateAssetRequestPayload(NetworkRawRequest request, out string endpoint, out JsonTypeInfo<JsonContainer<WalletAddressResult>> bodyInfo, out JsonTypeInfo<ApiResponse3<ApiResult4<FeeEstimateInfo>>> resultInfo, ref EnumFlags<ApiFlags> metadataFlags)
     {
-        endpoint = request.Network.__n56cbc70c20d7b3de03fea912().TransactionFee;
+        endpoint = NetworkApiSettings.Get(request.Network).TransactionFee;
         bodyInfo = JsonContexts.GetDefault().JsonContainerWalletAddressResult;
         resultInfo = JsonTypeRegistry.GetDefault().blhy;
         return new WalletAddressResult(request.GetPayload());
