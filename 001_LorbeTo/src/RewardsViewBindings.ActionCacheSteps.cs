@@ -593,7 +593,7 @@ internal sealed partial class RewardsViewBindings
 
         internal object GetDataContextTarget116(IBinding binding, View view, IDataContextBindingExtension<ListItemModel> extension, IReadOnlyMetadataContext metadata)
         {
-            return ObjectBaseBindableMembers.DataContext<ListItemModel>(view).Target.__n468ef62d552da76b78a6e8af();
+            return ObjectBaseBindableMembers.DataContext<ListItemModel>(view).Target.Hash;
         }
 
         internal void WeakBindingStep117(IBindingBuilderContext context)

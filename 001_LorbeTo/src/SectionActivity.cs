@@ -32,11 +32,6 @@ internal abstract class SectionActivity
     public string? Hash { get; init; }
 
     /// <summary>
-    /// The hash under the name the activity rows' copy binding calls ("CommandParameter=Target.Hash").
-    /// </summary>
-    public string? __n468ef62d552da76b78a6e8af() => Hash;
-
-    /// <summary>
     /// What the activity belongs to, which the rows' open command is given
     /// ("CommandParameter=Target.Parent").
     /// </summary>
