@@ -8,6 +8,10 @@ using VelvoTix.Common;
 /// </summary>
 internal partial class CryptoApiHandler
 {
+    /// <summary>
+    /// Signs a wrapped request (a transaction) with the wallet's key; EthSigningApiHandler overrides it
+    /// to sign through the device's signing kit.
+    /// </summary>
     protected virtual ValueTask<PooledArray<byte>> HandleWrappedRequest(Address request, Disposable<Cipher> key, ApiRequestWrapper wrapper, Address? to,
         CancellationToken cancellationToken)
     {
@@ -84,13 +88,4 @@ internal partial class CryptoApiHandler
             start++;
         return value.Slice(start);
     }
-
-    /// <summary>
-    /// A wrapped request (a transaction) under the name the handlers of a wallet override it by
-    /// (EthSigningApiHandler signs it through the device's signing kit); this handler signs it with the
-    /// wallet's key (HandleWrappedRequest).
-    /// </summary>
-    protected virtual ValueTask<PooledArray<byte>> __n9f6b27d474aff6bacde3a5cb(Address request, Disposable<Cipher> key, ApiRequestWrapper wrapper, Address? to,
-        CancellationToken cancellationToken) =>
-        HandleWrappedRequest(request, key, wrapper, to, cancellationToken);
 }

@@ -41,7 +41,7 @@ internal partial class CryptoApiHandler : IApiHandlerComponent<Wallet, ApiReques
         // The address is resolved only after a key is known to exist, so no lookup is made for a
         // wallet that cannot sign.
         var address = await wrapper.GetSource().ResolveAddressAsync(wrapper.GetRequest(), metadata, cancellationToken).ConfigureAwait(false);
-        return await __n9f6b27d474aff6bacde3a5cb(request.Request, key, wrapper, address, cancellationToken).ConfigureAwait(false);
+        return await HandleWrappedRequest(request.Request, key, wrapper, address, cancellationToken).ConfigureAwait(false);
     }
 
     public async ValueTask<ApiResponse4> TryInvoke(ApiRequest3<ApiResponse4> request, Wallet provider, IReadOnlyMetadataContext? metadata,

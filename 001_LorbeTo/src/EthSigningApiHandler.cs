@@ -41,7 +41,7 @@ internal sealed class EthSigningApiHandler : CryptoApiHandler, IApiHandlerCompon
         return new ApiResponse4(PooledArray.Unpooled(signature), ApiConstants.bgvk);
     }
 
-    protected override async ValueTask<PooledArray<byte>> __n9f6b27d474aff6bacde3a5cb(Address owner, Disposable<Cipher> cipher, ApiRequestWrapper wallet, Address from, CancellationToken token)
+    protected override async ValueTask<PooledArray<byte>> HandleWrappedRequest(Address owner, Disposable<Cipher> cipher, ApiRequestWrapper wallet, Address from, CancellationToken token)
     {
         var network = (INetworkInfo)(object)wallet.Network;
         var chain = wallet;
