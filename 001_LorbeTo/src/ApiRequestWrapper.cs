@@ -66,7 +66,5 @@ internal sealed partial class ApiRequestWrapper : INetworkRequest
             ApiRequestChecks.ResolveAddressAsync(_context, _network, address, metadata, cancellationToken);
     }
 
-    public BigInteger __nd03de4ce58ec9024fafad8cd(ApiRequestWrapper chain) => Value;
-
     public PooledArray<byte> __n76300a0cf614dcfb23b1d70b(ApiRequestWrapper chain) => new(Data.Span);
 }

@@ -46,7 +46,7 @@ internal sealed class EthSigningApiHandler : CryptoApiHandler, IApiHandlerCompon
         var network = (INetworkInfo)(object)wallet.Network;
         var chain = wallet;
         var item = wallet;
-        var amount = item.__nd03de4ce58ec9024fafad8cd(wallet);
+        var amount = item.Value;
         var payloadBuffer = item.__n76300a0cf614dcfb23b1d70b(wallet);
         try
         {
