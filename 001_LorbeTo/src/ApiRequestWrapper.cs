@@ -66,5 +66,5 @@ internal sealed partial class ApiRequestWrapper : INetworkRequest
             ApiRequestChecks.ResolveAddressAsync(_context, _network, address, metadata, cancellationToken);
     }
 
-    public PooledArray<byte> __n76300a0cf614dcfb23b1d70b(ApiRequestWrapper chain) => new(Data.Span);
+    public PooledArray<byte> CopyData(ApiRequestWrapper chain) => new(Data.Span);
 }

@@ -47,7 +47,7 @@ internal sealed class EthSigningApiHandler : CryptoApiHandler, IApiHandlerCompon
         var chain = wallet;
         var item = wallet;
         var amount = item.Value;
-        var payloadBuffer = item.__n76300a0cf614dcfb23b1d70b(wallet);
+        var payloadBuffer = item.CopyData(wallet);
         try
         {
             // The first encoding pass fills a pooled buffer that the second pass takes as its
