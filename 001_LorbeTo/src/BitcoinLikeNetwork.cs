@@ -22,7 +22,7 @@ internal sealed class BitcoinLikeNetwork : AssetKinds
     public CipherAlgorithm ProgramHash { get; }
 
     /// <summary>The witness version of the addresses this network makes; null when its bech32 data has no version.</summary>
-    public byte? __nb0259d48d526ba2d6fd69576() => _witnessVersion;
+    public byte? GetWitnessVersion() => _witnessVersion;
 
     /// <summary>
     /// Whether a decoded program is valid: 2 to 40 bytes, a version up to 16, and 20 or 32 bytes

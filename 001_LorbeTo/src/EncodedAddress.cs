@@ -60,7 +60,7 @@ internal sealed class EncodedAddress : AddressBase
             return null;
         }
         Span<byte> data = stackalloc byte[84];
-        if (!Bech32Codec.TryDecode(address, network.__nb0259d48d526ba2d6fd69576().HasValue, data, out var written, out var witnessProgramVersion, out var witnessProgramLength))
+        if (!Bech32Codec.TryDecode(address, network.GetWitnessVersion().HasValue, data, out var written, out var witnessProgramVersion, out var witnessProgramLength))
         {
             return null;
         }
@@ -73,7 +73,7 @@ internal sealed class EncodedAddress : AddressBase
         string value = ValueConverter.GetString(address, keyId).ToLowerInvariant();
         Network2 network2 = network;
         byte[] array = data.ToArray();
-        byte? flag = network.__nb0259d48d526ba2d6fd69576();
+        byte? flag = network.GetWitnessVersion();
         // The decoded version is stored only when the network defines one. Otherwise the address
         // counts as wwf.
         byte? witnessProgramVersion2 = ((!flag.HasValue) ? null : new byte?(witnessProgramVersion));
@@ -101,11 +101,11 @@ internal sealed class EncodedAddress : AddressBase
         Span<byte> program = stackalloc byte[length];
         Checksum.Compute(network.ProgramHash, publicKey, program);
         Span<char> chars = stackalloc char[90];
-        if (!Bech32Codec.TryEncode(network.HumanReadablePart, network.__nb0259d48d526ba2d6fd69576(), program, chars, out var written))
+        if (!Bech32Codec.TryEncode(network.HumanReadablePart, network.GetWitnessVersion(), program, chars, out var written))
         {
             return null;
         }
-        EncodedAddress obj = new EncodedAddress(chars.Slice(0, written).ToString(), network, program.ToArray(), network.__nb0259d48d526ba2d6fd69576(), derivationPath, metadata);
+        EncodedAddress obj = new EncodedAddress(chars.Slice(0, written).ToString(), network, program.ToArray(), network.GetWitnessVersion(), derivationPath, metadata);
         // Marks the address as built from a key and not parsed from text.
         obj.Options = obj.Options | AddressFlags.FromPublicKey;
         return obj;

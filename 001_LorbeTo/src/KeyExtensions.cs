@@ -32,7 +32,7 @@ internal static class KeyExtensions
         public string? AddressPrefix => network.HumanReadablePart;
 
         /// <summary>The witness version of the addresses the network makes.</summary>
-        public byte? GetAddressVersion() => network.__nb0259d48d526ba2d6fd69576();
+        public byte? GetAddressVersion() => network.GetWitnessVersion();
     }
 
     extension(ApiTargetKind)
