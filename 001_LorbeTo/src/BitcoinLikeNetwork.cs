@@ -28,7 +28,7 @@ internal sealed class BitcoinLikeNetwork : AssetKinds
     /// Whether a decoded program is valid: 2 to 40 bytes, a version up to 16, and 20 or 32 bytes
     /// for version 0.
     /// </summary>
-    public bool __n66d62e7b1a15871a86b446c1(ReadOnlySpan<byte> program, byte version)
+    public bool IsValidWitnessProgram(ReadOnlySpan<byte> program, byte version)
     {
         if (program.Length < 2 || program.Length > 40)
             return false;

@@ -66,7 +66,7 @@ internal sealed class EncodedAddress : AddressBase
         }
         // Only the decoded bytes are kept. The rest of the fixed buffer is dropped.
         data = data.Slice(0, written);
-        if (!network.__n66d62e7b1a15871a86b446c1(data, witnessProgramVersion))
+        if (!network.IsValidWitnessProgram(data, witnessProgramVersion))
         {
             return null;
         }
