@@ -27,7 +27,7 @@ internal sealed class DefaultSectionApiRequest2 : VelvoTix.CompositeUI.Interface
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public bool __n9bf9b6fffa27c47f1794b399()
+    public bool IsPopup()
     {
         return true;
     }

@@ -3,7 +3,7 @@
 /// </summary>
 internal interface IRequestMarker
 {
-    bool __n9bf9b6fffa27c47f1794b399() => true;
+    bool IsPopup() => true;
 
     bool __na3fba3accb0e08b424282727() => false;
 

@@ -23,7 +23,7 @@ internal sealed class ShellViewModelApiHandler : IApiHandlerComponent<IViewModel
     {
         // The popup test runs first, so a request that qualifies for both shells always gets the
         // popup.
-        if (request.Request is IRequestMarker marker && marker.__n9bf9b6fffa27c47f1794b399())
+        if (request.Request is IRequestMarker marker && marker.IsPopup())
         {
             // Drop-down only applies when the request is also a section marker; otherwise it stays
             // false.
