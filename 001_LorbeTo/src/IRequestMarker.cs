@@ -5,7 +5,7 @@ internal interface IRequestMarker
 {
     bool IsPopup() => true;
 
-    bool __na3fba3accb0e08b424282727() => false;
+    bool IsFullWidth() => false;
 
     /// <summary>
     /// The popup's placement settings, when the request has any.

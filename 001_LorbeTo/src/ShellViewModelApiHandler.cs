@@ -31,7 +31,7 @@ internal sealed class ShellViewModelApiHandler : IApiHandlerComponent<IViewModel
             return new IPopupViewModel(IDordelixService<IDordelixApplication>.Instance.GetShellHandlers(request.Request, metadata, cancellationToken).ToItemOrArrayDispose(), null)
             {
                 IsDropDown = isDropDown,
-                IsFullWidth = marker.__na3fba3accb0e08b424282727()
+                IsFullWidth = marker.IsFullWidth()
             };
         }
 
