@@ -3,5 +3,5 @@
 /// </summary>
 internal interface ISectionMarker
 {
-    bool __n3a808b2a55ebd7e61ab518f0() => true;
+    bool IsDropDown() => true;
 }

@@ -27,7 +27,7 @@ internal sealed class ShellViewModelApiHandler : IApiHandlerComponent<IViewModel
         {
             // Drop-down only applies when the request is also a section marker; otherwise it stays
             // false.
-            bool isDropDown = request.Request is ISectionMarker section && section.__n3a808b2a55ebd7e61ab518f0();
+            bool isDropDown = request.Request is ISectionMarker section && section.IsDropDown();
             return new IPopupViewModel(IDordelixService<IDordelixApplication>.Instance.GetShellHandlers(request.Request, metadata, cancellationToken).ToItemOrArrayDispose(), null)
             {
                 IsDropDown = isDropDown,
