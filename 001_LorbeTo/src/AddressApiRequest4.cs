@@ -40,7 +40,7 @@ internal sealed class AddressApiRequest4 : ApiRequestBase, BaseAddressRequest, V
     public VelvoTix.Enums.EnumFlags<RequestFlags> RequestFlags =>
         default;
 
-    VelvoTix.Enums.EnumFlags<AddressType> BaseAddressRequest.__ne04995c1e497dc476e326e57()
+    VelvoTix.Enums.EnumFlags<AddressType> BaseAddressRequest.GetAddressTypes()
     {
         return _addressType;
     }

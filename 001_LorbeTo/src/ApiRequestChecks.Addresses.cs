@@ -31,7 +31,7 @@ internal static partial class ApiRequestChecks
     /// </summary>
     public static bool CanHandle(BaseAddressRequest request, AddressType type)
     {
-        var kinds = request.__ne04995c1e497dc476e326e57();
+        var kinds = request.GetAddressTypes();
         return kinds.IsEmpty || kinds.HasFlag(type);
     }
 

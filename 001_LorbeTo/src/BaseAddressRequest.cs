@@ -5,5 +5,5 @@ using VelvoTix.Enums;
 /// </summary>
 internal interface BaseAddressRequest
 {
-    EnumFlags<AddressType> __ne04995c1e497dc476e326e57() => default;
+    EnumFlags<AddressType> GetAddressTypes() => default;
 }

@@ -76,7 +76,7 @@ internal sealed class KeyedApiRequest : BaseAddressRequest, IApiRequestBase, IAs
 
     public Network2? Network => _network;
 
-    EnumFlags<AddressType> BaseAddressRequest.__ne04995c1e497dc476e326e57() => Options;
+    EnumFlags<AddressType> BaseAddressRequest.GetAddressTypes() => Options;
 }
 
 internal sealed class AddressListRequest5 : ApiRequestBase2, IApiRequestBase, IAsyncApiRequestBase, INetworkRequest, IWrapper<Network2>,

@@ -29,7 +29,7 @@ internal sealed partial class ParseRequest : ApiRequestBase, BaseAddressRequest,
 
     public EnumFlags<AddressType> Kind { get; }
 
-    EnumFlags<AddressType> BaseAddressRequest.__ne04995c1e497dc476e326e57() => Kind;
+    EnumFlags<AddressType> BaseAddressRequest.GetAddressTypes() => Kind;
 
     /// <summary>The text under the name the name resolver reads.</summary>
     public ReadOnlyMemory<char> AddressOrCollection => Text;
