@@ -33,7 +33,7 @@ internal sealed class ProviderRequest5 : IWeb3Request, INetworkRequest, IWrapper
         return _source;
     }
 
-    public string __nfdbc2fcec8e63a92d2088782()
+    public string GetPayload()
     {
         return _payload;
     }
