@@ -64,7 +64,7 @@ internal sealed class ProviderRequest5 : IWeb3Request, INetworkRequest, IWrapper
     /// <summary>
     /// The address argument is ignored, and the stored address is always returned at once.
     /// </summary>
-    public ValueTask<Address?> __nee693ed506430f7707edccd7(string? address, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
+    public ValueTask<Address?> ResolveAddressAsync(string? address, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
         return new ValueTask<Address?>(_address);
     }

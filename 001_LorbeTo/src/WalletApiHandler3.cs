@@ -144,7 +144,7 @@ internal sealed partial class WalletApiHandler3 : IApiHandlerComponent<IDordelix
 
     public async ValueTask<string> TryInvoke(SignatureRequest request, ApiContext owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
     {
-        var account = await request.bkuc.__nee693ed506430f7707edccd7(request.bkud, metadata, cancellationToken).ConfigureAwait(false);
+        var account = await request.bkuc.ResolveAddressAsync(request.bkud, metadata, cancellationToken).ConfigureAwait(false);
         if (account == null)
             return null;
 

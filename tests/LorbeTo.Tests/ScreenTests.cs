@@ -237,7 +237,7 @@ public class ScreenTests
         Assert.Empty(received);
 
         var pageRequest = new ProviderRequest5(page, address, "{\"id\":7,\"method\":\"eth_chainId\"}", "DApp", "https://dapp.example");
-        Assert.Same(address, await pageRequest.__nee693ed506430f7707edccd7(null, null, default));
+        Assert.Same(address, await pageRequest.ResolveAddressAsync(null, null, default));
         Assert.Same(page, pageRequest.GetSource());
         await pageRequest.GetSource().SendResponseAsync(pageRequest, 7, "eth_chainId", "0x1", default);
         await pageRequest.GetSource().CancelResponseAsync(pageRequest, 8, "eth_sign", new OperationCanceledException(), default);
