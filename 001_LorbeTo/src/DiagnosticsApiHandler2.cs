@@ -98,7 +98,7 @@ internal sealed class DiagnosticsApiHandler2 : IApiHandlerComponent<IDordelixApp
         var result = new HashSet<(string Path, KeyValue Key)>();
         foreach (var network in networks)
         {
-            foreach (var item in network.__n71485b90f7199e4b51cedb08(true, null))
+            foreach (var item in network.GetKeyPaths(true, null))
             {
                 // Keeps the path up to and including the last "0'" segment, so "m/44'/60'/0'/0/3"
                 // becomes "m/44'/60'/0'". Paths without "0'" are skipped.

@@ -7,7 +7,7 @@ using VelvoTix.Metadata.Interfaces;
 /// </summary>
 internal static class NetworkKeyPaths
 {
-    public static IEnumerable<(string obk, KeyValue obl)> __n71485b90f7199e4b51cedb08(this Network2 network, bool includeAll,
+    public static IEnumerable<(string obk, KeyValue obl)> GetKeyPaths(this Network2 network, bool includeAll,
         IReadOnlyMetadataContext? metadata)
     {
         if (network is not BlockchainNetwork hdNetwork)
