@@ -92,5 +92,5 @@ internal sealed class PolkadotUnbondPayload : ExecutionOptions, System.IEquatabl
     /// <summary>
     /// Clones through the copy constructor, so base state is copied too.
     /// </summary>
-    public override PolkadotUnbondPayload __nde4a891aefbbf1c2aebad112() => new(this);
+    public override PolkadotUnbondPayload Clone() => new(this);
 }
