@@ -35,7 +35,7 @@ internal sealed class PolkadotUnbondPayload : ExecutionOptions, System.IEquatabl
     /// The write order is the encoded layout: prefix, call for "nominationPools.unbond", pool id,
     /// dan.axvl data, amount, suffix. Reordering changes the bytes.
     /// </summary>
-    protected override void __n4e6c588cede48b3f38d3db75(SourceOptions options, ref PooledBufferWriterSlim<byte> buffer)
+    protected override void Encode(SourceOptions options, ref PooledBufferWriterSlim<byte> buffer)
     {
         dan.axvk(options, ref buffer);
         buffer.Write(options.bjcy().__n1337199d301ed13e6f8b78a3("nominationPools.unbond", options.bjct()));
