@@ -25,7 +25,7 @@ internal sealed class PolkadotUnbondPayload : ExecutionOptions, System.IEquatabl
         _poolId = payload._poolId;
     }
 
-    protected override System.Type __n6b49bafad6b9178b6273ec99() => typeof(PolkadotUnbondPayload);
+    protected override System.Type GetEqualityContract() => typeof(PolkadotUnbondPayload);
     
     public BigDecimal Amount() => _amount;
 
