@@ -44,18 +44,16 @@ internal sealed class EthSigningApiHandler : CryptoApiHandler, IApiHandlerCompon
     protected override async ValueTask<PooledArray<byte>> HandleWrappedRequest(Address owner, Disposable<Cipher> cipher, ApiRequestWrapper wallet, Address from, CancellationToken token)
     {
         var network = (INetworkInfo)(object)wallet.Network;
-        var chain = wallet;
-        var item = wallet;
-        var amount = item.Value;
-        var payloadBuffer = item.CopyData(wallet);
+        var amount = wallet.Value;
+        var payloadBuffer = wallet.CopyData(wallet);
         try
         {
             // The first encoding pass fills a pooled buffer that the second pass takes as its
             // signature input; both passes must get the same chain, nonce, amount and payload.
-            var signatureBuffer = new PooledArray<byte>(HashHelper.EncodeTransaction(network.GetChainId(), chain.Nonce, chain.GasPrice, chain.GasPrice, item.GasLimit, from.Value, amount, payloadBuffer.Span, true));
+            var signatureBuffer = new PooledArray<byte>(HashHelper.EncodeTransaction(network.GetChainId(), wallet.Nonce, wallet.GasPrice, wallet.GasPrice, wallet.GasLimit, from.Value, amount, payloadBuffer.Span, true));
             try
             {
-                var unsignedTransaction = HashHelper.GetUnsignedTransaction(network.GetChainId(), chain.Nonce, chain.GasPrice, chain.GasPrice, item.GasLimit, from.Value, amount, payloadBuffer.Span, signatureBuffer.Span, out _).ToArray();
+                var unsignedTransaction = HashHelper.GetUnsignedTransaction(network.GetChainId(), wallet.Nonce, wallet.GasPrice, wallet.GasPrice, wallet.GasLimit, from.Value, amount, payloadBuffer.Span, signatureBuffer.Span, out _).ToArray();
                 // The chain identifier is narrowed to long here; a value above long.MaxValue would
                 // throw or wrap depending on the checked context.
                 var signature = await SamsungSdkUtils.SignEthTransactionAsync(unsignedTransaction, owner.GetAddressInfo().DevicePath, (long)network.GetChainId(), token).ConfigureAwait(false);
