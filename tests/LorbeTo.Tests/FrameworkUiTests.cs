@@ -223,13 +223,16 @@ public class FrameworkUiTests
     {
         INavigationDispatcher dispatcher = new NavigationDispatcher();
         dispatcher.AddComponent(new NavigationTargetDispatcher());
+        dispatcher.AddComponent(new OnNavigatingDecorator());
         dispatcher.AddComponent(new SuppressNavigationConditionDecorator());
         var target = new RefusingTarget();
         var context = new NavigationContext(target, new NavigationProvider(), "nav-2", NavigationType.Page, NavigationMode.New);
 
         Assert.False(await dispatcher.OnNavigatingAsync(context));
+        Assert.False(target.NavigatingTo);
         context.Set(NavigationMetadata.SuppressNavigationCondition, true);
         Assert.True(await dispatcher.OnNavigatingAsync(context));
+        Assert.True(target.NavigatingTo);
     }
 
     public sealed class BindingSource : NotifyPropertyChangedBase
@@ -301,8 +304,17 @@ public class FrameworkUiTests
         public void OnCompleted(IBusyToken token) => completed.Add(token);
     }
 
-    private sealed class RefusingTarget : IHasNavigationCondition
+    private sealed class RefusingTarget : IHasNavigationCondition, IHasNavigatingHandler
     {
+        public bool NavigatingTo { get; private set; }
+
+        public void OnNavigatingFrom(INavigationDispatcher navigationDispatcher, INavigationContext navigationContext, object? toTarget, IReadOnlyMetadataContext? metadata)
+        {
+        }
+
+        public void OnNavigatingTo(INavigationDispatcher navigationDispatcher, INavigationContext navigationContext, object? fromTarget, IReadOnlyMetadataContext? metadata) =>
+            NavigatingTo = true;
+
         public ValueTask<bool> CanNavigateFromAsync(INavigationDispatcher navigationDispatcher, INavigationContext navigationContext, object? toTarget,
             IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) => new(true);
 

@@ -19,9 +19,9 @@ namespace VelvoTix.Navigation
         #region Properties
 
         /// <summary>
-        /// Higher than OnNavigatingDecorator's priority.
+        /// Lower than OnNavigatingDecorator's priority, so the navigating notification still follows.
         /// </summary>
-        public int Priority { get; } = 1073751823;
+        public int Priority { get; } = 1073731823;
 
         public ApiProviderDecoratedComponents<INavigationDispatcher, OnNavigatingAsyncRequest, ValueTask<bool?>> Components { get; set; }
 
@@ -33,8 +33,7 @@ namespace VelvoTix.Navigation
 
         public ValueTask<bool?> TryInvoke(OnNavigatingAsyncRequest request, INavigationDispatcher apiProvider, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken)
         {
-            // Returning true here skips the inner components entirely, so no condition is asked
-            // and no later decorator in the chain runs.
+            // Returning true here skips the inner components entirely, so no condition is asked.
             if (request.NavigationContext.Metadata.Get(NavigationMetadata.SuppressNavigationCondition))
                 return new ValueTask<bool?>(true);
 
