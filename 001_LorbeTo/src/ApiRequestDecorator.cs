@@ -112,8 +112,9 @@ internal sealed partial class ApiRequestDecorator
                 pendingByRequestType.Remove(typeof(TRequest));
             }
 
-            // Every caller runs the flush, but cancelled entries are dropped and a batch with
-            // nothing left returns without calling the owner.
+            // Only the caller that opened the batch runs the flush (the others just await their
+            // result); cancelled entries are dropped and a batch with nothing left returns without
+            // calling the owner.
             await handler.FlushAsync(apiOwner).ConfigureAwait(false);
             return await responseTask.ConfigureAwait(false);
         }
