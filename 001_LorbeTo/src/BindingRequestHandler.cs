@@ -53,19 +53,16 @@ internal sealed class BindingRequestHandler : Table, CacheFlagValue, IStoreCompo
         }
     }
 
-    /// <summary>
-    /// This runs the delete statement, so a true result means a row existed and has now been
-    /// removed.
-    /// </summary>
     public async Task<bool> ExistsAsync(ItemKey key, CancellationToken cancellationToken = default)
     {
         await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
         using (Connection.Lock())
         {
-            _delete.Reset();
-            _delete.Bind(key.Value, "@a");
-            _delete.Bind(key.Scope, "@n");
-            return _delete.Execute() != 0;
+            _select.Reset();
+            _select.Bind(key.Value, "@a");
+            _select.Bind(key.Scope, "@n");
+            using (var row = _select.Query())
+                return row.Read();
         }
     }
 

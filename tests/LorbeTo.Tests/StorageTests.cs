@@ -95,6 +95,21 @@ public sealed class StorageTests : IDisposable
     }
 
     [Fact]
+    public async Task ItemBindingIsKeptWhenAskedWhetherItExists()
+    {
+        using var database = Open();
+        using var store = new BindingRequestHandler(database, "11_links", false);
+        store.Initialize(null);
+        var key = new ItemKey("0xabc", "ethereum");
+        await store.RunAsync(key, new ItemBinding(3, new ItemKey("usdt", "ethereum"), 42));
+
+        Assert.True(await store.ExistsAsync(key));
+        Assert.True(await store.ExistsAsync(key));
+        Assert.False(await store.ExistsAsync(new ItemKey("0xabc", "polygon")));
+        Assert.Equal(new ItemBinding(3, new ItemKey("usdt", "ethereum"), 42), await store.FindItemAsync(key));
+    }
+
+    [Fact]
     public async Task NestedTransactionRollsBackToItsSavepoint()
     {
         using var database = Open();
