@@ -23,9 +23,9 @@ internal sealed class PageStore : Table, ApiDispatchResult, IStoreComponent, IHa
         await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
         using (Connection.Lock())
         {
-            _countByKey.Reset();
-            _countByKey.Bind(key, "@k");
-            return _countByKey.Execute() != 0;
+            _deleteByKey.Reset();
+            _deleteByKey.Bind(key, "@k");
+            return _deleteByKey.Execute() != 0;
         }
     }
 
@@ -93,9 +93,9 @@ internal sealed class PageStore : Table, ApiDispatchResult, IStoreComponent, IHa
         await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
         using (Connection.Lock())
         {
-            _deleteByKey.Reset();
-            _deleteByKey.Bind(key, "@k");
-            return _deleteByKey.Execute() != 0;
+            _countByKey.Reset();
+            _countByKey.Bind(key, "@k");
+            return _countByKey.Execute() != 0;
         }
     }
 

@@ -110,6 +110,25 @@ public sealed class StorageTests : IDisposable
     }
 
     [Fact]
+    public async Task StoredPageIsKeptWhenAskedWhetherItExistsAndGoneOnceRemoved()
+    {
+        using var database = Open();
+        using var store = new PageStore(database, "4_pages");
+        store.Initialize(null);
+        await store.SetAsync(new ApiInvocation("home", 1, 2, 3, new ApiHandle([7, 8], ApiTargetKind.Binary)));
+
+        Assert.True(await store.ContainsAsync("home"));
+        Assert.True(await store.ContainsAsync("home"));
+        Assert.False(await store.ContainsAsync("other"));
+        using (var page = await store.GetPageAsync("home"))
+            Assert.Equal(("home", 1, 2, 3), (page.Key, (int)page.Value, (int)page.Kind, (int)page.Group));
+
+        Assert.True(await store.RemoveAsync("home"));
+        Assert.False(await store.ContainsAsync("home"));
+        Assert.False(await store.RemoveAsync("home"));
+    }
+
+    [Fact]
     public async Task NestedTransactionRollsBackToItsSavepoint()
     {
         using var database = Open();
