@@ -18,12 +18,11 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
     IApiHandlerComponent<HandlerTarget, PageRequest, ValueTask<bool?>>, IApiHandlerComponent<HandlerTarget, HandlerRequest, ValueTask<bool?>>,
     IApiHandlerComponent<HandlerTarget, FlagsHandlerRequest, ValueTask<bool?>>, IApiSessionComponent {
     /// <summary>
-    /// Each cached type maps to a table-name prefix and a factory. ApiRegistry and CacheGroup share
-    /// "1_", so their tables share one name space within a feature database.
+    /// Each cached type maps to a table-name prefix of its own and a factory.
     /// </summary>
     private static readonly Dictionary<Type, (string, Func<SqliteDatabase, string, Table>)> DatabaseObjectMapMap = new(7) {
         {typeof(ApiRegistry), ("1_", (options, name) => new KeyValueStore(options, name, false))},
-        {typeof(CacheGroup), ("1_", (options, name) => new KeyValueStore(options, name, false))},
+        {typeof(CacheGroup), ("8_", (options, name) => new KeyValueStore(options, name, false))},
         {typeof(CacheRecord), ("2_", (options, name) => new PageStore2(options, name, false))},
         {typeof(CacheEntry), ("3_", (options, name) => new PoolRepository(options, name, false))},
         {typeof(ApiDispatchResult), ("4_", (options, name) => new PageStore(options, name, false))},
@@ -119,8 +118,7 @@ internal sealed partial class SqliteApiHandler : IAsyncDisposable, IApiHandlerCo
 
     public async ValueTask<bool?> TryInvoke(HandlerRequest request, HandlerTarget owner, IReadOnlyMetadataContext? metadata, CancellationToken cancellationToken) {
         var result = false;
-        // Every prefix is dropped for the id. Because "1_" appears twice, the second attempt finds
-        // nothing and returns false, which does not affect the result.
+        // Every prefix is dropped for the id.
         foreach (var pair in DatabaseObjectMapMap) {
             if ((await DropTableAsync(request.Feature, pair.Value.Item1, request.Id, cancellationToken).ConfigureAwait(false)).GetValueOrDefault())
                 result = true;

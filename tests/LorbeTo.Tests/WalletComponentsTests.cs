@@ -91,6 +91,8 @@ public sealed class WalletComponentsTests : ServiceTestBase
         var address = EvmAddress("0x52908400098527886e0f7030069857d2e4169ee7");
         Assert.True(await ApiClient.AddAddressesAsync(wallet, PooledReadOnlyList.Get(address), null, default));
         Assert.False(await ApiClient.AddAddressesAsync(wallet, PooledReadOnlyList.Get(address), null, default));
+        // The wallet's metadata, kept under the same id, stays out of its address table.
+        wallet.Metadata.Set(AppMetadataKeys.jia, "k1");
         var table = (ApiRegistry)await storage.InvokeAsync<HandlerTarget, TypeRequest, IStoreComponent>(new TypeRequest(typeof(ApiRegistry), ApiFeature.Wallets, "w1"));
         using (var stored = await table.GetAllAsync())
             Assert.Equal("eth:" + address.Value, Assert.Single(stored).Key);
