@@ -9,6 +9,7 @@ internal sealed class SqliteTableStore : Table, CacheNumber, IStoreComponent, IH
     private SqlStatements insertStatement = null!;
     private SqlStatements selectStatement = null!;
     private SqlStatements existsStatement = null!;
+    private SqlStatements deleteStatement = null!;
 
     public SqliteTableStore(SqliteDatabase options, string id, bool flag) : base(options, id, flag)
     {
@@ -26,10 +27,10 @@ internal sealed class SqliteTableStore : Table, CacheNumber, IStoreComponent, IH
         using var scope = ScopeProvider.BeginTransaction(Connection);
         // The key's existing rows are handled first, inside the same scope, so the inserts that
         // follow replace them as one unit.
-        existsStatement.Reset();
-        existsStatement.Bind(key.Value, "@a");
-        existsStatement.Bind(key.Scope, "@n");
-        existsStatement.Execute();
+        deleteStatement.Reset();
+        deleteStatement.Bind(key.Value, "@a");
+        deleteStatement.Bind(key.Scope, "@n");
+        deleteStatement.Execute();
         foreach (var item in items)
         {
             insertStatement.Reset();
@@ -97,7 +98,8 @@ internal sealed class SqliteTableStore : Table, CacheNumber, IStoreComponent, IH
         builder.CreateTable(Id, true).TextColumn("a").NotNull().Comma().TextColumn("n").NotNull().Comma().TextColumn("c").NotNull().Comma().IntegerColumn("b").NotNull().Comma().IntegerColumn("d").NotNull().Comma().BlobColumn("p").Comma().PrimaryKey("a", "n", "c").EndTable().Execute(Connection);
         insertStatement = builder.InsertInto(Id, true).AppendItem("a").AppendItem("n").AppendItem("c").AppendItem("b").AppendItem("d").Append("p").Values().AppendItem("@a").AppendItem("@n").AppendItem("@c").AppendItem("@b").AppendItem("@d").Append("@p").EndValues().Prepare(Connection);
         selectStatement = builder.Reset(true).Select().AppendItem("c").AppendItem("b").AppendItem("d").Append("p").From(Id).Where().Equal("a", "@a").And().Equal("n", "@n").Prepare(Connection);
-        existsStatement = builder.DeleteFrom(Id, true).Where().Equal("a", "@a").And().Equal("n", "@n").Prepare(Connection);
+        existsStatement = builder.SelectExists(Id, true).Where().Equal("a", "@a").And().Equal("n", "@n").Prepare(Connection);
+        deleteStatement = builder.DeleteFrom(Id, true).Where().Equal("a", "@a").And().Equal("n", "@n").Prepare(Connection);
         // Runs after the statements are prepared, only for tables older than version 2.
         if (version < 2)
             CreateIndex(builder, "n");
@@ -110,6 +112,7 @@ internal sealed class SqliteTableStore : Table, CacheNumber, IStoreComponent, IH
         insertStatement.Dispose();
         selectStatement.Dispose();
         existsStatement.Dispose();
+        deleteStatement.Dispose();
         base.DisposeStatements();
     }
 }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using VelvoTix.App;
 using VelvoTix.App.Interfaces;
+using VelvoTix.Collections;
 using VelvoTix.Common.Interfaces;
 using VelvoTix.Extensions;
 using Xunit;
@@ -92,6 +93,23 @@ public sealed class StorageTests : IDisposable
 
         Assert.Equal(["1", "2", "3"], entries.Select(entry => entry.Id).Order());
         Assert.Equal("top", entries.Single(entry => entry.Id == "1").Extra);
+    }
+
+    [Fact]
+    public async Task SavedItemsReplaceTheKeysRowsAndAskingWhetherTheyExistKeepsThem()
+    {
+        using var database = Open();
+        using var store = new SqliteTableStore(database, "7_balances", false);
+        store.Initialize(null);
+        var key = new ItemKey("0xabc", "ethereum");
+        await store.SaveItemsAsync(key, PooledReadOnlyList.Unpooled(new[] { new StoredItem(new ItemKey("usdt", "ethereum"), 5, [1], 10), new StoredItem(new ItemKey("dai", "ethereum"), 3, [2], 10) }));
+        await store.SaveItemsAsync(key, PooledReadOnlyList.Get(new StoredItem(new ItemKey("usdt", "ethereum"), 7, [3], 20)));
+
+        Assert.True(await store.ExistsAsync(key));
+        Assert.False(await store.ExistsAsync(new ItemKey("0xabc", "bitcoin")));
+        using var items = await store.LoadItemsAsync(key);
+        var item = Assert.Single(items);
+        Assert.Equal(("usdt", 7, 20L), (item.Key.Value, item.Value, item.Date));
     }
 
     [Fact]
