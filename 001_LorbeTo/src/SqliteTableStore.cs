@@ -51,10 +51,11 @@ internal sealed class SqliteTableStore : Table, CacheNumber, IStoreComponent, IH
     {
         await EnsureInitializedAsync(cancellationToken, true).ConfigureAwait(false);
         using var lockToken = Connection.Lock();
-        existsStatement.Reset();
-        existsStatement.Bind(key.Value, "@a");
-        existsStatement.Bind(key.Scope, "@n");
-        return existsStatement.Execute() != 0;
+        selectStatement.Reset();
+        selectStatement.Bind(key.Value, "@a");
+        selectStatement.Bind(key.Scope, "@n");
+        using var row = selectStatement.Query();
+        return row.Read();
     }
 
     public async ValueTask<PooledReadOnlyList<StoredItem>> LoadItemsAsync(ItemKey key, CancellationToken cancellationToken = default)
